@@ -1,0 +1,8 @@
+namespace ReelClassLibrary.Entegrasyon.N11
+{
+    public class GetProductListRequest
+    {
+        public Authentication auth { get; set; }
+        public PagingData pagingData { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace ReelClassLibrary.Entegrasyon.N11
+{
+    public class OrderDataRequest
+    {
+        public long?  id { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace ReelClassLibrary.Entegrasyon.N11
+{
+    public class RequestPagingData
+    {
+        public int? currentPage { get; set; }
+        public int? pageSize { get; set; }
+    }
+
+}

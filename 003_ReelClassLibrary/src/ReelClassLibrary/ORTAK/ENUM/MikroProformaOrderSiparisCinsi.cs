@@ -1,0 +1,17 @@
+using System.ComponentModel;
+
+namespace ReelClassLibrary.ORTAK.ENUM
+{
+    public enum MikroProformaOrderSiparisCinsi
+    {
+        /// <summary>
+        /// Undefined (0) prompts for a selection. Yurtici is 10 and Ithalat is 20.
+        /// </summary>
+        [Description("Seçiniz!")]
+        Undefined = 0,
+        [Description("Yurt İçi")]
+        Yurtici = 10,
+        [Description("İthalat")]
+        Ithalat = 20
+    }
+}

@@ -1,0 +1,17 @@
+using System.ComponentModel;
+
+namespace ReelClassLibrary.ORTAK.ENUM
+{
+    /// <summary>
+    /// Explicit values 0 to 2 select which price a line uses.
+    /// </summary>
+    public enum SATISFIYATTIPLERI
+    {
+        [Description("Alış Fiyatı")]
+        ALISFIYATI = 0,
+        [Description("Satış Fiyatı")]
+        SATISFIYATI = 1,
+        [Description("Müşterinin Satiş Fiyatı")]
+        MUSTERININSATISFIYATI = 2
+    }
+}

@@ -1,0 +1,33 @@
+using System.ComponentModel;
+
+namespace ReelClassLibrary.ORTAK.ENUM
+{
+    /// <summary>
+    /// Implicit values run from 0 (NormalSiparis) to 9 (IsEmirleri). Inserting a member shifts
+    /// every later value.
+    /// </summary>
+    public enum SIPARISCINS
+    {
+        [Description("Normal Sipariş")]
+        NormalSiparis,
+        [Description("Konsinye Sipariş")]
+        KonsinyeSiparis,
+        [Description("Proforma Sipariş")]
+        ProformaSiparis,
+        [Description("Dış Ticaret Siparişi")]
+        DisTicaretSiparisi,
+        [Description("Fason Siparişi")]
+        FasonSiparisi,
+        [Description("Dahili Sarf Siparişi")]
+        DahiliSarfSiparisi,
+        [Description("Depolar Arası Sipariş")]
+        DepolarArasiSiparis,
+        [Description("Satın Alma Talebi")]
+        SatinAlmaTalebi,
+        [Description("Üretim Talebi")]
+        UretimTalebi,
+        [Description("İş Emirleri")]
+        IsEmirleri
+    }
+
+}

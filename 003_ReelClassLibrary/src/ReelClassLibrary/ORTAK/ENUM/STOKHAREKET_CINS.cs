@@ -1,0 +1,51 @@
+using System.ComponentModel;
+
+namespace ReelClassLibrary.ORTAK.ENUM
+{
+    /// <summary>
+    /// Implicit values run from 0 (Toptan) to 17 (GiderPusulasi). Inserting or reordering members
+    /// changes every later stored value.
+    /// </summary>
+    public enum STOKHAREKET_CINS
+    {
+        [Description("Toptan")]
+        Toptan,
+        [Description("Perakende")]
+        Perakende,
+        [Description("Dış Ticaret")]
+        DisTicaret,
+        [Description("Stok Virman")]
+        StokVirman,
+        [Description("Fire")]
+        Fire,
+        [Description("Sarf")]
+        Sarf,
+        [Description("Transfer")]
+        Transfer,
+        [Description("Üretim")]
+        Uretim,
+        [Description("Fason")]
+        Fason,
+        [Description("Değer Farkı")]
+        DegerFarki,
+        [Description("Sayım")]
+        Sayım,
+        [Description("Stok Açılış")]
+        StokAcilis,
+        [Description("İthalat-İhracat")]
+        IthalaIhracat,
+        [Description("Hal")]
+        Hal,
+        [Description("Müstahsil")]
+        Mustahsil,
+        [Description("Müstahsil Değer Fark")]
+        MustahsilDegerFark,
+        /// <summary>
+        /// The Description has a trailing space, which appears as-is wherever the label is shown.
+        /// </summary>
+        [Description("Kabzımal ")]
+        Kabzimal,
+        [Description("Gider Pusulası")]
+        GiderPusulasi
+    }
+}

@@ -1,0 +1,48 @@
+using System.ComponentModel;
+
+namespace ReelClassLibrary.ORTAK.ENUM
+{
+    /// <summary>
+    /// Implicit values run from 0 to 17 in declaration order. The order is not grouped by
+    /// direction, so keep new members at the end so existing stored codes still match.
+    /// </summary>
+    public enum STOKHAREKET_EVRAKTIP
+    {
+        [Description("Depo Çıkış Fişi")]
+        DepoCikisFisi,
+        [Description("Çıkış İrsaliyesi")]
+        CikisIrsaliyesi,
+        [Description("Depo Transfer Fişi")]
+        DepoTransferFisi,
+        [Description("Giriş Faturası")]
+        GirisFaturasi,
+        [Description("Çıkış Faturası")]
+        ÇikisFaturasi,
+        [Description("Stoklara İthalat Masraf Yansıtma Dekontu")]
+        StoklaraIthalatMasrafYansitmaDekontu,
+        [Description("Stok Virman Fişi")]
+        StokVirmanFisi,
+        [Description("Üretim Fişi")]
+        UretimFisi,
+        [Description("İlave Enflasyon Maliyet Fişi")]
+        IlaveEnflasyonMaliyetFisi,
+        [Description("Stoklara İlave Maliyet Yedirme Fişi")]
+        StoklaraIlaveMaliyetYedirmeFisi,
+        [Description("Antrepolardan Mal Millileştirme Fişi")]
+        AntrepolardanMalMillilestirmeFisi,
+        [Description("Antrepolar Arası Transfer Fişi")]
+        AntrepolarArasiTransferFisi,
+        [Description("Depo Giriş Fişi")]
+        DepoGirisFisi,
+        [Description("Giriş İrsaliyesi")]
+        GirisIrsaliyesi,
+        [Description("Fason Giriş Çıkış Fişi")]
+        FasonGirisCikisFisi,
+        [Description("Depolar Arası Satış Fişi")]
+        DepolarArasiSatisFisi,
+        [Description("Stok Gider Pusulası Fişi")]
+        StokGiderPusulasiFisi,
+        [Description("Depolar Arası Nakliye Fişi")]
+        DepolarArasiNakliyeFisi
+    }
+}

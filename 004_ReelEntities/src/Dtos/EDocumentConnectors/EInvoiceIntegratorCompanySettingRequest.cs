@@ -1,0 +1,9 @@
+namespace Reel.Entities.Dtos.EDocumentConnectors
+{
+    /// <summary>
+    /// Has no members.
+    /// </summary>
+    public class EInvoiceIntegratorCompanySettingRequest
+    {
+    }
+}

@@ -1,0 +1,16 @@
+using System.ComponentModel.DataAnnotations;
+using System.Runtime.CompilerServices;
+using Newtonsoft.Json;
+using Reel.Core.Library;
+
+namespace Reel.Entities.Dtos.TMSDespatches
+{
+    /// <summary>
+    /// Has no members yet; it takes up a parameter slot, so filters can be added later without
+    /// changing signatures.
+    /// </summary>
+    public class TMSVehicleStatuTrackingDetailListParameterDto
+    {
+        
+    }
+}

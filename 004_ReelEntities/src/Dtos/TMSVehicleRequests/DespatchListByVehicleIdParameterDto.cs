@@ -1,0 +1,7 @@
+namespace Reel.Entities.Dtos.TMSVehicleRequests
+{
+    public class DespatchListByVehicleIdParameterDto
+    {
+        public int VehicleId { get; set; }
+    }
+}

@@ -1,0 +1,18 @@
+using System.ComponentModel;
+
+namespace Reel.Entities.Enums
+{
+    /// <summary>
+    /// Zero is the "Seçiniz.." prompt, so an unset field reads as not chosen rather than as
+    /// Incoming.
+    /// </summary>
+    public enum InvoicePositionTypes
+    {
+        [Description("Seçiniz..")]
+        Undefined = 0,
+        [Description("Gelen")]
+        Incoming = 1,
+        [Description("Giden")]
+        OutGoing = 2
+    }
+}

@@ -1,0 +1,51 @@
+using System.ComponentModel;
+
+namespace Reel.Entities.Enums
+{
+    /// <summary>
+    /// Numbers are not contiguous: 5 to 12 are unused and ManuelSiparis sits at 99. Keep existing
+    /// values fixed, since stored numbers would map to a different marketplace if shifted.
+    /// </summary>
+    public enum MarketPlaceTypes
+    {
+        [Description("Seçiniz..")]
+        Undefined = 0,
+        [Description("Trendyol")]
+        Trendyol = 1,
+        [Description("N11")]
+        N11 = 2,
+        [Description("Hepsiburada")]
+        Hepsiburada = 3,
+        [Description("ÇicekSepeti")]
+        CicekSepeti = 4,
+        [Description("Pazarama")]
+        Pazarama = 13,
+        [Description("IdeaSoft")]
+        IdeaSoft = 14,
+        [Description("Beymen")]
+        Beymen = 15,
+        /// <summary>
+        /// Member name contains a Turkish letter, unlike the ASCII spelling used for CicekSepeti.
+        /// </summary>
+        [Description("Koctaş")]
+        Koctaş = 16,
+        [Description("Ticimax")]
+        Ticimax = 17,
+        [Description("Shopify")]
+        Shopify = 18,
+        [Description("JalretoGlobal")]
+        JalretoGlobal = 19,
+        [Description("Ikas")]
+        Ikas = 20,
+        [Description("PTT AVM")]
+        PTTAvm = 21,
+        [Description("Privivik Eve Teslim")]
+        PrivivikEveTeslim = 22,
+        [Description("idefix")]
+        Idefix = 23,
+        [Description("Temu")]
+        Temu = 24,
+        [Description("Manuel Siparis")]
+        ManuelSiparis = 99
+    }
+}

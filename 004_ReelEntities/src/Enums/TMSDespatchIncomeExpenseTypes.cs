@@ -1,0 +1,17 @@
+using System.ComponentModel;
+
+namespace Reel.Entities.Enums
+{
+    /// <summary>
+    /// Zero is the "Seçiniz.." prompt meaning neither income nor expense.
+    /// </summary>
+    public enum TMSDespatchIncomeExpenseTypes
+    {
+        [Description("Seçiniz..")]
+        Undefined = 0,
+        [Description("Gelir")]
+        Income = 1,
+        [Description("Gider")]
+        Expense = 2
+    }
+}

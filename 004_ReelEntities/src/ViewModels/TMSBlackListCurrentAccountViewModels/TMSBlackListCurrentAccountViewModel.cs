@@ -1,0 +1,27 @@
+using System;
+using Reel.Core.Entities;
+
+
+namespace Reel.Entities.ViewModels.TMSBlackListCurrentAccountViewModels
+{
+    /// <summary>
+    /// Link row joining one blacklist entry to one customer account, with a note of its own.
+    /// </summary>
+    public class TMSBlackListCurrentAccountViewModel : IViewModel
+    {
+        public int Id { get; set; }
+        public int CreatedBy { get; set; }
+        public DateTime CreatedDate { get; set; }
+        public int? LastModifiedBy { get; set; }
+        public DateTime? LastModifiedDate { get; set; }
+        public int? DeletedBy { get; set; }
+        public DateTime? DeletedDate { get; set; }
+        public bool IsActive { get; set; }
+        /// <summary>
+        /// Points back to the blacklist entry; several accounts can share one entry.
+        /// </summary>
+        public int TMSBlackListId { get; set; }
+        public int CurrentAccountId { get; set; }
+        public string Description { get; set; }
+    }
+}

@@ -1,0 +1,16 @@
+using TeldaRia;
+using System.Collections.Generic;
+
+namespace JalmeRia
+{
+    public partial class Params
+    {
+        public List<Parametre> parametrelistesi { get; set; }
+        public Params()
+        {
+            this.parametrelistesi = new List<Parametre>();
+            // Runs after the list exists, so Parametreler can add to it.
+            Parametreler();
+        }
+    }
+}

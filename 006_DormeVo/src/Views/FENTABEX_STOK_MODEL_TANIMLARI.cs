@@ -1,0 +1,37 @@
+using ReelClassLibrary.ORTAK.ENUM;
+using DormeVo.Ortak;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace DormeVo.Views
+{
+    /// <summary>
+    /// Lookup view over STOK_MODEL_TANIMLARI; source columns use the _kodu and _ismi suffixes.
+    /// </summary>
+    public class FENTABEX_STOK_MODEL_TANIMLARI
+    {
+        public List<SQL_OBJECTS_INFO> VersiyonlarListesi()
+        {
+            List<SQL_OBJECTS_INFO> list = new List<SQL_OBJECTS_INFO>();
+            list.Add(new SQL_OBJECTS_INFO() { versiyonno = 1, MethodName = nameof(this.V1_SQLScript), Aciklama = "View Oluşturuldu.", RevizeTarihi = new DateTime(2020, 02, 13)});
+            return list;
+        }
+        public TABLO_DOSYANO TabloNo()
+        {
+            return TABLO_DOSYANO.STOK_MODEL_TANIMLARI;
+        }
+        public string V1_SQLScript()
+        {
+            string sql ="";
+            sql = @"CREATE VIEW [dbo].[FENTABEX_STOK_MODEL_TANIMLARI]
+                       AS
+                       SELECT 
+                       mdl_kodu as [Kod]
+                       ,mdl_ismi as [İsim]
+                       from STOK_MODEL_TANIMLARI with(nolock)";
+            return sql;
+
+        }
+    }
+}

@@ -1,0 +1,43 @@
+namespace BririLix.MuhasebeYonetimi.Raporlar
+{
+    partial class frm_195_159kontrol
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.UCReportExcel = new BririLix.UserControl.UC_ReportExcel();
+            this.SuspendLayout();
+            // 
+            // UCReportExcel
+            // 
+            this.UCReportExcel.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.UCReportExcel.Location = new System.Drawing.Point(0, 0);
+            this.UCReportExcel.Name = "UCReportExcel";
+            this.UCReportExcel.Size = new System.Drawing.Size(615, 431);
+            this.UCReportExcel.TabIndex = 0;
+            // 
+            // frm_195_159kontrol
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(615, 431);
+            this.Controls.Add(this.UCReportExcel);
+            this.Name = "frm_195_159kontrol";
+            this.Text = "frm_195_159kontrol";
+            this.Load += new System.EventHandler(this.frm_195_159kontrol_Load);
+            this.ResumeLayout(false);
+        }
+
+        private BririLix.UserControl.UC_ReportExcel UCReportExcel;
+    }
+}

@@ -1,0 +1,43 @@
+namespace BririLix.SatinalmaYonetimi.Operasyonlar
+{
+    partial class frm_175_IthalatDenizYuklemeListesi
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.RaporSablon = new BririLix.UserControl.UC_RaporSablon();
+            this.SuspendLayout();
+            // 
+            // RaporSablon
+            // 
+            this.RaporSablon.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.RaporSablon.Location = new System.Drawing.Point(0, 0);
+            this.RaporSablon.Name = "RaporSablon";
+            this.RaporSablon.Size = new System.Drawing.Size(842, 524);
+            this.RaporSablon.TabIndex = 0;
+            // 
+            // frm_175_IthalatDenizYuklemeListesi
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(842, 524);
+            this.Controls.Add(this.RaporSablon);
+            this.Name = "frm_175_IthalatDenizYuklemeListesi";
+            this.Text = "frm_175_IthalatDenizYuklemeListesi";
+            this.Load += new System.EventHandler(this.frm_175_IthalatDenizYuklemeListesi_Load);
+            this.ResumeLayout(false);
+        }
+
+        private BririLix.UserControl.UC_RaporSablon RaporSablon;
+    }
+}

@@ -1,0 +1,680 @@
+namespace BririLix.UserControl
+{
+    partial class UC_NormalSiparisEvrak
+    {
+        /// <summary> 
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary> 
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Component Designer generated code
+
+        /// <summary> 
+        /// Required method for Designer support - do not modify 
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            ReelClassLibrary.MIKRO.ORTAK.ODEMEPLANI odemeplanI1 = new ReelClassLibrary.MIKRO.ORTAK.ODEMEPLANI();
+            this.txtseri = new DevExpress.XtraEditors.TextEdit();
+            this.txtadresno = new DevExpress.XtraEditors.ButtonEdit();
+            this.txtsira = new DevExpress.XtraEditors.ButtonEdit();
+            this.lookupdoviz = new DevExpress.XtraEditors.LookUpEdit();
+            this.dttarih = new DevExpress.XtraEditors.DateEdit();
+            this.dtbelgetarihi = new DevExpress.XtraEditors.DateEdit();
+            this.txtcariunvan = new DevExpress.XtraEditors.ButtonEdit();
+            this.txtbelgeno = new DevExpress.XtraEditors.TextEdit();
+            this.txtcarikod = new DevExpress.XtraEditors.ButtonEdit();
+            this.labelControl1 = new DevExpress.XtraEditors.LabelControl();
+            this.labelControl2 = new DevExpress.XtraEditors.LabelControl();
+            this.labelControl3 = new DevExpress.XtraEditors.LabelControl();
+            this.labelControl4 = new DevExpress.XtraEditors.LabelControl();
+            this.labelControl5 = new DevExpress.XtraEditors.LabelControl();
+            this.labelControl6 = new DevExpress.XtraEditors.LabelControl();
+            this.txtadres = new DevExpress.XtraEditors.TextEdit();
+            this.labelControl7 = new DevExpress.XtraEditors.LabelControl();
+            this.labelControl8 = new DevExpress.XtraEditors.LabelControl();
+            this.txtprojekodu = new DevExpress.XtraEditors.ButtonEdit();
+            this.labelControl9 = new DevExpress.XtraEditors.LabelControl();
+            this.txtprojeismi = new DevExpress.XtraEditors.ButtonEdit();
+            this.txtsrmismi = new DevExpress.XtraEditors.ButtonEdit();
+            this.labelControl10 = new DevExpress.XtraEditors.LabelControl();
+            this.txtsrmkodu = new DevExpress.XtraEditors.ButtonEdit();
+            this.labelControl11 = new DevExpress.XtraEditors.LabelControl();
+            this.txtdepoismi = new DevExpress.XtraEditors.ButtonEdit();
+            this.labelControl12 = new DevExpress.XtraEditors.LabelControl();
+            this.txtdepono = new DevExpress.XtraEditors.ButtonEdit();
+            this.txtplasiyerismi = new DevExpress.XtraEditors.ButtonEdit();
+            this.labelControl13 = new DevExpress.XtraEditors.LabelControl();
+            this.txtplasiyerkodu = new DevExpress.XtraEditors.ButtonEdit();
+            this.labelControl14 = new DevExpress.XtraEditors.LabelControl();
+            this.txtteslimturu = new DevExpress.XtraEditors.ButtonEdit();
+            this.dtTeslimTarihi = new DevExpress.XtraEditors.DateEdit();
+            this.UC_ODP = new BririLix.UserControl.UC_odemeplani();
+            ((System.ComponentModel.ISupportInitialize)(this.txtseri.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtadresno.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtsira.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.lookupdoviz.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dttarih.Properties.CalendarTimeProperties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dttarih.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dtbelgetarihi.Properties.CalendarTimeProperties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dtbelgetarihi.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtcariunvan.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtbelgeno.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtcarikod.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtadres.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtprojekodu.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtprojeismi.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtsrmismi.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtsrmkodu.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtdepoismi.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtdepono.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtplasiyerismi.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtplasiyerkodu.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtteslimturu.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dtTeslimTarihi.Properties.CalendarTimeProperties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dtTeslimTarihi.Properties)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // txtseri
+            // 
+            this.txtseri.EditValue = "";
+            this.txtseri.EnterMoveNextControl = true;
+            this.txtseri.Location = new System.Drawing.Point(85, 7);
+            this.txtseri.Name = "txtseri";
+            this.txtseri.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
+            this.txtseri.Properties.Appearance.Options.UseFont = true;
+            this.txtseri.Properties.AppearanceFocused.BackColor = System.Drawing.Color.Orange;
+            this.txtseri.Properties.AppearanceFocused.Options.UseBackColor = true;
+            this.txtseri.Size = new System.Drawing.Size(94, 20);
+            this.txtseri.TabIndex = 1;
+            this.txtseri.EditValueChanged += new System.EventHandler(this.txtseri_EditValueChanged);
+            this.txtseri.Leave += new System.EventHandler(this.txtseri_Leave);
+            // 
+            // txtadresno
+            // 
+            this.txtadresno.Location = new System.Drawing.Point(85, 117);
+            this.txtadresno.Name = "txtadresno";
+            this.txtadresno.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
+            this.txtadresno.Properties.Appearance.Options.UseFont = true;
+            this.txtadresno.Properties.AppearanceFocused.BackColor = System.Drawing.Color.Orange;
+            this.txtadresno.Properties.AppearanceFocused.Options.UseBackColor = true;
+            this.txtadresno.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Left, "", -1, true, true, true, DevExpress.XtraEditors.Controls.ImageLocation.MiddleRight, null, new DevExpress.Utils.KeyShortcut(System.Windows.Forms.Keys.F10), new DevExpress.Utils.SerializableAppearanceObject(), new DevExpress.Utils.SerializableAppearanceObject(), new DevExpress.Utils.SerializableAppearanceObject(), new DevExpress.Utils.SerializableAppearanceObject(), "", null, null, DevExpress.Utils.ToolTipAnchor.Default)});
+            this.txtadresno.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
+            this.txtadresno.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            this.txtadresno.Size = new System.Drawing.Size(45, 20);
+            this.txtadresno.TabIndex = 16;
+            this.txtadresno.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.txtadresno_ButtonClick);
+            this.txtadresno.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtadresno_KeyDown);
+            this.txtadresno.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtadresno_KeyPress);
+            // 
+            // txtsira
+            // 
+            this.txtsira.Location = new System.Drawing.Point(180, 7);
+            this.txtsira.Name = "txtsira";
+            this.txtsira.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
+            this.txtsira.Properties.Appearance.Options.UseFont = true;
+            this.txtsira.Properties.AppearanceFocused.BackColor = System.Drawing.Color.Orange;
+            this.txtsira.Properties.AppearanceFocused.Options.UseBackColor = true;
+            this.txtsira.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Left, "", -1, true, true, true, DevExpress.XtraEditors.Controls.ImageLocation.MiddleRight, null, new DevExpress.Utils.KeyShortcut(System.Windows.Forms.Keys.F10), new DevExpress.Utils.SerializableAppearanceObject(), new DevExpress.Utils.SerializableAppearanceObject(), new DevExpress.Utils.SerializableAppearanceObject(), new DevExpress.Utils.SerializableAppearanceObject(), "", null, null, DevExpress.Utils.ToolTipAnchor.Default)});
+            this.txtsira.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            this.txtsira.Size = new System.Drawing.Size(134, 20);
+            this.txtsira.TabIndex = 2;
+            this.txtsira.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtsira_KeyDown);
+            this.txtsira.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtsira_KeyPress);
+            this.txtsira.PreviewKeyDown += new System.Windows.Forms.PreviewKeyDownEventHandler(this.txtsira_PreviewKeyDown);
+            // 
+            // lookupdoviz
+            // 
+            this.lookupdoviz.Location = new System.Drawing.Point(85, 95);
+            this.lookupdoviz.Name = "lookupdoviz";
+            this.lookupdoviz.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
+            this.lookupdoviz.Properties.Appearance.Options.UseFont = true;
+            this.lookupdoviz.Properties.AppearanceFocused.BackColor = System.Drawing.Color.Orange;
+            this.lookupdoviz.Properties.AppearanceFocused.Options.UseBackColor = true;
+            this.lookupdoviz.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+            this.lookupdoviz.Properties.NullText = "";
+            this.lookupdoviz.Properties.ShowHeader = false;
+            this.lookupdoviz.Size = new System.Drawing.Size(229, 20);
+            this.lookupdoviz.TabIndex = 14;
+            this.lookupdoviz.KeyDown += new System.Windows.Forms.KeyEventHandler(this.lookupdoviz_KeyDown);
+            // 
+            // dttarih
+            // 
+            this.dttarih.EditValue = null;
+            this.dttarih.EnterMoveNextControl = true;
+            this.dttarih.Location = new System.Drawing.Point(451, 7);
+            this.dttarih.Name = "dttarih";
+            this.dttarih.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
+            this.dttarih.Properties.Appearance.Options.UseFont = true;
+            this.dttarih.Properties.AppearanceFocused.BackColor = System.Drawing.Color.Orange;
+            this.dttarih.Properties.AppearanceFocused.Options.UseBackColor = true;
+            this.dttarih.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+            this.dttarih.Properties.CalendarTimeProperties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+            this.dttarih.Properties.Mask.EditMask = "dd.MM.yyyy";
+            this.dttarih.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.DateTimeAdvancingCaret;
+            this.dttarih.Properties.Mask.UseMaskAsDisplayFormat = true;
+            this.dttarih.Size = new System.Drawing.Size(96, 20);
+            this.dttarih.TabIndex = 4;
+            this.dttarih.DateTimeChanged += new System.EventHandler(this.dttarih_DateTimeChanged);
+            // 
+            // dtbelgetarihi
+            // 
+            this.dtbelgetarihi.EditValue = null;
+            this.dtbelgetarihi.EnterMoveNextControl = true;
+            this.dtbelgetarihi.Location = new System.Drawing.Point(451, 29);
+            this.dtbelgetarihi.Name = "dtbelgetarihi";
+            this.dtbelgetarihi.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
+            this.dtbelgetarihi.Properties.Appearance.Options.UseFont = true;
+            this.dtbelgetarihi.Properties.AppearanceFocused.BackColor = System.Drawing.Color.Orange;
+            this.dtbelgetarihi.Properties.AppearanceFocused.Options.UseBackColor = true;
+            this.dtbelgetarihi.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+            this.dtbelgetarihi.Properties.CalendarTimeProperties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+            this.dtbelgetarihi.Properties.Mask.EditMask = "dd.MM.yyyy";
+            this.dtbelgetarihi.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.DateTimeAdvancingCaret;
+            this.dtbelgetarihi.Properties.Mask.UseMaskAsDisplayFormat = true;
+            this.dtbelgetarihi.Size = new System.Drawing.Size(96, 20);
+            this.dtbelgetarihi.TabIndex = 8;
+            // 
+            // txtcariunvan
+            // 
+            this.txtcariunvan.Location = new System.Drawing.Point(85, 73);
+            this.txtcariunvan.Name = "txtcariunvan";
+            this.txtcariunvan.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
+            this.txtcariunvan.Properties.Appearance.Options.UseFont = true;
+            this.txtcariunvan.Properties.AppearanceFocused.BackColor = System.Drawing.Color.Orange;
+            this.txtcariunvan.Properties.AppearanceFocused.Options.UseBackColor = true;
+            this.txtcariunvan.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Left, "", -1, true, true, false, DevExpress.XtraEditors.Controls.ImageLocation.MiddleRight, null, new DevExpress.Utils.KeyShortcut(System.Windows.Forms.Keys.F10), new DevExpress.Utils.SerializableAppearanceObject(), new DevExpress.Utils.SerializableAppearanceObject(), new DevExpress.Utils.SerializableAppearanceObject(), new DevExpress.Utils.SerializableAppearanceObject(), "", null, null, DevExpress.Utils.ToolTipAnchor.Default)});
+            this.txtcariunvan.Size = new System.Drawing.Size(462, 20);
+            this.txtcariunvan.TabIndex = 12;
+            this.txtcariunvan.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.txtcariunvan_ButtonClick);
+            this.txtcariunvan.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtcariunvan_KeyDown);
+            // 
+            // txtbelgeno
+            // 
+            this.txtbelgeno.EnterMoveNextControl = true;
+            this.txtbelgeno.Location = new System.Drawing.Point(85, 29);
+            this.txtbelgeno.Name = "txtbelgeno";
+            this.txtbelgeno.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
+            this.txtbelgeno.Properties.Appearance.Options.UseFont = true;
+            this.txtbelgeno.Properties.AppearanceFocused.BackColor = System.Drawing.Color.Orange;
+            this.txtbelgeno.Properties.AppearanceFocused.Options.UseBackColor = true;
+            this.txtbelgeno.Size = new System.Drawing.Size(229, 20);
+            this.txtbelgeno.TabIndex = 6;
+            // 
+            // txtcarikod
+            // 
+            this.txtcarikod.Location = new System.Drawing.Point(85, 51);
+            this.txtcarikod.Name = "txtcarikod";
+            this.txtcarikod.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
+            this.txtcarikod.Properties.Appearance.Options.UseFont = true;
+            this.txtcarikod.Properties.AppearanceFocused.BackColor = System.Drawing.Color.Orange;
+            this.txtcarikod.Properties.AppearanceFocused.Options.UseBackColor = true;
+            this.txtcarikod.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Left, "", -1, true, true, false, DevExpress.XtraEditors.Controls.ImageLocation.MiddleRight, null, new DevExpress.Utils.KeyShortcut(System.Windows.Forms.Keys.F10), new DevExpress.Utils.SerializableAppearanceObject(), new DevExpress.Utils.SerializableAppearanceObject(), new DevExpress.Utils.SerializableAppearanceObject(), new DevExpress.Utils.SerializableAppearanceObject(), "", null, null, DevExpress.Utils.ToolTipAnchor.Default)});
+            this.txtcarikod.Size = new System.Drawing.Size(229, 20);
+            this.txtcarikod.TabIndex = 10;
+            this.txtcarikod.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.txtcarikod_ButtonClick);
+            this.txtcarikod.TextChanged += new System.EventHandler(this.txtcarikod_TextChanged);
+            this.txtcarikod.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtcarikod_KeyDown);
+            // 
+            // labelControl1
+            // 
+            this.labelControl1.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
+            this.labelControl1.Appearance.Options.UseFont = true;
+            this.labelControl1.Location = new System.Drawing.Point(8, 10);
+            this.labelControl1.Name = "labelControl1";
+            this.labelControl1.Size = new System.Drawing.Size(49, 13);
+            this.labelControl1.TabIndex = 0;
+            this.labelControl1.Text = "Evrak No";
+            // 
+            // labelControl2
+            // 
+            this.labelControl2.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
+            this.labelControl2.Appearance.Options.UseFont = true;
+            this.labelControl2.Location = new System.Drawing.Point(325, 10);
+            this.labelControl2.Name = "labelControl2";
+            this.labelControl2.Size = new System.Drawing.Size(67, 13);
+            this.labelControl2.TabIndex = 3;
+            this.labelControl2.Text = "Evrak Tarihi";
+            // 
+            // labelControl3
+            // 
+            this.labelControl3.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
+            this.labelControl3.Appearance.Options.UseFont = true;
+            this.labelControl3.Location = new System.Drawing.Point(326, 32);
+            this.labelControl3.Name = "labelControl3";
+            this.labelControl3.Size = new System.Drawing.Size(66, 13);
+            this.labelControl3.TabIndex = 7;
+            this.labelControl3.Text = "Belge Tarihi";
+            // 
+            // labelControl4
+            // 
+            this.labelControl4.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
+            this.labelControl4.Appearance.Options.UseFont = true;
+            this.labelControl4.Location = new System.Drawing.Point(8, 32);
+            this.labelControl4.Name = "labelControl4";
+            this.labelControl4.Size = new System.Drawing.Size(48, 13);
+            this.labelControl4.TabIndex = 5;
+            this.labelControl4.Text = "Belge No";
+            // 
+            // labelControl5
+            // 
+            this.labelControl5.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
+            this.labelControl5.Appearance.Options.UseFont = true;
+            this.labelControl5.Location = new System.Drawing.Point(8, 54);
+            this.labelControl5.Name = "labelControl5";
+            this.labelControl5.Size = new System.Drawing.Size(53, 13);
+            this.labelControl5.TabIndex = 9;
+            this.labelControl5.Text = "Cari Kodu";
+            // 
+            // labelControl6
+            // 
+            this.labelControl6.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
+            this.labelControl6.Appearance.Options.UseFont = true;
+            this.labelControl6.Location = new System.Drawing.Point(8, 76);
+            this.labelControl6.Name = "labelControl6";
+            this.labelControl6.Size = new System.Drawing.Size(64, 13);
+            this.labelControl6.TabIndex = 11;
+            this.labelControl6.Text = "Cari Unvanı";
+            // 
+            // txtadres
+            // 
+            this.txtadres.EnterMoveNextControl = true;
+            this.txtadres.Location = new System.Drawing.Point(131, 117);
+            this.txtadres.Name = "txtadres";
+            this.txtadres.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
+            this.txtadres.Properties.Appearance.Options.UseFont = true;
+            this.txtadres.Properties.AppearanceFocused.BackColor = System.Drawing.Color.Orange;
+            this.txtadres.Properties.AppearanceFocused.Options.UseBackColor = true;
+            this.txtadres.Size = new System.Drawing.Size(417, 20);
+            this.txtadres.TabIndex = 17;
+            // 
+            // labelControl7
+            // 
+            this.labelControl7.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
+            this.labelControl7.Appearance.Options.UseFont = true;
+            this.labelControl7.Location = new System.Drawing.Point(8, 98);
+            this.labelControl7.Name = "labelControl7";
+            this.labelControl7.Size = new System.Drawing.Size(31, 13);
+            this.labelControl7.TabIndex = 13;
+            this.labelControl7.Text = "Döviz";
+            // 
+            // labelControl8
+            // 
+            this.labelControl8.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
+            this.labelControl8.Appearance.Options.UseFont = true;
+            this.labelControl8.Location = new System.Drawing.Point(8, 120);
+            this.labelControl8.Name = "labelControl8";
+            this.labelControl8.Size = new System.Drawing.Size(33, 13);
+            this.labelControl8.TabIndex = 15;
+            this.labelControl8.Text = "Adres";
+            // 
+            // txtprojekodu
+            // 
+            this.txtprojekodu.EnterMoveNextControl = true;
+            this.txtprojekodu.Location = new System.Drawing.Point(701, 7);
+            this.txtprojekodu.Name = "txtprojekodu";
+            this.txtprojekodu.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
+            this.txtprojekodu.Properties.Appearance.Options.UseFont = true;
+            this.txtprojekodu.Properties.AppearanceFocused.BackColor = System.Drawing.Color.Orange;
+            this.txtprojekodu.Properties.AppearanceFocused.Options.UseBackColor = true;
+            this.txtprojekodu.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Left, "", -1, true, true, false, DevExpress.XtraEditors.Controls.ImageLocation.MiddleRight, null, new DevExpress.Utils.KeyShortcut(System.Windows.Forms.Keys.F10), new DevExpress.Utils.SerializableAppearanceObject(), new DevExpress.Utils.SerializableAppearanceObject(), new DevExpress.Utils.SerializableAppearanceObject(), new DevExpress.Utils.SerializableAppearanceObject(), "", null, null, DevExpress.Utils.ToolTipAnchor.Default)});
+            this.txtprojekodu.Properties.ValidateOnEnterKey = true;
+            this.txtprojekodu.Size = new System.Drawing.Size(115, 20);
+            this.txtprojekodu.TabIndex = 19;
+            this.txtprojekodu.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.txtprojekodu_ButtonClick);
+            this.txtprojekodu.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtprojekodu_KeyDown);
+            this.txtprojekodu.Validating += new System.ComponentModel.CancelEventHandler(this.txtprojekodu_Validating);
+            // 
+            // labelControl9
+            // 
+            this.labelControl9.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
+            this.labelControl9.Appearance.Options.UseFont = true;
+            this.labelControl9.Location = new System.Drawing.Point(617, 10);
+            this.labelControl9.Name = "labelControl9";
+            this.labelControl9.Size = new System.Drawing.Size(30, 13);
+            this.labelControl9.TabIndex = 18;
+            this.labelControl9.Text = "Proje";
+            // 
+            // txtprojeismi
+            // 
+            this.txtprojeismi.EnterMoveNextControl = true;
+            this.txtprojeismi.Location = new System.Drawing.Point(817, 7);
+            this.txtprojeismi.Name = "txtprojeismi";
+            this.txtprojeismi.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
+            this.txtprojeismi.Properties.Appearance.Options.UseFont = true;
+            this.txtprojeismi.Properties.AppearanceFocused.BackColor = System.Drawing.Color.Orange;
+            this.txtprojeismi.Properties.AppearanceFocused.Options.UseBackColor = true;
+            this.txtprojeismi.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Left, "", -1, true, true, false, DevExpress.XtraEditors.Controls.ImageLocation.MiddleRight, null, new DevExpress.Utils.KeyShortcut(System.Windows.Forms.Keys.F10), new DevExpress.Utils.SerializableAppearanceObject(), new DevExpress.Utils.SerializableAppearanceObject(), new DevExpress.Utils.SerializableAppearanceObject(), new DevExpress.Utils.SerializableAppearanceObject(), "", null, null, DevExpress.Utils.ToolTipAnchor.Default)});
+            this.txtprojeismi.Size = new System.Drawing.Size(200, 20);
+            this.txtprojeismi.TabIndex = 20;
+            this.txtprojeismi.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.txtprojeismi_ButtonClick);
+            // 
+            // txtsrmismi
+            // 
+            this.txtsrmismi.EnterMoveNextControl = true;
+            this.txtsrmismi.Location = new System.Drawing.Point(817, 29);
+            this.txtsrmismi.Name = "txtsrmismi";
+            this.txtsrmismi.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
+            this.txtsrmismi.Properties.Appearance.Options.UseFont = true;
+            this.txtsrmismi.Properties.AppearanceFocused.BackColor = System.Drawing.Color.Orange;
+            this.txtsrmismi.Properties.AppearanceFocused.Options.UseBackColor = true;
+            this.txtsrmismi.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Left, "", -1, true, true, false, DevExpress.XtraEditors.Controls.ImageLocation.MiddleRight, null, new DevExpress.Utils.KeyShortcut(System.Windows.Forms.Keys.F10), new DevExpress.Utils.SerializableAppearanceObject(), new DevExpress.Utils.SerializableAppearanceObject(), new DevExpress.Utils.SerializableAppearanceObject(), new DevExpress.Utils.SerializableAppearanceObject(), "", null, null, DevExpress.Utils.ToolTipAnchor.Default)});
+            this.txtsrmismi.Size = new System.Drawing.Size(200, 20);
+            this.txtsrmismi.TabIndex = 23;
+            this.txtsrmismi.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.txtsrmismi_ButtonClick);
+            // 
+            // labelControl10
+            // 
+            this.labelControl10.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
+            this.labelControl10.Appearance.Options.UseFont = true;
+            this.labelControl10.Location = new System.Drawing.Point(617, 32);
+            this.labelControl10.Name = "labelControl10";
+            this.labelControl10.Size = new System.Drawing.Size(74, 13);
+            this.labelControl10.TabIndex = 21;
+            this.labelControl10.Text = "Srm. Merkezi";
+            // 
+            // txtsrmkodu
+            // 
+            this.txtsrmkodu.EnterMoveNextControl = true;
+            this.txtsrmkodu.Location = new System.Drawing.Point(701, 29);
+            this.txtsrmkodu.Name = "txtsrmkodu";
+            this.txtsrmkodu.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
+            this.txtsrmkodu.Properties.Appearance.Options.UseFont = true;
+            this.txtsrmkodu.Properties.AppearanceFocused.BackColor = System.Drawing.Color.Orange;
+            this.txtsrmkodu.Properties.AppearanceFocused.Options.UseBackColor = true;
+            this.txtsrmkodu.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Left, "", -1, true, true, false, DevExpress.XtraEditors.Controls.ImageLocation.MiddleRight, null, new DevExpress.Utils.KeyShortcut(System.Windows.Forms.Keys.F10), new DevExpress.Utils.SerializableAppearanceObject(), new DevExpress.Utils.SerializableAppearanceObject(), new DevExpress.Utils.SerializableAppearanceObject(), new DevExpress.Utils.SerializableAppearanceObject(), "", null, null, DevExpress.Utils.ToolTipAnchor.Default)});
+            this.txtsrmkodu.Size = new System.Drawing.Size(115, 20);
+            this.txtsrmkodu.TabIndex = 22;
+            this.txtsrmkodu.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.txtsrmkodu_ButtonClick);
+            this.txtsrmkodu.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtsrmkodu_KeyDown);
+            // 
+            // labelControl11
+            // 
+            this.labelControl11.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
+            this.labelControl11.Appearance.Options.UseFont = true;
+            this.labelControl11.Location = new System.Drawing.Point(617, 54);
+            this.labelControl11.Name = "labelControl11";
+            this.labelControl11.Size = new System.Drawing.Size(70, 13);
+            this.labelControl11.TabIndex = 24;
+            this.labelControl11.Text = "Ödeme Planı";
+            // 
+            // txtdepoismi
+            // 
+            this.txtdepoismi.EnterMoveNextControl = true;
+            this.txtdepoismi.Location = new System.Drawing.Point(817, 73);
+            this.txtdepoismi.Name = "txtdepoismi";
+            this.txtdepoismi.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
+            this.txtdepoismi.Properties.Appearance.Options.UseFont = true;
+            this.txtdepoismi.Properties.AppearanceFocused.BackColor = System.Drawing.Color.Orange;
+            this.txtdepoismi.Properties.AppearanceFocused.Options.UseBackColor = true;
+            this.txtdepoismi.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Left, "", -1, true, true, false, DevExpress.XtraEditors.Controls.ImageLocation.MiddleRight, null, new DevExpress.Utils.KeyShortcut(System.Windows.Forms.Keys.F10), new DevExpress.Utils.SerializableAppearanceObject(), new DevExpress.Utils.SerializableAppearanceObject(), new DevExpress.Utils.SerializableAppearanceObject(), new DevExpress.Utils.SerializableAppearanceObject(), "", null, null, DevExpress.Utils.ToolTipAnchor.Default)});
+            this.txtdepoismi.Size = new System.Drawing.Size(200, 20);
+            this.txtdepoismi.TabIndex = 28;
+            this.txtdepoismi.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.txtdepoismi_ButtonClick);
+            // 
+            // labelControl12
+            // 
+            this.labelControl12.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
+            this.labelControl12.Appearance.Options.UseFont = true;
+            this.labelControl12.Location = new System.Drawing.Point(617, 76);
+            this.labelControl12.Name = "labelControl12";
+            this.labelControl12.Size = new System.Drawing.Size(29, 13);
+            this.labelControl12.TabIndex = 26;
+            this.labelControl12.Text = "Depo";
+            // 
+            // txtdepono
+            // 
+            this.txtdepono.Location = new System.Drawing.Point(701, 73);
+            this.txtdepono.Name = "txtdepono";
+            this.txtdepono.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
+            this.txtdepono.Properties.Appearance.Options.UseFont = true;
+            this.txtdepono.Properties.AppearanceFocused.BackColor = System.Drawing.Color.Orange;
+            this.txtdepono.Properties.AppearanceFocused.Options.UseBackColor = true;
+            this.txtdepono.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Left, "", -1, true, true, true, DevExpress.XtraEditors.Controls.ImageLocation.MiddleRight, null, new DevExpress.Utils.KeyShortcut(System.Windows.Forms.Keys.F10), new DevExpress.Utils.SerializableAppearanceObject(), new DevExpress.Utils.SerializableAppearanceObject(), new DevExpress.Utils.SerializableAppearanceObject(), new DevExpress.Utils.SerializableAppearanceObject(), "", null, null, DevExpress.Utils.ToolTipAnchor.Default)});
+            this.txtdepono.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            this.txtdepono.Size = new System.Drawing.Size(115, 20);
+            this.txtdepono.TabIndex = 27;
+            this.txtdepono.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.txtdepono_ButtonClick);
+            this.txtdepono.TextChanged += new System.EventHandler(this.txtdepono_TextChanged);
+            this.txtdepono.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtdepono_KeyDown);
+            this.txtdepono.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtdepono_KeyPress);
+            // 
+            // txtplasiyerismi
+            // 
+            this.txtplasiyerismi.EnterMoveNextControl = true;
+            this.txtplasiyerismi.Location = new System.Drawing.Point(817, 95);
+            this.txtplasiyerismi.Name = "txtplasiyerismi";
+            this.txtplasiyerismi.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
+            this.txtplasiyerismi.Properties.Appearance.Options.UseFont = true;
+            this.txtplasiyerismi.Properties.AppearanceFocused.BackColor = System.Drawing.Color.Orange;
+            this.txtplasiyerismi.Properties.AppearanceFocused.Options.UseBackColor = true;
+            this.txtplasiyerismi.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Left, "", -1, true, true, false, DevExpress.XtraEditors.Controls.ImageLocation.MiddleRight, null, new DevExpress.Utils.KeyShortcut(System.Windows.Forms.Keys.F10), new DevExpress.Utils.SerializableAppearanceObject(), new DevExpress.Utils.SerializableAppearanceObject(), new DevExpress.Utils.SerializableAppearanceObject(), new DevExpress.Utils.SerializableAppearanceObject(), "", null, null, DevExpress.Utils.ToolTipAnchor.Default)});
+            this.txtplasiyerismi.Size = new System.Drawing.Size(200, 20);
+            this.txtplasiyerismi.TabIndex = 31;
+            // 
+            // labelControl13
+            // 
+            this.labelControl13.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
+            this.labelControl13.Appearance.Options.UseFont = true;
+            this.labelControl13.Location = new System.Drawing.Point(617, 98);
+            this.labelControl13.Name = "labelControl13";
+            this.labelControl13.Size = new System.Drawing.Size(45, 13);
+            this.labelControl13.TabIndex = 29;
+            this.labelControl13.Text = "Plasiyer";
+            // 
+            // txtplasiyerkodu
+            // 
+            this.txtplasiyerkodu.EnterMoveNextControl = true;
+            this.txtplasiyerkodu.Location = new System.Drawing.Point(701, 95);
+            this.txtplasiyerkodu.Name = "txtplasiyerkodu";
+            this.txtplasiyerkodu.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
+            this.txtplasiyerkodu.Properties.Appearance.Options.UseFont = true;
+            this.txtplasiyerkodu.Properties.AppearanceFocused.BackColor = System.Drawing.Color.Orange;
+            this.txtplasiyerkodu.Properties.AppearanceFocused.Options.UseBackColor = true;
+            this.txtplasiyerkodu.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Left, "", -1, true, true, false, DevExpress.XtraEditors.Controls.ImageLocation.MiddleRight, null, new DevExpress.Utils.KeyShortcut(System.Windows.Forms.Keys.F10), new DevExpress.Utils.SerializableAppearanceObject(), new DevExpress.Utils.SerializableAppearanceObject(), new DevExpress.Utils.SerializableAppearanceObject(), new DevExpress.Utils.SerializableAppearanceObject(), "", null, null, DevExpress.Utils.ToolTipAnchor.Default)});
+            this.txtplasiyerkodu.Size = new System.Drawing.Size(115, 20);
+            this.txtplasiyerkodu.TabIndex = 30;
+            // 
+            // labelControl14
+            // 
+            this.labelControl14.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
+            this.labelControl14.Appearance.Options.UseFont = true;
+            this.labelControl14.Location = new System.Drawing.Point(617, 120);
+            this.labelControl14.Name = "labelControl14";
+            this.labelControl14.Size = new System.Drawing.Size(72, 13);
+            this.labelControl14.TabIndex = 32;
+            this.labelControl14.Text = "Teslim Tarihi";
+            // 
+            // txtteslimturu
+            // 
+            this.txtteslimturu.EnterMoveNextControl = true;
+            this.txtteslimturu.Location = new System.Drawing.Point(817, 117);
+            this.txtteslimturu.Name = "txtteslimturu";
+            this.txtteslimturu.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
+            this.txtteslimturu.Properties.Appearance.Options.UseFont = true;
+            this.txtteslimturu.Properties.AppearanceFocused.BackColor = System.Drawing.Color.Orange;
+            this.txtteslimturu.Properties.AppearanceFocused.Options.UseBackColor = true;
+            this.txtteslimturu.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Left, "", -1, true, true, false, DevExpress.XtraEditors.Controls.ImageLocation.MiddleRight, null, new DevExpress.Utils.KeyShortcut(System.Windows.Forms.Keys.F10), new DevExpress.Utils.SerializableAppearanceObject(), new DevExpress.Utils.SerializableAppearanceObject(), new DevExpress.Utils.SerializableAppearanceObject(), new DevExpress.Utils.SerializableAppearanceObject(), "", null, null, DevExpress.Utils.ToolTipAnchor.Default)});
+            this.txtteslimturu.Size = new System.Drawing.Size(200, 20);
+            this.txtteslimturu.TabIndex = 34;
+            this.txtteslimturu.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtteslimturu_KeyDown);
+            this.txtteslimturu.PreviewKeyDown += new System.Windows.Forms.PreviewKeyDownEventHandler(this.txtteslimturu_PreviewKeyDown);
+            // 
+            // dtTeslimTarihi
+            // 
+            this.dtTeslimTarihi.EditValue = null;
+            this.dtTeslimTarihi.EnterMoveNextControl = true;
+            this.dtTeslimTarihi.Location = new System.Drawing.Point(701, 117);
+            this.dtTeslimTarihi.Name = "dtTeslimTarihi";
+            this.dtTeslimTarihi.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
+            this.dtTeslimTarihi.Properties.Appearance.Options.UseFont = true;
+            this.dtTeslimTarihi.Properties.AppearanceFocused.BackColor = System.Drawing.Color.Orange;
+            this.dtTeslimTarihi.Properties.AppearanceFocused.Options.UseBackColor = true;
+            this.dtTeslimTarihi.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+            this.dtTeslimTarihi.Properties.CalendarTimeProperties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+            this.dtTeslimTarihi.Properties.EditValueChangedDelay = 850;
+            this.dtTeslimTarihi.Properties.EditValueChangedFiringMode = DevExpress.XtraEditors.Controls.EditValueChangedFiringMode.Buffered;
+            this.dtTeslimTarihi.Properties.Mask.EditMask = "dd.MM.yyyy";
+            this.dtTeslimTarihi.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.DateTimeAdvancingCaret;
+            this.dtTeslimTarihi.Properties.Mask.UseMaskAsDisplayFormat = true;
+            this.dtTeslimTarihi.Size = new System.Drawing.Size(115, 20);
+            this.dtTeslimTarihi.TabIndex = 33;
+            this.dtTeslimTarihi.DateTimeChanged += new System.EventHandler(this.dtTeslimTarihi_DateTimeChanged);
+            // 
+            // UC_ODP
+            // 
+            this.UC_ODP.Location = new System.Drawing.Point(701, 51);
+            this.UC_ODP.Name = "UC_ODP";
+            odemeplanI1.GunSayisi = 0;
+            odemeplanI1.OdemePlanAdi = null;
+            odemeplanI1.OdemePlaniKodu = null;
+            odemeplanI1.OdemePlaniNo = 0;
+            odemeplanI1.Vade = new System.DateTime(((long)(0)));
+            this.UC_ODP.OdemePlani = odemeplanI1;
+            this.UC_ODP.ReferansTarih = new System.DateTime(((long)(0)));
+            this.UC_ODP.Size = new System.Drawing.Size(115, 20);
+            this.UC_ODP.TabIndex = 25;
+            this.UC_ODP.TarihFormati = ReelClassLibrary.ORTAK.ENUM.REEL_Boolean._FARKLI;
+            this.UC_ODP.KeyDown += new System.Windows.Forms.KeyEventHandler(this.UC_ODP_KeyDown);
+            // 
+            // UC_NormalSiparisEvrak
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.Controls.Add(this.UC_ODP);
+            this.Controls.Add(this.dtTeslimTarihi);
+            this.Controls.Add(this.labelControl14);
+            this.Controls.Add(this.txtteslimturu);
+            this.Controls.Add(this.txtplasiyerismi);
+            this.Controls.Add(this.labelControl13);
+            this.Controls.Add(this.txtplasiyerkodu);
+            this.Controls.Add(this.txtdepoismi);
+            this.Controls.Add(this.labelControl12);
+            this.Controls.Add(this.txtdepono);
+            this.Controls.Add(this.labelControl11);
+            this.Controls.Add(this.txtsrmismi);
+            this.Controls.Add(this.labelControl10);
+            this.Controls.Add(this.txtsrmkodu);
+            this.Controls.Add(this.txtprojeismi);
+            this.Controls.Add(this.labelControl9);
+            this.Controls.Add(this.txtprojekodu);
+            this.Controls.Add(this.labelControl8);
+            this.Controls.Add(this.labelControl7);
+            this.Controls.Add(this.txtadres);
+            this.Controls.Add(this.labelControl6);
+            this.Controls.Add(this.labelControl5);
+            this.Controls.Add(this.labelControl4);
+            this.Controls.Add(this.labelControl3);
+            this.Controls.Add(this.labelControl2);
+            this.Controls.Add(this.labelControl1);
+            this.Controls.Add(this.txtadresno);
+            this.Controls.Add(this.txtsira);
+            this.Controls.Add(this.txtseri);
+            this.Controls.Add(this.txtcarikod);
+            this.Controls.Add(this.txtcariunvan);
+            this.Controls.Add(this.dttarih);
+            this.Controls.Add(this.dtbelgetarihi);
+            this.Controls.Add(this.txtbelgeno);
+            this.Controls.Add(this.lookupdoviz);
+            this.Name = "UC_NormalSiparisEvrak";
+            this.Size = new System.Drawing.Size(1022, 142);
+            ((System.ComponentModel.ISupportInitialize)(this.txtseri.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtadresno.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtsira.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.lookupdoviz.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dttarih.Properties.CalendarTimeProperties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dttarih.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dtbelgetarihi.Properties.CalendarTimeProperties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dtbelgetarihi.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtcariunvan.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtbelgeno.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtcarikod.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtadres.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtprojekodu.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtprojeismi.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtsrmismi.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtsrmkodu.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtdepoismi.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtdepono.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtplasiyerismi.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtplasiyerkodu.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtteslimturu.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dtTeslimTarihi.Properties.CalendarTimeProperties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dtTeslimTarihi.Properties)).EndInit();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+
+        }
+
+        #endregion
+        private DevExpress.XtraEditors.ButtonEdit txtcariunvan;
+        private DevExpress.XtraEditors.LookUpEdit lookupdoviz;
+        public DevExpress.XtraEditors.TextEdit txtseri;
+        public DevExpress.XtraEditors.ButtonEdit txtsira;
+        public DevExpress.XtraEditors.DateEdit dtbelgetarihi;
+        public DevExpress.XtraEditors.TextEdit txtbelgeno;
+        public DevExpress.XtraEditors.DateEdit dttarih;
+        public DevExpress.XtraEditors.ButtonEdit txtadresno;
+        public DevExpress.XtraEditors.ButtonEdit txtcarikod;
+        private DevExpress.XtraEditors.LabelControl labelControl1;
+        private DevExpress.XtraEditors.LabelControl labelControl2;
+        private DevExpress.XtraEditors.LabelControl labelControl3;
+        private DevExpress.XtraEditors.LabelControl labelControl4;
+        private DevExpress.XtraEditors.LabelControl labelControl5;
+        private DevExpress.XtraEditors.LabelControl labelControl6;
+        private DevExpress.XtraEditors.TextEdit txtadres;
+        private DevExpress.XtraEditors.LabelControl labelControl7;
+        private DevExpress.XtraEditors.LabelControl labelControl8;
+        private DevExpress.XtraEditors.ButtonEdit txtprojekodu;
+        private DevExpress.XtraEditors.LabelControl labelControl9;
+        private DevExpress.XtraEditors.ButtonEdit txtprojeismi;
+        private DevExpress.XtraEditors.LabelControl labelControl10;
+        private DevExpress.XtraEditors.LabelControl labelControl11;
+        private DevExpress.XtraEditors.ButtonEdit txtdepoismi;
+        private DevExpress.XtraEditors.LabelControl labelControl12;
+        private DevExpress.XtraEditors.ButtonEdit txtdepono;
+        private DevExpress.XtraEditors.ButtonEdit txtplasiyerismi;
+        private DevExpress.XtraEditors.LabelControl labelControl13;
+        private DevExpress.XtraEditors.ButtonEdit txtplasiyerkodu;
+        private DevExpress.XtraEditors.LabelControl labelControl14;
+        public DevExpress.XtraEditors.ButtonEdit txtsrmismi;
+        public DevExpress.XtraEditors.ButtonEdit txtsrmkodu;
+        public UC_odemeplani UC_ODP;
+        public DevExpress.XtraEditors.DateEdit dtTeslimTarihi;
+        public DevExpress.XtraEditors.ButtonEdit txtteslimturu;
+    }
+}

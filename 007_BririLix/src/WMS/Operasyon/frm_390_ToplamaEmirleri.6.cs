@@ -1,0 +1,28 @@
+using System.Linq;
+using ReelControlLibrary;
+using WelmeVia.MIKRO.Ortak;
+using BririLix.WMSReel.Lookup;
+using ZallaNix.WMS.Operasyon;
+using ReelTableModules.WMS.Operasyon;
+using TeldaRia;
+using System.Linq.Expressions;
+using System.Transactions;
+using System.Windows.Forms;
+using static WelmeVia.MIKRO.Ortak.STOKLAR;
+using static BririLix.WMSReel.Lookup.frm_895_UserSearch;
+using static ZallaNix.WMS.mdl_001_User;
+using static ZallaNix.WMS.Operasyon.mdl_390_ToplamaEmirleri;
+using static ReelTableModules.WMS.Operasyon.tbl_390_ToplamaEmirleri;
+using DevExpress.XtraLayout.Customization;
+
+namespace BririLix.WMS.Operasyon
+{
+    public partial class frm_390_ToplamaEmirleri : DevExpress.XtraEditors.XtraForm
+    {
+        /// <summary>
+        /// Match is exact and case-sensitive against the untrimmed box text; a line whose kalan is
+        /// zero or negative is rejected even when the code matches.
+        /// </summary>
+        bool StokKalanVarMi(mdl_390_ToplamaEmirleri.SrcToplama x) => x.stokkodu == txtStok.Text && x.kalan > 0;
+    }
+}

@@ -1,0 +1,18 @@
+using Reel.Core.Utilities.Results;
+using Reel.Entities.Dtos.CargoManagements;
+using System.Collections.Generic;
+
+namespace MideBex.Abstract
+{
+    /// <summary>
+    /// Cargo operations for incoming parcels and outgoing shipments; every method reports failure
+    /// through its result rather than by throwing.
+    /// </summary>
+    public interface ICargoManagementService
+    {
+        IResult AddIncomingCargo(IncomingCargoDetailDto model);
+        IDataResult<List<CargoCompanyTypeDto>> CargoProviders();
+        IDataResult<IncomingCargoDetailDto> GetIncomingCargoInfoByBarcodeNumber(int cargoCompanyType, string barcodeNumber, string CargoCustomerCode);
+        IDataResult<CreateShipmentResponse> CreateShipment(CreateCargoShipmentDto createCargoShipment);
+    }
+}

@@ -1,0 +1,6 @@
+namespace MideBex.Concrete
+{
+    internal class TMSDespatchInvoiceDetailManager
+    {
+    }
+}

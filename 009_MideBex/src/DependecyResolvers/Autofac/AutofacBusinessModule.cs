@@ -1,0 +1,41 @@
+using Autofac;
+using Autofac.Extras.DynamicProxy;
+using Castle.DynamicProxy;
+using MideBex.Abstract;
+using MideBex.Concrete;
+using Reel.Core.Utilities.Interceptors;
+using Reel.DataAccess.Abstract;
+using Reel.DataAccess.Concrete.Ado;
+using Reel.DataAccess.Concrete.Dapper.Helpers;
+using Reel.DataAccess.Helpers;
+using System.Reflection;
+
+namespace MideBex.DependecyResolvers.Autofac
+{
+    /// <summary>
+    /// Wires business managers and data-access types into Autofac.
+    /// </summary>
+    public class AutofacBusinessModule : global::Autofac.Module
+    {
+        protected override void Load(ContainerBuilder builder)
+        {
+            // These two explicit registrations come before the assembly scan, which can register
+            // the same interfaces again. Autofac resolves the last registration, so order matters
+            // here.
+            builder.RegisterType<PermissionTypeManager>().As<IPermissionTypeService>();
+            builder.RegisterType<AdoPermissionTypeDal>().As<IPermissionTypeDal>();
+
+            var assembly = Assembly.GetExecutingAssembly();
+
+            // Every type in this assembly is exposed through its interfaces as one shared instance
+            // and proxied, so calls made through an interface pass the AspectInterceptorSelector.
+            // Registered types must therefore not keep per-request state.
+            builder.RegisterAssemblyTypes(assembly).AsImplementedInterfaces()
+                .EnableInterfaceInterceptors(new ProxyGenerationOptions()
+                {
+                    Selector = new AspectInterceptorSelector()
+                })
+                .SingleInstance();
+        }
+    }
+}

@@ -1,0 +1,14 @@
+using System.Xml.Serialization;
+
+namespace Reel.Infrastructure.MarketPlaces.Dtos.N11
+{
+    /// <summary>
+    /// Pairs the call status with a single order's detail.
+    /// </summary>
+    public class OrderDetailResponse
+    {
+        public Result Result { get; set; }
+
+        public Order OrderDetail { get; set; }
+    }
+}

@@ -1,0 +1,16 @@
+using System.Xml.Serialization;
+
+namespace Reel.Infrastructure.MarketPlaces.Dtos.N11
+{
+    /// <summary>
+    /// Plain shape holding credentials, filters and paging for an order-list call.
+    /// </summary>
+    public class OrderListRequest
+    {
+        public Auth Auth { get; set; }
+
+        public SearchData SearchData { get; set; }
+
+        public PagingData PagingData { get; set; }
+    }
+}

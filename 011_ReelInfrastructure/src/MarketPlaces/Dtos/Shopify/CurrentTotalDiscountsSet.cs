@@ -1,0 +1,16 @@
+using Newtonsoft.Json;
+
+namespace Reel.Infrastructure.MarketPlaces.Dtos.Shopify
+{
+    /// <summary>
+    /// Current discount total in shop and buyer currencies.
+    /// </summary>
+    public class CurrentTotalDiscountsSet
+    {
+        [JsonProperty("shop_money")]
+        public ShopMoney shop_money { get; set; }
+
+        [JsonProperty("presentment_money")]
+        public PresentmentMoney presentment_money { get; set; }
+    }
+}

@@ -1,0 +1,63 @@
+using System;
+using System.Data.SqlClient;
+using DalleDex.Critarea;
+using Reel.Entities.Concrete;
+using System.ComponentModel;
+using DalleDex.Structure;
+
+namespace DalleDex.ADO
+{
+    public class ProjectServices : GenerateTables
+    {
+        #region Projections
+        public ProjectService ToEntityModel(ProjectServices entity)
+        {
+            if (entity == null) return null;
+        
+            return new ProjectService()
+            {
+                Id = entity.Id,
+                CreatedBy = entity.CreatedBy,
+                CreatedDate = entity.CreatedDate,
+                LastModifiedBy = entity.LastModifiedBy,
+                LastModifiedDate = entity.LastModifiedDate,
+                DeletedBy = entity.DeletedBy,
+                DeletedDate = entity.DeletedDate,
+                IsActive = entity.IsActive,
+                ProjectId = entity.ProjectId,
+                ServiceId = entity.ServiceId,
+                SubServiceId = entity.SubServiceId,
+            };
+        }
+        #endregion
+        public ProjectServices(SqlCommand km, bool create) : base(km, create)
+        {
+
+        }
+
+		[Description ("int*")]
+        public int Id { get; set; } 
+		[Description ("int")]
+        public int CreatedBy { get; set; } 
+		[Description ("datetime2")]
+        public DateTime CreatedDate { get; set; } 
+		[Description ("int")]
+        public int? LastModifiedBy { get; set; } 
+		[Description ("datetime2")]
+        public DateTime? LastModifiedDate { get; set; } 
+		[Description ("int")]
+        public int? DeletedBy { get; set; } 
+		[Description ("datetime2")]
+        public DateTime? DeletedDate { get; set; } 
+		[Description ("bit")]
+        public bool IsActive { get; set; } 
+		[Description ("int")]
+        public int ProjectId { get; set; } 
+		[Description ("int")]
+        public int ServiceId { get; set; } 
+		[Description ("int")]
+        public int? SubServiceId { get; set; } 
+
+        
+    }
+}

@@ -1,0 +1,7 @@
+namespace Reel.Core.Constants
+{
+    public partial class Constants
+    {
+
+    }
+}

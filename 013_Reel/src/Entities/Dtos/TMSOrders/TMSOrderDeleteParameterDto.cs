@@ -1,0 +1,13 @@
+using Reel.Entities.Interfaces;
+
+namespace Reel.Entities.Dtos.TMSOrders
+{
+    /// <summary>
+    /// Input for DeleteOrder, which refuses the delete when vehicle request details point at the
+    /// order.
+    /// </summary>
+    public class TMSOrderDeleteParameterDto : IDto
+    {
+        public int TMSOrderId { get; set; }
+    }
+}

@@ -1,0 +1,12 @@
+using Reel.Entities.Interfaces;
+
+namespace Reel.Entities.Dtos.TMSOrders
+{
+    /// <summary>
+    /// Input for DeleteVeltatixOrder; the id is the VeltatixTMSOrders key.
+    /// </summary>
+    public class VeltatixTMSOrderDeleteParameter : IDto
+    {
+        public int VeltatixTMSOrderId { get; set; }
+    }
+}

@@ -1,0 +1,35 @@
+using TeldaRia.Utilities;
+
+namespace ZallaNix.OrtakTanimlar
+{
+    /// <summary>
+    /// Base for models. o and session are stored as given. Derived models read the connection and
+    /// ERP settings from o.
+    /// </summary>
+    public class BaseModel
+    {
+        /// <summary>
+        /// Model Sınıfı Kurgucusu
+        /// </summary>
+        public BaseModel(Oturum _o, SessionUser _session)
+        {
+            this.o = _o;
+            this.session = _session;
+        }
+
+        /// <summary>
+        /// Namespace Tanımlamaları
+        /// </summary>
+        public string ns { get; set; }
+
+        /// <summary>
+        /// Tüm Modellerde Ortak Kullanılan Oturum Nesnesi
+        /// </summary>
+        public Oturum o { get; set; }
+
+        /// <summary>
+        /// Tüm Modellerde Ortak Kullanılan Session Nesnesi
+        /// </summary>
+        public SessionUser session { get; set; }
+    }
+}
