@@ -1,0 +1,27 @@
+using Reel.Core.Entities;
+using System;
+
+namespace Reel.Entities.Concrete
+{
+    /// <summary>
+    /// Row of the Customers table as the data layer hands it on (DalleDex.ADO.Customers.ToEntityModel).
+    /// </summary>
+    public class Customer : IEntity
+    {
+        public int Id { get; set; }
+        public int CreatedBy { get; set; }
+        public DateTime CreatedDate { get; set; }
+        public int? LastModifiedBy { get; set; }
+        public DateTime? LastModifiedDate { get; set; }
+        public int? DeletedBy { get; set; }
+        public DateTime? DeletedDate { get; set; }
+        public bool IsActive { get; set; }
+        public string Code { get; set; }
+        public string FaxNumber { get; set; }
+        public string PhoneNumber { get; set; }
+        public string TaxNumber { get; set; }
+        public string TaxOffice { get; set; }
+        public string Title { get; set; }
+        public string Title2 { get; set; }
+    }
+}

@@ -1,0 +1,26 @@
+using Reel.Core.Entities;
+using System;
+
+namespace Reel.Entities.Concrete
+{
+    /// <summary>
+    /// Row of the DriverReferences table as the data layer hands it on (DalleDex.ADO.DriverReferences.ToEntityModel).
+    /// </summary>
+    public class DriverReference : IEntity
+    {
+        public int Id { get; set; }
+        public int CreatedBy { get; set; }
+        public DateTime CreatedDate { get; set; }
+        public int? LastModifiedBy { get; set; }
+        public DateTime? LastModifiedDate { get; set; }
+        public int? DeletedBy { get; set; }
+        public DateTime? DeletedDate { get; set; }
+        public bool IsActive { get; set; }
+        public string PhoneNumber { get; set; }
+        public string Email { get; set; }
+        public string FirsName { get; set; }
+        public string LastName { get; set; }
+        public string CitizenNumber { get; set; }
+        public DateTime BirthDate { get; set; }
+    }
+}

@@ -1,0 +1,25 @@
+using Reel.Core.Entities;
+using System;
+
+namespace Reel.Entities.Concrete
+{
+    /// <summary>
+    /// Row of the EDocumentSettings table as the data layer hands it on (DalleDex.ADO.EDocumentSettings.ToEntityModel).
+    /// </summary>
+    public class EDocumentSetting : IEntity
+    {
+        public int Id { get; set; }
+        public int CreatedBy { get; set; }
+        public DateTime CreatedDate { get; set; }
+        public int? LastModifiedBy { get; set; }
+        public DateTime? LastModifiedDate { get; set; }
+        public int? DeletedBy { get; set; }
+        public DateTime? DeletedDate { get; set; }
+        public bool IsActive { get; set; }
+        public int CompanyId { get; set; }
+        public int BranchId { get; set; }
+        public byte EDocumentType { get; set; }
+        public byte IntegratorCompanyType { get; set; }
+        public string SenderAlias { get; set; }
+    }
+}

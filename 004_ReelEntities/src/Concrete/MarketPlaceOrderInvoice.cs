@@ -1,0 +1,28 @@
+using Reel.Core.Entities;
+using System;
+
+namespace Reel.Entities.Concrete
+{
+    /// <summary>
+    /// Row of the MarketPlaceOrderInvoices table as the data layer hands it on (DalleDex.ADO.MarketPlaceOrderInvoices.ToEntityModel).
+    /// </summary>
+    public class MarketPlaceOrderInvoice : IEntity
+    {
+        public int Id { get; set; }
+        public int CreatedBy { get; set; }
+        public DateTime CreatedDate { get; set; }
+        public int? LastModifiedBy { get; set; }
+        public DateTime? LastModifiedDate { get; set; }
+        public int? DeletedBy { get; set; }
+        public DateTime? DeletedDate { get; set; }
+        public bool IsActive { get; set; }
+        public int MarketPlaceSettingId { get; set; }
+        public byte MarketPlaceType { get; set; }
+        public int MarketPlaceOrderId { get; set; }
+        public Guid ETTN { get; set; }
+        public string InvoiceNumber { get; set; }
+        public DateTime InvoiceDate { get; set; }
+        public byte EDocumentType { get; set; }
+        public byte InvoiceTypeCode { get; set; }
+    }
+}

@@ -1,0 +1,24 @@
+using Reel.Core.Entities;
+using System;
+
+namespace Reel.Entities.Concrete
+{
+    /// <summary>
+    /// Row of the PermissionTypes table as the data layer hands it on (DalleDex.ADO.PermissionTypes.ToEntityModel).
+    /// </summary>
+    public class PermissionType : IEntity
+    {
+        public int Id { get; set; }
+        public string Code { get; set; }
+        public int Colour { get; set; }
+        public int CreatedBy { get; set; }
+        public DateTime CreatedDate { get; set; }
+        public int? DeletedBy { get; set; }
+        public DateTime? DeletedDate { get; set; }
+        public bool IsActive { get; set; }
+        public bool IsAttachmentRequired { get; set; }
+        public int? LastModifiedBy { get; set; }
+        public DateTime? LastModifiedDate { get; set; }
+        public string Name { get; set; }
+    }
+}

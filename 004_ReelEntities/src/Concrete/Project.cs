@@ -1,0 +1,27 @@
+using Reel.Core.Entities;
+using System;
+
+namespace Reel.Entities.Concrete
+{
+    /// <summary>
+    /// Row of the Projects table as the data layer hands it on (DalleDex.ADO.Projects.ToEntityModel).
+    /// </summary>
+    public class Project : IEntity
+    {
+        public int Id { get; set; }
+        public int CreatedBy { get; set; }
+        public DateTime CreatedDate { get; set; }
+        public int? LastModifiedBy { get; set; }
+        public DateTime? LastModifiedDate { get; set; }
+        public int? DeletedBy { get; set; }
+        public DateTime? DeletedDate { get; set; }
+        public bool IsActive { get; set; }
+        public int CurrentAccountId { get; set; }
+        public int InvoiceCurrentAccountId { get; set; }
+        public int MainProjectId { get; set; }
+        public string Code { get; set; }
+        public string Name { get; set; }
+        public int Maturity { get; set; }
+        public string Description { get; set; }
+    }
+}

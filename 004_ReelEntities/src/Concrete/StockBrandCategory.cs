@@ -1,0 +1,17 @@
+using System;
+
+namespace Reel.Entities.Concrete
+{
+    /// <summary>
+    /// Row of the StockBrandCategories table as the data layer hands it on (DalleDex.ADO.StockBrandCategories.ToEntityModel).
+    /// </summary>
+    public class StockBrandCategory
+    {
+        public int Id { get; set; }
+        public int CreatedBy { get; set; }
+        public DateTime CreatedDate { get; set; }
+        public bool IsActive { get; set; }
+        public int StockBrandId { get; set; }
+        public int CategoryId { get; set; }
+    }
+}

@@ -1,0 +1,24 @@
+using Reel.Core.Entities;
+using System;
+
+namespace Reel.Entities.Concrete
+{
+    /// <summary>
+    /// Row of the StockHtmlContents table as the data layer hands it on (DalleDex.ADO.StockHtmlContents.ToEntityModel).
+    /// </summary>
+    public class StockHtmlContent : IEntity
+    {
+        public int Id { get; set; }
+        public int CreatedBy { get; set; }
+        public DateTime CreatedDate { get; set; }
+        public int? LastModifiedBy { get; set; }
+        public DateTime? LastModifiedDate { get; set; }
+        public int? DeletedBy { get; set; }
+        public DateTime? DeletedDate { get; set; }
+        public bool IsActive { get; set; }
+        public int StockId { get; set; }
+        public string ContentType { get; set; }
+        public string LanguageCode { get; set; }
+        public string HtmlContent { get; set; }
+    }
+}

@@ -1,0 +1,22 @@
+using Reel.Core.Entities;
+using System;
+
+namespace Reel.Entities.Concrete
+{
+    /// <summary>
+    /// Row of the TMSBlackListCurrentAccounts table as the data layer hands it on (DalleDex.ADO.TMSBlackListCurrentAccounts.ToEntityModel).
+    /// </summary>
+    public class TMSBlackListCurrentAccount : IEntity
+    {
+        public int Id { get; set; }
+        public int CreatedBy { get; set; }
+        public DateTime CreatedDate { get; set; }
+        public int? LastModifiedBy { get; set; }
+        public DateTime? LastModifiedDate { get; set; }
+        public int? DeletedBy { get; set; }
+        public DateTime? DeletedDate { get; set; }
+        public bool IsActive { get; set; }
+        public int TMSBlackListId { get; set; }
+        public int CurrentAccountId { get; set; }
+    }
+}

@@ -1,0 +1,26 @@
+using Reel.Core.Entities;
+using System;
+
+namespace Reel.Entities.Concrete
+{
+    /// <summary>
+    /// Row of the TMSDespachDateChanges table as the data layer hands it on (DalleDex.ADO.TMSDespachDateChanges.ToEntityModel).
+    /// </summary>
+    public class TMSDespachDateChange : IEntity
+    {
+        public int Id { get; set; }
+        public int CreatedBy { get; set; }
+        public DateTime CreatedDate { get; set; }
+        public int? LastModifiedBy { get; set; }
+        public DateTime? LastModifiedDate { get; set; }
+        public int? DeletedBy { get; set; }
+        public DateTime? DeletedDate { get; set; }
+        public bool IsActive { get; set; }
+        public int TMSDespatchId { get; set; }
+        public DateTime TransactionDate { get; set; }
+        public string Reason { get; set; }
+        public string Description { get; set; }
+        public int StatuTypeId { get; set; }
+        public string StatuDescription { get; set; }
+    }
+}

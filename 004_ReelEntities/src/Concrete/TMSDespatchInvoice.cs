@@ -1,0 +1,28 @@
+using Reel.Core.Entities;
+using System;
+
+namespace Reel.Entities.Concrete
+{
+    /// <summary>
+    /// Row of the TMSDespatchInvoices table as the data layer hands it on (DalleDex.ADO.TMSDespatchInvoices.ToEntityModel).
+    /// </summary>
+    public class TMSDespatchInvoice : IEntity
+    {
+        public int Id { get; set; }
+        public int CreatedBy { get; set; }
+        public DateTime CreatedDate { get; set; }
+        public int? LastModifiedBy { get; set; }
+        public DateTime? LastModifiedDate { get; set; }
+        public int? DeletedBy { get; set; }
+        public DateTime? DeletedDate { get; set; }
+        public bool IsActive { get; set; }
+        public int CurrentAccountId { get; set; }
+        public byte InvoiceType { get; set; }
+        public DateTime DocumentDate { get; set; }
+        public string DocumentNo { get; set; }
+        public decimal TotalPrice { get; set; }
+        public decimal VatRate { get; set; }
+        public decimal VatPrice { get; set; }
+        public decimal NetPrice { get; set; }
+    }
+}

@@ -1,0 +1,23 @@
+using Reel.Core.Entities;
+using System;
+
+namespace Reel.Entities.Concrete
+{
+    /// <summary>
+    /// Row of the TMSDespatchInvoiceOrders table as the data layer hands it on (DalleDex.ADO.TMSDespatchInvoiceOrders.ToEntityModel).
+    /// </summary>
+    public class TMSDespatchInvoiceOrder : IEntity
+    {
+        public int Id { get; set; }
+        public int CreatedBy { get; set; }
+        public DateTime CreatedDate { get; set; }
+        public int? LastModifiedBy { get; set; }
+        public DateTime? LastModifiedDate { get; set; }
+        public int? DeletedBy { get; set; }
+        public DateTime? DeletedDate { get; set; }
+        public bool IsActive { get; set; }
+        public int TMSDespatchInvoiceId { get; set; }
+        public int TMSDespatchInvoiceDetailId { get; set; }
+        public int IntegrationMapId { get; set; }
+    }
+}

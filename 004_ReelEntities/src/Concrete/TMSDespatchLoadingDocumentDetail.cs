@@ -1,0 +1,27 @@
+using Reel.Core.Entities;
+using System;
+
+namespace Reel.Entities.Concrete
+{
+    /// <summary>
+    /// Row of the TMSDespatchLoadingDocumentDetails table as the data layer hands it on (DalleDex.ADO.TMSDespatchLoadingDocumentDetails.ToEntityModel).
+    /// </summary>
+    public class TMSDespatchLoadingDocumentDetail : IEntity
+    {
+        public int Id { get; set; }
+        public int CreatedBy { get; set; }
+        public DateTime CreatedDate { get; set; }
+        public int? LastModifiedBy { get; set; }
+        public DateTime? LastModifiedDate { get; set; }
+        public int? DeletedBy { get; set; }
+        public DateTime? DeletedDate { get; set; }
+        public bool IsActive { get; set; }
+        public int TMSDespatchDocumentId { get; set; }
+        public int TMSOrderLineWaybillNumberId { get; set; }
+        public DateTime TransactionDate { get; set; }
+        public string DocumentType { get; set; }
+        public string DocumentReferenceNumber { get; set; }
+        public string DetailDescription { get; set; }
+        public byte RowNo { get; set; }
+    }
+}

@@ -1,0 +1,28 @@
+using Reel.Core.Entities;
+using System;
+
+namespace Reel.Entities.Concrete
+{
+    /// <summary>
+    /// Row of the TMSVehicleRequests table as the data layer hands it on (DalleDex.ADO.TMSVehicleRequests.ToEntityModel).
+    /// </summary>
+    public class TMSVehicleRequest : IEntity
+    {
+        public int Id { get; set; }
+        public int CreatedBy { get; set; }
+        public DateTime CreatedDate { get; set; }
+        public int? LastModifiedBy { get; set; }
+        public DateTime? LastModifiedDate { get; set; }
+        public int? DeletedBy { get; set; }
+        public DateTime? DeletedDate { get; set; }
+        public bool IsActive { get; set; }
+        public int VehicleTypeId { get; set; }
+        public int TMSVehicleReservationId { get; set; }
+        public int TMSDespatchId { get; set; }
+        public byte VehicleRequestStatu { get; set; }
+        public string DocumentSerial { get; set; }
+        public int DocumentNumber { get; set; }
+        public string DocumentNo { get; set; }
+        public byte Priority { get; set; }
+    }
+}

@@ -1,0 +1,22 @@
+using Reel.Core.Entities;
+using System;
+
+namespace Reel.Entities.Concrete
+{
+    /// <summary>
+    /// Row of the TMSVehicleStatuTrackings table as the data layer hands it on (DalleDex.ADO.TMSVehicleStatuTrackings.ToEntityModel).
+    /// </summary>
+    public class TMSVehicleStatuTracking : IEntity
+    {
+        public int Id { get; set; }
+        public int CreatedBy { get; set; }
+        public DateTime CreatedDate { get; set; }
+        public int? LastModifiedBy { get; set; }
+        public DateTime? LastModifiedDate { get; set; }
+        public int? DeletedBy { get; set; }
+        public DateTime? DeletedDate { get; set; }
+        public bool IsActive { get; set; }
+        public int VehicleId { get; set; }
+        public int TMSVehicleStatuTrackingDetailId { get; set; }
+    }
+}

@@ -1,0 +1,24 @@
+using Reel.Core.Entities;
+using System;
+
+namespace Reel.Entities.Concrete
+{
+    /// <summary>
+    /// Row of the TMSVehicleTrackings table as the data layer hands it on (DalleDex.ADO.TMSVehicleTrackings.ToEntityModel).
+    /// </summary>
+    public class TMSVehicleTracking : IEntity
+    {
+        public int Id { get; set; }
+        public int CreatedBy { get; set; }
+        public DateTime CreatedDate { get; set; }
+        public int? LastModifiedBy { get; set; }
+        public DateTime? LastModifiedDate { get; set; }
+        public int? DeletedBy { get; set; }
+        public DateTime? DeletedDate { get; set; }
+        public bool IsActive { get; set; }
+        public int TMSDespatchId { get; set; }
+        public int CityId { get; set; }
+        public int CountyId { get; set; }
+        public string Description { get; set; }
+    }
+}

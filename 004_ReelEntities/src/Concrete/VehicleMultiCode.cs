@@ -1,0 +1,24 @@
+using Reel.Core.Entities;
+using System;
+
+namespace Reel.Entities.Concrete
+{
+    /// <summary>
+    /// Row of the VehicleMultiCodes table as the data layer hands it on (DalleDex.ADO.VehicleMultiCodes.ToEntityModel).
+    /// </summary>
+    public class VehicleMultiCode : IEntity
+    {
+        public int Id { get; set; }
+        public int CreatedBy { get; set; }
+        public DateTime CreatedDate { get; set; }
+        public int? LastModifiedBy { get; set; }
+        public DateTime? LastModifiedDate { get; set; }
+        public int? DeletedBy { get; set; }
+        public DateTime? DeletedDate { get; set; }
+        public bool IsActive { get; set; }
+        public int CurrentAccountId { get; set; }
+        public int VehicleId { get; set; }
+        public string PlateNumber { get; set; }
+        public string Description { get; set; }
+    }
+}

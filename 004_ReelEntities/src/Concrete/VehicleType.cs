@@ -1,0 +1,23 @@
+using Reel.Core.Entities;
+using System;
+
+namespace Reel.Entities.Concrete
+{
+    /// <summary>
+    /// Row of the VehicleTypes table as the data layer hands it on (DalleDex.ADO.VehicleTypes.ToEntityModel).
+    /// </summary>
+    public class VehicleType : IEntity
+    {
+        public int Id { get; set; }
+        public int CreatedBy { get; set; }
+        public DateTime CreatedDate { get; set; }
+        public int? LastModifiedBy { get; set; }
+        public DateTime? LastModifiedDate { get; set; }
+        public int? DeletedBy { get; set; }
+        public DateTime? DeletedDate { get; set; }
+        public bool IsActive { get; set; }
+        public int Type { get; set; }
+        public string Name { get; set; }
+        public bool TrailerIsRequired { get; set; }
+    }
+}

@@ -1,0 +1,27 @@
+using Reel.Core.Entities;
+using System;
+
+namespace Reel.Entities.Concrete
+{
+    /// <summary>
+    /// Row of the VehicleWorkingTypes table as the data layer hands it on (DalleDex.ADO.VehicleWorkingTypes.ToEntityModel).
+    /// </summary>
+    public class VehicleWorkingType : IEntity
+    {
+        public int Id { get; set; }
+        public int CreatedBy { get; set; }
+        public DateTime CreatedDate { get; set; }
+        public int? LastModifiedBy { get; set; }
+        public DateTime? LastModifiedDate { get; set; }
+        public int? DeletedBy { get; set; }
+        public DateTime? DeletedDate { get; set; }
+        public bool IsActive { get; set; }
+        public int VehicleMasterGroupId { get; set; }
+        public int SpecialGroupId { get; set; }
+        public string Code { get; set; }
+        public string Name { get; set; }
+        public bool IsSelfOwned { get; set; }
+        public bool IsManagement { get; set; }
+        public bool IsCreateEmptyDespatch { get; set; }
+    }
+}
