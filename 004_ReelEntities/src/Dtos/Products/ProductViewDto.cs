@@ -1,5 +1,3 @@
-using Reel.Core.Entity.Data;
-using Reel.Entities.Abstract;
 using System.ComponentModel.DataAnnotations;
 
 namespace Reel.Entities.Dtos.Products

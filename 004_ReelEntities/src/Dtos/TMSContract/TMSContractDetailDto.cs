@@ -1,4 +1,3 @@
-using Reel.Entities.Attributes;
 using System;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;

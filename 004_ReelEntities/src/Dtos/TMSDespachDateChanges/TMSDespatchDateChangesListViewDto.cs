@@ -1,4 +1,3 @@
-using Reel.Entities.Attributes;
 using Reel.Entities.Enums;
 using System;
 using System.ComponentModel;

@@ -1,4 +1,3 @@
-using Reel.Entities.Dtos.Base;
 
 namespace Reel.Entities.Dtos.TMSDespatchIncomeExpenses
 {

@@ -1,5 +1,4 @@
 using Reel.Entities.Concrete;
-using Reel.Entities.Dtos.Base;
 using Reel.Entities.Enums;
 using Reel.Entities.ViewModels;
 using System;

@@ -1,6 +1,5 @@
 using System;
 
-using Reel.Core.Extentions;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
 using Reel.Entities.Enums;

@@ -1,4 +1,3 @@
-using Reel.Entities.Entities;
 
 namespace Reel.Entities.Dtos.TMSDespatches
 {

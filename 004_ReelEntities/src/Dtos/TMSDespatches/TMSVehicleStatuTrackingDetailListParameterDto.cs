@@ -1,7 +1,6 @@
 using System.ComponentModel.DataAnnotations;
 using System.Runtime.CompilerServices;
 using Newtonsoft.Json;
-using Reel.Core.Library;
 
 namespace Reel.Entities.Dtos.TMSDespatches
 {

@@ -1,6 +1,4 @@
 using System.ComponentModel.DataAnnotations;
-using Reel.Core.Library;
-using Reel.Entities.Entities;
 
 namespace Reel.Entities.Dtos.TMSDespatches
 {

@@ -1,8 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
-using Reel.Core.Library;
-using Reel.Entities.Entities;
 using Reel.Entities.Enums;
 
 namespace Reel.Entities.Dtos.TMSDespatches

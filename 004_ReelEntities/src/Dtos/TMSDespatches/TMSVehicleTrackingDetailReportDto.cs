@@ -1,4 +1,3 @@
-using Reel.Entities.Dtos.Base;
 using Reel.Entities.Enums;
 using System;
 using System.ComponentModel;

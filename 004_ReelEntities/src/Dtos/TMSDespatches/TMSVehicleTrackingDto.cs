@@ -1,7 +1,5 @@
 using System;
 using System.ComponentModel.DataAnnotations;
-using Reel.Core.Library;
-using Reel.Entities.Entities;
 
 namespace Reel.Entities.Dtos.TMSDespatches
 {

@@ -1,4 +1,3 @@
-using Reel.Core.Interfaces;
 
 namespace Reel.Entities.Dtos.TMSOrders
 {

@@ -1,4 +1,3 @@
-using Reel.Core.Interfaces;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -1,4 +1,3 @@
-using Reel.Core.Dtos;
 using Reel.Entities.Dtos.TMSDespatches;
 using Reel.Entities.Dtos.TMSOrders;
 using System.Collections.Generic;

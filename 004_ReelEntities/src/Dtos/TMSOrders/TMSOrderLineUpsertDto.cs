@@ -1,4 +1,3 @@
-using Reel.Core.Dtos;
 using System.Collections.Generic;
 
 namespace Reel.Entities.Dtos.TMSOrders

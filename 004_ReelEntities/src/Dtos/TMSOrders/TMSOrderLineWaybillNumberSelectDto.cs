@@ -1,4 +1,3 @@
-using Reel.Core.Dtos;
 using System;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;

@@ -1,4 +1,3 @@
-using Reel.Core.Dtos;
 
 namespace Reel.Entities.Dtos.TMSOrders
 {

@@ -1,5 +1,4 @@
 using Reel.Core.Entities;
-using Reel.Core.Enums;
 using System;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;

@@ -1,5 +1,3 @@
-using Reel.Entities.ViewModels.CustomsViewModels;
-using Reel.Entities.ViewModels.DistrictViewModels;
 using System.ComponentModel.DataAnnotations;
 using Reel.Core.Entities;
 using Reel.Entities.Concrete;

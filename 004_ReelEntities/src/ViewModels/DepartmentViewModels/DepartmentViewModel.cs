@@ -1,5 +1,4 @@
 using Reel.Core.Entities;
-using Reel.Entities.Attributes;
 using System;
 using System.ComponentModel.DataAnnotations;
 

@@ -1,9 +1,7 @@
 using Reel.Entities.Enums.Mikro;
 using Reel.Entities.ViewModels.IxvaToViewModels.StockViewModels;
-using Reel.Entities.ViewModels.Validations;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
-using Reel.Entities.ViewModels.Validations.Attributes;
 
 namespace Reel.Entities.ViewModels.IxvaToViewModels.ProjectViewModels
 {

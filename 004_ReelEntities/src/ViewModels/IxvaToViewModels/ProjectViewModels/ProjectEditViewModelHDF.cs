@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
-using Reel.Entities.ViewModels.Validations;
-using Reel.Entities.ViewModels.Validations.Attributes;
 using Reel.Entities.ViewModels.IxvaToViewModels.StockViewModels;
 
 using Reel.Entities.Enums.Mikro;

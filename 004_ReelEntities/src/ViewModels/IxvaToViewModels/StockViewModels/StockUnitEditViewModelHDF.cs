@@ -1,12 +1,8 @@
-using Reel.Entities.Attributes;
 using Reel.Entities.Enums;
 using Reel.Entities.Enums.Mikro;
-using Reel.Entities.ViewModels.Validations;
-using Reel.Entities.ViewModels.Validations.Attributes;
 using System;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
-using Reel.Core.Validation;
 
 namespace Reel.Entities.ViewModels.IxvaToViewModels.StockViewModels
 {

@@ -1,6 +1,5 @@
 using Reel.Entities.Concrete;
 using Reel.Entities.Concrete.IxvaTo;
-using Reel.Entities.ViewModels.Validations.Attributes;
 using System.ComponentModel.DataAnnotations;
 
 namespace Reel.Entities.ViewModels.IxvaToViewModels.StockViewModels

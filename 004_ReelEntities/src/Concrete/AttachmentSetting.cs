@@ -1,0 +1,27 @@
+using Reel.Core.Entities;
+using System;
+
+namespace Reel.Entities.Concrete
+{
+    /// <summary>
+    /// Row of the AttachmentSettings table as the data layer hands it on (DalleDex.ADO.AttachmentSettings.ToEntityModel).
+    /// </summary>
+    public class AttachmentSetting : IEntity
+    {
+        public int Id { get; set; }
+        public int CreatedBy { get; set; }
+        public DateTime CreatedDate { get; set; }
+        public int? LastModifiedBy { get; set; }
+        public DateTime? LastModifiedDate { get; set; }
+        public int? DeletedBy { get; set; }
+        public DateTime? DeletedDate { get; set; }
+        public bool IsActive { get; set; }
+        public string Code { get; set; }
+        public string Description { get; set; }
+        public int Displayorder { get; set; }
+        public bool Isrequired { get; set; }
+        public bool Ismulti { get; set; }
+        public string Extension { get; set; }
+        public string Tablename { get; set; }
+    }
+}

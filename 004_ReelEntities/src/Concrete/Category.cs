@@ -1,0 +1,24 @@
+using Reel.Core.Entities;
+using System;
+
+namespace Reel.Entities.Concrete
+{
+    /// <summary>
+    /// Row of the Categories table as the data layer hands it on (DalleDex.ADO.Categories.ToEntityModel).
+    /// </summary>
+    public class Category : IEntity
+    {
+        public int Id { get; set; }
+        public int CreatedBy { get; set; }
+        public DateTime CreatedDate { get; set; }
+        public int? LastModifiedBy { get; set; }
+        public DateTime? LastModifiedDate { get; set; }
+        public int? DeletedBy { get; set; }
+        public DateTime? DeletedDate { get; set; }
+        public bool IsActive { get; set; }
+        public string Code { get; set; }
+        public string Name { get; set; }
+        public int? ParentId { get; set; }
+        public int? NodeLevel { get; set; }
+    }
+}

@@ -1,0 +1,23 @@
+using Reel.Core.Entities;
+using System;
+
+namespace Reel.Entities.Concrete
+{
+    /// <summary>
+    /// Row of the IntegrationMaps table as the data layer hands it on (DalleDex.ADO.IntegrationMaps.ToEntityModel).
+    /// </summary>
+    public class IntegrationMap : IEntity
+    {
+        public int Id { get; set; }
+        public int CreatedBy { get; set; }
+        public DateTime CreatedDate { get; set; }
+        public int? LastModifiedBy { get; set; }
+        public DateTime? LastModifiedDate { get; set; }
+        public int? DeletedBy { get; set; }
+        public DateTime? DeletedDate { get; set; }
+        public bool IsActive { get; set; }
+        public string TableName { get; set; }
+        public string TableId { get; set; }
+        public string ErpTableId { get; set; }
+    }
+}

@@ -1,0 +1,26 @@
+using Reel.Core.Entities;
+using System;
+
+namespace Reel.Entities.Concrete
+{
+    /// <summary>
+    /// Row of the IntegratorCompanySettings table as the data layer hands it on (DalleDex.ADO.IntegratorCompanySettings.ToEntityModel).
+    /// </summary>
+    public class IntegratorCompanySetting : IEntity
+    {
+        public int Id { get; set; }
+        public int CreatedBy { get; set; }
+        public DateTime CreatedDate { get; set; }
+        public int? LastModifiedBy { get; set; }
+        public DateTime? LastModifiedDate { get; set; }
+        public int? DeletedBy { get; set; }
+        public DateTime? DeletedDate { get; set; }
+        public bool IsActive { get; set; }
+        public int EDocumentSettingId { get; set; }
+        public string Username { get; set; }
+        public string Password { get; set; }
+        public string Apikey { get; set; }
+        public string BranchCode { get; set; }
+        public string VirtualBranchCode { get; set; }
+    }
+}

@@ -1,0 +1,22 @@
+using Reel.Core.Entities;
+using System;
+
+namespace Reel.Entities.Concrete
+{
+    /// <summary>
+    /// Row of the InvoiceAddresses table as the data layer hands it on (DalleDex.ADO.InvoiceAddresses.ToEntityModel).
+    /// </summary>
+    public class InvoiceAddress : IEntity
+    {
+        public int Id { get; set; }
+        public int CreatedBy { get; set; }
+        public DateTime CreatedDate { get; set; }
+        public int? LastModifiedBy { get; set; }
+        public DateTime? LastModifiedDate { get; set; }
+        public int? DeletedBy { get; set; }
+        public DateTime? DeletedDate { get; set; }
+        public bool IsActive { get; set; }
+        public int AddressId { get; set; }
+        public int CurrentAccountId { get; set; }
+    }
+}

@@ -1,0 +1,23 @@
+using Reel.Core.Entities;
+using System;
+
+namespace Reel.Entities.Concrete
+{
+    /// <summary>
+    /// Row of the MarketPlaceBrandMappings table as the data layer hands it on (DalleDex.ADO.MarketPlaceBrandMappings.ToEntityModel).
+    /// </summary>
+    public class MarketPlaceBrandMapping : IEntity
+    {
+        public int Id { get; set; }
+        public int CreatedBy { get; set; }
+        public DateTime CreatedDate { get; set; }
+        public int? LastModifiedBy { get; set; }
+        public DateTime? LastModifiedDate { get; set; }
+        public int? DeletedBy { get; set; }
+        public DateTime? DeletedDate { get; set; }
+        public bool IsActive { get; set; }
+        public int Marketplace { get; set; }
+        public string Code { get; set; }
+        public string Name { get; set; }
+    }
+}

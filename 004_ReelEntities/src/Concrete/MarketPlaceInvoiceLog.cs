@@ -1,0 +1,23 @@
+using Reel.Core.Entities;
+using System;
+
+namespace Reel.Entities.Concrete
+{
+    /// <summary>
+    /// Row of the MarketPlaceInvoiceLogs table as the data layer hands it on (DalleDex.ADO.MarketPlaceInvoiceLogs.ToEntityModel).
+    /// </summary>
+    public class MarketPlaceInvoiceLog : IEntity
+    {
+        public int Id { get; set; }
+        public int CreatedBy { get; set; }
+        public DateTime CreatedDate { get; set; }
+        public int? LastModifiedBy { get; set; }
+        public DateTime? LastModifiedDate { get; set; }
+        public int? DeletedBy { get; set; }
+        public DateTime? DeletedDate { get; set; }
+        public bool IsActive { get; set; }
+        public int MarketPlaceInvoiceId { get; set; }
+        public string Description { get; set; }
+        public byte Tip { get; set; }
+    }
+}

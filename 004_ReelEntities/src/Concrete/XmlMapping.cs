@@ -1,0 +1,26 @@
+using Reel.Core.Entities;
+using System;
+
+namespace Reel.Entities.Concrete
+{
+    /// <summary>
+    /// Row of the XmlMappings table as the data layer hands it on (DalleDex.ADO.XmlMappings.ToEntityModel).
+    /// </summary>
+    public class XmlMapping : IEntity
+    {
+        public int Id { get; set; }
+        public int CreatedBy { get; set; }
+        public DateTime CreatedDate { get; set; }
+        public int? LastModifiedBy { get; set; }
+        public DateTime? LastModifiedDate { get; set; }
+        public int? DeletedBy { get; set; }
+        public DateTime? DeletedDate { get; set; }
+        public bool IsActive { get; set; }
+        public string TaxNumber { get; set; }
+        public string Title { get; set; }
+        public string Description { get; set; }
+        public string XmlUrl { get; set; }
+        public int Frequency { get; set; }
+        public string Level1ElementName { get; set; }
+    }
+}
