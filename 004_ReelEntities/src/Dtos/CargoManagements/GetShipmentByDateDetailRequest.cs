@@ -1,5 +1,3 @@
-using Reel.Entities.BraneviaServices;
-
 namespace Reel.Entities.Dtos.CargoManagements
 {
     public class GetShipmentByDateDetailRequest
