@@ -4,8 +4,8 @@ using System;
 namespace Reel.Entities.ViewModels.TMSOrderLineWaybillNumberViewModels
 {
     /// <summary>
-    /// Waybill number of an order line as listed; the despatch screens group them by
-    /// TMSOrderId and TMSOrderLineId.
+    /// Waybill number of an order line as listed (the table's columns, or the despatch lists'
+    /// waybill query); the despatch screens group them by TMSOrderId and TMSOrderLineId.
     /// </summary>
     public class TMSOrderLineWaybillNumberViewModel : IViewModel
     {
@@ -21,6 +21,10 @@ namespace Reel.Entities.ViewModels.TMSOrderLineWaybillNumberViewModels
         public int TMSOrderLineId { get; set; }
         public byte MovementType { get; set; }
         public string WaybillNo { get; set; }
+        /// <summary>
+        /// The waybill number as the despatch lists' waybill query names it.
+        /// </summary>
+        public string WaybillNumber { get; set; }
         public DateTime? WaybillDate { get; set; }
         public string Description { get; set; }
         public bool IsSentToIntegration { get; set; }
