@@ -1,6 +1,6 @@
-using JalneZa.Data;
-using JalneZa.ORTAK;
-using JalneZa.Sistem.Ortak;
+using ReelClassLibrary.Data;
+using ENUM = ReelClassLibrary.ORTAK.ENUM;
+using ReelClassLibrary.Sistem.Ortak;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -1,4 +1,3 @@
-using ReelClassLibrary.Sistem.AktiviteTakip;
 using System.Collections.Generic;
 
 namespace ReelClassLibrary.Sistem.Ortak

@@ -1,4 +1,3 @@
-using ReelClassLibrary.Sistem.Kartlar.Ortak;
 using ReelClassLibrary.Sistem.Ortak;
 using System;
 using System.ComponentModel;

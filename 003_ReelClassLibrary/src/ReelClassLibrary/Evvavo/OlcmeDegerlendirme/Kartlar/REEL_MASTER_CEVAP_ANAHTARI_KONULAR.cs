@@ -1,4 +1,3 @@
-using ReelClassLibrary.Sistem.Kartlar.Ortak;
 using System;
 using System.ComponentModel;
 

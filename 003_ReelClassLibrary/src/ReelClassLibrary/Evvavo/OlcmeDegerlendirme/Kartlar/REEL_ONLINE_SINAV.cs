@@ -1,5 +1,4 @@
 using ReelClassLibrary.Evvavo.Kartlar;
-using ReelClassLibrary.Sistem.Kartlar.Ortak;
 using System;
 using System.Collections.Generic;
 

@@ -1,6 +1,5 @@
 using ReelClassLibrary.Methods;
 using ReelClassLibrary.Evvavo.ENUM;
-using ReelClassLibrary.Sistem.Kartlar.Ortak;
 using System;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;

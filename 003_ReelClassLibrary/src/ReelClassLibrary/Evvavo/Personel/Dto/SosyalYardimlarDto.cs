@@ -1,4 +1,3 @@
-using ReelClassLibrary.Sistem.Kartlar.Ortak;
 using ReelClassLibrary.ORTAK.ENUM;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel;

@@ -1,4 +1,3 @@
-using ReelClassLibrary.Sistem.Kartlar.FormDestek;
 using System;
 
 namespace ReelClassLibrary.Evvavo.Personel.Kartlar

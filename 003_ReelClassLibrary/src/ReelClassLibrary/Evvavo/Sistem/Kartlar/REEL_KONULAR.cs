@@ -1,4 +1,3 @@
-using ReelClassLibrary.Sistem.Kartlar.Ortak;
 using System;
 
 namespace ReelClassLibrary.Evvavo.Sistem.Kartlar
