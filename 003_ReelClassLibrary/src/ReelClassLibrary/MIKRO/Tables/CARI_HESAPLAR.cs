@@ -8,6 +8,10 @@ namespace ReelClassLibrary.MIKRO.Tables
     /// </summary>
     public class CARI_HESAPLAR
     {
+        /// <summary>
+        /// The account's full title: both title columns joined by a space, as the documents print it.
+        /// </summary>
+        public string CariUnvan => cari_unvan1 + " " + cari_unvan2;
         public bool cari_kilitli { get; set; }
         public string cari_special1 { get; set; }
         public string cari_special2 { get; set; }
