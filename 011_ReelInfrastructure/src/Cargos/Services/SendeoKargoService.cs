@@ -3,7 +3,7 @@ using Reel.Application.Interfaces;
 using Reel.Core.Utilities.Results;
 using Reel.Entities.Dtos.CargoManagements;
 using Reel.Infrastructure.Cargos.Dtos;
-using Reel.Infrastructure.Cargos.Dtos.SendeoKargoDto;
+using static Reel.Infrastructure.Cargos.Dtos.SendeoKargoDto;
 using RestSharp;
 using System;
 using System.Collections.Generic;

@@ -8,7 +8,7 @@ using System.Xml.Serialization;
 using Reel.Application.Interfaces;
 using Reel.Core.Utilities.Results;
 using Reel.Entities.Dtos.CargoManagements;
-using Reel.Infrastructure.Cargos.Dtos.YurticiKargoDto;
+using static Reel.Infrastructure.Cargos.Dtos.YurticiKargoDto;
 using Reel.Infrastructure.YKGiden;
 
 namespace Reel.Infrastructure.Cargos.Services
@@ -68,7 +68,7 @@ namespace Reel.Infrastructure.Cargos.Services
 
         #region Abstract Methods - Cargo Service
 
-        IDataResult<IncomingCargoDetailDto> ICargoService.GetIncomingCargoInfoByBarcodeNumber(CargoUserDto cargoUserDto, string barcodeNumber)
+        IDataResult<IncomingCargoDetailDto> IYurticiKargoService.GetIncomingCargoInfoByBarcodeNumber(CargoUserDto cargoUserDto, string barcodeNumber)
         {
             try
             {

@@ -3,14 +3,14 @@ using Newtonsoft.Json;
 using NReco.PdfGenerator;
 using RestSharp;
 using RestSharp.Serializers;
-using Dradefen.Application.Interfaces;
-using Dradefen.Core.Utilities.Results;
-using Dradefen.Entities.Dtos.EDocumentConnectors;
-using Dradefen.Entities.Dtos.EDocumentConnectors.NES;
-using Dradefen.Entities.Enums;
-using Dradefen.Infrastructure.EDocumentConnectors.Constants;
-using Dradefen.Infrastructure.EDocumentConnectors.Dtos.Nes;
-using Dradefen.Infrastructure.EDocumentConnectors.Dtos.Nes.EArchive;
+using Reel.Application.Interfaces;
+using Reel.Core.Utilities.Results;
+using Reel.Entities.Dtos.EDocumentConnectors;
+using Reel.Entities.Dtos.EDocumentConnectors.NES;
+using Reel.Entities.Enums;
+using Reel.Infrastructure.EDocumentConnectors.Constants;
+using Reel.Infrastructure.EDocumentConnectors.Dtos.Nes;
+using Reel.Infrastructure.EDocumentConnectors.Dtos.Nes.EArchive;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -21,9 +21,9 @@ using System.Linq;
 using System.Net;
 using System.Net.Http;
 using System.Text;
-using EInvoiceUserResponse = Dradefen.Entities.Dtos.EDocumentConnectors.EInvoiceUserResponse;
+using EInvoiceUserResponse = Reel.Entities.Dtos.EDocumentConnectors.EInvoiceUserResponse;
 
-namespace Dradefen.Infrastructure.EDocumentConnectors
+namespace Reel.Infrastructure.EDocumentConnectors
 {
     public class EDocumentNesConnectorService : IEDocumentNesConnectorService
     {

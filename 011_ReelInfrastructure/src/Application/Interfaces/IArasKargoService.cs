@@ -1,0 +1,9 @@
+using Reel.Core.Utilities.Results;
+using Reel.Entities.Dtos.CargoManagements;
+
+namespace Reel.Application.Interfaces
+{
+    public interface IArasKargoService
+    {
+    }
+}

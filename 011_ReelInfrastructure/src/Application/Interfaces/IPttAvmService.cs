@@ -1,0 +1,16 @@
+using System;
+using System.Collections.Generic;
+using Reel.Core.Utilities.Results;
+using Reel.Entities;
+using Reel.Entities.Dtos.MarketPlaces;
+using UpdateStockResponse = Reel.Entities.Dtos.MarketPlaces.UpdateStockResponse;
+
+namespace Reel.Application.Interfaces
+{
+    public interface IPttAvmService
+    {
+        IDataResult<MarketPlaceOrder> GetByOrderNumber(UserDto user, OrderParameter parameter);
+        IDataResult<List<MarketPlaceOrder>> GetOrders(UserDto user, OrderListParameter parameter);
+        IDataResult<UpdateStockResponse> UpdateStocks(UpdateStockParameterDto parameter);
+    }
+}
