@@ -1,4 +1,5 @@
 using System.Xml.Serialization;
+using static Reel.Infrastructure.MarketPlaces.Dtos.N11.N11OrderListRequest;
 
 namespace Reel.Infrastructure.MarketPlaces.Dtos.N11
 {
