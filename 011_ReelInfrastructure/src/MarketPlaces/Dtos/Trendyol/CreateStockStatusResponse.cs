@@ -65,7 +65,7 @@ namespace Reel.Infrastructure.MarketPlaces.Dtos.Trendyol
     /// </summary>
     public class RequestItemStockStatus
     {
-        public Product product { get; set; }
+        public ProductStockStatus product { get; set; }
         public string barcode { get; set; }
     }
 }

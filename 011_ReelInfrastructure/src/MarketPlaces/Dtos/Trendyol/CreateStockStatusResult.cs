@@ -1,0 +1,12 @@
+using System.Collections.Generic;
+
+namespace Reel.Infrastructure.MarketPlaces.Dtos.Trendyol
+{
+    /// <summary>
+    /// Reply of the batch status query after a product create: one entry per submitted item.
+    /// </summary>
+    public class CreateStockStatusResponse
+    {
+        public List<ItemStockStatus> items { get; set; }
+    }
+}
