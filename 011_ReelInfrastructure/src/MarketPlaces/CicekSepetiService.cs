@@ -10,8 +10,6 @@ using Reel.Entities.Dtos.MarketPlaces;
 using Reel.Entities.Enums;
 using Reel.Infrastructure.MarketPlaces.Constants;
 using Reel.Infrastructure.MarketPlaces.Dtos.CicekSepeti;
-using Reel.Infrastructure.MarketPlaces.Dtos.Hepsiburada;
-using Reel.Infrastructure.MarketPlaces.Helpers;
 using Newtonsoft.Json;
 using Reel.Core.Extensions;
 using RestSharp;
