@@ -1,6 +1,6 @@
 using System;
 using Reel.Entities.Dtos.TMSOrders;
-using Reel.Entities.Interfaces;
+using Reel.Core.Entities;
 using Reel.Entities.Enums;
 
 namespace Reel.Entities.Concrete

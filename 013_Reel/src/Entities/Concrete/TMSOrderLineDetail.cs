@@ -1,5 +1,5 @@
 using System;
-using Reel.Entities.Interfaces;
+using Reel.Core.Entities;
 using Reel.Entities.Enums;
 
 namespace Reel.Entities.Concrete
