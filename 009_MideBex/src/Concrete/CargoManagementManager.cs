@@ -2,7 +2,6 @@ using TeldaRia;
 using Reel.Application.Interfaces;
 using MideBex.Abstract;
 using Reel.Core.Utilities;
-using Reel.Core.Utilities.Pagination;
 using Reel.Core.Utilities.Results;
 using Reel.Entities.Concrete;
 using Reel.Entities.Dtos.CargoManagements;

@@ -1,7 +1,5 @@
 using FluentValidation;
 using MideBex.Abstract;
-using Reel.Core.Aspects.Autofac.Transaction;
-using Reel.Core.Aspects.Autofac.Validation;
 using Reel.Core.Constants;
 using Reel.Core.CrossCuttingConcerns.Validation.FluentValidation;
 using Reel.Core.Extensions;

@@ -3,8 +3,6 @@ using AutoMapper.Configuration;
 using FluentValidation;
 using FluentValidation.Results;
 using MideBex.Abstract;
-using MideBex.BusinessAspects.Autofac;
-using Reel.Core.Exceptions;
 using Reel.Core.Utilities.Results;
 using Reel.DataAccess.Abstract;
 using Reel.DataAccess.Abstract.EntityFramework;

@@ -3,8 +3,6 @@ using AutoMapper.Configuration;
 using FluentValidation;
 using FluentValidation.Results;
 using MideBex.Abstract;
-using MideBex.BusinessAspects.Autofac;
-using Reel.Core.Exceptions;
 using Reel.Core.Utilities.Results;
 using Reel.DataAccess.Abstract;
 
@@ -16,7 +14,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Reel.Application.Interfaces;
-using Reel.Core.Utilities.Encryption;
 
 namespace MideBex.Concrete
 {

@@ -1,7 +1,6 @@
 using FluentValidation;
 using MideBex.Abstract;
 using MideBex.ValidationRules.FluentValidation;
-using Reel.Core.Aspects.Autofac.Validation;
 using Reel.Core.Constants;
 using Reel.Core.Utilities.Results;
 using Reel.DataAccess.Abstract;

@@ -3,7 +3,6 @@ using AutoMapper;
 using FluentValidation;
 using Reel.Application.Interfaces;
 using MideBex.Abstract;
-using Reel.Core.ElasticSearch.Interfaces;
 using Reel.Core.Utilities.Results;
 using Reel.DataAccess.Abstract;
 using Reel.DataAccess.Concrete.EntityFramework;

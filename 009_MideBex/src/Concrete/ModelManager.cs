@@ -1,5 +1,4 @@
 using MideBex.Abstract;
-using Reel.Core.Aspects.Autofac.Validation;
 using Reel.Core.Constants;
 using Reel.Core.Utilities.Results;
 using Reel.DataAccess.Abstract;

@@ -1,6 +1,5 @@
 using MideBex.Abstract;
 using MideBex.ValidationRules.FluentValidation;
-using Reel.Core.Aspects.Autofac.Validation;
 using Reel.Core.Constants;
 using Reel.Core.Utilities.Results;
 using Reel.DataAccess.Abstract;

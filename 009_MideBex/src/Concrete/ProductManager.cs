@@ -1,11 +1,6 @@
 using AutoMapper;
 using MideBex.Abstract;
 using MideBex.ValidationRules.FluentValidation;
-using Reel.Core.Aspects.Autofac.Caching;
-using Reel.Core.Aspects.Autofac.Log;
-using Reel.Core.Aspects.Autofac.Validation;
-using Reel.Core.CrossCuttingConcerns.Caching.Microsoft;
-using Reel.Core.CrossCuttingConcerns.Logging.Log4Net.Loggers;
 using Reel.Core.Utilities.Results;
 using Reel.DataAccess.Abstract;
 using Reel.Entities.Concrete;

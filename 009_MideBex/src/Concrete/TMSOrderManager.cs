@@ -1,5 +1,4 @@
 using Autofac.Extras.DynamicProxy;
-using Reel.Core.Aspects.Autofac.Validation;
 using Reel.Core.Utilities.Results;
 using Reel.DataAccess.Abstract;
 using Reel.Entities.Concrete;

@@ -1,7 +1,6 @@
 using TeldaRia;
 using MideBex.Abstract;
 using Reel.Core.DataAccess.Abstract;
-using Reel.Core.Utilities.BusinessRules;
 using Reel.Core.Utilities.Results;
 using Reel.DataAccess.Abstract;
 using Reel.DataAccess.EntityFramework.Rotalink;

@@ -1,14 +1,7 @@
 using Castle.DynamicProxy;
 using FluentValidation;
 using MideBex.Abstract;
-using MideBex.BusinessAspects.Autofac;
 using MideBex.ValidationRules.FluentValidation.TMS;
-using Reel.Core.Aspects.AutoFac.Caching;
-using Reel.Core.Aspects.AutoFac.Transaction;
-using Reel.Core.Aspects.Autofac.Validation;
-using Reel.Core.CrossCuttingConcerns.Caching.Microsoft;
-using Reel.Core.CrossCuttingConcerns.Logging.Serilog;
-using Reel.Core.Utilities.Business;
 using Reel.Core.Utilities.Interceptors;
 using Reel.Core.Utilities.Results;
 using Reel.DataAccess.Abstract;

@@ -1,6 +1,5 @@
 using FluentValidation;
 using MideBex.Abstract;
-using Reel.Core.Aspects.Autofac.Validation;
 using Reel.Core.Utilities.Results;
 using Reel.DataAccess.Abstract;
 using Reel.Entities.Concrete;

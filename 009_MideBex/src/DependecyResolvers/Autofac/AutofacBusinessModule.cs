@@ -6,8 +6,6 @@ using MideBex.Concrete;
 using Reel.Core.Utilities.Interceptors;
 using Reel.DataAccess.Abstract;
 using Reel.DataAccess.Concrete.Ado;
-using Reel.DataAccess.Concrete.Dapper.Helpers;
-using Reel.DataAccess.Helpers;
 using System.Reflection;
 
 namespace MideBex.DependecyResolvers.Autofac
@@ -24,6 +22,11 @@ namespace MideBex.DependecyResolvers.Autofac
             // here.
             builder.RegisterType<PermissionTypeManager>().As<IPermissionTypeService>();
             builder.RegisterType<AdoPermissionTypeDal>().As<IPermissionTypeDal>();
+
+            // The Ado data-access classes that the managers take are in the Reel assembly, which
+            // the scan of this assembly below does not reach.
+            builder.RegisterAssemblyTypes(typeof(AdoPermissionTypeDal).Assembly)
+                .Where(t => t.Namespace == "Reel.DataAccess.Concrete.Ado").AsImplementedInterfaces();
 
             var assembly = Assembly.GetExecutingAssembly();
 
