@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the AttachmentSettings table as the data layer hands it on (DalleDex.ADO.AttachmentSettings.ToEntityModel).
+    /// Row of the AttachmentSettings table (DalleDex.ADO.AttachmentSettings).
     /// </summary>
     public class AttachmentSetting : IEntity
     {

@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the Branches table as the data layer hands it on (DalleDex.ADO.Branches.ToEntityModel).
+    /// Row of the Branches table (DalleDex.ADO.Branches).
     /// </summary>
     public class Branch : IEntity
     {

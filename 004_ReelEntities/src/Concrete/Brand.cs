@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the Brands table as the data layer hands it on (DalleDex.ADO.Brands.ToEntityModel).
+    /// Row of the Brands table (DalleDex.ADO.Brands).
     /// </summary>
     public class Brand : IEntity
     {

@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the CargoCompanySettings table as the data layer hands it on (DalleDex.ADO.CargoCompanySettings.ToEntityModel).
+    /// Row of the CargoCompanySettings table (DalleDex.ADO.CargoCompanySettings).
     /// </summary>
     public class CargoCompanySetting : IEntity
     {

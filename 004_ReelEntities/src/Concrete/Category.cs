@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the Categories table as the data layer hands it on (DalleDex.ADO.Categories.ToEntityModel).
+    /// Row of the Categories table (DalleDex.ADO.Categories).
     /// </summary>
     public class Category : IEntity
     {

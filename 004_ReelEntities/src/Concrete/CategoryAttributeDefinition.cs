@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the CategoryAttributeDefinitions table as the data layer hands it on (DalleDex.ADO.CategoryAttributeDefinitions.ToEntityModel).
+    /// Row of the CategoryAttributeDefinitions table (DalleDex.ADO.CategoryAttributeDefinitions).
     /// </summary>
     public class CategoryAttributeDefinition : IEntity
     {

@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the CategoryAttributeValueDefinitions table as the data layer hands it on (DalleDex.ADO.CategoryAttributeValueDefinitions.ToEntityModel).
+    /// Row of the CategoryAttributeValueDefinitions table (DalleDex.ADO.CategoryAttributeValueDefinitions).
     /// </summary>
     public class CategoryAttributeValueDefinition : IEntity
     {

@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the Cities table as the data layer hands it on (DalleDex.ADO.Cities.ToEntityModel).
+    /// Row of the Cities table (DalleDex.ADO.Cities).
     /// </summary>
     public class City : IEntity
     {

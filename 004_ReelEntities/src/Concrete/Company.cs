@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the Companies table as the data layer hands it on (DalleDex.ADO.Companies.ToEntityModel).
+    /// Row of the Companies table (DalleDex.ADO.Companies).
     /// </summary>
     public class Company : IEntity
     {

@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the Consumers table as the data layer hands it on (DalleDex.ADO.Consumers.ToEntityModel).
+    /// Row of the Consumers table (DalleDex.ADO.Consumers).
     /// </summary>
     public class Consumer : IEntity
     {

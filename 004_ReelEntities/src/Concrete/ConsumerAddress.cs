@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the ConsumerAddresses table as the data layer hands it on (DalleDex.ADO.ConsumerAddresses.ToEntityModel).
+    /// Row of the ConsumerAddresses table (DalleDex.ADO.ConsumerAddresses).
     /// </summary>
     public class ConsumerAddress : IEntity
     {

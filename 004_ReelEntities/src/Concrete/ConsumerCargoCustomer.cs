@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the ConsumerCargoCustomers table as the data layer hands it on (DalleDex.ADO.ConsumerCargoCustomers.ToEntityModel).
+    /// Row of the ConsumerCargoCustomers table (DalleDex.ADO.ConsumerCargoCustomers).
     /// </summary>
     public class ConsumerCargoCustomer : IEntity
     {

@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the Countries table as the data layer hands it on (DalleDex.ADO.Countries.ToEntityModel).
+    /// Row of the Countries table (DalleDex.ADO.Countries).
     /// </summary>
     public class Country : IEntity
     {

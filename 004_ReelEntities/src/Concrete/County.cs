@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the Counties table as the data layer hands it on (DalleDex.ADO.Counties.ToEntityModel).
+    /// Row of the Counties table (DalleDex.ADO.Counties).
     /// </summary>
     public class County : IEntity
     {

@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the Currencies table as the data layer hands it on (DalleDex.ADO.Currencies.ToEntityModel).
+    /// Row of the Currencies table (DalleDex.ADO.Currencies).
     /// </summary>
     public class Currency : IEntity
     {

@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the CurrentAccounts table as the data layer hands it on (DalleDex.ADO.CurrentAccounts.ToEntityModel).
+    /// Row of the CurrentAccounts table (DalleDex.ADO.CurrentAccounts).
     /// </summary>
     public class CurrentAccount : IEntity
     {
@@ -29,5 +29,7 @@ namespace Reel.Entities.Concrete
         public string ConsensusEmail { get; set; }
         public string Iban { get; set; }
         public bool IsLocked { get; set; }
+        public bool IsEInvoice { get; set; }
+        public DateTime? EInvoiceStartDate { get; set; }
     }
 }

@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the CurrentAccountMaturityByServices table as the data layer hands it on (DalleDex.ADO.CurrentAccountMaturityByServices.ToEntityModel).
+    /// Row of the CurrentAccountMaturityByServices table (DalleDex.ADO.CurrentAccountMaturityByServices).
     /// </summary>
     public class CurrentAccountMaturityByService : IEntity
     {

@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the CurrentAccountTypes table as the data layer hands it on (DalleDex.ADO.CurrentAccountTypes.ToEntityModel).
+    /// Row of the CurrentAccountTypes table (DalleDex.ADO.CurrentAccountTypes).
     /// </summary>
     public class CurrentAccountType : IEntity
     {

@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the Customers table as the data layer hands it on (DalleDex.ADO.Customers.ToEntityModel).
+    /// Row of the Customers table (DalleDex.ADO.Customers).
     /// </summary>
     public class Customer : IEntity
     {
@@ -23,5 +23,6 @@ namespace Reel.Entities.Concrete
         public string TaxOffice { get; set; }
         public string Title { get; set; }
         public string Title2 { get; set; }
+        public int RegionId { get; set; }
     }
 }

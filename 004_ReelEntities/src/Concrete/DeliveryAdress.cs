@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the DeliveryAdresses table as the data layer hands it on (DalleDex.ADO.DeliveryAdresses.ToEntityModel).
+    /// Row of the DeliveryAdresses table (DalleDex.ADO.DeliveryAdresses).
     /// </summary>
     public class DeliveryAdress : IEntity
     {

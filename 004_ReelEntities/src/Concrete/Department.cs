@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the Departments table as the data layer hands it on (DalleDex.ADO.Departments.ToEntityModel).
+    /// Row of the Departments table (DalleDex.ADO.Departments).
     /// </summary>
     public class Department : IEntity
     {

@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the DistributionKeys table as the data layer hands it on (DalleDex.ADO.DistributionKeys.ToEntityModel).
+    /// Row of the DistributionKeys table (DalleDex.ADO.DistributionKeys).
     /// </summary>
     public class DistributionKey : IEntity
     {

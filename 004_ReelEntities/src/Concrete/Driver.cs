@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the Drivers table as the data layer hands it on (DalleDex.ADO.Drivers.ToEntityModel).
+    /// Row of the Drivers table (DalleDex.ADO.Drivers).
     /// </summary>
     public class Driver : IEntity
     {

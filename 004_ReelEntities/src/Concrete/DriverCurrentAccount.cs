@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the DriverCurrentAccounts table as the data layer hands it on (DalleDex.ADO.DriverCurrentAccounts.ToEntityModel).
+    /// Row of the DriverCurrentAccounts table (DalleDex.ADO.DriverCurrentAccounts).
     /// </summary>
     public class DriverCurrentAccount : IEntity
     {

@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the DriverReferences table as the data layer hands it on (DalleDex.ADO.DriverReferences.ToEntityModel).
+    /// Row of the DriverReferences table (DalleDex.ADO.DriverReferences).
     /// </summary>
     public class DriverReference : IEntity
     {

@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the EDocumentSerials table as the data layer hands it on (DalleDex.ADO.EDocumentSerials.ToEntityModel).
+    /// Row of the EDocumentSerials table (DalleDex.ADO.EDocumentSerials).
     /// </summary>
     public class EDocumentSerial : IEntity
     {
@@ -22,5 +22,6 @@ namespace Reel.Entities.Concrete
         public string SerialNumber { get; set; }
         public int Year { get; set; }
         public bool IsDefault { get; set; }
+        public byte IntegratorCompanyType { get; set; }
     }
 }

@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the EDocumentSettings table as the data layer hands it on (DalleDex.ADO.EDocumentSettings.ToEntityModel).
+    /// Row of the EDocumentSettings table (DalleDex.ADO.EDocumentSettings).
     /// </summary>
     public class EDocumentSetting : IEntity
     {

@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the EDocumentXslts table as the data layer hands it on (DalleDex.ADO.EDocumentXslts.ToEntityModel).
+    /// Row of the EDocumentXslts table (DalleDex.ADO.EDocumentXslts).
     /// </summary>
     public class EDocumentXslt : IEntity
     {

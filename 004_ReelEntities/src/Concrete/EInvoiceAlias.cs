@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the EInvoiceAliases table as the data layer hands it on (DalleDex.ADO.EInvoiceAliases.ToEntityModel).
+    /// Row of the EInvoiceAliases table (DalleDex.ADO.EInvoiceAliases).
     /// </summary>
     public class EInvoiceAlias : IEntity
     {

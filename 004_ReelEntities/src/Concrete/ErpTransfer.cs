@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the ErpTransfers table as the data layer hands it on (DalleDex.ADO.ErpTransfers.ToEntityModel).
+    /// Row of the ErpTransfers table (DalleDex.ADO.ErpTransfers).
     /// </summary>
     public class ErpTransfer : IEntity
     {

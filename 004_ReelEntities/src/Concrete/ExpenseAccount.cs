@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the ExpenseAccounts table as the data layer hands it on (DalleDex.ADO.ExpenseAccounts.ToEntityModel).
+    /// Row of the ExpenseAccounts table (DalleDex.ADO.ExpenseAccounts).
     /// </summary>
     public class ExpenseAccount : IEntity
     {

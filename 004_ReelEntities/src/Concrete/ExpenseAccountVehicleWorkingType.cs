@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the ExpenseAccountVehicleWorkingTypes table as the data layer hands it on (DalleDex.ADO.ExpenseAccountVehicleWorkingTypes.ToEntityModel).
+    /// Row of the ExpenseAccountVehicleWorkingTypes table (DalleDex.ADO.ExpenseAccountVehicleWorkingTypes).
     /// </summary>
     public class ExpenseAccountVehicleWorkingType : IEntity
     {

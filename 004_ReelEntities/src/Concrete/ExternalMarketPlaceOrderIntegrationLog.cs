@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the ExternalMarketPlaceOrderIntegrationLogs table as the data layer hands it on (DalleDex.ADO.ExternalMarketPlaceOrderIntegrationLogs.ToEntityModel).
+    /// Row of the ExternalMarketPlaceOrderIntegrationLogs table (DalleDex.ADO.ExternalMarketPlaceOrderIntegrationLogs).
     /// </summary>
     public class ExternalMarketPlaceOrderIntegrationLog : IEntity
     {

@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the FreightPurchasingTerms table as the data layer hands it on (DalleDex.ADO.FreightPurchasingTerms.ToEntityModel).
+    /// Row of the FreightPurchasingTerms table (DalleDex.ADO.FreightPurchasingTerms).
     /// </summary>
     public class FreightPurchasingTerm : IEntity
     {

@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the FuelCompanies table as the data layer hands it on (DalleDex.ADO.FuelCompanies.ToEntityModel).
+    /// Row of the FuelCompanies table (DalleDex.ADO.FuelCompanies).
     /// </summary>
     public class FuelCompany : IEntity
     {

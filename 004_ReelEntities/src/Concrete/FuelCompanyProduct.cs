@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the FuelCompanyProducts table as the data layer hands it on (DalleDex.ADO.FuelCompanyProducts.ToEntityModel).
+    /// Row of the FuelCompanyProducts table (DalleDex.ADO.FuelCompanyProducts).
     /// </summary>
     public class FuelCompanyProduct : IEntity
     {

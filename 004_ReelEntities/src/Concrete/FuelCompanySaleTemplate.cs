@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the FuelCompanySaleTemplates table as the data layer hands it on (DalleDex.ADO.FuelCompanySaleTemplates.ToEntityModel).
+    /// Row of the FuelCompanySaleTemplates table (DalleDex.ADO.FuelCompanySaleTemplates).
     /// </summary>
     public class FuelCompanySaleTemplate : IEntity
     {

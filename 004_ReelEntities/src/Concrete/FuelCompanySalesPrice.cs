@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the FuelCompanySalesPrices table as the data layer hands it on (DalleDex.ADO.FuelCompanySalesPrices.ToEntityModel).
+    /// Row of the FuelCompanySalesPrices table (DalleDex.ADO.FuelCompanySalesPrices).
     /// </summary>
     public class FuelCompanySalesPrice : IEntity
     {

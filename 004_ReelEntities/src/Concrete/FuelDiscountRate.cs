@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the FuelDiscountRates table as the data layer hands it on (DalleDex.ADO.FuelDiscountRates.ToEntityModel).
+    /// Row of the FuelDiscountRates table (DalleDex.ADO.FuelDiscountRates).
     /// </summary>
     public class FuelDiscountRate : IEntity
     {

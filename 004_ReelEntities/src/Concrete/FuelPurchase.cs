@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the FuelPurchases table as the data layer hands it on (DalleDex.ADO.FuelPurchases.ToEntityModel).
+    /// Row of the FuelPurchases table (DalleDex.ADO.FuelPurchases).
     /// </summary>
     public class FuelPurchase : IEntity
     {

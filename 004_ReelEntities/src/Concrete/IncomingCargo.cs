@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the IncomingCargos table as the data layer hands it on (DalleDex.ADO.IncomingCargos.ToEntityModel).
+    /// Row of the IncomingCargos table (DalleDex.ADO.IncomingCargos).
     /// </summary>
     public class IncomingCargo : IEntity
     {

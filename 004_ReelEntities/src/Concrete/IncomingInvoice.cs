@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the IncomingInvoices table as the data layer hands it on (DalleDex.ADO.IncomingInvoices.ToEntityModel).
+    /// Row of the IncomingInvoices table (DalleDex.ADO.IncomingInvoices).
     /// </summary>
     public class IncomingInvoice : IEntity
     {

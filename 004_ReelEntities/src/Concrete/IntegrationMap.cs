@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the IntegrationMaps table as the data layer hands it on (DalleDex.ADO.IntegrationMaps.ToEntityModel).
+    /// Row of the IntegrationMaps table (DalleDex.ADO.IntegrationMaps).
     /// </summary>
     public class IntegrationMap : IEntity
     {

@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the IntegratorCompanySettings table as the data layer hands it on (DalleDex.ADO.IntegratorCompanySettings.ToEntityModel).
+    /// Row of the IntegratorCompanySettings table (DalleDex.ADO.IntegratorCompanySettings).
     /// </summary>
     public class IntegratorCompanySetting : IEntity
     {

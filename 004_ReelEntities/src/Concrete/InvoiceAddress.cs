@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the InvoiceAddresses table as the data layer hands it on (DalleDex.ADO.InvoiceAddresses.ToEntityModel).
+    /// Row of the InvoiceAddresses table (DalleDex.ADO.InvoiceAddresses).
     /// </summary>
     public class InvoiceAddress : IEntity
     {

@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the MarketPlaceAttributeMappings table as the data layer hands it on (DalleDex.ADO.MarketPlaceAttributeMappings.ToEntityModel).
+    /// Row of the MarketPlaceAttributeMappings table (DalleDex.ADO.MarketPlaceAttributeMappings).
     /// </summary>
     public class MarketPlaceAttributeMapping : IEntity
     {

@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the MarketPlaceBrandMappings table as the data layer hands it on (DalleDex.ADO.MarketPlaceBrandMappings.ToEntityModel).
+    /// Row of the MarketPlaceBrandMappings table (DalleDex.ADO.MarketPlaceBrandMappings).
     /// </summary>
     public class MarketPlaceBrandMapping : IEntity
     {

@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the MarketPlaceCategoryMappings table as the data layer hands it on (DalleDex.ADO.MarketPlaceCategoryMappings.ToEntityModel).
+    /// Row of the MarketPlaceCategoryMappings table (DalleDex.ADO.MarketPlaceCategoryMappings).
     /// </summary>
     public class MarketPlaceCategoryMapping : IEntity
     {

@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the MarketPlaceInvoices table as the data layer hands it on (DalleDex.ADO.MarketPlaceInvoices.ToEntityModel).
+    /// Row of the MarketPlaceInvoices table (DalleDex.ADO.MarketPlaceInvoices).
     /// </summary>
     public class MarketPlaceInvoice : IEntity
     {

@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the MarketPlaceInvoiceLogs table as the data layer hands it on (DalleDex.ADO.MarketPlaceInvoiceLogs.ToEntityModel).
+    /// Row of the MarketPlaceInvoiceLogs table (DalleDex.ADO.MarketPlaceInvoiceLogs).
     /// </summary>
     public class MarketPlaceInvoiceLog : IEntity
     {

@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the MarketPlaceLinks table as the data layer hands it on (DalleDex.ADO.MarketPlaceLinks.ToEntityModel).
+    /// Row of the MarketPlaceLinks table (DalleDex.ADO.MarketPlaceLinks).
     /// </summary>
     public class MarketPlaceLink : IEntity
     {

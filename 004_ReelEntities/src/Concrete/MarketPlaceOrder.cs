@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the MarketPlaceOrders table as the data layer hands it on (DalleDex.ADO.MarketPlaceOrders.ToEntityModel).
+    /// Row of the MarketPlaceOrders table (DalleDex.ADO.MarketPlaceOrders).
     /// </summary>
     public class MarketPlaceOrder : IEntity
     {
@@ -66,5 +66,8 @@ namespace Reel.Entities.Concrete
         public bool MicroExport { get; set; }
         public byte InvoiceType { get; set; }
         public int Warehouse { get; set; }
+        public DateTime OrderDate { get; set; }
+        public string DeliveryAddressType { get; set; }
+        public string Description { get; set; }
     }
 }

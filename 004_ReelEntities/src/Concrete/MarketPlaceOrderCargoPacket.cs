@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the MarketPlaceOrderCargoPackets table as the data layer hands it on (DalleDex.ADO.MarketPlaceOrderCargoPackets.ToEntityModel).
+    /// Row of the MarketPlaceOrderCargoPackets table (DalleDex.ADO.MarketPlaceOrderCargoPackets).
     /// </summary>
     public class MarketPlaceOrderCargoPacket : IEntity
     {

@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the MarketPlaceOrderFinances table as the data layer hands it on (DalleDex.ADO.MarketPlaceOrderFinances.ToEntityModel).
+    /// Row of the MarketPlaceOrderFinances table (DalleDex.ADO.MarketPlaceOrderFinances).
     /// </summary>
     public class MarketPlaceOrderFinance : IEntity
     {

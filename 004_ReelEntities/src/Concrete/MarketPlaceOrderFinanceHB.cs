@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the MarketPlaceOrderFinancesHB table as the data layer hands it on (DalleDex.ADO.MarketPlaceOrderFinancesHB.ToEntityModel).
+    /// Row of the MarketPlaceOrderFinancesHB table (DalleDex.ADO.MarketPlaceOrderFinancesHB).
     /// </summary>
     public class MarketPlaceOrderFinanceHB : IEntity
     {

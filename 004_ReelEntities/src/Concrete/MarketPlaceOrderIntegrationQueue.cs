@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the MarketPlaceOrderIntegrationQueues table as the data layer hands it on (DalleDex.ADO.MarketPlaceOrderIntegrationQueues.ToEntityModel).
+    /// Row of the MarketPlaceOrderIntegrationQueues table (DalleDex.ADO.MarketPlaceOrderIntegrationQueues).
     /// </summary>
     public class MarketPlaceOrderIntegrationQueue : IEntity
     {

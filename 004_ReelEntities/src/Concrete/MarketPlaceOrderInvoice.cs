@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the MarketPlaceOrderInvoices table as the data layer hands it on (DalleDex.ADO.MarketPlaceOrderInvoices.ToEntityModel).
+    /// Row of the MarketPlaceOrderInvoices table (DalleDex.ADO.MarketPlaceOrderInvoices).
     /// </summary>
     public class MarketPlaceOrderInvoice : IEntity
     {

@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the MarketPlaceOrderLines table as the data layer hands it on (DalleDex.ADO.MarketPlaceOrderLines.ToEntityModel).
+    /// Row of the MarketPlaceOrderLines table (DalleDex.ADO.MarketPlaceOrderLines).
     /// </summary>
     public class MarketPlaceOrderLine : IEntity
     {
@@ -33,5 +33,9 @@ namespace Reel.Entities.Concrete
         public string Barcode { get; set; }
         public string Statu { get; set; }
         public decimal TotalPrice { get; set; }
+        public string CancelledBy { get; set; }
+        public string CancelReason { get; set; }
+        public string CancelReasonCode { get; set; }
+        public decimal Commission { get; set; }
     }
 }

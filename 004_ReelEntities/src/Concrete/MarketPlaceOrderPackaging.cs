@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the MarketPlaceOrderPackagings table as the data layer hands it on (DalleDex.ADO.MarketPlaceOrderPackagings.ToEntityModel).
+    /// Row of the MarketPlaceOrderPackagings table (DalleDex.ADO.MarketPlaceOrderPackagings).
     /// </summary>
     public class MarketPlaceOrderPackaging : IEntity
     {

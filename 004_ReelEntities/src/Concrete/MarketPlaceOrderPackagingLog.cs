@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the MarketPlaceOrderPackagingLogs table as the data layer hands it on (DalleDex.ADO.MarketPlaceOrderPackagingLogs.ToEntityModel).
+    /// Row of the MarketPlaceOrderPackagingLogs table (DalleDex.ADO.MarketPlaceOrderPackagingLogs).
     /// </summary>
     public class MarketPlaceOrderPackagingLog : IEntity
     {

@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the MarketPlaceOrdersCargoResults table as the data layer hands it on (DalleDex.ADO.MarketPlaceOrdersCargoResults.ToEntityModel).
+    /// Row of the MarketPlaceOrdersCargoResults table (DalleDex.ADO.MarketPlaceOrdersCargoResults).
     /// </summary>
     public class MarketPlaceOrdersCargoResult : IEntity
     {
@@ -29,5 +29,11 @@ namespace Reel.Entities.Concrete
         public int MarketPlaceType { get; set; }
         public bool IsSuccess { get; set; }
         public string Message { get; set; }
+        public string BarcodesValueYazilan { get; set; }
+        public int CargoCompanySettingId { get; set; }
+        public bool AracTeslim { get; set; }
+        public DateTime AracTeslimTarihi { get; set; }
+        public string AracTeslimEdenKullanici { get; set; }
+        public string AracTeslimAciklamasi { get; set; }
     }
 }

@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the MarketPlaceOrdersPrintLabelAgains table as the data layer hands it on (DalleDex.ADO.MarketPlaceOrdersPrintLabelAgains.ToEntityModel).
+    /// Row of the MarketPlaceOrdersPrintLabelAgains table (DalleDex.ADO.MarketPlaceOrdersPrintLabelAgains).
     /// </summary>
     public class MarketPlaceOrdersPrintLabelAgain : IEntity
     {

@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the MarketPlaceSettings table as the data layer hands it on (DalleDex.ADO.MarketPlaceSettings.ToEntityModel).
+    /// Row of the MarketPlaceSettings table (DalleDex.ADO.MarketPlaceSettings).
     /// </summary>
     public class MarketPlaceSetting : IEntity
     {

@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the Models table as the data layer hands it on (DalleDex.ADO.Models.ToEntityModel).
+    /// Row of the Models table (DalleDex.ADO.Models).
     /// </summary>
     public class Model : IEntity
     {

@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the OrderClosingReasons table as the data layer hands it on (DalleDex.ADO.OrderClosingReasons.ToEntityModel).
+    /// Row of the OrderClosingReasons table (DalleDex.ADO.OrderClosingReasons).
     /// </summary>
     public class OrderClosingReason : IEntity
     {

@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the PackingTypes table as the data layer hands it on (DalleDex.ADO.PackingTypes.ToEntityModel).
+    /// Row of the PackingTypes table (DalleDex.ADO.PackingTypes).
     /// </summary>
     public class PackingType : IEntity
     {

@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the PermissionTypes table as the data layer hands it on (DalleDex.ADO.PermissionTypes.ToEntityModel).
+    /// Row of the PermissionTypes table (DalleDex.ADO.PermissionTypes).
     /// </summary>
     public class PermissionType : IEntity
     {

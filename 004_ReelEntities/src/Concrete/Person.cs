@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the Persons table as the data layer hands it on (DalleDex.ADO.Persons.ToEntityModel).
+    /// Row of the Persons table (DalleDex.ADO.Persons).
     /// </summary>
     public class Person : IEntity
     {

@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the Products table as the data layer hands it on (DalleDex.ADO.Products.ToEntityModel).
+    /// Row of the Products table (DalleDex.ADO.Products).
     /// </summary>
     public class Product : IEntity
     {

@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the ProductCurrentAccounts table as the data layer hands it on (DalleDex.ADO.ProductCurrentAccounts.ToEntityModel).
+    /// Row of the ProductCurrentAccounts table (DalleDex.ADO.ProductCurrentAccounts).
     /// </summary>
     public class ProductCurrentAccount : IEntity
     {

@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the Projects table as the data layer hands it on (DalleDex.ADO.Projects.ToEntityModel).
+    /// Row of the Projects table (DalleDex.ADO.Projects).
     /// </summary>
     public class Project : IEntity
     {

@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the ProjectServices table as the data layer hands it on (DalleDex.ADO.ProjectServices.ToEntityModel).
+    /// Row of the ProjectServices table (DalleDex.ADO.ProjectServices).
     /// </summary>
     public class ProjectService : IEntity
     {

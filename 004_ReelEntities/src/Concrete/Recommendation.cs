@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the Recommendations table as the data layer hands it on (DalleDex.ADO.Recommendations.ToEntityModel).
+    /// Row of the Recommendations table (DalleDex.ADO.Recommendations).
     /// </summary>
     public class Recommendation : IEntity
     {

@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the RecommendationCurrentAccounts table as the data layer hands it on (DalleDex.ADO.RecommendationCurrentAccounts.ToEntityModel).
+    /// Row of the RecommendationCurrentAccounts table (DalleDex.ADO.RecommendationCurrentAccounts).
     /// </summary>
     public class RecommendationCurrentAccount : IEntity
     {

@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the RecommendationDrivers table as the data layer hands it on (DalleDex.ADO.RecommendationDrivers.ToEntityModel).
+    /// Row of the RecommendationDrivers table (DalleDex.ADO.RecommendationDrivers).
     /// </summary>
     public class RecommendationDriver : IEntity
     {

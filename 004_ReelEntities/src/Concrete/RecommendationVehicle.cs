@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the RecommendationVehicles table as the data layer hands it on (DalleDex.ADO.RecommendationVehicles.ToEntityModel).
+    /// Row of the RecommendationVehicles table (DalleDex.ADO.RecommendationVehicles).
     /// </summary>
     public class RecommendationVehicle : IEntity
     {

@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the ReferenceDeliveryAdresses table as the data layer hands it on (DalleDex.ADO.ReferenceDeliveryAdresses.ToEntityModel).
+    /// Row of the ReferenceDeliveryAdresses table (DalleDex.ADO.ReferenceDeliveryAdresses).
     /// </summary>
     public class ReferenceDeliveryAdress : IEntity
     {

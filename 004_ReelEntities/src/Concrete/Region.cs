@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the Regions table as the data layer hands it on (DalleDex.ADO.Regions.ToEntityModel).
+    /// Row of the Regions table (DalleDex.ADO.Regions).
     /// </summary>
     public class Region : IEntity
     {

@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the ResponsibilityCenters table as the data layer hands it on (DalleDex.ADO.ResponsibilityCenters.ToEntityModel).
+    /// Row of the ResponsibilityCenters table (DalleDex.ADO.ResponsibilityCenters).
     /// </summary>
     public class ResponsibilityCenter : IEntity
     {

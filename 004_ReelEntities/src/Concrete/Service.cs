@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the Services table as the data layer hands it on (DalleDex.ADO.Services.ToEntityModel).
+    /// Row of the Services table (DalleDex.ADO.Services).
     /// </summary>
     public class Service : IEntity
     {

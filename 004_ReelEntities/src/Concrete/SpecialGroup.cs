@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the SpecialGroups table as the data layer hands it on (DalleDex.ADO.SpecialGroups.ToEntityModel).
+    /// Row of the SpecialGroups table (DalleDex.ADO.SpecialGroups).
     /// </summary>
     public class SpecialGroup : IEntity
     {

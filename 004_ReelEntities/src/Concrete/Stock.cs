@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the Stocks table as the data layer hands it on (DalleDex.ADO.Stocks.ToEntityModel).
+    /// Row of the Stocks table (DalleDex.ADO.Stocks).
     /// </summary>
     public class Stock : IEntity
     {

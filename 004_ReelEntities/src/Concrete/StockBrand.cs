@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the StockBrands table as the data layer hands it on (DalleDex.ADO.StockBrands.ToEntityModel).
+    /// Row of the StockBrands table (DalleDex.ADO.StockBrands).
     /// </summary>
     public class StockBrand : IEntity
     {

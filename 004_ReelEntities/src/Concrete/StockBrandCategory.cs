@@ -3,7 +3,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the StockBrandCategories table as the data layer hands it on (DalleDex.ADO.StockBrandCategories.ToEntityModel).
+    /// Row of the StockBrandCategories table (DalleDex.ADO.StockBrandCategories).
     /// </summary>
     public class StockBrandCategory
     {

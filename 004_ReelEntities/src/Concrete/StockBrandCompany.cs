@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the StockBrandCompanies table as the data layer hands it on (DalleDex.ADO.StockBrandCompanies.ToEntityModel).
+    /// Row of the StockBrandCompanies table (DalleDex.ADO.StockBrandCompanies).
     /// </summary>
     public class StockBrandCompany : IEntity
     {

@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the StockHtmlContents table as the data layer hands it on (DalleDex.ADO.StockHtmlContents.ToEntityModel).
+    /// Row of the StockHtmlContents table (DalleDex.ADO.StockHtmlContents).
     /// </summary>
     public class StockHtmlContent : IEntity
     {

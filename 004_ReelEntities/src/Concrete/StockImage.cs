@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the StockImages table as the data layer hands it on (DalleDex.ADO.StockImages.ToEntityModel).
+    /// Row of the StockImages table (DalleDex.ADO.StockImages).
     /// </summary>
     public class StockImage : IEntity
     {

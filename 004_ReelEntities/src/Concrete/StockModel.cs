@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the StockModels table as the data layer hands it on (DalleDex.ADO.StockModels.ToEntityModel).
+    /// Row of the StockModels table (DalleDex.ADO.StockModels).
     /// </summary>
     public class StockModel : IEntity
     {

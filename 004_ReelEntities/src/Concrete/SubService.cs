@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the SubServices table as the data layer hands it on (DalleDex.ADO.SubServices.ToEntityModel).
+    /// Row of the SubServices table (DalleDex.ADO.SubServices).
     /// </summary>
     public class SubService : IEntity
     {

@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the SubServiceServices table as the data layer hands it on (DalleDex.ADO.SubServiceServices.ToEntityModel).
+    /// Row of the SubServiceServices table (DalleDex.ADO.SubServiceServices).
     /// </summary>
     public class SubServiceService : IEntity
     {

@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the TMSBlackLists table as the data layer hands it on (DalleDex.ADO.TMSBlackLists.ToEntityModel).
+    /// Row of the TMSBlackLists table (DalleDex.ADO.TMSBlackLists).
     /// </summary>
     public class TMSBlackList : IEntity
     {
@@ -25,5 +25,7 @@ namespace Reel.Entities.Concrete
         public DateTime LearningDatetime { get; set; }
         public string CrimeScene { get; set; }
         public int SupplierByUserId { get; set; }
+        public DateTime? ReleaseDate { get; set; }
+        public string ReleaseReason { get; set; }
     }
 }

@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the TMSBlackListCurrentAccounts table as the data layer hands it on (DalleDex.ADO.TMSBlackListCurrentAccounts.ToEntityModel).
+    /// Row of the TMSBlackListCurrentAccounts table (DalleDex.ADO.TMSBlackListCurrentAccounts).
     /// </summary>
     public class TMSBlackListCurrentAccount : IEntity
     {

@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the TMSBlackListDrivers table as the data layer hands it on (DalleDex.ADO.TMSBlackListDrivers.ToEntityModel).
+    /// Row of the TMSBlackListDrivers table (DalleDex.ADO.TMSBlackListDrivers).
     /// </summary>
     public class TMSBlackListDriver : IEntity
     {

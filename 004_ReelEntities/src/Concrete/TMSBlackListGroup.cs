@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the TMSBlackListGroups table as the data layer hands it on (DalleDex.ADO.TMSBlackListGroups.ToEntityModel).
+    /// Row of the TMSBlackListGroups table (DalleDex.ADO.TMSBlackListGroups).
     /// </summary>
     public class TMSBlackListGroup : IEntity
     {

@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the TMSBlackListVehicles table as the data layer hands it on (DalleDex.ADO.TMSBlackListVehicles.ToEntityModel).
+    /// Row of the TMSBlackListVehicles table (DalleDex.ADO.TMSBlackListVehicles).
     /// </summary>
     public class TMSBlackListVehicle : IEntity
     {

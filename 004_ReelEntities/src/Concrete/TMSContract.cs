@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the TMSContracts table as the data layer hands it on (DalleDex.ADO.TMSContracts.ToEntityModel).
+    /// Row of the TMSContracts table (DalleDex.ADO.TMSContracts).
     /// </summary>
     public class TMSContract : IEntity
     {

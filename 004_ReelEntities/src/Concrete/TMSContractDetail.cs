@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the TMSContractDetails table as the data layer hands it on (DalleDex.ADO.TMSContractDetails.ToEntityModel).
+    /// Row of the TMSContractDetails table (DalleDex.ADO.TMSContractDetails).
     /// </summary>
     public class TMSContractDetail : IEntity
     {

@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the TMSContractVehicleTypes table as the data layer hands it on (DalleDex.ADO.TMSContractVehicleTypes.ToEntityModel).
+    /// Row of the TMSContractVehicleTypes table (DalleDex.ADO.TMSContractVehicleTypes).
     /// </summary>
     public class TMSContractVehicleType : IEntity
     {

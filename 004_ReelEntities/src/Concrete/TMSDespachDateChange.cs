@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the TMSDespachDateChanges table as the data layer hands it on (DalleDex.ADO.TMSDespachDateChanges.ToEntityModel).
+    /// Row of the TMSDespachDateChanges table (DalleDex.ADO.TMSDespachDateChanges).
     /// </summary>
     public class TMSDespachDateChange : IEntity
     {

@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the TMSDespatches table as the data layer hands it on (DalleDex.ADO.TMSDespatches.ToEntityModel).
+    /// Row of the TMSDespatches table (DalleDex.ADO.TMSDespatches).
     /// </summary>
     public class TMSDespatch : IEntity
     {

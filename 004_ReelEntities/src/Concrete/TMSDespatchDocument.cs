@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the TMSDespatchDocuments table as the data layer hands it on (DalleDex.ADO.TMSDespatchDocuments.ToEntityModel).
+    /// Row of the TMSDespatchDocuments table (DalleDex.ADO.TMSDespatchDocuments).
     /// </summary>
     public class TMSDespatchDocument : IEntity
     {

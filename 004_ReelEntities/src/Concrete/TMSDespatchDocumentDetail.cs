@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the TMSDespatchDocumentDetails table as the data layer hands it on (DalleDex.ADO.TMSDespatchDocumentDetails.ToEntityModel).
+    /// Row of the TMSDespatchDocumentDetails table (DalleDex.ADO.TMSDespatchDocumentDetails).
     /// </summary>
     public class TMSDespatchDocumentDetail : IEntity
     {

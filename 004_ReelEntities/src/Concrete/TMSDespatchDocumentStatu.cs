@@ -3,7 +3,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the TMSDespatchDocumentStatus table as the data layer hands it on (DalleDex.ADO.TMSDespatchDocumentStatus.ToEntityModel).
+    /// Row of the TMSDespatchDocumentStatus table (DalleDex.ADO.TMSDespatchDocumentStatus).
     /// </summary>
     public class TMSDespatchDocumentStatu
     {

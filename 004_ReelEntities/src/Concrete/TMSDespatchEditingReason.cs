@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the TMSDespatchEditingReasons table as the data layer hands it on (DalleDex.ADO.TMSDespatchEditingReasons.ToEntityModel).
+    /// Row of the TMSDespatchEditingReasons table (DalleDex.ADO.TMSDespatchEditingReasons).
     /// </summary>
     public class TMSDespatchEditingReason : IEntity
     {

@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the TMSDespatchIncomeExpenses table as the data layer hands it on (DalleDex.ADO.TMSDespatchIncomeExpenses.ToEntityModel).
+    /// Row of the TMSDespatchIncomeExpenses table (DalleDex.ADO.TMSDespatchIncomeExpenses).
     /// </summary>
     public class TMSDespatchIncomeExpense : IEntity
     {

@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the TMSDespatchInvoices table as the data layer hands it on (DalleDex.ADO.TMSDespatchInvoices.ToEntityModel).
+    /// Row of the TMSDespatchInvoices table (DalleDex.ADO.TMSDespatchInvoices).
     /// </summary>
     public class TMSDespatchInvoice : IEntity
     {

@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the TMSDespatchInvoiceDetails table as the data layer hands it on (DalleDex.ADO.TMSDespatchInvoiceDetails.ToEntityModel).
+    /// Row of the TMSDespatchInvoiceDetails table (DalleDex.ADO.TMSDespatchInvoiceDetails).
     /// </summary>
     public class TMSDespatchInvoiceDetail : IEntity
     {

@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the TMSDespatchInvoiceOrders table as the data layer hands it on (DalleDex.ADO.TMSDespatchInvoiceOrders.ToEntityModel).
+    /// Row of the TMSDespatchInvoiceOrders table (DalleDex.ADO.TMSDespatchInvoiceOrders).
     /// </summary>
     public class TMSDespatchInvoiceOrder : IEntity
     {

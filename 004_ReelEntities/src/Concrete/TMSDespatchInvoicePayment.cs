@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the TMSDespatchInvoicePayments table as the data layer hands it on (DalleDex.ADO.TMSDespatchInvoicePayments.ToEntityModel).
+    /// Row of the TMSDespatchInvoicePayments table (DalleDex.ADO.TMSDespatchInvoicePayments).
     /// </summary>
     public class TMSDespatchInvoicePayment : IEntity
     {

@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the TMSDespatchLoadingDocuments table as the data layer hands it on (DalleDex.ADO.TMSDespatchLoadingDocuments.ToEntityModel).
+    /// Row of the TMSDespatchLoadingDocuments table (DalleDex.ADO.TMSDespatchLoadingDocuments).
     /// </summary>
     public class TMSDespatchLoadingDocument : IEntity
     {

@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the TMSDespatchLoadingDocumentDetails table as the data layer hands it on (DalleDex.ADO.TMSDespatchLoadingDocumentDetails.ToEntityModel).
+    /// Row of the TMSDespatchLoadingDocumentDetails table (DalleDex.ADO.TMSDespatchLoadingDocumentDetails).
     /// </summary>
     public class TMSDespatchLoadingDocumentDetail : IEntity
     {

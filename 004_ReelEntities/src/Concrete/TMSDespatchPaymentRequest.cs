@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the TMSDespatchPaymentRequests table as the data layer hands it on (DalleDex.ADO.TMSDespatchPaymentRequests.ToEntityModel).
+    /// Row of the TMSDespatchPaymentRequests table (DalleDex.ADO.TMSDespatchPaymentRequests).
     /// </summary>
     public class TMSDespatchPaymentRequest : IEntity
     {

@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the TMSDespatchStatus table as the data layer hands it on (DalleDex.ADO.TMSDespatchStatus.ToEntityModel).
+    /// Row of the TMSDespatchStatus table (DalleDex.ADO.TMSDespatchStatus).
     /// </summary>
     public class TMSDespatchStatu : IEntity
     {

@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the TMSVehiclePlannings table as the data layer hands it on (DalleDex.ADO.TMSVehiclePlannings.ToEntityModel).
+    /// Row of the TMSVehiclePlannings table (DalleDex.ADO.TMSVehiclePlannings).
     /// </summary>
     public class TMSVehiclePlanning : IEntity
     {

@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the TMSVehicleRequests table as the data layer hands it on (DalleDex.ADO.TMSVehicleRequests.ToEntityModel).
+    /// Row of the TMSVehicleRequests table (DalleDex.ADO.TMSVehicleRequests).
     /// </summary>
     public class TMSVehicleRequest : IEntity
     {

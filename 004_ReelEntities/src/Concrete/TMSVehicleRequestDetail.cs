@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the TMSVehicleRequestDetails table as the data layer hands it on (DalleDex.ADO.TMSVehicleRequestDetails.ToEntityModel).
+    /// Row of the TMSVehicleRequestDetails table (DalleDex.ADO.TMSVehicleRequestDetails).
     /// </summary>
     public class TMSVehicleRequestDetail : IEntity
     {

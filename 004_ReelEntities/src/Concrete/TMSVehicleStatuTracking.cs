@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the TMSVehicleStatuTrackings table as the data layer hands it on (DalleDex.ADO.TMSVehicleStatuTrackings.ToEntityModel).
+    /// Row of the TMSVehicleStatuTrackings table (DalleDex.ADO.TMSVehicleStatuTrackings).
     /// </summary>
     public class TMSVehicleStatuTracking : IEntity
     {

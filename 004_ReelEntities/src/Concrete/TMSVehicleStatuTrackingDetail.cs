@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the TMSVehicleStatuTrackingDetails table as the data layer hands it on (DalleDex.ADO.TMSVehicleStatuTrackingDetails.ToEntityModel).
+    /// Row of the TMSVehicleStatuTrackingDetails table (DalleDex.ADO.TMSVehicleStatuTrackingDetails).
     /// </summary>
     public class TMSVehicleStatuTrackingDetail : IEntity
     {

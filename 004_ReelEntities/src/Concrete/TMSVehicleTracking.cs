@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the TMSVehicleTrackings table as the data layer hands it on (DalleDex.ADO.TMSVehicleTrackings.ToEntityModel).
+    /// Row of the TMSVehicleTrackings table (DalleDex.ADO.TMSVehicleTrackings).
     /// </summary>
     public class TMSVehicleTracking : IEntity
     {

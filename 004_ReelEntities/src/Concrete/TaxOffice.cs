@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the TaxOffices table as the data layer hands it on (DalleDex.ADO.TaxOffices.ToEntityModel).
+    /// Row of the TaxOffices table (DalleDex.ADO.TaxOffices).
     /// </summary>
     public class TaxOffice : IEntity
     {

@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the TechnicalServiceWorkOrders table as the data layer hands it on (DalleDex.ADO.TechnicalServiceWorkOrders.ToEntityModel).
+    /// Row of the TechnicalServiceWorkOrders table (DalleDex.ADO.TechnicalServiceWorkOrders).
     /// </summary>
     public class TechnicalServiceWorkOrder : IEntity
     {

@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the TechnicalServiceWorkOrderDetails table as the data layer hands it on (DalleDex.ADO.TechnicalServiceWorkOrderDetails.ToEntityModel).
+    /// Row of the TechnicalServiceWorkOrderDetails table (DalleDex.ADO.TechnicalServiceWorkOrderDetails).
     /// </summary>
     public class TechnicalServiceWorkOrderDetail : IEntity
     {

@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the Trailers table as the data layer hands it on (DalleDex.ADO.Trailers.ToEntityModel).
+    /// Row of the Trailers table (DalleDex.ADO.Trailers).
     /// </summary>
     public class Trailer : IEntity
     {

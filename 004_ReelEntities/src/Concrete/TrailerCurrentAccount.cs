@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the TrailerCurrentAccounts table as the data layer hands it on (DalleDex.ADO.TrailerCurrentAccounts.ToEntityModel).
+    /// Row of the TrailerCurrentAccounts table (DalleDex.ADO.TrailerCurrentAccounts).
     /// </summary>
     public class TrailerCurrentAccount : IEntity
     {

@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the UniformChartOfAccounts table as the data layer hands it on (DalleDex.ADO.UniformChartOfAccounts.ToEntityModel).
+    /// Row of the UniformChartOfAccounts table (DalleDex.ADO.UniformChartOfAccounts).
     /// </summary>
     public class UniformChartOfAccount : IEntity
     {

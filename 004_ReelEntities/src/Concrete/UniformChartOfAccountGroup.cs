@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the UniformChartOfAccountGroups table as the data layer hands it on (DalleDex.ADO.UniformChartOfAccountGroups.ToEntityModel).
+    /// Row of the UniformChartOfAccountGroups table (DalleDex.ADO.UniformChartOfAccountGroups).
     /// </summary>
     public class UniformChartOfAccountGroup : IEntity
     {

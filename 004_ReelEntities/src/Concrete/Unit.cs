@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the Units table as the data layer hands it on (DalleDex.ADO.Units.ToEntityModel).
+    /// Row of the Units table (DalleDex.ADO.Units).
     /// </summary>
     public class Unit : IEntity
     {

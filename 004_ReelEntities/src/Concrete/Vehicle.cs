@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the Vehicles table as the data layer hands it on (DalleDex.ADO.Vehicles.ToEntityModel).
+    /// Row of the Vehicles table (DalleDex.ADO.Vehicles).
     /// </summary>
     public class Vehicle : IEntity
     {

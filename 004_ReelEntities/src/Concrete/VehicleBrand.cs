@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the VehicleBrands table as the data layer hands it on (DalleDex.ADO.VehicleBrands.ToEntityModel).
+    /// Row of the VehicleBrands table (DalleDex.ADO.VehicleBrands).
     /// </summary>
     public class VehicleBrand : IEntity
     {

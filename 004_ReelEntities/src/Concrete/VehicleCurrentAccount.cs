@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the VehicleCurrentAccounts table as the data layer hands it on (DalleDex.ADO.VehicleCurrentAccounts.ToEntityModel).
+    /// Row of the VehicleCurrentAccounts table (DalleDex.ADO.VehicleCurrentAccounts).
     /// </summary>
     public class VehicleCurrentAccount : IEntity
     {

@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the VehicleMasterGroups table as the data layer hands it on (DalleDex.ADO.VehicleMasterGroups.ToEntityModel).
+    /// Row of the VehicleMasterGroups table (DalleDex.ADO.VehicleMasterGroups).
     /// </summary>
     public class VehicleMasterGroup : IEntity
     {

@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the VehicleModels table as the data layer hands it on (DalleDex.ADO.VehicleModels.ToEntityModel).
+    /// Row of the VehicleModels table (DalleDex.ADO.VehicleModels).
     /// </summary>
     public class VehicleModel : IEntity
     {

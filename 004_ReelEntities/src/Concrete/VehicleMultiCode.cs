@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the VehicleMultiCodes table as the data layer hands it on (DalleDex.ADO.VehicleMultiCodes.ToEntityModel).
+    /// Row of the VehicleMultiCodes table (DalleDex.ADO.VehicleMultiCodes).
     /// </summary>
     public class VehicleMultiCode : IEntity
     {

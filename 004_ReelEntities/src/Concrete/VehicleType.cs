@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the VehicleTypes table as the data layer hands it on (DalleDex.ADO.VehicleTypes.ToEntityModel).
+    /// Row of the VehicleTypes table (DalleDex.ADO.VehicleTypes).
     /// </summary>
     public class VehicleType : IEntity
     {

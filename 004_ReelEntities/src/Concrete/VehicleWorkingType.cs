@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the VehicleWorkingTypes table as the data layer hands it on (DalleDex.ADO.VehicleWorkingTypes.ToEntityModel).
+    /// Row of the VehicleWorkingTypes table (DalleDex.ADO.VehicleWorkingTypes).
     /// </summary>
     public class VehicleWorkingType : IEntity
     {

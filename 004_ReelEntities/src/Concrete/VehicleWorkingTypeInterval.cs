@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the VehicleWorkingTypeIntervals table as the data layer hands it on (DalleDex.ADO.VehicleWorkingTypeIntervals.ToEntityModel).
+    /// Row of the VehicleWorkingTypeIntervals table (DalleDex.ADO.VehicleWorkingTypeIntervals).
     /// </summary>
     public class VehicleWorkingTypeInterval : IEntity
     {

@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the XmlMappings table as the data layer hands it on (DalleDex.ADO.XmlMappings.ToEntityModel).
+    /// Row of the XmlMappings table (DalleDex.ADO.XmlMappings).
     /// </summary>
     public class XmlMapping : IEntity
     {

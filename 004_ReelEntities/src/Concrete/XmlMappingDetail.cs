@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// Row of the XmlMappingDetails table as the data layer hands it on (DalleDex.ADO.XmlMappingDetails.ToEntityModel).
+    /// Row of the XmlMappingDetails table (DalleDex.ADO.XmlMappingDetails).
     /// </summary>
     public class XmlMappingDetail : IEntity
     {

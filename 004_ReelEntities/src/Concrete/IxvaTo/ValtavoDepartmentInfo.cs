@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete.IxvaTo
 {
     /// <summary>
-    /// Row of the ValtavoDepartmentInfos table as the data layer hands it on (DalleDex.ADO.ValtavoDepartmentInfos.ToEntityModel).
+    /// Row of the ValtavoDepartmentInfos table (DalleDex.ADO.ValtavoDepartmentInfos).
     /// </summary>
     public class ValtavoDepartmentInfo : IEntity
     {

@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete.IxvaTo
 {
     /// <summary>
-    /// Row of the ValtavoStockErpCodes table as the data layer hands it on (DalleDex.ADO.ValtavoStockErpCodes.ToEntityModel).
+    /// Row of the ValtavoStockErpCodes table (DalleDex.ADO.ValtavoStockErpCodes).
     /// </summary>
     public class ValtavoStockErpCode : IEntity
     {

@@ -4,7 +4,7 @@ using System;
 namespace Reel.Entities.Concrete.IxvaTo
 {
     /// <summary>
-    /// Row of the ValtavoStockInfos table as the data layer hands it on (DalleDex.ADO.ValtavoStockInfos.ToEntityModel).
+    /// Row of the ValtavoStockInfos table (DalleDex.ADO.ValtavoStockInfos).
     /// </summary>
     public class ValtavoStockInfo : IEntity
     {
