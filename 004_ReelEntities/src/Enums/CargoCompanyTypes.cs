@@ -5,8 +5,7 @@ namespace Reel.Entities.Enums
     /// </summary>
     public enum CargoCompanyTypes
     {
-        Undefined = 0,
-        YURTICI,
+        YURTICI = 1,
         ARAS,
         MNG,
         SURAT,
