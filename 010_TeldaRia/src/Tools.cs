@@ -28,7 +28,7 @@ using static System.String;
 
 namespace TeldaRia
 {
-    public static class Tools
+    public static partial class Tools
     {
         public static DateTime bostarih(this DateTime nesne)
         {
@@ -194,6 +194,40 @@ namespace TeldaRia
             {
             }
             return c;
+        }
+        /// <summary>
+        /// Callers' other names for Tamsayi.
+        /// </summary>
+        public static int getint(this object nesne)
+        {
+            return Tamsayi(nesne);
+        }
+        public static int toint(this object nesne)
+        {
+            return Tamsayi(nesne);
+        }
+        /// <summary>
+        /// Row count of the set's first table; 0 when there is no set or no table.
+        /// </summary>
+        public static int getrows(DataSet ds)
+        {
+            if (ds == null || ds.Tables.Count == 0) return 0;
+            return ds.Tables[0].Rows.Count;
+        }
+        /// <summary>
+        /// True for null, DBNull and a blank text.
+        /// </summary>
+        public static bool isempty(object nesne)
+        {
+            return nesne == null || nesne == DBNull.Value || IsNullOrWhiteSpace(nesne.ToString());
+        }
+        /// <summary>
+        /// Limits a SELECT to its first rows. The program's database is SQL Server (SqlCommand),
+        /// which takes the limit as TOP after SELECT, so text the caller appends (ORDER BY) stays valid.
+        /// </summary>
+        public static string SetTopSql(string sql, string databaseType, int top)
+        {
+            return Regex.Replace(sql, @"^\s*select\s", m => m.Value + "top " + top + " ", RegexOptions.IgnoreCase);
         }
         public static string FormatWith(this string nesne, params object[] values)
         {

@@ -74,6 +74,98 @@ namespace TeldaRia
             Reelkolibarkodu,
             [System.ComponentModel.Description("Reel Ürün Giriş Barkodu")]
             Reelurungirisbarkodu,
+
+            // Names the callers use: the same member under another spelling (with its text, so a
+            // description read through either name is the same), then members only the callers
+            // name, numbered after the members above.
+            Stok = 104,
+            PALET = 105,
+            Palet = PALET,
+            Depo = 106,
+            PaletBarkodu = 107,
+            ANA_UNBARKODU_ILE = 108,
+            AlisSiparis = 109,
+            AliskantarihliStok = 110,
+            Ambalaj = 111,
+            AmbalajEtiket = 112,
+            B3_PaletBarkod = 113,
+            BT_BEDEN = 114,
+            BT_KASAKODU = 115,
+            BT_KUTUKODU = 116,
+            BT_PALETBARKODU = 117,
+            BT_PALETKODU = 118,
+            BT_RENK = 119,
+            BT_STOK = 120,
+            Barkoddan = 121,
+            Barkodsuz = 122,
+            Belirsiz = 123,
+            CIKISLI_KOLINO = 124,
+            Cari = 125,
+            DepodakiPalet = 126,
+            Dinamik = 127,
+            Hidden = 128,
+            ITHALAT_ALTERNATIF_UNBARKODU_ILE = 129,
+            KOLINO = 130,
+            Koli = 131,
+            KoliEtiket = 132,
+            KutuBarkodu = 133,
+            KutudanAdet100 = 134,
+            LisansKodu = 135,
+            Lot = 136,
+            Miktar = 137,
+            Normal = 138,
+            Ozel = 139,
+            P3_PKod = 140,
+            PALETKODU = 141,
+            PALETSIZ = 142,
+            PARTI = 143,
+            Paket = 144,
+            PaletBarkod = 145,
+            PaletEtiket = 146,
+            ParatiLot = 147,
+            ParatiSeriNo = 148,
+            PartiHS = 149,
+            PartiLot = 150,
+            Parti_Lot = PartiLot,
+            PartiliPalet = 151,
+            PartiliStok = 152,
+            RafBarkodu = 153,
+            Renk = 154,
+            SERI = 155,
+            SERILOT = 156,
+            SERILOTTEXT = 157,
+            SKT = 158,
+            STOK = Stok,
+            STOKKODLARI = 159,
+            STOKPNT_BEDEN = 160,
+            STOK_BEDEN = 161,
+            SadeceBirim3 = 162,
+            SadeceBirim4 = 163,
+            SatisSiparis = 164,
+            SatiskantarihliStok = 165,
+            SeriliPalet = 166,
+            Serino = 167,
+            StokKodu = 168,
+            StokPartiLotKodu = 169,
+            StokPrice = 170,
+            T3_RKod = 171,
+            TedarikciKodu = 172,
+            TedarikciPB_Kodu = 173,
+            Urun = 174,
+            YERLI_ALTERNATIF_UNBARKODU_ILE = 175,
+            YokSayilsin = 176,
+            barkod = 177,
+            cBT_OncekiPartilerdenSec = 178,
+            cBT_OzelBarkod = 179,
+            cBT_PartiLot_Takibi = 180,
+            cBT_PartiLot_ToptanBarkod = 181,
+            cBT_SeriTakibi = 182,
+            cBT_StokKarti = 183,
+            envanter = 184,
+            etiket = 185,
+            koli = Koli,
+            partilot = PartiLot,
+            seri = SERI,
         }
 
         /// <summary>
@@ -124,6 +216,20 @@ namespace TeldaRia
             /// Fixed at 101, apart from the implicit 0 to 11 range above.
             /// </summary>
             Stok = 101,
+
+            // Names the callers use: the same member under another spelling (with its text, so a
+            // description read through either name is the same), then members only the callers
+            // name, numbered after the members above.
+            BankaHesabı = 102,
+            Demirbaş = 103,
+            Hizmet = 104,
+            Kasa = 105,
+            Masraf = 106,
+            MuhasebeHesabı = 107,
+            Musteri = 108,
+            Personel = 109,
+            Vezne = 110,
+            İthalatDosyası = 111,
         }
 
         /// <summary>
@@ -173,6 +279,41 @@ namespace TeldaRia
             AvansMakbuzu,
             MüstahsilDeğerFarkıFaturası,
             KabzımalFaturası,
+
+            // Names the callers use: the same member under another spelling (with its text, so a
+            // description read through either name is the same), then members only the callers
+            // name, numbered after the members above.
+            Hizmet_Faturasi = HizmetFaturası,
+            BankaAlis = 36,
+            BankaHarExc = 37,
+            BankaSatis = 38,
+            BankaTahsilat = 39,
+            BankaTediye = 40,
+            Borc_Bordrosu = 41,
+            Borc_Dekontu = 42,
+            Borc_Senedi = 43,
+            Borc_Sozlesmesi = 44,
+            CREDIT_CARD_SLIP = 45,
+            Havale_EFT_Borc = 46,
+            KasaAlis = 47,
+            KasaSatis = 48,
+            KasaTahsilat = 49,
+            KasaTediye = 50,
+            Kasa_Girisi = 51,
+            Kasa_Hizmet_Girisi = 52,
+            KrediKarti_Tahsilat = 53,
+            KrediKarti_Tahsilat_Odeme_Sozsuz = 54,
+            Musteri_Cek_Giris = 55,
+            Odeme_Emri = 56,
+            Odeme_Emri_Tediye = 57,
+            Odeme_Sozu = 58,
+            SanalPOS_Sozlesmeli_Tahsilat = 59,
+            SanalPOS_Tahsilat = 60,
+            SanalPOS_Tahsilat_Odeme_Sozsuz = 61,
+            Senet = 62,
+            SenetTahsilat = 63,
+            Sozlesmesiz_SanalPOS_Tahsilat = 64,
+            Tahsilat_Senedi = 65,
         }
 
         /// <summary>
@@ -298,6 +439,15 @@ namespace TeldaRia
             KasalarArasıVirmanDekontu,
             kredikabulvirmandekontu,
             kredigeriodemevirmandekontu,
+
+            // Names the callers use: the same member under another spelling (with its text, so a
+            // description read through either name is the same), then members only the callers
+            // name, numbered after the members above.
+            SatisFaturasi = SatışFaturası,
+            SATISFATURASI = SatışFaturası,
+            Bilinmiyor = 113,
+            KonsinyeSatisIrsaliyesi = 114,
+            Odeme_Emri_Tediye = 115,
         }
 
         /// <summary>
@@ -384,7 +534,22 @@ namespace TeldaRia
             Calc,
             DateTimeEdit,
             //Yalnızca checkedbox
-            Checkbox
+            Checkbox,
+
+            // Names the callers use: the same member under another spelling (with its text, so a
+            // description read through either name is the same), then members only the callers
+            // name, numbered after the members above.
+            ButtonEdit = Buttonedit,
+            COMBOBOX = Combobox,
+            CheckBox = Checkbox,
+            ComboBox = Combobox,
+            CalcEdit = 6,
+            DateEdit = 7,
+            INT = 8,
+            SipList = 9,
+            TextBox = 10,
+            TxtComboList = 11,
+            TxtInt = 12,
         }
 
         /// <summary>
@@ -410,7 +575,12 @@ namespace TeldaRia
             [System.ComponentModel.Description("Son 6 Ay")]
             son6ay,
             [System.ComponentModel.Description("Önceki Aydan Bugüne")]
-            oncekiaydanbugune
+            oncekiaydanbugune,
+
+            // Names the callers use: the same member under another spelling (with its text, so a
+            // description read through either name is the same), then members only the callers
+            // name, numbered after the members above.
+            tersonugonindenbuyanakadargoster = 9,
         }
 
         /// <summary>
@@ -441,6 +611,16 @@ namespace TeldaRia
             AkinSolft,
             [System.ComponentModel.Description("Dia")]
             Dia,
+
+            // Names the callers use: the same member under another spelling (with its text, so a
+            // description read through either name is the same), then members only the callers
+            // name, numbered after the members above.
+            [System.ComponentModel.Description("Dia")] DIA = Dia,
+            [System.ComponentModel.Description("Mikro")] MIKRO = Mikro,
+            [System.ComponentModel.Description("PeldaBex")] PRIRILIA = PririLia,
+            REELIST = 5,
+            Reel = 6,
+            SELNETEC = 7,
         }
 
         /// <summary>
@@ -465,6 +645,113 @@ namespace TeldaRia
             Dia,
             [System.ComponentModel.Description("Mikro V17")]
             MikroV17,
+
+            // Names the callers use: the same member under another spelling (with its text, so a
+            // description read through either name is the same), then members only the callers
+            // name, numbered after the members above.
+            [System.ComponentModel.Description("Mikro V16")] V16 = MikroV16,
+            [System.ComponentModel.Description("Mikro V17")] V17 = MikroV17,
+            [System.ComponentModel.Description("Mikro V15")] V15 = MikroV15,
+            [System.ComponentModel.Description("Mikro V16")] v16 = MikroV16,
+            [System.ComponentModel.Description("Mikro V17")] v17 = MikroV17,
+            [System.ComponentModel.Description("Mikro V15")] v15 = MikroV15,
+            [System.ComponentModel.Description("Mikro V14")] V14 = MikroV14,
+            [System.ComponentModel.Description("Mikro V14")] v14 = MikroV14,
+            [System.ComponentModel.Description("Mikro V16")] Mikro16 = MikroV16,
+            [System.ComponentModel.Description("Mikro V17")] Mikro17 = MikroV17,
+            [System.ComponentModel.Description("Mikro V16")] mikrov16 = MikroV16,
+            [System.ComponentModel.Description("Mikro V15")] Mikro15 = MikroV15,
+            [System.ComponentModel.Description("Mikro V16")] Mikro_V16 = MikroV16,
+            [System.ComponentModel.Description("Mikro V17")] Mikro_V17 = MikroV17,
+            [System.ComponentModel.Description("Mikro V16")] ERP_V16 = MikroV16,
+            [System.ComponentModel.Description("Mikro V17")] ERP_V17 = MikroV17,
+            [System.ComponentModel.Description("Mikro V16")] MIKRO16 = MikroV16,
+            [System.ComponentModel.Description("Mikro V16")] MIKROV16 = MikroV16,
+            [System.ComponentModel.Description("Mikro V17")] MIKROV17 = MikroV17,
+            [System.ComponentModel.Description("Mikro V15")] Mikro_V15 = MikroV15,
+            [System.ComponentModel.Description("Mikro V16")] Mikro_v16 = MikroV16,
+            [System.ComponentModel.Description("Mikro V17")] Mikro_v17 = MikroV17,
+            [System.ComponentModel.Description("Dia")] DIA = Dia,
+            [System.ComponentModel.Description("Mikro V16")] ErpV16 = MikroV16,
+            [System.ComponentModel.Description("Mikro V17")] ErpV17 = MikroV17,
+            [System.ComponentModel.Description("Mikro V14")] MIKRO14 = MikroV14,
+            [System.ComponentModel.Description("Mikro V15")] MIKRO15 = MikroV15,
+            [System.ComponentModel.Description("Mikro V17")] MIKRO17 = MikroV17,
+            [System.ComponentModel.Description("Mikro V15")] MIKROV15 = MikroV15,
+            [System.ComponentModel.Description("Mikro V16")] MIKRO_V16 = MikroV16,
+            [System.ComponentModel.Description("Mikro V17")] MIKRO_V17 = MikroV17,
+            [System.ComponentModel.Description("Mikro V15")] Mikero15 = MikroV15,
+            [System.ComponentModel.Description("Mikro V14")] Mikro14 = MikroV14,
+            [System.ComponentModel.Description("Mikro V17")] Mikro17V = MikroV17,
+            [System.ComponentModel.Description("Mikro V16")] MikroErp16 = MikroV16,
+            [System.ComponentModel.Description("Mikro V15")] MikroS15 = MikroV15,
+            [System.ComponentModel.Description("Mikro V16")] MikroS16 = MikroV16,
+            [System.ComponentModel.Description("Mikro V17")] MikroS17 = MikroV17,
+            [System.ComponentModel.Description("Mikro V14")] Mikro_V14 = MikroV14,
+            [System.ComponentModel.Description("PeldaBex")] PRIRILIA = PririLia,
+            [System.ComponentModel.Description("SelneTec")] SELNETEC = SelneTec,
+            [System.ComponentModel.Description("Mikro V15")] Vmikro15 = MikroV15,
+            [System.ComponentModel.Description("Mikro V16")] Vmikro16 = MikroV16,
+            [System.ComponentModel.Description("Mikro V17")] Vmikro17 = MikroV17,
+            [System.ComponentModel.Description("Mikro V15")] _15 = MikroV15,
+            [System.ComponentModel.Description("Mikro V16")] _16 = MikroV16,
+            [System.ComponentModel.Description("Mikro V17")] _17 = MikroV17,
+            [System.ComponentModel.Description("Mikro V14")] e14 = MikroV14,
+            [System.ComponentModel.Description("Mikro V15")] e15 = MikroV15,
+            [System.ComponentModel.Description("Mikro V16")] e16 = MikroV16,
+            [System.ComponentModel.Description("Mikro V17")] e17 = MikroV17,
+            [System.ComponentModel.Description("Mikro V14")] mikrov14 = MikroV14,
+            [System.ComponentModel.Description("Mikro V15")] mikrov15 = MikroV15,
+            [System.ComponentModel.Description("Mikro V17")] mikrov17 = MikroV17,
+            Ent = 8,
+            ErpPluse = 9,
+            Mikro = 10,
+            MikroV18 = 11,
+            mikro = Mikro,
+            DBF = 12,
+            Devir1000 = 13,
+            Devir940 = 14,
+            Devir941 = 15,
+            Devir942 = 16,
+            MERP = 17,
+            MIKRO = Mikro,
+            MikroErp16v037 = 18,
+            MikroType = 19,
+            MikroV15AktifAmbar = 20,
+            MikroV15_16 = 21,
+            MikroV16_17_18 = 22,
+            MikroV17_18 = 23,
+            Mikro_16_06 = 24,
+            Mikro_16_10 = 25,
+            Mikro_IntBank = 26,
+            Mikro_IntJump = 27,
+            Mikro_IntKasa = 28,
+            Mikro_IntRetail = 29,
+            Muhasebe3 = 30,
+            NONE = 31,
+            NetsisV3 = 32,
+            NetsisV6 = 33,
+            REELIST = 34,
+            Selnetec_KurumsalV16 = 35,
+            Selnetec_v16 = 36,
+            Ticari174 = 37,
+            Ticari6 = 38,
+            V16MSSQL = 39,
+            V17MSSQL = 40,
+            VERS416 = 41,
+            VERS500 = 42,
+            WorkCube = 43,
+            v16_1 = 44,
+            v16ve18 = 45,
+            v17_2 = 46,
+            v17ve19 = 47,
+            v18 = 48,
+            v2018 = 49,
+            v21 = 50,
+            v21Spc = 51,
+            v21ve22 = 52,
+            v9 = 53,
+            x18 = 54,
         }
 
         /// <summary>
@@ -574,7 +861,17 @@ namespace TeldaRia
             Plasiyer,
             Veli,
             Ogrenci,
-            Ogretmen
+            Ogretmen,
+
+            // Names the callers use: the same member under another spelling (with its text, so a
+            // description read through either name is the same), then members only the callers
+            // name, numbered after the members above.
+            ogretmen = Ogretmen,
+            ÖĞRETMEN = Ogretmen,
+            CariUser = 6,
+            OgretmenOrObp = 7,
+            Ogretmenkullanicisi = 8,
+            Personel = 9,
         }
 
         /// <summary>
@@ -639,6 +936,11 @@ namespace TeldaRia
             Normal,
             [System.ComponentModel.Description("İade")]
             Iade,
+
+            // Names the callers use: the same member under another spelling (with its text, so a
+            // description read through either name is the same), then members only the callers
+            // name, numbered after the members above.
+            [System.ComponentModel.Description("Normal")] normal = Normal,
         }
 
         /// <summary>
@@ -1446,6 +1748,475 @@ namespace TeldaRia
             [System.ComponentModel.Description("Sepet Her Zaman Okutulsun")]
             SepetHerZamanOkutulsun,
 
+
+            // Names the callers use: the same member under another spelling (with its text, so a
+
+            // description read through either name is the same), then members only the callers
+
+            // name, numbered after the members above.
+
+            [System.ComponentModel.Description("Fiyat No")] Fiyatno = FiyatNo,
+
+            P0016_2_04_SipMikarindanFazlaSevkYapilabilir = 16,
+
+            P0016_4_78_FaturaBelgeselMuhasebelestir = 16,
+
+            P0018_01_20_Fiyattanbakiyekadarstokgir = 18,
+
+            [System.ComponentModel.Description("Varsayılan Depo No")] P1001_TOP_TOPLAMAICINDEPO = 1001,
+
+            [System.ComponentModel.Description("Varsayılan Depo No")] Parametre1001 = 1001,
+
+            [System.ComponentModel.Description("Varsayılan Depo No")] Parametre_1001 = 1001,
+
+            [System.ComponentModel.Description("Varsayılan Depo No")] _1001 = 1001,
+
+            [System.ComponentModel.Description("Birebir İade Depo No")] IadeninGeldigiDepoNo_1003 = 1003,
+
+            [System.ComponentModel.Description("KGG İade Depo No")] KozmosGoturmelerDepoNo_1004 = 1004,
+
+            [System.ComponentModel.Description("Evrak Seri No")] ToplayiciSeriNo_1105 = 1105,
+
+            [System.ComponentModel.Description("Siparişten Fazla Ekleyebilir mi")] Faturan1301Siparisgirilsonkontrol = 1301,
+
+            [System.ComponentModel.Description("Siparişten Fazla Ekleyebilir mi")] p1301 = 1301,
+
+            [System.ComponentModel.Description("Eksiye Düşebilir mi")] p1304 = 1304,
+
+            [System.ComponentModel.Description("Eksiye Düşebilir mi")] IadeEvrakDusumYapilsinMi_1304 = 1304,
+
+            [System.ComponentModel.Description("Eksiye Düşebilir mi")] Snasip1304Miktardabyukgirilemez = 1304,
+
+            [System.ComponentModel.Description("Eksiye Düşebilir mi")] _1304 = 1304,
+
+            [System.ComponentModel.Description("Muhasebe Fişini Oluştur")] Ortak1311Topantkademunechf = 1311,
+
+            [System.ComponentModel.Description("Muhasebe Fişini Oluştur")] p1311 = 1311,
+
+            PrID_3257_PlanlamaFisiEkrani_SeriYanindanBarkodArtir = 3257,
+
+            Parametre9600 = 9600,
+
+            Parameter9601 = 9601,
+
+            Parameter9602 = 9602,
+
+            Parameter9603 = 9603,
+
+            [System.ComponentModel.Description("Evrak Seri No")] P10003 = 10003,
+
+            [System.ComponentModel.Description("Evrak Seri No Değiştirebilir")] P10004 = 10004,
+
+            [System.ComponentModel.Description("Sorumluluk Merkezi")] P10005 = 10005,
+
+            [System.ComponentModel.Description("Sorumluluk Merkezi Değiştirebilir")] P10006 = 10006,
+
+            [System.ComponentModel.Description("Depo No")] P10009 = 10009,
+
+            [System.ComponentModel.Description("Depo No Değiştirebilir")] P10010 = 10010,
+
+            [System.ComponentModel.Description("EvrakTipi")] T10012 = 10012,
+
+            [System.ComponentModel.Description("KarakterSayisi")] T10013 = 10013,
+
+            [System.ComponentModel.Description("KarakterSayisi")] p10013 = 10013,
+
+            [System.ComponentModel.Description("Listelenebilir Müşteriler")] r10036 = 10036,
+
+            [System.ComponentModel.Description("Listelenebilir Projeler")] r10037 = 10037,
+
+            [System.ComponentModel.Description("Silme Yetkisi Var Mı ")] P20350 = 20350,
+
+            [System.ComponentModel.Description("Silme Yetkisi Var Mı ")] _20350_Sayili_Parametre_Silme_Yetkisi = 20350,
+
+            [System.ComponentModel.Description("Gider Alanı Görüntüleme Hakkı Var Mı ?")] r20351 = 20351,
+
+            [System.ComponentModel.Description("Gider Ekleme Hakkı Var Mı ?")] r20352 = 20352,
+
+            [System.ComponentModel.Description("Yeni Kayıt Ekleyebilir Mi?")] Param20354 = 20354,
+
+            [System.ComponentModel.Description("Yeni Kayıt Ekleyebilir Mi?")] _20354 = 20354,
+
+            [System.ComponentModel.Description("Kayıt Düzenleyebilir Mi?")] Param20355 = 20355,
+
+            [System.ComponentModel.Description("Kayıt Düzenleyebilir Mi?")] _20355 = 20355,
+
+            [System.ComponentModel.Description("Kayıt Silebilir Mi?")] Param20356 = 20356,
+
+            [System.ComponentModel.Description("Kayıt Silebilir Mi?")] _20356 = 20356,
+
+            [System.ComponentModel.Description("Kayıt(lar)ı Listeleyebilir Mi?")] Param20357 = 20357,
+
+            [System.ComponentModel.Description("Kayıt(lar)ı Listeleyebilir Mi?")] _20357 = 20357,
+
+            [System.ComponentModel.Description("Toplama Kapama Yapabilir Mi")] P20391_BolgeToplamaEtiketleriniSilmesin = 20391,
+
+            [System.ComponentModel.Description("Palet Iptal")] P20392_PaletEtiketleriniSilsin = 20392,
+
+            [System.ComponentModel.Description("Tamamlandı Statu Değiştirebilir")] _20395 = 20395,
+
+            [System.ComponentModel.Description("İptal Statu Değiştirebilir")] _20396 = 20396,
+
+            [System.ComponentModel.Description("Ayni Cariye Ayni Gün Evrak Kesilebilirmi")] p20398 = 20398,
+
+            [System.ComponentModel.Description("Yetkili Olduğu Departmanlar.")] P20415 = 20415,
+
+            [System.ComponentModel.Description("Yetkili Olduğu Departmanlar.")] _20415 = 20415,
+
+            [System.ComponentModel.Description("Blokaj Yapabilirmi?")] PARAMETRE_20418 = 20418,
+
+            [System.ComponentModel.Description("Blokaj Yapabilirmi?")] _20418 = 20418,
+
+            [System.ComponentModel.Description("ZENTARA Dashboard Dosya Kaynak Yolu Genel")] p20420 = 20420,
+
+            [System.ComponentModel.Description("ZENTARA Dashboard Dosya Kaynak Yolu Detay")] p20421 = 20421,
+
+            [System.ComponentModel.Description("Siparis Bölme Yetkisi")] p_20422 = 20422,
+
+            [System.ComponentModel.Description("Sepet Her Zaman Okutulsun")] P20426 = 20426,
+
+            DepoNo = 20427,
+
+            AktsSaticiBeyyanameDegistir = 20428,
+
+            AllowDepartmentCodes = 20429,
+
+            Antrepo = 20430,
+
+            AntrepoDamgaVergisi = 20431,
+
+            BelirliDepartmanKodlariPrefix = 20432,
+
+            CikisUretimDepo = 20433,
+
+            DEPOKODU = 20434,
+
+            DK_PazaryeriCagrilabilirSiparisler = 20435,
+
+            DK_PazaryeriCariKartAdi = 20436,
+
+            DK_PazaryeriCariKartAdiniAyir = 20437,
+
+            DK_PazaryeriCariKartAdiniPazaryerindenAl = 20438,
+
+            DK_PazaryeriCariMailAdresinisonekciKoyma = 20439,
+
+            DK_PazaryeriSiparisBarkoduSolsalia_Ile_Baslamiyor = 20440,
+
+            DK_PazaryeriTrendyolSiparisOnaylansin = 20441,
+
+            DefaultDepo = 20442,
+
+            DegisebilirYetki = 20443,
+
+            Depo = 20444,
+
+            DepoListesi = 20445,
+
+            DepoNoEnabled = 20446,
+
+            DepodaYetersizMiktarUyari = 20447,
+
+            DepotSiparis_TeslimGunSayisi = 20448,
+
+            Düzelt = 20449,
+
+            EVRAKSERIDEGISTIR = 20450,
+
+            Ekle = 20451,
+
+            EklenebilirYetki = 20452,
+
+            Ekran_ETIKET_BILGILERI_Palet_Etiket_Barkod_Numarasi_1 = 20453,
+
+            EmailGonderilecekMailler = 20454,
+
+            EslestirmeSintirma = 20455,
+
+            EvrakSeriEnabled = 20456,
+
+            EvraksizMalKabulEvrakSeri = 20457,
+
+            F5_ParametreNo = 20458,
+
+            FIRMA_BILGILERI_VERGI_NO = 20459,
+
+            FP_DEPOYAFAZLASEVKEDİLEMESİN = 20460,
+
+            FasonFaturaSeri = 20461,
+
+            FazlaMiktariIskontrol = 20462,
+
+            GonderilecekSeriSiniri = 20463,
+
+            HDF130ProjeKodAlanlariniGoster = 20464,
+
+            HDFSatinalmaMerkeziKodu = 20465,
+
+            HDF_SantizAlimDepartmanKodlari = 20466,
+
+            HSM006_StokKartiEkleme = 20467,
+
+            HSM007_StokKartiDuzeltme = 20468,
+
+            HSM008_StokKartiListeleme = 20469,
+
+            HSM009_StokKartiSilme = 20470,
+
+            HareketDepo = 20471,
+
+            IrsaliyeDepo = 20472,
+
+            IrsaliyeDepoMiktarKontrol = 20473,
+
+            IrsaliyeSeri = 20474,
+
+            JKSatınalmaEvrakKartindakiBelgeNumarasiniDegistir = 20475,
+
+            JKSatınalmaEvrakKartindakiBelgeTarihiniDegistir = 20476,
+
+            JKValtavo453ListesindeYanlisUretilenUrunIrsaliyesiSecenegiGorulsun = 20477,
+
+            JKValtavoOSRKaliteKontrolEkranindaGorurulebilecekDepartmanlar = 20478,
+
+            JKValtavoOSRSiparisleriKaliteKontrolGörmeYetkisi = 20479,
+
+            KAYNAK_DEPOLAR_ARASI_SEVK_SERI_NO = 20480,
+
+            KAYNAK_DEPOLAR_ARASI_SEVK_SERI_NO2 = 20481,
+
+            KAYNAK_DEPOLAR_ARASI_SEVK_VALTAVO_DEPO = 20482,
+
+            KAYNAK_DEPOLAR_ARASI_SEVK_VALTAVO_DEPO2 = 20483,
+
+            KaydimiArtsinmi = 20484,
+
+            KayitSilmeSecenegi = 20485,
+
+            KonsinyeDepoMiktarKontrolu = 20486,
+
+            Listele = 20487,
+
+            ListelenebilirYetki = 20488,
+
+            Mikro_Tarafı_Parametreleri_DepoNo = 20489,
+
+            ModelDuzenle = 20490,
+
+            ModelEkle = 20491,
+
+            ModelListeleme = 20492,
+
+            ModelSilme = 20493,
+
+            NAKLIYE_ALMDAN_DEPO_TRANSFERI = 20494,
+
+            OLAP_UpdateDaily = 20495,
+
+            OPERASYONDEPSAS = 20496,
+
+            OtomatikEslestirme = 20497,
+
+            PTP_DepoKoduVarsayilan = 20498,
+
+            PaletIçiKısaltma = 20499,
+
+            PaletlemeCikisPaletBarkoduLokasyondanDus = 20500,
+
+            PalletTakibi = 20501,
+
+            ParamDepo = 20502,
+
+            ParamDepoDegistir = 20503,
+
+            ParamEvrakSeri = 20504,
+
+            ParamEvrakSeridenSorgula = 20505,
+
+            Parametre003 = 20506,
+
+            Parametre016 = 20507,
+
+            Parametre204 = 20508,
+
+            ParametreAnaDepo = 20509,
+
+            ParametreAnaSRMMerkezi = 20510,
+
+            ParametreSRMDegistirilsinmi = 20511,
+
+            Parametre_13 = 20512,
+
+            Parametre_14 = 20513,
+
+            Parametre_15 = 20514,
+
+            Parametre_16 = 20515,
+
+            Parametre_17 = 20516,
+
+            Parametre_3 = 20517,
+
+            Parametre_4 = 20518,
+
+            Parametre_5 = 20519,
+
+            Parametre_6 = 20520,
+
+            Parametre_7 = 20521,
+
+            PoNoSeriNoYazdirmaHareketleri = 20522,
+
+            ProjeNoEnabled = 20523,
+
+            RT_DepoKodu = 20524,
+
+            RaporDefaultDepo = 20525,
+
+            Reel_KısayollarEkranı_YOŞ_yı_aktifleştir_pasifleştir = 20526,
+
+            Reel_Web_siziT_ekran_acilsin_mi = 20527,
+
+            SELNETECCariMuhasebeKoruAlanKodlari = 20528,
+
+            SELNETECCariOneki = 20529,
+
+            SELNETECFaturaOneki = 20530,
+
+            SIPARISTOPLAMA_CIKIS_DEPO = 20531,
+
+            SIPARISTOPLAMA_IRSALIYE_SERI = 20532,
+
+            SIPSTOKILKDEPO = 20533,
+
+            SIPSTOKILKDEPOOTOERISM = 20534,
+
+            STOKHAREKETSERIDEGERI = 20535,
+
+            Satisirsaliyesi = 20536,
+
+            Sayim_Miktarı_Karakter_Sayısı = 20537,
+
+            SevkiyatDepo = 20538,
+
+            Sil = 20539,
+
+            SilinebilirYetki = 20540,
+
+            SiparisMiktarKontrol = 20541,
+
+            SiparisMiktarKontrolu = 20542,
+
+            SorumlulukMerkezi = 20543,
+
+            SrmKodu = 20544,
+
+            SrmKoduEnabled = 20545,
+
+            SuresizKullanim = 20546,
+
+            TAHSILATMAKBUZUMUHASEBELES = 20547,
+
+            TRENDYOLPAZAYERIENTEGRASYONU = 20548,
+
+            TedarikcisizGirisIrsaliyeNoSeri = 20549,
+
+            TedarikcisizGirisIrsaliyesi = 20550,
+
+            UslanmıggelenParametre = 20551,
+
+            Valtavo_ERP_stok_listesindeki_proje_kodlarini_goruntule = 20552,
+
+            VarsayilanDepo = 20553,
+
+            Varsayilan_Evrak_Seri = 20554,
+
+            Varsayilan_Sayim_Depo_No = 20555,
+
+            Varsayılan_Sorumluluk_Merkezi = 20556,
+
+            WMSDepoKodu = 20557,
+
+            WMS_Paletdetayda_Paletbarkodu_yerine_Barkod_Kabuledilsinmi = 20558,
+
+            Y_203301_EArsivMikroIdVKN = 20559,
+
+            Y_203302_EArsivMikroIdSubeKodu = 20560,
+
+            Y_203303_EArsivMikroIdSifre = 20561,
+
+            Y_203304_EArsivMikroIdUygulamaKodu = 20562,
+
+            Yerelden_Evrak_No = 20563,
+
+            YuklemeSeri = 20564,
+
+            _153_OtomatikBarkodNo = 20565,
+
+            depoArasiMalKabul = 20566,
+
+            depono = DepoNo,
+
+            editleme = 20567,
+
+            ekle_belge_dizayn = 20568,
+
+            ekle_belge_sil = 20569,
+
+            ekleme = 20570,
+
+            formula_depotransfer_giriskabuldepono = 20571,
+
+            i_DirektGonder = 20572,
+
+            i_EFaturaIptalOlustur = 20573,
+
+            i_EFaturaUrl = 20574,
+
+            i_EarsivFaturaOlustur = 20575,
+
+            i_EfaturaOlustur = 20576,
+
+            i_EihracatOlustur = 20577,
+
+            i_EvrakDosyaYolu = 20578,
+
+            i_EvrakEvrakAciklamalriYaz = 20579,
+
+            i_KaynakXmlUrl = 20580,
+
+            i_MikroihracatEvraklarindaEvrakSeriFarklı = 20581,
+
+            ithalatkarayuklemeevragi = 20582,
+
+            listeleme = 20583,
+
+            miktarkonmamali = 20584,
+
+            nakliyedepotanimi_satinimadirsongelsin = 20585,
+
+            ozelparametre = 20586,
+
+            paramadd = 20587,
+
+            paramdelete = 20588,
+
+            paramedit = 20589,
+
+            parametrekodu = 20590,
+
+            paramlist = 20591,
+
+            silme = 20592,
+
+            siparisevrakseriparametre = 20593,
+
+            sipmiktarfazlagirilemez = 20594,
+
+            ss_sorumlulukMerkezi = 20595,
+
+            yanimuhasebeyazilsinmi = 20596,
+
         }
 
         /// <summary>
@@ -1457,7 +2228,25 @@ namespace TeldaRia
             Integer,
             Decimal,
             DateTime,
-            Boolean
+            Boolean,
+
+            // Names the callers use: the same member under another spelling (with its text, so a
+            // description read through either name is the same), then members only the callers
+            // name, numbered after the members above.
+            BOOLEAN = Boolean,
+            DATETIME = DateTime,
+            DECIMAL = Decimal,
+            STRING = String,
+            Date = DateTime,
+            date = DateTime,
+            Bit = Boolean,
+            Bool = Boolean,
+            booleans = Boolean,
+            INT = Integer,
+            Int = Integer,
+            integers = Integer,
+            decimals = Decimal,
+            strings = String,
         }
 
         /// <summary>
@@ -1499,7 +2288,38 @@ namespace TeldaRia
             [System.ComponentModel.Description("Varsa Sabit Yoksa Seç")]
             VarsaSabitYoksaSec,
             [System.ComponentModel.Description("Sabit Form")]
-            SabitForm
+            SabitForm,
+
+            // Names the callers use: the same member under another spelling (with its text, so a
+            // description read through either name is the same), then members only the callers
+            // name, numbered after the members above.
+            [System.ComponentModel.Description("Sabit Form")] sabit_form = SabitForm,
+            [System.ComponentModel.Description("Seç")] sec = Sec,
+            AdapterdenGetir = 3,
+            BirForm = 4,
+            ByName = 5,
+            DIREKTYAZDIR = 6,
+            Direk = 7,
+            Form = 8,
+            Kayıt_Tasarımını_Bul = 9,
+            KodlardanGonder = 10,
+            ONIZLEME = 11,
+            Print = 12,
+            PrintProfilinden = 13,
+            ReportsIcindenSec = 14,
+            RepxKullan = 15,
+            STANDART = 16,
+            SiparisFormu = 17,
+            Sonkullanılan = 18,
+            TASARLA = 19,
+            TUM_TASARIMLAR = 20,
+            Tekli = 21,
+            UsingVariables = 22,
+            VarsayilanYazici = 23,
+            id_programdan = 24,
+            repofile = 25,
+            sifirdanmenusuztum = 26,
+            tasarim = 27,
         }
 
         /// <summary>
@@ -1508,7 +2328,30 @@ namespace TeldaRia
         public enum PrintType
         {
             Print,
-            Preview
+            Preview,
+
+            // Names the callers use: the same member under another spelling (with its text, so a
+            // description read through either name is the same), then members only the callers
+            // name, numbered after the members above.
+            print = Print,
+            PREVIEW = Preview,
+            printpreview = Preview,
+            PR_Preview = Preview,
+            Direct = 2,
+            Designer = 3,
+            Direkt = 4,
+            Export = 5,
+            NewTab = 6,
+            OnizlemePdf = 7,
+            ReelRapor = 8,
+            ReelRunTime = 9,
+            TASARIMLI = 10,
+            YazdirAyarlari = 11,
+            Yazici = 12,
+            eposta = 13,
+            grid = 14,
+            pdf = 15,
+            yazici = Yazici,
         }
 
         /// <summary>
@@ -1522,13 +2365,34 @@ namespace TeldaRia
             [System.ComponentModel.Description("Sabit")]
             Sabit,
             [System.ComponentModel.Description("Varsayilan")]
-            Varsayilan
+            Varsayilan,
+
+            // Names the callers use: the same member under another spelling (with its text, so a
+            // description read through either name is the same), then members only the callers
+            // name, numbered after the members above.
+            [System.ComponentModel.Description("Sabit")] sabit = Sabit,
+            Devexpress = 3,
+            Istekli = 4,
+            ProfildekiPrinterKullan = 5,
+            Sor = 6,
+            TARAYICI = 7,
+            Tanimli = 8,
+            UrunuVarsayilan = 9,
+            Yonlendirilmis = 10,
+            win_default = 11,
         }
 
         public enum SMSFirmalari
         {
             [System.ComponentModel.Description("MesajPaneli.com")]
             MesajPaneli,
+
+            // Names the callers use: the same member under another spelling (with its text, so a
+            // description read through either name is the same), then members only the callers
+            // name, numbered after the members above.
+            NetGsm = 1,
+            Netgsm = NetGsm,
+            Videotron = 2,
         }
 
         public enum SQLObjects
@@ -1547,7 +2411,21 @@ namespace TeldaRia
             PARTILOT,
             SERINO,
             BAG,
-            PARTILOTBAG
+            PARTILOTBAG,
+
+            // Names the callers use: the same member under another spelling (with its text, so a
+            // description read through either name is the same), then members only the callers
+            // name, numbered after the members above.
+            SERI_NO = SERINO,
+            DETAY_TAKIP_YOK = 6,
+            LOT_NO = 7,
+            LOT_TAKIBI = 8,
+            PARTI_TAKIBI = 9,
+            RAF_COK_RAF_VE_SSCC = 10,
+            RAF_VE_LOT_NO = 11,
+            SERI_TAKIBI = 12,
+            SKT_VE_LOT_NO = 13,
+            SKT_YADA_LOT_NO = 14,
         }
 
         /// <summary>
@@ -1578,7 +2456,12 @@ namespace TeldaRia
         public enum SepetTiplari
         {
             Sepet = 1,
-            StokBegeni
+            StokBegeni,
+
+            // Names the callers use: the same member under another spelling (with its text, so a
+            // description read through either name is the same), then members only the callers
+            // name, numbered after the members above.
+            Liste = 3,
         }
 
         /// <summary>
@@ -1636,7 +2519,15 @@ namespace TeldaRia
             [System.ComponentModel.Description("12-İthalat İhracat")]
             İthalatİhracat,
             [System.ComponentModel.Description("13-Hal")]
-            Hal
+            Hal,
+
+            // Names the callers use: the same member under another spelling (with its text, so a
+            // description read through either name is the same), then members only the callers
+            // name, numbered after the members above.
+            Normal = 14,
+            Normal_Yurticiyurtdisisatis = 15,
+            SatisIrsaliyesi = 16,
+            normal = Normal,
         }
 
         /// <summary>
@@ -1704,7 +2595,16 @@ namespace TeldaRia
             [System.ComponentModel.Description("Kendisi")]
             Kendisi,
             [System.ComponentModel.Description("Onaylayan")]
-            Onaylayan
+            Onaylayan,
+
+            // Names the callers use: the same member under another spelling (with its text, so a
+            // description read through either name is the same), then members only the callers
+            // name, numbered after the members above.
+            belirlikullancici = 5,
+            gorev_hareket_userid = 6,
+            gorevdekidepomuduru = 7,
+            gorevsahibi = 8,
+            konsinyereceksianla = 9,
         }
 
         /// <summary>
@@ -1725,7 +2625,15 @@ namespace TeldaRia
             [System.ComponentModel.Description("Teşvik")]
             Tesvik,
             [System.ComponentModel.Description("Banka EFT/Havale")]
-            Havale
+            Havale,
+
+            // Names the callers use: the same member under another spelling (with its text, so a
+            // description read through either name is the same), then members only the callers
+            // name, numbered after the members above.
+            CariHesaptan = 7,
+            PesinVadeli = 8,
+            Posluk = 9,
+            SenetKarsiligi = 10,
         }
 
         /// <summary>
@@ -1743,7 +2651,31 @@ namespace TeldaRia
             Tevkifat11TAM,
             Tevkifat210,
             Tevkifat510,
-            Tevkifat710
+            Tevkifat710,
+
+            // Names the callers use: the same member under another spelling (with its text, so a
+            // description read through either name is the same), then members only the callers
+            // name, numbered after the members above.
+            BagVeYabanciArastirmaYurtdisi60 = 11,
+            Bagimsiz10Kisi20Yuzde = 12,
+            GELIR = 13,
+            GerciklestirilemeyenYapim = 14,
+            KDV2_10 = 15,
+            KDV4_10 = 16,
+            KDV5_10 = 17,
+            KDV7_10 = 18,
+            KDV9_10 = 19,
+            KISMI50505 = 20,
+            KISMIYE = 21,
+            KURUMLAR = 22,
+            ODKUR = 23,
+            TamTevkifatSatici = 24,
+            VERGININ_HEPSI = 25,
+            YuzdeElliHizmetlerinde9 = 26,
+            YuzdeKirkSaticiUzerinde91 = 27,
+            YuzdeSeksenTevkifatKodu = 28,
+            YuzdeYetmisTevkifatKodu = 29,
+            YuzdeYirmiHizmetlerinde8 = 30,
         }
 
         /// <summary>
@@ -1798,7 +2730,12 @@ namespace TeldaRia
             [System.ComponentModel.Description("Borç")]
             BORC,
             [System.ComponentModel.Description("Alacak")]
-            ALACAK
+            ALACAK,
+
+            // Names the callers use: the same member under another spelling (with its text, so a
+            // description read through either name is the same), then members only the callers
+            // name, numbered after the members above.
+            [System.ComponentModel.Description("Borç")] Borc = BORC,
         }
 
         /// <summary>
@@ -1811,7 +2748,30 @@ namespace TeldaRia
             XLSX,
             HTML,
             PDF,
-            TEXT
+            TEXT,
+
+            // Names the callers use: the same member under another spelling (with its text, so a
+            // description read through either name is the same), then members only the callers
+            // name, numbered after the members above.
+            pdf = PDF,
+            Pdf = PDF,
+            xlsx = XLSX,
+            Xlsx = XLSX,
+            html = HTML,
+            xls = XLS,
+            None = YOK,
+            none = YOK,
+            Hicbiri = YOK,
+            hicbiri = YOK,
+            Null = YOK,
+            nodirectexport = YOK,
+            EXCELXLS = XLS,
+            Yazdirma = 6,
+            excel = 7,
+            excelOption = 8,
+            notpdf = 9,
+            pdfOption = 10,
+            printer = 11,
         }
 
         /// <summary>
@@ -1831,7 +2791,17 @@ namespace TeldaRia
             [System.ComponentModel.Description("K.D.V (%) 18")]
             kdv18,
             [System.ComponentModel.Description("K.D.V (%) 26")]
-            kdv26
+            kdv26,
+
+            // Names the callers use: the same member under another spelling (with its text, so a
+            // description read through either name is the same), then members only the callers
+            // name, numbered after the members above.
+            K0 = 6,
+            K1 = 7,
+            K18 = 8,
+            K26 = 9,
+            K8 = 10,
+            Y0 = 11,
         }
 
         /// <summary>
@@ -1840,7 +2810,88 @@ namespace TeldaRia
         public enum okumaTipi
         {
             kod,
-            recNo
+            recNo,
+
+            // Names the callers use: the same member under another spelling (with its text, so a
+            // description read through either name is the same), then members only the callers
+            // name, numbered after the members above.
+            bykod = kod,
+            KOD = kod,
+            KODAGORE = kod,
+            KODIDILE = kod,
+            KODILEOKU = kod,
+            Kod = kod,
+            Kodla = kod,
+            RECNO = recNo,
+            code = kod,
+            Guid = 2,
+            Normal = 3,
+            normal = Normal,
+            StokKodundan = 4,
+            All = 5,
+            Barkod = 6,
+            BarkodDahilDegil = 7,
+            ByStokKodu = 8,
+            CARIKODU = 9,
+            Cari = 10,
+            DEPONours = 11,
+            Data = 12,
+            Dep_No = 13,
+            DepoNo = 14,
+            Depono = DepoNo,
+            EnAzKolon = 15,
+            GORSELISMIYLE = 16,
+            GUID = Guid,
+            GUNCELLE = 17,
+            Guidiledata = 18,
+            Guvenli = 19,
+            HescikKod = 20,
+            Id = 21,
+            Ilk = 22,
+            KARTID = 23,
+            Kart_Kodu = 24,
+            MASRAF_KODU = 25,
+            NONE = 26,
+            No = 27,
+            NoLock = 28,
+            Nolock = NoLock,
+            OKU = 29,
+            Okuma = 30,
+            OnlyCari = 31,
+            Primary_Id = 32,
+            ReadDataWithParam = 33,
+            Satirli = 34,
+            Serbest = 35,
+            Sip_Guid = 36,
+            Sto_Kod = 37,
+            Stokkodu = 38,
+            StringKodluVeri = 39,
+            TUMU = 40,
+            Tekil = 41,
+            TumKolonlar = 42,
+            WITHNOLOCK = 43,
+            WithLock = 44,
+            cari_kodu = CARIKODU,
+            ctValtavo = 45,
+            databaseden = 46,
+            depono = DepoNo,
+            direkt = 47,
+            full = 48,
+            getir = 49,
+            habersiz = 50,
+            hepsi = 51,
+            indexli = 52,
+            indexsiz = 53,
+            key = 54,
+            mustereferansli = 55,
+            normalAcik = 56,
+            olanlar = 57,
+            projekodu = 58,
+            read = 59,
+            sistem = 60,
+            stokKodundan = StokKodundan,
+            stok_kodu = Stokkodu,
+            stokkodu = Stokkodu,
         }
 
         /// <summary>
@@ -2214,7 +3265,29 @@ namespace TeldaRia
             M5_SIPARISKUTULAMAHAREKETLERI = 100004,
             M5_RAFSAYIMHAREKETLERI = 100005,
             M5_SEVKTALEPHAREKETLERI = 100006,
-            M5_SAYIMSONUCLARI = 100007
+            M5_SAYIMSONUCLARI = 100007,
+
+
+
+            // Names the callers use: the same member under another spelling (with its text, so a
+
+
+            // description read through either name is the same), then members only the callers
+
+
+            // name, numbered after the members above.
+
+
+            HIZMET = 100008,
+
+
+            HMGrup = 100009,
+
+
+            HMSinif = 100010,
+
+
+            HMTip = 100011,
 
 
         }
