@@ -550,7 +550,10 @@ namespace TeldaRia
             return Encoding.UTF8.GetString(data);
         }
 
-        public static DefaultReturn Doldur(SqlCommand km, bool DataSet)
+        /// <summary>
+        /// Callers also write cmd.Doldur() and Tools.Doldur(cmd): without the flag one table is filled.
+        /// </summary>
+        public static DefaultReturn Doldur(this SqlCommand km, bool DataSet = false)
         {
 
             var da = new SqlDataAdapter(km);
