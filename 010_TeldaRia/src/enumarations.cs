@@ -10,7 +10,7 @@ namespace TeldaRia
     /// texts in the Description attributes are display texts only and have no effect on the
     /// numbers.
     /// </summary>
-    public class enumarations
+    public partial class enumarations
     {
         /// <summary>
         /// Insert = 0, Update = 1, Delete = 2 by position. A zeroed or unassigned field of this
