@@ -1,8 +1,3 @@
-using TelnoRaUtilities.Campaign;
-using TelnoRaUtilities.DataAnnotations;
-using TelnoRaUtilities.Erp;
-using TelnoRaUtilities.Helpers;
-using TelnoRaUtilities.Transactions;
 using System;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;

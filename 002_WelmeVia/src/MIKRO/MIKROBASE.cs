@@ -1,6 +1,6 @@
 using WelmeVia;
 using TeldaRia;
-using TeldaRia.enumarations;
+using static TeldaRia.enumarations;
 using TeldaRia.Utilities;
 using System;
 using System.ComponentModel;

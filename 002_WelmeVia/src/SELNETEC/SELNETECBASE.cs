@@ -6,7 +6,7 @@ using System.Linq;
 using System.Reflection;
 using TeldaRia;
 using TeldaRia.Utilities;
-using TeldaRia.enumarations;
+using static TeldaRia.enumarations;
 using WelmeVia.SELNETEC.V16;
 using System.Data.Common;
 

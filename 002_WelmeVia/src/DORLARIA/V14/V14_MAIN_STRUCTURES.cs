@@ -2,6 +2,7 @@ using System;
 
 using System.Data.SqlClient;
 using TeldaRia;
+using WelmeVia.MIKRO;
 
 using System.Transactions;
 using System.Data.OleDb;

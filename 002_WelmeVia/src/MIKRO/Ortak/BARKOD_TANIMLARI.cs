@@ -3,7 +3,6 @@ using WelmeVia.MIKRO.V15;
 using WelmeVia.MIKRO.V16;
 using WelmeVia.MIKRO.V17;
 using TeldaRia;
-using TeldaRia.mssql;
 using TeldaRia.Utilities;
 using System;
 using System.Data.SqlClient;

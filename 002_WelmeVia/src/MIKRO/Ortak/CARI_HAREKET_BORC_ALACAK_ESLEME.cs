@@ -4,7 +4,7 @@ using WelmeVia.MIKRO.V16;//V16 Sql Commands
 using WelmeVia.MIKRO.V17;//V17 Sql Commands
 using System;
 using System.Data.SqlClient;
-using static TeldaRia.Utilities;
+using TeldaRia.Utilities;
 using static TeldaRia.enumarations;
 
 namespace WelmeVia.MIKRO.Ortak

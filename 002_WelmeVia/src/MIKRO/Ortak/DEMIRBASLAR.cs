@@ -5,7 +5,7 @@ namespace WelmeVia.MIKRO.Ortak
     using System.Reflection;
     using TeldaRia;
     using TeldaRia.Utilities;
-    using TeldaRia.enumarations;
+    using static TeldaRia.enumarations;
 
     /// <summary>
     /// Holds one fixed-asset record in a version-neutral shape. Every public property name here has

@@ -1,4 +1,3 @@
-using ErpManager.Ortak;
 using TeldaRia.Utilities;
 using System;
 using System.Data.SqlClient;

@@ -3,7 +3,7 @@ using System.Data.SqlClient;
 using System.Linq;
 using WelmeVia;
 using TeldaRia;
-using TeldaRia.enumarations;
+using static TeldaRia.enumarations;
 using TeldaRia.Utilities;
 
 namespace WelmeVia.MIKRO.Ortak

@@ -3,7 +3,7 @@ using System.Data.SqlClient;
 using System.Reflection;
 using TeldaRia.Utilities;
 using TeldaRia;
-using TeldaRia.enumarations;
+using static TeldaRia.enumarations;
 
 namespace WelmeVia.MIKRO.Ortak
 {

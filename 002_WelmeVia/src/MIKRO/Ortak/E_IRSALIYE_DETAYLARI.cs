@@ -4,7 +4,7 @@ using System.Data;
 using System.Reflection;
 using System.Data.SqlClient;
 using TeldaRia;
-using TeldaRia.enumarations;
+using static TeldaRia.enumarations;
 using System.Data.SqlClient;
 using Newtonsoft.Json;
 

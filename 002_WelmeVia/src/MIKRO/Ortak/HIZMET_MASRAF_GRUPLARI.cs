@@ -7,7 +7,6 @@ using TeldaRia;
 using WelmeVia.MIKRO.V15;
 using WelmeVia.MIKRO.V16;
 using WelmeVia.MIKRO.V17;
-using TeldaRia.TableAttribute;
 using TeldaRia.Utilities;
 
 

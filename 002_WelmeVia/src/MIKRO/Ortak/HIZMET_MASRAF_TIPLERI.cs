@@ -140,7 +140,7 @@ namespace WelmeVia.MIKRO.Ortak
                         // For V15 the final result is the one from UpdateRecNo, not from Insert.
                         // An insert that succeeded but whose follow-up fails still reports
                         // failure, while the row has already been written through km.
-                        dr = temp15.UpdateRecNo(km, TeldaRia.Utilities.Tools.Tamsayi(dr.Sonuc));
+                        dr = temp15.UpdateRecNo(km, TeldaRia.Tools.Tamsayi(dr.Sonuc));
                         break;
                     case TeldaRia.enumarations.ErpVersions.V16:
                         MIKRO.V16.V16_HIZMET_MASRAF_TIPLERI temp16 = new MIKRO.V16.V16_HIZMET_MASRAF_TIPLERI();

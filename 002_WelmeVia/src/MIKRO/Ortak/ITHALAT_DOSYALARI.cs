@@ -7,7 +7,7 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Reflection;
 using TeldaRia;
-using TeldaRia.enumarations;
+using static TeldaRia.enumarations;
 using TeldaRia.Utilities;
 using WelmeVia.MIKRO.Ortak;
 

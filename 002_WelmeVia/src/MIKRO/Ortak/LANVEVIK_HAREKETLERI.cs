@@ -1,5 +1,6 @@
 using TeldaRia;
-using TeldaRia.enumarations;
+using Utilities = TeldaRia.Utilities;
+using static TeldaRia.enumarations;
 using System;
 using System.Data.SqlClient;
 using System.Reflection;

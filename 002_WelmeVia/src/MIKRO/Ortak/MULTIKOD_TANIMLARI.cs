@@ -1,8 +1,9 @@
 using System;
 using TeldaRia;
+using Utilities = TeldaRia.Utilities;
 using System.Data.SqlClient;
 using TeldaRia.Utilities;
-using TeldaRia.enumarations;
+using static TeldaRia.enumarations;
 using WelmeVia.MIKRO.V15;
 using WelmeVia.MIKRO.V16;
 using WelmeVia.MIKRO.V17;

@@ -2,7 +2,7 @@ using WelmeVia.MIKRO.V15;
 using WelmeVia.MIKRO.V16;
 using WelmeVia.MIKRO.V17;
 using TeldaRia;
-using TeldaRia.enumarations;
+using static TeldaRia.enumarations;
 using TeldaRia.Utilities;
 using System;
 using System.Reflection;

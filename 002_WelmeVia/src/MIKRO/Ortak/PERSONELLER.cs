@@ -1,4 +1,5 @@
 using TeldaRia;
+using Utilities = TeldaRia.Utilities;
 using System;
 using System.Data;
 using System.Data.SqlClient;

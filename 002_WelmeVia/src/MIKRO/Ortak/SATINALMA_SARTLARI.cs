@@ -4,7 +4,7 @@ using System.Data.SqlClient;
 using System.Reflection;
 using TeldaRia;
 using TeldaRia.Utilities;
-using TeldaRia.enumarations;
+using static TeldaRia.enumarations;
 using WelmeVia.MIKRO.V15;
 using WelmeVia.MIKRO.V14;
 using WelmeVia.MIKRO.V16;

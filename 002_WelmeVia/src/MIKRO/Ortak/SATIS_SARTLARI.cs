@@ -6,7 +6,7 @@ using System.Reflection;
 using WelmeVia.MIKRO.Ortak;
 using TeldaRia;
 using TeldaRia.Utilities;
-using TeldaRia.enumarations;
+using static TeldaRia.enumarations;
 using WelmeVia.MIKRO.V14;
 using WelmeVia.MIKRO.V15;
 using WelmeVia.MIKRO.V16;

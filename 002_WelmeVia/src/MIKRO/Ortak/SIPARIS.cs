@@ -1,4 +1,4 @@
-using TeldaRia.enumarations;
+using static TeldaRia.enumarations;
 using TeldaRia;
 using TeldaRia.Utilities;
 using System;

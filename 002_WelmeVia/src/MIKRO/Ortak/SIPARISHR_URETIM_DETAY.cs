@@ -2,7 +2,7 @@ using System;
 using System.Data.SqlClient;
 
 using TeldaRia.Utilities;
-using TeldaRia.enumarations;
+using static TeldaRia.enumarations;
 
 namespace WelmeVia.MIKRO.Ortak
 {

@@ -2,7 +2,7 @@ using System;
 using System.Data.SqlClient;
 using System.Reflection;
 using Newtonsoft.Json;
-using TeldaRia.enumarations;
+using static TeldaRia.enumarations;
 using System.Data;
 namespace WelmeVia.MIKRO.Ortak
 {

@@ -2,7 +2,7 @@ using System.Data.SqlClient;
 using System;
 using System.Reflection;
 using TeldaRia;
-using TeldaRia.enumarations;
+using static TeldaRia.enumarations;
 using TeldaRia.Utilities;
 
 namespace WelmeVia.MIKRO.Ortak

@@ -4,7 +4,7 @@ using System.Reflection;
 using static TeldaRia.DefaultReturn;
 using static TeldaRia.enumarations;
 using static TeldaRia.Tools;
-using static TeldaRia.Utilities;
+using TeldaRia.Utilities;
 using System.Runtime.CompilerServices;
 using TeldaRia;
 using WelmeVia;

@@ -1,9 +1,10 @@
 using WelmeVia.MIKRO.V16;
 using System;
 using System.Data.SqlClient;
+using TeldaRia;
 using static TeldaRia.DefaultReturn;
 using static TeldaRia.enumarations;
-using static TeldaRia.Utilities;
+using TeldaRia.Utilities;
 
 namespace WelmeVia.MIKRO.Ortak
 {

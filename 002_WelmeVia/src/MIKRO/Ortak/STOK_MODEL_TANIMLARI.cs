@@ -5,7 +5,7 @@ using System.Data;
 using System.Data.SqlClient;
 
 using TeldaRia;
-using TeldaRia.enumarations;
+using static TeldaRia.enumarations;
 using TeldaRia.Utilities;
 
 namespace WelmeVia.MIKRO.Ortak

@@ -5,7 +5,7 @@ using WelmeVia.MIKRO.V16;
 using WelmeVia.MIKRO.V17;
 using TeldaRia;
 using TeldaRia.Utilities;
-using TeldaRia.enumarations;
+using static TeldaRia.enumarations;
 namespace WelmeVia.MIKRO.Ortak
 {
     /// <summary>

@@ -1,7 +1,7 @@
-using WelmeVia.Ayarlar;
 using WelmeVia.MIKRO.V16;
 using WelmeVia.MIKRO.V17;
 using TeldaRia;
+using Utilities = TeldaRia.Utilities;
 using TeldaRia.Utilities;
 using System;
 using System.Data.SqlClient;

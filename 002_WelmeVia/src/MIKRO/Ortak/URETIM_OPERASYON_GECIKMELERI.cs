@@ -2,7 +2,7 @@ using TeldaRia;
 using TeldaRia.Utilities;
 using WelmeVia.MIKRO.V16;
 using WelmeVia.MIKRO.V17;
-using TeldaRia.enumarations;
+using static TeldaRia.enumarations;
 using System;
 using System.Data.SqlClient;
 

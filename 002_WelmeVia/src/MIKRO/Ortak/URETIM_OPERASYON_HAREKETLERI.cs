@@ -2,7 +2,7 @@ using TeldaRia;
 using TeldaRia.Utilities;
 using System.Data.SqlClient;
 using System;
-using TeldaRia.enumarations;
+using static TeldaRia.enumarations;
 
 namespace WelmeVia.MIKRO.Ortak
 {

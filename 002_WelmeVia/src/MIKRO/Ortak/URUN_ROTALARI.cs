@@ -1,7 +1,7 @@
 using System;
 using System.Data.SqlClient;
 using TeldaRia;
-using TeldaRia.enumarations;
+using static TeldaRia.enumarations;
 using TeldaRia.Utilities;
 
 namespace WelmeVia.MIKRO.Ortak

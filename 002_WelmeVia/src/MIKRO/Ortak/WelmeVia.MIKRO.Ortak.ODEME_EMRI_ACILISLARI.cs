@@ -234,7 +234,7 @@ public Int32 cha_kirahar_recid_recno { get; set; }
 			// Date fields take whatever Tools.bostarih returns for the current time, not
 			// DateTime.MinValue. Code that tests whether a date is "empty" has to compare against
 			// that value.
-			this.GetType().GetProperty(colname).SetValue(this, Convert.ChangeType(TeldaRia.Utilities.Tools.bostarih(DateTime.Now), pr[i].PropertyType), null);
+			this.GetType().GetProperty(colname).SetValue(this, Convert.ChangeType(TeldaRia.Tools.bostarih(DateTime.Now), pr[i].PropertyType), null);
 				}
 				else if (pr[i].PropertyType == typeof(Guid))
 				{
@@ -305,7 +305,7 @@ public Int32 cha_kirahar_recid_recno { get; set; }
 			// integer by Tools.Tamsayi and handed to UpdateRecNo. The result of that call replaces
 			// the insert's result, so the caller sees the outcome of UpdateRecNo. Both calls use
 			// the same SqlCommand km.
-			d = v15.UpdateRecNo(km, TeldaRia.Utilities.Tools.Tamsayi(d.Sonuc));
+			d = v15.UpdateRecNo(km, TeldaRia.Tools.Tamsayi(d.Sonuc));
 					break;
 					case TeldaRia.enumarations.ErpVersions.V16:
             WelmeVia.MIKRO.V16.V16_ODEME_EMRI_ACILISLARI v16 = new V16.V16_ODEME_EMRI_ACILISLARI();

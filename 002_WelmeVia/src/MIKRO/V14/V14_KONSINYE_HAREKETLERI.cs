@@ -1,4 +1,3 @@
-using WelmeVia.GRUP_KODLARI_PROPERTIES;
 using System;
 using System.ComponentModel;
 

@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using WelmeVia.GENEL;
 using WelmeVia.MIKRO.V14;
 
 

@@ -8,7 +8,7 @@ namespace WelmeVia.MIKRO.V15
     /// type, and for text a length, such as "nvarchar-25". Keep the tag in step with the column,
     /// because the tag is what shared code reads when it reads and writes the row.
     /// </summary>
-    public class V15_DEPARTMANLAR : WelmeVia.MIKROBASE
+    public class V15_DEPARTMANLAR : WelmeVia.MIKRO.MIKROBASE
     {
         /// <summary>
         /// Parameterless so rows can be built empty and filled field by field. Value-type fields
@@ -280,7 +280,7 @@ namespace WelmeVia.MIKRO.V15
     /// Row of the warehouses table. It opens with the same record-header columns as the other
     /// tables here (RECno through special3), each with the same tag, and only the prefix differs.
     /// </summary>
-    public class V15_DEPOLAR : WelmeVia.MIKROBASE
+    public class V15_DEPOLAR : WelmeVia.MIKRO.MIKROBASE
     {
         public V15_DEPOLAR()
         { }
@@ -938,7 +938,7 @@ namespace WelmeVia.MIKRO.V15
     /// Row of the orders-between-warehouses table. Each row is one order line: the document series
     /// and sequence number together with ssip_satirno locate it.
     /// </summary>
-    public class V15_DEPOLAR_ARASI_SIPARISLER : WelmeVia.MIKROBASE
+    public class V15_DEPOLAR_ARASI_SIPARISLER : WelmeVia.MIKRO.MIKROBASE
     {
         public V15_DEPOLAR_ARASI_SIPARISLER()
         { }
@@ -1397,7 +1397,7 @@ namespace WelmeVia.MIKRO.V15
     /// Row of the document-notes table. A document is addressed by egk_evr_tip together with the
     /// series and sequence fields below.
     /// </summary>
-    public class V15_EVRAK_ACIKLAMALARI : WelmeVia.MIKROBASE
+    public class V15_EVRAK_ACIKLAMALARI : WelmeVia.MIKRO.MIKROBASE
     {
         public V15_EVRAK_ACIKLAMALARI()
         { }
@@ -1816,7 +1816,7 @@ namespace WelmeVia.MIKRO.V15
     /// third header field is spelled hiz_SpecRecno and not SpecRECno as in the other tables. Use
     /// the name exactly as written.
     /// </summary>
-    public class V15_HIZMET_HESAPLARI : WelmeVia.MIKROBASE
+    public class V15_HIZMET_HESAPLARI : WelmeVia.MIKRO.MIKROBASE
     {
         public V15_HIZMET_HESAPLARI()
         { }
@@ -2390,7 +2390,7 @@ namespace WelmeVia.MIKRO.V15
     /// Row of the expense groups table. It has the shared record header plus a code of up to 25
     /// characters and a name of up to 90.
     /// </summary>
-    public class V15_HIZMET_MASRAF_GRUPLARI : WelmeVia.MIKROBASE
+    public class V15_HIZMET_MASRAF_GRUPLARI : WelmeVia.MIKRO.MIKROBASE
     {
         public V15_HIZMET_MASRAF_GRUPLARI()
         { }

@@ -5,7 +5,6 @@ namespace WelmeVia.MIKRO.V15
     using System.Data.Entity.Infrastructure;
     using System.ComponentModel;
     using Newtonsoft.Json;
-    using Utils;
     
     /// <summary>
     /// One row of the barcode definition table. It uses the same Description convention and the

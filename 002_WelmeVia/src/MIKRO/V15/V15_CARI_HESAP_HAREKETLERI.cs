@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using Reel;
-using Reel.DbConnection;
 
 namespace WelmeVia.MIKRO.V15
 {

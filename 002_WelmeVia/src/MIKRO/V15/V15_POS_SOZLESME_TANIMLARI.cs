@@ -3,7 +3,6 @@ using WelmeVia;
 using System.ComponentModel;
 using Newtonsoft.Json;
 using TeldaRia;
-using TeldaRia.Converters;
 
 namespace WelmeVia.MIKRO.V15
 {

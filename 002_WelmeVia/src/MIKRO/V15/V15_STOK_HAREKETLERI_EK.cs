@@ -1,5 +1,3 @@
-using TeldaRia.CommonMethods;
-using TeldaRia.IntegrationUtilities;
 using Newtonsoft.Json;
 using System;
 using System.ComponentModel;

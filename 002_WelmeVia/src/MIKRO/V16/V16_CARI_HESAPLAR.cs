@@ -1,14 +1,6 @@
 using Newtonsoft.Json;
 using WelmeVia;
-using WelmeVia.Entegrator;
-using WelmeVia.Etiket;
-using WelmeVia.FATURA;
-using WelmeVia.FENAS;
-using WelmeVia.KARGO;
 using WelmeVia.MIKRO;
-using WelmeVia.MIKRO.STHAR;
-using WelmeVia.ODEME;
-using WelmeVia.STOK;
 using TeldaRia;
 using System;
 using System.ComponentModel;

@@ -1,7 +1,6 @@
 using WelmeVia.MIKRO.V16;
 using System;
 
-using ReelCommonLibrary;
 using Newtonsoft.Json;
 using System.ComponentModel;
 

@@ -1,4 +1,3 @@
-using ReelCommonLibrary;
 using System;
 using Newtonsoft.Json;
 using System.ComponentModel;

@@ -1,5 +1,4 @@
 using System;
-using WelmeVia.ERP;
 using System.ComponentModel;
 using TeldaRia;
 

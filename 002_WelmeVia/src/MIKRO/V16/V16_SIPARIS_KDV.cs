@@ -1,4 +1,3 @@
-using WelmeVia.Attributes;
 using System.ComponentModel;
 
 namespace WelmeVia.MIKRO.V16

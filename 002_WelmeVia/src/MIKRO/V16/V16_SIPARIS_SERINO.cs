@@ -1,4 +1,3 @@
-using WelmeVia.Attributes;
 using System;
 using System.ComponentModel;
 

@@ -1,4 +1,3 @@
-using WelmeVia.Model.Dto;
 using TeldaRia;
 using System;
 using System.ComponentModel;

@@ -1,4 +1,3 @@
-using WelmeVia.Genel.ZorunluStructures;
 using System;
 using System.ComponentModel;
 

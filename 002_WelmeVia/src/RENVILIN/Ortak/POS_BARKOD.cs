@@ -1,12 +1,12 @@
 using System;
 using System.Data.SqlClient;
 using System.Data;
-using static TeldaRia.Utilities;
+using TeldaRia.Utilities;
 using System.Data.Common;
 using TeldaRia;
+using Utilities = TeldaRia.Utilities;
 using System.Reflection;
 using WelmeVia.RENVILIN.V16;
-using static TeldaRia.enumarations.Securitys;
 using TeldaRia.Utilities;
 
 namespace WelmeVia.RENVILIN.Ortak

@@ -1,6 +1,6 @@
 using WelmeVia.RENVILIN.V16;
 using TeldaRia;
-using TeldaRia.enumarations;
+using static TeldaRia.enumarations;
 using TeldaRia.Utilities;
 using System;
 using System.Data.SqlClient;

@@ -1,7 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Data.SqlClient;
-using TeldaRia.enumarations;
+using static TeldaRia.enumarations;
 using TeldaRia;
 
 namespace WelmeVia.RENVILIN.V16

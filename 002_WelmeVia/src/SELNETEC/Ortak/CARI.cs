@@ -1,6 +1,6 @@
 using TeldaRia;
 using TeldaRia.Utilities;
-using TeldaRia.enumarations;
+using static TeldaRia.enumarations;
 using System;
 using System.Data;
 using System.Data.SqlClient;

@@ -4,7 +4,7 @@ using System.Reflection;
 using System.Data.SqlClient;
 using Newtonsoft.Json;
 using TeldaRia;
-using TeldaRia.enumarations;
+using static TeldaRia.enumarations;
 using TeldaRia.Utilities;
 
 namespace WelmeVia.SELNETEC.Ortak

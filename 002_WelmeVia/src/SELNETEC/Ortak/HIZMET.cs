@@ -3,7 +3,7 @@ using System.Data.SqlClient;
 using System.Reflection;
 using WelmeVia.SELNETEC.V16;
 using TeldaRia;
-using TeldaRia.enumarations;
+using static TeldaRia.enumarations;
 using TeldaRia.Utilities;
 
 namespace WelmeVia.SELNETEC.Ortak

@@ -7,9 +7,7 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Reflection;
-using TeldaRia.Utilities.Web;
 using Newtonsoft.Json;
-using static WelmeVia.ERPCARI;
 using TeldaRia;
 
 namespace WelmeVia.SELNETEC.Ortak

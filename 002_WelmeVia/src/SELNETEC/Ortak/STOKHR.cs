@@ -5,7 +5,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Reflection;
 using static TeldaRia.DefaultReturn;
-using static TeldaRia.Utilities;
+using TeldaRia.Utilities;
 using static TeldaRia.Tools;
 using static TeldaRia.enumarations;
 
