@@ -4,8 +4,8 @@ using System.ComponentModel;
 namespace WelmeVia.MIKRO.V14
 {
     /// <summary>
-    /// Row of the CARI_HESAP_BOLGELERI table in ERP version 14: the columns of the Ortak CARI_HESAP_BOLGELERI class
-    /// that this version holds, which it copies in by name. Each Description is the column type.
+    /// Row of the CARI_HESAP_BOLGELERI table in ERP version 14: the record-number columns of versions 14 and 15 and
+    /// the data columns of the Ortak CARI_HESAP_BOLGELERI class, which it copies in by name. Each Description is the column type.
     /// </summary>
     public class V14_CARI_HESAP_BOLGELERI : MIKROBASE
     {

@@ -4,8 +4,8 @@ using System.ComponentModel;
 namespace WelmeVia.MIKRO.V15
 {
     /// <summary>
-    /// Row of the CARI_HESAPLAR table in ERP version 15: the columns of the Ortak CARI_HESAPLAR class
-    /// that this version holds, which it copies in by name. Each Description is the column type.
+    /// Row of the CARI_HESAPLAR table in ERP version 15: the record-number columns of versions 14 and 15 and
+    /// the data columns of the Ortak CARI_HESAPLAR class, which it copies in by name. Each Description is the column type.
     /// </summary>
     public class V15_CARI_HESAPLAR : MIKROBASE
     {
