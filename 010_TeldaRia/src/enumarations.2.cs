@@ -47,6 +47,15 @@ namespace TeldaRia
         }
 
         /// <summary>
+        /// The ERP an integration writes to; ErpVersions is the list that holds both.
+        /// </summary>
+        public enum ERPTipi
+        {
+            SELNETEC = ErpVersions.SelneTec,
+            DIA = ErpVersions.Dia,
+        }
+
+        /// <summary>
         /// Display formats for [DisplayFormat(DataFormatString = ...)].
         /// </summary>
         public static class numformat
