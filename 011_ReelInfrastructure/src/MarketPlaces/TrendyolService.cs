@@ -21,6 +21,7 @@ using UpdateStockResponse = Reel.Entities.Dtos.MarketPlaces.UpdateStockResponse;
 using UpdatePriceResponse = Reel.Entities.Dtos.MarketPlaces.UpdatePriceResponse;
 using CreateStockResponse = Reel.Entities.Dtos.MarketPlaces.CreateStockResponse;
 using CreateStockStatusResponse = Reel.Entities.Dtos.MarketPlaces.CreateStockStatusResponse;
+using UpdatePackageRequest = Reel.Infrastructure.MarketPlaces.Dtos.Trendyol.UpdatePackageRequest;
 
 namespace Reel.Infrastructure.MarketPlaces
 {

@@ -1,9 +1,11 @@
 namespace Reel.Infrastructure.MarketPlaces.Dtos.HepsiBurada
 {
     /// <summary>
-    /// Total price object of a package line. Nothing reads it, so it has no members.
+    /// Total price of a package line or of a line's discount.
     /// </summary>
     public class TotalPrice
     {
+        [Newtonsoft.Json.JsonProperty("amount")]
+        public decimal Amount { get; set; }
     }
 }

@@ -33,8 +33,11 @@ namespace Reel.Infrastructure.MarketPlaces.Dtos.IdeaSoft
         [JsonProperty("shippingCompanyName")]
         public string ShippingCompanyName { get; set; }
 
+        [JsonProperty("shippingProviderCode")]
+        public string ShippingProviderCode { get; set; }
+
         [JsonProperty("shippingTrackingCode")]
-        public object ShippingTrackingCode { get; set; }
+        public string ShippingTrackingCode { get; set; }
 
         [JsonProperty("member")]
         public Member Member { get; set; }
