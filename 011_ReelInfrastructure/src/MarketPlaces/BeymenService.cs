@@ -7,6 +7,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
+using Product = Reel.Entities.Dtos.MarketPlaces.Product;
 
 namespace Reel.Infrastructure.MarketPlaces
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Reel.Core.Utilities.Results;
 using Reel.Entities.Dtos.MarketPlaces;
-using Reel.Infrastructure.MarketPlaces.Dtos.Beymen;
 
 namespace Reel.Application.Interfaces
 {

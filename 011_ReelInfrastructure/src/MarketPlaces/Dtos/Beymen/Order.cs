@@ -1,5 +1,4 @@
 using Newtonsoft.Json;
-using Reel.Core.Dtos.PlatformDtos.MarketPlaces.Beymen;
 using System;
 using System.Collections.Generic;
 
