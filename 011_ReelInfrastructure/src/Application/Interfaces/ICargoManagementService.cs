@@ -1,9 +1,3 @@
-using System;
-using System.Collections.Generic;
-using Reel.Core.Utilities.Results;
-using Reel.Entities.Dtos.CargoManagements;
-using Reel.Infrastructure.Cargos.Services;
-
 namespace Reel.Application.Interfaces
 {
     /// <summary>

@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
-using Reel.Core.Extensions;
 using Reel.Core.Utilities.Results;
 using Reel.Entities.Dtos.MarketPlaces;
-using Reel.Entities.Enums;
 using Reel.Infrastructure.MarketPlaces.Dtos.CicekSepeti;
 using Product = Reel.Entities.Dtos.MarketPlaces.Product;
 

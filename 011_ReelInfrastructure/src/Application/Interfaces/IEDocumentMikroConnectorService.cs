@@ -2,12 +2,7 @@ using System;
 using System.Collections.Generic;
 using Reel.Core.Utilities.Results;
 using Reel.Entities.Dtos.EDocumentConnectors;
-using Reel.Entities.Dtos.EDocumentConnectors.GIB;
 using Reel.Entities.Dtos.EDocumentConnectors.Mikro;
-using Reel.Entities.Dtos.EDocumentServices.CreateEDocument;
-using Reel.Entities.Dtos.EDocumentServices.SendEDocument;
-using Reel.Entities.Dtos.EDocuments;
-using Reel.Entities.Enums;
 
 namespace Reel.Application.Interfaces
 {

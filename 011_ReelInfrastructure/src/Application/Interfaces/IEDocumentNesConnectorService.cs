@@ -5,8 +5,6 @@ using System.ComponentModel.DataAnnotations;
 using Reel.Application.Interfaces;
 using Reel.Core.Utilities.Results;
 using Reel.Entities.Dtos.EDocumentConnectors;
-using Reel.Entities.Dtos.EDocumentConnectors.NES;
-using Reel.Entities.Enums;
 using EInvoiceUserResponse = Reel.Entities.Dtos.EDocumentConnectors.EInvoiceUserResponse;
 
 namespace Reel.Application.Interfaces

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Reel.Core.Utilities.Results;
 using Reel.Entities.Dtos.CargoManagements;
 using Reel.Entities.Dtos.MarketPlaces;
-using Reel.Entities.Enums;
 using Reel.Infrastructure.MarketPlaces.Dtos.HepsiBurada;
 
 namespace Reel.Application.Interfaces

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Reel.Core.Utilities;
 using Reel.Core.Utilities.Results;
 using Reel.Entities.Dtos.MarketPlaces;
 using Reel.Infrastructure.MarketPlaces.Dtos.IdeaSoft;

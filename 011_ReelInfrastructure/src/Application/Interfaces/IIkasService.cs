@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using Reel.Core.Constants;
 using Reel.Core.Utilities.Results;
 using Reel.Entities.Dtos.MarketPlaces;
 using Reel.Infrastructure.MarketPlaces.Dtos.Ikas;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 using Reel.Core.Utilities.Results;
 using Reel.Entities.Dtos.MarketPlaces;
-using Reel.Entities.Enums;
 
 namespace Reel.Application.Interfaces
 {

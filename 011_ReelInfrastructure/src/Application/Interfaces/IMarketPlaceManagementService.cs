@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Reel.Core.Utilities.Results;
 using Reel.Entities.Dtos.MarketPlaces;
-using Reel.Entities.Enums;
 
 namespace Reel.Application.Interfaces
 {

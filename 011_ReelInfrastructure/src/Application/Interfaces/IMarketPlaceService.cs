@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Reel.Core.Utilities.Results;
 using Reel.Entities.Dtos.MarketPlaces;
-using Reel.Entities.Enums;
 using Reel.Infrastructure.MarketPlaces.Dtos.Trendyol;
 using Product = Reel.Entities.Dtos.MarketPlaces.Product;
 using UpdateStockResponse = Reel.Entities.Dtos.MarketPlaces.UpdateStockResponse;

@@ -1,11 +1,7 @@
 using System;
 using System.Collections.Generic;
-using Reel.Core.Enums;
 using Reel.Core.Utilities.Results;
-using Reel.Core.Utilities.Security.Jwt;
-using Reel.Entities.Dtos.AccountDtos;
 using Reel.Entities.Dtos.CargoManagements;
-using Reel.Entities.Dtos.LogisticDtos;
 
 namespace Reel.Application.Interfaces
 {

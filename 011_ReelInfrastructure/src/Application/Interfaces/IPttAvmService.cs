@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Reel.Core.Utilities.Results;
-using Reel.Entities;
 using Reel.Entities.Dtos.MarketPlaces;
 using UpdateStockResponse = Reel.Entities.Dtos.MarketPlaces.UpdateStockResponse;
 
