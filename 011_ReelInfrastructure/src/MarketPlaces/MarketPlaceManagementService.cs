@@ -85,7 +85,7 @@ namespace Reel.Infrastructure.MarketPlaces
                     result = _trendyolService.ChangeCargoProvider(parameter);
                     break;
 
-                case MarketPlaceTypes.HepsiBurada:
+                case MarketPlaceTypes.Hepsiburada:
                     result = _hepsiBuradaService.ChangeCargoProvider(parameter);
                     break;
                 default:
@@ -114,7 +114,7 @@ namespace Reel.Infrastructure.MarketPlaces
                 case MarketPlaceTypes.N11:
                     result = _n11Service.GetByOrderNumber(parameter.User, parameter.OrderParameter);
                     break;
-                case MarketPlaceTypes.HepsiBurada:
+                case MarketPlaceTypes.Hepsiburada:
                     result = _hepsiBuradaService.GetByOrderNumber(parameter.User, parameter.OrderParameter);
                     break;
                 case MarketPlaceTypes.IdeaSoft:
@@ -133,7 +133,7 @@ namespace Reel.Infrastructure.MarketPlaces
                 case MarketPlaceTypes.Idefix:
                     result = _idefixService.GetByOrderNumber(parameter.User, parameter.OrderParameter);
                     break;
-                case MarketPlaceTypes.Koctas:
+                case MarketPlaceTypes.Koctaş:
                     result = _koctasService.GetByOrderNumber(parameter.User, parameter.OrderParameter);
                     break;
                 case MarketPlaceTypes.Ikas:
@@ -147,7 +147,7 @@ namespace Reel.Infrastructure.MarketPlaces
                     break;
                 case MarketPlaceTypes.Morhipo:
                     break;
-                case MarketPlaceTypes.PTTAVM:
+                case MarketPlaceTypes.PTTAvm:
                     break;
                 case MarketPlaceTypes.Woocommerce:
                     break;
@@ -170,7 +170,7 @@ namespace Reel.Infrastructure.MarketPlaces
                     break;
                 case MarketPlaceTypes.N11:
                     break;
-                case MarketPlaceTypes.HepsiBurada:
+                case MarketPlaceTypes.Hepsiburada:
                     result = _hepsiBuradaService.GetDeliveredOrders(parameter);
                     break;
             }
@@ -195,7 +195,7 @@ namespace Reel.Infrastructure.MarketPlaces
                 case MarketPlaceTypes.N11:
                     result = _n11Service.GetOrders(parameter.User, parameter.OrderListParameter);
                     break;
-                case MarketPlaceTypes.HepsiBurada:
+                case MarketPlaceTypes.Hepsiburada:
                     result = _hepsiBuradaService.GetOrders(parameter.User, parameter.OrderListParameter);
                     break;
                 case MarketPlaceTypes.Pazarama:
@@ -223,10 +223,10 @@ namespace Reel.Infrastructure.MarketPlaces
                 case MarketPlaceTypes.Idefix:
                     result = _idefixService.GetOrders(parameter.User, parameter.OrderListParameter);
                     break;
-                case MarketPlaceTypes.Koctas:
+                case MarketPlaceTypes.Koctaş:
                     result = _koctasService.GetOrders(parameter.User, parameter.OrderListParameter);
                     break;
-                case MarketPlaceTypes.PTTAVM:
+                case MarketPlaceTypes.PTTAvm:
                     result = _pttavmService.GetOrders(parameter.User, parameter.OrderListParameter);
                     break;
 
@@ -260,7 +260,7 @@ namespace Reel.Infrastructure.MarketPlaces
                     break;
                 case MarketPlaceTypes.N11:
                     break;
-                case MarketPlaceTypes.HepsiBurada:
+                case MarketPlaceTypes.Hepsiburada:
                     result = _hepsiBuradaService.GetCategories(parameter);
                     break;
                 case MarketPlaceTypes.Pazarama:
@@ -309,7 +309,7 @@ namespace Reel.Infrastructure.MarketPlaces
                     break;
                 case MarketPlaceTypes.N11:
                     break;
-                case MarketPlaceTypes.HepsiBurada:
+                case MarketPlaceTypes.Hepsiburada:
                     result = _hepsiBuradaService.GetCategoryDetail(parameter);
                     break;
                 case MarketPlaceTypes.Pazarama:
@@ -336,7 +336,7 @@ namespace Reel.Infrastructure.MarketPlaces
                     break;
                 case MarketPlaceTypes.N11:
                     break;
-                case MarketPlaceTypes.HepsiBurada:
+                case MarketPlaceTypes.Hepsiburada:
                     result = _hepsiBuradaService.GetCurrentAccountStatement(parameter);
                     break;
                 case MarketPlaceTypes.Pazarama:
@@ -362,7 +362,7 @@ namespace Reel.Infrastructure.MarketPlaces
                 case MarketPlaceTypes.N11:
                     result = _n11Service.GetCancelledOrders(parameter);
                     break;
-                case MarketPlaceTypes.HepsiBurada:
+                case MarketPlaceTypes.Hepsiburada:
                     result = _hepsiBuradaService.GetCancelledOrders(parameter);
                     break;
             }
@@ -387,7 +387,7 @@ namespace Reel.Infrastructure.MarketPlaces
                 case MarketPlaceTypes.N11:
                     break;
 
-                case MarketPlaceTypes.HepsiBurada:
+                case MarketPlaceTypes.Hepsiburada:
                     result = _hepsiBuradaService.SplitPackage(parameter);
                     break;
 
@@ -403,7 +403,7 @@ namespace Reel.Infrastructure.MarketPlaces
                     result = _idefixService.SplitPackage(parameter);
                     break;
 
-                case MarketPlaceTypes.Koctas:
+                case MarketPlaceTypes.Koctaş:
                     result = _koctasService.SplitPackage(parameter);
                     break;
             }
@@ -427,7 +427,7 @@ namespace Reel.Infrastructure.MarketPlaces
                     break;
                 case MarketPlaceTypes.N11:
                     break;
-                case MarketPlaceTypes.HepsiBurada:
+                case MarketPlaceTypes.Hepsiburada:
                     result = _hepsiBuradaService.SendInvoiceLink(request);
                     break;
                 case MarketPlaceTypes.Pazarama:
@@ -446,7 +446,7 @@ namespace Reel.Infrastructure.MarketPlaces
             IDataResult<List<UnpackList>> result = null;
             switch (parameter.MarketPlaceType)
             {
-                case MarketPlaceTypes.HepsiBurada:
+                case MarketPlaceTypes.Hepsiburada:
                     result = _hepsiBuradaService.GetUnpackList(parameter);
                     break;
             }
@@ -471,7 +471,7 @@ namespace Reel.Infrastructure.MarketPlaces
                     result = _n11Service.UpdatePackage(parameter);
                     break;
 
-                case MarketPlaceTypes.Koctas:
+                case MarketPlaceTypes.Koctaş:
                     result = _koctasService.UpdatePackage(parameter);
                     break;
             }
@@ -494,7 +494,7 @@ namespace Reel.Infrastructure.MarketPlaces
                     break;
                 case MarketPlaceTypes.N11:
                     break;
-                case MarketPlaceTypes.HepsiBurada:
+                case MarketPlaceTypes.Hepsiburada:
                     result = _hepsiBuradaService.CreateStocks(parameter);
                     break;
                 case MarketPlaceTypes.Pazarama:
@@ -520,7 +520,7 @@ namespace Reel.Infrastructure.MarketPlaces
                     break;
                 case MarketPlaceTypes.N11:
                     break;
-                case MarketPlaceTypes.HepsiBurada:
+                case MarketPlaceTypes.Hepsiburada:
                     result = _hepsiBuradaService.CreateStockStatus(parameter);
                     break;
             }
@@ -541,7 +541,7 @@ namespace Reel.Infrastructure.MarketPlaces
                 case MarketPlaceTypes.Trendyol:
                     result = _trendyolService.UpdateStocks(parameter);
                     break;
-                case MarketPlaceTypes.HepsiBurada:
+                case MarketPlaceTypes.Hepsiburada:
                     result = _hepsiBuradaService.UpdateStocks(parameter);
                     break;
                 case MarketPlaceTypes.N11:
@@ -569,7 +569,7 @@ namespace Reel.Infrastructure.MarketPlaces
                 case MarketPlaceTypes.Trendyol:
                     result = _trendyolService.UpdatePrices(parameter);
                     break;
-                case MarketPlaceTypes.HepsiBurada:
+                case MarketPlaceTypes.Hepsiburada:
                     result = _hepsiBuradaService.UpdatePrices(parameter);
                     break;
                 case MarketPlaceTypes.N11:
@@ -598,7 +598,7 @@ namespace Reel.Infrastructure.MarketPlaces
                 case MarketPlaceTypes.N11:
                     result = _n11Service.GetProductDetail(parameter);
                     break;
-                case MarketPlaceTypes.HepsiBurada:
+                case MarketPlaceTypes.Hepsiburada:
                     result = _hepsiBuradaService.GetProductDetail(parameter);
                     break;
             }
