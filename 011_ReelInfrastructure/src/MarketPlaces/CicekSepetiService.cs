@@ -11,7 +11,6 @@ using Reel.Entities.Enums;
 using Reel.Infrastructure.MarketPlaces.Constants;
 using Reel.Infrastructure.MarketPlaces.Dtos.CicekSepeti;
 using Newtonsoft.Json;
-using Reel.Core.Extensions;
 using RestSharp;
 using Product = Reel.Entities.Dtos.MarketPlaces.Product;
 using ProductUpdateResult = Reel.Infrastructure.MarketPlaces.Dtos.CicekSepeti.ProductUpdateResult;

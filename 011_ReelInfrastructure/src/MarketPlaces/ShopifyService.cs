@@ -7,7 +7,6 @@ using GraphQL.Client.Http;
 using GraphQL.Client.Serializer.Newtonsoft;
 using Newtonsoft.Json;
 using Reel.Application.Interfaces;
-using Reel.Core.Extensions;
 using Reel.Core.Utilities.Results;
 using Reel.Entities.Dtos.MarketPlaces;
 using Reel.Infrastructure.MarketPlaces.Dtos.Shopify;
