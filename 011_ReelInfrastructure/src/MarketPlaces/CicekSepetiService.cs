@@ -14,7 +14,6 @@ using Newtonsoft.Json;
 using RestSharp;
 using Product = Reel.Entities.Dtos.MarketPlaces.Product;
 using ProductUpdateResult = Reel.Infrastructure.MarketPlaces.Dtos.CicekSepeti.ProductUpdateResult;
-using Status = Reel.Entities.Dtos.MarketPlaces.Status;
 
 namespace Reel.Infrastructure.MarketPlaces
 {
