@@ -3,6 +3,7 @@ using Reel.Entities.Dtos.EDocuments;
 using Reel.Entities.Dtos.EDocuments.ParameterDtos;
 using Reel.Entities.Enums;
 using System.Collections.Generic;
+using static TeldaRia.enumarations;
 
 namespace MideBex.Abstract
 {

@@ -8,10 +8,7 @@ namespace MideBex.Abstract
     public interface IPermissionTypeService
     {
         IDataResult<PermissionType> GetById(int permissionTypeId);
-        /// <summary>
-        /// Unlike the other services, listing returns entities rather than view models.
-        /// </summary>
-        IDataResult<List<PermissionType>> GetAll();
+        IDataResult<List<PermissionTypeViewModel>> GetAll();
         IDataResult<PermissionType> Add(PermissionType permissionType);
         IDataResult<PermissionType> Edit(PermissionType permissionType);
         /// <summary>

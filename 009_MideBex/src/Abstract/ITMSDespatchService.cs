@@ -1,6 +1,5 @@
 using Reel.Core.Utilities.Results;
 using Reel.Entities.Concrete;
-using Reel.Entities.Dtos.OrderDtos;
 using Reel.Entities.Dtos.TMSDespatches;
 using Reel.Entities.ViewModels.TMSDespatchViewModels;
 using System.Collections.Generic;

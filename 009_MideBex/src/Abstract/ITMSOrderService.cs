@@ -3,6 +3,7 @@ using Reel.Entities.Concrete;
 using Reel.Entities.Dtos.Documents;
 using Reel.Entities.Dtos.TMSOrders;
 using System.Collections.Generic;
+using VeltatixTMSOrder = Reel.Entities.Dtos.TMSOrders.VeltatixTMSOrder;
 
 namespace MideBex.Abstract
 {

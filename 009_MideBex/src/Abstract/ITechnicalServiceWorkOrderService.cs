@@ -2,7 +2,6 @@ using Reel.Core.Utilities.Results;
 using Reel.Entities.ViewModels.TechnicalServiceWorkOrderViewModels;
 using Reel.Entities.Dtos.Documents;
 using Reel.Entities.Dtos.TechnicalServiceWorkOrders;
-using Reel.Entities.Dtos.WagonRepairForms;
 using System.Collections.Generic;
 using System.Data;
 
@@ -15,8 +14,8 @@ namespace MideBex.Abstract
     public interface ITechnicalServiceWorkOrderService
     {
         IDataResult<TechnicalServiceWorkOrderSelectDto> GetById(int technicalServiceWorkOrderId);
-        IDataResult<Entities.Concrete.TechnicalServiceWorkOrder> Add(Entities.Concrete.TechnicalServiceWorkOrder technicalServiceWorkOrder);
-        IDataResult<Entities.Concrete.TechnicalServiceWorkOrder> Edit(Entities.Concrete.TechnicalServiceWorkOrder technicalServiceWorkOrder);
+        IDataResult<Reel.Entities.Concrete.TechnicalServiceWorkOrder> Add(Reel.Entities.Concrete.TechnicalServiceWorkOrder technicalServiceWorkOrder);
+        IDataResult<Reel.Entities.Concrete.TechnicalServiceWorkOrder> Edit(Reel.Entities.Concrete.TechnicalServiceWorkOrder technicalServiceWorkOrder);
         IResult Delete(int technicalServiceWorkOrderId);
         IDataResult<List<TechnicalServiceWorkOrderListDto>> GetAll(TechnicalServiceWorkOrderParameterDto parameter);
         IDataResult<List<SelectStockCodeDto>> GetAllStocks(string filter);
@@ -24,7 +23,7 @@ namespace MideBex.Abstract
         /// Creates or updates a work order from an upsert DTO. Add and Edit take the entity
         /// directly.
         /// </summary>
-        IDataResult<Entities.Concrete.TechnicalServiceWorkOrder> Upsert(TechnicalServiceWorkOrderUpsertDto technicalServiceWorkOrder);
+        IDataResult<Reel.Entities.Concrete.TechnicalServiceWorkOrder> Upsert(TechnicalServiceWorkOrderUpsertDto technicalServiceWorkOrder);
         /// <summary>
         /// Maps an incoming cargo tracking number to an int, which reads as a work order id.
         /// </summary>
@@ -37,7 +36,7 @@ namespace MideBex.Abstract
         /// <summary>
         /// Only the outgoing cargo tracking number is updated. The updated entity is returned.
         /// </summary>
-        IDataResult<Entities.Concrete.TechnicalServiceWorkOrder> UpdateOutgoingCargoTrackingNumber(UpdateCargoTrackingNumberDto updateCargoTrackingNumberDto);
+        IDataResult<Reel.Entities.Concrete.TechnicalServiceWorkOrder> UpdateOutgoingCargoTrackingNumber(UpdateCargoTrackingNumberDto updateCargoTrackingNumberDto);
         IDataResult<List<TechnicalServiceWorkOrderReportDto>> GetReport(TechnicalServiceWorkOrderReportParameterDto parameter);
     }
 }

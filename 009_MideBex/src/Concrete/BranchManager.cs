@@ -5,7 +5,6 @@ using Microsoft.Win32;
 using MideBex.Abstract;
 using Reel.Core.Utilities.Results;
 using Reel.DataAccess.Abstract;
-using Reel.DataAccess.Concrete.EntityFramework.Mappers;
 using Reel.Entities.Concrete;
 using Reel.Entities.Dtos.Branch;
 using Reel.Entities.ViewModels.BranchViewModels;

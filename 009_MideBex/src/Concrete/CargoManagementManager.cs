@@ -10,6 +10,7 @@ using Reel.Infrastructure.Cargos.Services;
 using System;
 using System.Collections.Generic;
 using System.Transactions;
+using ICargoManagementService = MideBex.Abstract.ICargoManagementService;
 
 namespace MideBex.Concrete
 {

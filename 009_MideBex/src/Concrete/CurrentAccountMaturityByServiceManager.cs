@@ -10,7 +10,6 @@ using Reel.Entities.ViewModels.CurrentAccountMaturityByServiceViewModels;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using ValidationTool.FluentValidation;
 using System.Transactions;
 
 namespace MideBex.Concrete

@@ -6,6 +6,7 @@ using Reel.Entities.Dtos.EDocuments.ParameterDtos;
 using Reel.Entities.Enums;
 using System;
 using System.Collections.Generic;
+using static TeldaRia.enumarations;
 
 namespace MideBex.Concrete
 {
@@ -16,11 +17,11 @@ namespace MideBex.Concrete
 	public class DespatchAdviceManagementManager : IDespatchAdviceManagementService
 	{
 		//!Define Functions
-		IMikroDespatchAdviceService _mikroDespatchAdviceService;
+		IDespatchAdviceService _mikroDespatchAdviceService;
 		IUblTRService _ublTRService;
 
 		//*Constructor
-		public DespatchAdviceManagementManager(IMikroDespatchAdviceService mikroDespatchAdviceService, IUblTRService ublTRService)
+		public DespatchAdviceManagementManager(IDespatchAdviceService mikroDespatchAdviceService, IUblTRService ublTRService)
 		{
 			_mikroDespatchAdviceService = mikroDespatchAdviceService;
 			_ublTRService = ublTRService;

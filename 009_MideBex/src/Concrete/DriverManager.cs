@@ -2,7 +2,6 @@ using FluentValidation;
 using MideBex.Abstract;
 using Reel.Core.Constants;
 using Reel.Core.CrossCuttingConcerns.Validation.FluentValidation;
-using Reel.Core.Extensions;
 using Reel.Core.Utilities.Results;
 using Reel.DataAccess.Abstract;
 using Reel.Entities.Concrete;

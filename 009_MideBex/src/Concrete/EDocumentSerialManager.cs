@@ -95,7 +95,7 @@ namespace MideBex.Concrete
         /// <summary>
         /// Evrak Serisinden Bir Sonraki Evrak Numarasını ve IsReadOnly Döner.
         /// </summary>
-        public IDataResult<Entities.Dtos.Documents.DocumentSerialNumberDto> GetDocumentNumber(GetDocumentNumberRequest parameter)
+        public IDataResult<Reel.Entities.Dtos.Documents.DocumentSerialNumberDto> GetDocumentNumber(GetDocumentNumberRequest parameter)
         {
             try
             {     
@@ -103,21 +103,21 @@ namespace MideBex.Concrete
                 // null serial.
                 if (string.IsNullOrEmpty(parameter.SerialNumber))
                 {
-                    return new ErrorDataResult<Entities.Dtos.Documents.DocumentSerialNumberDto>("Evrak Seri Giriniz!");
+                    return new ErrorDataResult<Reel.Entities.Dtos.Documents.DocumentSerialNumberDto>("Evrak Seri Giriniz!");
                 }
                 // Exactly three characters are required; "AB" and "ABCD" are both rejected before
                 // the database is queried.
                 if (parameter.SerialNumber.Length!=3)
                 {
-                    return new ErrorDataResult<Entities.Dtos.Documents.DocumentSerialNumberDto>("Evrak Seri 3 Karakter Olmalıdır!");
+                    return new ErrorDataResult<Reel.Entities.Dtos.Documents.DocumentSerialNumberDto>("Evrak Seri 3 Karakter Olmalıdır!");
                 }
                 // Number generation itself happens in the data layer; this method only guards the
                 // serial format.
-                return new SuccessDataResult<Entities.Dtos.Documents.DocumentSerialNumberDto>(_eDocumentSerialDal.GetDocumentNumber(parameter));
+                return new SuccessDataResult<Reel.Entities.Dtos.Documents.DocumentSerialNumberDto>(_eDocumentSerialDal.GetDocumentNumber(parameter));
             }
             catch (Exception exception)
             {
-                return new ErrorDataResult<Entities.Dtos.Documents.DocumentSerialNumberDto>(exception.ToString());
+                return new ErrorDataResult<Reel.Entities.Dtos.Documents.DocumentSerialNumberDto>(exception.ToString());
             }
         }
     }

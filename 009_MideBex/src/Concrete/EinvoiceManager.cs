@@ -14,9 +14,9 @@ namespace MideBex.Concrete
     /// </summary>
     public class EinvoiceManager : IEinvoiceService
     {
-        private Application.Interfaces.IEDocumentConnectorService _eDocumentConnectorService;
+        private Reel.Application.Interfaces.IEDocumentConnectorService _eDocumentConnectorService;
         private IIntegratorCompanySettingDal _integratorCompanySettingDal;
-        public EinvoiceManager(Application.Interfaces.IEDocumentConnectorService eDocumentConnectorService, IIntegratorCompanySettingDal integratorCompanySettingDal)
+        public EinvoiceManager(Reel.Application.Interfaces.IEDocumentConnectorService eDocumentConnectorService, IIntegratorCompanySettingDal integratorCompanySettingDal)
         {
             _eDocumentConnectorService = eDocumentConnectorService;
             _integratorCompanySettingDal = integratorCompanySettingDal;

@@ -5,7 +5,6 @@ using FluentValidation.Results;
 using MideBex.Abstract;
 using Reel.Core.Utilities.Results;
 using Reel.DataAccess.Abstract;
-using Reel.DataAccess.Abstract.EntityFramework;
 using Reel.Entities.Concrete;
 using Reel.Entities.DataAccess;
 using Reel.Entities.Dtos.FreightPurchasingTerm;

@@ -146,16 +146,16 @@ namespace MideBex.Concrete
             return responseResult.Data.Id;
         }
 
-        public IDataResult<List<Entities.Dtos.FuelCompanyProduct.FuelCompanyProductDto>> GetAllDto()
+        public IDataResult<List<Reel.Entities.Dtos.FuelCompanyProduct.FuelCompanyProductDto>> GetAllDto()
         {
             try
             {
                 var result = _fuelCompanyProductDal.GetAllDto();
-                return new SuccessDataResult<List<Entities.Dtos.FuelCompanyProduct.FuelCompanyProductDto>>(result.ToList());
+                return new SuccessDataResult<List<Reel.Entities.Dtos.FuelCompanyProduct.FuelCompanyProductDto>>(result.ToList());
             }
             catch (Exception e)
             {
-                return new ErrorDataResult<List<Entities.Dtos.FuelCompanyProduct.FuelCompanyProductDto>>(e.ToString());
+                return new ErrorDataResult<List<Reel.Entities.Dtos.FuelCompanyProduct.FuelCompanyProductDto>>(e.ToString());
             }
         }
     }

@@ -111,16 +111,16 @@ namespace MideBex.Concrete
             }
         }
 
-        public IDataResult<List<Entities.Dtos.FuelCompanySaleTemplate.FuelCompanySaleTemplateDto>> GetAllDto()
+        public IDataResult<List<Reel.Entities.Dtos.FuelCompanySaleTemplate.FuelCompanySaleTemplateDto>> GetAllDto()
         {
             try
             {
                 var result = _fuelCompanySaleTemplateDal.GetAllDto();
-                return new SuccessDataResult<List<Entities.Dtos.FuelCompanySaleTemplate.FuelCompanySaleTemplateDto>>(result.ToList());
+                return new SuccessDataResult<List<Reel.Entities.Dtos.FuelCompanySaleTemplate.FuelCompanySaleTemplateDto>>(result.ToList());
             }
             catch (Exception e)
             {
-                return new ErrorDataResult<List<Entities.Dtos.FuelCompanySaleTemplate.FuelCompanySaleTemplateDto>>(e.ToString());
+                return new ErrorDataResult<List<Reel.Entities.Dtos.FuelCompanySaleTemplate.FuelCompanySaleTemplateDto>>(e.ToString());
             }
         }
     }

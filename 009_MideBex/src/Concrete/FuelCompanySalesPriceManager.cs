@@ -134,16 +134,16 @@ namespace MideBex.Concrete
         /// Returns the same element type as GetByFuelCompanySalesPriceDate, named here by its full
         /// namespace.
         /// </summary>
-        public IDataResult<List<Entities.Dtos.FuelCompanySalesPrices.FuelCompanySalesPriceDto>> GetAllDto()
+        public IDataResult<List<Reel.Entities.Dtos.FuelCompanySalesPrices.FuelCompanySalesPriceDto>> GetAllDto()
         {
             try
             {
                 var result = _fuelCompanySalesPriceDal.GetAllDto();
-                return new SuccessDataResult<List<Entities.Dtos.FuelCompanySalesPrices.FuelCompanySalesPriceDto>>(result.ToList());
+                return new SuccessDataResult<List<Reel.Entities.Dtos.FuelCompanySalesPrices.FuelCompanySalesPriceDto>>(result.ToList());
             }
             catch (Exception e)
             {
-                return new ErrorDataResult<List<Entities.Dtos.FuelCompanySalesPrices.FuelCompanySalesPriceDto>>(e.ToString());
+                return new ErrorDataResult<List<Reel.Entities.Dtos.FuelCompanySalesPrices.FuelCompanySalesPriceDto>>(e.ToString());
             }
         }
     }

@@ -5,7 +5,6 @@ using Reel.Core.Constants;
 using Reel.Core.Utilities.Results;
 using Reel.DataAccess.Abstract;
 using Reel.Entities.Concrete;
-using Reel.Entities.ViewModels.BarcodeViewModels;
 using Reel.Entities.ViewModels.IncomingCargoViewModels;
 using System;
 using System.Collections.Generic;

@@ -80,15 +80,15 @@ namespace MideBex.Concrete
         /// The list is materialised with ToList inside the try, so query errors surface here as an
         /// error result instead of later during enumeration.
         /// </summary>
-        public IDataResult<List<Entities.ViewModels.IntegratorCompanySettingViewModels.IntegratorCompanySettingViewModel>> GetAll()
+        public IDataResult<List<Reel.Entities.ViewModels.IntegratorCompanySettingViewModels.IntegratorCompanySettingViewModel>> GetAll()
         {
             try
             {
-                return new SuccessDataResult<List<Entities.ViewModels.IntegratorCompanySettingViewModels.IntegratorCompanySettingViewModel>>(_integratorCompanySettingDal.GetAll().ToList());
+                return new SuccessDataResult<List<Reel.Entities.ViewModels.IntegratorCompanySettingViewModels.IntegratorCompanySettingViewModel>>(_integratorCompanySettingDal.GetAll().ToList());
             }
             catch (Exception e)
             {
-                return new ErrorDataResult<List<Entities.ViewModels.IntegratorCompanySettingViewModels.IntegratorCompanySettingViewModel>>(e.ToString());
+                return new ErrorDataResult<List<Reel.Entities.ViewModels.IntegratorCompanySettingViewModels.IntegratorCompanySettingViewModel>>(e.ToString());
             }
         }
         /// <summary>

@@ -1,5 +1,4 @@
 using MideBex.Abstract;
-using MideBex.Utilities;
 using Reel.Core.Utilities.Results;
 using Reel.DataAccess.Abstract;
 using Reel.Entities.Concrete;

@@ -78,15 +78,15 @@ namespace MideBex.Concrete
             }
         }
 
-        public IDataResult<List<Entities.ViewModels.MarketPlaceOrderViewModels.MarketPlaceOrderViewModel>> GetAll()
+        public IDataResult<List<Reel.Entities.ViewModels.MarketPlaceOrderViewModels.MarketPlaceOrderViewModel>> GetAll()
         {
             try
             {
-                return new SuccessDataResult<List<Entities.ViewModels.MarketPlaceOrderViewModels.MarketPlaceOrderViewModel>>(_marketPlaceOrderDal.GetAll().ToList());
+                return new SuccessDataResult<List<Reel.Entities.ViewModels.MarketPlaceOrderViewModels.MarketPlaceOrderViewModel>>(_marketPlaceOrderDal.GetAll().ToList());
             }
             catch (Exception e)
             {
-                return new ErrorDataResult<List<Entities.ViewModels.MarketPlaceOrderViewModels.MarketPlaceOrderViewModel>>(e.ToString());
+                return new ErrorDataResult<List<Reel.Entities.ViewModels.MarketPlaceOrderViewModels.MarketPlaceOrderViewModel>>(e.ToString());
             }
         }
 
@@ -157,7 +157,7 @@ namespace MideBex.Concrete
                     {
                         MarketPlaceType = order.First().MarketPlaceType,
                         MarketPlaceSettingId = order.First().MarketPlaceSettingId,
-                        MarketPlaceOrder = new Entities.Dtos.MarketPlaces.MarketPlaceOrder
+                        MarketPlaceOrder = new Reel.Entities.Dtos.MarketPlaces.MarketPlaceOrder
                         {
                             OrderId = order.First().MarketPlaceOrder.OrderId,
                             OrderNumber = order.Key.OrderNumber,
@@ -270,7 +270,7 @@ namespace MideBex.Concrete
 
             try
             {
-                if (entityList.MarketPlaceType != Entities.Enums.MarketPlaceTypes.Excel)
+                if (entityList.MarketPlaceType != Reel.Entities.Enums.MarketPlaceTypes.Excel)
                 {
                     return new ErrorResult(entityList.MarketPlaceType.ToString() + "İlgili Pazaryeri Siparis İptal Edilemez");
                 }
@@ -364,7 +364,7 @@ namespace MideBex.Concrete
                 var parametre = new GetByOrderNumberParameter();
                 // MarketPlaceType is stored as a number on the order and cast back to the enum, so
                 // stored values must match the enum.
-                parametre.MarketPlaceType = (Entities.Enums.MarketPlaceTypes)marketPlaceOrder.MarketPlaceType;
+                parametre.MarketPlaceType = (Reel.Entities.Enums.MarketPlaceTypes)marketPlaceOrder.MarketPlaceType;
                 parametre.OrderParameter = new OrderParameter
                 {
                     OrderNumber = marketPlaceOrder.OrderNumber,

@@ -13,11 +13,11 @@ namespace MideBex.Concrete
     /// implementation. All lookups go to the same data access object, and exceptions become error
     /// results.
     /// </summary>
-    public class MikroDespatchAdviceManager : IMikroDespatchAdviceService,IDespatchAdviceService
+    public class MikroDespatchAdviceManager : IDespatchAdviceService
     {
-        IMikroDespatchAdviceDal _despatchAdviceDal;
+        IDespatchAdviceDal _despatchAdviceDal;
 
-        public MikroDespatchAdviceManager(IMikroDespatchAdviceDal despatchAdviceDal)
+        public MikroDespatchAdviceManager(IDespatchAdviceDal despatchAdviceDal)
         {
             _despatchAdviceDal = despatchAdviceDal;
         }

@@ -28,18 +28,18 @@ namespace MideBex.Concrete
         /// No validation happens here, so whatever the DAL accepts is stored. Any exception is
         /// returned as error text.
         /// </summary>
-        public IDataResult<Entities.Concrete.PackingType> Add(Entities.Concrete.PackingType packingType)
+        public IDataResult<Reel.Entities.Concrete.PackingType> Add(Reel.Entities.Concrete.PackingType packingType)
         {
 
             try
             {
-                return new SuccessDataResult<Entities.Concrete.PackingType>(_packingTypeDal.Add(packingType));
+                return new SuccessDataResult<Reel.Entities.Concrete.PackingType>(_packingTypeDal.Add(packingType));
 
             }
             catch (Exception ex)
             {
 
-                return new ErrorDataResult<Entities.Concrete.PackingType>(ex.ToString());
+                return new ErrorDataResult<Reel.Entities.Concrete.PackingType>(ex.ToString());
             }
         }
 
@@ -63,35 +63,35 @@ namespace MideBex.Concrete
             }
         }
 
-        public IDataResult<Entities.Concrete.PackingType> Edit(Entities.Concrete.PackingType packingType)
+        public IDataResult<Reel.Entities.Concrete.PackingType> Edit(Reel.Entities.Concrete.PackingType packingType)
         {
             
             try
             {
-                return new SuccessDataResult<Entities.Concrete.PackingType>(_packingTypeDal.Update(packingType));
+                return new SuccessDataResult<Reel.Entities.Concrete.PackingType>(_packingTypeDal.Update(packingType));
             }
             catch (Exception ex)
             {
 
 
-                return new ErrorDataResult<Entities.Concrete.PackingType>(ex.ToString());
+                return new ErrorDataResult<Reel.Entities.Concrete.PackingType>(ex.ToString());
             }
         }
 
         /// <summary>
         /// An unknown id gives a success result with whatever the DAL returns.
         /// </summary>
-        public IDataResult<Entities.Concrete.PackingType> GetById(int packingTypeId)
+        public IDataResult<Reel.Entities.Concrete.PackingType> GetById(int packingTypeId)
         {
 
             try
             {
-                return new SuccessDataResult<Entities.Concrete.PackingType>(_packingTypeDal.GetById(packingTypeId));
+                return new SuccessDataResult<Reel.Entities.Concrete.PackingType>(_packingTypeDal.GetById(packingTypeId));
 
             }
             catch (Exception ex)
             {
-                return new ErrorDataResult<Entities.Concrete.PackingType>(ex.ToString());
+                return new ErrorDataResult<Reel.Entities.Concrete.PackingType>(ex.ToString());
 
             }
         }

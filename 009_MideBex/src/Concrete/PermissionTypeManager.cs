@@ -33,5 +33,22 @@ namespace MideBex.Concrete
             // data, not just the flag.
             return new SuccessDataResult<PermissionType>(_permissionTypeDal.Get(x => x.Id == permissionTypeId));
         }
+        public IDataResult<PermissionType> Edit(PermissionType permissionType)
+        {
+            return new SuccessDataResult<PermissionType>(_permissionTypeDal.Update(permissionType));
+        }
+        public IDataResult<PermissionType> Delete(PermissionType permissionType)
+        {
+            var result = _permissionTypeDal.Delete(permissionType.Id);
+            if (!result.Success)
+            {
+                return new ErrorDataResult<PermissionType>(permissionType, result.Message);
+            }
+            return new SuccessDataResult<PermissionType>(permissionType);
+        }
+        public IDataResult<PermissionTypeViewModel> GetViewModelById(int permissionTypeId)
+        {
+            return new SuccessDataResult<PermissionTypeViewModel>(_permissionTypeDal.GetAll().FirstOrDefault(x => x.Id == permissionTypeId));
+        }
     }
 }

@@ -5,7 +5,6 @@ using Reel.DataAccess.Abstract;
 using Reel.Entities.Concrete;
 using Reel.Entities.Enums;
 using Reel.Entities.ViewModels.CurrentAccountViewModels;
-using Reel.Entities.ViewModels.DriverTimeSheetCalculationViewModels;
 using Reel.Entities.ViewModels.TMSBlackListCurrentAccountViewModels;
 using Reel.Entities.ViewModels.TMSBlackListDriverViewModels;
 using Reel.Entities.ViewModels.TMSBlackListVehicleViewModels;

@@ -81,15 +81,15 @@ namespace MideBex.Concrete
             }
         }
 
-        public IDataResult<List<Entities.ViewModels.TMSDespatchIncomeExpenseViewModels.TMSDespatchIncomeExpenseViewModel>> GetAll()
+        public IDataResult<List<Reel.Entities.ViewModels.TMSDespatchIncomeExpenseViewModels.TMSDespatchIncomeExpenseViewModel>> GetAll()
         {
             try
             {
-                return new SuccessDataResult<List<Entities.ViewModels.TMSDespatchIncomeExpenseViewModels.TMSDespatchIncomeExpenseViewModel>>(_tMSDespatchIncomeExpenseDal.GetAll().ToList());
+                return new SuccessDataResult<List<Reel.Entities.ViewModels.TMSDespatchIncomeExpenseViewModels.TMSDespatchIncomeExpenseViewModel>>(_tMSDespatchIncomeExpenseDal.GetAll().ToList());
             }
             catch (Exception ex)
             {
-                return new ErrorDataResult<List<Entities.ViewModels.TMSDespatchIncomeExpenseViewModels.TMSDespatchIncomeExpenseViewModel>>(ex.ToString());
+                return new ErrorDataResult<List<Reel.Entities.ViewModels.TMSDespatchIncomeExpenseViewModels.TMSDespatchIncomeExpenseViewModel>>(ex.ToString());
             }
         }
 
@@ -241,17 +241,17 @@ namespace MideBex.Concrete
             }
         }
 
-        public IDataResult<Entities.ViewModels.CurrentAccountViewModels.CurrentAccountSelectViewModel> GetOrderCurrentAccountId(int tMSDespatchId)
+        public IDataResult<Reel.Entities.ViewModels.CurrentAccountViewModels.CurrentAccountSelectViewModel> GetOrderCurrentAccountId(int tMSDespatchId)
         {
             try
             {
                 int currentAccountId =_tMSDespatchIncomeExpenseDal.GetIncomeCurrentAccountId(tMSDespatchId);
                 var currentAccount = _currentAccountDal.GetById(currentAccountId);
-                return new SuccessDataResult<Entities.ViewModels.CurrentAccountViewModels.CurrentAccountSelectViewModel>(currentAccount);
+                return new SuccessDataResult<Reel.Entities.ViewModels.CurrentAccountViewModels.CurrentAccountSelectViewModel>(currentAccount);
             }
             catch (Exception ex)
             {
-                return new ErrorDataResult<Entities.ViewModels.CurrentAccountViewModels.CurrentAccountSelectViewModel>(ex.ToString());
+                return new ErrorDataResult<Reel.Entities.ViewModels.CurrentAccountViewModels.CurrentAccountSelectViewModel>(ex.ToString());
             }
         }
     }

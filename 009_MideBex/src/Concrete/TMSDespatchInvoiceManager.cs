@@ -125,19 +125,19 @@ namespace MideBex.Concrete
             }
         }
 
-        public IDataResult<List<Entities.ViewModels.TMSDespatchInvoiceViewModels.TMSDespatchInvoiceViewModel>> GetAll()
+        public IDataResult<List<Reel.Entities.ViewModels.TMSDespatchInvoiceViewModels.TMSDespatchInvoiceViewModel>> GetAll()
         {
             try
             {
-                return new SuccessDataResult<List<Entities.ViewModels.TMSDespatchInvoiceViewModels.TMSDespatchInvoiceViewModel>>(_tMSDespatchInvoiceDal.GetAll().ToList());
+                return new SuccessDataResult<List<Reel.Entities.ViewModels.TMSDespatchInvoiceViewModels.TMSDespatchInvoiceViewModel>>(_tMSDespatchInvoiceDal.GetAll().ToList());
             }
             catch (Exception ex)
             {
-                return new ErrorDataResult<List<Entities.ViewModels.TMSDespatchInvoiceViewModels.TMSDespatchInvoiceViewModel>>(ex.ToString());
+                return new ErrorDataResult<List<Reel.Entities.ViewModels.TMSDespatchInvoiceViewModels.TMSDespatchInvoiceViewModel>>(ex.ToString());
             }
         }
 
-        public IResult UpdateWithholdingRate(Entities.Dtos.TMSDespatchIncomeExpenses.TMSDespatchIncomeExpenseUpdateParameterDto parameter)
+        public IResult UpdateWithholdingRate(Reel.Entities.Dtos.TMSDespatchIncomeExpenses.TMSDespatchIncomeExpenseUpdateParameterDto parameter)
         {
             try
             {

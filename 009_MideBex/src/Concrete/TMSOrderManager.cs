@@ -9,6 +9,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Transactions;
+using VeltatixTMSOrder = Reel.Entities.Dtos.TMSOrders.VeltatixTMSOrder;
 
 namespace MideBex.Concrete
 {
@@ -67,15 +68,15 @@ namespace MideBex.Concrete
             }
         }
 
-        public IDataResult<List<Entities.ViewModels.TMSOrderViewModels.TMSOrderViewModel>> GetAll()
+        public IDataResult<List<Reel.Entities.ViewModels.TMSOrderViewModels.TMSOrderViewModel>> GetAll()
         {
             try
             {
-                return new SuccessDataResult<List<Entities.ViewModels.TMSOrderViewModels.TMSOrderViewModel>>(_tMSOrderDal.GetAll().ToList());
+                return new SuccessDataResult<List<Reel.Entities.ViewModels.TMSOrderViewModels.TMSOrderViewModel>>(_tMSOrderDal.GetAll().ToList());
             }
             catch (Exception e)
             {
-                return new ErrorDataResult<List<Entities.ViewModels.TMSOrderViewModels.TMSOrderViewModel>>(e.ToString());
+                return new ErrorDataResult<List<Reel.Entities.ViewModels.TMSOrderViewModels.TMSOrderViewModel>>(e.ToString());
             }
         }
 
@@ -120,7 +121,7 @@ namespace MideBex.Concrete
                             order.DocumentNo = documentResult.Data.DocumentSerialNumber;
                         }
 
-                        order.OrderStatu = (byte)Entities.Enums.TMSOrderStatus.TakenSecondary;
+                        order.OrderStatu = (byte)Reel.Entities.Enums.TMSOrderStatus.TakenSecondary;
                         order = _tMSOrderDal.Add(order);
                     }
                     else
@@ -249,7 +250,7 @@ namespace MideBex.Concrete
         {
             try
             {
-                return new SuccessDataResult<List<TMSOrderListDto>>(_tMSOrderDal.GetTMSOrdersByStatu((byte)Entities.Enums.TMSOrderStatus.Created, parameter.UserId));
+                return new SuccessDataResult<List<TMSOrderListDto>>(_tMSOrderDal.GetTMSOrdersByStatu((byte)Reel.Entities.Enums.TMSOrderStatus.Created, parameter.UserId));
             }
             catch (Exception e)
             {
@@ -265,7 +266,7 @@ namespace MideBex.Concrete
                 orderIds = data.Select(x => x.TMSOrderId).ToList();
 
                 var orders = _tMSOrderDal.GetTMSOrders(orderIds);
-                if (orders.Any(x => x.OrderStatu == Entities.Enums.TMSOrderStatus.TakenSecondary))
+                if (orders.Any(x => x.OrderStatu == Reel.Entities.Enums.TMSOrderStatus.TakenSecondary))
                 {
                     return new ErrorDataResult<TMSOrder>("Seçmiş Olduğunuz Siparişler Daha Önceden Onaylanmıştır!");
                 }
@@ -282,7 +283,7 @@ namespace MideBex.Concrete
         {
             try
             {
-                return new SuccessDataResult<List<TMSOrderListDto>>(_tMSOrderDal.GetTMSOrdersByStatu((byte)Entities.Enums.TMSOrderStatus.TakenSecondary, parameter.UserId));
+                return new SuccessDataResult<List<TMSOrderListDto>>(_tMSOrderDal.GetTMSOrdersByStatu((byte)Reel.Entities.Enums.TMSOrderStatus.TakenSecondary, parameter.UserId));
             }
             catch (Exception e)
             {
@@ -294,7 +295,7 @@ namespace MideBex.Concrete
         {
             try
             {
-                return new SuccessDataResult<List<TMSOrderListDto>>(_tMSOrderDal.GetTMSOrdersByStatu((byte)Entities.Enums.TMSOrderStatus.Despatched, parameter.UserId));
+                return new SuccessDataResult<List<TMSOrderListDto>>(_tMSOrderDal.GetTMSOrdersByStatu((byte)Reel.Entities.Enums.TMSOrderStatus.Despatched, parameter.UserId));
             }
             catch (Exception e)
             {
@@ -335,9 +336,9 @@ namespace MideBex.Concrete
                 if (order == null)
                     return new ErrorResult("Sipariş Bulunamadı!");
 
-                Entities.Enums.TMSOrderStatus orderStaut = (Entities.Enums.TMSOrderStatus)order.OrderStatu;
+                Reel.Entities.Enums.TMSOrderStatus orderStaut = (Reel.Entities.Enums.TMSOrderStatus)order.OrderStatu;
 
-                if (orderStaut != Entities.Enums.TMSOrderStatus.Created)
+                if (orderStaut != Reel.Entities.Enums.TMSOrderStatus.Created)
                 {
                     return new ErrorResult(Tools.GetEnumDescription(orderStaut) + " pozisyonundaki sipariş yükünü silemezsiniz!");
                 }
@@ -424,7 +425,7 @@ namespace MideBex.Concrete
                             order.DocumentNo = documentResult.Data.DocumentSerialNumber;
                         }
 
-                        order.OrderStatu = (byte)Entities.Enums.TMSOrderStatus.TakenPrimary;
+                        order.OrderStatu = (byte)Reel.Entities.Enums.TMSOrderStatus.TakenPrimary;
                         order = _tMSOrderDal.Add(order);
                     }
                     else
@@ -540,10 +541,10 @@ namespace MideBex.Concrete
                             DocumentSerial = documentNumber.DocumentSerial,
                             DocumentNumber = documentNumber.DocumentNumber,
                             DocumentNo = documentNumber.DocumentSerialNumber,
-                            Priority = (byte)Entities.Enums.VehicleRequestPriority.Middle,
+                            Priority = (byte)Reel.Entities.Enums.VehicleRequestPriority.Middle,
                             TMSDespatchId = 0,
                             TMSVehicleReservationId = 0,
-                            VehicleRequestStatu = (byte)Entities.Enums.TMSOrderStatus.Created,
+                            VehicleRequestStatu = (byte)Reel.Entities.Enums.TMSOrderStatus.Created,
                         };
 
                         tMSVehicleRequest = _tMSVehicleRequestDal.Add(tMSVehicleRequest);
@@ -630,7 +631,7 @@ namespace MideBex.Concrete
                             order.DocumentNo = documentResult.Data.DocumentSerialNumber;
                         }
 
-                        order.OrderStatu = (byte)Entities.Enums.TMSOrderStatus.TakenPrimary;
+                        order.OrderStatu = (byte)Reel.Entities.Enums.TMSOrderStatus.TakenPrimary;
                         order = _tMSOrderDal.Add(order);
                     }
                     else
@@ -745,10 +746,10 @@ namespace MideBex.Concrete
                         DocumentSerial = newDocumentNumber.DocumentSerial,
                         DocumentNumber = newDocumentNumber.DocumentNumber,
                         DocumentNo = newDocumentNumber.DocumentSerialNumber,
-                        Priority = (byte)Entities.Enums.VehicleRequestPriority.Middle,
+                        Priority = (byte)Reel.Entities.Enums.VehicleRequestPriority.Middle,
                         TMSDespatchId = 0,
                         TMSVehicleReservationId = 0,
-                        VehicleRequestStatu = (byte)Entities.Enums.TMSOrderStatus.Created,
+                        VehicleRequestStatu = (byte)Reel.Entities.Enums.TMSOrderStatus.Created,
                     };
 
                     tMSVehicleRequest = _tMSVehicleRequestDal.Add(tMSVehicleRequest);
@@ -944,7 +945,7 @@ namespace MideBex.Concrete
                         order.DocumentNo = documentResult.Data.DocumentSerialNumber;
                     }
 
-                    order.OrderStatu = (byte)Entities.Enums.TMSOrderStatus.TakenPrimary;
+                    order.OrderStatu = (byte)Reel.Entities.Enums.TMSOrderStatus.TakenPrimary;
                     order = _tMSOrderDal.Add(order);
 
                     foreach (var item in externalTMSOrderUpsertDto.TMSOrderLines)
@@ -1034,15 +1035,15 @@ namespace MideBex.Concrete
                             DocumentSerial = newDocumentNumber.DocumentSerial,
                             DocumentNumber = newDocumentNumber.DocumentNumber,
                             DocumentNo = newDocumentNumber.DocumentSerialNumber,
-                            Priority = (byte)Entities.Enums.VehicleRequestPriority.Middle,
+                            Priority = (byte)Reel.Entities.Enums.VehicleRequestPriority.Middle,
                             TMSDespatchId = 0,
                             TMSVehicleReservationId = 0,
-                            VehicleRequestStatu = (byte)Entities.Enums.TMSOrderStatus.Created,
+                            VehicleRequestStatu = (byte)Reel.Entities.Enums.TMSOrderStatus.Created,
                         };
 
                         tMSVehicleRequest = _tMSVehicleRequestDal.Add(tMSVehicleRequest);
 
-                        var tMSVehicleRequestDetail = new Entities.Concrete.TMSVehicleRequestDetail()
+                        var tMSVehicleRequestDetail = new Reel.Entities.Concrete.TMSVehicleRequestDetail()
                         {
                             Id = 0,
                             CreatedBy = externalTMSOrderUpsertDto.CreatedBy,
@@ -1113,10 +1114,10 @@ namespace MideBex.Concrete
                             return new ErrorResult(string.Format("{0} Id Statu İptal Edilemedi!", parameter.TMSVehicleRequestId));
                         }
 
-                        var despatchParameter = new Entities.Dtos.TMSDespatches.TMSDespatchUpdateStatu();
+                        var despatchParameter = new Reel.Entities.Dtos.TMSDespatches.TMSDespatchUpdateStatu();
                         despatchParameter.CreatedBy = parameter.CreatedBy;
                         despatchParameter.CreatedDate = DateTime.Now;
-                        despatchParameter.DespatchStatu = Entities.Enums.TMSOrderStatus.Cancellation;
+                        despatchParameter.DespatchStatu = Reel.Entities.Enums.TMSOrderStatus.Cancellation;
                         despatchParameter.TMSDespatchId = request.TMSDespatchId;
 
                         var resultDespatch = _tMSDespatchDal.UpdateStatu(despatchParameter);

@@ -1,17 +1,13 @@
 using TeldaRia;
 using MideBex.Abstract;
-using Reel.Core.DataAccess.Abstract;
 using Reel.Core.Utilities.Results;
 using Reel.DataAccess.Abstract;
-using Reel.DataAccess.EntityFramework.Rotalink;
 using Reel.Entities.Concrete;
 using Reel.Entities.Dtos.Documents;
 using Reel.Entities.Dtos.TMSDespatches;
 using Reel.Entities.Dtos.TMSOrders;
 using Reel.Entities.Dtos.TMSVehicleRequests;
 using Reel.Entities.Enums;
-using Reel.Entities.Helper;
-using Reel.Entities.Rotalink;
 using Reel.Entities.ViewModels.CurrentAccountViewModels;
 using Reel.Entities.ViewModels.TMSBlackListViewModels;
 using Reel.Entities.ViewModels.TMSVehicleRequestViewModels;

@@ -1,7 +1,6 @@
 using Castle.DynamicProxy;
 using FluentValidation;
 using MideBex.Abstract;
-using MideBex.ValidationRules.FluentValidation.TMS;
 using Reel.Core.Utilities.Interceptors;
 using Reel.Core.Utilities.Results;
 using Reel.DataAccess.Abstract;

@@ -3,7 +3,6 @@ using Reel.Core.Utilities.Results;
 using Reel.DataAccess.Abstract;
 using Reel.Entities.Concrete;
 using Reel.Entities.ViewModels.TrailerCurrentAccountViewModels;
-using Reel.Entities.ViewModels.TrailerModelViewModels;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -82,30 +82,30 @@ namespace MideBex.Concrete
         /// Materialised with ToList so the query runs inside the try and its failures become an
         /// error result.
         /// </summary>
-        public IDataResult<List<Entities.ViewModels.UniformChartOfAccountGroupViewModels.UniformChartOfAccountGroupViewModel>> GetAll()
+        public IDataResult<List<Reel.Entities.ViewModels.UniformChartOfAccountGroupViewModels.UniformChartOfAccountGroupViewModel>> GetAll()
         {
             try
             {
-                return new SuccessDataResult<List<Entities.ViewModels.UniformChartOfAccountGroupViewModels.UniformChartOfAccountGroupViewModel>>(_uniformChartOfAccountGroupDal.GetAll().ToList());
+                return new SuccessDataResult<List<Reel.Entities.ViewModels.UniformChartOfAccountGroupViewModels.UniformChartOfAccountGroupViewModel>>(_uniformChartOfAccountGroupDal.GetAll().ToList());
             }
             catch (Exception ex)
             {
-                return new ErrorDataResult<List<Entities.ViewModels.UniformChartOfAccountGroupViewModels.UniformChartOfAccountGroupViewModel>>(ex.ToString());
+                return new ErrorDataResult<List<Reel.Entities.ViewModels.UniformChartOfAccountGroupViewModels.UniformChartOfAccountGroupViewModel>>(ex.ToString());
             }
         }
 
         /// <summary>
         /// Lookup rows for grid pickers, also materialised inside the try for the same reason.
         /// </summary>
-        public IDataResult<List<Entities.ViewModels.UniformChartOfAccountGroupViewModels.UniformChartOfAccountGroupGridLookupViewModel>> GetGridLookup()
+        public IDataResult<List<Reel.Entities.ViewModels.UniformChartOfAccountGroupViewModels.UniformChartOfAccountGroupGridLookupViewModel>> GetGridLookup()
         {
             try
             {
-                return new SuccessDataResult<List<Entities.ViewModels.UniformChartOfAccountGroupViewModels.UniformChartOfAccountGroupGridLookupViewModel>>(_uniformChartOfAccountGroupDal.GetGridLookup().ToList());
+                return new SuccessDataResult<List<Reel.Entities.ViewModels.UniformChartOfAccountGroupViewModels.UniformChartOfAccountGroupGridLookupViewModel>>(_uniformChartOfAccountGroupDal.GetGridLookup().ToList());
             }
             catch (Exception ex)
             {
-                return new ErrorDataResult<List<Entities.ViewModels.UniformChartOfAccountGroupViewModels.UniformChartOfAccountGroupGridLookupViewModel>>(ex.ToString());
+                return new ErrorDataResult<List<Reel.Entities.ViewModels.UniformChartOfAccountGroupViewModels.UniformChartOfAccountGroupGridLookupViewModel>>(ex.ToString());
             }
         }
     }

@@ -74,15 +74,15 @@ namespace MideBex.Concrete
         /// <summary>
         /// ToList forces the query to run here so database errors are caught by this try.
         /// </summary>
-        public IDataResult<List<Entities.ViewModels.UniformChartOfAccountViewModels.UniformChartOfAccountViewModel>> GetAll()
+        public IDataResult<List<Reel.Entities.ViewModels.UniformChartOfAccountViewModels.UniformChartOfAccountViewModel>> GetAll()
         {
             try
             {
-                return new SuccessDataResult<List<Entities.ViewModels.UniformChartOfAccountViewModels.UniformChartOfAccountViewModel>>(_uniformChartOfAccountDal.GetAll().ToList());
+                return new SuccessDataResult<List<Reel.Entities.ViewModels.UniformChartOfAccountViewModels.UniformChartOfAccountViewModel>>(_uniformChartOfAccountDal.GetAll().ToList());
             }
             catch (Exception ex)
             {
-                return new ErrorDataResult<List<Entities.ViewModels.UniformChartOfAccountViewModels.UniformChartOfAccountViewModel>>(ex.ToString());
+                return new ErrorDataResult<List<Reel.Entities.ViewModels.UniformChartOfAccountViewModels.UniformChartOfAccountViewModel>>(ex.ToString());
             }
         }
     }

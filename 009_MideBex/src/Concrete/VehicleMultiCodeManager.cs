@@ -5,7 +5,6 @@ using Reel.Entities.Concrete;
 using Reel.Core.Utilities.Results;
 using MideBex.Abstract;
 using Reel.DataAccess.Abstract;
-using Reel.Core.Constant;
 using Reel.Entities.ViewModels.VehicleMultiCodeViewModels;
 
 namespace MideBex.Concrete

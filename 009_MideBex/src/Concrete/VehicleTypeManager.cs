@@ -2,7 +2,6 @@ using MideBex.Abstract;
 using Reel.Core.Utilities.Results;
 using Reel.DataAccess.Abstract;
 using Reel.Entities.Concrete;
-using Reel.Entities.ViewModels.DepotViewModels;
 using Reel.Entities.ViewModels.VehicleTypeViewModels;
 using System;
 using System.Collections.Generic;

@@ -2,9 +2,6 @@ using Autofac;
 using MideBex.Abstract;
 using MideBex.Concrete;
 using Reel.DataAccess.Abstract;
-using Reel.DataAccess.Concrete.Dapper;
-using Reel.DataAccess.Concrete.Dapper.Base;
-using Reel.Infrastructure.Dapper;
 
 namespace MideBex.IOC
 {

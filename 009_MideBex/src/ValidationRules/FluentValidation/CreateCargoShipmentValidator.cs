@@ -1,6 +1,5 @@
 using FluentValidation;
 using Reel.Entities.Dtos.CargoManagements;
-using Reel.Entities.ViewModels.CashRegisterTransactionViewModels;
 
 namespace MideBex.ValidationRules.FluentValidation
 {

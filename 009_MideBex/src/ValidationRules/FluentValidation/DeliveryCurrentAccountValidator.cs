@@ -1,5 +1,4 @@
 using FluentValidation;
-using Reel.Entities.ViewModels.CashRegisterTransactionViewModels;
 using Reel.Entities.ViewModels.CurrentAccountViewModels;
 
 namespace MideBex.ValidationRules.FluentValidation

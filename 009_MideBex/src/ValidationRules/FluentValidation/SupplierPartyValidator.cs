@@ -1,7 +1,6 @@
 using FluentValidation;
 using FluentValidation.Results;
 using Reel.Entities.Dtos.EDocuments;
-using Reel.Entities.ViewModels.CashRegisterTransactionViewModels;
 
 namespace MideBex.ValidationRules.FluentValidation
 {

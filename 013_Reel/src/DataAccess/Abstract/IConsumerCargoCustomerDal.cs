@@ -1,6 +1,5 @@
 using Reel.Entities.Concrete;
 using Reel.Entities.DataAccess;
-using Reel.Entities.Dtos.ConsumerCargoCustomerSettings;
 using Reel.Entities.ViewModels.ConsumerCargoCustomerViewModels;
 
 namespace Reel.DataAccess.Abstract

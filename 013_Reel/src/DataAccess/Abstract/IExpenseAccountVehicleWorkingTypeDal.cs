@@ -1,10 +1,8 @@
 using Newtonsoft.Json;
-using Reel.Entities.ComplexType;
 using Reel.Entities.Concrete;
 using Reel.Entities.DataAccess;
 using Reel.Entities.Dtos.ExpenseAccountVehicleWorkingTypes;
 using Reel.Entities.ViewModels.ExpenseAccountVehicleWorkingTypeViewModels;
-using Reel.Entities.ViewModels.ExpenseDetaiViewModels;
 using System.Collections.Generic;
 
 

@@ -2,7 +2,6 @@ using Reel.Core.Utilities.Results;
 using Reel.Entities.Concrete;
 using Reel.Entities.DataAccess;
 using Reel.Entities.Dtos.FuelCompanySalesPrices;
-using Reel.Entities.ViewModels.CustomTypes;
 using Reel.Entities.ViewModels.FuelCompanySalesPriceViewModels;
 using System.Collections.Generic;
 

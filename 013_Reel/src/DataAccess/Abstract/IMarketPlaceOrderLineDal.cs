@@ -1,6 +1,5 @@
 using Reel.Entities.Concrete;
 using Reel.Entities.DataAccess;
-using Reel.Entities.Dtos.MarketPlaceOrderLines;
 using Reel.Entities.ViewModels.MarketPlaceOrderLineViewModels;
 
 namespace Reel.DataAccess.Abstract

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Data;
 using Reel.Entities.Concrete;
 using Reel.Entities.DataAccess;
-using Reel.Entities.Dtos.GridLookUp;
 using Reel.Entities.ViewModels.ProjectViewModels;
 
 namespace Reel.DataAccess.Abstract

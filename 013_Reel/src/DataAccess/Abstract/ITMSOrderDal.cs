@@ -4,6 +4,7 @@ using Reel.Entities.Dtos.Documents;
 using Reel.Entities.Dtos.TMSOrders;
 using System;
 using System.Collections.Generic;
+using VeltatixTMSOrder = Reel.Entities.Dtos.TMSOrders.VeltatixTMSOrder;
 
 namespace Reel.DataAccess.Abstract
 {

@@ -6,7 +6,6 @@ using Reel.DataAccess.Abstract;
 using Reel.Entities.Concrete;
 using Reel.Entities.ViewModels.CityViewModels;
 using Reel.Entities.ViewModels.CountryViewModels;
-using Reel.Entities.ViewModels.UserViewModels;
 using DalleDex.ADO;
 using TeldaRia;
 using System;

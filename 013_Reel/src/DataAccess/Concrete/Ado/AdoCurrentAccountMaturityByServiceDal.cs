@@ -1,5 +1,4 @@
 using Reel.DataAccess.Abstract;
-using Reel.DataAccess.ViewModels;
 using Reel.Entities.Concrete;
 using Reel.Entities.DataAccess;
 using Reel.Entities.ViewModels.CurrentAccountMaturityByServiceViewModels;

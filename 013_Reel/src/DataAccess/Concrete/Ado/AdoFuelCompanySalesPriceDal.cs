@@ -10,9 +10,7 @@ using Reel.Core.Utilities.Results;
 using Reel.DataAccess.Abstract;
 using Reel.Entities.Concrete;
 using Reel.Entities.Dtos.FuelCompanySalesPrices;
-using Reel.Entities.Dtos.SalesPrices;
 using Reel.Entities.ViewModels.FuelCompanySalesPriceViewModels;
-using Reel.Entities.ViewModels.SalesPriceViewModels;
 using DalleDex.ADO;
 using TeldaRia;
 

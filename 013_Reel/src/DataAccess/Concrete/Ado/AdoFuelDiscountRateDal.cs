@@ -2,13 +2,9 @@ namespace Reel.DataAccess.Concrete.Ado
 {
     using Newtonsoft.Json;
     using Reel.DataAccess.Abstract;
-    using Reel.Entities.ComplexTypes;
     using Reel.Entities.Concrete;
     using Reel.Entities.Dtos;
-    using Reel.Entities.Dtos.CurrentAccountCard;
-    using Reel.Entities.Dtos.FuelDiscountRate;
     using Reel.Entities.ViewModels;
-    using Reel.Entities.ViewModels.CurrentAccountCardViewModels;
     using Reel.Entities.ViewModels.FuelDiscountRateViewModels;
     using DalleDex.ADO;
     using TeldaRia;

@@ -14,7 +14,7 @@ namespace Reel.DataAccess.Concrete.Ado
     /// branch, document type, series and sequence. Each call opens a new connection to the
     /// application database with no command timeout.
     /// </summary>
-    public class AdoMikroDespatchAdviceDal : IMikroDespatchAdviceDal
+    public class AdoMikroDespatchAdviceDal : IDespatchAdviceDal
     {
         /// <summary>
         /// Only the STOKHAR table is handled. For any other TableName the result is an empty

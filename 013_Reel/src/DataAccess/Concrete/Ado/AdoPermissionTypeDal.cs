@@ -81,6 +81,27 @@ namespace Reel.DataAccess.Concrete.Ado
             return new SuccessResult();
         }
 
+        /// <summary>
+        /// Reads the active rows and returns the first one the filter matches, or null.
+        /// </summary>
+        public PermissionType Get(Expression<Func<PermissionType, bool>> filter)
+        {
+            using (SqlConnection cn = new SqlConnection(SqlDataAccess.GetConnectionString()))
+            {
+                cn.Open();
+                SqlCommand cmd = cn.CreateCommand();
+                cmd.Connection.ChangeDatabase(SqlDataAccess.ApplicationDb());
+                cmd.CommandTimeout = 0;
+
+                cmd.CommandText = "select * from PermissionTypes with(nolock) where IsActive=1 order by Id";
+                cmd.Parameters.Clear();
+                SqlDataAdapter adapter = new SqlDataAdapter(cmd);
+                DataTable table = new DataTable();
+                adapter.Fill(table);
+                return JsonConvert.DeserializeObject<List<PermissionType>>(table.tojson()).FirstOrDefault(filter.Compile());
+            }
+        }
+
         public PermissionType Update(PermissionType entity)
         {
             PermissionType permissionType = new PermissionType();

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq.Expressions;
-using Reel.Core.DataAccess;
 using Reel.Entities.Concrete;
 using DalleDex.ADO;
 using DalleDex.Structure;

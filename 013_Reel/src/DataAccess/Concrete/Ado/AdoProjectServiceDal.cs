@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Reel.Core.DataAccess;
 using Reel.Entities.Concrete;
 using DalleDex.ADO;
 using DalleDex.Structure;

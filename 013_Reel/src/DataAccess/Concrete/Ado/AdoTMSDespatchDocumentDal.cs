@@ -1,6 +1,5 @@
 using Newtonsoft.Json;
 using Reel.Core.Constants.Messages;
-using Reel.Core.Entities.Concrete;
 using Reel.Core.Utilities.Results;
 using Reel.Entities.Concrete;
 using Reel.Entities.Dtos.TMSDespatches;
@@ -11,7 +10,6 @@ using DalleDex.ADO;
 using TeldaRia;
 using System;
 using System.Data;
-using Reel.Core.DataAccess.Extensions;
 using Reel.DataAccess.Abstract;
 using System.Collections.Generic;
 using System.Data.SqlClient;

@@ -1,5 +1,4 @@
 using Reel.Core.Constants.Messages;
-using Reel.Core.Entities.Concrete;
 using Newtonsoft.Json;
 using Reel.Core.Utilities.Results;
 using Reel.DataAccess.Abstract;

@@ -5,7 +5,6 @@ using System.Data.SqlClient;
 using System.Linq.Expressions;
 using Newtonsoft.Json;
 using Reel.Core.Constants.Messages;
-using Reel.Core.DataAccess.Ado;
 using Reel.Core.Utilities.Results;
 using Reel.DataAccess.Abstract;
 using Reel.Entities.Concrete;

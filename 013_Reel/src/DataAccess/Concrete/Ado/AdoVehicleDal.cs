@@ -6,7 +6,6 @@ using Reel.Entities.Concrete;
 using Reel.Entities.DataAccess;
 using Reel.Entities.Dtos.Vehicles;
 using Reel.Entities.ViewModels.RecommendationVehicleViewModels;
-using Reel.Entities.ViewModels.VehicleDriverViewModels;
 using Reel.Entities.ViewModels.VehicleViewModels;
 using DalleDex.ADO;
 using TeldaRia;

@@ -8,7 +8,6 @@ using Newtonsoft.Json;
 using Reel.Core.Constants.Messages;
 using Reel.Core.Utilities.Results;
 using Reel.DataAccess.Abstract;
-using Reel.DataAccess.ADO;
 using Reel.Entities.Concrete;
 using Reel.Entities.ViewModels.VehicleModelViewModels;
 using DalleDex.ADO;

@@ -1,5 +1,4 @@
 using Reel.DataAccess.Abstract;
-using Reel.DataAccess.Constants;
 using Reel.Entities.Concrete;
 using Reel.Entities.DataAccess;
 using Reel.Entities.ViewModels.VehicleWorkingTypeViewModels;

@@ -4,7 +4,6 @@ using Reel.DataAccess.Abstract;
 using Reel.Entities.Concrete;
 using Reel.Entities.DataAccess;
 using Reel.Entities.Dtos.VehicleWorkingTypeIntervals;
-using Reel.Entities.ViewModels.Shared;
 using Reel.Entities.ViewModels.VehicleWorkingTypeIntervalViewModels;
 using DalleDex.ADO;
 using TeldaRia;

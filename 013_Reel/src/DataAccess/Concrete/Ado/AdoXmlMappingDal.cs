@@ -6,7 +6,6 @@ using System.Linq;
 using Newtonsoft.Json;
 using MarketPlaceInvoiceLink.Dto;
 using Reel.Core.Constants.Messages;
-using Reel.Core.DataAccess.Sql;
 using Reel.Core.Utilities.Results;
 using Reel.DataAccess.Abstract;
 using Reel.Entities.Concrete;

@@ -1,0 +1,27 @@
+using System;
+using System.Collections.Generic;
+using Reel.Core.Entities;
+
+namespace Reel.Entities.ViewModels.RecommendationViewModels
+{
+    /// <summary>
+    /// Row of Recommendation as the data layer lists it (the table's columns).
+    /// </summary>
+    public class RecommendationViewModel : IViewModel
+    {
+        public int Id { get; set; }
+        public int CreatedBy { get; set; }
+        public DateTime CreatedDate { get; set; }
+        public int? LastModifiedBy { get; set; }
+        public DateTime? LastModifiedDate { get; set; }
+        public int? DeletedBy { get; set; }
+        public DateTime? DeletedDate { get; set; }
+        public bool IsActive { get; set; }
+        public string CitizenNumber { get; set; }
+        public string FirstName { get; set; }
+        public string LastName { get; set; }
+        public string PhoneNumber { get; set; }
+        public string Email { get; set; }
+        public DateTime? BirthDate { get; set; }
+    }
+}

@@ -1,0 +1,24 @@
+using System;
+using System.Collections.Generic;
+using Reel.Core.Entities;
+
+namespace Reel.Entities.ViewModels.TMSDespatchInvoiceDetailViewModels
+{
+    /// <summary>
+    /// Row of TMSDespatchInvoiceDetail as the data layer lists it (the table's columns).
+    /// </summary>
+    public class TMSDespatchInvoiceDetailViewModel : IViewModel
+    {
+        public int Id { get; set; }
+        public int CreatedBy { get; set; }
+        public DateTime CreatedDate { get; set; }
+        public int? LastModifiedBy { get; set; }
+        public DateTime? LastModifiedDate { get; set; }
+        public int? DeletedBy { get; set; }
+        public DateTime? DeletedDate { get; set; }
+        public bool IsActive { get; set; }
+        public int TMSDespatchInvoiceId { get; set; }
+        public int TMSDespatchId { get; set; }
+        public int TMSDespatchIncomeExpenseId { get; set; }
+    }
+}

@@ -1,0 +1,23 @@
+using System;
+using System.Collections.Generic;
+using Reel.Core.Entities;
+
+namespace Reel.Entities.ViewModels.TMSVehicleStatuTrackingViewModels
+{
+    /// <summary>
+    /// Row of TMSVehicleStatuTracking as the data layer lists it (the table's columns).
+    /// </summary>
+    public class TMSVehicleStatuTrackingViewModel : IViewModel
+    {
+        public int Id { get; set; }
+        public int CreatedBy { get; set; }
+        public DateTime CreatedDate { get; set; }
+        public int? LastModifiedBy { get; set; }
+        public DateTime? LastModifiedDate { get; set; }
+        public int? DeletedBy { get; set; }
+        public DateTime? DeletedDate { get; set; }
+        public bool IsActive { get; set; }
+        public int VehicleId { get; set; }
+        public int TMSVehicleStatuTrackingDetailId { get; set; }
+    }
+}
