@@ -1,4 +1,4 @@
-namespace Reel.Entities.ViewModels.InvoiceAddressViewModels
+namespace Reel.Entities.ViewModels.AddressViewModels
 {
     /// <summary>
     /// A current account's invoice address with the address row it points at.
