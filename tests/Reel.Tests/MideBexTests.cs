@@ -1,0 +1,37 @@
+using System.Reflection;
+using Autofac;
+using Castle.DynamicProxy;
+using MideBex.Abstract;
+using MideBex.Concrete;
+using MideBex.DependecyResolvers.Autofac;
+using Reel.DataAccess.Concrete.Ado;
+using Xunit;
+
+namespace Reel.Tests
+{
+    public class MideBexTests
+    {
+        // The TMS vehicle type screens reach VehicleTypeManager; the program's module must build it
+        // over its Ado data-access class, and calls must pass through the interceptor proxy.
+        [Fact]
+        public void Module_resolves_the_vehicle_type_manager_over_its_ado_class()
+        {
+            var builder = new ContainerBuilder();
+            builder.RegisterModule(new AutofacBusinessModule());
+            using (var container = builder.Build())
+            {
+                var service = container.Resolve<IVehicleTypeService>();
+
+                var manager = Assert.IsType<VehicleTypeManager>(((IProxyTargetAccessor)service).DynProxyGetTarget());
+                var dal = typeof(VehicleTypeManager).GetField("_vehicleTypeDal", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(manager);
+                Assert.IsType<AdoVehicleTypeDal>(dal);
+
+                // No ERP database is configured here: the manager turns the data layer's failure
+                // into an error result instead of throwing.
+                var result = service.GetAll();
+                Assert.False(result.Success);
+                Assert.False(string.IsNullOrEmpty(result.Message));
+            }
+        }
+    }
+}
