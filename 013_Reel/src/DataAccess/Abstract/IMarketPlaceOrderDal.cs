@@ -4,6 +4,7 @@ using Reel.Entities.DataAccess;
 using Reel.Entities.Dtos.MarketPlaces;
 using Reel.Entities.ViewModels.MarketPlaceOrderViewModels;
 using Reel.Core.Utilities.Results;
+using MarketPlaceOrder = Reel.Entities.Concrete.MarketPlaceOrder;
 
 namespace Reel.DataAccess.Abstract
 {

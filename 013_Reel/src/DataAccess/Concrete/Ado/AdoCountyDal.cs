@@ -1,4 +1,3 @@
-using MarketPlaceInvoiceLink;
 using Newtonsoft.Json;
 using Reel.Core.Constants;
 using Reel.Core.Constants.Messages;
@@ -14,7 +13,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Linq.Expressions;
-using static MarketPlaceInvoiceLink.InvoiceTool;
 
 
 namespace Reel.DataAccess.Concrete.Ado

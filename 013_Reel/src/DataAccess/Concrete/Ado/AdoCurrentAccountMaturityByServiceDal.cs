@@ -2,7 +2,6 @@ using Reel.DataAccess.Abstract;
 using Reel.Entities.Concrete;
 using Reel.Entities.DataAccess;
 using Reel.Entities.ViewModels.CurrentAccountMaturityByServiceViewModels;
-using InvoiceLink.Models.Base;
 using Reel.Core.Constants.Messages;
 using Reel.Core.Utilities.Results;
 using DalleDex.ADO;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Linq.Expressions;
-using MarketPlaceInvoiceLink.UBL;
 using Newtonsoft.Json;
 using Reel.Core.Constants.Messages;
 using Reel.Core.Utilities.Results;

@@ -15,7 +15,7 @@ namespace Reel.DataAccess.Concrete.Ado
     using System.Linq;
     using System.Linq.Expressions;
     using Reel.Core.Utilities.Results;
-    using static Reel.Core.Constants.Messages;
+    using Reel.Core.Constants.Messages;
     using Reel.Core.Constants;
 
     /// <summary>

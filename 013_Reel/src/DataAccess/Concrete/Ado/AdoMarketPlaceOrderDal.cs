@@ -12,6 +12,7 @@ using Reel.Entities.Dtos.MarketPlaces;
 using Reel.Entities.ViewModels.MarketPlaceOrderViewModels;
 using DalleDex.ADO;
 using TeldaRia;
+using MarketPlaceOrder = Reel.Entities.Concrete.MarketPlaceOrder;
 
 namespace Reel.DataAccess.Concrete.Ado
 {

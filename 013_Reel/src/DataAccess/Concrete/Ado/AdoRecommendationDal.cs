@@ -1,4 +1,3 @@
-using MarketPlaceInvoiceLink;
 using Reel.Core.Constants.Messages;
 using Reel.Core.Utilities.Results;
 using Reel.DataAccess.Abstract;

@@ -6,7 +6,6 @@ using Reel.Entities.ViewModels;
 using System.Collections.Generic;
 using Reel.Core.Utilities.Results;
 using Reel.Core.Constants.Messages;
-using MarketPlaceInvoiceLink.Models;
 using DalleDex.ADO;
 using System.Data.SqlClient;
 using System.Data;
