@@ -8,7 +8,6 @@ using Reel.Infrastructure.MarketPlaces;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using MarketPlaceOrder = Reel.Entities.Concrete.MarketPlaceOrder;
 
 namespace MideBex.Concrete
 {
