@@ -16,8 +16,6 @@ using DalleDex.ADO;
 using System.Collections;
 using Reel.Core.Constants.Messages;
 using Newtonsoft.Json;
-using TeldaRia.NumberAndText;
-using static TeldaRia.BaseEnums;
 using static DalleDex.Structure.ServiceMetaDataModels.ServiceMetaDataClasses;
 
 namespace Reel.DataAccess.Concrete.Ado
