@@ -1,8 +1,10 @@
 using Autofac;
 using Autofac.Extras.DynamicProxy;
+using AutoMapper;
 using Castle.DynamicProxy;
 using MideBex.Abstract;
 using MideBex.Concrete;
+using MideBex.Mappers.AutoMapper;
 using Reel.Core.Utilities.Interceptors;
 using Reel.DataAccess.Abstract;
 using Reel.DataAccess.Concrete.Ado;
@@ -27,6 +29,11 @@ namespace MideBex.DependecyResolvers.Autofac
             // the scan of this assembly below does not reach.
             builder.RegisterAssemblyTypes(typeof(AdoPermissionTypeDal).Assembly)
                 .Where(t => t.Namespace == "Reel.DataAccess.Concrete.Ado").AsImplementedInterfaces();
+
+            // Managers that map with AutoMapper (TechnicalServiceWorkOrderManager) take an IMapper
+            // built from this assembly's profile.
+            builder.Register(c => new MapperConfiguration(cfg => cfg.AddProfile<AutoMapperProfile>()).CreateMapper())
+                .As<IMapper>().SingleInstance();
 
             var assembly = Assembly.GetExecutingAssembly();
 
