@@ -1,4 +1,3 @@
-using MarketPlaceInvoiceLink;
 using Newtonsoft.Json;
 using Reel.Core.Constants.Messages;
 using Reel.Core.Utilities.Results;
@@ -6,7 +5,6 @@ using Reel.DataAccess.Abstract;
 using Reel.Entities.Concrete;
 using Reel.Entities.ViewModels.CityViewModels;
 using Reel.Entities.ViewModels.CountryViewModels;
-using Reel.Entities.ViewModels.UserViewModels;
 using DalleDex.ADO;
 using TeldaRia;
 using System;
@@ -14,7 +12,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Linq.Expressions;
-using static MarketPlaceInvoiceLink.InvoiceTool;
 
 
 namespace Reel.DataAccess.Concrete.Ado
