@@ -25,6 +25,7 @@ namespace DevExpress.Utils
         public List<Image> Images { get; } = new List<Image>();
         public ImageCollectionStreamer ImageStream { get; set; }
         public Size ImageSize { get; set; } = new Size(16, 16);
+        public void InsertGalleryImage(string name, string id, Image image, int index) { if (index < 0 || index > Images.Count) index = Images.Count; Images.Insert(index, image ?? Blank.Image(ImageSize)); }
         public void InsertImage(int index, string name, Type resourceType, string resourceName)
         {
             if (index < 0 || index > Images.Count) index = Images.Count;

@@ -9,7 +9,9 @@ using DevExpress.Utils;
 
 namespace DevExpress.XtraEditors.Controls
 {
-    public enum ButtonPredefines { Glyph, Close, Right, Left, Up, Down, Ellipsis, Combo, SpinUp, SpinDown, SpinRight, SpinLeft, OK, Plus, Minus, Redo, Undo, Delete, Search, Clear, Separator, DropDown, Zoom, Undefined }
+    public class DateRange { public DateRange(DateTime start, DateTime end) { StartDate = start; EndDate = end; } public DateTime StartDate { get; } public DateTime EndDate { get; } }
+
+    public enum ButtonPredefines { Glyph, Close, Right, Left, Up, Down, Ellipsis, Combo, SpinUp, SpinDown, SpinRight, SpinLeft, OK, Plus, Minus, Redo, Undo, Delete, Search, Clear, Separator, DropDown, Zoom, OpenText, Undefined }
     public enum TextEditStyles { Standard, DisableTextEditor, HideTextEditor }
     public enum BorderStyles { Default, NoBorder, Simple, Flat, HotFlat, UltraFlat, Style3D, Office2003 }
     public enum BestFitMode { None, BestFit, BestFitResizePopup }
@@ -35,6 +37,7 @@ namespace DevExpress.XtraEditors.Controls
         public ImageLocation Location { get; set; }
         public int ImageIndex { get; set; } = -1;
         public object Images { get; set; }
+        public DefaultBoolean AllowGlyphSkinning { get; set; }
     }
 
     public class EditorButton
@@ -42,20 +45,18 @@ namespace DevExpress.XtraEditors.Controls
         public EditorButton() : this(ButtonPredefines.Ellipsis) { }
         public EditorButton(ButtonPredefines kind) { Kind = kind; }
         public EditorButton(ButtonPredefines kind, string caption, int width, bool enabled, bool visible, bool isLeft,
-            EditorButtonImageOptions imageOptions, KeyShortcut shortcut, SerializableAppearanceObject appearance,
-            SerializableAppearanceObject appearanceHovered, SerializableAppearanceObject appearancePressed,
-            SerializableAppearanceObject appearanceDisabled, string toolTip, object tag, SuperToolTip superTip, ToolTipAnchor toolTipAnchor)
+            EditorButtonImageOptions imageOptions, KeyShortcut shortcut = default(KeyShortcut), SerializableAppearanceObject appearance = null,
+            SerializableAppearanceObject appearanceHovered = null, SerializableAppearanceObject appearancePressed = null,
+            SerializableAppearanceObject appearanceDisabled = null, string toolTip = "", object tag = null, SuperToolTip superTip = null, ToolTipAnchor toolTipAnchor = ToolTipAnchor.Default)
         {
             Kind = kind; Caption = caption; Width = width; Enabled = enabled; Visible = visible; IsLeft = isLeft;
             ImageOptions = imageOptions ?? new EditorButtonImageOptions(); Shortcut = shortcut; ToolTip = toolTip; Tag = tag;
         }
-        public EditorButton(ButtonPredefines kind, string caption, int width, bool enabled, bool visible, bool isLeft,
-            EditorButtonImageOptions imageOptions, KeyShortcut shortcut, SerializableAppearanceObject appearance,
-            SerializableAppearanceObject appearanceHovered, SerializableAppearanceObject appearancePressed,
-            SerializableAppearanceObject appearanceDisabled, string toolTip, object tag, SuperToolTip superTip, ToolTipAnchor toolTipAnchor, bool enableImageTransparency)
-            : this(kind, caption, width, enabled, visible, isLeft, imageOptions, shortcut, appearance, appearanceHovered, appearancePressed, appearanceDisabled, toolTip, tag, superTip, toolTipAnchor) { }
-        public EditorButton(ButtonPredefines kind, string caption, int width, bool enabled, bool visible, bool isLeft, ImageLocation imageLocation, Image image)
-        { Kind = kind; Caption = caption; Width = width; Enabled = enabled; Visible = visible; IsLeft = isLeft; ImageOptions.Image = image; }
+        public EditorButton(ButtonPredefines kind, string caption, int width, bool enabled, bool visible, bool isLeft, ImageLocation imageLocation, Image image,
+            KeyShortcut shortcut = default(KeyShortcut), SerializableAppearanceObject appearance = null, SerializableAppearanceObject appearanceHovered = null,
+            SerializableAppearanceObject appearancePressed = null, SerializableAppearanceObject appearanceDisabled = null, string toolTip = "", object tag = null,
+            SuperToolTip superTip = null, ToolTipAnchor toolTipAnchor = ToolTipAnchor.Default)
+        { Kind = kind; Caption = caption; Width = width; Enabled = enabled; Visible = visible; IsLeft = isLeft; ImageOptions.Image = image; Shortcut = shortcut; ToolTip = toolTip; Tag = tag; }
         public EditorButton(object tag, ButtonPredefines kind) { Tag = tag; Kind = kind; }
 
         private bool visible = true, enabled = true;
@@ -70,7 +71,8 @@ namespace DevExpress.XtraEditors.Controls
         public string ToolTip { get; set; }
         public object Tag { get; set; }
         public KeyShortcut Shortcut { get; set; }
-        public EditorButtonImageOptions ImageOptions { get; } = new EditorButtonImageOptions();
+        public EditorButtonImageOptions ImageOptions { get; private set; } = new EditorButtonImageOptions();
+        public Image Image { get { return ImageOptions.Image; } set { ImageOptions.Image = value; } }
         public SerializableAppearanceObject Appearance { get; } = new SerializableAppearanceObject();
         public int Index { get; internal set; }
         /// <summary>Text shown on the button face.</summary>
@@ -290,7 +292,8 @@ namespace DevExpress.XtraEditors.Controls
         public void Add(string fieldName) { Add(new LookUpColumnInfo(fieldName)); }
     }
 
-    public class BaseButton : System.Windows.Forms.Button { }
+    public class BaseButton { public string Caption { get; set; } public bool Visible { get; set; } = true; public object Tag { get; set; } }
+
 
     public class CalendarControl : System.Windows.Forms.MonthCalendar
     {
@@ -298,6 +301,13 @@ namespace DevExpress.XtraEditors.Controls
         public object EditValue { get { return SelectionStart; } set { if (value is DateTime d) SetDate(d); } }
         public event EventHandler DateTimeChanged { add { DateChanged += (s, e) => value(s, e); } remove { } }
         public AppearanceObject CalendarAppearance { get; } = new AppearanceObject();
+        public VistaCalendarViewStyle VistaCalendarViewStyle { get; set; }
+        public bool SyncSelectionWithEditValue { get; set; }
+        public bool ShowClearButton { get; set; }
+        public Repository.CalendarSelectionMode SelectionMode { get { return MaxSelectionCount > 1 ? Repository.CalendarSelectionMode.Multiple : Repository.CalendarSelectionMode.Single; } set { MaxSelectionCount = value == Repository.CalendarSelectionMode.Multiple ? 366 : 1; } }
+        public Repository.RepositoryItemTimeEdit CalendarTimeProperties { get; } = new Repository.RepositoryItemTimeEdit();
+        /// <summary>The chosen days as one range.</summary>
+        public List<DateRange> SelectedRanges => new List<DateRange> { new DateRange(SelectionStart, SelectionEnd) };
     }
 }
 

@@ -79,9 +79,10 @@ namespace DevExpress.XtraEditors
     {
         public XtraMessageBoxArgs() { }
         public XtraMessageBoxArgs(IWin32Window owner, string text, string caption) { Owner = owner; Text = text; Caption = caption; }
-        public event XtraMessageShowingEventHandler Showing;
+        public AutoCloseOptions AutoCloseOptions { get; } = new AutoCloseOptions();
+        public event EventHandler<XtraMessageShowingArgs> Showing;
     }
-    public delegate void XtraMessageShowingEventHandler(object sender, XtraMessageShowingArgs e);
+    public class AutoCloseOptions { public int Delay { get; set; } public bool ShowTimerOnDefaultButton { get; set; } }
     public class XtraMessageShowingArgs : EventArgs
     {
         public XtraMessageShowingArgs(Form form, Dictionary<DialogResult, Button> buttons) { Form = form; Buttons = buttons; }
@@ -127,7 +128,7 @@ namespace DevExpress.XtraEditors
         public string Prompt { get; set; } = "";
         public object DefaultResponse { get; set; }
         public Control Editor { get; set; }
-        public event XtraMessageShowingEventHandler Showing;
+        public event EventHandler<XtraMessageShowingArgs> Showing;
         internal void RaiseShowing(XtraMessageShowingArgs e) { Showing?.Invoke(this, e); }
     }
 
@@ -161,12 +162,12 @@ namespace DevExpress.XtraEditors
     public class XtraDialogArgs : XtraBaseArgs
     {
         public XtraDialogArgs() { }
-        public XtraDialogArgs(IWin32Window owner = null, UserLookAndFeel lookAndFeel = null, Control content = null, string caption = "", DialogResult[] buttons = null, int defaultButtonIndex = 0, DefaultBoolean allowHtmlText = DefaultBoolean.Default, MessageBeepSound beepSound = MessageBeepSound.None)
+        public XtraDialogArgs(UserLookAndFeel lookAndFeel = null, IWin32Window owner = null, Control content = null, string caption = "", DialogResult[] buttons = null, int defaultButtonIndex = 0, DefaultBoolean allowHtmlText = DefaultBoolean.Default, MessageBeepSound beepSound = MessageBeepSound.None)
         {
             Owner = owner; Content = content; Caption = caption; Buttons = buttons ?? new[] { DialogResult.OK, DialogResult.Cancel }; DefaultButtonIndex = defaultButtonIndex;
         }
         public Control Content { get; set; }
-        public event XtraMessageShowingEventHandler Showing;
+        public event EventHandler<XtraMessageShowingArgs> Showing;
         internal void RaiseShowing(XtraMessageShowingArgs e) { Showing?.Invoke(this, e); }
     }
 
@@ -175,7 +176,7 @@ namespace DevExpress.XtraEditors
         public static DialogResult Show(XtraDialogArgs args) { return DialogForm.Run(args.Owner, args.Caption, null, args.Content, args.Buttons, args.DefaultButtonIndex, args.RaiseShowing); }
         public static DialogResult Show(Control content, string caption) { return Show(new XtraDialogArgs(null, null, content, caption)); }
         public static DialogResult Show(Control content, string caption, MessageBoxButtons buttons) { return Show(new XtraDialogArgs(null, null, content, caption, buttons == MessageBoxButtons.OK ? new[] { DialogResult.OK } : new[] { DialogResult.OK, DialogResult.Cancel })); }
-        public static DialogResult Show(IWin32Window owner, Control content, string caption, MessageBoxButtons buttons) { var a = new XtraDialogArgs(owner, null, content, caption); return Show(a); }
+        public static DialogResult Show(IWin32Window owner, Control content, string caption, MessageBoxButtons buttons) { return Show(new XtraDialogArgs(null, owner, content, caption)); }
     }
 
     public class XtraOpenFileDialog : OpenFileDialogWrapper { }
@@ -224,6 +225,12 @@ namespace DevExpress.XtraEditors
 
 namespace DevExpress.LookAndFeel
 {
+    public static class DXSkinColors
+    {
+        public static class FillColors { public static Color Primary => SystemColors.Highlight; public static Color Danger => Color.Firebrick; public static Color Success => Color.SeaGreen; public static Color Warning => Color.DarkOrange; public static Color Question => Color.SteelBlue; }
+        public static class ForeColors { public static Color Primary => SystemColors.Highlight; public static Color Critical => Color.Firebrick; public static Color Information => Color.SteelBlue; public static Color Warning => Color.DarkOrange; }
+    }
+
     public enum LookAndFeelStyle { Flat, UltraFlat, Style3D, Office2003, WindowsXP, Skin }
     public class UserLookAndFeel
     {
@@ -253,5 +260,6 @@ namespace DevExpress.LookAndFeel
         public DefaultLookAndFeel() { }
         public DefaultLookAndFeel(System.ComponentModel.IContainer container) { container?.Add(this); }
         public UserLookAndFeel LookAndFeel => UserLookAndFeel.Default;
+        public bool EnableBonusSkins { get; set; }
     }
 }

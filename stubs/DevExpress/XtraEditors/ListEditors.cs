@@ -34,6 +34,7 @@ namespace DevExpress.XtraEditors
         public event EventHandler EditValueChanged;
         public event ChangingEventHandler EditValueChanging;
         public event EventHandler DateTimeChanged;
+        public object OldEditValue { get; private set; }
         public event ButtonPressedEventHandler ButtonClick;
         public event CancelEventHandler QueryPopUp;
 
@@ -46,6 +47,7 @@ namespace DevExpress.XtraEditors
                 var args = new ChangingEventArgs(EditValue, value);
                 EditValueChanging?.Invoke(this, args);
                 if (args.Cancel) return;
+                OldEditValue = EditValue;
                 setting = true;
                 try
                 {

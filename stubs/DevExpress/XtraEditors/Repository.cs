@@ -45,6 +45,25 @@ namespace DevExpress.XtraEditors.Repository
         public event ChangingEventHandler EditValueChanging;
         public event KeyPressEventHandler KeyPress;
         public event KeyEventHandler KeyDown;
+        public event MouseEventHandler MouseUp;
+        public event EventHandler Click;
+        public event EventHandler Leave;
+        public event CancelEventHandler Validating;
+        public event SpinEventHandler Spin;
+        /// <summary>Raises one of the settings' events for a grid cell editor that uses them.</summary>
+        internal void Fire(string name, object sender, EventArgs e)
+        {
+            switch (name)
+            {
+                case "KeyDown": KeyDown?.Invoke(sender, (KeyEventArgs)e); break;
+                case "KeyPress": KeyPress?.Invoke(sender, (KeyPressEventArgs)e); break;
+                case "MouseUp": MouseUp?.Invoke(sender, (MouseEventArgs)e); break;
+                case "Click": Click?.Invoke(sender, e); break;
+                case "Leave": Leave?.Invoke(sender, e); break;
+                case "Validating": Validating?.Invoke(sender, (CancelEventArgs)e); break;
+                case "EditValueChanged": EditValueChanged?.Invoke(sender, e); break;
+            }
+        }
         internal void RaiseEditValueChanged(object sender) { EditValueChanged?.Invoke(sender, EventArgs.Empty); }
     }
 
@@ -91,7 +110,8 @@ namespace DevExpress.XtraEditors.Repository
     {
         public RepositoryItemTimeEdit CalendarTimeProperties { get; } = new RepositoryItemTimeEdit();
         public VistaCalendarViewStyle VistaCalendarViewStyle { get; set; }
-        public DefaultBoolean ShowToday { get; set; }
+        public bool ShowToday { get; set; } = true;
+        public object NullDate { get; set; }
         public CalendarView CalendarView { get; set; }
         public DateTime MinValue { get; set; }
         public DateTime MaxValue { get; set; }
@@ -290,14 +310,14 @@ namespace DevExpress.XtraEditors.Repository
         private PictureSizeMode sizeMode;
         public PictureSizeMode SizeMode { get { return sizeMode; } set { sizeMode = value; OnChanged(); } }
         public string NullText { get; set; }
-        public DefaultBoolean ShowMenu { get; set; }
+        public bool ShowMenu { get; set; } = true;
         public bool ShowZoomSubMenu { get; set; }
         public CameraMenuItemVisibility ShowCameraMenuItem { get; set; }
         public PictureStoreMode PictureStoreMode { get; set; }
         public float ZoomAccelerationFactor { get; set; }
         public PictureAlignment PictureAlignment { get; set; }
-        public event SaveLoadImageEventHandler ImageSaving;
-        public event SaveLoadImageEventHandler ImageLoading;
+        public event ImageSaveEventHandler ImageSaving;
+        public event ImageLoadEventHandler ImageLoading;
     }
 
     public class RepositoryItemColorEdit : RepositoryItemPopupBase { public bool StoreColorAsInteger { get; set; } }

@@ -19,7 +19,16 @@ namespace DevExpress.XtraEditors
     public enum ImageAlignToText { None, LeftTop, LeftCenter, LeftBottom, RightTop, RightCenter, RightBottom, TopLeft, TopCenter, TopRight, BottomLeft, BottomCenter, BottomRight }
     public enum LabelAutoSizeMode { Default, None, Horizontal, Vertical }
     public enum DropDownButtonDisplayModes { Default, Image, Text, ImageAndText }
-    public enum DropDownButtonCommand { None }
+    public class DropDownButtonCommand : Controls.BaseButton
+    {
+        public DropDownButtonDisplayModes CaptionButtonDisplayMode { get; set; }
+        public Size DropDownControlSize { get; set; }
+        public PopupShowMode DropDownShowMode { get; set; }
+        public LabelImageOptions ImageOptions { get; } = new LabelImageOptions();
+        public DefaultBoolean ShowEditArrow { get; set; }
+        public bool ShowImage { get; set; }
+        public bool ShowText { get; set; }
+    }
 
     public class StyleController : Component
     {
@@ -197,6 +206,7 @@ namespace DevExpress.XtraEditors
         public Color LineColor { get; set; } = SystemColors.ControlDark;
         public Orientation LineOrientation { get; set; } = Orientation.Horizontal;
         public LineStyle LineStyle { get; set; }
+        public bool AutoSizeMode { get; set; }
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);

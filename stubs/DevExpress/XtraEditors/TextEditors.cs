@@ -112,6 +112,9 @@ namespace DevExpress.XtraEditors
 
     public class TextEdit : BaseEdit
     {
+        public event SpinEventHandler Spin;
+        public event InvalidValueExceptionEventHandler InvalidValue;
+        protected void OnSpin(bool up) { Spin?.Invoke(this, new SpinEventArgs(up)); }
         public RepositoryItemTextEdit Properties => (RepositoryItemTextEdit)PropertiesBase;
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemTextEdit(); }
         public override string Text
@@ -213,11 +216,7 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    public class BaseSpinEdit : ButtonEdit
-    {
-        public event SpinEventHandler Spin;
-        protected void OnSpin(bool up) { Spin?.Invoke(this, new SpinEventArgs(up)); }
-    }
+    public class BaseSpinEdit : ButtonEdit { }
 
     public class SpinEdit : BaseSpinEdit
     {

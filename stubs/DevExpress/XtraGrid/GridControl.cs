@@ -61,6 +61,7 @@ namespace DevExpress.XtraGrid
         public event KeyEventHandler ProcessGridKey;
         public event EventHandler Load;
 
+        public void ShowReelFindPanel() { }
         public void RefreshDataSource() { (mainView as ColumnView)?.RefreshData(); }
         public void ForceInitialize() { (mainView as ColumnView)?.Apply(); }
         public void BeginUpdate() { SuspendLayout(); }
@@ -114,10 +115,10 @@ namespace DevExpress.XtraGrid
         public GridLevelNode Add(string relationName, BaseView template) { var n = new GridLevelNode { RelationName = relationName, LevelTemplate = template }; Add(n); return n; }
     }
 
-    public class ControlNavigator
+    /// <summary>The grid's record navigator (not shown).</summary>
+    public class ControlNavigator : Control
     {
-        public Padding Margin { get; set; }
-        public bool Visible { get; set; }
+        public ControlNavigator() { Visible = false; }
         public NavigatorButtons Buttons { get; } = new NavigatorButtons();
     }
     public class NavigatorButtons { public object Append { get; } = new NavigatorButton(); public object Remove { get; } = new NavigatorButton(); }

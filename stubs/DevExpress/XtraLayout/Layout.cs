@@ -70,13 +70,6 @@ namespace DevExpress.XtraLayout
         }
     }
 
-    public class DataLayoutControl : LayoutControl
-    {
-        public object DataSource { get; set; }
-        public bool AutoRetrieveFields { get; set; }
-        public void RetrieveFields() { }
-    }
-
     public class OptionsCustomizationForm { public Rectangle DesignTimeCustomizationFormPositionAndSize { get; set; } public bool ShowPropertyGrid { get; set; } public bool ShowLayoutTreeView { get; set; } }
     public class OptionsPrintControl
     {
@@ -164,6 +157,7 @@ namespace DevExpress.XtraLayout
         public bool ContentVisible { get; set; } = true;
         public TextAlignModeItem TextAlignModeItem { get; set; }
         public bool FillControlToClientArea { get; set; } = true;
+        public bool AllowHide { get; set; } = true;
 
         /// <summary>Shows the caption label left of (or above) the control; hides both when the item is hidden.</summary>
         internal override void Refresh()
@@ -237,7 +231,6 @@ namespace DevExpress.XtraLayout
         public TabbedControlGroup AddTabbedGroup() { var g = new TabbedControlGroup(); Items.Add(g); return g; }
         internal override void Refresh() { foreach (var i in Items) i.Refresh(); }
     }
-    public enum LayoutMode { Regular, Table, Flow }
 
     public class LayoutControlGroup : LayoutGroup { }
 
@@ -289,13 +282,11 @@ namespace DevExpress.XtraLayout
         public LayoutGroup Page { get; }
     }
 
-    public class LayoutGroupItemCollection : Collection<BaseLayoutItem>
+    public class LayoutGroupItemCollection : BaseItemCollection
     {
         private readonly LayoutGroup owner;
         internal LayoutGroupItemCollection(LayoutGroup owner) { this.owner = owner; }
-        public void AddRange(BaseLayoutItem[] items) { foreach (var i in items) Add(i); }
         protected override void InsertItem(int index, BaseLayoutItem item) { item.ParentGroup = owner; if (item is TabbedGroup t) foreach (var p in t.TabPages) p.ParentGroup = owner; base.InsertItem(index, item); }
-        public BaseLayoutItem FindByName(string name) { return this.FirstOrDefault(i => i.Name == name); }
     }
 
     public class ReadOnlyItemCollection : ReadOnlyCollection<BaseLayoutItem>
@@ -305,9 +296,19 @@ namespace DevExpress.XtraLayout
     }
 }
 
+namespace DevExpress.XtraDataLayout
+{
+    public class DataLayoutControl : XtraLayout.LayoutControl
+    {
+        public object DataSource { get; set; }
+        public bool AutoRetrieveFields { get; set; }
+    }
+}
+
 namespace DevExpress.XtraLayout.Utils
 {
     public enum LayoutVisibility { Always, Never, OnlyInCustomization, OnlyInRuntime }
+    public enum LayoutMode { Regular, Table, Flow }
 
     /// <summary>Item padding (left, right, top, bottom).</summary>
     public struct Padding
@@ -322,5 +323,9 @@ namespace DevExpress.XtraLayout.Utils
         public static readonly Padding Empty = new Padding(0);
     }
 
-    public class BaseItemCollection : Collection<BaseLayoutItem> { }
+    public class BaseItemCollection : Collection<BaseLayoutItem>
+    {
+        public void AddRange(BaseLayoutItem[] items) { foreach (var i in items) Add(i); }
+        public BaseLayoutItem FindByName(string name) { return this.FirstOrDefault(i => i.Name == name); }
+    }
 }

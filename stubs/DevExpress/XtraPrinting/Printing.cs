@@ -15,7 +15,7 @@ namespace DevExpress.XtraPrinting
 {
     public enum TextExportMode { Value, Text }
 
-    public class ExportOptionsBase { public string SheetName { get; set; } = "Sheet1"; public bool ShowGridLines { get; set; } public Export.ExportType ExportType { get; set; } public TextExportMode TextExportMode { get; set; } }
+    public class ExportOptionsBase { public string SheetName { get; set; } = "Sheet1"; public bool ShowGridLines { get; set; } public DevExpress.Export.ExportType ExportType { get; set; } public TextExportMode TextExportMode { get; set; } }
     public class XlExportOptionsBase : ExportOptionsBase { public bool ExportHyperlinks { get; set; } public bool RawDataMode { get; set; } public bool FitToPrintedPageWidth { get; set; } }
     public class XlsxExportOptions : XlExportOptionsBase { public XlsxExportOptions() { } public XlsxExportOptions(TextExportMode mode) { TextExportMode = mode; } }
     public class XlsExportOptions : XlExportOptionsBase { public XlsExportOptions() { } public XlsExportOptions(TextExportMode mode) { TextExportMode = mode; } }

@@ -18,7 +18,6 @@ namespace DevExpress.XtraBars.Ribbon
     public enum RibbonControlStyle { Default, Office2007, Office2010, Office2013, TabletOffice, OfficeUniversal, Office2019, MacOffice, Office365 }
     public enum RibbonCaptionAlignment { Default, Left, Center, Right }
     public enum RibbonPageGroupItemsLayout { Default, OneRow, TwoRows, ThreeRows }
-    public enum RibbonDrawGroupsBorderMode { Default, True, False }
     public enum RibbonItemAutoSizeMode { Default }
 
     public class RibbonForm : XtraForm
@@ -50,7 +49,7 @@ namespace DevExpress.XtraBars.Ribbon
         public RibbonStatusBar StatusBar { get; set; }
         public RibbonToolbar Toolbar { get; } = new RibbonToolbar();
         public RibbonToolbar QuickAccessToolbar => Toolbar;
-        public RibbonManager Manager { get; } = new RibbonManager();
+        public RibbonBarManager Manager { get; } = new RibbonBarManager();
         public ApplicationMenuOrb Orb { get; } = new ApplicationMenuOrb();
         public int MaxItemId { get; set; }
         public int OptionsMenuMinWidth { get; set; }
@@ -71,7 +70,7 @@ namespace DevExpress.XtraBars.Ribbon
         public string ApplicationButtonText { get; set; }
         public object ApplicationButtonDropDownControl { get; set; }
         public RibbonCaptionAlignment RibbonCaptionAlignment { get; set; }
-        public RibbonDrawGroupsBorderMode DrawGroupsBorderMode { get; set; }
+        public DefaultBoolean DrawGroupsBorderMode { get; set; }
         public DefaultBoolean DrawGroupCaptions { get; set; }
         public object MdiMergeStyle { get; set; }
         public bool Minimized { get; set; }
@@ -79,6 +78,7 @@ namespace DevExpress.XtraBars.Ribbon
         public object LargeImages { get; set; }
         public event EventHandler SelectedPageChanged;
         public event ItemClickEventHandler ItemClick;
+        public event EventHandler ApplicationButtonClick;
 
         /// <summary>The page whose groups are shown.</summary>
         public RibbonPage SelectedPage
@@ -131,9 +131,9 @@ namespace DevExpress.XtraBars.Ribbon
     }
 
     public class RibbonToolbar { public bool ShowCustomizeItem { get; set; } public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection(); }
-    public class RibbonManager { public bool UseF10KeyForMenu { get; set; } public bool UseAltKeyForMenu { get; set; } }
-    public class ApplicationMenuOrb { public Collection<object> DropDownButtons { get; } = new ObjectList(); }
-    public class ObjectList : Collection<object> { public void AddRange(object[] items) { foreach (var i in items) Add(i); } }
+    public class RibbonBarManager : BarManager { }
+    public class ApplicationMenuOrb { public BaseButtonList DropDownButtons { get; } = new BaseButtonList(); }
+    public class BaseButtonList : Collection<XtraEditors.Controls.BaseButton> { public void AddRange(XtraEditors.Controls.BaseButton[] items) { foreach (var i in items) Add(i); } }
 
     public class RibbonPage : Component
     {
@@ -242,7 +242,7 @@ namespace DevExpress.XtraBars.Ribbon.Gallery
     public class GalleryOptions
     {
         public DefaultBoolean ScaleImages { get; set; }
-        public Padding ItemImagePadding { get; set; }
+        public Skins.SkinPaddingEdges ItemImagePadding { get; set; }
         public Utils.Locations ItemImageLocation { get; set; }
         public Utils.Drawing.ImageLayoutMode ItemImageLayout { get; set; }
         public ItemCheckMode ItemCheckMode { get; set; }

@@ -104,6 +104,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public System.Drawing.Graphics Graphics { get; set; }
         public bool Handled { get; set; }
         public object Cache { get; set; }
+        public object Cell { get; set; }
         public void DefaultDraw() { }
     }
 }

@@ -84,9 +84,25 @@ namespace DevExpress.XtraGrid.Views.Base
             g.CellContentClick += (s, e) => OnCellContentClick(e);
             g.SelectionChanged += (s, e) => SelectionChanged?.Invoke(this, new Data.SelectionChangedEventArgs());
             g.DataBindingComplete += (s, e) => { if (!rebuilding && Columns.Count == 0 && OptionsBehavior.AutoPopulateColumns) PopulateFromGrid(); CheckFocusedRow(); };
+            g.EditingControlShowing += (s, e) => HookEditor(e.Control);
             g.RowsAdded += (s, e) => RowCountChanged?.Invoke(this, EventArgs.Empty);
             g.RowsRemoved += (s, e) => RowCountChanged?.Invoke(this, EventArgs.Empty);
             Apply();
+        }
+
+        private readonly HashSet<Control> hooked = new HashSet<Control>();
+        /// <summary>The grid's cell editor raises the events of the focused column's ColumnEdit.</summary>
+        private void HookEditor(Control c)
+        {
+            if (c == null || !hooked.Add(c)) return;
+            Action<string, object, EventArgs> fire = (n, s, e) => FocusedColumn?.ColumnEdit?.Fire(n, ActiveEditor ?? (object)s, e);
+            c.KeyDown += (s, e) => fire("KeyDown", s, e);
+            c.KeyPress += (s, e) => fire("KeyPress", s, e);
+            c.MouseUp += (s, e) => fire("MouseUp", s, e);
+            c.Click += (s, e) => fire("Click", s, e);
+            c.Leave += (s, e) => fire("Leave", s, e);
+            c.Validating += (s, e) => fire("Validating", s, e);
+            c.TextChanged += (s, e) => { if (GridControl.IsCurrentCellInEditMode) fire("EditValueChanged", s, e); };
         }
 
         // ---------- binding and columns ----------
@@ -665,7 +681,7 @@ namespace DevExpress.XtraGrid.Views.Base
     {
         public bool Editable { get; set; } = true;
         public bool ReadOnly { get; set; }
-        public bool AllowFixedGroups { get; set; }
+        public DefaultBoolean AllowFixedGroups { get; set; }
         public DefaultBoolean AllowAddRows { get; set; }
         public DefaultBoolean AllowDeleteRows { get; set; }
         public EditorShowMode EditorShowMode { get; set; }
@@ -689,7 +705,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool EnableAppearanceHideSelection { get; set; } = true;
         public bool InvertSelection { get; set; }
         public bool UseIndicatorForSelection { get; set; }
-        public bool ShowCheckBoxSelectorInColumnHeader { get; set; }
+        public DefaultBoolean ShowCheckBoxSelectorInColumnHeader { get; set; }
         public bool ShowCheckBoxSelectorInGroupRow { get; set; }
         public bool CheckBoxSelectorColumnWidth { get; set; }
         public bool ResetSelectionClickOutsideCheckboxSelector { get; set; }
@@ -701,7 +717,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool AllowFilterEditor { get; set; } = true;
         public bool AllowColumnMRUFilterList { get; set; }
         public bool AllowMRUFilterList { get; set; }
-        public bool AllowAutoFilterConditionChange { get; set; }
+        public DefaultBoolean AllowAutoFilterConditionChange { get; set; }
         public DefaultBoolean AllowFilterIncrementalSearch { get; set; }
         public bool ShowAllTableValuesInFilterPopup { get; set; }
         public Columns.FilterPopupMode DefaultFilterEditorView { get; set; }

@@ -74,6 +74,11 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
         public ViewInfo.GridHitInfo CalcHitInfo(int x, int y) { return CalcHitInfo(new Point(x, y)); }
 
+        public bool IsLastRow => FocusedRowHandle == RowCount - 1;
+        public bool IsFirstRow => FocusedRowHandle == 0;
+        public bool IsMasterRowEmpty(int rowHandle) { return true; }
+        public int GetRelationCount(int rowHandle) { return 0; }
+        public bool ValidateEditor() { PostEditor(); return true; }
         public void ExpandAllGroups() { }
         public void CollapseAllGroups() { }
         public void ClearGrouping() { }
@@ -142,7 +147,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public DefaultBoolean ShowVertLines { get; set; }
         public bool ShowPreview { get; set; }
         public bool RowAutoHeight { get; set; }
-        public bool ColumnHeaderAutoHeight { get; set; }
+        public DefaultBoolean ColumnHeaderAutoHeight { get; set; }
         public bool AllowCellMerge { get; set; }
         public bool EnableAppearanceEvenRow { get; set; }
         public bool EnableAppearanceOddRow { get; set; }
@@ -362,7 +367,7 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
         public bool IsValid => true;
         public Base.BaseView View { get; set; }
     }
-    public class GridCellInfo { public int RowHandle { get; set; } public GridColumn Column { get; set; } public Rectangle Bounds { get; set; } }
+    public class GridCellInfo { public int RowHandle { get; set; } public GridColumn Column { get; set; } public Rectangle Bounds { get; set; } public Rectangle CellButtonRect { get; set; } }
     public class GridViewInfo { }
 }
 
