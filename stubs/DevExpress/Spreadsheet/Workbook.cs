@@ -133,6 +133,7 @@ namespace DevExpress.Spreadsheet
         }
         public CellRange GetDataRange() { return GetUsedRange(); }
         public CellRange GetPrintableRange() { return GetUsedRange(); }
+        public CellRange GetPrintableRange(bool useSavedPrintArea) { return GetUsedRange(); }
         public void SetPrintRange(CellRange range) { Sheet.PageSetup.PrintAreas.Clear(); Sheet.PageSetup.PrintAreas.Add(range.Range.RangeAddress.ToStringRelative()); }
         public void FreezeRows(int rowOffset) { Sheet.SheetView.FreezeRows(rowOffset + 1); }
         public void FreezeColumns(int columnOffset) { Sheet.SheetView.FreezeColumns(columnOffset + 1); }

@@ -85,8 +85,8 @@ namespace DevExpress.XtraEditors
     public class AutoCloseOptions { public int Delay { get; set; } public bool ShowTimerOnDefaultButton { get; set; } }
     public class XtraMessageShowingArgs : EventArgs
     {
-        public XtraMessageShowingArgs(Form form, Dictionary<DialogResult, Button> buttons) { Form = form; Buttons = buttons; }
-        public Form Form { get; }
+        public XtraMessageShowingArgs(XtraForm form, Dictionary<DialogResult, Button> buttons) { Form = form; Buttons = buttons; }
+        public XtraForm Form { get; }
         public Dictionary<DialogResult, Button> Buttons { get; }
     }
     public enum MessageBeepSound { None, Default, Information, Warning, Error, Question }
@@ -96,7 +96,7 @@ namespace DevExpress.XtraEditors
     {
         internal static DialogResult Run(IWin32Window owner, string caption, string prompt, Control content, DialogResult[] results, int defaultIndex, Action<XtraMessageShowingArgs> showing)
         {
-            using (var f = new Form { Text = caption ?? "", StartPosition = FormStartPosition.CenterParent, FormBorderStyle = FormBorderStyle.FixedDialog, MinimizeBox = false, MaximizeBox = false, AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, Padding = new Padding(8) })
+            using (var f = new XtraForm { Text = caption ?? "", StartPosition = FormStartPosition.CenterParent, FormBorderStyle = FormBorderStyle.FixedDialog, MinimizeBox = false, MaximizeBox = false, AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, Padding = new Padding(8) })
             {
                 var flow = new FlowLayoutPanel { FlowDirection = FlowDirection.TopDown, AutoSize = true, Dock = DockStyle.Fill };
                 if (!string.IsNullOrEmpty(prompt)) flow.Controls.Add(new Label { Text = prompt, AutoSize = true });
@@ -162,7 +162,7 @@ namespace DevExpress.XtraEditors
     public class XtraDialogArgs : XtraBaseArgs
     {
         public XtraDialogArgs() { }
-        public XtraDialogArgs(UserLookAndFeel lookAndFeel = null, IWin32Window owner = null, Control content = null, string caption = "", DialogResult[] buttons = null, int defaultButtonIndex = 0, DefaultBoolean allowHtmlText = DefaultBoolean.Default, MessageBeepSound beepSound = MessageBeepSound.None)
+        public XtraDialogArgs(UserLookAndFeel lookAndFeel = null, IWin32Window owner = null, Control content = null, string caption = "", DialogResult[] buttons = null, int defaultButtonIndex = 0, DefaultBoolean showButtonsPanel = DefaultBoolean.Default, MessageBeepSound sound = MessageBeepSound.None)
         {
             Owner = owner; Content = content; Caption = caption; Buttons = buttons ?? new[] { DialogResult.OK, DialogResult.Cancel }; DefaultButtonIndex = defaultButtonIndex;
         }
@@ -179,8 +179,8 @@ namespace DevExpress.XtraEditors
         public static DialogResult Show(IWin32Window owner, Control content, string caption, MessageBoxButtons buttons) { return Show(new XtraDialogArgs(null, owner, content, caption)); }
     }
 
-    public class XtraOpenFileDialog : OpenFileDialogWrapper { }
-    public class XtraSaveFileDialog : SaveFileDialogWrapper { }
+    public class XtraOpenFileDialog : OpenFileDialogWrapper { public XtraOpenFileDialog() { } public XtraOpenFileDialog(System.ComponentModel.IContainer container) { container?.Add(this); } }
+    public class XtraSaveFileDialog : SaveFileDialogWrapper { public XtraSaveFileDialog() { } public XtraSaveFileDialog(System.ComponentModel.IContainer container) { container?.Add(this); } }
     public class XtraFolderBrowserDialog : FolderBrowserDialogWrapper { }
 
     /// <summary>File dialogs: the WinForms dialogs behind a component.</summary>

@@ -358,7 +358,7 @@ namespace DevExpress.XtraEditors
     {
         public new RepositoryItemCheckedComboBoxEdit Properties => (RepositoryItemCheckedComboBoxEdit)PropertiesBase;
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemCheckedComboBoxEdit(); }
-        public CheckedComboBoxEdit() { base.ReadOnly = false; Properties.Buttons.Add(new EditorButton(ButtonPredefines.Combo)); }
+        public CheckedComboBoxEdit() { Properties.Buttons.Add(new EditorButton(ButtonPredefines.Combo)); }
         protected override void ApplyProperties() { base.ApplyProperties(); ShowChecked(); }
         protected override void OnClickButton(EditorButton button)
         {

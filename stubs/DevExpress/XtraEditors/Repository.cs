@@ -230,7 +230,7 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemTreeListLookUpEdit : RepositoryItemLookUpEditBase
     {
-        public object TreeList { get; set; }
+        public XtraTreeList.TreeList TreeList { get; } = new XtraTreeList.TreeList();
     }
 
     public class RepositoryItemComboBox : RepositoryItemPopupBase

@@ -31,7 +31,7 @@ namespace DevExpress.XtraEditors
         protected virtual RepositoryItem CreateRepositoryItem() { return new RepositoryItemTextEdit(); }
         protected virtual void ApplyProperties()
         {
-            base.ReadOnly = properties.ReadOnly;
+            ((TextBoxBase)this).ReadOnly = properties.ReadOnly;
             if (properties is RepositoryItemTextEdit t) { MaxLength = t.MaxLength > 0 ? t.MaxLength : 32767; CharacterCasing = t.CharacterCasing; }
         }
 
@@ -137,7 +137,7 @@ namespace DevExpress.XtraEditors
         {
             base.ApplyProperties();
             var p = Properties;
-            base.ReadOnly = p.ReadOnly || p.TextEditStyle != TextEditStyles.Standard;
+            ((TextBoxBase)this).ReadOnly = p.ReadOnly || p.TextEditStyle != TextEditStyles.Standard;
             SuspendLayout();
             for (int i = Controls.Count - 1; i >= 0; i--) if (Controls[i].Tag is EditorButton) Controls[i].Dispose();
             foreach (var b in p.Buttons)

@@ -162,6 +162,7 @@ namespace DevExpress.XtraGrid
         public GridColumnSummaryItem Add(Data.SummaryItemType type, string fieldName, string displayFormat) { var i = new GridColumnSummaryItem(type, fieldName, displayFormat); Add(i); return i; }
         public GridColumnSummaryItem Add(Data.SummaryItemType type, string fieldName) { return Add(type, fieldName, null); }
         public GridColumnSummaryItem Add(Data.SummaryItemType type) { return Add(type, column.FieldName, null); }
+        public GridColumnSummaryItem Add() { return Add(Data.SummaryItemType.None, column.FieldName, null); }
         protected override void InsertItem(int index, GridColumnSummaryItem item) { item.Column = column; base.InsertItem(index, item); }
     }
 

@@ -14,6 +14,7 @@ namespace DevExpress.XtraSpreadsheet
     public class SpreadsheetControl : UserControl
     {
         private readonly Workbook book = new Workbook();
+        private string path;
         private readonly DataGridView view = new DataGridView { Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, RowHeadersWidth = 50 };
         public SpreadsheetControl() { Controls.Add(view); }
         public IWorkbook Document => book;
@@ -22,15 +23,17 @@ namespace DevExpress.XtraSpreadsheet
         public Worksheet ActiveWorksheet => book.Worksheets.ActiveWorksheet;
         public CellRange SelectedCell => ActiveWorksheet[Math.Max(0, view.CurrentCell?.RowIndex ?? 0), Math.Max(0, view.CurrentCell?.ColumnIndex ?? 0)];
         public event EventHandler DocumentLoaded;
-        public bool LoadDocument(string path) { var ok = book.LoadDocument(path); Shown(); return ok; }
-        public bool LoadDocument(string path, DevExpress.Spreadsheet.DocumentFormat format) { var ok = book.LoadDocument(path, format); Shown(); return ok; }
+        public bool LoadDocument(string path) { var ok = book.LoadDocument(path); this.path = path; Shown(); return ok; }
+        public bool LoadDocument(string path, DevExpress.Spreadsheet.DocumentFormat format) { var ok = book.LoadDocument(path, format); this.path = path; Shown(); return ok; }
         public bool LoadDocument(Stream stream, DevExpress.Spreadsheet.DocumentFormat format) { var ok = book.LoadDocument(stream, format); Shown(); return ok; }
         public bool LoadDocument(byte[] data, DevExpress.Spreadsheet.DocumentFormat format) { var ok = book.LoadDocument(data, format); Shown(); return ok; }
         public void LoadDocument() { using (var d = new OpenFileDialog { Filter = "Excel (*.xlsx)|*.xlsx" }) if (d.ShowDialog(this) == DialogResult.OK) LoadDocument(d.FileName); }
         public void SaveDocument(string path) { book.SaveDocument(path); }
         public void SaveDocument(string path, DevExpress.Spreadsheet.DocumentFormat format) { book.SaveDocument(path, format); }
         public void SaveDocument(Stream stream, DevExpress.Spreadsheet.DocumentFormat format) { book.SaveDocument(stream, format); }
-        public void SaveDocumentAs() { using (var d = new SaveFileDialog { Filter = "Excel (*.xlsx)|*.xlsx" }) if (d.ShowDialog(this) == DialogResult.OK) SaveDocument(d.FileName); }
+        public void SaveDocumentAs() { using (var d = new SaveFileDialog { Filter = "Excel (*.xlsx)|*.xlsx" }) if (d.ShowDialog(this) == DialogResult.OK) { SaveDocument(d.FileName); path = d.FileName; } }
+        /// <summary>Saves to the file the document came from, else asks where.</summary>
+        public void SaveDocument() { if (string.IsNullOrEmpty(path)) SaveDocumentAs(); else SaveDocument(path); }
         public bool CreateNewDocument() { var ok = book.CreateNewDocument(); Shown(); return ok; }
         public void BeginUpdate() { }
         /// <summary>Shows the active sheet again after changes.</summary>
@@ -84,6 +87,7 @@ namespace DevExpress.XtraSpreadsheet.UI
     public class SpreadsheetBarController : Component, ISupportInitialize
     {
         public SpreadsheetBarController() { BarItems = new SpreadsheetBarItems(this); }
+        public SpreadsheetBarController(IContainer container) : this() { container?.Add(this); }
         public void BeginInit() { }
         public void EndInit() { }
         public SpreadsheetControl Control { get; set; }

@@ -74,6 +74,7 @@ namespace DevExpress.XtraTab
         public PageAppearance AppearancePage { get; } = new PageAppearance();
         public TabHeaderLocation HeaderLocation { get { return (TabHeaderLocation)(int)Alignment; } set { Alignment = value == TabHeaderLocation.Bottom ? TabAlignment.Bottom : value == TabHeaderLocation.Left ? TabAlignment.Left : value == TabHeaderLocation.Right ? TabAlignment.Right : TabAlignment.Top; } }
         public TabOrientation HeaderOrientation { get; set; }
+        public new Padding Padding { get; set; }
         public new DefaultBoolean Multiline { get { return base.Multiline ? DefaultBoolean.True : DefaultBoolean.False; } set { base.Multiline = value == DefaultBoolean.True; } }
         public DefaultBoolean MultiLine { get { return Multiline; } set { Multiline = value; } }
         private DefaultBoolean showTabHeader = DefaultBoolean.Default;

@@ -247,7 +247,7 @@ namespace DevExpress.XtraBars.Ribbon.Gallery
         public Utils.Drawing.ImageLayoutMode ItemImageLayout { get; set; }
         public ItemCheckMode ItemCheckMode { get; set; }
         public Size ImageSize { get; set; }
-        public Size FixedHoverImageSize { get; set; }
+        public bool FixedHoverImageSize { get; set; }
         public int ColumnCount { get; set; }
         public bool AllowHoverImages { get; set; }
     }

@@ -35,7 +35,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public BaseView ParentView => null;
         public int DetailHeight { get; set; }
         public virtual void RefreshData() { }
-        public virtual void PostEditor() { grid?.EndEdit(); }
+        public virtual bool PostEditor() { return grid?.EndEdit() ?? true; }
         public virtual void CloseEditor() { grid?.EndEdit(); }
         public virtual void HideEditor() { grid?.CancelEdit(); }
         public void Focus() { grid?.Focus(); }
@@ -62,6 +62,8 @@ namespace DevExpress.XtraGrid.Views.Base
         public ColumnView() { Columns = new GridColumnCollection(this); }
 
         public GridColumnCollection Columns { get; }
+        /// <summary>The list the grid shows.</summary>
+        public object DataSource => GridControl?.DataSource;
         internal DataGridView Dgv => GridControl;
 
         protected override void OnGridAttached()

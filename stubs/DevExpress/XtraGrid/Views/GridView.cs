@@ -297,12 +297,14 @@ namespace DevExpress.XtraGrid.Views.Grid
     {
         public GridColumn Column { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public object Info { get; set; }
+        public FooterCellInfo Info { get; } = new FooterCellInfo();
         public Rectangle Bounds { get; set; }
         public Graphics Graphics { get; set; }
         public bool Handled { get; set; }
         public int RowHandle { get; set; }
     }
+
+    public class FooterCellInfo { public string DisplayText { get; set; } public object Value { get; set; } }
 
     public delegate void CustomMasterRowEventHandler(object sender, CustomMasterRowEventArgs e);
     public class CustomMasterRowEventArgs : EventArgs { public int RowHandle { get; set; } public int RelationIndex { get; set; } public bool Allow { get; set; } = true; }
