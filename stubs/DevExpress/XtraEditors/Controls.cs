@@ -83,16 +83,16 @@ namespace DevExpress.XtraEditors.Controls
                 if (!string.IsNullOrEmpty(Caption)) return Caption;
                 switch (Kind)
                 {
-                    case ButtonPredefines.Combo: case ButtonPredefines.DropDown: case ButtonPredefines.Down: return "▾";
+                    case ButtonPredefines.Combo: case ButtonPredefines.DropDown: case ButtonPredefines.Down: return "v";
                     case ButtonPredefines.Search: case ButtonPredefines.Zoom: return "?";
                     case ButtonPredefines.Delete: case ButtonPredefines.Close: case ButtonPredefines.Clear: return "x";
                     case ButtonPredefines.Plus: return "+";
                     case ButtonPredefines.Minus: return "-";
-                    case ButtonPredefines.OK: return "✓";
+                    case ButtonPredefines.OK: return "OK";
                     case ButtonPredefines.Left: return "<";
                     case ButtonPredefines.Right: return ">";
-                    case ButtonPredefines.Up: return "▴";
-                    default: return "…";
+                    case ButtonPredefines.Up: return "^";
+                    default: return "...";
                 }
             }
         }
@@ -101,8 +101,14 @@ namespace DevExpress.XtraEditors.Controls
     public class EditorButtonCollection : Collection<EditorButton>
     {
         internal event EventHandler CollectionChanged;
+        /// <summary>Set while the first button is the default one that a loading designer replaces.</summary>
+        internal Func<bool> DefaultPending;
         public void AddRange(EditorButton[] buttons) { foreach (var b in buttons) Add(b); }
-        protected override void InsertItem(int index, EditorButton item) { base.InsertItem(index, item); item.Changed += (s, e) => Raise(); Raise(); }
+        protected override void InsertItem(int index, EditorButton item)
+        {
+            if (DefaultPending != null && DefaultPending()) { DefaultPending = null; Items.Clear(); index = 0; }
+            base.InsertItem(index, item); item.Changed += (s, e) => Raise(); Raise();
+        }
         protected override void RemoveItem(int index) { base.RemoveItem(index); Raise(); }
         protected override void ClearItems() { base.ClearItems(); Raise(); }
         private void Raise() { for (int i = 0; i < Count; i++) this[i].Index = i; CollectionChanged?.Invoke(this, EventArgs.Empty); }

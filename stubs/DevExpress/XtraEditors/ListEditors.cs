@@ -21,8 +21,8 @@ namespace DevExpress.XtraEditors
         private bool isNull; private bool setting;
         public DateEdit()
         {
-            Properties.Changed += (s, e) => { Enabled = Enabled; };
             Format = DateTimePickerFormat.Short;
+            isNull = true; ShowEmpty();
         }
         public RepositoryItemDateEdit Properties { get; } = new RepositoryItemDateEdit();
         public object StyleController { get; set; }
@@ -150,9 +150,9 @@ namespace DevExpress.XtraEditors
                     DisplayMember = p.DisplayMember;
                     try { ValueMember = p.ValueMember; } catch (ArgumentException) { }
                 }
+                if (hadValue) SetValue(keep); else if (Items.Count > 0) SelectedIndex = -1;
             }
             finally { binding = false; }
-            if (hadValue) SetValue(keep); else if (Items.Count > 0) SelectedIndex = -1;
         }
 
         /// <summary>The ValueMember of the chosen row (null when none).</summary>
@@ -213,10 +213,13 @@ namespace DevExpress.XtraEditors
             base.OnKeyDown(e);
             if (EnterMoveNextControl && e.KeyCode == Keys.Enter) Parent?.SelectNextControl(this, true, true, true, true);
         }
+        /// <summary>Binding the list on joining a form must not pick its first row: the value stays what it was.</summary>
         protected override void OnBindingContextChanged(EventArgs e)
         {
-            base.OnBindingContextChanged(e);
-            if (hasPending && PropertiesBase.DataSource != null) { binding = true; try { SetValue(pending); } finally { binding = false; } }
+            object keep = EditValue;
+            binding = true;
+            try { base.OnBindingContextChanged(e); if (PropertiesBase.DataSource != null) SetValue(keep); }
+            finally { binding = false; }
         }
 
         /// <summary>The DataSource row of the chosen value (DataRowView for tables).</summary>
@@ -358,7 +361,7 @@ namespace DevExpress.XtraEditors
     {
         public new RepositoryItemCheckedComboBoxEdit Properties => (RepositoryItemCheckedComboBoxEdit)PropertiesBase;
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemCheckedComboBoxEdit(); }
-        public CheckedComboBoxEdit() { Properties.Buttons.Add(new EditorButton(ButtonPredefines.Combo)); }
+        
         protected override void ApplyProperties() { base.ApplyProperties(); ShowChecked(); }
         protected override void OnClickButton(EditorButton button)
         {

@@ -20,8 +20,10 @@ namespace DevExpress.XtraEditors.Repository
         /// <summary>Raised when a setting the owning editor shows has changed.</summary>
         internal event EventHandler Changed;
         protected void OnChanged() { Changed?.Invoke(this, EventArgs.Empty); }
-        public void BeginInit() { }
-        public void EndInit() { }
+        /// <summary>True between the designer's BeginInit and EndInit.</summary>
+        internal bool Loading { get; private set; }
+        public void BeginInit() { Loading = true; }
+        public void EndInit() { Loading = false; }
         public string Name { get; set; }
         public object Tag { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
@@ -85,7 +87,14 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemButtonEdit : RepositoryItemTextEdit
     {
-        public RepositoryItemButtonEdit() { Buttons.CollectionChanged += (s, e) => OnChanged(); }
+        /// <summary>A new item has one button; buttons the designer adds while loading replace it.</summary>
+        public RepositoryItemButtonEdit()
+        {
+            Buttons.Add(new EditorButton(DefaultButtonKind));
+            Buttons.DefaultPending = () => Loading;
+            Buttons.CollectionChanged += (s, e) => OnChanged();
+        }
+        protected virtual ButtonPredefines DefaultButtonKind => ButtonPredefines.Ellipsis;
         public EditorButtonCollection Buttons { get; } = new EditorButtonCollection();
         private TextEditStyles textEditStyle;
         public TextEditStyles TextEditStyle { get { return textEditStyle; } set { textEditStyle = value; OnChanged(); } }
@@ -96,6 +105,7 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemPopupBase : RepositoryItemButtonEdit
     {
+        protected override ButtonPredefines DefaultButtonKind => ButtonPredefines.Combo;
         public int PopupWidth { get; set; }
         public Size PopupFormMinSize { get; set; }
         public Size PopupFormSize { get; set; }
@@ -121,7 +131,7 @@ namespace DevExpress.XtraEditors.Repository
         public CalendarSelectionMode SelectionMode { get; set; }
     }
 
-    public class RepositoryItemBaseSpinEdit : RepositoryItemButtonEdit { }
+    public class RepositoryItemBaseSpinEdit : RepositoryItemButtonEdit { protected override ButtonPredefines DefaultButtonKind => ButtonPredefines.Combo; }
 
     public class RepositoryItemTimeEdit : RepositoryItemBaseSpinEdit
     {

@@ -24,7 +24,7 @@ namespace DevExpress.XtraEditors
         {
             get
             {
-                if (properties == null) { properties = CreateRepositoryItem(); properties.Changed += (s, e) => ApplyProperties(); }
+                if (properties == null) { properties = CreateRepositoryItem(); properties.Changed += (s, e) => ApplyProperties(); ApplyProperties(); }
                 return properties;
             }
         }

@@ -46,7 +46,7 @@ namespace DevExpress.XtraGrid.Columns
         public int ColumnHandle => AbsoluteIndex;
         public Type ColumnType { get; set; } = typeof(object);
         public FixedStyle Fixed { get; set; }
-        public XtraEditors.Repository.RepositoryItem ColumnEdit { get { return columnEdit; } set { columnEdit = value; if (GridColumnRef != null) { GridColumnRef.Dispose(); GridColumnRef = null; } Changed(); } }
+        public XtraEditors.Repository.RepositoryItem ColumnEdit { get { return columnEdit; } set { columnEdit = value; if (GridColumnRef != null) { GridColumnRef.DataGridView?.Columns.Remove(GridColumnRef); GridColumnRef.Dispose(); GridColumnRef = null; } Changed(); } }
         public XtraEditors.Repository.RepositoryItem RealColumnEdit => ColumnEdit;
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
         public FormatInfo GroupFormat { get; } = new FormatInfo();

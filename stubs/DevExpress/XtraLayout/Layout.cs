@@ -138,7 +138,9 @@ namespace DevExpress.XtraLayout
         public LayoutItemImageOptions ImageOptions { get; } = new LayoutItemImageOptions();
         public LayoutVisibility Visibility { get { return visibility; } set { visibility = value; Refresh(); } }
         public bool Enabled { get { return enabled; } set { enabled = value; Refresh(); } }
-        public bool IsHidden => visibility == LayoutVisibility.Never || (ParentGroup != null && ParentGroup.IsHidden);
+        internal TabbedGroup OwnerTab { get; set; }
+        /// <summary>Hidden by its own Visibility, by a hidden group, or by being on a tab page not selected.</summary>
+        public bool IsHidden => visibility == LayoutVisibility.Never || (OwnerTab != null && OwnerTab.SelectedTabPage != this) || (ParentGroup != null && ParentGroup.IsHidden);
         public virtual LayoutControl OwnerControl => ParentGroup?.OwnerControl;
         internal virtual void Refresh() { }
         public void HideToCustomization() { Visibility = LayoutVisibility.Never; }
@@ -254,15 +256,7 @@ namespace DevExpress.XtraLayout
         public DefaultBoolean ShowTabHeader { get; set; }
         public event LayoutTabPageChangedEventHandler SelectedPageChanged;
         public LayoutControlGroup AddTabPage(string text) { var g = new LayoutControlGroup { Text = text }; TabPages.Add(g); return g; }
-        internal override void Refresh()
-        {
-            foreach (var p in TabPages)
-            {
-                bool show = p == SelectedTabPage && !IsHidden;
-                foreach (var i in LayoutControl.AllItems(p).Prepend(p)) if (i is LayoutControlItem ci && ci.Control != null) ci.Control.Visible = show && !ci.IsHidden;
-                if (show) p.Refresh();
-            }
-        }
+        internal override void Refresh() { foreach (var p in TabPages) p.Refresh(); }
     }
     public class TabbedControlGroup : TabbedGroup { }
 
@@ -271,7 +265,7 @@ namespace DevExpress.XtraLayout
         private readonly TabbedGroup owner;
         internal TabbedGroupPages(TabbedGroup owner) { this.owner = owner; }
         public void AddRange(BaseLayoutItem[] pages) { foreach (var p in pages.OfType<LayoutGroup>()) Add(p); }
-        protected override void InsertItem(int index, LayoutGroup item) { item.ParentGroup = owner.ParentGroup; base.InsertItem(index, item); }
+        protected override void InsertItem(int index, LayoutGroup item) { item.ParentGroup = owner.ParentGroup; item.OwnerTab = owner; base.InsertItem(index, item); }
     }
 
     public delegate void LayoutTabPageChangedEventHandler(object sender, LayoutTabPageChangedEventArgs e);

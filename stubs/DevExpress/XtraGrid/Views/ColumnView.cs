@@ -142,7 +142,7 @@ namespace DevExpress.XtraGrid.Views.Base
                     if (dc == null || dc.DataGridView != g)
                     {
                         dc = col.ColumnEdit is RepositoryItemCheckEdit ? new DataGridViewCheckBoxColumn() :
-                             col.ColumnEdit is RepositoryItemButtonEdit be && be.TextEditStyle == XtraEditors.Controls.TextEditStyles.HideTextEditor ? (DataGridViewColumn)new DataGridViewButtonColumn { UseColumnTextForButtonValue = true, Text = be.Buttons.Count > 0 ? be.Buttons[0].Face : "…" } :
+                             col.ColumnEdit is RepositoryItemButtonEdit be && be.TextEditStyle != XtraEditors.Controls.TextEditStyles.Standard ? (DataGridViewColumn)new DataGridViewButtonColumn { UseColumnTextForButtonValue = true, Text = be.Buttons.Count > 0 ? be.Buttons[0].Face : "..." } :
                              new DataGridViewTextBoxColumn();
                         col.GridColumnRef = dc;
                         g.Columns.Add(dc);
