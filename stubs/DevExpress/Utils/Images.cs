@@ -22,7 +22,7 @@ namespace DevExpress.Utils
     {
         public ImageCollection() { }
         public ImageCollection(System.ComponentModel.IContainer container) { container?.Add(this); }
-        public List<Image> Images { get; } = new List<Image>();
+        public ImageCollectionImages Images { get; } = new ImageCollectionImages();
         public ImageCollectionStreamer ImageStream { get; set; }
         public Size ImageSize { get; set; } = new Size(16, 16);
         public void InsertGalleryImage(string name, string id, Image image, int index) { if (index < 0 || index > Images.Count) index = Images.Count; Images.Insert(index, image ?? Blank.Image(ImageSize)); }
@@ -39,6 +39,13 @@ namespace DevExpress.Utils
         public SvgImageCollection(System.ComponentModel.IContainer container) { container?.Add(this); }
         public void Add(string name, Svg.SvgImage image) { }
         public void Add(string name, string resourceName) { }
+    }
+
+    public class ImageCollectionImages : List<Image>
+    {
+        private readonly Dictionary<int, string> keys = new Dictionary<int, string>();
+        public void SetKeyName(int index, string name) { keys[index] = name; }
+        public Image this[string name] { get { foreach (var k in keys) if (k.Value == name && k.Key < Count) return this[k.Key]; return null; } }
     }
 
     /// <summary>Blank placeholder art.</summary>
