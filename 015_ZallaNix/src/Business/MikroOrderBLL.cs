@@ -12,6 +12,7 @@ using ZallaNix.DataAccess;
 using ZallaNix.MIKRO.MDL;
 using DalleDex.WMS.Evraklar;
 using DalleDex.WMS.Operasyon;
+using TeldaRia;
 using TeldaRia.Utilities;
 using Reel.Entities.Dtos.Documents;
 using ReelClassLibrary.ORTAK.ENUM;

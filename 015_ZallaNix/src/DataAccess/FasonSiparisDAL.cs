@@ -5,7 +5,7 @@ using ZallaNix.MIKRO.MDL;
 using DalleDex.Structure;
 using DalleDex.UretimYonetimi.Evraklar;
 using TeldaRia;
-using TeldaRia.enumarations;
+using static TeldaRia.enumarations;
 using TeldaRia.Utilities;
 using System;
 using System.Collections.Generic;

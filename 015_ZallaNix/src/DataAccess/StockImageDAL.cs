@@ -5,6 +5,7 @@ using ZallaNix.VMStructs.Reel.StockImageVMStructs;
 using DalleDex.ADO;
 using DalleDex.Structure;
 using TeldaRia;
+using Utilities = TeldaRia.Utilities;
 using System;
 using System.Data.SqlClient;
 using Newtonsoft.Json;

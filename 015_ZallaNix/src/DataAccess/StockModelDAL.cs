@@ -5,6 +5,7 @@ using ZallaNix.VMStructs.Reel.StockModelVMStructs;
 using DalleDex.ADO;
 using DalleDex.Structure;
 using TeldaRia;
+using Utilities = TeldaRia.Utilities;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -4,6 +4,7 @@ using Reel.Entities.ViewModels.Reel.UlkeViewModels;
 using ZallaNix.OrtakTanimlar;
 using DalleDex.Structure;
 using TeldaRia;
+using Utilities = TeldaRia.Utilities;
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;

@@ -5,7 +5,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using TeldaRia.Utilities;
-using TeldaRia.enumarations;
+using static TeldaRia.enumarations;
 using TeldaRia;
 using ZallaNix.sistem.Oturum;
 using JalmeRia.Entegrasyon;

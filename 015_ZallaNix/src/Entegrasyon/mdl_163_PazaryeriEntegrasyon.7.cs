@@ -10,7 +10,7 @@ using DalleDex.Entegrasyon;
 using DalleDex.Entegrasyon.Pazaryeri;
 using WelmeVia.MIKRO.Ortak;
 using TeldaRia;
-using TeldaRia.enumarations;
+using static TeldaRia.enumarations;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -2,7 +2,7 @@ using WelmeVia.MIKRO.Ortak;
 using ZallaNix.OrtakTanimlar;
 using DalleDex.Entegrasyon.Pazaryeri;
 using TeldaRia;
-using TeldaRia.enumarations;
+using static TeldaRia.enumarations;
 using System;
 using System.Collections.Generic;
 using System.Data;

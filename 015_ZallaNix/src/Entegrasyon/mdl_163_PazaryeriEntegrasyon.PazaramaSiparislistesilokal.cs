@@ -19,7 +19,7 @@ namespace ZallaNix.Entegrasyon
     using DalleDex.Entegrasyon.Pazaryeri;
     using DalleDex.Helpers;
     using TeldaRia;
-    using TeldaRia.enumarations;
+    using static TeldaRia.enumarations;
     using ZallaNix.OrtakTanimlar;
     using Reel.Core.Utilities.Results;
 

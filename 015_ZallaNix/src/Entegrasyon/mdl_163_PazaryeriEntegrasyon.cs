@@ -11,6 +11,7 @@ using DalleDex;
 using DalleDex.Entegrasyon;
 using DalleDex.Entegrasyon.Pazaryeri;
 using DalleDex.Structure;
+using TeldaRia;
 using TeldaRia.Utilities;
 using System;
 using System.Collections.Generic;

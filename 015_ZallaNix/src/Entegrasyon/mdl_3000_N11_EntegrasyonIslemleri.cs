@@ -2,6 +2,7 @@ using ZallaNix.OrtakTanimlar;
 using DormeVo;
 using DalleDex;
 using DalleDex.Entegrasyon;
+using TeldaRia;
 using TeldaRia.Utilities;
 using System;
 using System.Collections.Generic;

@@ -11,6 +11,7 @@ using DalleDex.ADO;
 using DalleDex.Entegrasyon;
 using DalleDex.Entegrasyon.Kargo;
 using DalleDex.Entegrasyon.Pazaryeri;
+using TeldaRia;
 using TeldaRia.Utilities;
 using System;
 using System.Collections.Generic;

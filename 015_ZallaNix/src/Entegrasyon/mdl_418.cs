@@ -1,5 +1,6 @@
 using ReelClassLibrary;
 using TeldaRia;
+using Utilities = TeldaRia.Utilities;
 using System;
 using System.Collections.Generic;
 using System.Data;

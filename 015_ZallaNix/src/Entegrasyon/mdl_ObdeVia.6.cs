@@ -8,7 +8,7 @@ using TeldaRia;
 using ReelClassLibrary.ClassEntomi;
 using TeldaRia.Validation;
 using ReelOutSourceApp;
-using TeldaRia.enumarations;
+using static TeldaRia.enumarations;
 using System.Data.SqlClient;
 using WelmeVia.MIKRO.Ortak;
 using WelmeVia.MIKRO.CrmStructures;

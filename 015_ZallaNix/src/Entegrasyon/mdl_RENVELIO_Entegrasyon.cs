@@ -1,4 +1,5 @@
 using TeldaRia;
+using Utilities = TeldaRia.Utilities;
 using System;
 using System.Collections.Generic;
 using System.Data;

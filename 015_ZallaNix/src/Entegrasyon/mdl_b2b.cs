@@ -8,10 +8,9 @@ using DalleDex;
 using DalleDex.Structure;
 using DalleDex.SystemTables;
 using TeldaRia;
-using TeldaRia.enumarations;
+using static TeldaRia.enumarations;
 using TeldaRia.Utilities;
 using WelmeVia.MIKRO.Ortak;
-using static TeldaRia.Utilities.General;
 
 namespace ZallaNix.Entegrasyon
 {

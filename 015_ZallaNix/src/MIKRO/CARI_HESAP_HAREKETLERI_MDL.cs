@@ -1,7 +1,7 @@
 using WelmeVia.MIKRO.Ortak;
 using DalleDex;
 using TeldaRia;
-using TeldaRia.enumarations;
+using static TeldaRia.enumarations;
 using TeldaRia.Utilities;
 using System.Collections.Generic;
 using System.Data;

@@ -1,7 +1,7 @@
 using WelmeVia.MIKRO;
 using WelmeVia.MIKRO.Ortak;
 using TeldaRia;
-using TeldaRia.enumarations;
+using static TeldaRia.enumarations;
 using TeldaRia.Utilities;
 using System;
 using System.Collections.Generic;

@@ -9,7 +9,7 @@ using TeldaRia;
 using WelmeVia;
 using ZallaNix.MIKRO.Normal;
 using WelmeVia.MIKRO.Normal;
-using TeldaRia.enumarations;
+using static TeldaRia.enumarations;
 using ZallaNix.Sistem;
 using ZallaNix.AlisYonetimi.Yonetim;
 using ZallaNix.OrtakTanimlar;

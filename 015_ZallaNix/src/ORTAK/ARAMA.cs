@@ -3,7 +3,7 @@ using ReelClassLibrary.ORTAK.KARTLAR;
 using ReelClassLibrary.Sistem.Ortak;
 using DormeVo.Ortak;
 using TeldaRia;
-using TeldaRia.enumarations;
+using static TeldaRia.enumarations;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -4,6 +4,7 @@ using ReelClassLibrary.ORTAK.SISTEM;
 using ZallaNix.ENTEGRASYON;
 using ZallaNix.OrtakTanimlar;
 using DalleDex.ReelBABS;
+using TeldaRia;
 using TeldaRia.Utilities;
 using System;
 using System.Collections.Generic;

@@ -1,6 +1,7 @@
 using Newtonsoft.Json;
 using DalleDex.ReelBABS;
 using TeldaRia;
+using Utilities = TeldaRia.Utilities;
 using TeldaRia.Utilities;
 using System;
 using System.Collections.Generic;

@@ -3,7 +3,7 @@ using JalmeRia;
 using DalleDex.ADO;
 using DalleDex.SystemTables;
 using TeldaRia;
-using TeldaRia.enumarations;
+using static TeldaRia.enumarations;
 using TeldaRia.Utilities;
 using System;
 using System.Data;
@@ -82,7 +82,7 @@ namespace ZallaNix.Sistem
                     ms.erp.kurhesapsekli = dbinfo.db_kurhesapsekli.Tamsayi();
                     ms.erp.erpuserno = userinfo.user_erpuserno.Tamsayi();
 
-                    if (ms.erp.erpversiyon == ErpVersions.Mikro17V)
+                    if (ms.erp.erpversiyon == ErpVersions.MikroV17)
                     {
                         cmd.CommandText = @"select TOP 1 ErpUserId,ErpUserCode,ErpUserName,EncryptedPassword from UserErpMappings with(nolock) where UserId=@UserId and ErpType=@ErpType";
                         cmd.Parameters.Clear();
@@ -99,7 +99,7 @@ namespace ZallaNix.Sistem
                             ms.erp.EncryptedPassword = dt.Rows[0]["EncryptedPassword"].ToString();
                         }
                     }
-                    if (ms.erp.erpversiyon == ErpVersions.Mikro17V)
+                    if (ms.erp.erpversiyon == ErpVersions.MikroV17)
                     {
                         cmd.CommandText = "SELECT TOP 1 [Resource] FROM [MikroDesktop].[dbo].[mye_LANGUAGE_RESOURCES_A] WHERE ResID=0";
                         cmd.Parameters.Clear();

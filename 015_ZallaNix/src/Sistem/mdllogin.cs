@@ -5,7 +5,7 @@ using ZallaNix.OrtakTanimlar;
 using JalmeRia;
 using DalleDex.ADO;
 using TeldaRia;
-using TeldaRia.enumarations;
+using static TeldaRia.enumarations;
 using TeldaRia.Utilities;
 using System.Net;
 using Newtonsoft.Json;

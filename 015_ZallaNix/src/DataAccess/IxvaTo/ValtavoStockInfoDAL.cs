@@ -5,6 +5,7 @@ using Reel.Entities.ViewModels.ValtavoStockInfoViewModels;
 using ZallaNix.VMStructs.Reel.ValtavoStockInfoVMStructs;
 using DalleDex.Structure;
 using TeldaRia;
+using Utilities = TeldaRia.Utilities;
 using System;
 using System.Data.SqlClient;
 

@@ -15,7 +15,6 @@ using TeldaRia;
 using RestSharp;
 using System.Net.Http;
 using ReelClassLibrary;
-using TeldaRia.Utilities.Results;
 using DalleDex.DisTicaretYonetimi;
 using DalleDex.MIKRO;
 using WelmeVia.MIKRO.Ortak;

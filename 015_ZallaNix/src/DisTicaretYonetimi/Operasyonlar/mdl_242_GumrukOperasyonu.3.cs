@@ -12,7 +12,7 @@ using DalleDex.WMS.Evraklar;
 using DalleDex.WMS.Kartlar;
 using DalleDex.WMS.Operasyon;
 using TeldaRia;
-using TeldaRia.enumarations;
+using static TeldaRia.enumarations;
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;

@@ -1,4 +1,5 @@
 using ZallaNix.OrtakTanimlar;
+using TeldaRia;
 using TeldaRia.Utilities;
 using System;
 using System.Collections.Generic;

@@ -2,6 +2,7 @@ using Newtonsoft.Json;
 using ZallaNix.OrtakTanimlar;
 using DalleDex.Evvavo.Kartlar;
 using DalleDex.Structure;
+using TeldaRia;
 using TeldaRia.Utilities;
 using System;
 using System.Collections.Generic;

@@ -11,6 +11,7 @@ using DalleDex.Rapor;
 using DalleDex.OrtakTablolar;
 using DalleDex.Evvavo.Kartlar;
 using TeldaRia;
+using Utilities = TeldaRia.Utilities;
 using DalleDex.Structure;
 using TeldaRia.Utilities;
 

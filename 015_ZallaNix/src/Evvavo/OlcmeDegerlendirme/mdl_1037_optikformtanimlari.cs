@@ -12,6 +12,7 @@ using DalleDex.Rapor;
 using DalleDex.OrtakTablolar;
 using DalleDex.Evvavo.Kartlar;
 using TeldaRia;
+using Utilities = TeldaRia.Utilities;
 using DalleDex.Structure;
 using TeldaRia.Utilities;
 using DalleDex.Evvavo.OlcmeDegerlendirme;

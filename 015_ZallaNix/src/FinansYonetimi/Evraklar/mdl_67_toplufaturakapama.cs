@@ -3,7 +3,7 @@ using TeldaRia.Utilities;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using TeldaRia.enumarations;
+using static TeldaRia.enumarations;
 using JalmeRia.Params;
 using Newtonsoft.Json;
 using ZallaNix.FinansYonetimi.Evraklar;

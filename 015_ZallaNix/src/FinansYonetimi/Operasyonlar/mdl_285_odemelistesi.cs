@@ -3,7 +3,7 @@ using JalmeRia;
 using DalleDex.Finans.Operasyonlar;
 using DalleDex.SatisYonetimi.Kartlar;
 using TeldaRia;
-using TeldaRia.CommonControls;
+using static TeldaRia.CommonControls;
 using TeldaRia.Utilities;
 using System;
 using System.Collections.Generic;

@@ -6,7 +6,7 @@ using TeldaRia.Utilities;
 using System.Linq;
 using DalleDex.Finans.Operasyonlar;
 using System.Data;
-using TeldaRia.CommonControls;
+using static TeldaRia.CommonControls;
 using JalmeRia;
 using DalleDex.SatisYonetimi.Kartlar;
 using ZallaNix.MIKRO.MDL;

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Data;
 using System.Data.SqlClient;
 using TeldaRia;
+using Utilities = TeldaRia.Utilities;
 using ZallaNix.OrtakTanimlar;
 
 

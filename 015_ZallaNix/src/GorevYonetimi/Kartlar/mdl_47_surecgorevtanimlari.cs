@@ -9,6 +9,7 @@ using static TeldaRia.Utilities.Oturum;
 using static TeldaRia.Tools;
 using static DalleDex.Structure.GenerateTables;
 using TeldaRia;
+using Utilities = TeldaRia.Utilities;
 
 namespace ZallaNix.GorevYonetimi.Kartlar
 {

@@ -5,6 +5,7 @@ using DalleDex.HizmetVeMasrafYonetimi.Kartlar;
 using DalleDex.KurslarVeBelgeYonetimi.Kartlar;
 using DalleDex.Structure;
 using TeldaRia;
+using Utilities = TeldaRia.Utilities;
 using TeldaRia.Utilities;
 using System;
 using System.Collections.Generic;

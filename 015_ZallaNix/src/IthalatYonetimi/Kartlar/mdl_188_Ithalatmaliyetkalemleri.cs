@@ -1,6 +1,6 @@
 using Newtonsoft.Json;
 using TeldaRia;
-using TeldaRia.CommonControls;
+using static TeldaRia.CommonControls;
 using TeldaRia.Utilities;
 using System;
 using System.ComponentModel;

@@ -2,7 +2,7 @@ using Newtonsoft.Json;
 using WelmeVia.MIKRO.Ortak;
 using ZallaNix.OrtakTanimlar;
 using TeldaRia;
-using TeldaRia.CommonControls;
+using static TeldaRia.CommonControls;
 using TeldaRia.Utilities;
 using System;
 using System.Collections.Generic;

@@ -5,7 +5,7 @@ using WelmeVia.MIKRO.Ortak;
 using JalmeRia;
 using DalleDex.WMS.Operasyon;
 using TeldaRia;
-using TeldaRia.enumarations;
+using static TeldaRia.enumarations;
 using TeldaRia.Utilities;
 using System;
 using System.Collections.Generic;

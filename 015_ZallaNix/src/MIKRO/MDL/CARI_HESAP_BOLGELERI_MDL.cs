@@ -1,6 +1,7 @@
 using WelmeVia.MIKRO.Ortak;
 using ZallaNix.OrtakTanimlar;
 using TeldaRia;
+using Utilities = TeldaRia.Utilities;
 using TeldaRia.Utilities;
 using System;
 using System.Collections.Generic;

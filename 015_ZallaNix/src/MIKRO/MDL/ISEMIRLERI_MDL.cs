@@ -7,7 +7,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
-using TeldaRia.enumarations;
+using static TeldaRia.enumarations;
 using Newtonsoft.Json;
 
 namespace ZallaNix.MIKRO.MDL

@@ -4,7 +4,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
 using TeldaRia;
-using TeldaRia.enumarations;
+using static TeldaRia.enumarations;
 using TeldaRia.Utilities;
 using ReelClassLibrary.PririLia.SatisYonetimi.Kartlar;
 using WelmeVia.MIKRO.Ortak;

@@ -2,6 +2,7 @@ using WelmeVia.MIKRO.Masraflar;
 using WelmeVia.MIKRO.Ortak;
 using ZallaNix.MIKRO.MDL;
 using DalleDex.Stok;
+using TeldaRia;
 using TeldaRia.Utilities;
 using System;
 using System.Data;

@@ -3,6 +3,7 @@ using ZallaNix.MIKRO.MDL;
 using ZallaNix.MIKRO.TRN;
 using DalleDex.WMS.Kartlar;
 using DalleDex.WMS.Operasyon;
+using TeldaRia;
 using TeldaRia.Utilities;
 using System;
 using System.Collections.Generic;

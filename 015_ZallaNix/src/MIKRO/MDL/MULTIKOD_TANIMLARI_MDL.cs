@@ -1,6 +1,7 @@
 using System;
 using System.Data.SqlClient;
 using WelmeVia.MIKRO.Ortak;
+using TeldaRia;
 using TeldaRia.Utilities;
 using static TeldaRia.Tools;
 

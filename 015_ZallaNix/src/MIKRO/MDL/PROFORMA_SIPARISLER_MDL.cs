@@ -4,7 +4,7 @@ using System.Linq;
 using System.Data.SqlClient;
 using TeldaRia.Utilities;
 using TeldaRia;
-using TeldaRia.enumarations;
+using static TeldaRia.enumarations;
 using System.Data;
 using ReelClassLibrary.MIKRO.ORTAK;
 using ReelClassLibrary.ORTAK.ENUM;

@@ -8,7 +8,7 @@ using ReelClassLibrary.PririLia.DisTicaret;
 using ReelClassLibrary.Sistem.MailKuyruklari;
 using ZallaNix.DataAccess;
 using Reel.Core.Utilities.Results;
-using TeldaRia.enumarations;
+using static TeldaRia.enumarations;
 
 namespace ZallaNix.MIKRO.MDL
 {

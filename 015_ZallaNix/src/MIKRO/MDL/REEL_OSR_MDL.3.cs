@@ -10,7 +10,7 @@ using DalleDex.SatisYonetimi.Operasyonlar;
 using DalleDex.StokYonetimi.Kartlar;
 using DalleDex.Structure;
 using TeldaRia;
-using TeldaRia.enumarations;
+using static TeldaRia.enumarations;
 using TeldaRia.Utilities;
 using System;
 using System.Collections.Generic;

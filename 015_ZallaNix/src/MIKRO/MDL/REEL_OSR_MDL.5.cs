@@ -7,7 +7,7 @@ using DalleDex.Parameters;
 using DalleDex.SatisYonetimi.Operasyonlar;
 using DalleDex.StokYonetimi.Kartlar;
 using TeldaRia;
-using TeldaRia.enumarations;
+using static TeldaRia.enumarations;
 using TeldaRia.Utilities;
 using System;
 using System.Data.SqlClient;

@@ -4,6 +4,7 @@ using System.Data.SqlClient;
 using System.Linq;
 using JalmeRia;
 using TeldaRia;
+using Utilities = TeldaRia.Utilities;
 using ZallaNix.MuhasebeYonetimi.Raporlar;
 using Newtonsoft.Json;
 

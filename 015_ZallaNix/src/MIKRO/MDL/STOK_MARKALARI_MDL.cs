@@ -1,7 +1,8 @@
 using Newtonsoft.Json;
 using WelmeVia.MIKRO.Ortak;
 using TeldaRia;
-using TeldaRia.enumarations;
+using Utilities = TeldaRia.Utilities;
+using static TeldaRia.enumarations;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -6,6 +6,7 @@ using System.Data.SqlClient;
 using ReelClassLibrary;
 using Newtonsoft.Json;
 using TeldaRia;
+using Utilities = TeldaRia.Utilities;
 using WelmeVia.MIKRO.Ortak;
 
 namespace ZallaNix.MIKRO.MDL

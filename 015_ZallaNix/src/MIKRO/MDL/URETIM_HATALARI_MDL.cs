@@ -7,7 +7,7 @@ using WelmeVia.MIKRO.Ortak;
 using DalleDex.SatisYonetimi.Kartlar;
 using TeldaRia;
 using TeldaRia.Utilities;
-using TeldaRia.enumarations;
+using static TeldaRia.enumarations;
 namespace ZallaNix.MIKRO.MDL
 {
     /// <summary>

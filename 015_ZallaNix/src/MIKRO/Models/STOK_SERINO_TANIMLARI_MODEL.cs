@@ -6,7 +6,7 @@ using ZallaNix.MIKRO.MDL;
 using ZallaNix.OrtakTanimlar;
 using TeldaRia.Utilities;
 using TeldaRia;
-using TeldaRia.enumarations;
+using static TeldaRia.enumarations;
 using System;
 using System.Data.SqlClient;
 

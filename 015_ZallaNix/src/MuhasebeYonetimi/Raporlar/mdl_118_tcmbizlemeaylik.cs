@@ -13,7 +13,7 @@ using System.Security.Cryptography;
 using RestSharp;
 using TeldaRia;
 using TeldaRia.Utilities;
-using TeldaRia.CommonControls;
+using static TeldaRia.CommonControls;
 using WelmeVia;
 using JalmeRia.StructParams;
 using ReelClassLibrary;

@@ -1,6 +1,6 @@
 using WelmeVia.MIKRO.Ortak;
 using TeldaRia;
-using TeldaRia.CommonControls;
+using static TeldaRia.CommonControls;
 using TeldaRia.Utilities;
 using System;
 using System.Collections.Generic;

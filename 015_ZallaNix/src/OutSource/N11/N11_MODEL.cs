@@ -7,7 +7,7 @@ using ReelOutSourceApp.N11.Siparis;
 using ReelOutSourceApp.N11.Stok;
 using DalleDex.Entegrasyon;
 using TeldaRia;
-using TeldaRia.enumarations;
+using static TeldaRia.enumarations;
 using TeldaRia.Utilities;
 using System;
 using System.Collections.Generic;

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using ReelClassLibrary;
 using TeldaRia;
+using Utilities = TeldaRia.Utilities;
 using WelmeVia;
 using WelmeVia.MIKRO.Ortak;
 using ZallaNix.OrtakTanimlar;

@@ -5,6 +5,7 @@ using JalmeRia.Params;
 using DalleDex;
 using DalleDex.ADO;
 using TeldaRia;
+using Utilities = TeldaRia.Utilities;
 using Newtonsoft.Json;
 using Reel.Core.Utilities.Results;
 using Reel.Entities.Dtos.Earchives;

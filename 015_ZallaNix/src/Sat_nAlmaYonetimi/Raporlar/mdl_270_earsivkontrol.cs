@@ -2,7 +2,8 @@ using ZallaNix.EMikroService;
 using ZallaNix.OrtakTanimlar;
 using JalmeRia;
 using TeldaRia;
-using TeldaRia.enumarations;
+using Utilities = TeldaRia.Utilities;
+using static TeldaRia.enumarations;
 using System;
 
 namespace ZallaNix.SatınAlmaYonetimi.Raporlar

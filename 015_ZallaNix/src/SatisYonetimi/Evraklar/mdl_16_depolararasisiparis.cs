@@ -6,7 +6,7 @@ using System.Data;
 using System.Data.SqlClient;
 using ZallaNix.OrtakTanimlar;
 using WelmeVia.MIKRO.Ortak;
-using TeldaRia.enumarations;
+using static TeldaRia.enumarations;
 using JalmeRia;
 
 namespace ZallaNix.SatisYonetimi.Evraklar

@@ -6,7 +6,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
 using TeldaRia;
-using static TeldaRia.Utilities;
+using TeldaRia.Utilities;
 
 namespace ZallaNix.SatisYonetimi.Evraklar
 {

@@ -12,7 +12,7 @@ using TeldaRia;
 using TeldaRia.Utilities;
 using static ZallaNix.GorevYonetimi.Kartlar.mdl_45_gorevtanitimi;
 using ReelClassLibrary.MIKRO.STOKLAR;
-using TeldaRia.enumarations;
+using static TeldaRia.enumarations;
 using Newtonsoft.Json;
 using JalmeRia;
 using WelmeVia.MIKRO.Ortak;

@@ -8,7 +8,7 @@ using TeldaRia.Utilities;
 using RestSharp;
 using Newtonsoft.Json;
 using ZallaNix.OrtakTanimlar;
-using TeldaRia.enumarations;
+using static TeldaRia.enumarations;
 using ZallaNix.SatisYonetimi.Yonetim;
 using WelmeVia.MIKRO.Ortak;
 using JalmeRia;

@@ -7,7 +7,7 @@ using ZallaNix.Sistem.Ortak;
 using JalmeRia;
 using TeldaRia;
 using TeldaRia.Code;
-using TeldaRia.enumarations;
+using static TeldaRia.enumarations;
 using TeldaRia.Utilities;
 using System;
 using System.Collections.Generic;

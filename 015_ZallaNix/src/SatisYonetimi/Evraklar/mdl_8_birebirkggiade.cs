@@ -10,7 +10,7 @@ using ZallaNix.SatisYonetimi.Yonetim;
 using ZallaNix.SatisYonetimi.Satislar;
 using TeldaRia.Utilities;
 using JalmeRia;
-using TeldaRia.enumarations;
+using static TeldaRia.enumarations;
 using TeldaRia;
 using static System.Net.Mime.MediaTypeNames;
 

@@ -7,7 +7,7 @@ using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
 using TeldaRia;
 using TeldaRia.Utilities;
-using TeldaRia.enumarations;
+using static TeldaRia.enumarations;
 using WelmeVia.MIKRO.Ortak;
 using Newtonsoft.Json;
 using ZallaNix.Sistem.Operasyonlar;

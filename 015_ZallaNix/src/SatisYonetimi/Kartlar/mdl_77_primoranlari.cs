@@ -7,6 +7,7 @@ using DalleDex.SatisYonetimi.Irsaliyeler;
 using DalleDex.SatisYonetimi.Kartlar;
 using DalleDex.SatisYonetimi.Siparisler;
 using TeldaRia;
+using TeldaRia.Utilities;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -3,7 +3,7 @@ using WelmeVia.MIKRO.Ortak;
 using ZallaNix.OrtakTanimlar;
 using DalleDex.SatisYonetimi.Operasyonlar;
 using TeldaRia;
-using TeldaRia.enumarations;
+using static TeldaRia.enumarations;
 using TeldaRia.Utilities;
 using System;
 using System.Collections.Generic;

@@ -2,7 +2,7 @@ using ZallaNix.OrtakTanimlar;
 using DalleDex.SatisYonetimi.Operasyonlar;
 using TeldaRia;
 using TeldaRia.Utilities;
-using TeldaRia.enumarations;
+using static TeldaRia.enumarations;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -6,8 +6,8 @@ using Newtonsoft.Json;
 using RestSharp;
 using Reel.Core.Utilities.Results;
 using TeldaRia.Domain.Dtos;
+using TeldaRia;
 using TeldaRia.Utilities;
-using static TeldaRia.Utilities.Utilities;
 
 namespace ZallaNix.Sistem.Operasyonlar
 {

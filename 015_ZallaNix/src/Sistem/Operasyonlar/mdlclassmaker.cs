@@ -1,5 +1,6 @@
 using WelmeVia;
 using TeldaRia;
+using Utilities = TeldaRia.Utilities;
 using ReelClassLibrary;
 using DalleDex;
 using ZallaNix.OrtakTanimlar;

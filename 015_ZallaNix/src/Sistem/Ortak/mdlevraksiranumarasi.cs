@@ -3,6 +3,7 @@ using System.Data.SqlClient;
 using System.Linq;
 using WelmeVia;
 using TeldaRia;
+using Utilities = TeldaRia.Utilities;
 using ReelClassLibrary;
 using DalleDex;
 using JalmeRia;

@@ -7,7 +7,7 @@ using System.Linq;
 using ReelClassLibrary.MIKRO.ORTAK;
 using TeldaRia;
 using TeldaRia.Utilities;
-using TeldaRia.enumarations;
+using static TeldaRia.enumarations;
 using WelmeVia.MIKRO.Ortak;
 using ZallaNix.OrtakTanimlar;
 using static ZallaNix.OrtakTanimlar.StaticClasses;

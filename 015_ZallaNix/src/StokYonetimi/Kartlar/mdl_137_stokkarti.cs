@@ -21,7 +21,7 @@ using DalleDex.Uretim.CokluSiparis;
 using DalleDex.Uretim.ReelSiparisTakip;
 using DalleDex.YoneticiFonksiyonlari.KayitlarveGorevler;
 using TeldaRia;
-using TeldaRia.enumarations;
+using static TeldaRia.enumarations;
 using TeldaRia.Utilities;
 using System;
 using System.Collections.Generic;

@@ -6,6 +6,7 @@ using WelmeVia.MIKRO.Ortak;
 using ZallaNix.MIKRO.MDL;
 using ZallaNix.OrtakTanimlar;
 using DalleDex.StokYonetimi.Kartlar;
+using TeldaRia;
 using TeldaRia.Utilities;
 using System;
 using System.Collections.Generic;

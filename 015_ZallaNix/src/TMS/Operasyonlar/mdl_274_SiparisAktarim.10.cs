@@ -19,7 +19,7 @@ using JalmeRia;
 using DormeVo;
 using DalleDex.ADO;
 using TeldaRia;
-using TeldaRia.enumarations;
+using static TeldaRia.enumarations;
 using Newtonsoft.Json;
 using static ZallaNix.TMS.Operasyonlar.mdl_268_WaybillAktarim;
 

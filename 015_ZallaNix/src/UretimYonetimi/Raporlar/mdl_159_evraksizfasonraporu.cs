@@ -1,6 +1,7 @@
 using ZallaNix.OrtakTanimlar;
 using DalleDex.StokYonetimi.Kartlar;
 using TeldaRia;
+using Utilities = TeldaRia.Utilities;
 using TeldaRia.Utilities;
 using System;
 using System.Data.SqlClient;

@@ -3,6 +3,7 @@ using ZallaNix.UretimYonetimi.IsEmirleri;
 using DalleDex;
 using DalleDex.StokYonetimi.Kartlar;
 using TeldaRia;
+using Utilities = TeldaRia.Utilities;
 using TeldaRia.Utilities;
 using System;
 using System.Data.SqlClient;

@@ -18,7 +18,6 @@ using static ScriptUtilities.DynamicMultipleForm;
 using Reel.Core;
 using Reel.Core.Utilities.Extensions;
 using Reel.Entities;
-using Reel.Entities.Abstract;
 using ZallaNix.Valtavo.Raporlar;
 using static ZallaNix.Valtavo.Raporlar.mdl453;
 using MideBex.Abstract;

@@ -9,6 +9,7 @@ using Reel.Core.Utilities.Results;
 using Reel.Core.Constants.Messages;
 using Reel.Entities.Enums;
 
+using TeldaRia;
 using TeldaRia.Utilities;
 using ZallaNix.OrtakTanimlar;
 using DalleDex.Tanim;

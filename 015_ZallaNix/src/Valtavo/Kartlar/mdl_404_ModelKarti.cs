@@ -17,6 +17,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
 using TeldaRia;
+using Utilities = TeldaRia.Utilities;
 
 namespace ZallaNix.Valtavo.Kartlar
 

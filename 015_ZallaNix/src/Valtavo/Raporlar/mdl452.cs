@@ -4,6 +4,7 @@ using ZallaNix.Valtavo.Kartlar;
 using DalleDex.OrtakTanimlar;
 using DalleDex.Structure;
 using TeldaRia;
+using Utilities = TeldaRia.Utilities;
 using TeldaRia.Utilities;
 using System;
 using System.Collections.Generic;

@@ -17,7 +17,7 @@ using JalmeRia;
 using DalleDex.WMS.Evraklar;
 using DalleDex.WMS.Kartlar;
 using TeldaRia;
-using TeldaRia.enumarations;
+using static TeldaRia.enumarations;
 using TeldaRia.Log;
 using TeldaRia.Static;
 using TeldaRia.Utilities;

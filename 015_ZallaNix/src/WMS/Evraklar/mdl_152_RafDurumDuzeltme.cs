@@ -5,6 +5,7 @@ using ZallaNix.Sistem.Operasyonlar;
 using JalmeRia;
 using DalleDex.WMS.Evraklar;
 using DalleDex.WMS.Kartlar;
+using TeldaRia;
 using TeldaRia.Utilities;
 using System;
 using System.Collections.Generic;

@@ -1,7 +1,7 @@
 using Newtonsoft.Json;
 using RestSharp;
 using TeldaRia;
-using TeldaRia.enumarations;
+using static TeldaRia.enumarations;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -11,7 +11,7 @@ using DalleDex.WMS.Evraklar;
 using DalleDex.WMS.Kartlar;
 using DalleDex.WMS.Operasyon;
 using TeldaRia;
-using TeldaRia.enumarations;
+using static TeldaRia.enumarations;
 using TeldaRia.Utilities;
 using System;
 using System.Collections.Generic;

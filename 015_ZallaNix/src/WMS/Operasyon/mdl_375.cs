@@ -3,7 +3,7 @@ namespace ZallaNix.WMS.Operasyon
     using JalmeRia;
     using TeldaRia;
     using TeldaRia.Utilities;
-    using TeldaRia.enumarations;
+    using static TeldaRia.enumarations;
     using System;
     using System.Data;
     using System.Data.SqlClient;

@@ -11,7 +11,7 @@ using DalleDex.ADO;
 using DalleDex.Logs;
 using DalleDex.Structure;
 using TeldaRia;
-using TeldaRia.enumarations;
+using static TeldaRia.enumarations;
 using TeldaRia.Utilities;
 using System;
 using System.Collections.Generic;

@@ -10,7 +10,7 @@ using WelmeVia.MIKRO;
 using WelmeVia.MIKRO.Ortak;
 using TeldaRia;
 using TeldaRia.Utilities;
-using TeldaRia.enumarations;
+using static TeldaRia.enumarations;
 using DalleDex.Structure;
 using DalleDex.StokYonetimi.Kartlar;
 using DalleDex.Entegrasyon.Pazaryeri;

@@ -13,7 +13,7 @@ using DalleDex.Structure;
 using DalleDex.WMS.Evraklar;
 using DalleDex.WMS.Kartlar;
 using DalleDex.WMS.Operasyon;
-using TeldaRia.enumarations;
+using static TeldaRia.enumarations;
 
 using static TeldaRia.Tools;
 namespace ZallaNix.WMS.Operasyon

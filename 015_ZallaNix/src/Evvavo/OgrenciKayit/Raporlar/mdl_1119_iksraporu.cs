@@ -1,6 +1,7 @@
 using ZallaNix.OrtakTanimlar;
 using DalleDex.Evvavo.OlcmeDegerlendirme;
 using TeldaRia;
+using Utilities = TeldaRia.Utilities;
 using TeldaRia.Utilities;
 using System;
 using System.Collections.Generic;

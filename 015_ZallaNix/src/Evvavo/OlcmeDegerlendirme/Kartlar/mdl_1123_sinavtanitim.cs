@@ -8,7 +8,7 @@ using System.Collections.Generic;
 using System.Linq;
 using TeldaRia;
 using TeldaRia.Utilities;
-using TeldaRia.enumarations;
+using static TeldaRia.enumarations;
 using Tablolar = DalleDex.Evvavo.OlcmeDegerlendirme;
 using DalleDex.Structure;
 using ReelClassLibrary.Evvavo.OlcmeDegerlendirme.Kartlar;

@@ -2,7 +2,7 @@ using Reel.Core.Reflection;
 using ZallaNix.OrtakTanimlar;
 using DalleDex.Evvavo.OlcmeDegerlendirme;
 using TeldaRia;
-using TeldaRia.CommonControls;
+using static TeldaRia.CommonControls;
 using TeldaRia.Utilities;
 using System;
 using System.Collections.Generic;

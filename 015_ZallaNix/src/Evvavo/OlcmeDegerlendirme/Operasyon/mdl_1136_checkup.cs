@@ -1,6 +1,6 @@
 namespace ZallaNix.Evvavo.OlcmeDegerlendirme.Operasyon
 {
-    using TeldaRia.CommonControls;
+    using static TeldaRia.CommonControls;
     using System;
     using System.Collections.Generic;
     using System.ComponentModel;

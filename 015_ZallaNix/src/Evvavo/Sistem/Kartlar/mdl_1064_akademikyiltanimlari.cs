@@ -1,6 +1,7 @@
 using ReelClassLibrary.Evvavo.Kartlar;
 using DalleDex.Evvavo.Kartlar;
 using TeldaRia;
+using TeldaRia.Utilities;
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
@@ -16,7 +17,7 @@ using static ZallaNix.Evvavo.Sistem.Kartlar.mdl_boffsetfisi;
 using JalmeRia.OrtakTanimlar;
 using FILOxmlsendajanList = ReelClassLibrary.FILO.FILOxmlsendajanList;
 using DalleDex.Sistem;
-using TeldaRia.CommonControls;
+using static TeldaRia.CommonControls;
 using static TeldaRia.DefaultReturn;
 using DalleDex.Evvavo.Sistem.Kartlar;
 using ZallaNix.Evvavo.Sistem.Genel;

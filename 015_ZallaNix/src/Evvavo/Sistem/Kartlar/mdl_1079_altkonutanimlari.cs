@@ -7,7 +7,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
-using TeldaRia.Utilities.Helpers;
 
 namespace ZallaNix.Evvavo.Sistem.Kartlar
 {

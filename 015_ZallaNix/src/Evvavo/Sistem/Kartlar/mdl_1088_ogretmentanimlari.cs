@@ -14,7 +14,7 @@ using DalleDex.SystemTables;
 using RestSharp;
 using Newtonsoft.Json;
 using System.IO;
-using TeldaRia.enumarations;
+using static TeldaRia.enumarations;
 
 namespace ZallaNix.Evvavo.Sistem.Kartlar
 {

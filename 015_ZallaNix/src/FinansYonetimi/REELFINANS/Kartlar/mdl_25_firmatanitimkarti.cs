@@ -1,6 +1,7 @@
 using DalleDex.Finans.REELFINANS.Kartlar;
 using TeldaRia;
-using TeldaRia.enumarations;
+using Utilities = TeldaRia.Utilities;
+using static TeldaRia.enumarations;
 using System;
 using System.Collections.Generic;
 using System.Linq;
