@@ -28,7 +28,7 @@ using static ZallaNix.EntegratorModel.Shopify.ShopifyCategories;
 
 namespace ZallaNix.Entegrasyon
 {
-    public partial class mdl_163_PazaryeriEntegrasyon : BaseModel
+    public partial class mdl_163_PazaryeriEntegrasyon
     {
 
 

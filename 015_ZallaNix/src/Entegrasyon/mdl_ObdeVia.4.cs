@@ -28,7 +28,7 @@ namespace ZallaNix.Entegrasyon
     /// first, outside the transaction. Every other write happens inside one transaction that is
     /// rolled back on any failed check.
     /// </summary>
-    public class mdl_ObdeVia : OrtakTanimlar.BaseModel
+    public partial class mdl_ObdeVia : OrtakTanimlar.BaseModel
     {
         #region Lokal Metotları
         /// <summary>

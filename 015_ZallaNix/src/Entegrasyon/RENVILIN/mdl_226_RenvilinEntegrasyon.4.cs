@@ -115,7 +115,7 @@ namespace ZallaNix.Entegrasyon.RENVILIN
                             birim.Ana_Birim_No = null;
                             birim.E_Birim_Kodu = null;
                             birim.SERVERCOMPANYID = 1;
-                            DefaultReturn ray = birim.Insert(command, conn);
+                            DefaultReturn ray = birim.Insert(command, o);
                             if (!ray.Basarili)
                             {
                                 d.Basarili = false;
@@ -184,7 +184,7 @@ namespace ZallaNix.Entegrasyon.RENVILIN
                             urun.Birim_No = aleratorid;
                             urun.Birim = Tools.getstring(dta.Rows[ix]["BIRIMI"]);
                             urun.Kayit_Tarihi = DateTime.Now;
-                            DefaultReturn d2 = urun.Insert(command, conn);
+                            DefaultReturn d2 = urun.Insert(command, o);
                             if (!d2.Basarili)
                             {
                                 d.Basarili = false;
@@ -224,7 +224,7 @@ namespace ZallaNix.Entegrasyon.RENVILIN
                             barkod.Birim_No = aleratorid2;
                             barkod.Sube_No = 1;
                             barkod.Tart = Tools.getbyte(dt3.Rows[ix2]["Tart"]);
-                            DefaultReturn d1 = barkod.Insert(command, conn);
+                            DefaultReturn d1 = barkod.Insert(command, o);
                             if (!d1.Basarili)
                             {
                                 d.Basarili = false;
@@ -267,7 +267,7 @@ namespace ZallaNix.Entegrasyon.RENVILIN
                             fiyat.SERVERCOMPANYID = 1;
                             fiyat.Sube_No = 1;
                             fiyat.Birim_No = aleratorid2;
-                            DefaultReturn xc = fiyat.Insert(command, conn);
+                            DefaultReturn xc = fiyat.Insert(command, o);
                             if (!xc.Basarili)
                             {
                                 d.Basarili = false;
@@ -409,7 +409,7 @@ namespace ZallaNix.Entegrasyon.RENVILIN
                             birim.Kayit_Tarihi = DateTime.Now;
                             birim.Birim = xxxs.birimkod;
                             birim.SERVERCOMPANYID = 1;
-                            DefaultReturn dw = birim.Insert(command, conn);
+                            DefaultReturn dw = birim.Insert(command, o);
                             if (!dw.Basarili)
                             {
                                 xxx.Rollback();
@@ -569,7 +569,7 @@ namespace ZallaNix.Entegrasyon.RENVILIN
                                     urun.Birim_No = aleratorid;
                                     urun.Birim = kk.birimadi;
                                     urun.Kayit_Tarihi = DateTime.Now;
-                                    DefaultReturn d2 = urun.Insert(command, conn);
+                                    DefaultReturn d2 = urun.Insert(command, o);
                                     if (!d2.Basarili)
                                     {
                                         sqltran.Rollback();
@@ -586,7 +586,7 @@ namespace ZallaNix.Entegrasyon.RENVILIN
                                         barkod.Kayit_Tarihi = DateTime.Now;
                                         barkod.SERVERCOMPANYID = 1;
                                         barkod.Birim_No = aleratorid;
-                                        DefaultReturn d1 = barkod.Insert(command, conn);
+                                        DefaultReturn d1 = barkod.Insert(command, o);
                                         if (!d1.Basarili)
                                         {
                                             sqltran.Rollback();
@@ -609,7 +609,7 @@ namespace ZallaNix.Entegrasyon.RENVILIN
                                             fiyat.SERVERCOMPANYID = 1;
                                             fiyat.Sube_No = 1;
                                             fiyat.Birim_No = aleratorid;
-                                            DefaultReturn df = fiyat.Insert(command, conn);
+                                            DefaultReturn df = fiyat.Insert(command, o);
                                             if (!df.Basarili)
                                             {
                                                 sqltran.Rollback();

@@ -20,7 +20,7 @@ using static TeldaRia.Tools;
 
 namespace ZallaNix.MIKRO.MDL
 {
-    public class REEL_OSR_MDL
+    public partial class REEL_OSR_MDL
     {
         public DefaultReturn YurtIciYuklemeEvrakKaydet(Oturum o, REEL_OSR_YUKLEME yukleme)
         {

@@ -15,7 +15,7 @@ using WelmeVia.MIKRO.Ortak;
 
 namespace ZallaNix.MIKRO.MDL
 {
-    public class REEL_OSR_MDL
+    public partial class REEL_OSR_MDL
     {
         /// <summary>
         /// Deletes one container loading row together with its distribution rows. The row is read

@@ -12,7 +12,7 @@ using ENUM = ReelClassLibrary.ORTAK.ENUM;
 
 namespace ZallaNix.MIKRO.MDL
 {
-    public class REEL_OSR_MDL
+    public partial class REEL_OSR_MDL
     {
         /// <summary>
         /// İçnakliye Listesi

@@ -662,12 +662,6 @@ namespace ZallaNix.MuhasebeYonetimi.Raporlar
             public string muh_hesap_isim1 { get; set; }
         }
         /// <summary>
-        /// Shared by every ARATABLO through the static field, so caritutar reads the same month for
-        /// all rows and instances; nothing here assigns it, so while it stays 0 caritutar returns 0
-        /// for every row.
-        /// </summary>
-        private static int cariay = 0;
-        /// <summary>
         /// When the template row's operation is Cikarma, negates all twenty-four monthly amounts in
         /// place and returns the same instance; otherwise returns the row untouched. Calling it
         /// twice on one row restores the original signs, so it must run once per row.

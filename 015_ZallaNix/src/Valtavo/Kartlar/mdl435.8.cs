@@ -16,7 +16,7 @@ namespace ZallaNix.Valtavo.Kartlar
 {
     #region Request Models
 
-    public abstract class ProjectCreateBaseRequest
+    public abstract partial class ProjectCreateBaseRequest
     {
         public List<StockUnitAddViewModelHDF> StokBirimleri { get; set; }
 

@@ -19,7 +19,7 @@ namespace ZallaNix.WMS.Operasyon
     /// Model behind the region-based pick check screen. Each public call either runs against the
     /// database or forwards to the remote service, chosen per session.
     /// </summary>
-    public class mdl_392_BolgeToplamaEmriKontrol : BaseModel
+    public partial class mdl_392_BolgeToplamaEmriKontrol : BaseModel
     {
         public mdl_392_BolgeToplamaEmriKontrol(Oturum o, SessionUser session) : base(o, session)
         {

@@ -14,7 +14,7 @@ using System.Linq;
 
 namespace ZallaNix.WMS.Operasyon
 {
-    public class mdl_392_BolgeToplamaEmriKontrol : BaseModel
+    public partial class mdl_392_BolgeToplamaEmriKontrol : BaseModel
     {
         public mdl_392_BolgeToplamaEmriKontrol(Oturum o, SessionUser session) : base(o, session)
         {
