@@ -31,5 +31,10 @@ namespace ZallaNix.OrtakTanimlar
         /// Tüm Modellerde Ortak Kullanılan Session Nesnesi
         /// </summary>
         public SessionUser session { get; set; }
+
+        /// <summary>
+        /// Oturumun bağlantı cümlesi (o.connectionstring), modellerin kendi üzerinden okuduğu adla.
+        /// </summary>
+        public string connectionstring => o.connectionstring;
     }
 }

@@ -4,7 +4,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
 using ZallaNix.OrtakTanimlar;
-using ZallaNix.OrtakTanimlar.StaticClasses;
+using static ZallaNix.OrtakTanimlar.StaticClasses;
 using TeldaRia.Utilities;
 using TeldaRia;
 using DalleDex.Structure;
