@@ -139,7 +139,7 @@ namespace MarketPlaceInvoiceLink
                                 MarketPlaceInvoiceLinkParameterDto MarketPlaceInvoiceLinkParameterDto = new MarketPlaceInvoiceLinkParameterDto();
                                 MarketPlaceInvoiceLinkParameterDto.HttpUrl = string.Empty;
                                 MarketPlaceInvoiceLinkParameterDto.Invoice = item;
-                                MarketPlaceInvoiceLinkParameterDto.MarketPlaceOrder = new MarketPlaceOrder() { MarketPlaceType = MarketPlaceTypes.Tanımsız };
+                                MarketPlaceInvoiceLinkParameterDto.MarketPlaceOrder = new MarketPlaceOrder() { MarketPlaceType = MarketPlaceTypes.Undefined };
                                 var InvoisAttachmentResult = invoice.AddInvoiceAttachment(MarketPlaceInvoiceLinkParameterDto);
                                 if (!InvoisAttachmentResult.Success)
                                 {
@@ -179,8 +179,7 @@ namespace MarketPlaceInvoiceLink
                     if (!GetInvoicesResult.Success)
                     {
                         DosyayaYaz("GetNesInvoices: " + GetInvoicesResult.Message);
-                        // Continue skips the sleep at the end of the loop, so a failing query is
-                        // retried at once.
+                        Thread.Sleep(5000);
                         continue;
                     }
                     List<InvoiceList> List = GetInvoicesResult.Data;
@@ -198,7 +197,7 @@ namespace MarketPlaceInvoiceLink
                         if (MarketPlaceOrder != null)
                         {
                             EinvoiceFileExportRequest EinvoiceFileExportRequest = new EinvoiceFileExportRequest();
-                            EinvoiceFileExportRequest.EDocumentConnectorType = EDocumentConnectorTypes.NES;
+                            EinvoiceFileExportRequest.EDocumentConnectorType = EDocumentConnectorTypes.Nes;
                             EinvoiceFileExportRequest.NesAuth = new Reel.Entities.Dtos.EDocumentConnectors.NES.NesAuth { JwtToken = "YOUR_NES_JWT_TOKEN" };
                             // The connector is asked for the e-invoice or the e-archive form,
                             // depending on the invoice's flag.
@@ -253,7 +252,7 @@ namespace MarketPlaceInvoiceLink
                                 MarketPlaceInvoiceLinkParameterDto MarketPlaceInvoiceLinkParameterDto = new MarketPlaceInvoiceLinkParameterDto();
                                 MarketPlaceInvoiceLinkParameterDto.HttpUrl = string.Empty;
                                 MarketPlaceInvoiceLinkParameterDto.Invoice = item;
-                                MarketPlaceInvoiceLinkParameterDto.MarketPlaceOrder = new MarketPlaceOrder() { MarketPlaceType = MarketPlaceTypes.Tanımsız };
+                                MarketPlaceInvoiceLinkParameterDto.MarketPlaceOrder = new MarketPlaceOrder() { MarketPlaceType = MarketPlaceTypes.Undefined };
                                 var InvoisAttachmentResult = invoice.AddInvoiceAttachment(MarketPlaceInvoiceLinkParameterDto);
                                 if (!InvoisAttachmentResult.Success)
                                 {
@@ -290,8 +289,8 @@ namespace MarketPlaceInvoiceLink
                     if (!GetMarketPlaceInvoiceLinksResult.Success)
                     {
                         DosyayaYaz("GetMarketPlaceInvoiceLinks: " + GetMarketPlaceInvoiceLinksResult.Message);
-                        // As above, continue bypasses the ten-minute sleep, so a failing query is
-                        // polled with no pause.
+                        // A failing query waits for the next pass like any other.
+                        Thread.Sleep(600000);
                         continue;
                     }
                     List<Dto.MarketPlaceInvoiceLink> List = GetMarketPlaceInvoiceLinksResult.Data;
@@ -388,12 +387,12 @@ namespace MarketPlaceInvoiceLink
                 exxx = exxx + exx.ToString();
                 exxx = DateTime.Now.ToLongDateString() + ":" + DateTime.Now.ToLongTimeString() + ":" + Environment.NewLine + exxx;
                 var filepath2 = AppDomain.CurrentDomain.BaseDirectory;
-                filepath2 = filepath2 + "\\Logs";
+                filepath2 = Path.Combine(filepath2, "Logs");
                 if (!Directory.Exists(filepath2))
                 {
                     Directory.CreateDirectory(filepath2);
                 }
-                filepath2 = filepath2 + "\\" + "MarketPlaceInvoiceLinkLog.txt".Replace("/", ".");
+                filepath2 = Path.Combine(filepath2, "MarketPlaceInvoiceLinkLog.txt".Replace("/", "."));
 
                 if (!File.Exists(filepath2))
                 {

@@ -1,3 +1,5 @@
+using Reel.Entities.Enums;
+
 namespace MarketPlaceInvoiceLink.Dto
 {
     /// <summary>
