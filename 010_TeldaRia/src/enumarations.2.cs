@@ -39,6 +39,39 @@ namespace TeldaRia
         }
 
         /// <summary>
+        /// sth_evraktip of a return note: the incoming note (13) with sth_normal_iade set, as the
+        /// one-to-one return module writes it.
+        /// </summary>
+        public enum StokEvrakTipi
+        {
+            _İADEİRSALİYESİ = Sth_Evraktip.Girişİrsaliyesi,
+        }
+
+        /// <summary>
+        /// sth_tip of the goods lines of a return note: 0, as the one-to-one return module writes it.
+        /// </summary>
+        public enum SatirTipi
+        {
+            _MAL = 0,
+        }
+
+        /// <summary>
+        /// sth_cins of a stock line: the normal (wholesale) kind.
+        /// </summary>
+        public enum SatirCinsi
+        {
+            _NORMAL = Sth_Cins.Toptan,
+        }
+
+        /// <summary>
+        /// sth_isk_mas1: 0, the first discount is taken from the goods value.
+        /// </summary>
+        public enum MasrafTuru
+        {
+            _MALBEDELINDEN = 0,
+        }
+
+        /// <summary>
         /// bar_fileid of a barcode row: the file id of BARKOD_TANIMLARI.
         /// </summary>
         public enum BarkodFileId
