@@ -31,7 +31,7 @@ namespace MarketPlaceInvoiceLink
                     + "<id xmlns=\"" + ServiceNamespace + "\">" + SecurityElement.Escape(id) + "</id>"
                     + "<itemPosition xmlns=\"" + ServiceNamespace + "\">" + itemPosition + "</itemPosition>"
                     + "<documentContent xmlns=\"" + ServiceNamespace + "\">DCEInvoice</documentContent>");
-                var binaryData = response.GetElementsByTagName("binaryData", ServiceNamespace);
+                var binaryData = response.GetElementsByTagName("binaryData", "*");
                 if (binaryData.Count == 0)
                     return new ErrorDataResult<byte[]>(response.OuterXml);
                 return new SuccessDataResult<byte[]>(Convert.FromBase64String(binaryData[0].InnerText));
@@ -45,10 +45,11 @@ namespace MarketPlaceInvoiceLink
         private IDataResult<string> Login()
         {
             XmlDocument response = Call("login",
-                "<login xmlns=\"" + ServiceNamespace + "\"><userName>" + SecurityElement.Escape(ConfigurationManager.AppSettings["EMikroUserName"])
-                + "</userName><password>" + SecurityElement.Escape(ConfigurationManager.AppSettings["EMikroPassword"])
-                + "</password><version>v1</version><isOnlySelf>false</isOnlySelf></login>");
-            var token = response.GetElementsByTagName("loginResult", ServiceNamespace);
+                "<userName xmlns=\"" + ServiceNamespace + "\">" + SecurityElement.Escape(ConfigurationManager.AppSettings["EMikroUserName"]) + "</userName>"
+                + "<password xmlns=\"" + ServiceNamespace + "\">" + SecurityElement.Escape(ConfigurationManager.AppSettings["EMikroPassword"]) + "</password>"
+                + "<version xmlns=\"" + ServiceNamespace + "\">v1</version>"
+                + "<isOnlySelf xmlns=\"" + ServiceNamespace + "\">false</isOnlySelf>");
+            var token = response.GetElementsByTagName("loginResult", "*");
             if (token.Count == 0 || string.IsNullOrWhiteSpace(token[0].InnerText))
                 return new ErrorDataResult<string>("Oturum açılamadı!");
             return new SuccessDataResult<string>(token[0].InnerText);
