@@ -46,7 +46,7 @@ namespace MarketPlaceInvoiceLink
                 var parameter = new TrendyolInvoiceLinkParameter { InvoiceLink = link.HttpPath, ShipmentPackageId = link.PackageNumber };
                 var request = new HttpRequestMessage(HttpMethod.Post, url);
                 request.Headers.Authorization = BasicAuth(ConfigurationManager.AppSettings["TrendyolApiKey"], ConfigurationManager.AppSettings["TrendyolApiSecret"]);
-                request.Headers.UserAgent.ParseAdd(supplierId + "-SelfIntegration");
+                request.Headers.TryAddWithoutValidation("User-Agent", supplierId + " - PririLia");
                 request.Content = new StringContent(JsonConvert.SerializeObject(parameter), Encoding.UTF8, "application/json");
                 using (var client = new HttpClient())
                 {

@@ -74,13 +74,13 @@ namespace Reel.Tests
                     context.Response.Close();
                 });
 
-                string[] result = Run("<add key=\"TrendyolInvoiceLinkUrl\" value=\"http://127.0.0.1:" + number + "/suppliers/{0}/supplier-invoice-links\" />"
+                string[] result = Run("<add key=\"TrendyolInvoiceLinkUrl\" value=\"http://127.0.0.1:" + number + "/integration/sellers/{0}/seller-invoice-links\" />"
                     + "<add key=\"TrendyolSupplierId\" value=\"1234\" /><add key=\"TrendyolApiKey\" value=\"key\" /><add key=\"TrendyolApiSecret\" value=\"secret\" />",
                     s => s.SendLink(MarketPlaceTypes.Trendyol, "987654", "https://invoices.example/MarketPlaceInvoices/A1.pdf"));
 
                 Assert.True(server.Wait(10000));
                 Assert.Equal("POST", method);
-                Assert.Equal("/suppliers/1234/supplier-invoice-links", path);
+                Assert.Equal("/integration/sellers/1234/seller-invoice-links", path);
                 Assert.Equal("Basic " + Convert.ToBase64String(Encoding.UTF8.GetBytes("key:secret")), auth);
                 Assert.Equal("{\"invoiceLink\":\"https://invoices.example/MarketPlaceInvoices/A1.pdf\",\"shipmentPackageId\":\"987654\"}", body);
                 Assert.Equal("False", result[0]);
