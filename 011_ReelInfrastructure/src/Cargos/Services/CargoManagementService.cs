@@ -1,7 +1,6 @@
 using Reel.Application.Interfaces;
 using Reel.Core.Utilities.Results;
 using Reel.Entities.Dtos.CargoManagements;
-using Reel.Entities.Dtos.Cargos;
 using Reel.Entities.Enums;
 using System;
 using System.Collections.Generic;

@@ -1,13 +1,9 @@
-using Reel.Core.Enums;
 using Reel.Core.Utilities.Results;
-using Reel.Core.Utilities.Security.Jwt;
 using Reel.Entities.Dtos.CargoManagements;
 using Newtonsoft.Json;
 using Reel.Application.Interfaces;
 using System;
 using System.Linq;
-using Reel.Entities.Dtos.LogisticDtos;
-using Reel.Entities.Dtos.AccountDtos;
 using RestSharp;
 using System.Collections.Generic;
 
