@@ -7,14 +7,65 @@ using System.Threading.Tasks;
 using GraphQL;
 using GraphQL.Client.Http;
 using GraphQL.Client.Serializer.Newtonsoft;
+using Reel.Application.Interfaces;
+using Reel.Core.Utilities.Results;
+using Reel.Entities.Dtos.CargoManagements;
+using Reel.Entities.Enums;
+using Reel.Infrastructure.Cargos.Services;
 using Reel.Infrastructure.MarketPlaces;
 using Xunit;
+using System.Collections.Generic;
 
 namespace Reel.Tests
 {
-    // The Ikas product pages come through GraphQL, whose replies carry errors beside the data.
+    // The Ikas product pages come through GraphQL, whose replies carry errors beside the data;
+    // shipments are routed to the courier client the courier type names.
     public class InfrastructureTests
     {
+        private sealed class YurticiClient : IYurticiKargoService
+        {
+            public List<ShipmentOrderDto> Sent;
+            public IDataResult<CreateShipmentResponse> Reply;
+
+            public IDataResult<CreateShipmentResponse> CreateShipment(CargoUserDto cargoUserDto, List<ShipmentOrderDto> shipmentOrders)
+            {
+                Sent = shipmentOrders;
+                return Reply;
+            }
+
+            public IDataResult<IncomingCargoDetailDto> GetIncomingCargoInfoByBarcodeNumber(CargoUserDto cargoUserDto, string barcodeNumber) => throw new NotSupportedException();
+            public IDataResult<List<IncomingCargoDto>> GetIncomingCargoInfo(CargoUserDto cargoUserDto, DateTime startDate, DateTime endDate) => throw new NotSupportedException();
+            public IDataResult<CargoDeliveryDetailDto> DeliveryCargoInfoByBarcodeNumber(LoginModelRequest parameter, string barcodeNumber) => throw new NotSupportedException();
+        }
+
+        private sealed class ArasClient : IArasKargoService { }
+
+        [Fact]
+        public void Yurtici_shipment_goes_to_the_Yurtici_client_and_a_failure_comes_back_with_its_message_only()
+        {
+            var yurtici = new YurticiClient { Reply = new ErrorDataResult<CreateShipmentResponse>(new CreateShipmentResponse { ErrorMessage = "x" }, "Kota doldu") };
+            var orders = new List<ShipmentOrderDto> { new ShipmentOrderDto() };
+
+            var result = new CargoManagementService(yurtici, new ArasClient()).CreateShipment(new CargoUserDto(), (int)CargoCompanyTypes.Yurtici, orders);
+
+            Assert.Same(orders, yurtici.Sent);
+            Assert.False(result.Success);
+            Assert.Equal("Kota doldu", result.Message);
+            Assert.Null(result.Data);
+        }
+
+        [Fact]
+        public void Shipment_for_a_courier_without_a_client_is_an_error_result()
+        {
+            var yurtici = new YurticiClient();
+
+            var result = new CargoManagementService(yurtici, new ArasClient()).CreateShipment(new CargoUserDto(), (int)CargoCompanyTypes.ARAS, new List<ShipmentOrderDto>());
+
+            Assert.Null(yurtici.Sent);
+            Assert.False(result.Success);
+            Assert.Contains("NotSupportedException", result.Message);
+        }
+
         private sealed class ReplyHandler : HttpMessageHandler
         {
             private readonly string _json;
