@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Net;
 using System.Net.Http;
 using System.Text;
@@ -14,7 +15,6 @@ using Reel.Entities.Enums;
 using Reel.Infrastructure.Cargos.Services;
 using Reel.Infrastructure.MarketPlaces;
 using Xunit;
-using System.Collections.Generic;
 
 namespace Reel.Tests
 {
