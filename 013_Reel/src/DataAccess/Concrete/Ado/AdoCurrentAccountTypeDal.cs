@@ -1,9 +1,7 @@
 using Reel.DataAccess.Abstract;
-using Reel.DataAccess.ViewModels;
 using Reel.Entities.Concrete;
 using Reel.Entities.DataAccess;
 using Reel.Entities.ViewModels.CurrentAccountTypeViewModels;
-using InvoiceLink.Models.Base;
 using Reel.Core.Constants.Messages;
 using Reel.Core.Utilities.Results;
 using DalleDex.ADO;

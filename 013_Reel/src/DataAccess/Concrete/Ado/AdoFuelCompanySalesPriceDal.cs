@@ -3,16 +3,13 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Linq.Expressions;
-using MarketPlaceInvoiceLink.UBL;
 using Newtonsoft.Json;
 using Reel.Core.Constants.Messages;
 using Reel.Core.Utilities.Results;
 using Reel.DataAccess.Abstract;
 using Reel.Entities.Concrete;
 using Reel.Entities.Dtos.FuelCompanySalesPrices;
-using Reel.Entities.Dtos.SalesPrices;
 using Reel.Entities.ViewModels.FuelCompanySalesPriceViewModels;
-using Reel.Entities.ViewModels.SalesPriceViewModels;
 using DalleDex.ADO;
 using TeldaRia;
 

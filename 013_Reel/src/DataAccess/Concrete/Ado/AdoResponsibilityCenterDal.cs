@@ -1,32 +1,21 @@
 using Reel.DataAccess.Abstract;
 using Reel.Entities.Concrete;
 using Reel.Entities.ViewModels.ResponsibilityCenterViewModels;
-using Reel.Core.Entities.Concrete;
 using Reel.Core.Utilities.Results;
-using Reel.Core.Utilities.Security.Hashing;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using Reel.Entities.DataAccess;
 using System.Linq.Expressions;
 using Reel.Entities.Dtos;
-using Reel.Entities.Dtos.ModelStatic;
 using System.Data;
 using System.Data.SqlClient;
 using TeldaRia;
 using DalleDex.Structure;
-using Reel.Entities.Concrete.MarketPlaceInvoiceLink;
 using DalleDex.ADO;
 using System.Collections;
 using Reel.Core.Constants.Messages;
 using Newtonsoft.Json;
-using MarketPlaceInvoiceLink.Structure;
-using Reel.Entities.ViewModels.ReportViewModels;
-using TeldaRia.NumberAndText;
-using Reel.Entities.Dtos.UserCheckLists;
-using Reel.Core.Entities.Concrete.ProdPrice;
-using Reel.Core.Entities.Concrete.ProdConfigurator;
-using static TeldaRia.BaseEnums;
 using static DalleDex.Structure.ServiceMetaDataModels.ServiceMetaDataClasses;
 
 namespace Reel.DataAccess.Concrete.Ado
