@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using Reel.Core.Utilities.Results;
 using Reel.Entities.Dtos.EDocumentConnectors;
 using Reel.Entities.Dtos.EDocumentConnectors.Mikro;
+using Reel.Infrastructure.EDocumentConnectors.Dtos.Mikro;
 
 namespace Reel.Application.Interfaces
 {
