@@ -10,7 +10,6 @@ using Reel.Entities.Dtos.EDocumentConnectors.NES;
 using Reel.Entities.Enums;
 using Reel.Infrastructure.EDocumentConnectors.Constants;
 using Reel.Infrastructure.EDocumentConnectors.Dtos.Nes;
-using Reel.Infrastructure.EDocumentConnectors.Dtos.Nes.EArchive;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -341,7 +340,7 @@ namespace Reel.Infrastructure.EDocumentConnectors
                 // Incoming invoices are read from the incoming-invoice route whatever the document
                 // type. This route is absolute, so it also replaces the e-archive route chosen
                 // above.
-                if (parameter.InvoicePositionType == InvoicePositionTypes.In)
+                if (parameter.InvoicePositionType == InvoicePositionTypes.Incoming)
                 { 
                     route = NesApiRoutes.ApiPath.BaseUrl + NesApiRoutes.EInvoice.GetIncomingInvoices;              
                 }
