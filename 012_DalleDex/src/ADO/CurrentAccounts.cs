@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Data.SqlClient;
 using DalleDex.Structure;
-using TeldaRia.Extension;
 using Reel.Entities.Concrete;
 
 namespace DalleDex.ADO

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Data.SqlClient;
 using System.Data.SqlTypes;
 using Core = Reel.Entities.Concrete;
-using Reel.Entities.Abstract;
 using Reel.Entities.Concrete;
 using TeldaRia;
 using ReelClassLibrary;

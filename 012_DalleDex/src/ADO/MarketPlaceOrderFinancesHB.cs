@@ -1,4 +1,3 @@
-using Reel.Entities.Abstract;
 using Reel.Entities.Concrete;
 using DalleDex.Structure;
 using System;

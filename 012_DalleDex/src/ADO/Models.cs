@@ -1,4 +1,3 @@
-using ReelClassLibrary.Data.Helpers;
 using Reel.Entities.Concrete;
 using DalleDex.Structure;
 using System;

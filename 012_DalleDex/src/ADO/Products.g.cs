@@ -1,6 +1,5 @@
 using System;
 using System.Data.SqlClient;
-using DalleDex.Critarea;
 using Reel.Entities.Concrete;
 using System.ComponentModel;
 using DalleDex.Structure;

@@ -1,12 +1,6 @@
 using System;
 using System.Data.SqlClient;
 using Reel.Entities.Concrete;
-using Uni.Dependency;
-using Uni.Logging;
-using Uni.Logging.Log4NetAdapter;
-using Reel.Entities.Abstract;
-using Lib.Utils;
-using Reel.Entities.Concrete.ComplexItems;
 using System.ComponentModel;
 using DalleDex.Structure;
 

@@ -1,11 +1,6 @@
 using ReelClassLibrary;
-using ReelEntities.JsonObjects.ComponentModel;
-using ReelEntities.ReelObjects;
-using ReelEntities.Setup.ComponentModel;
 using DalleDex.Structure;
 using TeldaRia;
-using TeldaRia.JsonObjects;
-using TeldaRia.JsonObjects.ClassPropices;
 using System;
 using System.Data.SqlClient;
 

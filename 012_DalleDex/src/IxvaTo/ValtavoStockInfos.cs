@@ -5,8 +5,6 @@ using System.Data.SqlClient;
 using Reel.Entities.Concrete.IxvaTo;
 using DalleDex.Structure;
 using ReelClassLibrary;
-using ReelClassLibrary.Model.Concrete.IxvaTo;
-using TeldaRia.Helper;
 
 namespace DalleDex.IxvaTo
 {

@@ -26,6 +26,8 @@ namespace DalleDex.Structure
         [JsonIgnore]
         public string hatamesaji { get; set; }
 
+        public GenerateTables() { }
+
         public GenerateTables(SqlCommand km) : this(km, false) { }
 
         /// <summary>With create, the table is created when missing and missing columns are added.</summary>

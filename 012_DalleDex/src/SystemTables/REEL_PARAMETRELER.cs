@@ -1,5 +1,3 @@
-using ReelClassLibrary.Sistem.Kimlik.Denetim.Yönetimi;
-using ReelClassLibrary.Utilities.Tarih;
 using DalleDex.Structure;
 using System;
 using System.ComponentModel;

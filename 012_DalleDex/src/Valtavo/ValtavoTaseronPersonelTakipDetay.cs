@@ -2,11 +2,8 @@ using TeldaRia;
 using System;
 using System.ComponentModel;
 using System.Data.SqlClient;
-using Reel.Entities.Concrete.Valtavo;
 using DalleDex.Structure;
 using ReelClassLibrary;
-using ReelClassLibrary.Model.Concrete.Valtavo;
-using TeldaRia.Helper;
 
 namespace DalleDex.Valtavo
 {

@@ -1,5 +1,4 @@
 namespace DalleDex.Evvavo.OlcmeDegerlendirme {
-    using Reel.Entities.AbstractReader;
     using System;
     using System.ComponentModel;
     using System.Data.SqlClient;

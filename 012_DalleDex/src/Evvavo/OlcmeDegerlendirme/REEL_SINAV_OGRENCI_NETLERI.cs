@@ -4,7 +4,6 @@ using DalleDex.Structure;
 using System.ComponentModel;
 using System;
 using TeldaRia;
-using Converts = TeldaRia.ConvertString;
 #pragma warning restore
 
 

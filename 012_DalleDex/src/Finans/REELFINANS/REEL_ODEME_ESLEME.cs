@@ -2,11 +2,8 @@ using TeldaRia;
 using System;
 using System.ComponentModel;
 using System.Data.SqlClient;
-using Reel.Entities.Concrete.Finans.REELFINANS;
 using DalleDex.Structure;
 using ReelClassLibrary;
-using ReelClassLibrary.Model.Concrete.Finans.REELFINANS;
-using TeldaRia.Helper;
 
 namespace DalleDex.Finans.REELFINANS
 {

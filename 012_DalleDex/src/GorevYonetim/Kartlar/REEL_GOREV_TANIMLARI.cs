@@ -2,11 +2,8 @@ using TeldaRia;
 using System;
 using System.ComponentModel;
 using System.Data.SqlClient;
-using Reel.Entities.Concrete.GorevYonetim.Kartlar;
 using DalleDex.Structure;
 using ReelClassLibrary;
-using ReelClassLibrary.Model.Concrete.GorevYonetim.Kartlar;
-using TeldaRia.Helper;
 
 namespace DalleDex.GorevYonetim.Kartlar
 {

@@ -1,11 +1,6 @@
 using ReelClassLibrary;
-using ReelClassLibrary.Framework;
 using ReelClassLibrary.ORTAK.ENUM;
 using TeldaRia;
-using TeldaRia.Helpers;
-using TeldaRia.Logging;
-using TeldaRia.Messaging;
-using DalleDex.Helper;
 using DalleDex.Structure;
 using System;
 using System.Data.SqlClient;

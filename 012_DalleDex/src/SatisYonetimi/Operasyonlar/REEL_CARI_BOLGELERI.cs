@@ -1,9 +1,6 @@
 using System;
 using System.ComponentModel;
-using DalleDex.Models;
-using DalleDex.Models.Common;
 using System.Data.SqlClient;
-using TeldaRia.ReelDB;
 using DalleDex.Structure;
 
 

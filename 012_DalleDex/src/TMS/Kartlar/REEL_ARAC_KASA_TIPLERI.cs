@@ -1,4 +1,3 @@
-using ReelClassLibrary.TMS.Kartlar;
 using DalleDex.Structure;
 using System;
 using System.Data.SqlClient;

@@ -1,5 +1,3 @@
-using ReelClassLibrary.TMS.Kartlar;
-using ReelClassLibrary.Utilities.Tarih;
 using DalleDex.Structure;
 using System;
 using System.ComponentModel;

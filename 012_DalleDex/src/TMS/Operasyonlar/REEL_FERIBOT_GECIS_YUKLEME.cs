@@ -1,8 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Data.SqlClient;
-using ReelClassLibrary.TMS.Operasyonlar;
-using ReelClassLibrary.Utilities.Tarih;
 using DalleDex.Structure;
 
 namespace DalleDex.TMS.Operasyonlar

@@ -1,5 +1,3 @@
-using ReelClassLibrary.UretimYonetimi.Evraklar;
-using ReelClassLibrary.Utilities.Tarih;
 using DalleDex.Structure;
 using System;
 using System.Data.SqlClient;

@@ -1,8 +1,8 @@
 using System;
 using DalleDex.Structure;
 using System.Data.SqlClient;
-using JalneZa.WMS.MikroMalKabuller;
-using JalneZa.WMS.MikroOrders;
+using ReelClassLibrary.WMS.MikroMalKabuller;
+using ReelClassLibrary.WMS.MikroOrders;
 
 namespace DalleDex.WMS.Evraklar
 {

@@ -1,13 +1,8 @@
 using System;
 using DalleDex.Structure;
 using System.Data.SqlClient;
-using Entities.Validation;
-using Entities;
-using TeldaRia.AttributeHandling.DescriptionAttributeHandling;
 using System.ComponentModel;
 using System.Linq.Expressions;
-using JalneZa.WMS.Operasyon.ToplananSiparisler;
-using TeldaRia.Extension.String;
 
 namespace DalleDex.WMS.Operasyon
 {
