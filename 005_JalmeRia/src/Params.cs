@@ -5,7 +5,6 @@ namespace JalmeRia
 {
     public partial class Params
     {
-        public List<Parametre> parametrelistesi { get; set; }
         public Params()
         {
             this.parametrelistesi = new List<Parametre>();
