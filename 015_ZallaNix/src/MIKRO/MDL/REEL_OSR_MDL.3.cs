@@ -10,7 +10,7 @@ using DalleDex.SatisYonetimi.Operasyonlar;
 using DalleDex.StokYonetimi.Kartlar;
 using DalleDex.Structure;
 using TeldaRia;
-using TeldaRia.enumarations;
+using static TeldaRia.enumarations;
 using TeldaRia.Utilities;
 using System;
 using System.Collections.Generic;
@@ -20,7 +20,7 @@ using static TeldaRia.Tools;
 
 namespace ZallaNix.MIKRO.MDL
 {
-    public class REEL_OSR_MDL
+    public partial class REEL_OSR_MDL
     {
         public DefaultReturn YurtIciYuklemeEvrakKaydet(Oturum o, REEL_OSR_YUKLEME yukleme)
         {
