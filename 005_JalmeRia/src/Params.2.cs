@@ -1,7 +1,7 @@
 using DalleDex.Structure;
 using DalleDex.SystemTables;
 using TeldaRia;
-using TeldaRia.enumarations;
+using static TeldaRia.enumarations;
 using TeldaRia.Utilities;
 using System;
 using System.Collections.Generic;
