@@ -47,7 +47,7 @@ namespace DalleDex.ADO
 
 		}
 
-		public Addresses(SqlCommand km, bool create) : base (km, create)
+		public Addresses(SqlCommand km, bool create = false) : base (km, create)
 		{
 		}
 		[Description("int*")]

@@ -43,7 +43,7 @@ namespace DalleDex.ADO
 
 		}
 
-		public AttachmentTypes(SqlCommand km, bool create) : base (km, create)
+		public AttachmentTypes(SqlCommand km, bool create = false) : base (km, create)
 		{
 		}
 		[Description("int*")]

@@ -51,7 +51,7 @@ namespace DalleDex.ADO
 
 		}
 
-		public Branches(SqlCommand km, bool create) : base (km, create)
+		public Branches(SqlCommand km, bool create = false) : base (km, create)
 		{
 		}
 		[Description("int*")]

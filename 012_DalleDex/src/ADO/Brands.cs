@@ -41,7 +41,7 @@ namespace DalleDex.ADO
 
 		}
 
-		public Brands(SqlCommand km, bool create) : base (km, create)
+		public Brands(SqlCommand km, bool create = false) : base (km, create)
 		{
 		}
 		[Description("int*")]

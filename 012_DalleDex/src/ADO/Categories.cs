@@ -41,7 +41,7 @@ namespace DalleDex.ADO
 
 		}
 
-		public Categories(SqlCommand km, bool create) : base (km, create)
+		public Categories(SqlCommand km, bool create = false) : base (km, create)
 		{
 		}
 		[Description("int*")]

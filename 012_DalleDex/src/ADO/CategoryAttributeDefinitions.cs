@@ -54,7 +54,7 @@ namespace DalleDex.ADO
         /// The command and flag go unchanged to the base class, which uses them to create or check
         /// the table.
         /// </summary>
-        public CategoryAttributeDefinitions(SqlCommand km,bool create) : base(km,create)
+        public CategoryAttributeDefinitions(SqlCommand km,bool create = false) : base(km,create)
         {
         }
 

@@ -55,7 +55,7 @@ namespace DalleDex.ADO
         /// <summary>
         /// The command and create flag go straight to the base class.
         /// </summary>
-        public CategoryAttributeValueDefinitions(SqlCommand km,bool create) : base(km,create)
+        public CategoryAttributeValueDefinitions(SqlCommand km,bool create = false) : base(km,create)
         {
         }
 

@@ -69,7 +69,7 @@ namespace DalleDex.ADO
         /// <summary>
         /// The command and create flag go unchanged to the base class.
         /// </summary>
-        public Companies(SqlCommand km,bool create) : base(km,create)
+        public Companies(SqlCommand km,bool create = false) : base(km,create)
         {
         }
 

@@ -56,7 +56,7 @@ namespace DalleDex.ADO
         /// <summary>
         /// The command and create flag go straight to the base class.
         /// </summary>
-        public ConsumerAddresses(SqlCommand km,bool create) : base(km,create)
+        public ConsumerAddresses(SqlCommand km,bool create = false) : base(km,create)
         {
         }
 

@@ -51,7 +51,7 @@ namespace DalleDex.ADO
         /// <summary>
         /// The command and create flag go straight to the base class.
         /// </summary>
-        public ConsumerCargoCustomers(SqlCommand km,bool create) : base(km,create)
+        public ConsumerCargoCustomers(SqlCommand km,bool create = false) : base(km,create)
         {
         }
 

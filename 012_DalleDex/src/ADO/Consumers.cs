@@ -58,7 +58,7 @@ namespace DalleDex.ADO
         /// <summary>
         /// The command and create flag go straight to the base class.
         /// </summary>
-        public Consumers(SqlCommand km,bool create) : base(km,create)
+        public Consumers(SqlCommand km,bool create = false) : base(km,create)
         {
         }
 

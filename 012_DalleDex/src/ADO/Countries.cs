@@ -60,7 +60,7 @@ namespace DalleDex.ADO
         /// <summary>
         /// The command and create flag go straight to the base class.
         /// </summary>
-        public Countries(SqlCommand km,bool create) : base(km,create)
+        public Countries(SqlCommand km,bool create = false) : base(km,create)
         {
         }
 

@@ -49,7 +49,7 @@ namespace DalleDex.ADO
         /// <summary>
         /// The command and create flag go straight to the base class.
         /// </summary>
-        public CurrentAccountTypes(SqlCommand km,bool create) : base(km,create)
+        public CurrentAccountTypes(SqlCommand km,bool create = false) : base(km,create)
         {
         }
 

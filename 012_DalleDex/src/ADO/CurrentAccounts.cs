@@ -72,7 +72,7 @@ namespace DalleDex.ADO
         /// <summary>
         /// The command and create flag go straight to the base class.
         /// </summary>
-        public CurrentAccounts(SqlCommand km,bool create) : base(km,create)
+        public CurrentAccounts(SqlCommand km,bool create = false) : base(km,create)
         {
         }
 

@@ -85,7 +85,7 @@ namespace DalleDex.ADO
     /// <summary>
     /// Initializes a new instance of the DeliveryAdresses class.
     /// </summary>
-    public DeliveryAdresses(SqlCommand km, bool create) : base(km, create)
+    public DeliveryAdresses(SqlCommand km, bool create = false) : base(km, create)
     {
     }
   }

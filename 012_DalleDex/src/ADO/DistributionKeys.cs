@@ -75,7 +75,7 @@ namespace DalleDex.ADO
         /// <summary>
         /// Initializes a new instance of the DistributionKeys class.
         /// </summary>
-        public DistributionKeys(SqlCommand km, bool create) : base(km, create)
+        public DistributionKeys(SqlCommand km, bool create = false) : base(km, create)
         {
         }
     }

@@ -75,7 +75,7 @@ namespace DalleDex.ADO
         /// <summary>
         /// Initializes a new instance of the DriverCurrentAccounts class.
         /// </summary>
-        public DriverCurrentAccounts(SqlCommand km, bool create) : base(km, create)
+        public DriverCurrentAccounts(SqlCommand km, bool create = false) : base(km, create)
         {
         }
     }

@@ -80,7 +80,7 @@ namespace DalleDex.ADO
         /// <summary>
         /// Initializes a new instance of the EInvoiceAliases class.
         /// </summary>
-        public EInvoiceAliases(SqlCommand km, bool create) : base(km, create)
+        public EInvoiceAliases(SqlCommand km, bool create = false) : base(km, create)
         {
         }
     }

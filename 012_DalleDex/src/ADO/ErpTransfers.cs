@@ -98,7 +98,7 @@ namespace DalleDex.ADO
         /// <summary>
         /// Initializes a new instance of the ErpTransfers class.
         /// </summary>
-        public ErpTransfers(SqlCommand km, bool create) : base(km, create)
+        public ErpTransfers(SqlCommand km, bool create = false) : base(km, create)
         {
         }
     }

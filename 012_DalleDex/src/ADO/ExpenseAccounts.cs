@@ -105,7 +105,7 @@ namespace DalleDex.ADO
         /// <summary>
         /// Initializes a new instance of the ExpenseAccounts class.
         /// </summary>
-        public ExpenseAccounts(SqlCommand km, bool create) : base(km, create)
+        public ExpenseAccounts(SqlCommand km, bool create = false) : base(km, create)
         {
         }
     }

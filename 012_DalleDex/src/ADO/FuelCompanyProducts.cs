@@ -35,7 +35,7 @@ namespace DalleDex.ADO
         /// <summary>
         /// The command and flag pass through to GenerateTables unchanged.
         /// </summary>
-        public FuelCompanyProducts(SqlCommand km, bool create) : base(km, create)
+        public FuelCompanyProducts(SqlCommand km, bool create = false) : base(km, create)
         {
         }
 

@@ -38,7 +38,7 @@ namespace DalleDex.ADO
         /// <summary>
         /// The command and create flag go straight to GenerateTables.
         /// </summary>
-        public FuelCompanySaleTemplates(SqlCommand km, bool create) : base(km, create)
+        public FuelCompanySaleTemplates(SqlCommand km, bool create = false) : base(km, create)
         {
         }
 

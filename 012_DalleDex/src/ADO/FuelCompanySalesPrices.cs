@@ -39,7 +39,7 @@ namespace DalleDex.ADO
         /// <summary>
         /// Construction is left to GenerateTables, using the given command and create flag.
         /// </summary>
-        public FuelCompanySalesPrices(SqlCommand km, bool create) : base(km, create)
+        public FuelCompanySalesPrices(SqlCommand km, bool create = false) : base(km, create)
         {
         }
 

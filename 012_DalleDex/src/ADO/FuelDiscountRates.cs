@@ -36,7 +36,7 @@ namespace DalleDex.ADO
         /// <summary>
         /// Construction is left to GenerateTables, using the given command and create flag.
         /// </summary>
-        public FuelDiscountRates(SqlCommand km, bool create) : base(km, create)
+        public FuelDiscountRates(SqlCommand km, bool create = false) : base(km, create)
         {
         }
 

@@ -22,7 +22,7 @@ namespace DalleDex.ADO
             if (entity == null) { return null; }
             return new Core.MarketPlaceAttributeMapping() { Id = entity.Id, CreatedBy = entity.CreatedBy, CreatedDate = entity.CreatedDate, LastModifiedBy = entity.LastModifiedBy, LastModifiedDate = entity.LastModifiedDate, DeletedBy = entity.DeletedBy, DeletedDate = entity.DeletedDate, IsActive = entity.IsActive, Marketplace = entity.Marketplace, CategoryAttributeDefinitionId = entity.CategoryAttributeDefinitionId, ExternalAttributeCode = entity.ExternalAttributeCode, Required = entity.Required};
         }
-        public MarketPlaceAttributeMappings(SqlCommand km, bool create) : base(km, create) { }
+        public MarketPlaceAttributeMappings(SqlCommand km, bool create = false) : base(km, create) { }
         [Description("int*")]
         public int Id { get; set; }
         [Description("int")]

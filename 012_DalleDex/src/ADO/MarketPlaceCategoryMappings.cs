@@ -22,7 +22,7 @@ namespace DalleDex.ADO
             if (entity == null) { return null; }
             return new Core.MarketPlaceCategoryMapping() { Id = entity.Id, CreatedBy = entity.CreatedBy, CreatedDate = entity.CreatedDate, LastModifiedBy = entity.LastModifiedBy, LastModifiedDate = entity.LastModifiedDate, DeletedBy = entity.DeletedBy, DeletedDate = entity.DeletedDate, IsActive = entity.IsActive, Marketplace = entity.Marketplace, CategoryCode = entity.CategoryCode, CategoryName = entity.CategoryName, ExternalCategoryId = entity.ExternalCategoryId};
         }
-        public MarketPlaceCategoryMappings(SqlCommand km, bool create) : base(km, create) { }
+        public MarketPlaceCategoryMappings(SqlCommand km, bool create = false) : base(km, create) { }
         [Description("int*")]
         public int Id { get; set; }
         [Description("int")]

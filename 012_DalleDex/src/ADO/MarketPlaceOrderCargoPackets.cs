@@ -23,7 +23,7 @@ namespace DalleDex.ADO
             if (entity == null) { return null; }
             return new Core.MarketPlaceOrderCargoPacket() { Id = entity.Id, CreatedBy = entity.CreatedBy, CreatedDate = entity.CreatedDate, LastModifiedBy = entity.LastModifiedBy, LastModifiedDate = entity.LastModifiedDate, DeletedBy = entity.DeletedBy, DeletedDate = entity.DeletedDate, IsActive = entity.IsActive, MarketPlaceOrderId = entity.MarketPlaceOrderId, CargoTrackingNumber = entity.CargoTrackingNumber, CargoCompanySettingsId = entity.CargoCompanySettingsId, IsSend = entity.IsSend, IsSuccess = entity.IsSuccess, Description = entity.Description};
         }
-        public MarketPlaceOrderCargoPackets(SqlCommand km, bool create) : base(km, create) { }
+        public MarketPlaceOrderCargoPackets(SqlCommand km, bool create = false) : base(km, create) { }
         [Description("int*")]
         public int Id { get; set; }
         [Description("int")]

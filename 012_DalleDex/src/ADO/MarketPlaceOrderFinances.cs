@@ -58,7 +58,7 @@ namespace DalleDex.ADO
         /// All table setup is left to GenerateTables, which receives the command and create flag
         /// unchanged.
         /// </summary>
-        public MarketPlaceOrderFinances(SqlCommand km, bool create) : base(km, create)
+        public MarketPlaceOrderFinances(SqlCommand km, bool create = false) : base(km, create)
         {
         }
         /// <summary>

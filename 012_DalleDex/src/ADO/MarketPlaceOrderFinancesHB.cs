@@ -71,7 +71,7 @@ namespace DalleDex.ADO
         /// The command and create flag go straight to GenerateTables; this class adds no setup of
         /// its own.
         /// </summary>
-        public MarketPlaceOrderFinancesHB(SqlCommand km, bool create) : base(km, create)
+        public MarketPlaceOrderFinancesHB(SqlCommand km, bool create = false) : base(km, create)
         {
         }
         /// <summary>

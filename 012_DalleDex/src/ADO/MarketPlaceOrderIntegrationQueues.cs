@@ -44,7 +44,7 @@ namespace DalleDex.ADO
         /// <summary>
         /// The constructor only forwards the command and create flag to GenerateTables.
         /// </summary>
-        public MarketPlaceOrderIntegrationQueues(SqlCommand km, bool create) : base(km, create)
+        public MarketPlaceOrderIntegrationQueues(SqlCommand km, bool create = false) : base(km, create)
         {
         }
         [Description("int*")]

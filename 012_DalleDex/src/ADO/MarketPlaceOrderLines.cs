@@ -59,7 +59,7 @@ namespace DalleDex.ADO
         /// <summary>
         /// The command and create flag pass to GenerateTables unchanged.
         /// </summary>
-        public MarketPlaceOrderLines(SqlCommand km, bool create) : base(km, create)
+        public MarketPlaceOrderLines(SqlCommand km, bool create = false) : base(km, create)
         {
         }
         [Description("int*")]

@@ -88,7 +88,7 @@ namespace DalleDex.ADO
         /// The command and the create flag are passed straight to GenerateTables; this class adds
         /// no setup of its own.
         /// </summary>
-        public MarketPlaceOrders(SqlCommand km, bool create) : base(km, create)
+        public MarketPlaceOrders(SqlCommand km, bool create = false) : base(km, create)
         {
         }
 

@@ -35,7 +35,7 @@ namespace DalleDex.ADO
             };
         }
 
-        public MarketPlaceOrdersPrintLabelAgains(SqlCommand km, bool create) : base(km, create)
+        public MarketPlaceOrdersPrintLabelAgains(SqlCommand km, bool create = false) : base(km, create)
         {
         }
 

@@ -33,7 +33,7 @@ namespace DalleDex.ADO
             };
         }
 
-        public Models(SqlCommand km, bool create) : base(km, create)
+        public Models(SqlCommand km, bool create = false) : base(km, create)
         {
         }
 

@@ -33,7 +33,7 @@ namespace DalleDex.ADO
             };
         }
 
-        public OrderClosingReasons(SqlCommand km, bool create) : base(km, create)
+        public OrderClosingReasons(SqlCommand km, bool create = false) : base(km, create)
         {
         }
 

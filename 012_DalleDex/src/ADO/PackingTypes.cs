@@ -31,7 +31,7 @@ namespace DalleDex.ADO
             };
         }
 
-        public PackingTypes(SqlCommand km, bool create) : base(km, create)
+        public PackingTypes(SqlCommand km, bool create = false) : base(km, create)
         {
         }
 

@@ -32,7 +32,7 @@ namespace DalleDex.ADO
             };
         }
         #endregion
-        public Persons(SqlCommand km, bool create) : base(km, create)
+        public Persons(SqlCommand km, bool create = false) : base(km, create)
         {
 
         }

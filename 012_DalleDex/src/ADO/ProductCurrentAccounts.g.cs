@@ -28,7 +28,7 @@ namespace DalleDex.ADO
             };
         }
         #endregion
-        public ProductCurrentAccounts(SqlCommand km, bool create) : base(km, create)
+        public ProductCurrentAccounts(SqlCommand km, bool create = false) : base(km, create)
         {
 
         }

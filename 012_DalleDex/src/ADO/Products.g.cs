@@ -35,7 +35,7 @@ namespace DalleDex.ADO
             };
         }
         #endregion
-        public Products(SqlCommand km, bool create) : base(km, create)
+        public Products(SqlCommand km, bool create = false) : base(km, create)
         {
 
         }

@@ -33,7 +33,7 @@ namespace DalleDex.ADO
             };
         }
         #endregion
-        public Projects(SqlCommand km, bool create) : base(km, create)
+        public Projects(SqlCommand km, bool create = false) : base(km, create)
         {
 
         }

@@ -44,7 +44,7 @@ namespace DalleDex.ADO
         /// <summary>
         /// Both arguments go straight to the base class; this constructor adds nothing of its own.
         /// </summary>
-        public SpecialGroups(SqlCommand km, bool create) : base(km, create)
+        public SpecialGroups(SqlCommand km, bool create = false) : base(km, create)
         {
         }
         /// <summary>

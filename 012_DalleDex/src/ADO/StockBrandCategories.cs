@@ -38,7 +38,7 @@ namespace DalleDex.ADO
         /// <summary>
         /// Both arguments are passed to the base class unchanged.
         /// </summary>
-        public StockBrandCategories(SqlCommand km, bool create) : base(km, create)
+        public StockBrandCategories(SqlCommand km, bool create = false) : base(km, create)
         {
         }
         /// <summary>

@@ -41,7 +41,7 @@ namespace DalleDex.ADO
         /// <summary>
         /// Both arguments are passed to the base class unchanged.
         /// </summary>
-        public StockBrandCompanies(SqlCommand km, bool create) : base(km, create)
+        public StockBrandCompanies(SqlCommand km, bool create = false) : base(km, create)
         {
         }
         /// <summary>

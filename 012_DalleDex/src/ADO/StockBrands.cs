@@ -44,7 +44,7 @@ namespace DalleDex.ADO
         /// <summary>
         /// Both arguments are passed to the base class unchanged.
         /// </summary>
-        public StockBrands(SqlCommand km, bool create) : base(km, create)
+        public StockBrands(SqlCommand km, bool create = false) : base(km, create)
         {
         }
         /// <summary>

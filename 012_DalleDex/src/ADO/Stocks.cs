@@ -49,7 +49,7 @@ namespace DalleDex.ADO
         /// <summary>
         /// Both arguments are passed to the base class unchanged.
         /// </summary>
-        public Stocks(SqlCommand km, bool create) : base(km, create)
+        public Stocks(SqlCommand km, bool create = false) : base(km, create)
         {
         }
         /// <summary>

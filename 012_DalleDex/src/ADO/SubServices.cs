@@ -40,7 +40,7 @@ namespace DalleDex.ADO
         /// <summary>
         /// Both arguments are passed to the base class unchanged.
         /// </summary>
-        public SubServices(SqlCommand km, bool create) : base(km, create)
+        public SubServices(SqlCommand km, bool create = false) : base(km, create)
         {
         }
         /// <summary>

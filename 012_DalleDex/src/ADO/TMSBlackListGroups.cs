@@ -42,7 +42,7 @@ namespace DalleDex.ADO
         /// <summary>
         /// Initializes a new instance of the <see cref="TMSBlackListGroups"/> class.
         /// </summary>
-        public TMSBlackListGroups(SqlCommand km, bool create) :base(km, create) //Class constructor
+        public TMSBlackListGroups(SqlCommand km, bool create = false) :base(km, create) //Class constructor
         {
 
         }

@@ -48,7 +48,7 @@ namespace DalleDex.ADO
         /// <summary>
         /// Initializes a new instance of the <see cref="TMSBlackLists"/> class.
         /// </summary>
-        public TMSBlackLists(SqlCommand km, bool create) :base(km, create) //Class constructor
+        public TMSBlackLists(SqlCommand km, bool create = false) :base(km, create) //Class constructor
         {
 
         }

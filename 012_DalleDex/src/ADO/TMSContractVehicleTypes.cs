@@ -43,7 +43,7 @@ namespace DalleDex.ADO
         /// <summary>
         /// Initializes a new instance of the <see cref="TMSContractVehicleTypes"/> class.
         /// </summary>
-        public TMSContractVehicleTypes(SqlCommand km, bool create) :base(km, create) //Class constructor
+        public TMSContractVehicleTypes(SqlCommand km, bool create = false) :base(km, create) //Class constructor
         {
 
         }

@@ -45,7 +45,7 @@ namespace DalleDex.ADO
         /// <summary>
         /// Initializes a new instance of the <see cref="TMSDespachDateChanges"/> class.
         /// </summary>
-        public TMSDespachDateChanges(SqlCommand km, bool create) :base(km, create) //Class constructor
+        public TMSDespachDateChanges(SqlCommand km, bool create = false) :base(km, create) //Class constructor
         {
 
         }

@@ -46,7 +46,7 @@ namespace DalleDex.ADO
         /// <summary>
         /// Initializes a new instance of the <see cref="TMSDespatchDocumentDetails"/> class.
         /// </summary>
-        public TMSDespatchDocumentDetails(SqlCommand km, bool create) :base(km, create) //Class constructor
+        public TMSDespatchDocumentDetails(SqlCommand km, bool create = false) :base(km, create) //Class constructor
         {
 
         }

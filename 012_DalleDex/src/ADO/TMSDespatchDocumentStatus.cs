@@ -34,7 +34,7 @@ namespace DalleDex.ADO
         /// <summary>
         /// Initializes a new instance of the <see cref="TMSDespatchDocumentStatus"/> class.
         /// </summary>
-        public TMSDespatchDocumentStatus(SqlCommand km, bool create) :base(km, create) //Class constructor
+        public TMSDespatchDocumentStatus(SqlCommand km, bool create = false) :base(km, create) //Class constructor
         {
 
         }

@@ -53,7 +53,7 @@ namespace DalleDex.ADO
         /// <summary>
         /// Initializes a new instance of the <see cref="TMSDespatchDocuments"/> class.
         /// </summary>
-        public TMSDespatchDocuments(SqlCommand km, bool create) :base(km, create) //Class constructor
+        public TMSDespatchDocuments(SqlCommand km, bool create = false) :base(km, create) //Class constructor
         {
 
         }

@@ -41,7 +41,7 @@ namespace DalleDex.ADO
         /// <summary>
         /// Initializes a new instance of the <see cref="TMSDespatchEditingReasons"/> class.
         /// </summary>
-        public TMSDespatchEditingReasons(SqlCommand km, bool create) :base(km, create) //Class constructor
+        public TMSDespatchEditingReasons(SqlCommand km, bool create = false) :base(km, create) //Class constructor
         {
 
         }

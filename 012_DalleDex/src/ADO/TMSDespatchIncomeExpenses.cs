@@ -63,7 +63,7 @@ namespace DalleDex.ADO
         /// <summary>
         /// Table creation and command handling are left to GenerateTables.
         /// </summary>
-        public TMSDespatchIncomeExpenses(SqlCommand km, bool create) : base(km, create)
+        public TMSDespatchIncomeExpenses(SqlCommand km, bool create = false) : base(km, create)
         {
 
         }

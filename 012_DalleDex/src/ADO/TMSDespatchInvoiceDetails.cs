@@ -43,7 +43,7 @@ namespace DalleDex.ADO
         /// <summary>
         /// Table creation and command handling are left to GenerateTables.
         /// </summary>
-        public TMSDespatchInvoiceDetails(SqlCommand km, bool create) : base(km, create)
+        public TMSDespatchInvoiceDetails(SqlCommand km, bool create = false) : base(km, create)
         {
 
         }

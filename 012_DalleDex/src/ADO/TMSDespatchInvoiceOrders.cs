@@ -42,7 +42,7 @@ namespace DalleDex.ADO
         /// <summary>
         /// Table creation and command handling are left to GenerateTables.
         /// </summary>
-        public TMSDespatchInvoiceOrders(SqlCommand km, bool create) : base(km, create)
+        public TMSDespatchInvoiceOrders(SqlCommand km, bool create = false) : base(km, create)
         {
 
         }

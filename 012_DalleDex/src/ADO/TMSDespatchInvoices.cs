@@ -48,7 +48,7 @@ namespace DalleDex.ADO
         /// <summary>
         /// Table creation and command handling are left to GenerateTables.
         /// </summary>
-        public TMSDespatchInvoices(SqlCommand km, bool create) : base(km, create)
+        public TMSDespatchInvoices(SqlCommand km, bool create = false) : base(km, create)
         {
 
         }

@@ -52,7 +52,7 @@ namespace DalleDex.ADO
         /// <summary>
         /// Table creation and command handling are left to GenerateTables.
         /// </summary>
-        public TMSDespatchLoadingDocuments(SqlCommand km, bool create) : base(km, create)
+        public TMSDespatchLoadingDocuments(SqlCommand km, bool create = false) : base(km, create)
         {
 
         }

@@ -35,7 +35,7 @@ namespace DalleDex.ADO
         /// <summary>
         /// Setup is left to GenerateTables.
         /// </summary>
-        public TMSVehicleRequestDetails(SqlCommand km, Boolean create) : base(km,create)
+        public TMSVehicleRequestDetails(SqlCommand km, Boolean create = false) : base(km,create)
         {
         }
         /// <summary>

@@ -33,7 +33,7 @@ namespace DalleDex.ADO
         /// <summary>
         /// Setup is left to GenerateTables.
         /// </summary>
-        public TMSVehicleStatuTrackings(SqlCommand km, Boolean create) : base(km,create)
+        public TMSVehicleStatuTrackings(SqlCommand km, Boolean create = false) : base(km,create)
         {
         }
         /// <summary>

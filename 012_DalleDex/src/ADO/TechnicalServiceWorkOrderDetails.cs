@@ -51,7 +51,7 @@ namespace DalleDex.ADO
         /// <summary>
         /// Both arguments are passed to the base class unchanged.
         /// </summary>
-        public TechnicalServiceWorkOrderDetails(SqlCommand km, bool create) : base(km, create)
+        public TechnicalServiceWorkOrderDetails(SqlCommand km, bool create = false) : base(km, create)
         {
         }
         /// <summary>

@@ -61,7 +61,7 @@ namespace DalleDex.ADO
         /// <summary>
         /// Both arguments are passed to the base class unchanged.
         /// </summary>
-        public TechnicalServiceWorkOrders(SqlCommand km, bool create) : base(km, create)
+        public TechnicalServiceWorkOrders(SqlCommand km, bool create = false) : base(km, create)
         {
         }
         /// <summary>

@@ -10,7 +10,7 @@ namespace DalleDex.Logs
 	/// </summary>
 	public class TMSDespatchDocumentDetails_Log : GenerateTables
 	{
-		public TMSDespatchDocumentDetails_Log(SqlCommand km, bool create) : base(km, create) { }
+		public TMSDespatchDocumentDetails_Log(SqlCommand km, bool create = false) : base(km, create) { }
 
 		/// <summary>
 		/// Plain "int" with no marker, unlike the "int$" Id in some other logs.

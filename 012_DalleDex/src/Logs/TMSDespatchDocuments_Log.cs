@@ -11,7 +11,7 @@ namespace DalleDex.Logs
 	/// </summary>
 	public class TMSDespatchDocuments_Log : GenerateTables
 	{
-		public TMSDespatchDocuments_Log(SqlCommand km, bool create) : base(km, create) { }
+		public TMSDespatchDocuments_Log(SqlCommand km, bool create = false) : base(km, create) { }
 
 		[Description("int")]
 		public int Id { get; set; }

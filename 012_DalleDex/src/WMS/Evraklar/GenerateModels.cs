@@ -51,7 +51,7 @@ namespace DalleDex.WMS.Evraklar
         /// <summary>
         /// The create flag is only passed on to the base class.
         /// </summary>
-        public MikroMalKabuller(SqlCommand km, bool create) : base(km, create) { }
+        public MikroMalKabuller(SqlCommand km, bool create = false) : base(km, create) { }
         /// <summary>
         /// This is the key column, tagged "int*".
         /// </summary>
@@ -155,7 +155,7 @@ namespace DalleDex.WMS.Evraklar
         /// <summary>
         /// The create flag is only passed on to the base class.
         /// </summary>
-        public MikroOrderDetails(SqlCommand km, bool create) : base(km, create) { }
+        public MikroOrderDetails(SqlCommand km, bool create = false) : base(km, create) { }
         /// <summary>
         /// This is the key column, tagged "int*".
         /// </summary>
@@ -282,7 +282,7 @@ namespace DalleDex.WMS.Evraklar
         /// <summary>
         /// The create flag is only passed on to the base class.
         /// </summary>
-        public MikroOrders(SqlCommand km, bool create) : base(km, create) { }
+        public MikroOrders(SqlCommand km, bool create = false) : base(km, create) { }
         /// <summary>
         /// This is the key column, tagged "int*".
         /// </summary>

@@ -50,7 +50,7 @@ namespace DalleDex.WMS.Evraklar
         /// <summary>
         /// The create flag is handed straight to the base; its meaning lives in GenerateTables.
         /// </summary>
-        public MikroProformaOrderDetails(SqlCommand km, bool create) : base(km, create)
+        public MikroProformaOrderDetails(SqlCommand km, bool create = false) : base(km, create)
         {
 
         }

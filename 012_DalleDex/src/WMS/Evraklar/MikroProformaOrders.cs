@@ -54,7 +54,7 @@ namespace DalleDex.WMS.Evraklar
             };
         }
 
-        public MikroProformaOrders(SqlCommand km, bool create) : base(km, create)
+        public MikroProformaOrders(SqlCommand km, bool create = false) : base(km, create)
         {
 
         }
