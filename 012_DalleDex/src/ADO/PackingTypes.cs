@@ -1,4 +1,3 @@
-using ReelClassLibrary.Data.Helpers;
 using Reel.Entities.Concrete;
 using DalleDex.Structure;
 using System;
@@ -32,7 +31,7 @@ namespace DalleDex.ADO
             };
         }
 
-        public PackingTypes(SqlCommand km, bool create) : base(km, create)
+        public PackingTypes(SqlCommand km, bool create = false) : base(km, create)
         {
         }
 

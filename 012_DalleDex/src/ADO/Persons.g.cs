@@ -1,6 +1,5 @@
 using System;
 using System.Data.SqlClient;
-using DalleDex.Critarea;
 using Reel.Entities.Concrete;
 using System.ComponentModel;
 using DalleDex.Structure;
@@ -33,7 +32,7 @@ namespace DalleDex.ADO
             };
         }
         #endregion
-        public Persons(SqlCommand km, bool create) : base(km, create)
+        public Persons(SqlCommand km, bool create = false) : base(km, create)
         {
 
         }
