@@ -92,7 +92,7 @@ namespace DevExpress.XtraBars
         public BarShortcut ItemShortcut
         {
             get { return shortcut ?? BarShortcut.Empty; }
-            set { shortcut = value; try { ShortcutKeys = value?.Key ?? Keys.None; } catch (InvalidEnumArgumentException) { } }
+            set { shortcut = value; try { ShortcutKeys = value?.Key ?? Keys.None; } catch (ArgumentException) { } }
         }
         public event ItemClickEventHandler ItemClick;
         public event ItemClickEventHandler ItemDoubleClick;

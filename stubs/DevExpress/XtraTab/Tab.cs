@@ -65,10 +65,11 @@ namespace DevExpress.XtraTab
 
     public class XtraTabControl : TabControl, ISupportInitialize
     {
-        private bool syncing; private XtraTabPage last;
+        private bool syncing, initializing; private XtraTabPage last;
         public XtraTabControl() { TabPages = new XtraTabPageCollection(this); }
-        public void BeginInit() { }
-        public void EndInit() { }
+        /// <summary>No page events while the designer builds the control.</summary>
+        public void BeginInit() { initializing = true; }
+        public void EndInit() { initializing = false; last = SelectedTabPage; }
         public new XtraTabPageCollection TabPages { get; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public PageAppearance AppearancePage { get; } = new PageAppearance();
@@ -133,6 +134,7 @@ namespace DevExpress.XtraTab
         private void RaiseChanged()
         {
             var now = SelectedTabPage;
+            if (initializing) { last = now; return; }
             if (now == last) return;
             var prev = last; last = now;
             SelectedPageChanged?.Invoke(this, new TabPageChangedEventArgs(prev, now));

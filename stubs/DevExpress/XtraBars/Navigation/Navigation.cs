@@ -157,10 +157,13 @@ namespace DevExpress.XtraBars.Navigation
         }
         public event SelectedPageChangedEventHandler SelectedPageChanged;
         protected override void OnSelectedIndexChanged(EventArgs e) { base.OnSelectedIndexChanged(e); SelectedPageChanged?.Invoke(this, new SelectedPageChangedEventArgs(null, SelectedPage)); }
-        protected override void OnControlAdded(ControlEventArgs e)
+        protected override Control.ControlCollection CreateControlsInstance() { return new PaneControls(this); }
+        /// <summary>A page the designer adds to the pane's controls goes onto a tab of its own.</summary>
+        private class PaneControls : TabControl.ControlCollection
         {
-            if (e.Control is NavigationPageBase p) { Controls.Remove(p); Pages.Add(p); return; }
-            base.OnControlAdded(e);
+            private readonly TabPane owner;
+            public PaneControls(TabPane owner) : base(owner) { this.owner = owner; }
+            public override void Add(Control value) { if (value is NavigationPageBase p) owner.Pages.Add(p); else base.Add(value); }
         }
         internal void AddPage(NavigationPageBase p)
         {
