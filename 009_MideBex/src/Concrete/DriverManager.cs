@@ -1,10 +1,7 @@
 using FluentValidation;
 using MideBex.Abstract;
-using Reel.Core.Aspects.Autofac.Transaction;
-using Reel.Core.Aspects.Autofac.Validation;
 using Reel.Core.Constants;
 using Reel.Core.CrossCuttingConcerns.Validation.FluentValidation;
-using Reel.Core.Extensions;
 using Reel.Core.Utilities.Results;
 using Reel.DataAccess.Abstract;
 using Reel.Entities.Concrete;

@@ -1,12 +1,10 @@
 using FluentValidation;
 using MideBex.Abstract;
 using MideBex.ValidationRules.FluentValidation;
-using Reel.Core.Aspects.Autofac.Validation;
 using Reel.Core.Constants;
 using Reel.Core.Utilities.Results;
 using Reel.DataAccess.Abstract;
 using Reel.Entities.Concrete;
-using Reel.Entities.ViewModels.BarcodeViewModels;
 using Reel.Entities.ViewModels.IncomingCargoViewModels;
 using System;
 using System.Collections.Generic;

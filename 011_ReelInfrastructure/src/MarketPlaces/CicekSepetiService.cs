@@ -10,14 +10,10 @@ using Reel.Entities.Dtos.MarketPlaces;
 using Reel.Entities.Enums;
 using Reel.Infrastructure.MarketPlaces.Constants;
 using Reel.Infrastructure.MarketPlaces.Dtos.CicekSepeti;
-using Reel.Infrastructure.MarketPlaces.Dtos.Hepsiburada;
-using Reel.Infrastructure.MarketPlaces.Helpers;
 using Newtonsoft.Json;
-using Reel.Core.Extensions;
 using RestSharp;
 using Product = Reel.Entities.Dtos.MarketPlaces.Product;
 using ProductUpdateResult = Reel.Infrastructure.MarketPlaces.Dtos.CicekSepeti.ProductUpdateResult;
-using Status = Reel.Entities.Dtos.MarketPlaces.Status;
 
 namespace Reel.Infrastructure.MarketPlaces
 {

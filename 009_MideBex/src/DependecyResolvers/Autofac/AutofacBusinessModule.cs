@@ -1,13 +1,13 @@
 using Autofac;
 using Autofac.Extras.DynamicProxy;
+using AutoMapper;
 using Castle.DynamicProxy;
 using MideBex.Abstract;
 using MideBex.Concrete;
+using MideBex.Mappers.AutoMapper;
 using Reel.Core.Utilities.Interceptors;
 using Reel.DataAccess.Abstract;
 using Reel.DataAccess.Concrete.Ado;
-using Reel.DataAccess.Concrete.Dapper.Helpers;
-using Reel.DataAccess.Helpers;
 using System.Reflection;
 
 namespace MideBex.DependecyResolvers.Autofac
@@ -24,6 +24,16 @@ namespace MideBex.DependecyResolvers.Autofac
             // here.
             builder.RegisterType<PermissionTypeManager>().As<IPermissionTypeService>();
             builder.RegisterType<AdoPermissionTypeDal>().As<IPermissionTypeDal>();
+
+            // The Ado data-access classes that the managers take are in the Reel assembly, which
+            // the scan of this assembly below does not reach.
+            builder.RegisterAssemblyTypes(typeof(AdoPermissionTypeDal).Assembly)
+                .Where(t => t.Namespace == "Reel.DataAccess.Concrete.Ado").AsImplementedInterfaces();
+
+            // Managers that map with AutoMapper (TechnicalServiceWorkOrderManager) take an IMapper
+            // built from this assembly's profile.
+            builder.Register(c => new MapperConfiguration(cfg => cfg.AddProfile<AutoMapperProfile>()).CreateMapper())
+                .As<IMapper>().SingleInstance();
 
             var assembly = Assembly.GetExecutingAssembly();
 

@@ -2,13 +2,9 @@ namespace Reel.DataAccess.Concrete.Ado
 {
     using Newtonsoft.Json;
     using Reel.DataAccess.Abstract;
-    using Reel.Entities.ComplexTypes;
     using Reel.Entities.Concrete;
     using Reel.Entities.Dtos;
-    using Reel.Entities.Dtos.CurrentAccountCard;
-    using Reel.Entities.Dtos.FuelDiscountRate;
     using Reel.Entities.ViewModels;
-    using Reel.Entities.ViewModels.CurrentAccountCardViewModels;
     using Reel.Entities.ViewModels.FuelDiscountRateViewModels;
     using DalleDex.ADO;
     using TeldaRia;
@@ -19,7 +15,7 @@ namespace Reel.DataAccess.Concrete.Ado
     using System.Linq;
     using System.Linq.Expressions;
     using Reel.Core.Utilities.Results;
-    using static Reel.Core.Constants.Messages;
+    using Reel.Core.Constants.Messages;
     using Reel.Core.Constants;
 
     /// <summary>

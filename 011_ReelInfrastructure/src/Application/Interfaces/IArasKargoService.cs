@@ -1,0 +1,6 @@
+namespace Reel.Application.Interfaces
+{
+    public interface IArasKargoService
+    {
+    }
+}
