@@ -245,7 +245,7 @@ namespace DevExpress.XtraEditors.Controls
         public void Add(object value, bool isChecked) { Add(new CheckedListBoxItem(value, isChecked)); }
         public void AddRange(CheckedListBoxItem[] items) { foreach (var i in items) Add(i); }
         /// <summary>Values of the checked items, joined by the separator the editor uses.</summary>
-        public object GetCheckedValues() { return this.Where(i => i.CheckState == System.Windows.Forms.CheckState.Checked).Select(i => i.Value).ToList(); }
+        public List<object> GetCheckedValues() { return this.Where(i => i.CheckState == System.Windows.Forms.CheckState.Checked).Select(i => i.Value).ToList(); }
         public void BeginUpdate() { } public void EndUpdate() { Raise(); }
         protected override void InsertItem(int index, CheckedListBoxItem item) { base.InsertItem(index, item); Raise(); }
         protected override void RemoveItem(int index) { base.RemoveItem(index); Raise(); }

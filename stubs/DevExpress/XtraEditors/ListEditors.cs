@@ -376,6 +376,11 @@ namespace DevExpress.XtraEditors
             menu.Show(this, new Point(0, Height));
             base.OnClickButton(button);
         }
+        /// <summary>The text shows the checked items' descriptions.</summary>
+        protected override string FormatValue(object value)
+        {
+            return string.Join(Properties.SeparatorChar + " ", Properties.Items.Where(i => i.CheckState == CheckState.Checked).Select(i => i.ToString()));
+        }
         private void ShowChecked()
         {
             base.EditValue = string.Join(Properties.SeparatorChar.ToString(), Properties.Items.Where(i => i.CheckState == CheckState.Checked).Select(i => Convert.ToString(i.Value)));

@@ -324,7 +324,7 @@ namespace DevExpress.XtraEditors.Repository
         public bool ShowZoomSubMenu { get; set; }
         public CameraMenuItemVisibility ShowCameraMenuItem { get; set; }
         public PictureStoreMode PictureStoreMode { get; set; }
-        public float ZoomAccelerationFactor { get; set; }
+        public double ZoomAccelerationFactor { get; set; }
         public PictureAlignment PictureAlignment { get; set; }
         public event ImageSaveEventHandler ImageSaving;
         public event ImageLoadEventHandler ImageLoading;
