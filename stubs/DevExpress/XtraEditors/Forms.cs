@@ -19,6 +19,23 @@ namespace DevExpress.XtraEditors
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public string HtmlText { get; set; }
         public bool ShowMdiChildCaptionInParentTitle { get; set; }
+
+        /// <summary>A bar or ribbon item's ItemShortcut raises its ItemClick from anywhere on the form.</summary>
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        {
+            var item = BarItemsOf(this).FirstOrDefault(i => i.ItemShortcut.Key == keyData && i.Enabled && i.Available);
+            if (item != null) { item.PerformClick(null); return true; }
+            return base.ProcessCmdKey(ref msg, keyData);
+        }
+        private static IEnumerable<XtraBars.BarItem> BarItemsOf(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                if (c is XtraBars.Ribbon.RibbonControl r) foreach (var i in r.Items) yield return i;
+                else if (c is ToolStrip ts) foreach (var i in ts.Items.OfType<XtraBars.BarItem>()) yield return i;
+                if (!(c is Form)) foreach (var i in BarItemsOf(c)) yield return i;
+            }
+        }
     }
     public enum FormShowMode { Default, AfterInitialization }
 
