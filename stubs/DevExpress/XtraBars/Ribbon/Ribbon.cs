@@ -257,3 +257,9 @@ namespace DevExpress.Utils.Drawing
 {
     public enum ImageLayoutMode { Default, Stretch, ZoomInside, ZoomOutside, Squeeze, StretchHorizontal, StretchVertical, MiddleCenter, TopLeft }
 }
+
+namespace DevExpress.XtraBars.Ribbon.Internal
+{
+    /// <summary>Settings of the ribbon's search box.</summary>
+    public class RepositoryItemRibbonSearchEdit : XtraEditors.Repository.RepositoryItemButtonEdit { }
+}
