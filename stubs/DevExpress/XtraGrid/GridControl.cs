@@ -135,7 +135,7 @@ namespace DevExpress.XtraGrid
         public Columns.GridColumn ShowInGroupColumnFooter { get; set; }
         internal Columns.GridColumn Column { get; set; }
         /// <summary>The summary over the view's rows, worked out when asked.</summary>
-        public object SummaryValue => Column?.View?.CalcSummary(SummaryType, string.IsNullOrEmpty(FieldName) ? Column.FieldName : FieldName);
+        public object SummaryValue => Column?.View?.CalcSummary(this, string.IsNullOrEmpty(FieldName) ? Column.FieldName : FieldName);
         public string GetDisplayText(object value, bool isExport) { return string.IsNullOrEmpty(DisplayFormat) ? Convert.ToString(value) : string.Format(DisplayFormat, value); }
         public string SummaryText => GetDisplayText(SummaryValue, false);
     }

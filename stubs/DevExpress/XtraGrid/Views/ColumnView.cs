@@ -87,8 +87,9 @@ namespace DevExpress.XtraGrid.Views.Base
             g.SelectionChanged += (s, e) => SelectionChanged?.Invoke(this, new Data.SelectionChangedEventArgs());
             g.DataBindingComplete += (s, e) => { if (!rebuilding && Columns.Count == 0 && OptionsBehavior.AutoPopulateColumns) PopulateFromGrid(); CheckFocusedRow(); };
             g.EditingControlShowing += (s, e) => HookEditor(e.Control);
-            g.RowsAdded += (s, e) => RowCountChanged?.Invoke(this, EventArgs.Empty);
-            g.RowsRemoved += (s, e) => RowCountChanged?.Invoke(this, EventArgs.Empty);
+            g.RowsAdded += (s, e) => { RowCountChanged?.Invoke(this, EventArgs.Empty); UpdateSummaries(); };
+            g.RowsRemoved += (s, e) => { RowCountChanged?.Invoke(this, EventArgs.Empty); UpdateSummaries(); };
+            g.CellValueChanged += (s, e) => UpdateSummaries();
             Apply();
         }
 
@@ -114,7 +115,9 @@ namespace DevExpress.XtraGrid.Views.Base
             GridControl.AutoGenerateColumns = Columns.Count == 0;
             if (Columns.Count > 0) RebuildGridColumns();
         }
-        internal void AfterBind() { Apply(); CheckFocusedRow(); }
+        internal void AfterBind() { Apply(); CheckFocusedRow(); UpdateSummaries(); }
+        /// <summary>Shows the total summaries again (the footer of a GridView).</summary>
+        protected virtual void UpdateSummaries() { }
 
         /// <summary>Makes the DataGridView's columns match this view's columns and options.</summary>
         internal void Apply()
@@ -291,6 +294,12 @@ namespace DevExpress.XtraGrid.Views.Base
                 if (p != null) return p.GetValue(item);
             }
             var col = Columns.ColumnByFieldName(fieldName) ?? Columns.ColumnByName(fieldName);
+            if (col != null && col.UnboundType != Data.UnboundColumnType.Bound && CustomUnboundColumnData != null)
+            {
+                var args = new CustomColumnDataEventArgs { Column = col, Row = item, ListSourceRowIndex = GetDataSourceRowIndex(rowHandle), IsGetData = true };
+                CustomUnboundColumnData(this, args);
+                return args.Value;
+            }
             var dc = col?.GridColumnRef ?? (GridControl.Columns.Contains(fieldName) ? GridControl.Columns[fieldName] : null);
             return dc == null ? null : GridControl.Rows[rowHandle].Cells[dc.Index].Value;
         }
@@ -352,6 +361,7 @@ namespace DevExpress.XtraGrid.Views.Base
             if (raising) return;
             raising = true;
             try { CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(rowHandle, column, value)); } finally { raising = false; }
+            UpdateSummaries();
         }
 
         /// <summary>Removes the row's item from the bound list.</summary>
@@ -386,6 +396,7 @@ namespace DevExpress.XtraGrid.Views.Base
             }
             g.Invalidate();
             CheckFocusedRow();
+            UpdateSummaries();
         }
 
         public int[] GetSelectedRows()
@@ -468,9 +479,10 @@ namespace DevExpress.XtraGrid.Views.Base
             if (e.RowIndex < 0 || e.ColumnIndex < 0) return;
             var col = ColumnOf(GridControl.Columns[e.ColumnIndex]);
             if (col == null) return;
-            if (CustomColumnDisplayText != null || col.DisplayFormat.FormatString.Contains("{"))
+            bool unbound = col.UnboundType != Data.UnboundColumnType.Bound && CustomUnboundColumnData != null;
+            if (CustomColumnDisplayText != null || unbound || col.DisplayFormat.FormatString.Contains("{"))
             {
-                var raw = e.Value;
+                var raw = unbound ? GetRowCellValue(e.RowIndex, col) : e.Value;
                 var args = new CustomColumnDisplayTextEventArgs(col, raw, col.DisplayFormat.GetDisplayText(raw), e.RowIndex);
                 CustomColumnDisplayText?.Invoke(this, args);
                 if (!(GridControl.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn)) { e.Value = args.DisplayText; e.FormattingApplied = true; }
@@ -500,9 +512,20 @@ namespace DevExpress.XtraGrid.Views.Base
         public GridColumn GetVisibleColumn(int visibleIndex) { return VisibleColumns.ElementAtOrDefault(visibleIndex); }
         public List<GridColumn> VisibleColumns => Columns.Where(c => c.Visible).OrderBy(c => c.GridColumnRef?.DisplayIndex ?? c.VisibleIndex).ToList();
 
-        /// <summary>Sum/Count/Average/Min/Max of a field over the rows.</summary>
-        internal object CalcSummary(Data.SummaryItemType type, string fieldName)
+        /// <summary>Sum/Count/Average/Min/Max of a field over the rows; Custom asks CustomSummaryCalculate.</summary>
+        internal object CalcSummary(GridSummaryItem item, string fieldName)
         {
+            var type = item.SummaryType;
+            if (type == Data.SummaryItemType.Custom)
+            {
+                var e = new Data.CustomSummaryEventArgs { Item = item, SummaryProcess = Data.CustomSummaryProcess.Start };
+                CustomSummaryCalculate?.Invoke(this, e);
+                e.SummaryProcess = Data.CustomSummaryProcess.Calculate;
+                for (int h = 0; h < RowCount && !e.TotalValueReady; h++) { e.RowHandle = h; e.FieldValue = GetRowCellValue(h, fieldName); CustomSummaryCalculate?.Invoke(this, e); }
+                e.SummaryProcess = Data.CustomSummaryProcess.Finalize;
+                CustomSummaryCalculate?.Invoke(this, e);
+                return e.TotalValue;
+            }
             var vals = Enumerable.Range(0, RowCount).Select(h => GetRowCellValue(h, fieldName)).Where(v => v != null && !(v is DBNull)).ToList();
             switch (type)
             {
@@ -635,6 +658,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public event InvalidRowExceptionEventHandler InvalidRowException;
         public event RowObjectEventHandler RowUpdated;
         public event CustomColumnDataEventHandler CustomUnboundColumnData;
+        public event Data.CustomSummaryEventHandler CustomSummaryCalculate;
         public event CustomColumnSortEventHandler CustomColumnSort;
         public event Grid.RowCellStyleEventHandler RowCellStyle;
         public event Grid.RowStyleEventHandler RowStyle;

@@ -93,7 +93,25 @@ namespace DevExpress.XtraGrid.Views.Grid
         public void ShowReelFindPanel() { }
         public void ShowCustomization() { }
         public void HideCustomization() { }
-        public void UpdateTotalSummary() { GridControl?.Invalidate(); }
+        public void UpdateTotalSummary() { UpdateSummaries(); }
+
+        private Label footer;
+        /// <summary>With ShowFooter, the columns' total summaries stand in a line under the rows.</summary>
+        protected override void UpdateSummaries()
+        {
+            var g = GridControl; if (g == null) return;
+            var items = OptionsView.ShowFooter ? VisibleColumns.SelectMany(c => c.Summary.Where(i => i.SummaryType != Data.SummaryItemType.None).Select(i => new { c, i })).ToList() : null;
+            if (items == null || items.Count == 0) { if (footer != null) footer.Visible = false; return; }
+            if (footer == null)
+            {
+                footer = new Label { TextAlign = ContentAlignment.MiddleLeft, BackColor = SystemColors.Control, BorderStyle = BorderStyle.FixedSingle, AutoEllipsis = true };
+                g.Controls.Add(footer);
+                g.Resize += (s, e) => footer.Bounds = new Rectangle(0, g.ClientSize.Height - 20, g.ClientSize.Width, 20);
+            }
+            footer.Bounds = new Rectangle(0, g.ClientSize.Height - 20, g.ClientSize.Width, 20);
+            footer.Text = string.Join("    ", items.Select(x => string.IsNullOrEmpty(x.i.DisplayFormat) ? x.c.GetTextCaption() + ": " + Convert.ToString(x.i.SummaryValue) : x.i.SummaryText));
+            footer.Visible = true;
+        }
         public void UpdateGroupSummary() { }
         public void InvertRowSelection(int rowHandle) { if (IsRowSelected(rowHandle)) UnselectRow(rowHandle); else SelectRow(rowHandle); }
         public void MakeRowVisible(int rowHandle) { TopRowIndex = rowHandle; }
@@ -109,7 +127,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event RowCellClickEventHandler RowCellDoubleClick;
         public event RowCellCustomDrawEventHandler CustomDrawCell;
         public event FooterCellCustomDrawEventHandler CustomDrawFooterCell;
-        public event Data.CustomSummaryEventHandler CustomSummaryCalculate;
         public event CustomMasterRowEventHandler MasterRowExpanded;
         public event CustomMasterRowEventHandler MasterRowCollapsed;
         public event MasterRowGetChildListEventHandler MasterRowGetChildList;
