@@ -60,7 +60,7 @@ namespace Reel.DataAccess.Concrete.Ado
                 }
                 // On success the helper's result text holds the new key, which is parsed to an
                 // integer so the returned entity carries its database id.
-                data.Id = Tamsayi(ekle.Sonuc);
+                data.Id = ekle.Sonuc.Tamsayi();
                 result = data.ToEntityModel(data);
             }
             return result;

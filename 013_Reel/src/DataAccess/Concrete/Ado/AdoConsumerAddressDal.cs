@@ -47,7 +47,7 @@ namespace Reel.DataAccess.Concrete.Ado
                 {
                     throw new Exception(ekle.Sonuc);
                 }
-                data.Id = Tamsayi(ekle.Sonuc);
+                data.Id = ekle.Sonuc.Tamsayi();
                 result = data.ToEntityModel(data);
             }
             return result;

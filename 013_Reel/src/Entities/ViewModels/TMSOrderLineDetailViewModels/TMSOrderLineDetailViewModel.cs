@@ -12,18 +12,17 @@ namespace Reel.Entities.ViewModels.TMSOrderLineDetailViewModels
         public int Id { get; set; }
         public int CreatedBy { get; set; }
         public DateTime CreatedDate { get; set; }
-        public int? LastModifiedBy { get; set; }
-        public DateTime? LastModifiedDate { get; set; }
-        public int? DeletedBy { get; set; }
-        public DateTime? DeletedDate { get; set; }
-        public bool IsActive { get; set; }
+        public Nullable<int> LastModifiedBy { get; set; }
+        public Nullable<DateTime> LastModifiedDate { get; set; }
+        public Nullable<int> DeletedBy { get; set; }
+        public Nullable<DateTime> DeletedDate { get; set; }
+        public Boolean IsActive { get; set; }
         public int TMSOrderId { get; set; }
-        public Nullable<int> TMSOrderLineId { get; set; }
-        public int TMSProductId { get; set; }
-        public Nullable<int> PlasetId { get; set; }
-        public Nullable<int> PackagingStatusId { get; set; }
-        public Nullable<int> PackagingTypeId { get; set; }
-        public string Description { get; set; }
+        public int TMSOrderLineId { get; set; }
+        public int CurrentAccountId { get; set; }
+        public int ProductId { get; set; }
+        public int UnitId { get; set; }
+        public Nullable<int> PackingTypeId { get; set; }
         public decimal Quantity { get; set; }
         public decimal Weight { get; set; }
         public decimal Length { get; set; }
@@ -31,5 +30,9 @@ namespace Reel.Entities.ViewModels.TMSOrderLineDetailViewModels
         public decimal Height { get; set; }
         public decimal Volume { get; set; }
         public decimal Desi { get; set; }
+        public decimal LineWeight { get; set; }
+        public decimal LineVolume { get; set; }
+        public decimal LineDesi { get; set; }
+        public int RowNo { get; set; }
     }
 }
