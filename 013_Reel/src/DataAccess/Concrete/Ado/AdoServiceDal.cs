@@ -16,7 +16,6 @@ using DalleDex.ADO;
 using System.Collections;
 using Reel.Core.Constants.Messages;
 using Newtonsoft.Json;
-using static DalleDex.Structure.ServiceMetaDataModels.ServiceMetaDataClasses;
 
 namespace Reel.DataAccess.Concrete.Ado
 {
