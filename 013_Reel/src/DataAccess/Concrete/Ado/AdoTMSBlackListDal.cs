@@ -68,7 +68,7 @@ namespace Reel.DataAccess.Concrete.Ado
                     // The insert result text carries the new key on success and the error text on
                     // failure, so it is only parsed as a number in this branch.
                     model.Id = dt.Sonuc.Tamsayi();
-                    returnModel = model.ToEntityModel<TMSBlackList>(model);
+                    returnModel = model.ToEntityModel(model);
                 }
             }
 
@@ -132,7 +132,7 @@ namespace Reel.DataAccess.Concrete.Ado
                 }
                 else
                 {
-                    returnModel = model.ToEntityModel<TMSBlackList>(model);
+                    returnModel = model.ToEntityModel(model);
                 }
             }
 
@@ -225,7 +225,7 @@ namespace Reel.DataAccess.Concrete.Ado
                     throw new Exception(InformationMessage.NoRecordsFound);
                 }
 
-                returnModel = model.ToEntityModel<TMSBlackList>(model);
+                returnModel = model.ToEntityModel(model);
             }
 
             return returnModel;

@@ -57,7 +57,7 @@ namespace Reel.DataAccess.Concrete.Ado
                     // On success the insert result text holds the new key, which is parsed into Id
                     // before the entity is built.
                     model.Id = dt.Sonuc.Tamsayi();
-                    returnModel = model.ToEntityModel<TMSBlackListDriver>(model);
+                    returnModel = model.ToEntityModel(model);
                 }
             }
 
@@ -112,7 +112,7 @@ namespace Reel.DataAccess.Concrete.Ado
                 }
                 else
                 {
-                    returnModel = model.ToEntityModel<TMSBlackListDriver>(model);
+                    returnModel = model.ToEntityModel(model);
                 }
             }
 
@@ -201,7 +201,7 @@ namespace Reel.DataAccess.Concrete.Ado
                     throw new Exception(InformationMessage.NoRecordsFound);
                 }
 
-                returnModel = model.ToEntityModel<TMSBlackListDriver>(model);
+                returnModel = model.ToEntityModel(model);
             }
 
             return returnModel;

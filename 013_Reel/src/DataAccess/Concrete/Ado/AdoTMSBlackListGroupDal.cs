@@ -55,7 +55,7 @@ namespace Reel.DataAccess.Concrete.Ado
                 else
                 {
                     model.Id = dt.Sonuc.Tamsayi();
-                    returnModel = model.ToEntityModel<TMSBlackListGroup>(model);
+                    returnModel = model.ToEntityModel(model);
                 }
             }
 
@@ -109,7 +109,7 @@ namespace Reel.DataAccess.Concrete.Ado
                 }
                 else
                 {
-                    returnModel = model.ToEntityModel<TMSBlackListGroup>(model);
+                    returnModel = model.ToEntityModel(model);
                 }
             }
 
@@ -202,7 +202,7 @@ namespace Reel.DataAccess.Concrete.Ado
                     throw new Exception(InformationMessage.NoRecordsFound);
                 }
 
-                returnModel = model.ToEntityModel<TMSBlackListGroup>(model);
+                returnModel = model.ToEntityModel(model);
             }
 
             return returnModel;
