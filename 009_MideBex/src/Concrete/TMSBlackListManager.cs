@@ -15,7 +15,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Transactions;
-using TeldaRia.Utilities;
 
 namespace MideBex.Concrete
 {
