@@ -8,7 +8,6 @@ using ReelClassLibrary.PririLia.DisTicaret;
 using ReelClassLibrary.WMS.MikroProformaOrders;
 using ZallaNix.DataAccess;
 using ZallaNix.MIKRO.MDL;
-using ZallaNix.WMS.MDL;
 using TeldaRia;
 using TeldaRia.Utilities;
 using System;

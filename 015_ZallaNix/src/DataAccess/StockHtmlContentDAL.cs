@@ -1,7 +1,6 @@
 using Reel.Core.Constants.Messages;
 using Reel.Entities.ViewModels.StockHtmlContentViewModels;
 using ReelClassLibrary.DalleDex;
-using ZallaNix.VMStructs.Reel.StockHtmlContentVMStructs;
 using DalleDex.ADO;
 using DalleDex.Structure;
 using TeldaRia;

@@ -1,7 +1,6 @@
 using Reel.Core.Constants.Messages;
 using Reel.Entities.ViewModels.StockImageViewModels;
 using ReelClassLibrary.DalleDex;
-using ZallaNix.VMStructs.Reel.StockImageVMStructs;
 using DalleDex.ADO;
 using DalleDex.Structure;
 using TeldaRia;

@@ -1,7 +1,6 @@
 using Reel.Core.Constants.Messages;
 using Reel.Entities.ViewModels.StockModelViewModels;
 using ReelClassLibrary.DalleDex;
-using ZallaNix.VMStructs.Reel.StockModelVMStructs;
 using DalleDex.ADO;
 using DalleDex.Structure;
 using TeldaRia;

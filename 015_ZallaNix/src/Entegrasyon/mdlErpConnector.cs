@@ -7,7 +7,6 @@ using System.Data.SqlClient;
 using TeldaRia.Utilities;
 using static TeldaRia.enumarations;
 using TeldaRia;
-using ZallaNix.sistem.Oturum;
 using JalmeRia.Entegrasyon;
 using ZallaNix.SatisYonetimi.Yonetim;
 using DalleDex.Entegrasyon;

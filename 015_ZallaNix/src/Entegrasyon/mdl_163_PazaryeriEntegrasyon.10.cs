@@ -6,23 +6,13 @@ using System.Linq;
 using TeldaRia;
 using static TeldaRia.Tools;
 using static ZallaNix.OrtakTanimlar.StaticClasses;
-using ZallaNix.Hesap;
 using ZallaNix.OrtakTanimlar;
-using ZallaNix.Ortak.APIWebService.models;
 using WelmeVia.MIKRO.Depo.ENT;
-using ZallaNix.Ortak.APIWebService.models.reelapi.other;
-using ZallaNix.Ortak.APIWebService.models.reelapi.stok;
 using Reel.Entities.Dtos.MarketPlaces;
 using Reel.Entities.Enums;
 using Reel.Infrastructure.MarketPlaces;
-using ZallaNix.Entegrasyon.Pazaryeri;
 using WelmeVia.MIKRO;
-using ZallaNix.Ortak.APIWebService.models.Class;
 using System.Security.Policy;
-using ZallaNix.Ortak.APIWebService.models.v2;
-using ZallaNix.Entegrasyon.Pazaryeri.Hepsiburada.Model.Orders;
-using ZallaNix.Entegrasyon.Pazaryeri.Hepsiburada.Model.Merchant;
-using ZallaNix.Entegrasyon.Pazaryeri.Hepsiburada.Model.Invoice;
 using Reel.Core.Utilities.Results;
 
 namespace ZallaNix.Entegrasyon

@@ -1,12 +1,3 @@
-using ZallaNix.EntegrasyonCommonModels;
-using ZallaNix.EntegrasyonModels;
-using ZallaNix.IdeaSoftTnatools;
-using ZallaNix.IdeaSoftTnatools.Models;
-using ZallaNix.IkasModels;
-using ZallaNix.OrtakClaslar;
-using ZallaNix.TrendyolModels.MideBex.Objects.Shopping.Trendyol;
-using ZallaNix.TrendyolModels.MideBex.Objects.Shopping.Trendyol.MuhasebeModels;
-using ZallaNix.TrendyolModels.Reel.Infrastructure;
 using JalmeRia.ApiResponse;
 using DalleDex.Entegrasyon;
 using DalleDex.Entegrasyon.CdnPanel;
@@ -26,14 +17,11 @@ using System.Linq;
 using System.Net.Http;
 using System.ServiceModel.Channels;
 using Reel.Entities.Dtos.MarketPlaces;
-using ZallaNix.TrendyolModels.Models;
 using DalleDex.Structure;
-using ZallaNix.TrendyolTanimlar;
 // MuhasebeKodlamaDegerleri için alias
 using Trendyol_MuhasebeKodlamaDegerleri = ReelPazaryeri.Trendyol.MuhasebeModel.MuhasebeKodlamaDegerleri;
 using ReelPazaryeri.Trendyol.MuhasebeModel;
 
-using ZallaNix.TrendyolModels.Entities.Dtos.MarketPlaces;
 using Newtonsoft.Json;
 using Reel.Entities.Dtos.MarketPlaces.TrendyolModels;
 using Reel.Entities.Dtos.MarketPlaces.Trendyol;

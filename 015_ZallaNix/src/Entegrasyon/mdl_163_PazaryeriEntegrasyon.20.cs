@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
-using ZallaNix.Entegrasyon.Trendyol;
-using ZallaNix.Entegrasyon.Amazon;
 using RestSharp;
 using DalleDex.Entegrasyon;
 using DalleDex.Entegrasyon.Pazaryeri;
@@ -13,9 +11,6 @@ using System.Net.Http;
 using Newtonsoft.Json;
 using System.Net;
 
-using ZallaNix.Entegrasyon.trendyol.muhasebe;
-using ZallaNix.Entegrasyon.Hepsiburadaclas;
-using ZallaNix.Entegrasyon.Amazon.Siparisbilgileri;
 
 
 namespace ZallaNix.Entegrasyon

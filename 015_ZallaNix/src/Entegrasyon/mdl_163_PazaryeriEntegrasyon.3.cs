@@ -5,7 +5,6 @@ using ReelClassLibrary;
 using System.Data.SqlClient;
 using System;
 using ZallaNix.OrtakTanimlar;
-using ZallaNix.Hazirlayici;
 using Newtonsoft.Json;
 using WelmeVia.MIKRO.Stok;
 using WelmeVia.MIKRO.Ortak;
@@ -28,9 +27,7 @@ using Reel.Entities.Enums;
 using Reel.Infrastructure.Services;
 using Swan;
 using ticimax;
-using ZallaNix.Account;
 using System.Linq.Expressions;
-using ZallaNix.Entegrasyon.Pazaryeri;
 using Reel.Application.VatanBilgisayar;
 using Fiziksel_Depo;
 

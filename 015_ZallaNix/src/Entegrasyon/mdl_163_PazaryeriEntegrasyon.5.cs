@@ -1,6 +1,5 @@
 using Reel.Entities.Dtos.MarketPlaces;
 using WelmeVia.MIKRO.Ortak;
-using ZallaNix.Entegrasyon.Pazaryeri;
 using ZallaNix.OrtakTanimlar;
 using DalleDex.Entegrasyon;
 using DalleDex.Entegrasyon.Pazaryeri;

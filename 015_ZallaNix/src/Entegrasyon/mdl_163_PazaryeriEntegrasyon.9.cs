@@ -21,7 +21,6 @@ using System.Net.Http;
 using System.Net.Http.Headers;
 using ReelClassLibrary.XMLs;
 using RestSharp;
-using ZallaNix.Siparisler;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
 using Reel.Entities.Concrete.MarketPlaces;

@@ -7,7 +7,6 @@ using ZallaNix.OrtakTanimlar;
 using ZallaNix.Sistem;
 using TeldaRia;
 using WelmeVia.MIKRO.Ortak;
-using ZallaNix.Sistem.Services;
 
 namespace ZallaNix.MIKRO
 {

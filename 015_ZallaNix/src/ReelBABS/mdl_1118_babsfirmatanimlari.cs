@@ -1,7 +1,6 @@
 using Reel.DataAccess.GenericDAO;
 using ReelClassLibrary.BABS;
 using ReelClassLibrary.ORTAK.SISTEM;
-using ZallaNix.ENTEGRASYON;
 using ZallaNix.OrtakTanimlar;
 using DalleDex.ReelBABS;
 using TeldaRia;

@@ -2,7 +2,6 @@ using DalleDex.IxvaTo;
 using Reel.Core.Constants.Messages;
 using Reel.Entities.Concrete.IxvaTo;
 using Reel.Entities.ViewModels.ValtavoStockInfoViewModels;
-using ZallaNix.VMStructs.Reel.ValtavoStockInfoVMStructs;
 using DalleDex.Structure;
 using TeldaRia;
 using Utilities = TeldaRia.Utilities;

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Transactions;
-using ZallaNix.Entities;
 using ZallaNix.OrtakTanimlar;
 using ZallaNix.StokYonetimi.Operasyonlar;
 using TeldaRia;

@@ -1,5 +1,4 @@
 using ReelDataAccess.ConnectionAndTransactionHelper;
-using ZallaNix.Entegrasyon.LOGO;
 using ZallaNix.OrtakTanimlar;
 using JalmeRia;
 using TeldaRia;

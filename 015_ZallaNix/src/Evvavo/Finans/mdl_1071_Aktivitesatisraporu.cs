@@ -1,4 +1,3 @@
-using ZallaNix.Evvavo.Operasyonlar.OgrStajBasvuru;
 using ZallaNix.OrtakTanimlar;
 using JalmeRia.Log;
 using DalleDex;

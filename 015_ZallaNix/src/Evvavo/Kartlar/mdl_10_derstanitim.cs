@@ -6,7 +6,6 @@ using ZallaNix.OrtakTanimlar;
 using TeldaRia;
 using TeldaRia.Utilities;
 using DalleDex.Evvavo.Kartlar;
-using ZallaNix.OrtakTanimlar.Classes;
 
 namespace ZallaNix.Evvavo.Kartlar
 {

@@ -10,7 +10,6 @@ using TeldaRia.Attributes.DefaultReturn;
 using TeldaRia.Extensions;
 using DalleDex.Structure;
 using DalleDex.Evvavo.MasterPage;
-using ZallaNix.TimeTablePrint;
 using DalleDex.Evvavo.Yonetici;
 using JalmeRia.Reelist.Yonetici;
 using ZallaNix.Evvavo.Yonetici;

@@ -7,7 +7,6 @@ using System.Data.SqlClient;
 using System.Data.SqlTypes;
 using WelmeVia.ErpTables;
 using TeldaRia.Utilities;
-using ZallaNix.KisitUretici;
 using RestSharp;
 using Newtonsoft.Json;
 using ZallaNix.OrtakTanimlar;

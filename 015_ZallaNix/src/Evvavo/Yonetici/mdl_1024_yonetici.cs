@@ -5,12 +5,10 @@ using TeldaRia.Utilities;
 
 using ReelEntities;
 using TeldaRia;
-using ZallaNix.Evvavo.Eokul;
 using ZallaNix.OrtakTanimlar;
 using System.Data.SqlClient;
 using System.Data;
 using MideBex;
-using ZallaNix.Evvavo.Helpdesk;
 
 
 namespace ZallaNix.Evvavo.Yonetici

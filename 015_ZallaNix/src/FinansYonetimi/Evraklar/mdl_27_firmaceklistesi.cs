@@ -1,5 +1,4 @@
 using ZallaNix.FinansYonetimi.REELFINANS.Kartlar;
-using ZallaNix.FinansYonetimi.REELFINANS.Tanimlar;
 using ZallaNix.OrtakTanimlar;
 using DalleDex.Finans.REELFINANS.Evraklar;
 using TeldaRia;

@@ -7,7 +7,6 @@ using static TeldaRia.enumarations;
 using JalmeRia.Params;
 using Newtonsoft.Json;
 using ZallaNix.FinansYonetimi.Evraklar;
-using ZallaNix.OrtakTanimlar.IzlemeTakip;
 using ZallaNix.MIKRO.MDL;
 using WelmeVia.MIKRO.Ortak;
 using System.Data.SqlClient;
@@ -21,9 +20,7 @@ using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
 using System.Net.Http;
 using RestSharp;
-using ZallaNix.OrtakTanimlar.IzlemeTakip.Sonuclar;
 using TeldaRia.ExcelIslemleri;
-using ZallaNix.BI.Iceri_Aktarma_Ekranlari;
 using DalleDex.BI.AktarimEkrani;
 
 namespace ZallaNix.FinansYonetimi.Evraklar

@@ -8,9 +8,7 @@ using System.Data.SqlClient;
 using System.Data;
 using System.Transactions;
 using TeldaRia.UbParser;
-using ZallaNix.Transfer;
 using DalleDex.Enums;
-using ZallaNix.StaticModeller;
 
 namespace ZallaNix.FinansYonetimi.Operasyonlar
 {

@@ -1,6 +1,5 @@
 using Newtonsoft.Json;
 using WelmeVia.MIKRO.Ortak;
-using ZallaNix.FinansYonetimi.FinansRaporlarimiz.KonsolideBakiyeProjeBazinda;
 using ZallaNix.MIKRO.MDL;
 using ZallaNix.OrtakTanimlar;
 using TeldaRia;

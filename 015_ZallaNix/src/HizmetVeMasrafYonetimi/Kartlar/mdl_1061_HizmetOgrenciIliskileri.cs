@@ -1,5 +1,4 @@
 using ZallaNix.OrtakTanimlar;
-using ZallaNix.SablonTanimlari;
 using DalleDex.Apt.Kartlar;
 using DalleDex.HizmetVeMasrafYonetimi.Kartlar;
 using DalleDex.KurslarVeBelgeYonetimi.Kartlar;

@@ -1,5 +1,4 @@
 using WelmeVia.MIKRO.Ortak;
-using ZallaNix.HizmetVeMasrafYonetimi.GenelTanimlamalar;
 using ZallaNix.OrtakTanimlar;
 using TeldaRia;
 using TeldaRia.Utilities;

@@ -1,6 +1,5 @@
 using Newtonsoft.Json;
 using ZallaNix.OrtakTanimlar;
-using ZallaNix.serviceModel;
 using DalleDex.DisTicaretYonetimi;
 using TeldaRia;
 using Reel.Core.Utilities.Results;

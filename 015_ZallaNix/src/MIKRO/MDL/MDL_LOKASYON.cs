@@ -1,6 +1,5 @@
 using Newtonsoft.Json;
 using ZallaNix.MIKRO.MDL;
-using ZallaNix.MIKRO.TRN;
 using DalleDex.WMS.Kartlar;
 using DalleDex.WMS.Operasyon;
 using TeldaRia;

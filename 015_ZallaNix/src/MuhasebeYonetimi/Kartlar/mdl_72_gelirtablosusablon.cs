@@ -11,7 +11,6 @@ using TeldaRia.Utilities;
 using ZallaNix.OrtakTanimlar;
 using DalleDex.MuhasebeYonetimi.Kartlar;
 using ZallaNix.MuhasebeYonetimi.Raporlar;
-using ZallaNix.MuhasebeYonetimi.Modul;
 using ReelClassLibrary.ORTAK.SISTEM;
 using System.Drawing;
 

@@ -5,8 +5,6 @@ using Renci.SshNet.Messages;
 using ReelClassLibrary;
 using ZallaNix.OutSource;
 using ZallaNix.OrtakTanimlar;
-using ZallaNix.Parametreler;
-using ZallaNix.Raporlar;
 using ReelOutSourceApp.Properties;
 using TeldaRia;
 using TeldaRia.Utilities;

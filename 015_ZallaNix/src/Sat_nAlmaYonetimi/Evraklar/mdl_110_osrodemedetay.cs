@@ -1,5 +1,4 @@
 using ZallaNix.OrtakTanimlar;
-using ZallaNix.RestApiClient;
 using DalleDex.SatisYonetimi.Operasyonlar;
 using TeldaRia;
 using TeldaRia.Utilities;

@@ -4,7 +4,6 @@ using ZallaNix.OrtakTanimlar;
 using TeldaRia.Utilities;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
-using ZallaNix.RestApiClient;
 using TeldaRia;
 
 namespace ZallaNix.SatınAlmaYonetimi.Evraklar

@@ -15,7 +15,6 @@ using ZallaNix.SatisYonetimi.Yonetim;
 using WelmeVia.MIKRO.Ortak;
 using ZallaNix.MIKRO;
 using ReelClassLibrary;
-using ZallaNix.IrsaliyeListeleme;
 using Reel.Core;
 using Reel.Entities;
 using Reel.Application;

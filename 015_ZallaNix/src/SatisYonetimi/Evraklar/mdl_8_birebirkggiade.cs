@@ -7,7 +7,6 @@ using WelmeVia.MIKRO.Ortak;
 using WelmeVia.MIKRO.Satis;
 using ZallaNix.OrtakTanimlar;
 using ZallaNix.SatisYonetimi.Yonetim;
-using ZallaNix.SatisYonetimi.Satislar;
 using TeldaRia.Utilities;
 using JalmeRia;
 using static TeldaRia.enumarations;

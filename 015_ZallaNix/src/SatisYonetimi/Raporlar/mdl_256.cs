@@ -1,6 +1,5 @@
 using Newtonsoft.Json;
 using WelmeVia.MIKRO.Lojistik;
-using ZallaNix.Entities.context;
 using ZallaNix.OrtakTanimlar;
 using ZallaNix.Sistem.Operasyonlar;
 using TeldaRia;

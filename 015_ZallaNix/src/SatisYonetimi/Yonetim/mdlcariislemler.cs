@@ -1,5 +1,4 @@
 using WelmeVia.MIKRO.Ortak;
-using ZallaNix.Entities.context;
 using ZallaNix.OrtakTanimlar;
 using TeldaRia;
 using TeldaRia.Utilities;

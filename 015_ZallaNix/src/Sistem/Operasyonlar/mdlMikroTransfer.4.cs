@@ -2,7 +2,6 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Serialization;
 using Reel.Core.Utilities.Results;
 using ReelClassLibrary;
-using ZallaNix.Extensions;
 using ZallaNix.OrtakTanimlar;
 using JalmeRia.Functions;
 using RestSharp;

@@ -11,7 +11,6 @@ using static ZallaNix.TMS.Stok.mdl_180_IrsaliyeAktarim;
 using Reel.Entities.Enums;
 using Reel.Entities.Stok;
 using WelmeVia.MIKRO.Ortak;
-using ZallaNix.Core.Controllers;
 using ZallaNix.MIKRO.MDL;
 using ZallaNix.OrtakTanimlar;
 using ZallaNix.TMS.Operasyonlar;

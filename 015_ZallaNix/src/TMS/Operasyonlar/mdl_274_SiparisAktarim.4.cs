@@ -3,7 +3,6 @@ using ReelClassLibrary.ORTAK.ENUM;
 using WelmeVia.MIKRO.Ortak;
 using ZallaNix.MIKRO.MDL;
 using ZallaNix.OrtakTanimlar;
-using ZallaNix.TMS.Davranis;
 using JalmeRia.ORTAKTAN;
 using JalmeRia.TMS.Operasyonlar;
 using DalleDex.ADO;

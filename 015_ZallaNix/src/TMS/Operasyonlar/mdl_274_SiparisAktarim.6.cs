@@ -1,6 +1,5 @@
 using Reel.Entities.Enums;
 using WelmeVia.MIKRO.Ortak;
-using ZallaNix.EntegrationScripts;
 using ZallaNix.MIKRO.MDL;
 using ZallaNix.OrtakTanimlar;
 using DalleDex.ADO;

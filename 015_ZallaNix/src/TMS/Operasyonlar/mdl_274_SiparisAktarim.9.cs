@@ -1,9 +1,5 @@
 using WelmeVia.MIKRO.Ortak;
-using ZallaNix.Entities;
 using ZallaNix.OrtakTanimlar;
-using ZallaNix.TMS.Filterler;
-using ZallaNix.TMS.GenelTanimlamalar;
-using ZallaNix.YONETIM.GenelTanimlamalar;
 using DalleDex.ADO;
 using DalleDex.Logs;
 using TeldaRia;

@@ -1,5 +1,4 @@
 using ZallaNix.OrtakTanimlar;
-using ZallaNix.UretimYonetimi.IsEmirleri;
 using DalleDex;
 using DalleDex.StokYonetimi.Kartlar;
 using TeldaRia;

@@ -13,7 +13,6 @@ using ReelClassLibrary.ORTAK.ENUM;
 using ReelClassLibrary.SERVISLER.PURCHASE;
 using WelmeVia.MIKRO.Ortak;
 using ZallaNix.MIKRO.MDL;
-using ZallaNix.OrtakFonksiyonlar;
 using ZallaNix.OrtakTanimlar;
 using DalleDex.ADO;
 using DalleDex.Logs;

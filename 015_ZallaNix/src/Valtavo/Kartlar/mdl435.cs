@@ -11,9 +11,6 @@ using ZallaNix.Business;
 using ZallaNix.MIKRO.MDL;
 using ZallaNix.StokYonetimi.Kartlar;
 using ZallaNix.OrtakTanimlar;
-using ZallaNix.KonfigurasyonModels.Ayarlar;
-using ZallaNix.StokYonetimi.Ayarlar;
-using ZallaNix.HrmModels.Ayarlar;
 
 using TeldaRia;
 using Reel.Core.Utilities.Results;

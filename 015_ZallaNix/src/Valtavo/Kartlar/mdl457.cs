@@ -3,7 +3,6 @@ using Reel.Core.Constants.Messages;
 using Reel.Core.Utilities.Results;
 using Reel.Entities.Enums;
 using ZallaNix.OrtakTanimlar;
-using ZallaNix.Whois;
 using DalleDex.Valtavo;
 using DalleDex.Structure;
 using TeldaRia;

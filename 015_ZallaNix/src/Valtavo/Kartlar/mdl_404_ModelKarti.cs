@@ -6,7 +6,6 @@ using Reel.Entities.Concrete;
 using Reel.Entities.ViewModels.StockModelViewModels;
 using WelmeVia.MIKRO.Ortak;
 using ZallaNix.Business;
-using ZallaNix.Entities.Concrete;
 using ZallaNix.OrtakTanimlar;
 using DalleDex.Valtavo;
 using TeldaRia.Utilities;

@@ -31,7 +31,6 @@ using System.Net.Http;
 using CurrAPI;
 using Reel.Core.FileHelpersMultipleModuleForm;
 using Reel.Entities.ComplexTypes.ReelComplex;
-using ZallaNix.Business.ExpandAbstractClasses;
 using System.ComponentModel.DataAnnotations;
 using Newtonsoft.Json;
 using Reel.Core.ReelPathTools;

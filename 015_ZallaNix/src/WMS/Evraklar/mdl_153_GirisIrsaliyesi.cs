@@ -14,7 +14,6 @@ using ReelClassLibrary.ORTAK.ENUM;
 using DalleDex.WMS.Kartlar;
 using ZallaNix.Sistem.Operasyonlar;
 using System.ComponentModel;
-using ZallaNix.WMS.Ortak;
 
 
 namespace ZallaNix.WMS.Evraklar

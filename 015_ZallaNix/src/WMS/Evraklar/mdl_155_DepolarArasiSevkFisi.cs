@@ -1,7 +1,5 @@
 using WelmeVia.MIKRO.Ortak;
-using ZallaNix.Eirsaliye.Mdl;
 using ZallaNix.MIKRO.MDL;
-using ZallaNix.Operasyonlar;
 using ZallaNix.OrtakTanimlar;
 using ZallaNix.Sistem.Operasyonlar;
 using System;

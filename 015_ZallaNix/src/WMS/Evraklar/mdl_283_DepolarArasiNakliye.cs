@@ -10,7 +10,6 @@ using System.Linq;
 using ReelClassLibrary.ORTAK.ENUM;
 using JalmeRia;
 using ZallaNix.MIKRO.MDL;
-using ZallaNix.WMS.Business;
 using WelmeVia.MIKRO.Ortak;
 using DalleDex.WMS.Kartlar;
 using DalleDex.WMS.Evraklar;

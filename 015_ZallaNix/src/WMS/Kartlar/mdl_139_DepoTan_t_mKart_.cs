@@ -1,5 +1,4 @@
 using WelmeVia.MIKRO.Ortak;
-using ZallaNix.FATURA;
 using ZallaNix.MIKRO.MDL;
 using ZallaNix.OrtakTanimlar;
 using DalleDex.Ortak;

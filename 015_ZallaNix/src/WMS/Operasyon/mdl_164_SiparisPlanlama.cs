@@ -3,7 +3,6 @@ namespace ZallaNix.WMS.Operasyon
     using Microsoft.SqlServer.Server;
     using Newtonsoft.Json;
     using ZallaNix.OrtakTanimlar;
-    using ZallaNix.Types;
     using ZallaNix.WMS.Operasyon;
     using DalleDex.Structure;
     using DalleDex.WMS.Operasyon;

@@ -20,7 +20,6 @@ using DalleDex.MIKRO.Ortak;
 using System.ComponentModel;
 using TeldaRia;
 using ZallaNix.MIKRO.MDL;
-using ZallaNix.BYS.MDL;
 using System.ComponentModel.DataAnnotations;
 namespace ZallaNix.WMS.Operasyon
 {

@@ -1,5 +1,4 @@
 using Newtonsoft.Json;
-using ZallaNix.SignalR.Hubs;
 using JalmeRia;
 using DalleDex.Entegrasyon.Pazaryeri;
 using TeldaRia;
@@ -14,7 +13,6 @@ using System.Data.SqlClient;
 using static ZallaNix.WMS.Operasyon.PartitoplamaModel;
 using DalleDex.WMS.Operasyon;
 using WelmeVia.MIKRO.Ortak;
-using ZallaNix.Entegrasyon.Butikce.Models;
 using ZallaNix.OrtakTanimlar;
 using DalleDex.WMS.Kartlar;
 using DalleDex.WMS.Evraklar;

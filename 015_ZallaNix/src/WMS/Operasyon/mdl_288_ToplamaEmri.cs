@@ -14,8 +14,6 @@ using DalleDex.WMS.Operasyon;
 using WelmeVia.MIKRO.Ortak;
 using ReelClassLibrary.MIKRO.Tables;
 using ZallaNix.MIKRO.MDL;
-using ZallaNix.MIKRO.MDLTables;
-using ZallaNix.WMS.Kartlar.MDL;
 using System.Data.SqlClient;
 using System.Data;
 using System;

@@ -8,7 +8,6 @@ using System.Linq;
 using Newtonsoft.Json;
 using WelmeVia.MIKRO.Ortak;
 using ZallaNix.OrtakTanimlar;
-using ZallaNix.OrtakTanimlar.Maskeleme;
 using ZallaNix.WMS.Kartlar;
 using JalmeRia;
 using DalleDex.WMS.Kartlar;

@@ -1,6 +1,5 @@
 using Newtonsoft.Json;
 using ZallaNix.OrtakTanimlar;
-using ZallaNix.Security;
 using JalmeRia;
 using JalmeRia.WMS.Operasyon;
 using DalleDex.App;

@@ -24,7 +24,6 @@ using ZallaNix.OrtakTanimlar;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel;
 
-using ZallaNix.Class;
 using DalleDex.WMS.Operasyon;
 using DalleDex.WMS.Kartlar;
 using DalleDex.WMS.Evraklar;

@@ -3,7 +3,6 @@ namespace ZallaNix.WMS.Operasyon {
     using System.Collections.Generic;
     using System.Linq;
     using System.Data.SqlClient;
-    using ZallaNix.WMS.WebService;
     using TeldaRia;
     using TeldaRia.Utilities;
     using System.ComponentModel.DataAnnotations;

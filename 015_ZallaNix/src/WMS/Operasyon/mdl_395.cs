@@ -13,7 +13,6 @@ using static ZallaNix.WMS.Operasyon.mdl_395;
 using System.Data.SqlClient;
 using WelmeVia.ENUMS;
 using DalleDex.WMS;
-using ZallaNix.WMS.Tanimlar;
 using DalleDex.MIKRO;
 using DalleDex.Entity;
 using STOKLAR = WelmeVia.MIKRO.Ortak.STOKLAR;

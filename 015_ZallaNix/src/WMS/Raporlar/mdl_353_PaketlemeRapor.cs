@@ -2,10 +2,7 @@ namespace ZallaNix.WMS.Raporlar
 {
     using Newtonsoft.Json;
     using ZallaNix.OrtakTanimlar;
-    using ZallaNix.Types;
-    using ZallaNix.WMS.Envanter;
     using ZallaNix.WMS.Operasyon;
-    using ZallaNix.WMS.RfID;
     using DalleDex.Structure;
     using DalleDex.WMS;
     using DalleDex.WMS.Operasyon;

@@ -1,5 +1,4 @@
 using WelmeVia.MIKRO.Ortak;
-using ZallaNix.Evvavo.Operasyonlar.OgrStajBasvuru;
 using ZallaNix.OrtakTanimlar;
 using JalmeRia.Log;
 using DalleDex;

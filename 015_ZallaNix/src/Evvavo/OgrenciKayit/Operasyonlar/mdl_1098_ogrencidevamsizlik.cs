@@ -10,9 +10,6 @@ using TeldaRia;
 using DalleDex.Structure;
 using DalleDex.Evvavo.OgrenciKayit;
 using DalleDex.Evvavo.Kartlar;
-using ZallaNix.Evvavo.OkulTanimlarıModel;
-using ZallaNix.Evvavo.OgretmenModel.Tanımlar;
-using ZallaNix.Evvavo.OkulTanimlarıModel.Ders_Programları;
 using UblTr.Common;
 
 namespace ZallaNix.Evvavo.OgrenciKayit.Operasyonlar

@@ -20,7 +20,6 @@ using DalleDex.Sistem;
 using static TeldaRia.CommonControls;
 using static TeldaRia.DefaultReturn;
 using DalleDex.Evvavo.Sistem.Kartlar;
-using ZallaNix.Evvavo.Sistem.Genel;
 using static ZallaNix.Evvavo.Sistem.Stok.mdl_kartlar;
 using static ZallaNix.Evvavo.Kartlar.mdl_1013_dovizkurlari;
 using static ZallaNix.Evvavo.Sistem.Kartlar.mdl_1064_akademikyiltanimlari;

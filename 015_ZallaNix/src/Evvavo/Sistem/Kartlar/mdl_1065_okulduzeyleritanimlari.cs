@@ -1,7 +1,4 @@
 using ZallaNix.OrtakTanimlar;
-using ZallaNix.Evvavo.SiniflarSubeler;
-using ZallaNix.Evvavo.SiniflariTanimla;
-using ZallaNix.Structure;
 using DalleDex.Evvavo.Sistem.Kartlar;
 using TeldaRia;
 using TeldaRia.Utilities;

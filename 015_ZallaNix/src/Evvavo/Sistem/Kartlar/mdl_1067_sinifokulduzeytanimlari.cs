@@ -6,8 +6,6 @@ using DalleDex.Evvavo.Sistem.Kartlar;
 using TeldaRia;
 using TeldaRia.Utilities;
 using System.Data;
-using ZallaNix.Evvavo.Sistem.Tanimlamalar;
-using ZallaNix.Evvavo.IK;
 using ZallaNix.OrtakTanimlar;
 
 namespace ZallaNix.Evvavo.Sistem.Kartlar

@@ -1,5 +1,4 @@
 using ZallaNix.OrtakTanimlar;
-using ZallaNix.Evvavo.Okul.Kartlar;
 using ZallaNix.Evvavo.Sistem.Kartlar;
 using DalleDex.Evvavo.Okul.Kartlar;
 using DalleDex.Evvavo.Okul.Tablolar;

@@ -1,4 +1,3 @@
-using ZallaNix.Evvavo.Sistem.Guvenlik;
 using ZallaNix.OrtakTanimlar;
 using Reel.BusinessLayer.Helpers;
 using TeldaRia.Utilities;

@@ -1,4 +1,3 @@
-using ZallaNix.Structure;
 using ZallaNix.OrtakTanimlar;
 using DalleDex.Evvavo.Sistem.Kartlar;
 using TeldaRia;

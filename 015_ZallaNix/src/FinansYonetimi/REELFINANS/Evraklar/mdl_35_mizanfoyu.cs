@@ -9,9 +9,6 @@ using DalleDex.Tanimlar;
 using TeldaRia.RestService;
 using TeldaRia.Entegrator;
 using ZallaNix.OrtakTanimlar;
-using ZallaNix.ErpGenel.Kartlar;
-using ZallaNix.Entegrasyon.Components;
-using ZallaNix.ErpGenel.Evraklar;
 using System.ComponentModel;
 
 namespace ZallaNix.FinansYonetimi.REELFINANS.Evraklar
