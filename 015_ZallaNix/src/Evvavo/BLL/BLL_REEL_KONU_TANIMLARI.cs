@@ -1,7 +1,5 @@
 using ReelClassLibrary.Evvavo.OlcmeDegerlendirme.Kartlar;
 using ZallaNix.OrtakTanimlar;
-using ReelOutSourceApp.Core;
-using ReelOutSourceApp.Repository;
 using DalleDex.Evvavo.TanitimKartlari;
 using TeldaRia;
 using TeldaRia.Utilities;

@@ -1,8 +1,6 @@
 using ReelClassLibrary.ORTAK.SISTEM;
 using ReelClassLibrary.Evvavo.Sistem.Kartlar;
 using ZallaNix.OrtakTanimlar;
-using ReelOutSourceApp.Core;
-using ReelOutSourceApp.Repository;
 using TeldaRia;
 using TeldaRia.Utilities;
 using System;

@@ -2,8 +2,6 @@ using ReelClassLibrary.ORTAK.SISTEM;
 using ReelClassLibrary.Evvavo.Kartlar;
 using ReelClassLibrary.Evvavo.Sistem.Kartlar;
 using ZallaNix.OrtakTanimlar;
-using ReelOutSourceApp.Core;
-using ReelOutSourceApp.Repository;
 using TeldaRia;
 using TeldaRia.Utilities;
 using System;
