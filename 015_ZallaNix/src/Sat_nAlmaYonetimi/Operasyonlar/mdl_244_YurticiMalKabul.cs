@@ -5,6 +5,7 @@ using ReelClassLibrary;
 using TeldaRia;
 using Utilities = TeldaRia.Utilities;
 using WelmeVia;
+using Tools = TeldaRia.Tools;
 using WelmeVia.MIKRO.Ortak;
 using ZallaNix.OrtakTanimlar;
 using DalleDex;

@@ -1,6 +1,7 @@
 using Reel.Core.Constants.Messages;
 using Reel.Core.Utilities.Results;
 using WelmeVia;
+using Tools = TeldaRia.Tools;
 using ZallaNix.OrtakTanimlar;
 using TeldaRia;
 using TeldaRia.Utilities;

@@ -17,6 +17,7 @@ using Newtonsoft.Json;
 using ZallaNix.OrtakTanimlar;
 using TeldaRia;
 using WelmeVia;
+using Tools = TeldaRia.Tools;
 using ReelOutSourceApp;
 using TeldaRia.Utilities;
 
