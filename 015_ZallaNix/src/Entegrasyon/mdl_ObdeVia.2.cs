@@ -12,6 +12,10 @@ namespace ZallaNix.Entegrasyon
     public partial class mdl_ObdeVia : OrtakTanimlar.BaseModel
     {
         /// <summary>
+        /// The session, under the name these methods read it by.
+        /// </summary>
+        private TeldaRia.Utilities.Oturum provider => o;
+        /// <summary>
         /// 340 Cari Ekleme İşlemi
         /// </summary>
         /// <param name="merchantId">Cari Hesap Disyazılım Id</param>

@@ -2,6 +2,7 @@ using WelmeVia.MIKRO.Ortak;
 using ZallaNix.MIKRO;
 using TeldaRia;
 using TeldaRia.Utilities;
+using ZallaNix.OrtakTanimlar;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -1,4 +1,3 @@
-using WelmeVia;
 using TeldaRia;
 using Utilities = TeldaRia.Utilities;
 using ReelClassLibrary;

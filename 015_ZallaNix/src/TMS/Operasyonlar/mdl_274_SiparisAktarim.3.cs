@@ -12,6 +12,10 @@ namespace ZallaNix.TMS.Operasyonlar
     public partial class mdl_274_SiparisAktarim : BaseModel
     {
         /// <summary>
+        /// The session, under the name these methods read it by.
+        /// </summary>
+        private TeldaRia.Utilities.Oturum con => o;
+        /// <summary>
         /// Seçili cari'nin tipine göre cari kartlarını oluşturur
         /// </summary>
         /// <param name="currentAccountId">Current Accounts Tablosu Id</param>
