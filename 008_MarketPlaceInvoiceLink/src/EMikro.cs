@@ -5,6 +5,7 @@ using System.Net.Http;
 using System.Security;
 using System.Text;
 using System.Xml;
+using EMikroService = Reel.Infrastructure.EMikroService;
 
 namespace MarketPlaceInvoiceLink
 {

@@ -22,6 +22,7 @@ using Reel.Entities.Dtos.EDocumentConnectors;
 using Reel.Entities.Enums;
 using Reel.Infrastructure.EDocumentConnectors;
 using Reel.Infrastructure.UblTrServices;
+using EMikroService = Reel.Infrastructure.EMikroService;
 
 namespace MarketPlaceInvoiceLink
 {

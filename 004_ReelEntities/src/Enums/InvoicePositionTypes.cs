@@ -13,6 +13,10 @@ namespace Reel.Entities.Enums
         [Description("Gelen")]
         Incoming = 1,
         [Description("Giden")]
-        OutGoing = 2
+        OutGoing = 2,
+        [Description("Taslak")]
+        Draft = 3,
+        [Description("Dosya")]
+        DOSYA = 4
     }
 }

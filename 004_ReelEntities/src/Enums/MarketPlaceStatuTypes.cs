@@ -39,6 +39,10 @@ namespace Reel.Entities.Enums
         [Description("Unresolved")]
         Unresolved = 14,
         [Description("Failed")]
-        Failed = 15
+        Failed = 15,
+        [Description("Waiting")]
+        Waiting = 16,
+        [Description("Filled")]
+        Filled = 17
     }
 }

@@ -3,8 +3,9 @@ using System.ComponentModel;
 namespace Reel.Entities.Enums
 {
     /// <summary>
-    /// Numbers are not contiguous: 5 to 12 are unused and ManuelSiparis sits at 99. Keep existing
-    /// values fixed, since stored numbers would map to a different marketplace if shifted.
+    /// Numbers are not contiguous: they follow TeldaRia's Pazaryerleri list, whose other entries
+    /// (5, 8, 9, 11, 12) have no member here, and ManuelSiparis sits at 99. Keep existing values
+    /// fixed, since stored numbers would map to a different marketplace if shifted.
     /// </summary>
     public enum MarketPlaceTypes
     {
@@ -18,6 +19,12 @@ namespace Reel.Entities.Enums
         Hepsiburada = 3,
         [Description("ÇicekSepeti")]
         CicekSepeti = 4,
+        [Description("Amazon")]
+        Amazon = 6,
+        [Description("Morhipo")]
+        Morhipo = 7,
+        [Description("Gittigidiyor")]
+        Gittigidiyor = 10,
         [Description("Pazarama")]
         Pazarama = 13,
         [Description("IdeaSoft")]
@@ -45,6 +52,12 @@ namespace Reel.Entities.Enums
         Idefix = 23,
         [Description("Temu")]
         Temu = 24,
+        [Description("ArtiTaksit")]
+        ArtiTaksit = 25,
+        [Description("Demo")]
+        Demo = 26,
+        [Description("Woocommerce")]
+        Woocommerce = 27,
         [Description("Manuel Siparis")]
         ManuelSiparis = 99
     }

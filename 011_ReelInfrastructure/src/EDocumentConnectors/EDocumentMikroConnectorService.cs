@@ -4,8 +4,6 @@ using Reel.Core.Utilities.Results;
 using Reel.Entities.Dtos.EDocumentConnectors;
 using Reel.Entities.Dtos.EDocumentConnectors.GIB;
 using Reel.Entities.Dtos.EDocumentConnectors.Mikro;
-using Reel.Entities.Dtos.EDocumentServices.CreateEDocument;
-using Reel.Entities.Dtos.EDocumentServices.SendEDocument;
 using Reel.Entities.Dtos.EDocuments;
 using Reel.Entities.Enums;
 using Reel.Infrastructure.EDocumentConnectors.Dtos.Mikro;

@@ -394,6 +394,7 @@ namespace Reel.Entities.Dtos.MarketPlaces
         public decimal TotalPrice => OrderLines.Sum(x => x.TotalPrice);
         public decimal TotalVatPrice => OrderLines.Sum(x => x.VatPrice);
         public decimal TotalDiscount => OrderLines.Sum(x => x.Discount);
+        public decimal DiscountAmount { get; set; }
         public string InvoiceLink { get; set; }
         public string CargoTrackingLink { get; set; }
         public string CargoSenderNumber { get; set; }

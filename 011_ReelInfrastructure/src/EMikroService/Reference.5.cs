@@ -1,6 +1,6 @@
 #pragma warning disable 1591
 
-namespace MarketPlaceInvoiceLink.EDorlariaService {
+namespace Reel.Infrastructure.EMikroService {
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.SerializableAttribute()]

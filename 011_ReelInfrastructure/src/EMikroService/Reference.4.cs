@@ -1,4 +1,4 @@
-namespace MarketPlaceInvoiceLink.EDorlariaService {
+namespace Reel.Infrastructure.EMikroService {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]

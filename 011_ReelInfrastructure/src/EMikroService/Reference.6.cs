@@ -1,40 +1,11 @@
 #pragma warning disable 1591
 
-namespace MarketPlaceInvoiceLink.EMikroService {
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
+namespace Reel.Infrastructure.EMikroService {
+    [System.Diagnostics.DebuggerStepThrough()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
     [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
-    public class getDocumentQueueStateRequest {
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
-        public string sessionId;
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=1)]
-        public System.DateTime startDate;
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=2)]
-        public System.DateTime lastDate;
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=3)]
-        public DocumentQueuStateFilterDataInfo filters;
-        
-        public getDocumentQueueStateRequest() {
-        }
-        
-        public getDocumentQueueStateRequest(string sessionId, System.DateTime startDate, System.DateTime lastDate, DocumentQueuStateFilterDataInfo filters) {
-            this.sessionId = sessionId;
-            this.startDate = startDate;
-            this.lastDate = lastDate;
-            this.filters = filters;
-        }
-    }
-    
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
-    public class getEnvelopeDataRequest {
+    public class getInvoiceFromDateRequest {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
         public string sessionId;
@@ -43,89 +14,31 @@ namespace MarketPlaceInvoiceLink.EMikroService {
         public ItemPositionType itemPosition;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=2)]
-        public string id;
-        
-        public getEnvelopeDataRequest() {
-        }
-        
-        public getEnvelopeDataRequest(string sessionId, ItemPositionType itemPosition, string id) {
-            this.sessionId = sessionId;
-            this.itemPosition = itemPosition;
-            this.id = id;
-        }
-    }
-    
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
-    public class getSelfEmployedReceiptFromQueryRequest {
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
-        public string sessionId;
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=1)]
-        public string predicateQuery;
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=2)]
-        public string predicateUser;
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=3)]
-        public string order;
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=4)]
-        public int skip;
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=5)]
-        public int take;
-        
-        public getSelfEmployedReceiptFromQueryRequest() {
-        }
-        
-        public getSelfEmployedReceiptFromQueryRequest(string sessionId, string predicateQuery, string predicateUser, string order, int skip, int take) {
-            this.sessionId = sessionId;
-            this.predicateQuery = predicateQuery;
-            this.predicateUser = predicateUser;
-            this.order = order;
-            this.skip = skip;
-            this.take = take;
-        }
-    }
-    
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
-    public class getNonTaxPayerInvoiceFromDateRequest {
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
-        public string sessionId;
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=1)]
-        public InvoiceDateType invoiceDateType;
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=2)]
         public System.DateTime firstDate;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=3)]
         public System.DateTime lastDate;
         
-        public getNonTaxPayerInvoiceFromDateRequest() {
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=4)]
+        public SearchCriteriaDataInfo searchCriteria;
+        
+        public getInvoiceFromDateRequest() {
         }
         
-        public getNonTaxPayerInvoiceFromDateRequest(string sessionId, InvoiceDateType invoiceDateType, System.DateTime firstDate, System.DateTime lastDate) {
+        public getInvoiceFromDateRequest(string sessionId, ItemPositionType itemPosition, System.DateTime firstDate, System.DateTime lastDate, SearchCriteriaDataInfo searchCriteria) {
             this.sessionId = sessionId;
-            this.invoiceDateType = invoiceDateType;
+            this.itemPosition = itemPosition;
             this.firstDate = firstDate;
             this.lastDate = lastDate;
+            this.searchCriteria = searchCriteria;
         }
     }
     
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Diagnostics.DebuggerStepThrough()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
     [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
-    public class getDespatchAdviceFromIdRequest {
+    public class getInvoiceFromIdRequest {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
         public string sessionId;
@@ -136,58 +49,21 @@ namespace MarketPlaceInvoiceLink.EMikroService {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=2)]
         public string[] ids;
         
-        public getDespatchAdviceFromIdRequest() {
+        public getInvoiceFromIdRequest() {
         }
         
-        public getDespatchAdviceFromIdRequest(string sessionId, ItemPositionType itemPosition, string[] ids) {
+        public getInvoiceFromIdRequest(string sessionId, ItemPositionType itemPosition, string[] ids) {
             this.sessionId = sessionId;
             this.itemPosition = itemPosition;
             this.ids = ids;
         }
     }
     
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Diagnostics.DebuggerStepThrough()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
     [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
-    public class getCreditNoteFromQueryRequest {
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
-        public string sessionId;
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=1)]
-        public string predicateQuery;
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=2)]
-        public string predicateUser;
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=3)]
-        public string order;
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=4)]
-        public int skip;
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=5)]
-        public int take;
-        
-        public getCreditNoteFromQueryRequest() {
-        }
-        
-        public getCreditNoteFromQueryRequest(string sessionId, string predicateQuery, string predicateUser, string order, int skip, int take) {
-            this.sessionId = sessionId;
-            this.predicateQuery = predicateQuery;
-            this.predicateUser = predicateUser;
-            this.order = order;
-            this.skip = skip;
-            this.take = take;
-        }
-    }
-    
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
-    public class GetDespatchAdviceFromQueryRequest {
+    public class getTransactionHeaderFromDateRequest {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
         public string sessionId;
@@ -196,56 +72,156 @@ namespace MarketPlaceInvoiceLink.EMikroService {
         public ItemPositionType itemPosition;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=2)]
-        public string predicateQuery;
+        public System.DateTime firstDate;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=3)]
-        public string predicateUser;
+        public System.DateTime lastDate;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=4)]
-        public string order;
+        public ContentType contentType;
         
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=5)]
-        public int skip;
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=6)]
-        public int take;
-        
-        public GetDespatchAdviceFromQueryRequest() {
+        public getTransactionHeaderFromDateRequest() {
         }
         
-        public GetDespatchAdviceFromQueryRequest(string sessionId, ItemPositionType itemPosition, string predicateQuery, string predicateUser, string order, int skip, int take) {
+        public getTransactionHeaderFromDateRequest(string sessionId, ItemPositionType itemPosition, System.DateTime firstDate, System.DateTime lastDate, ContentType contentType) {
             this.sessionId = sessionId;
             this.itemPosition = itemPosition;
-            this.predicateQuery = predicateQuery;
-            this.predicateUser = predicateUser;
-            this.order = order;
-            this.skip = skip;
-            this.take = take;
+            this.firstDate = firstDate;
+            this.lastDate = lastDate;
+            this.contentType = contentType;
         }
     }
     
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Diagnostics.DebuggerStepThrough()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
     [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
-    public class RevocationOfCancellationRequest {
+    public class loadXsltRequest {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
         public string sessionId;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=1)]
-        public string documentUUId;
+        public ServiceDocument sendData;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=2)]
         public ContentType contentType;
         
-        public RevocationOfCancellationRequest() {
+        public loadXsltRequest() {
         }
         
-        public RevocationOfCancellationRequest(string sessionId, string documentUUId, ContentType contentType) {
+        public loadXsltRequest(string sessionId, ServiceDocument sendData, ContentType contentType) {
             this.sessionId = sessionId;
-            this.documentUUId = documentUUId;
+            this.sendData = sendData;
             this.contentType = contentType;
+        }
+    }
+    
+    [System.Diagnostics.DebuggerStepThrough()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    public class getXsltRequest {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
+        public string sessionId;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=1)]
+        public DocumentContentType documentContent;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=2)]
+        public string prefixAccountCode;
+        
+        public getXsltRequest() {
+        }
+        
+        public getXsltRequest(string sessionId, DocumentContentType documentContent, string prefixAccountCode) {
+            this.sessionId = sessionId;
+            this.documentContent = documentContent;
+            this.prefixAccountCode = prefixAccountCode;
+        }
+    }
+    
+    [System.Diagnostics.DebuggerStepThrough()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    public class getIncorrectDetailFromDateRequest {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
+        public string sessionId;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=1)]
+        public System.DateTime firstDate;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=2)]
+        public System.DateTime lastDate;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=3)]
+        public SearchCriteriaDataInfo searchCriteria;
+        
+        public getIncorrectDetailFromDateRequest() {
+        }
+        
+        public getIncorrectDetailFromDateRequest(string sessionId, System.DateTime firstDate, System.DateTime lastDate, SearchCriteriaDataInfo searchCriteria) {
+            this.sessionId = sessionId;
+            this.firstDate = firstDate;
+            this.lastDate = lastDate;
+            this.searchCriteria = searchCriteria;
+        }
+    }
+    
+    [System.Diagnostics.DebuggerStepThrough()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    public class getIncorrectDetailViewRequest {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
+        public string sessionId;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=1)]
+        public string id;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=2)]
+        public ServiceViewStyle viewStyle;
+        
+        public getIncorrectDetailViewRequest() {
+        }
+        
+        public getIncorrectDetailViewRequest(string sessionId, string id, ServiceViewStyle viewStyle) {
+            this.sessionId = sessionId;
+            this.id = id;
+            this.viewStyle = viewStyle;
+        }
+    }
+    
+    [System.Diagnostics.DebuggerStepThrough()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    public class getAttachmentsRequest {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
+        public string sessionId;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=1)]
+        public ItemPositionType itemPosition;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=2)]
+        public string id;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=3)]
+        public DocumentContentType documentContent;
+        
+        public getAttachmentsRequest() {
+        }
+        
+        public getAttachmentsRequest(string sessionId, ItemPositionType itemPosition, string id, DocumentContentType documentContent) {
+            this.sessionId = sessionId;
+            this.itemPosition = itemPosition;
+            this.id = id;
+            this.documentContent = documentContent;
         }
     }
 }

@@ -1,14 +1,241 @@
-#pragma warning disable 1591
-
-namespace MarketPlaceInvoiceLink.EDorlariaService {
-    
-    
-    /// <remarks/>
+namespace Reel.Infrastructure.EMikroService {
+    [System.Diagnostics.DebuggerStepThrough()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
     [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
-    public partial class getZReportFromDateRequest {
+    public partial class applicationResponseOperationRequest {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
+        public string sessionId;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=1)]
+        public ItemPositionType itemPosition;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=2)]
+        public ApplicationResponseOperationDataInfo appResOperationData;
+        
+        public applicationResponseOperationRequest() {
+        }
+        
+        public applicationResponseOperationRequest(string sessionId, ItemPositionType itemPosition, ApplicationResponseOperationDataInfo appResOperationData) {
+            this.sessionId = sessionId;
+            this.itemPosition = itemPosition;
+            this.appResOperationData = appResOperationData;
+        }
+    }
+
+    [System.Diagnostics.DebuggerStepThrough()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    public partial class getEArchiveFromDateRequest {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
+        public string sessionId;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=1)]
+        public ItemPositionType itemPosition;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=2)]
+        public System.DateTime firstDate;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=3)]
+        public System.DateTime lastDate;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=4)]
+        public SearchCriteriaDataInfo searchCriteria;
+        
+        public getEArchiveFromDateRequest() {
+        }
+        
+        public getEArchiveFromDateRequest(string sessionId, ItemPositionType itemPosition, System.DateTime firstDate, System.DateTime lastDate, SearchCriteriaDataInfo searchCriteria) {
+            this.sessionId = sessionId;
+            this.itemPosition = itemPosition;
+            this.firstDate = firstDate;
+            this.lastDate = lastDate;
+            this.searchCriteria = searchCriteria;
+        }
+    }
+
+    [System.Diagnostics.DebuggerStepThrough()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    public partial class getEArchiveDailyRequest {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
+        public string sessionId;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=1)]
+        public ItemPositionType itemPosition;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=2)]
+        public System.DateTime archiveDate;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=3)]
+        public SearchCriteriaDataInfo searchCriteria;
+        
+        public getEArchiveDailyRequest() {
+        }
+        
+        public getEArchiveDailyRequest(string sessionId, ItemPositionType itemPosition, System.DateTime archiveDate, SearchCriteriaDataInfo searchCriteria) {
+            this.sessionId = sessionId;
+            this.itemPosition = itemPosition;
+            this.archiveDate = archiveDate;
+            this.searchCriteria = searchCriteria;
+        }
+    }
+
+    [System.Diagnostics.DebuggerStepThrough()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    public partial class getResponseCustomDataRequest {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
+        public string sessionId;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=1)]
+        public ItemPositionType itemPosition;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=2)]
+        public string id;
+        
+        public getResponseCustomDataRequest() {
+        }
+        
+        public getResponseCustomDataRequest(string sessionId, ItemPositionType itemPosition, string id) {
+            this.sessionId = sessionId;
+            this.itemPosition = itemPosition;
+            this.id = id;
+        }
+    }
+
+    [System.Diagnostics.DebuggerStepThrough()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    public partial class getDespatchAdviceFromDateRequest {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
+        public string sessionId;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=1)]
+        public ItemPositionType itemPosition;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=2)]
+        public System.DateTime firstDate;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=3)]
+        public System.DateTime lastDate;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=4)]
+        public SearchCriteriaDataInfo searchCriteria;
+        
+        public getDespatchAdviceFromDateRequest() {
+        }
+        
+        public getDespatchAdviceFromDateRequest(string sessionId, ItemPositionType itemPosition, System.DateTime firstDate, System.DateTime lastDate, SearchCriteriaDataInfo searchCriteria) {
+            this.sessionId = sessionId;
+            this.itemPosition = itemPosition;
+            this.firstDate = firstDate;
+            this.lastDate = lastDate;
+            this.searchCriteria = searchCriteria;
+        }
+    }
+
+    [System.Diagnostics.DebuggerStepThrough()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    public partial class getReceiptAdvicesRequest {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
+        public string sessionId;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=1)]
+        public ItemPositionType itemPosition;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=2)]
+        public string id;
+        
+        public getReceiptAdvicesRequest() {
+        }
+        
+        public getReceiptAdvicesRequest(string sessionId, ItemPositionType itemPosition, string id) {
+            this.sessionId = sessionId;
+            this.itemPosition = itemPosition;
+            this.id = id;
+        }
+    }
+
+    [System.Diagnostics.DebuggerStepThrough()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    public partial class despatchReceiptAdviceOperationRequest {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
+        public string sessionId;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=1)]
+        public DespatchReceiptAdviceType despatchReceiptAdvice;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=2)]
+        public ItemPositionType itemPosition;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=3)]
+        public string id;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=4)]
+        public DespatchReceiptAdviceOperationDataInfo despatchReceiptAdviceOperationData;
+        
+        public despatchReceiptAdviceOperationRequest() {
+        }
+        
+        public despatchReceiptAdviceOperationRequest(string sessionId, DespatchReceiptAdviceType despatchReceiptAdvice, ItemPositionType itemPosition, string id, DespatchReceiptAdviceOperationDataInfo despatchReceiptAdviceOperationData) {
+            this.sessionId = sessionId;
+            this.despatchReceiptAdvice = despatchReceiptAdvice;
+            this.itemPosition = itemPosition;
+            this.id = id;
+            this.despatchReceiptAdviceOperationData = despatchReceiptAdviceOperationData;
+        }
+    }
+
+    [System.Diagnostics.DebuggerStepThrough()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    public partial class getDespatchReceiptAdviceDataRequest {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
+        public string sessionId;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=1)]
+        public DespatchReceiptAdviceType despatchReceiptAdvice;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=2)]
+        public ItemPositionType itemPosition;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=3)]
+        public string id;
+        
+        public getDespatchReceiptAdviceDataRequest() {
+        }
+        
+        public getDespatchReceiptAdviceDataRequest(string sessionId, DespatchReceiptAdviceType despatchReceiptAdvice, ItemPositionType itemPosition, string id) {
+            this.sessionId = sessionId;
+            this.despatchReceiptAdvice = despatchReceiptAdvice;
+            this.itemPosition = itemPosition;
+            this.id = id;
+        }
+    }
+
+    [System.Diagnostics.DebuggerStepThrough()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    public partial class getCreditNoteFromDateRequest {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
         public string sessionId;
@@ -22,23 +249,22 @@ namespace MarketPlaceInvoiceLink.EDorlariaService {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=3)]
         public SearchCriteriaDataInfo searchCriteria;
         
-        public getZReportFromDateRequest() {
+        public getCreditNoteFromDateRequest() {
         }
         
-        public getZReportFromDateRequest(string sessionId, System.DateTime firstDate, System.DateTime lastDate, SearchCriteriaDataInfo searchCriteria) {
+        public getCreditNoteFromDateRequest(string sessionId, System.DateTime firstDate, System.DateTime lastDate, SearchCriteriaDataInfo searchCriteria) {
             this.sessionId = sessionId;
             this.firstDate = firstDate;
             this.lastDate = lastDate;
             this.searchCriteria = searchCriteria;
         }
     }
-    
-    /// <remarks/>
+
+    [System.Diagnostics.DebuggerStepThrough()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
     [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
-    public partial class getUserFromDatesRequest {
+    public partial class getSelfEmployedReceiptFromDateRequest {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
         public string sessionId;
@@ -48,258 +274,59 @@ namespace MarketPlaceInvoiceLink.EDorlariaService {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=2)]
         public System.DateTime lastDate;
-        
-        public getUserFromDatesRequest() {
-        }
-        
-        public getUserFromDatesRequest(string sessionId, System.DateTime firstDate, System.DateTime lastDate) {
-            this.sessionId = sessionId;
-            this.firstDate = firstDate;
-            this.lastDate = lastDate;
-        }
-    }
-    
-    /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
-    public partial class getUBLViewRequest {
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
-        public string sessionId;
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=1)]
-        public ServiceViewStyle viewStyle;
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=2)]
-        public UBLServiceDataInfo ublData;
-        
-        public getUBLViewRequest() {
-        }
-        
-        public getUBLViewRequest(string sessionId, ServiceViewStyle viewStyle, UBLServiceDataInfo ublData) {
-            this.sessionId = sessionId;
-            this.viewStyle = viewStyle;
-            this.ublData = ublData;
-        }
-    }
-    
-    /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
-    public partial class getETicketFromDateRequest {
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
-        public string sessionId;
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=1)]
-        public System.DateTime firstDate;
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=2)]
-        public System.DateTime lastDate;
-        
-        public getETicketFromDateRequest() {
-        }
-        
-        public getETicketFromDateRequest(string sessionId, System.DateTime firstDate, System.DateTime lastDate) {
-            this.sessionId = sessionId;
-            this.firstDate = firstDate;
-            this.lastDate = lastDate;
-        }
-    }
-    
-    /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
-    public partial class getEPassengerListFromDateRequest {
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
-        public string sessionId;
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=1)]
-        public System.DateTime firstDate;
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=2)]
-        public System.DateTime lastDate;
-        
-        public getEPassengerListFromDateRequest() {
-        }
-        
-        public getEPassengerListFromDateRequest(string sessionId, System.DateTime firstDate, System.DateTime lastDate) {
-            this.sessionId = sessionId;
-            this.firstDate = firstDate;
-            this.lastDate = lastDate;
-        }
-    }
-    
-    /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
-    public partial class getETicketFromReferanceRequest {
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
-        public string sessionId;
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=1)]
-        public string referenceId;
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=2)]
-        public string passengerFamilyName;
-        
-        public getETicketFromReferanceRequest() {
-        }
-        
-        public getETicketFromReferanceRequest(string sessionId, string referenceId, string passengerFamilyName) {
-            this.sessionId = sessionId;
-            this.referenceId = referenceId;
-            this.passengerFamilyName = passengerFamilyName;
-        }
-    }
-    
-    /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
-    public partial class getDocumentDataFromReferanceRequest {
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
-        public string sessionId;
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=1)]
-        public ContentType contentType;
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=2)]
-        public ServiceDocumentReferanceDataInfo referenceData;
-        
-        public getDocumentDataFromReferanceRequest() {
-        }
-        
-        public getDocumentDataFromReferanceRequest(string sessionId, ContentType contentType, ServiceDocumentReferanceDataInfo referenceData) {
-            this.sessionId = sessionId;
-            this.contentType = contentType;
-            this.referenceData = referenceData;
-        }
-    }
-    
-    /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
-    public partial class getLastDocumentDataRequest {
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
-        public string sessionId;
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=1)]
-        public ContentType contentType;
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=2)]
-        public int issueYear;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=3)]
-        public string documentSerial;
+        public SearchCriteriaDataInfo searchCriteria;
         
-        public getLastDocumentDataRequest() {
+        public getSelfEmployedReceiptFromDateRequest() {
         }
         
-        public getLastDocumentDataRequest(string sessionId, ContentType contentType, int issueYear, string documentSerial) {
+        public getSelfEmployedReceiptFromDateRequest(string sessionId, System.DateTime firstDate, System.DateTime lastDate, SearchCriteriaDataInfo searchCriteria) {
             this.sessionId = sessionId;
-            this.contentType = contentType;
-            this.issueYear = issueYear;
-            this.documentSerial = documentSerial;
+            this.firstDate = firstDate;
+            this.lastDate = lastDate;
+            this.searchCriteria = searchCriteria;
         }
     }
-    
-    /// <remarks/>
+
+    [System.Diagnostics.DebuggerStepThrough()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
     [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
-    public partial class getDocumentCurrentStatusRequest {
+    public partial class getInvoiceFromQueryRequest {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
         public string sessionId;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=1)]
-        public ItemPositionType itemPosition;
+        public ContentType contentType;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=2)]
-        public ContentType contentType;
+        public string predicateQuery;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=3)]
-        public DocumentDataInfo documentData;
+        public string predicateUser;
         
-        public getDocumentCurrentStatusRequest() {
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=4)]
+        public string order;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=5)]
+        public int skip;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=6)]
+        public int take;
+        
+        public getInvoiceFromQueryRequest() {
         }
         
-        public getDocumentCurrentStatusRequest(string sessionId, ItemPositionType itemPosition, ContentType contentType, DocumentDataInfo documentData) {
-            this.sessionId = sessionId;
-            this.itemPosition = itemPosition;
-            this.contentType = contentType;
-            this.documentData = documentData;
-        }
-    }
-    
-    /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
-    public partial class getDocumentPackageStatusRequest {
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
-        public string sessionId;
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=1)]
-        public ContentType contentType;
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=2)]
-        public string packageId;
-        
-        public getDocumentPackageStatusRequest() {
-        }
-        
-        public getDocumentPackageStatusRequest(string sessionId, ContentType contentType, string packageId) {
+        public getInvoiceFromQueryRequest(string sessionId, ContentType contentType, string predicateQuery, string predicateUser, string order, int skip, int take) {
             this.sessionId = sessionId;
             this.contentType = contentType;
-            this.packageId = packageId;
-        }
-    }
-    
-    /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
-    public partial class getUUIDFromReferenceRequest {
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
-        public string sessionId;
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=1)]
-        public ReferenceContentType refContentType;
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=2)]
-        public string referenceId;
-        
-        public getUUIDFromReferenceRequest() {
-        }
-        
-        public getUUIDFromReferenceRequest(string sessionId, ReferenceContentType refContentType, string referenceId) {
-            this.sessionId = sessionId;
-            this.refContentType = refContentType;
-            this.referenceId = referenceId;
+            this.predicateQuery = predicateQuery;
+            this.predicateUser = predicateUser;
+            this.order = order;
+            this.skip = skip;
+            this.take = take;
         }
     }
 }
-
-#pragma warning restore 1591

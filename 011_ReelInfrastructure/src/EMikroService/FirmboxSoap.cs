@@ -1,4 +1,4 @@
-namespace MarketPlaceInvoiceLink.EMikroService {
+namespace Reel.Infrastructure.EMikroService {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     [System.ServiceModel.ServiceContractAttribute(ConfigurationName="EMikroService.FirmboxSoap")]
     public interface FirmboxSoap {

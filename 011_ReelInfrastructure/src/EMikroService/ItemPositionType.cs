@@ -1,4 +1,4 @@
-namespace MarketPlaceInvoiceLink.EMikroService {
+namespace Reel.Infrastructure.EMikroService {
     
     
     /// <summary>

@@ -1,241 +1,14 @@
-namespace MarketPlaceInvoiceLink.EDorlariaService {
-    [System.Diagnostics.DebuggerStepThrough()]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
-    public partial class applicationResponseOperationRequest {
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
-        public string sessionId;
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=1)]
-        public ItemPositionType itemPosition;
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=2)]
-        public ApplicationResponseOperationDataInfo appResOperationData;
-        
-        public applicationResponseOperationRequest() {
-        }
-        
-        public applicationResponseOperationRequest(string sessionId, ItemPositionType itemPosition, ApplicationResponseOperationDataInfo appResOperationData) {
-            this.sessionId = sessionId;
-            this.itemPosition = itemPosition;
-            this.appResOperationData = appResOperationData;
-        }
-    }
+#pragma warning disable 1591
 
-    [System.Diagnostics.DebuggerStepThrough()]
+namespace Reel.Infrastructure.EMikroService {
+    
+    
+    /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
     [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
-    public partial class getEArchiveFromDateRequest {
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
-        public string sessionId;
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=1)]
-        public ItemPositionType itemPosition;
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=2)]
-        public System.DateTime firstDate;
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=3)]
-        public System.DateTime lastDate;
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=4)]
-        public SearchCriteriaDataInfo searchCriteria;
-        
-        public getEArchiveFromDateRequest() {
-        }
-        
-        public getEArchiveFromDateRequest(string sessionId, ItemPositionType itemPosition, System.DateTime firstDate, System.DateTime lastDate, SearchCriteriaDataInfo searchCriteria) {
-            this.sessionId = sessionId;
-            this.itemPosition = itemPosition;
-            this.firstDate = firstDate;
-            this.lastDate = lastDate;
-            this.searchCriteria = searchCriteria;
-        }
-    }
-
-    [System.Diagnostics.DebuggerStepThrough()]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
-    public partial class getEArchiveDailyRequest {
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
-        public string sessionId;
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=1)]
-        public ItemPositionType itemPosition;
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=2)]
-        public System.DateTime archiveDate;
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=3)]
-        public SearchCriteriaDataInfo searchCriteria;
-        
-        public getEArchiveDailyRequest() {
-        }
-        
-        public getEArchiveDailyRequest(string sessionId, ItemPositionType itemPosition, System.DateTime archiveDate, SearchCriteriaDataInfo searchCriteria) {
-            this.sessionId = sessionId;
-            this.itemPosition = itemPosition;
-            this.archiveDate = archiveDate;
-            this.searchCriteria = searchCriteria;
-        }
-    }
-
-    [System.Diagnostics.DebuggerStepThrough()]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
-    public partial class getResponseCustomDataRequest {
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
-        public string sessionId;
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=1)]
-        public ItemPositionType itemPosition;
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=2)]
-        public string id;
-        
-        public getResponseCustomDataRequest() {
-        }
-        
-        public getResponseCustomDataRequest(string sessionId, ItemPositionType itemPosition, string id) {
-            this.sessionId = sessionId;
-            this.itemPosition = itemPosition;
-            this.id = id;
-        }
-    }
-
-    [System.Diagnostics.DebuggerStepThrough()]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
-    public partial class getDespatchAdviceFromDateRequest {
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
-        public string sessionId;
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=1)]
-        public ItemPositionType itemPosition;
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=2)]
-        public System.DateTime firstDate;
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=3)]
-        public System.DateTime lastDate;
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=4)]
-        public SearchCriteriaDataInfo searchCriteria;
-        
-        public getDespatchAdviceFromDateRequest() {
-        }
-        
-        public getDespatchAdviceFromDateRequest(string sessionId, ItemPositionType itemPosition, System.DateTime firstDate, System.DateTime lastDate, SearchCriteriaDataInfo searchCriteria) {
-            this.sessionId = sessionId;
-            this.itemPosition = itemPosition;
-            this.firstDate = firstDate;
-            this.lastDate = lastDate;
-            this.searchCriteria = searchCriteria;
-        }
-    }
-
-    [System.Diagnostics.DebuggerStepThrough()]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
-    public partial class getReceiptAdvicesRequest {
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
-        public string sessionId;
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=1)]
-        public ItemPositionType itemPosition;
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=2)]
-        public string id;
-        
-        public getReceiptAdvicesRequest() {
-        }
-        
-        public getReceiptAdvicesRequest(string sessionId, ItemPositionType itemPosition, string id) {
-            this.sessionId = sessionId;
-            this.itemPosition = itemPosition;
-            this.id = id;
-        }
-    }
-
-    [System.Diagnostics.DebuggerStepThrough()]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
-    public partial class despatchReceiptAdviceOperationRequest {
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
-        public string sessionId;
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=1)]
-        public DespatchReceiptAdviceType despatchReceiptAdvice;
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=2)]
-        public ItemPositionType itemPosition;
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=3)]
-        public string id;
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=4)]
-        public DespatchReceiptAdviceOperationDataInfo despatchReceiptAdviceOperationData;
-        
-        public despatchReceiptAdviceOperationRequest() {
-        }
-        
-        public despatchReceiptAdviceOperationRequest(string sessionId, DespatchReceiptAdviceType despatchReceiptAdvice, ItemPositionType itemPosition, string id, DespatchReceiptAdviceOperationDataInfo despatchReceiptAdviceOperationData) {
-            this.sessionId = sessionId;
-            this.despatchReceiptAdvice = despatchReceiptAdvice;
-            this.itemPosition = itemPosition;
-            this.id = id;
-            this.despatchReceiptAdviceOperationData = despatchReceiptAdviceOperationData;
-        }
-    }
-
-    [System.Diagnostics.DebuggerStepThrough()]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
-    public partial class getDespatchReceiptAdviceDataRequest {
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
-        public string sessionId;
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=1)]
-        public DespatchReceiptAdviceType despatchReceiptAdvice;
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=2)]
-        public ItemPositionType itemPosition;
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=3)]
-        public string id;
-        
-        public getDespatchReceiptAdviceDataRequest() {
-        }
-        
-        public getDespatchReceiptAdviceDataRequest(string sessionId, DespatchReceiptAdviceType despatchReceiptAdvice, ItemPositionType itemPosition, string id) {
-            this.sessionId = sessionId;
-            this.despatchReceiptAdvice = despatchReceiptAdvice;
-            this.itemPosition = itemPosition;
-            this.id = id;
-        }
-    }
-
-    [System.Diagnostics.DebuggerStepThrough()]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
-    public partial class getCreditNoteFromDateRequest {
+    public partial class getZReportFromDateRequest {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
         public string sessionId;
@@ -249,22 +22,23 @@ namespace MarketPlaceInvoiceLink.EDorlariaService {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=3)]
         public SearchCriteriaDataInfo searchCriteria;
         
-        public getCreditNoteFromDateRequest() {
+        public getZReportFromDateRequest() {
         }
         
-        public getCreditNoteFromDateRequest(string sessionId, System.DateTime firstDate, System.DateTime lastDate, SearchCriteriaDataInfo searchCriteria) {
+        public getZReportFromDateRequest(string sessionId, System.DateTime firstDate, System.DateTime lastDate, SearchCriteriaDataInfo searchCriteria) {
             this.sessionId = sessionId;
             this.firstDate = firstDate;
             this.lastDate = lastDate;
             this.searchCriteria = searchCriteria;
         }
     }
-
-    [System.Diagnostics.DebuggerStepThrough()]
+    
+    /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
     [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
-    public partial class getSelfEmployedReceiptFromDateRequest {
+    public partial class getUserFromDatesRequest {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
         public string sessionId;
@@ -275,25 +49,126 @@ namespace MarketPlaceInvoiceLink.EDorlariaService {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=2)]
         public System.DateTime lastDate;
         
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=3)]
-        public SearchCriteriaDataInfo searchCriteria;
-        
-        public getSelfEmployedReceiptFromDateRequest() {
+        public getUserFromDatesRequest() {
         }
         
-        public getSelfEmployedReceiptFromDateRequest(string sessionId, System.DateTime firstDate, System.DateTime lastDate, SearchCriteriaDataInfo searchCriteria) {
+        public getUserFromDatesRequest(string sessionId, System.DateTime firstDate, System.DateTime lastDate) {
             this.sessionId = sessionId;
             this.firstDate = firstDate;
             this.lastDate = lastDate;
-            this.searchCriteria = searchCriteria;
         }
     }
-
-    [System.Diagnostics.DebuggerStepThrough()]
+    
+    /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
     [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
-    public partial class getInvoiceFromQueryRequest {
+    public partial class getUBLViewRequest {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
+        public string sessionId;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=1)]
+        public ServiceViewStyle viewStyle;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=2)]
+        public UBLServiceDataInfo ublData;
+        
+        public getUBLViewRequest() {
+        }
+        
+        public getUBLViewRequest(string sessionId, ServiceViewStyle viewStyle, UBLServiceDataInfo ublData) {
+            this.sessionId = sessionId;
+            this.viewStyle = viewStyle;
+            this.ublData = ublData;
+        }
+    }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    public partial class getETicketFromDateRequest {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
+        public string sessionId;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=1)]
+        public System.DateTime firstDate;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=2)]
+        public System.DateTime lastDate;
+        
+        public getETicketFromDateRequest() {
+        }
+        
+        public getETicketFromDateRequest(string sessionId, System.DateTime firstDate, System.DateTime lastDate) {
+            this.sessionId = sessionId;
+            this.firstDate = firstDate;
+            this.lastDate = lastDate;
+        }
+    }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    public partial class getEPassengerListFromDateRequest {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
+        public string sessionId;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=1)]
+        public System.DateTime firstDate;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=2)]
+        public System.DateTime lastDate;
+        
+        public getEPassengerListFromDateRequest() {
+        }
+        
+        public getEPassengerListFromDateRequest(string sessionId, System.DateTime firstDate, System.DateTime lastDate) {
+            this.sessionId = sessionId;
+            this.firstDate = firstDate;
+            this.lastDate = lastDate;
+        }
+    }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    public partial class getETicketFromReferanceRequest {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
+        public string sessionId;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=1)]
+        public string referenceId;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=2)]
+        public string passengerFamilyName;
+        
+        public getETicketFromReferanceRequest() {
+        }
+        
+        public getETicketFromReferanceRequest(string sessionId, string referenceId, string passengerFamilyName) {
+            this.sessionId = sessionId;
+            this.referenceId = referenceId;
+            this.passengerFamilyName = passengerFamilyName;
+        }
+    }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    public partial class getDocumentDataFromReferanceRequest {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
         public string sessionId;
@@ -302,31 +177,129 @@ namespace MarketPlaceInvoiceLink.EDorlariaService {
         public ContentType contentType;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=2)]
-        public string predicateQuery;
+        public ServiceDocumentReferanceDataInfo referenceData;
         
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=3)]
-        public string predicateUser;
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=4)]
-        public string order;
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=5)]
-        public int skip;
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=6)]
-        public int take;
-        
-        public getInvoiceFromQueryRequest() {
+        public getDocumentDataFromReferanceRequest() {
         }
         
-        public getInvoiceFromQueryRequest(string sessionId, ContentType contentType, string predicateQuery, string predicateUser, string order, int skip, int take) {
+        public getDocumentDataFromReferanceRequest(string sessionId, ContentType contentType, ServiceDocumentReferanceDataInfo referenceData) {
             this.sessionId = sessionId;
             this.contentType = contentType;
-            this.predicateQuery = predicateQuery;
-            this.predicateUser = predicateUser;
-            this.order = order;
-            this.skip = skip;
-            this.take = take;
+            this.referenceData = referenceData;
+        }
+    }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    public partial class getLastDocumentDataRequest {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
+        public string sessionId;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=1)]
+        public ContentType contentType;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=2)]
+        public int issueYear;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=3)]
+        public string documentSerial;
+        
+        public getLastDocumentDataRequest() {
+        }
+        
+        public getLastDocumentDataRequest(string sessionId, ContentType contentType, int issueYear, string documentSerial) {
+            this.sessionId = sessionId;
+            this.contentType = contentType;
+            this.issueYear = issueYear;
+            this.documentSerial = documentSerial;
+        }
+    }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    public partial class getDocumentCurrentStatusRequest {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
+        public string sessionId;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=1)]
+        public ItemPositionType itemPosition;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=2)]
+        public ContentType contentType;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=3)]
+        public DocumentDataInfo documentData;
+        
+        public getDocumentCurrentStatusRequest() {
+        }
+        
+        public getDocumentCurrentStatusRequest(string sessionId, ItemPositionType itemPosition, ContentType contentType, DocumentDataInfo documentData) {
+            this.sessionId = sessionId;
+            this.itemPosition = itemPosition;
+            this.contentType = contentType;
+            this.documentData = documentData;
+        }
+    }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    public partial class getDocumentPackageStatusRequest {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
+        public string sessionId;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=1)]
+        public ContentType contentType;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=2)]
+        public string packageId;
+        
+        public getDocumentPackageStatusRequest() {
+        }
+        
+        public getDocumentPackageStatusRequest(string sessionId, ContentType contentType, string packageId) {
+            this.sessionId = sessionId;
+            this.contentType = contentType;
+            this.packageId = packageId;
+        }
+    }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    public partial class getUUIDFromReferenceRequest {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
+        public string sessionId;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=1)]
+        public ReferenceContentType refContentType;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=2)]
+        public string referenceId;
+        
+        public getUUIDFromReferenceRequest() {
+        }
+        
+        public getUUIDFromReferenceRequest(string sessionId, ReferenceContentType refContentType, string referenceId) {
+            this.sessionId = sessionId;
+            this.refContentType = refContentType;
+            this.referenceId = referenceId;
         }
     }
 }
+
+#pragma warning restore 1591
