@@ -36,7 +36,7 @@ namespace DalleDex.Structure
             if (create) TabloOlustur(km);
         }
 
-        public class Kolon
+        protected class Kolon
         {
             public PropertyInfo Property;
             public string Ad;
@@ -50,7 +50,7 @@ namespace DalleDex.Structure
 
         protected virtual string TabloAdi { get { return GetType().Name; } }
 
-        public List<Kolon> Kolonlar()
+        protected List<Kolon> Kolonlar()
         {
             var liste = new List<Kolon>();
             var adlar = new HashSet<string>(StringComparer.OrdinalIgnoreCase);

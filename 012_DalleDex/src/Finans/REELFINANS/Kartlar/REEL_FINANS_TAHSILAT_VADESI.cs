@@ -39,10 +39,13 @@ namespace DalleDex.Finans.REELFINANS.Kartlar
         public string tahsilatvade_carikod { get; set; }
 
         /// <summary>
-        /// Unlike the payment terms table, this one has no main-group name column, only the code.
+        /// Main-group code and name, as in the payment terms table.
         /// </summary>
         [Description("nvarchar-max")]
         public string tahsilatvade_anagrupkodu { get; set; }
+
+        [Description("nvarchar-max")]
+        public string tahsilatvade_anagrupadi { get; set; }
 
         [Description("nvarchar-max")]
         public string tahsilatvade_yurtici { get; set; }
