@@ -256,7 +256,33 @@ namespace DevExpress.XtraLayout
         public DefaultBoolean ShowTabHeader { get; set; }
         public event LayoutTabPageChangedEventHandler SelectedPageChanged;
         public LayoutControlGroup AddTabPage(string text) { var g = new LayoutControlGroup { Text = text }; TabPages.Add(g); return g; }
-        internal override void Refresh() { foreach (var p in TabPages) p.Refresh(); }
+        private FlowLayoutPanel strip;
+        /// <summary>Shows one header button per page where the group stands; a click selects the page.</summary>
+        internal override void Refresh()
+        {
+            var owner = OwnerControl;
+            if (owner != null && owner.IsHandleCreated)
+            {
+                if (strip == null)
+                {
+                    strip = new FlowLayoutPanel { AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, WrapContents = false, Margin = System.Windows.Forms.Padding.Empty };
+                    foreach (var page in TabPages)
+                    {
+                        var pg = page;
+                        var b = new RadioButton { Text = pg.Text, Appearance = Appearance.Button, AutoSize = true, Margin = new System.Windows.Forms.Padding(0, 0, 2, 0) };
+                        b.Click += (s, e) => SelectedTabPage = pg;
+                        strip.Controls.Add(b);
+                    }
+                    owner.Controls.Add(strip);
+                    strip.BringToFront();
+                }
+                var at = Location; for (var g = ParentGroup; g != null; g = g.ParentGroup) at.Offset(g.Location);
+                strip.Location = at;
+                strip.Visible = !IsHidden;
+                for (int i = 0; i < TabPages.Count && i < strip.Controls.Count; i++) ((RadioButton)strip.Controls[i]).Checked = TabPages[i] == SelectedTabPage;
+            }
+            foreach (var p in TabPages) p.Refresh();
+        }
     }
     public class TabbedControlGroup : TabbedGroup { }
 
