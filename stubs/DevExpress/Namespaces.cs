@@ -17,7 +17,6 @@ namespace DevExpress.Export.Xl { internal static class NamespaceMarker { } }
 namespace DevExpress.Internal { internal static class NamespaceMarker { } }
 namespace DevExpress.Mvvm { internal static class NamespaceMarker { } }
 namespace DevExpress.Office.Utils { internal static class NamespaceMarker { } }
-namespace DevExpress.Pdf { internal static class NamespaceMarker { } }
 namespace DevExpress.Pdf.Native { internal static class NamespaceMarker { } }
 namespace DevExpress.Pdf.Native.BouncyCastle.Asn1.X509 { internal static class NamespaceMarker { } }
 namespace DevExpress.Pdf.Xmp { internal static class NamespaceMarker { } }

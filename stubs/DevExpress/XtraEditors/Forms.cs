@@ -120,7 +120,7 @@ namespace DevExpress.XtraEditors
                 if (content != null) { if (content.Width < 200) content.Width = 250; flow.Controls.Add(content); }
                 var bar = new FlowLayoutPanel { FlowDirection = FlowDirection.RightToLeft, AutoSize = true, Anchor = AnchorStyles.Right };
                 var buttons = new Dictionary<DialogResult, Button>();
-                foreach (var r in (results ?? new[] { DialogResult.OK, DialogResult.Cancel }).Reverse())
+                foreach (var r in Enumerable.Reverse(results ?? new[] { DialogResult.OK, DialogResult.Cancel }))
                 {
                     var b = new Button { Text = r.ToString(), DialogResult = r };
                     buttons[r] = b; bar.Controls.Add(b);
