@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Data.SqlClient;
 using DalleDex.Structure;
-using TeldaRia.Extension;
 using Reel.Entities.Concrete;
 
 namespace DalleDex.ADO
@@ -56,7 +55,7 @@ namespace DalleDex.ADO
         /// <summary>
         /// The command and create flag go straight to the base class.
         /// </summary>
-        public CategoryAttributeValueDefinitions(SqlCommand km,bool create) : base(km,create)
+        public CategoryAttributeValueDefinitions(SqlCommand km,bool create = false) : base(km,create)
         {
         }
 

@@ -1,4 +1,3 @@
-using ReelClassLibrary.Data.Helpers;
 using Reel.Entities.Concrete;
 using DalleDex.Structure;
 using System;
@@ -36,7 +35,7 @@ namespace DalleDex.ADO
             };
         }
 
-        public MarketPlaceOrdersPrintLabelAgains(SqlCommand km, bool create) : base(km, create)
+        public MarketPlaceOrdersPrintLabelAgains(SqlCommand km, bool create = false) : base(km, create)
         {
         }
 
