@@ -1,0 +1,329 @@
+// Stand-in for SQL Server: the plainest rewrite of T-SQL into SQLite's dialect, and the value conversions.
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using System.Text;
+using System.Text.RegularExpressions;
+
+namespace SqlServerStandIn
+{
+    public static class Ceviri
+    {
+        public const string TarihBicimi = "yyyy-MM-dd HH:mm:ss.fff";
+        const RegexOptions IC = RegexOptions.IgnoreCase | RegexOptions.CultureInvariant;
+
+        /// <summary>
+        /// Cuts a text into code and protected pieces (string literals, comments); code pieces are returned
+        /// with each protected piece replaced by a marker \u0001n\u0001.
+        /// </summary>
+        static string Koru(string sql, List<string> korunan)
+        {
+            var sb = new StringBuilder();
+            int i = 0;
+            while (i < sql.Length)
+            {
+                char ch = sql[i];
+                int bas = i;
+                if (ch == '\'' || ((ch == 'N' || ch == 'n') && i + 1 < sql.Length && sql[i + 1] == '\'' && (i == 0 || !(char.IsLetterOrDigit(sql[i - 1]) || sql[i - 1] == '_'))))
+                {
+                    if (ch != '\'') { i++; bas = i; }
+                    i++;
+                    while (i < sql.Length) { if (sql[i] == '\'') { if (i + 1 < sql.Length && sql[i + 1] == '\'') i += 2; else { i++; break; } } else i++; }
+                }
+                else if (ch == '-' && i + 1 < sql.Length && sql[i + 1] == '-')
+                {
+                    while (i < sql.Length && sql[i] != '\n') i++;
+                    korunan.Add(" "); sb.Append('\u0001').Append(korunan.Count - 1).Append('\u0001');
+                    continue;
+                }
+                else if (ch == '/' && i + 1 < sql.Length && sql[i + 1] == '*')
+                {
+                    int son = sql.IndexOf("*/", i + 2, StringComparison.Ordinal);
+                    i = son < 0 ? sql.Length : son + 2;
+                    korunan.Add(" "); sb.Append('\u0001').Append(korunan.Count - 1).Append('\u0001');
+                    continue;
+                }
+                else if (ch == '"')
+                {
+                    int son = sql.IndexOf('"', i + 1);
+                    if (son < 0) son = sql.Length - 1;
+                    korunan.Add(sql.Substring(i, son - i + 1));
+                    sb.Append('\u0001').Append(korunan.Count - 1).Append('\u0001');
+                    i = son + 1;
+                    continue;
+                }
+                else if (ch == '[')
+                {
+                    int son = sql.IndexOf(']', i + 1);
+                    if (son < 0) son = sql.Length - 1;
+                    korunan.Add("\"" + sql.Substring(i + 1, son - i - 1).Replace("\"", "\"\"") + "\"");
+                    sb.Append('\u0001').Append(korunan.Count - 1).Append('\u0001');
+                    i = son + 1;
+                    continue;
+                }
+                else { sb.Append(ch); i++; continue; }
+                korunan.Add(sql.Substring(bas, i - bas));
+                sb.Append('\u0001').Append(korunan.Count - 1).Append('\u0001');
+            }
+            return sb.ToString();
+        }
+
+        static readonly Regex Isaret = new Regex("\u0001(\\d+)\u0001");
+        static string Ac(string kod, List<string> korunan) => Isaret.Replace(kod, m => korunan[int.Parse(m.Groups[1].Value)]);
+
+        static readonly Regex GoSatiri = new Regex(@"^\s*GO\s*$", RegexOptions.Multiline | IC);
+
+        /// <summary>Splits a batch into statements at GO lines and semicolons.</summary>
+        public static IEnumerable<string> Bol(string sql)
+        {
+            foreach (var parti in GoSatiri.Split(sql))
+            {
+                var korunan = new List<string>();
+                var kod = Koru(parti, korunan);
+                int derinlik = 0, bas = 0;
+                for (int i = 0; i < kod.Length; i++)
+                {
+                    if (kod[i] == '(') derinlik++;
+                    else if (kod[i] == ')') derinlik--;
+                    else if (kod[i] == ';' && derinlik <= 0)
+                    {
+                        yield return Ac(kod.Substring(bas, i - bas), korunan);
+                        bas = i + 1;
+                    }
+                }
+                if (bas < kod.Length) yield return Ac(kod.Substring(bas), korunan);
+            }
+        }
+
+        static readonly Regex IfBasi = new Regex(@"^IF\s", IC);
+        static readonly Regex Anahtar = new Regex(@"\b(CREATE|ALTER|INSERT|UPDATE|DELETE|SELECT|DROP|EXEC|EXECUTE|PRINT|SET|RETURN)\b", IC);
+
+        /// <summary>For "IF condition statement", the condition (rewritten for SQLite is left to the caller) and the statement.</summary>
+        public static string IfAyir(string ifade, out string govde)
+        {
+            govde = null;
+            if (!IfBasi.IsMatch(ifade)) return null;
+            var korunan = new List<string>();
+            var kod = Koru(ifade, korunan);
+            int derinlik = 0;
+            for (int i = 2; i < kod.Length; i++)
+            {
+                if (kod[i] == '(') derinlik++;
+                else if (kod[i] == ')') derinlik--;
+                else if (derinlik == 0 && (i == 0 || !char.IsLetterOrDigit(kod[i - 1])))
+                {
+                    var m = Anahtar.Match(kod, i);
+                    if (m.Success && m.Index == i)
+                    {
+                        govde = Ac(kod.Substring(i), korunan);
+                        return Ac(kod.Substring(2, i - 2), korunan);
+                    }
+                }
+            }
+            return null;
+        }
+
+        static readonly Regex ObjectId = new Regex(@"\bOBJECT_ID\s*\(\s*N?'(?<ad>[^']*)'\s*(,\s*N?'[^']*'\s*)?\)", IC);
+        static readonly Regex ColLength = new Regex(@"\bCOL_LENGTH\s*\(\s*N?'(?<ad>[^']*)'\s*,\s*N?'(?<kolon>[^']*)'\s*\)", IC);
+        static readonly Regex SysDosyalar = new Regex(@"\bsys\s*\.\s*database_files\b", IC);
+        static readonly Regex Ipucu = new Regex(@"\bWITH\s*\(\s*(NOLOCK|READUNCOMMITTED|READCOMMITTED|ROWLOCK|UPDLOCK|HOLDLOCK|READPAST|TABLOCKX?|XLOCK|PAGLOCK|NOWAIT|INDEX\s*\(\s*\w+\s*\))(\s*,\s*(NOLOCK|READUNCOMMITTED|READCOMMITTED|ROWLOCK|UPDLOCK|HOLDLOCK|READPAST|TABLOCKX?|XLOCK|PAGLOCK|NOWAIT|INDEX\s*\(\s*\w+\s*\)))*\s*\)|\(\s*NOLOCK\s*\)", IC);
+        static readonly Regex IsNull = new Regex(@"\bISNULL\s*\(", IC);
+        static readonly Regex Kimlik = new Regex(@"\bSCOPE_IDENTITY\s*\(\s*\)|@@IDENTITY\b", IC);
+        static readonly Regex Identity = new Regex(@"\b(big|small|tiny)?int\s+IDENTITY\s*(\(\s*\d+\s*,\s*\d+\s*\))?", IC);
+        static readonly Regex KimlikAnahtar = new Regex(@"INTEGER\u0002((?:\s+(?:NOT\s+)?NULL)?\s+PRIMARY\s+KEY)", IC);
+        static readonly Regex Maks = new Regex(@"\(\s*max\s*\)", IC);
+        static readonly Regex MetinTipi = new Regex(@"\b(n?varchar|n?char|ntext|text|uniqueidentifier|sysname)\b(\s*\(\s*\d+\s*\))?", IC);
+        static readonly Regex TabloTanimi = new Regex(@"^\s*(CREATE|ALTER)\s+TABLE\b", IC);
+        static readonly Regex UcParca = new Regex(@"(?<![\w"".\u0001])(?<db>\u0001\d+\u0001|[A-Za-z_][\w]*)\s*\.\s*(?<sema>\u0001\d+\u0001|dbo)?\s*\.\s*(?<tablo>\u0001\d+\u0001|[A-Za-z_#][\w]*)", IC);
+        static readonly Regex Dbo = new Regex(@"(?<![\w"".])(dbo|\u0001\d+\u0001)\s*\.\s*(?=[\w\u0001#])", IC);
+        static readonly Regex DeleteFrom = new Regex(@"^\s*DELETE\s+(?!FROM\b)", IC);
+        static readonly Regex InsertInto = new Regex(@"^\s*INSERT\s+(?!INTO\b)", IC);
+        static readonly Regex Top = new Regex(@"\bSELECT\s+(DISTINCT\s+)?TOP\s*(\(\s*(?<n>@?\w+)\s*\)|(?<n>@?\w+))", IC);
+
+        /// <summary>Rewrites one T-SQL statement into SQLite's dialect.</summary>
+        public static string Donustur(string ifade, Baglanti b)
+        {
+            ifade = ObjectId.Replace(ifade, m => b.TabloVar(m.Groups["ad"].Value) ? "1" : "NULL");
+            ifade = ColLength.Replace(ifade, m => b.KolonVar(m.Groups["ad"].Value, m.Groups["kolon"].Value) ? "1" : "NULL");
+            var korunan = new List<string>();
+            var kod = Koru(ifade, korunan);
+            kod = SysDosyalar.Replace(kod, "sys_database_files");
+            kod = Ipucu.Replace(kod, "");
+            kod = IsNull.Replace(kod, "IFNULL(");
+            kod = Kimlik.Replace(kod, "last_insert_rowid()");
+            kod = Identity.Replace(kod, "INTEGER\u0002");
+            kod = KimlikAnahtar.Replace(kod, "INTEGER$1 AUTOINCREMENT").Replace("\u0002", "");
+            kod = Maks.Replace(kod, "");
+            if (TabloTanimi.IsMatch(kod)) kod = MetinTipi.Replace(kod, "$0 COLLATE NOCASE");
+            kod = DeleteFrom.Replace(kod, "DELETE FROM ");
+            kod = InsertInto.Replace(kod, "INSERT INTO ");
+            kod = UcParca.Replace(kod, m =>
+            {
+                var sema = m.Groups["sema"].Value;
+                if (sema.StartsWith("\u0001", StringComparison.Ordinal)) sema = Ac(sema, korunan).Trim('"');
+                if (sema != "" && !sema.Equals("dbo", StringComparison.OrdinalIgnoreCase)) return m.Value;
+                var db = Ac(m.Groups["db"].Value, korunan).Trim('"');
+                var on = b.Ekle(db);
+                return on == null ? m.Groups["tablo"].Value : "\"" + on.Replace("\"", "\"\"") + "\"." + m.Groups["tablo"].Value;
+            });
+            kod = Dbo.Replace(kod, m => m.Groups[1].Value.StartsWith("\u0001", StringComparison.Ordinal) && !Ac(m.Groups[1].Value, korunan).Trim('"').Equals("dbo", StringComparison.OrdinalIgnoreCase) ? m.Value : "");
+            kod = TopDonustur(kod);
+            return Ac(kod, korunan);
+        }
+
+        /// <summary>SELECT TOP n ... becomes SELECT ... LIMIT n, the LIMIT at the end of the SELECT's own scope.</summary>
+        static string TopDonustur(string kod)
+        {
+            Match m;
+            while ((m = Top.Match(kod)).Success)
+            {
+                var n = m.Groups["n"].Value;
+                int derinlik = 0, son = kod.Length;
+                for (int i = m.Index + m.Length; i < kod.Length; i++)
+                {
+                    if (kod[i] == '(') derinlik++;
+                    else if (kod[i] == ')') { if (--derinlik < 0) { son = i; break; } }
+                    else if (kod[i] == ';' && derinlik == 0) { son = i; break; }
+                }
+                var ic = kod.Substring(m.Index + m.Length, son - m.Index - m.Length);
+                kod = kod.Substring(0, m.Index) + "SELECT " + m.Groups[1].Value + ic.TrimEnd() + " LIMIT " + n + (son < kod.Length ? " " : "") + kod.Substring(son);
+            }
+            return kod;
+        }
+
+        static readonly Regex Parametre = new Regex(@"(?<![@\w])@(?<ad>[A-Za-z_][\w]*)");
+
+        /// <summary>The @names a statement uses, as written (string literals left out).</summary>
+        public static IEnumerable<string> Parametreler(string metin)
+        {
+            var korunan = new List<string>();
+            var kod = Koru(metin, korunan);
+            return Parametre.Matches(kod).Select(m => m.Groups["ad"].Value).Distinct(StringComparer.Ordinal).ToList();
+        }
+
+        public static (string Db, string Tablo) AdParcala(string ad)
+        {
+            var parca = ad.Split('.').Select(p => p.Trim().Trim('[', ']', '"')).ToArray();
+            var tablo = parca[parca.Length - 1];
+            var db = parca.Length >= 3 && parca[0] != "" ? parca[0] : null;
+            return (db, tablo);
+        }
+
+        /// <summary>A parameter's value as SQLite stores it.</summary>
+        public static object SqliteDegeri(object v)
+        {
+            switch (v)
+            {
+                case null: return DBNull.Value;
+                case DateTime t: return t.ToString(TarihBicimi, CultureInfo.InvariantCulture);
+                case DateTimeOffset t: return t.ToString("yyyy-MM-dd HH:mm:ss.fffffff zzz", CultureInfo.InvariantCulture);
+                case Guid g: return g.ToString("D").ToUpperInvariant();
+                case decimal d: return (double)d;
+                case bool b: return b ? 1L : 0L;
+                case byte x: return (long)x;
+                case short x: return (long)x;
+                case int x: return (long)x;
+                case TimeSpan z: return z.ToString(@"hh\:mm\:ss\.fffffff", CultureInfo.InvariantCulture);
+                default: return v;
+            }
+        }
+
+        /// <summary>The column's TDS type: from its declared SQL type, else from the values it holds.</summary>
+        public static Kolon KolonTipi(string ad, string bildirilen, List<object[]> satirlar, int i)
+        {
+            var k = new Kolon { Ad = ad };
+            var t = bildirilen ?? "";
+            bool belirsiz = t == "INTEGER" || t == "REAL" || t == "TEXT" || t == "BLOB" || t == "";
+            switch (belirsiz ? "" : t.ToLowerInvariant().Trim())
+            {
+                case "int": case "integer": k.Tip = SqlServerStandIn.KolonTipi.Int; break;
+                case "bigint": k.Tip = SqlServerStandIn.KolonTipi.BigInt; break;
+                case "smallint": k.Tip = SqlServerStandIn.KolonTipi.SmallInt; break;
+                case "tinyint": k.Tip = SqlServerStandIn.KolonTipi.TinyInt; break;
+                case "bit": k.Tip = SqlServerStandIn.KolonTipi.Bit; break;
+                case "decimal": case "numeric": k.Tip = SqlServerStandIn.KolonTipi.Decimal; break;
+                case "money": case "smallmoney": k.Tip = SqlServerStandIn.KolonTipi.Decimal; k.Duyarlik = 19; k.Olcek = 4; break;
+                case "float": case "real": case "double": k.Tip = SqlServerStandIn.KolonTipi.Float; break;
+                case "datetime": case "datetime2": case "smalldatetime": k.Tip = SqlServerStandIn.KolonTipi.DateTime; break;
+                case "date": k.Tip = SqlServerStandIn.KolonTipi.Date; break;
+                case "uniqueidentifier": k.Tip = SqlServerStandIn.KolonTipi.Guid; break;
+                case "varbinary": case "binary": case "image": k.Tip = SqlServerStandIn.KolonTipi.VarBinary; break;
+                case "nvarchar": case "varchar": case "nchar": case "char": case "ntext": case "text": case "sysname": case "xml":
+                    k.Tip = SqlServerStandIn.KolonTipi.NVarChar; break;
+                default:
+                    var degerler = satirlar.Select(s => s[i]).Where(v => v != null).ToList();
+                    if (degerler.Count > 0 && degerler.All(v => v is long))
+                        k.Tip = degerler.All(v => (long)v >= int.MinValue && (long)v <= int.MaxValue) ? SqlServerStandIn.KolonTipi.Int : SqlServerStandIn.KolonTipi.BigInt;
+                    else if (degerler.Count > 0 && degerler.All(v => v is long || v is double)) k.Tip = SqlServerStandIn.KolonTipi.Float;
+                    else if (degerler.Count > 0 && degerler.All(v => v is byte[])) k.Tip = SqlServerStandIn.KolonTipi.VarBinary;
+                    else k.Tip = SqlServerStandIn.KolonTipi.NVarChar;
+                    break;
+            }
+            if (k.Tip == SqlServerStandIn.KolonTipi.NVarChar && satirlar.Any(s => s[i] != null && Metin(s[i]).Length > 4000)) k.Tip = SqlServerStandIn.KolonTipi.NVarCharMax;
+            if (k.Tip == SqlServerStandIn.KolonTipi.VarBinary && satirlar.Any(s => s[i] is byte[] b && b.Length > 8000)) k.Tip = SqlServerStandIn.KolonTipi.VarBinaryMax;
+            return k;
+        }
+
+        static string Metin(object v)
+        {
+            switch (v)
+            {
+                case string s: return s;
+                case double d: return d.ToString("R", CultureInfo.InvariantCulture);
+                case byte[] b: return Encoding.UTF8.GetString(b);
+                default: return Convert.ToString(v, CultureInfo.InvariantCulture);
+            }
+        }
+
+        static readonly string[] TarihBicimleri = { "yyyy-MM-dd HH:mm:ss.FFFFFFF", "yyyy-MM-dd HH:mm:ss", "yyyy-MM-dd HH:mm", "yyyy-MM-dd", "yyyy-MM-ddTHH:mm:ss.FFFFFFF", "yyyy-MM-ddTHH:mm:ss", "yyyyMMdd", "yyyyMMdd HH:mm:ss", "dd.MM.yyyy", "dd.MM.yyyy HH:mm:ss" };
+
+        /// <summary>A stored value converted to the .NET type of its column's TDS type.</summary>
+        public static object Cevir(object v, Kolon k)
+        {
+            if (v == null) return null;
+            try
+            {
+                switch (k.Tip)
+                {
+                    case SqlServerStandIn.KolonTipi.Int: return Convert.ToInt32(Sayi(v));
+                    case SqlServerStandIn.KolonTipi.BigInt: return Convert.ToInt64(Sayi(v));
+                    case SqlServerStandIn.KolonTipi.SmallInt: return Convert.ToInt16(Sayi(v));
+                    case SqlServerStandIn.KolonTipi.TinyInt: return Convert.ToByte(Sayi(v));
+                    case SqlServerStandIn.KolonTipi.Bit:
+                        if (v is string bs && (bs.Equals("true", StringComparison.OrdinalIgnoreCase) || bs.Equals("false", StringComparison.OrdinalIgnoreCase))) return bs.Length == 4;
+                        return Convert.ToDouble(Sayi(v)) != 0;
+                    case SqlServerStandIn.KolonTipi.Decimal: return Convert.ToDecimal(Sayi(v), CultureInfo.InvariantCulture);
+                    case SqlServerStandIn.KolonTipi.Float: return Convert.ToDouble(Sayi(v), CultureInfo.InvariantCulture);
+                    case SqlServerStandIn.KolonTipi.DateTime:
+                    case SqlServerStandIn.KolonTipi.Date:
+                        if (v is DateTime dt) return dt;
+                        return DateTime.ParseExact(Metin(v).Trim(), TarihBicimleri, CultureInfo.InvariantCulture, DateTimeStyles.None);
+                    case SqlServerStandIn.KolonTipi.Guid:
+                        if (v is byte[] gb && gb.Length == 16) return new Guid(gb);
+                        return Guid.Parse(Metin(v));
+                    case SqlServerStandIn.KolonTipi.VarBinary:
+                    case SqlServerStandIn.KolonTipi.VarBinaryMax:
+                        return v is byte[] b ? b : Encoding.UTF8.GetBytes(Metin(v));
+                    default: return Metin(v);
+                }
+            }
+            catch (Exception ex) when (ex is FormatException || ex is OverflowException || ex is InvalidCastException)
+            {
+                throw new SqlHatasi("Conversion failed when converting the value '" + Metin(v) + "' to data type " + k.Tip.ToString().ToLowerInvariant() + " (column " + k.Ad + ").", 245);
+            }
+        }
+
+        static object Sayi(object v)
+        {
+            if (v is string s)
+            {
+                s = s.Trim();
+                if (long.TryParse(s, NumberStyles.Integer, CultureInfo.InvariantCulture, out var l)) return l;
+                return decimal.Parse(s, NumberStyles.Float, CultureInfo.InvariantCulture);
+            }
+            if (v is double d && Math.Abs(d) < 7.9e27) return (decimal)d;
+            return v;
+        }
+    }
+}

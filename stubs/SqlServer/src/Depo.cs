@@ -1,0 +1,254 @@
+// Stand-in for SQL Server: the databases, one SQLite file per database name, and the run of statements.
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
+using Microsoft.Data.Sqlite;
+
+namespace SqlServerStandIn
+{
+    public sealed class Depo
+    {
+        public readonly string Klasor;
+        readonly string initScript;
+        readonly object kilit = new object();
+
+        public Depo(string klasor, string initScript) { Klasor = klasor; this.initScript = initScript; }
+
+        public string Dosya(string veritabani) => Path.Combine(Klasor, veritabani.ToUpperInvariant() + ".db");
+
+        /// <summary>Makes the database's file on first use: its own file id, and the --init script.</summary>
+        public void Hazirla(string veritabani)
+        {
+            lock (kilit)
+            {
+                var dosya = Dosya(veritabani);
+                bool yeni = !File.Exists(dosya);
+                using (var c = new SqliteConnection("Data Source=" + dosya + ";Pooling=False"))
+                {
+                    c.Open();
+                    using (var cmd = c.CreateCommand())
+                    {
+                        cmd.CommandText = "CREATE TABLE IF NOT EXISTS sys_database_files (file_id INTEGER, file_guid TEXT COLLATE NOCASE, type INTEGER, name TEXT, physical_name TEXT);"
+                            + "INSERT INTO sys_database_files SELECT 1, @g, 0, @n, @f WHERE NOT EXISTS (SELECT 1 FROM sys_database_files)";
+                        cmd.Parameters.AddWithValue("@g", Guid.NewGuid().ToString("D").ToUpperInvariant());
+                        cmd.Parameters.AddWithValue("@n", veritabani);
+                        cmd.Parameters.AddWithValue("@f", dosya);
+                        cmd.ExecuteNonQuery();
+                    }
+                }
+                if (yeni && initScript != null)
+                {
+                    using (var b = new Baglanti(this, veritabani))
+                        foreach (var _ in b.Yurut(initScript, null)) { }
+                }
+            }
+        }
+
+        public Baglanti Ac(string veritabani) => new Baglanti(this, veritabani);
+    }
+
+    /// <summary>What one statement gave back.</summary>
+    public sealed class Sonuc
+    {
+        public List<Kolon> Kolonlar;
+        public List<object[]> Satirlar;
+        public long Sayi = -1;
+        public int Komut;
+        public string VeritabaniDegisti, EskiVeritabani;
+    }
+
+    /// <summary>A session's link to its current database, the others ATTACHed by name.</summary>
+    public sealed class Baglanti : IDisposable
+    {
+        readonly Depo depo;
+        SqliteConnection c;
+        readonly HashSet<string> ekliler = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+        public string Veritabani { get; private set; }
+
+        public Baglanti(Depo depo, string veritabani)
+        {
+            this.depo = depo;
+            Baglan(veritabani);
+        }
+
+        void Baglan(string veritabani)
+        {
+            depo.Hazirla(veritabani);
+            var yeni = new SqliteConnection("Data Source=" + depo.Dosya(veritabani) + ";Default Timeout=30");
+            yeni.Open();
+            yeni.CreateFunction("NEWID", () => Guid.NewGuid().ToString("D").ToUpperInvariant(), false);
+            yeni.CreateFunction("GETDATE", () => DateTime.Now.ToString(Ceviri.TarihBicimi, CultureInfo.InvariantCulture), false);
+            yeni.CreateFunction("GETUTCDATE", () => DateTime.UtcNow.ToString(Ceviri.TarihBicimi, CultureInfo.InvariantCulture), false);
+            yeni.CreateFunction("SYSDATETIME", () => DateTime.Now.ToString(Ceviri.TarihBicimi, CultureInfo.InvariantCulture), false);
+            yeni.CreateFunction("LEN", (string s) => s == null ? (long?)null : s.TrimEnd(' ').Length);
+            yeni.CreateFunction("DB_NAME", () => Veritabani, false);
+            c?.Dispose();
+            c = yeni;
+            ekliler.Clear();
+            Veritabani = veritabani;
+        }
+
+        public void Dispose() => c?.Dispose();
+
+        public void Calistir(string sql)
+        {
+            try { using (var cmd = c.CreateCommand()) { cmd.CommandText = sql; cmd.ExecuteNonQuery(); } }
+            catch (SqliteException ex) { throw new SqlHatasi(ex.Message, 3902); }
+        }
+
+        /// <summary>The name by which a statement reaches database <paramref name="veritabani"/>: null for the current one.</summary>
+        public string Ekle(string veritabani)
+        {
+            if (string.Equals(veritabani, Veritabani, StringComparison.OrdinalIgnoreCase)) return null;
+            if (!ekliler.Contains(veritabani))
+            {
+                depo.Hazirla(veritabani);
+                try
+                {
+                    using (var cmd = c.CreateCommand())
+                    {
+                        cmd.CommandText = "ATTACH DATABASE @f AS \"" + veritabani.Replace("\"", "\"\"") + "\"";
+                        cmd.Parameters.AddWithValue("@f", depo.Dosya(veritabani));
+                        cmd.ExecuteNonQuery();
+                    }
+                }
+                catch (SqliteException ex) { throw new SqlHatasi("Database '" + veritabani + "': " + ex.Message, 911); }
+                ekliler.Add(veritabani);
+            }
+            return veritabani;
+        }
+
+        /// <summary>OBJECT_ID for a table or view name (any of its parts), as 1 or NULL.</summary>
+        public bool TabloVar(string ad)
+        {
+            var (db, tablo) = Ceviri.AdParcala(ad);
+            var on = db == null ? "main" : Ekle(db) ?? "main";
+            using (var cmd = c.CreateCommand())
+            {
+                cmd.CommandText = "SELECT 1 FROM \"" + on + "\".sqlite_master WHERE type IN ('table','view') AND name = @t COLLATE NOCASE";
+                cmd.Parameters.AddWithValue("@t", tablo);
+                return cmd.ExecuteScalar() != null;
+            }
+        }
+
+        public bool KolonVar(string ad, string kolon)
+        {
+            var (db, tablo) = Ceviri.AdParcala(ad);
+            var on = db == null ? "main" : Ekle(db) ?? "main";
+            using (var cmd = c.CreateCommand())
+            {
+                cmd.CommandText = "SELECT 1 FROM pragma_table_info(@t, @s) WHERE name = @k COLLATE NOCASE";
+                cmd.Parameters.AddWithValue("@t", tablo);
+                cmd.Parameters.AddWithValue("@s", on);
+                cmd.Parameters.AddWithValue("@k", kolon);
+                return cmd.ExecuteScalar() != null;
+            }
+        }
+
+        long Degisen()
+        {
+            using (var cmd = c.CreateCommand()) { cmd.CommandText = "SELECT changes()"; return (long)cmd.ExecuteScalar(); }
+        }
+
+        static readonly Regex Use = new Regex(@"^USE\s+(?<ad>\[[^\]]+\]|""[^""]+""|\S+)\s*$", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+        static readonly Regex Islem = new Regex(@"^(?<ne>BEGIN|COMMIT|ROLLBACK)(\s+(TRAN|TRANSACTION|WORK)\b.*)?$", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+        static readonly Regex Yoksay = new Regex(@"^(SET|PRINT)\b", RegexOptions.IgnoreCase);
+        static readonly Regex Sayan = new Regex(@"^(INSERT|UPDATE|DELETE|REPLACE)\b", RegexOptions.IgnoreCase);
+
+        public IEnumerable<Sonuc> Yurut(string sql, IDictionary<string, object> parametreler)
+        {
+            foreach (var ham in Ceviri.Bol(sql))
+            {
+                var ifade = ham.Trim();
+                if (ifade.Length == 0) continue;
+                var sonuc = Ifade(ifade, parametreler);
+                if (sonuc != null) yield return sonuc;
+            }
+        }
+
+        Sonuc Ifade(string ifade, IDictionary<string, object> parametreler)
+        {
+            Match m;
+            if ((m = Use.Match(ifade)).Success)
+            {
+                var ad = m.Groups["ad"].Value.Trim('[', ']', '"');
+                var eski = Veritabani;
+                try { Baglan(ad); }
+                catch (Exception ex) { throw new SqlHatasi("Could not locate entry for database '" + ad + "'. " + ex.Message, 911); }
+                return new Sonuc { VeritabaniDegisti = ad, EskiVeritabani = eski };
+            }
+            if ((m = Islem.Match(ifade)).Success && (m.Groups[2].Success || !ifade.StartsWith("BEGIN", StringComparison.OrdinalIgnoreCase)))
+            {
+                Calistir(m.Groups["ne"].Value.ToUpperInvariant());
+                return new Sonuc();
+            }
+            if (Yoksay.IsMatch(ifade)) return new Sonuc();
+            string govde;
+            var kosul = Ceviri.IfAyir(ifade, out govde);
+            if (kosul != null)
+            {
+                var deger = Calis("SELECT CASE WHEN " + kosul + " THEN 1 ELSE 0 END", parametreler, false);
+                if (Convert.ToInt64(deger.Satirlar[0][0]) == 0) return new Sonuc();
+                return Ifade(govde.Trim(), parametreler);
+            }
+            return Calis(ifade, parametreler, true);
+        }
+
+        Sonuc Calis(string ifade, IDictionary<string, object> parametreler, bool tipleri)
+        {
+            var metin = Ceviri.Donustur(ifade, this);
+            if (Environment.GetEnvironmentVariable("SQLSTANDIN_TRACE") == "1") Console.Error.WriteLine("SQL> " + metin);
+            using (var cmd = c.CreateCommand())
+            {
+                cmd.CommandText = metin;
+                foreach (var ad in Ceviri.Parametreler(metin))
+                {
+                    object v = null;
+                    if (parametreler == null || !parametreler.TryGetValue(ad, out v))
+                        throw new SqlHatasi("Must declare the scalar variable \"@" + ad + "\".", 137);
+                    cmd.Parameters.AddWithValue("@" + ad, Ceviri.SqliteDegeri(v));
+                }
+                try
+                {
+                    using (var r = cmd.ExecuteReader())
+                    {
+                        if (r.FieldCount == 0)
+                        {
+                            var fiil = Sayan.Match(metin.TrimStart());
+                            if (!fiil.Success) return new Sonuc();
+                            var komut = fiil.Value.ToUpperInvariant() == "DELETE" ? 0xC4 : fiil.Value.ToUpperInvariant() == "UPDATE" ? 0xC5 : 0xC3;
+                            r.Dispose();
+                            return new Sonuc { Sayi = Degisen(), Komut = komut };
+                        }
+                        var tipler = new string[r.FieldCount];
+                        var adlar = new string[r.FieldCount];
+                        for (int i = 0; i < r.FieldCount; i++) { tipler[i] = r.GetDataTypeName(i); adlar[i] = r.GetName(i); }
+                        var satirlar = new List<object[]>();
+                        while (r.Read())
+                        {
+                            var s = new object[r.FieldCount];
+                            for (int i = 0; i < s.Length; i++) s[i] = r.IsDBNull(i) ? null : r.GetValue(i);
+                            satirlar.Add(s);
+                        }
+                        var sonuc = new Sonuc { Satirlar = satirlar, Sayi = satirlar.Count, Komut = 0xC1, Kolonlar = new List<Kolon>() };
+                        for (int i = 0; i < adlar.Length; i++)
+                            sonuc.Kolonlar.Add(tipleri ? Ceviri.KolonTipi(adlar[i], tipler[i], satirlar, i) : new Kolon { Ad = adlar[i], Tip = SqlServerStandIn.KolonTipi.BigInt });
+                        if (tipleri)
+                            foreach (var s in satirlar)
+                                for (int i = 0; i < s.Length; i++) s[i] = Ceviri.Cevir(s[i], sonuc.Kolonlar[i]);
+                        else
+                            foreach (var s in satirlar) s[0] = Convert.ToInt64(s[0]);
+                        return sonuc;
+                    }
+                }
+                catch (SqliteException ex)
+                {
+                    throw new SqlHatasi(ex.Message.TrimEnd('.') + ". Statement: " + ifade, ex.SqliteErrorCode == 1 ? 102 : 50000 + ex.SqliteErrorCode);
+                }
+            }
+        }
+    }
+}
