@@ -169,6 +169,7 @@ namespace SqlServerStandIn
             });
             kod = Dbo.Replace(kod, m => m.Groups[1].Value.StartsWith("\u0001", StringComparison.Ordinal) && !Ac(m.Groups[1].Value, korunan).Trim('"').Equals("dbo", StringComparison.OrdinalIgnoreCase) ? m.Value : "");
             kod = TopDonustur(kod);
+            kod = CastDonustur(kod, korunan);
             return Ac(kod, korunan);
         }
 
@@ -190,6 +191,52 @@ namespace SqlServerStandIn
                 kod = kod.Substring(0, m.Index) + "SELECT " + m.Groups[1].Value + ic.TrimEnd() + " LIMIT " + n + (son < kod.Length ? " " : "") + kod.Substring(son);
             }
             return kod;
+        }
+
+        static readonly Regex CastBasi = new Regex(@"\b(?<f>CAST|CONVERT|TRY_CAST|TRY_CONVERT)\s*\(", IC);
+        static readonly Regex TarihTipi = new Regex(@"^(?<t>date|datetime|datetime2|smalldatetime)(\s*\(\s*\d+\s*\))?$", IC);
+
+        /// <summary>
+        /// CONVERT(type, expr[, style]) becomes CAST(expr AS type); a CAST to a date type becomes SQLite's
+        /// date() or strftime(), since SQLite's CAST would turn the stored text into a number.
+        /// </summary>
+        static string CastDonustur(string kod, List<string> korunan)
+        {
+            var eslesmeler = CastBasi.Matches(kod).Cast<Match>().Reverse().ToList();
+            foreach (var m in eslesmeler)
+            {
+                int bas = m.Index + m.Length, derinlik = 0, son = -1, virgul = -1, ikinciVirgul = -1;
+                for (int i = bas; i < kod.Length && son < 0; i++)
+                {
+                    if (kod[i] == '(') derinlik++;
+                    else if (kod[i] == ')') { if (derinlik-- == 0) son = i; }
+                    else if (kod[i] == ',' && derinlik == 0) { if (virgul < 0) virgul = i; else if (ikinciVirgul < 0) ikinciVirgul = i; }
+                }
+                if (son < 0) continue;
+                string ifade, tip;
+                var f = m.Groups["f"].Value.ToUpperInvariant();
+                if (f.EndsWith("CONVERT"))
+                {
+                    if (virgul < 0) continue;
+                    tip = kod.Substring(bas, virgul - bas).Trim();
+                    ifade = kod.Substring(virgul + 1, (ikinciVirgul < 0 ? son : ikinciVirgul) - virgul - 1).Trim();
+                }
+                else
+                {
+                    var ic = kod.Substring(bas, son - bas);
+                    var asm = Regex.Matches(ic, @"\bAS\b", IC).Cast<Match>().LastOrDefault();
+                    if (asm == null) continue;
+                    ifade = ic.Substring(0, asm.Index).Trim();
+                    tip = ic.Substring(asm.Index + 2).Trim();
+                }
+                var tm = TarihTipi.Match(tip);
+                string yeni;
+                if (!tm.Success) yeni = "CAST(" + ifade + " AS " + tip + ")";
+                else if (tm.Groups["t"].Value.Equals("date", StringComparison.OrdinalIgnoreCase)) yeni = "date(" + ifade + ")";
+                else yeni = "strftime('%Y-%m-%d %H:%M:%f', " + ifade + ")";
+                kod = kod.Substring(0, m.Index) + yeni.Replace("CAST(", "CA\u0003ST(") + kod.Substring(son + 1);
+            }
+            return kod.Replace("\u0003", "");
         }
 
         static readonly Regex Parametre = new Regex(@"(?<![@\w])@(?<ad>[A-Za-z_][\w]*)");
@@ -245,7 +292,8 @@ namespace SqlServerStandIn
                 case "decimal": case "numeric": k.Tip = SqlServerStandIn.KolonTipi.Decimal; break;
                 case "money": case "smallmoney": k.Tip = SqlServerStandIn.KolonTipi.Decimal; k.Duyarlik = 19; k.Olcek = 4; break;
                 case "float": case "real": case "double": k.Tip = SqlServerStandIn.KolonTipi.Float; break;
-                case "datetime": case "datetime2": case "smalldatetime": k.Tip = SqlServerStandIn.KolonTipi.DateTime; break;
+                case "datetime": case "smalldatetime": k.Tip = SqlServerStandIn.KolonTipi.DateTime; break;
+                case "datetime2": k.Tip = SqlServerStandIn.KolonTipi.DateTime2; break;
                 case "date": k.Tip = SqlServerStandIn.KolonTipi.Date; break;
                 case "uniqueidentifier": k.Tip = SqlServerStandIn.KolonTipi.Guid; break;
                 case "varbinary": case "binary": case "image": k.Tip = SqlServerStandIn.KolonTipi.VarBinary; break;
@@ -296,6 +344,7 @@ namespace SqlServerStandIn
                     case SqlServerStandIn.KolonTipi.Decimal: return Convert.ToDecimal(Sayi(v), CultureInfo.InvariantCulture);
                     case SqlServerStandIn.KolonTipi.Float: return Convert.ToDouble(Sayi(v), CultureInfo.InvariantCulture);
                     case SqlServerStandIn.KolonTipi.DateTime:
+                    case SqlServerStandIn.KolonTipi.DateTime2:
                     case SqlServerStandIn.KolonTipi.Date:
                         if (v is DateTime dt) return dt;
                         return DateTime.ParseExact(Metin(v).Trim(), TarihBicimleri, CultureInfo.InvariantCulture, DateTimeStyles.None);

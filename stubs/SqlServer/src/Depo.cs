@@ -156,6 +156,7 @@ namespace SqlServerStandIn
         static readonly Regex Use = new Regex(@"^USE\s+(?<ad>\[[^\]]+\]|""[^""]+""|\S+)\s*$", RegexOptions.IgnoreCase | RegexOptions.Singleline);
         static readonly Regex Islem = new Regex(@"^(?<ne>BEGIN|COMMIT|ROLLBACK)(\s+(TRAN|TRANSACTION|WORK)\b.*)?$", RegexOptions.IgnoreCase | RegexOptions.Singleline);
         static readonly Regex Yoksay = new Regex(@"^(SET|PRINT)\b", RegexOptions.IgnoreCase);
+        static readonly Regex Exec = new Regex(@"^EXEC(UTE)?\s+(?<ad>[^\s(]+)", RegexOptions.IgnoreCase);
         static readonly Regex Sayan = new Regex(@"^(INSERT|UPDATE|DELETE|REPLACE)\b", RegexOptions.IgnoreCase);
 
         public IEnumerable<Sonuc> Yurut(string sql, IDictionary<string, object> parametreler)
@@ -186,6 +187,8 @@ namespace SqlServerStandIn
                 return new Sonuc();
             }
             if (Yoksay.IsMatch(ifade)) return new Sonuc();
+            if ((m = Exec.Match(ifade)).Success)
+                throw new SqlHatasi("Could not find stored procedure '" + m.Groups["ad"].Value.Trim('[', ']') + "'.", 2812);
             string govde;
             var kosul = Ceviri.IfAyir(ifade, out govde);
             if (kosul != null)

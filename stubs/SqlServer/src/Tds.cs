@@ -114,7 +114,7 @@ namespace SqlServerStandIn
     }
 
     /// <summary>Column kinds the stand-in sends back.</summary>
-    public enum KolonTipi { Int, BigInt, SmallInt, TinyInt, Bit, Decimal, Float, NVarChar, NVarCharMax, DateTime, Date, Guid, VarBinary, VarBinaryMax }
+    public enum KolonTipi { Int, BigInt, SmallInt, TinyInt, Bit, Decimal, Float, NVarChar, NVarCharMax, DateTime, DateTime2, Date, Guid, VarBinary, VarBinaryMax }
 
     public sealed class Kolon
     {
@@ -201,6 +201,7 @@ namespace SqlServerStandIn
                     case KolonTipi.Float: Byte(0x6D); Byte(8); break;
                     case KolonTipi.Decimal: Byte(0x6A); Byte(17); Byte(k.Duyarlik); Byte(k.Olcek); break;
                     case KolonTipi.DateTime: Byte(0x6F); Byte(8); break;
+                    case KolonTipi.DateTime2: Byte(0x2A); Byte(7); break;
                     case KolonTipi.Date: Byte(0x28); break;
                     case KolonTipi.Guid: Byte(0x24); Byte(16); break;
                     case KolonTipi.NVarChar: Byte(0xE7); UShort(8000); Bytes(Harmanlama); break;
@@ -251,6 +252,17 @@ namespace SqlServerStandIn
                             long tik = (long)Math.Round(t.TimeOfDay.Ticks / (double)TimeSpan.TicksPerSecond * 300);
                             if (tik >= 25920000) { gun++; tik = 0; }
                             Byte(8); Int(gun); Int((int)tik);
+                        }
+                        break;
+                    case KolonTipi.DateTime2:
+                        if (v == null) { Byte(0); break; }
+                        {
+                            var t = (DateTime)v;
+                            long tik = t.TimeOfDay.Ticks;
+                            int gun = (int)(t.Date - Taban0001).TotalDays;
+                            Byte(8);
+                            for (int b = 0; b < 5; b++) Byte((byte)(tik >> (8 * b)));
+                            Byte((byte)gun); Byte((byte)(gun >> 8)); Byte((byte)(gun >> 16));
                         }
                         break;
                     case KolonTipi.Date:
