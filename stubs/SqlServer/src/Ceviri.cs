@@ -129,6 +129,7 @@ namespace SqlServerStandIn
         static readonly Regex SysDosyalar = new Regex(@"\bsys\s*\.\s*database_files\b", IC);
         static readonly Regex Ipucu = new Regex(@"\bWITH\s*\(\s*(NOLOCK|READUNCOMMITTED|READCOMMITTED|ROWLOCK|UPDLOCK|HOLDLOCK|READPAST|TABLOCKX?|XLOCK|PAGLOCK|NOWAIT|INDEX\s*\(\s*\w+\s*\))(\s*,\s*(NOLOCK|READUNCOMMITTED|READCOMMITTED|ROWLOCK|UPDLOCK|HOLDLOCK|READPAST|TABLOCKX?|XLOCK|PAGLOCK|NOWAIT|INDEX\s*\(\s*\w+\s*\)))*\s*\)|\(\s*NOLOCK\s*\)", IC);
         static readonly Regex IsNull = new Regex(@"\bISNULL\s*\(", IC);
+        static readonly Regex TarihParcasi = new Regex(@"\b(DATEADD|DATEDIFF|DATEPART)\s*\(\s*([A-Za-z]+)\s*,", IC);
         static readonly Regex Kimlik = new Regex(@"\bSCOPE_IDENTITY\s*\(\s*\)|@@IDENTITY\b", IC);
         static readonly Regex Identity = new Regex(@"\b(big|small|tiny)?int\s+IDENTITY\s*(\(\s*\d+\s*,\s*\d+\s*\))?", IC);
         static readonly Regex KimlikAnahtar = new Regex(@"INTEGER\u0002((?:\s+(?:NOT\s+)?NULL)?\s+PRIMARY\s+KEY)", IC);
@@ -151,6 +152,7 @@ namespace SqlServerStandIn
             kod = SysDosyalar.Replace(kod, "sys_database_files");
             kod = Ipucu.Replace(kod, "");
             kod = IsNull.Replace(kod, "IFNULL(");
+            kod = TarihParcasi.Replace(kod, "$1('$2',");
             kod = Kimlik.Replace(kod, "last_insert_rowid()");
             kod = Identity.Replace(kod, "INTEGER\u0002");
             kod = KimlikAnahtar.Replace(kod, "INTEGER$1 AUTOINCREMENT").Replace("\u0002", "");
@@ -347,7 +349,7 @@ namespace SqlServerStandIn
                     case SqlServerStandIn.KolonTipi.DateTime2:
                     case SqlServerStandIn.KolonTipi.Date:
                         if (v is DateTime dt) return dt;
-                        return DateTime.ParseExact(Metin(v).Trim(), TarihBicimleri, CultureInfo.InvariantCulture, DateTimeStyles.None);
+                        return Tarih(Metin(v));
                     case SqlServerStandIn.KolonTipi.Guid:
                         if (v is byte[] gb && gb.Length == 16) return new Guid(gb);
                         return Guid.Parse(Metin(v));
@@ -360,6 +362,88 @@ namespace SqlServerStandIn
             catch (Exception ex) when (ex is FormatException || ex is OverflowException || ex is InvalidCastException)
             {
                 throw new SqlHatasi("Conversion failed when converting the value '" + Metin(v) + "' to data type " + k.Tip.ToString().ToLowerInvariant() + " (column " + k.Ad + ").", 245);
+            }
+        }
+
+        public static DateTime Tarih(string s) => DateTime.ParseExact(s.Trim(), TarihBicimleri, CultureInfo.InvariantCulture, DateTimeStyles.None);
+
+        static string Parca(string p)
+        {
+            switch ((p ?? "").ToLowerInvariant())
+            {
+                case "year": case "yy": case "yyyy": return "year";
+                case "quarter": case "qq": case "q": return "quarter";
+                case "month": case "mm": case "m": return "month";
+                case "dayofyear": case "dy": case "y": return "dayofyear";
+                case "day": case "dd": case "d": return "day";
+                case "week": case "wk": case "ww": return "week";
+                case "weekday": case "dw": return "weekday";
+                case "hour": case "hh": return "hour";
+                case "minute": case "mi": case "n": return "minute";
+                case "second": case "ss": case "s": return "second";
+                case "millisecond": case "ms": return "millisecond";
+            }
+            throw new SqlHatasi("'" + p + "' is not a recognized datepart option.", 155);
+        }
+
+        /// <summary>DATEADD, DATEDIFF and DATEPART over the stored date text.</summary>
+        public static string TarihEkle(string parca, long? n, string tarih)
+        {
+            if (n == null || tarih == null) return null;
+            var t = Tarih(tarih);
+            int k = (int)n.Value;
+            switch (Parca(parca))
+            {
+                case "year": t = t.AddYears(k); break;
+                case "quarter": t = t.AddMonths(3 * k); break;
+                case "month": t = t.AddMonths(k); break;
+                case "week": t = t.AddDays(7 * k); break;
+                case "hour": t = t.AddHours(k); break;
+                case "minute": t = t.AddMinutes(k); break;
+                case "second": t = t.AddSeconds(k); break;
+                case "millisecond": t = t.AddMilliseconds(k); break;
+                default: t = t.AddDays(k); break;
+            }
+            return t.ToString(TarihBicimi, CultureInfo.InvariantCulture);
+        }
+
+        public static long? TarihFarki(string parca, string a, string b)
+        {
+            if (a == null || b == null) return null;
+            DateTime x = Tarih(a), y = Tarih(b);
+            switch (Parca(parca))
+            {
+                case "year": return y.Year - x.Year;
+                case "quarter": return (y.Year - x.Year) * 4 + (y.Month - 1) / 3 - (x.Month - 1) / 3;
+                case "month": return (y.Year - x.Year) * 12 + y.Month - x.Month;
+                case "week": return ((long)(y.Date - x.Date).TotalDays + (int)x.DayOfWeek - (int)y.DayOfWeek) / 7;
+                case "hour": return (long)(Kes(y, TimeSpan.TicksPerHour) - Kes(x, TimeSpan.TicksPerHour)) / TimeSpan.TicksPerHour;
+                case "minute": return (long)(Kes(y, TimeSpan.TicksPerMinute) - Kes(x, TimeSpan.TicksPerMinute)) / TimeSpan.TicksPerMinute;
+                case "second": return (long)(Kes(y, TimeSpan.TicksPerSecond) - Kes(x, TimeSpan.TicksPerSecond)) / TimeSpan.TicksPerSecond;
+                case "millisecond": return (long)(y - x).TotalMilliseconds;
+                default: return (long)(y.Date - x.Date).TotalDays;
+            }
+        }
+
+        static long Kes(DateTime t, long birim) => t.Ticks - t.Ticks % birim;
+
+        public static long? TarihParcasiAl(string parca, string tarih)
+        {
+            if (tarih == null) return null;
+            var t = Tarih(tarih);
+            switch (Parca(parca))
+            {
+                case "year": return t.Year;
+                case "quarter": return (t.Month - 1) / 3 + 1;
+                case "month": return t.Month;
+                case "dayofyear": return t.DayOfYear;
+                case "week": return CultureInfo.InvariantCulture.Calendar.GetWeekOfYear(t, CalendarWeekRule.FirstDay, DayOfWeek.Sunday);
+                case "weekday": return (int)t.DayOfWeek + 1;
+                case "hour": return t.Hour;
+                case "minute": return t.Minute;
+                case "second": return t.Second;
+                case "millisecond": return t.Millisecond;
+                default: return t.Day;
             }
         }
 

@@ -85,6 +85,12 @@ namespace SqlServerStandIn
             yeni.CreateFunction("SYSDATETIME", () => DateTime.Now.ToString(Ceviri.TarihBicimi, CultureInfo.InvariantCulture), false);
             yeni.CreateFunction("LEN", (string s) => s == null ? (long?)null : s.TrimEnd(' ').Length);
             yeni.CreateFunction("DB_NAME", () => Veritabani, false);
+            yeni.CreateFunction("DATEADD", (string p, long? n, string t) => Ceviri.TarihEkle(p, n, t));
+            yeni.CreateFunction("DATEDIFF", (string p, string a, string b) => Ceviri.TarihFarki(p, a, b));
+            yeni.CreateFunction("DATEPART", (string p, string t) => Ceviri.TarihParcasiAl(p, t));
+            yeni.CreateFunction("YEAR", (string t) => Ceviri.TarihParcasiAl("year", t));
+            yeni.CreateFunction("MONTH", (string t) => Ceviri.TarihParcasiAl("month", t));
+            yeni.CreateFunction("DAY", (string t) => Ceviri.TarihParcasiAl("day", t));
             c?.Dispose();
             c = yeni;
             ekliler.Clear();
