@@ -74,8 +74,11 @@ namespace SqlServerStandIn
             Baglan(veritabani);
         }
 
+        bool islemAcik;
+
         void Baglan(string veritabani)
         {
+            if (islemAcik) throw new SqlHatasi("The stand-in does not change the database inside a transaction.", 3902);
             depo.Hazirla(veritabani);
             var yeni = new SqliteConnection("Data Source=" + depo.Dosya(veritabani) + ";Default Timeout=30");
             yeni.Open();
@@ -101,7 +104,12 @@ namespace SqlServerStandIn
 
         public void Calistir(string sql)
         {
-            try { using (var cmd = c.CreateCommand()) { cmd.CommandText = sql; cmd.ExecuteNonQuery(); } }
+            if (sql != "BEGIN") islemAcik = false;
+            try
+            {
+                using (var cmd = c.CreateCommand()) { cmd.CommandText = sql; cmd.ExecuteNonQuery(); }
+                if (sql == "BEGIN") islemAcik = true;
+            }
             catch (SqliteException ex) { throw new SqlHatasi(ex.Message, 3902); }
         }
 

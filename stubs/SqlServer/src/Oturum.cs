@@ -31,7 +31,7 @@ namespace SqlServerStandIn
                 {
                     var m = TdsPaket.Oku(akis);
                     if (m == null) break;
-                    if ((m.Durum & 0x18) != 0 && baglanti != null) Sifirla();
+                    if ((m.Durum & 0x18) != 0 && baglanti != null) Sifirla((m.Durum & 0x10) == 0);
                     var y = new TdsYazici();
                     switch (m.Tip)
                     {
@@ -58,11 +58,11 @@ namespace SqlServerStandIn
             }
         }
 
-        /// <summary>The pooled connection is handed out again: back to the login database, no open transaction.</summary>
-        void Sifirla()
+        /// <summary>The pooled connection is handed out again: back to the login database, the transaction rolled back unless kept.</summary>
+        void Sifirla(bool islemiGeriAl)
         {
-            if (islemId != null) { try { baglanti.Calistir("ROLLBACK"); } catch { } islemId = null; }
-            if (!string.Equals(baglanti.Veritabani, girisVeritabani, StringComparison.OrdinalIgnoreCase))
+            if (islemiGeriAl && islemId != null) { try { baglanti.Calistir("ROLLBACK"); } catch { } islemId = null; }
+            if (islemId == null && !string.Equals(baglanti.Veritabani, girisVeritabani, StringComparison.OrdinalIgnoreCase))
             {
                 baglanti.Dispose();
                 baglanti = depo.Ac(girisVeritabani);
@@ -95,7 +95,6 @@ namespace SqlServerStandIn
 
         void Giris(byte[] veri, TdsYazici y)
         {
-            var o = new TdsOkuyucu(veri);
             int istenenBoy = BitConverter.ToInt32(veri, 8);
             string Alan(int yer)
             {

@@ -163,12 +163,13 @@ namespace SqlServerStandIn
             Bytes(new byte[] { 16, 0, 0x0F, 0xA0 }); // 16.0.4000
         }
 
+        /// <summary>An ERROR token (class 11 and up), or an INFO token for a message of class 10 or less.</summary>
         public void Hata(int numara, string mesaj, string sunucu, byte sinif = 16, byte durum = 1)
         {
             mesaj = mesaj ?? "";
             if (mesaj.Length > 4000) mesaj = mesaj.Substring(0, 4000);
             int uzunluk = 4 + 1 + 1 + 2 + mesaj.Length * 2 + 1 + sunucu.Length * 2 + 1 + 4;
-            Byte(0xAA); UShort(uzunluk);
+            Byte(sinif <= 10 ? (byte)0xAB : (byte)0xAA); UShort(uzunluk);
             Int(numara); Byte(durum); Byte(sinif);
             UsVarchar(mesaj); BVarchar(sunucu); BVarchar(""); Int(1);
         }
