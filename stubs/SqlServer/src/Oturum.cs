@@ -32,19 +32,25 @@ namespace SqlServerStandIn
                     var m = TdsPaket.Oku(akis);
                     if (m == null) break;
                     if ((m.Durum & 0x18) != 0 && baglanti != null) Sifirla((m.Durum & 0x10) == 0);
+                    if (m.Tip == TdsPaket.PreLogin) { OnGiris(m.Veri); continue; }
                     var y = new TdsYazici();
-                    switch (m.Tip)
+                    try
                     {
-                        case TdsPaket.PreLogin: OnGiris(m.Veri); continue;
-                        case TdsPaket.Login7: Giris(m.Veri, y); break;
-                        case TdsPaket.SqlBatch: Batch(m.Veri, y); break;
-                        case TdsPaket.Rpc: Rpc(m.Veri, y); break;
-                        case TdsPaket.TransactionManager: IslemYoneticisi(m.Veri, y); break;
-                        case TdsPaket.Attention: y.Done(0xFD, TdsYazici.DoneAttn, 0); break;
-                        default:
-                            y.Hata(50000, "Desteklenmeyen TDS paket tipi: " + m.Tip, SunucuAdi, 20);
-                            y.Done(0xFD, TdsYazici.DoneError, 0);
-                            break;
+                        switch (m.Tip)
+                        {
+                            case TdsPaket.Login7: Giris(m.Veri, y); break;
+                            case TdsPaket.SqlBatch: Batch(m.Veri, y); break;
+                            case TdsPaket.Rpc: Rpc(m.Veri, y); break;
+                            case TdsPaket.TransactionManager: IslemYoneticisi(m.Veri, y); break;
+                            case TdsPaket.Attention: y.Done(0xFD, TdsYazici.DoneAttn, 0); break;
+                            default: throw new SqlHatasi("Desteklenmeyen TDS paket tipi: " + m.Tip);
+                        }
+                    }
+                    catch (Exception ex) when (!(ex is IOException))
+                    {
+                        y = new TdsYazici();
+                        y.Hata(ex is SqlHatasi h ? h.Numara : 50000, ex.Message, SunucuAdi);
+                        y.Done(0xFD, TdsYazici.DoneError, 0);
                     }
                     TdsPaket.Yaz(akis, TdsPaket.Cevap, y.Dizi(), paketBoyu, spid);
                 }
@@ -153,9 +159,9 @@ namespace SqlServerStandIn
                     y.Done(doneToken, TdsYazici.DoneMore | (sonuc.Sayi >= 0 ? TdsYazici.DoneCount : 0), Math.Max(0, sonuc.Sayi), sonuc.Komut);
                 }
             }
-            catch (SqlHatasi ex)
+            catch (Exception ex) when (!(ex is IOException))
             {
-                y.Hata(ex.Numara, ex.Message, SunucuAdi);
+                y.Hata(ex is SqlHatasi h ? h.Numara : 50000, ex.Message, SunucuAdi);
                 y.Done(doneToken, TdsYazici.DoneError | (rpcIcinde ? TdsYazici.DoneMore : 0), 0);
                 return false;
             }
