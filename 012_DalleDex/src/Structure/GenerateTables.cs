@@ -20,7 +20,7 @@ namespace DalleDex.Structure
     /// whose value is written as given (the log tables copy the source row's Id into it).
     /// Properties without a Description are only read (e.g. columns a query computes).
     /// </summary>
-    public class GenerateTables
+    public partial class GenerateTables
     {
         /// <summary>Failure text of the last Delete.</summary>
         [JsonIgnore]

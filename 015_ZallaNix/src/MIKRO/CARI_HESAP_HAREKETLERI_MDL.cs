@@ -81,7 +81,7 @@ namespace ZallaNix.MIKRO
                 if(cha.cha_srmrkkodu!="")
                 {
                     WelmeVia.MIKRO.Ortak.SORUMLULUK_MERKEZLERI eskikart = new WelmeVia.MIKRO.Ortak.SORUMLULUK_MERKEZLERI();
-                    if(eskikart.ReadData(km,cha.cha_srmrkkodu, o.session.erp.erpversiyon).Basarili)
+                    if(eskikart.ReadData(km, cha.cha_srmrkkodu, o.session.erp.erpversiyon, TeldaRia.enumarations.okumaTipi.Kodla).Basarili)
                     {
                         srm.Add(eskikart);
                     }
@@ -89,7 +89,7 @@ namespace ZallaNix.MIKRO
                 if (cha.cha_karsisrmrkkodu != "")
                 {
                     WelmeVia.MIKRO.Ortak.SORUMLULUK_MERKEZLERI eskikart = new WelmeVia.MIKRO.Ortak.SORUMLULUK_MERKEZLERI();
-                    if (eskikart.ReadData(km, cha.cha_karsisrmrkkodu, o.session.erp.erpversiyon).Basarili)
+                    if (eskikart.ReadData(km, cha.cha_karsisrmrkkodu, o.session.erp.erpversiyon, TeldaRia.enumarations.okumaTipi.Kodla).Basarili)
                     {
                         srm.Add(eskikart);
                     }
@@ -99,7 +99,7 @@ namespace ZallaNix.MIKRO
                 pro = new WelmeVia.MIKRO.Ortak.PROJELER();
                 // The project is always created and its read result ignored, so pro is never null
                 // even when there is no project code.
-                pro.ReadData(km, cha.cha_projekodu, o.session.erp.erpversiyon);
+                pro.ReadData(km, cha.cha_projekodu, o.session.erp.erpversiyon, TeldaRia.enumarations.okumaTipi.Kodla);
                 #endregion
                 ret.Basarili = true;
                 return ret;

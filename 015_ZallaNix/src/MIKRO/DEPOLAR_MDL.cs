@@ -93,7 +93,7 @@ namespace ZallaNix.MIKRO
                     SqlCommand cmd = km.CreateCommand();
                     cmd.Connection.ChangeDatabase(Tools.getstring(o.session.erp.erpdbname));
                     WelmeVia.MIKRO.Ortak.DEPOLAR dep = new WelmeVia.MIKRO.Ortak.DEPOLAR();
-                    if (dep.ReadData(cmd, depono, o.session.erp.erpversiyon).Basarili)
+                    if (dep.ReadData(cmd, depono, o.session.erp.erpversiyon, TeldaRia.enumarations.okumaTipi.Kodla).Basarili)
                     {
                         ret.Basarili = true;
                         // On success Sonuc holds only the warehouse name, not JSON.

@@ -8,8 +8,6 @@ using TeldaRia.Utilities;
 using ZallaNix.SatisYonetimi.Yonetim;
 using ZallaNix.Sistem;
 using ZallaNix.MIKRO;
-using WelmeVia.MIKRO.ServisYonetimi;
-using WelmeVia.MIKRO.Normal;
 using TeldaRia;
 
 namespace ZallaNix.MIKRO

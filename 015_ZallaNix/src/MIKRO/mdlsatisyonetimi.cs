@@ -7,19 +7,11 @@ using TeldaRia.Utilities;
 using ZallaNix.SatisYonetimi.Yonetim;
 using TeldaRia;
 using WelmeVia;
-using WelmeVia.MIKRO.Normal;
 using static TeldaRia.enumarations;
 using ZallaNix.Sistem;
 using ZallaNix.OrtakTanimlar;
-using WelmeVia.MIKRO.ServisYonetimi;
-using WelmeVia.MIKRO.Trendyol;
-using WelmeVia.MIKRO.Trendyol.Classlar.Others;
 using WelmeVia.MIKRO.Ortak;
-using WelmeVia.MIKRO.Normal.Ekler;
-using WelmeVia.MIKRO.Trendyol.Classlar.Response.Order;
-using WelmeVia.MIKRO.Trendyol.Classlar.Response.Settlements;
-using WelmeVia.MIKRO.Trendyol.Classlar.Response.OtherFinancials;
-using WelmeVia.MIKRO.FinansYonetimi;
+using Tools = TeldaRia.Tools;
 
 namespace ZallaNix.MIKRO
 {

@@ -16,7 +16,6 @@ using RestSharp;
 using System.Net.Http;
 using ReelClassLibrary;
 using DalleDex.DisTicaretYonetimi;
-using DalleDex.MIKRO;
 using WelmeVia.MIKRO.Ortak;
 
 

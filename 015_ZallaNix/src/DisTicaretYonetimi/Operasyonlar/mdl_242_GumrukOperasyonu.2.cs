@@ -1,30 +1,17 @@
-using ReelClassLibrary.Common;
 using ReelClassLibrary.PririLia.DisTicaret;
-using ReelClassLibrary.Operasyonlar;
-using ReelClassLibrary.PririLia.SatisYonetimiIslemleri;
-using ReelClassLibrary.PririLia.Siparisler;
-using ReelClassLibrary.PririLia.StokIslemleri;
 using ReelDal.Concrete;
 using ReelDal.Abstract;
 using WelmeVia.MIKRO.Ortak;
-using WelmeVia.MIKRO.STOKLAR;
 using ZallaNix.MIKRO.MDL;
 using ZallaNix.OrtakTanimlar;
 using JalmeRia;
-using JalmeRia.Ayarlar;
-using JalmeRia.DisTicaret;
 using DalleDex.DisTicaretYonetimi;
-using Reel.Core.Products;
 using DalleDex.SatisYonetimi.Operasyonlar;
 using DalleDex.StokYonetimi;
 using TeldaRia;
 using System;
 using System.Data.SqlClient;
 using System.Linq;
-using JalmeRia.HazirKod;
-using ReelClassLibrary.PririLia.SatisYonetimiIslemleri.Operasyonlar.Gumruk;
-using JalmeRia.StokYonetimi;
-using ReelClassLibrary.PririLia.SatisYonetimiIslemleri.Gumruk;
 
 namespace ZallaNix.DisTicaretYonetimi.Operasyonlar
 {

@@ -268,7 +268,7 @@ namespace ZallaNix.DisTicaretYonetimi.Operasyonlar
 
                     // Each of these checks returns before any barcode or pallet is created, so a
                     // refused entry writes nothing.
-                    if (!dep.ReadData(cmd, depno, o.session.erp.erpversiyon).Basarili)
+                    if (!dep.ReadData(cmd, depno, o.session.erp.erpversiyon, TeldaRia.enumarations.okumaTipi.Kodla).Basarili)
                     {
                         sonuc.Basarili = false;
                         sonuc.Sonuc = "Geçersiz Depo!" + Environment.NewLine + "Depo Seçiniz!";

@@ -7,6 +7,8 @@ using ReelClassLibrary.PririLia.DisTicaret;
 using DalleDex.SatisYonetimi.Operasyonlar;
 using TeldaRia;
 using Newtonsoft.Json;
+using REEL_OSR_YUKLEME_EVRAK = DalleDex.SatisYonetimi.Operasyonlar.REEL_OSR_YUKLEME_EVRAK;
+using REEL_OSR_YUKLEME_KONTEYNER = DalleDex.SatisYonetimi.Operasyonlar.REEL_OSR_YUKLEME_KONTEYNER;
 
 namespace ZallaNix.DisTicaretYonetimi.Operasyonlar
 {

@@ -10,10 +10,6 @@ using ZallaNix.OrtakTanimlar;
 using TeldaRia;
 using TeldaRia.Utilities;
 
-using Reel.Core.Extensions;
-using Reel.Core.Values;
-using Reel.Entities.Cari;
-using Reel.Infrastructure.Data;
 using SC = DalleDex.DisTicaretYonetimi.REEL_SIPARIS_EVRAK;
 using BB = MideBex.Cari.CariBilgileri;
 

@@ -6,14 +6,8 @@ using ZallaNix;
 using ZallaNix.OrtakTanimlar;
 using System.Data.SqlClient;
 using DalleDex.Evvavo.Kartlar;
-using TeldaRia.Attributes.DefaultReturn;
-using TeldaRia.Extensions;
 using DalleDex.Structure;
-using DalleDex.Evvavo.MasterPage;
-using DalleDex.Evvavo.Yonetici;
-using JalmeRia.Reelist.Yonetici;
 using ZallaNix.Evvavo.Yonetici;
-using DalleDex.Evvavo.Tanimlar;
 
 namespace ZallaNix.Evvavo.Kartlar
 {

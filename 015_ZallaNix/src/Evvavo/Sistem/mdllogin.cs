@@ -9,6 +9,7 @@ using DalleDex.Evvavo.OlcmeDegerlendirme;
 using DalleDex.SystemTables;
 using TeldaRia;
 using TeldaRia.Utilities;
+using Tools = TeldaRia.Tools;
 
 namespace ZallaNix.Evvavo.Sistem
 {

@@ -12,6 +12,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
+using Tools = TeldaRia.Tools;
 
 namespace ZallaNix.FinansYonetimi.Evraklar
 {

@@ -305,7 +305,7 @@ namespace ZallaNix.FinansYonetimi.Evraklar
                         return sonuc;
                     }
 
-                    sonuc = ban.ReadData(cmd, Tools.getstring(evrak.bankakodu), o.session.erp.erpversiyon);
+                    sonuc = ban.ReadData(cmd, Tools.getstring(evrak.bankakodu), o.session.erp.erpversiyon, TeldaRia.enumarations.okumaTipi.Kodla);
                     if (sonuc.Basarili == false)
                     {
                         sonuc.Basarili = false;
@@ -316,7 +316,7 @@ namespace ZallaNix.FinansYonetimi.Evraklar
 
                     // The bank's ledger account must exist, because the credit voucher lines post
                     // to ban_muh_kod.
-                    sonuc = hsp.ReadData(cmd, Tools.getstring(ban.ban_muh_kod), o.session.erp.erpversiyon);
+                    sonuc = hsp.ReadData(cmd, Tools.getstring(ban.ban_muh_kod), o.session.erp.erpversiyon, TeldaRia.enumarations.okumaTipi.Kodla);
                     if (sonuc.Basarili == false)
                     {
                         sonuc.Basarili = false;
@@ -481,7 +481,7 @@ namespace ZallaNix.FinansYonetimi.Evraklar
                             f.fis_satir_no = fis_satir_no;
 
                             f.fis_hesap_kod = ca.cari_muh_kod;
-                            sonuc = hsp.ReadData(cmd, f.fis_hesap_kod, o.session.erp.erpversiyon);
+                            sonuc = hsp.ReadData(cmd, f.fis_hesap_kod, o.session.erp.erpversiyon, TeldaRia.enumarations.okumaTipi.Kodla);
                             if (sonuc.Basarili == false)
                             {
                                 oTrans.Rollback();

@@ -4,7 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using static TeldaRia.enumarations;
-using JalmeRia.Params;
+using static JalmeRia.Params;
 using Newtonsoft.Json;
 using ZallaNix.FinansYonetimi.Evraklar;
 using ZallaNix.MIKRO.MDL;
@@ -13,15 +13,11 @@ using System.Data.SqlClient;
 using System.Data;
 using System.Linq.Expressions;
 using DalleDex.Finans.Operasyonlar;
-using DalleDex.Finans.Firma;
-using DalleDex.Ticaret.MIKROAYARLAR;
 using ZallaNix.OrtakTanimlar;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
 using System.Net.Http;
 using RestSharp;
-using TeldaRia.ExcelIslemleri;
-using DalleDex.BI.AktarimEkrani;
 
 namespace ZallaNix.FinansYonetimi.Evraklar
 {
@@ -867,25 +863,25 @@ namespace ZallaNix.FinansYonetimi.Evraklar
                         result.Sonuc = "Geçersiz Cari Bulunmaktadır!" + Environment.NewLine + "Bölgeye Ait Cari Bulunamadı Satırlarını Kontrol Ediniz!";
                         return result;
                     }
-                    if (!_banka.ReadData(cmd, Tools.getstring(evrak.bankakodu), o.session.erp.erpversiyon).Basarili)
+                    if (!_banka.ReadData(cmd, Tools.getstring(evrak.bankakodu), o.session.erp.erpversiyon, TeldaRia.enumarations.okumaTipi.Kodla).Basarili)
                     {
                         result.Basarili = false;
                         result.Sonuc = "Geçersiz Banka Kodu!";
                         return result;
                     }
-                    if (!_plan.ReadData(cmd, Tools.getstring(_banka.ban_muh_kod), o.session.erp.erpversiyon).Basarili)
+                    if (!_plan.ReadData(cmd, Tools.getstring(_banka.ban_muh_kod), o.session.erp.erpversiyon, TeldaRia.enumarations.okumaTipi.Kodla).Basarili)
                     {
                         result.Basarili = false;
                         result.Sonuc = _banka.ban_kod + " Kodlu Bankanın Muhasebe Hesap Planı Bulunamadı!";
                         return result;
                     }
-                    if (!_proje.ReadData(cmd, Tools.getstring(evrak.projekodu), o.session.erp.erpversiyon).Basarili)
+                    if (!_proje.ReadData(cmd, Tools.getstring(evrak.projekodu), o.session.erp.erpversiyon, TeldaRia.enumarations.okumaTipi.Kodla).Basarili)
                     {
                         result.Basarili = false;
                         result.Sonuc = "Geçersiz Proje Kodu!" + Environment.NewLine + "Proje Kodu Seçiniz!";
                         return result;
                     }
-                    if (!_srm.ReadData(cmd, Tools.getstring(evrak.sorumlulukmerkezi), o.session.erp.erpversiyon).Basarili)
+                    if (!_srm.ReadData(cmd, Tools.getstring(evrak.sorumlulukmerkezi), o.session.erp.erpversiyon, TeldaRia.enumarations.okumaTipi.Kodla).Basarili)
                     {
                         result.Basarili = false;
                         result.Sonuc = "Geçersiz Sorumluluk Merkezi!" + Environment.NewLine + "Sorumluluk Merkezi Seçiniz!";
@@ -1026,7 +1022,7 @@ namespace ZallaNix.FinansYonetimi.Evraklar
                             sira++;
                             _fis.fis_satir_no = fissatirsira;
                             _fis.fis_hesap_kod = cr.cari_muh_kod;
-                            if (!_plan.ReadData(cmd, _fis.fis_hesap_kod, o.session.erp.erpversiyon).Basarili)
+                            if (!_plan.ReadData(cmd, _fis.fis_hesap_kod, o.session.erp.erpversiyon, TeldaRia.enumarations.okumaTipi.Kodla).Basarili)
                             {
                                 transaction.Rollback();
                                 result.Basarili = false;

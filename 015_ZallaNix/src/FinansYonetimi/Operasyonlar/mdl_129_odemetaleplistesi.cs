@@ -17,7 +17,6 @@ using static ZallaNix.FinansYonetimi.Operasyonlar.mdl_129_odemetaleplistesi;
 using static ZallaNix.MuhasebeYonetimi.Operasyonlar.EFaturaView;
 using Newtonsoft.Json;
 using Reel.Infrastructure.FileUploader;
-using Reel.Core.Utilities.FileHelpers;
 using Reel.Core.Utilities.Results;
 
 namespace ZallaNix.FinansYonetimi.Operasyonlar

@@ -12,7 +12,6 @@ using System.Data.SqlClient;
 using System.Linq;
 using Reel.Infrastructure;
 using System.ComponentModel.DataAnnotations;
-using TeldaRia.APIModel;
 using RestSharp;
 using static TeldaRia.Tools;
 

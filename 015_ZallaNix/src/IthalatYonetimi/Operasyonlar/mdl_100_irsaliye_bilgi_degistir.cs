@@ -7,7 +7,6 @@ using System.Data.SqlClient;
 using WelmeVia.MIKRO.Ortak;
 using ZallaNix.OrtakTanimlar;
 using TeldaRia;
-using TeldaRia.Attributes;
 using TeldaRia.Utilities;
 
 namespace ZallaNix.IthalatYonetimi.Operasyonlar
@@ -122,7 +121,7 @@ namespace ZallaNix.IthalatYonetimi.Operasyonlar
 
                     // The import file comes first because its seller code, ith_satici, decides
                     // which supplier account the lines are moved to.
-                    r = ith.ReadData(cmd, document.Ithalatkodu, o.session.erp.erpversiyon);
+                    r = ith.ReadData(cmd, document.Ithalatkodu, o.session.erp.erpversiyon, TeldaRia.enumarations.okumaTipi.Kodla);
                     if (r.Basarili == false)
                     {
                         r.Basarili = false;
@@ -133,7 +132,7 @@ namespace ZallaNix.IthalatYonetimi.Operasyonlar
 
                     // The supplier is read before the transaction starts. If the seller code has
                     // no account, the method stops with nothing written.
-                    r = cariHesap.ReadData(cmd, ith.ith_satici, o.session.erp.erpversiyon);
+                    r = cariHesap.ReadData(cmd, ith.ith_satici, o.session.erp.erpversiyon, TeldaRia.enumarations.okumaTipi.Kodla);
 
                     if (!r.Basarili)
                     {

@@ -6,7 +6,6 @@ using System.Data;
 using System.Data.SqlClient;
 using Newtonsoft.Json;
 using ReelClassLibrary.MIKRO.ORTAK;
-using ReelClassLibrary.MIKRO.Sistem;
 using ReelClassLibrary.MIKRO.ViewModels.CariHesaplar;
 using WelmeVia.MIKRO.Ortak;
 using ZallaNix.OrtakTanimlar;
@@ -275,7 +274,7 @@ namespace ZallaNix.MIKRO.MDL
                 // This overload of ReadData reads by account code through the caller's command.
                 // Its success is what decides between the insert path and the return-existing
                 // path.
-                if (!ST.ReadData(km, caribilgi.cari_kod, o.session.erp.erpversiyon).Basarili)
+                if (!ST.ReadData(km, caribilgi.cari_kod, o.session.erp.erpversiyon, TeldaRia.enumarations.okumaTipi.Kodla).Basarili)
                 {
                     // The file id is fixed for every account created here. The create and
                     // last-update fields both get the session's ERP user and the current time,

@@ -12,6 +12,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
+using CARI_HESAP_ADRESLERI = WelmeVia.MIKRO.Ortak.CARI_HESAP_ADRESLERI;
 
 namespace ZallaNix.MIKRO.MDL
 {

@@ -41,7 +41,7 @@ namespace ZallaNix.MIKRO.MDL
                 var kon_carihesaplari = new WelmeVia.MIKRO.Ortak.CARI_HESAPLAR();
                 // The customer code must resolve to an existing account; an unknown code stops the
                 // save before anything is written.
-                if (kon_carihesaplari.ReadData(km, Tools.getstring(evrak.carikod), o.session.erp.erpversiyon).Basarili == false)
+                if (kon_carihesaplari.ReadData(km, Tools.getstring(evrak.carikod), o.session.erp.erpversiyon, TeldaRia.enumarations.okumaTipi.Kodla).Basarili == false)
                 {
                     df.Basarili = false;
                     df.Sonuc = "Geçersiz Cari!" + System.Environment.NewLine + "Cari Seçiniz!";
@@ -52,7 +52,7 @@ namespace ZallaNix.MIKRO.MDL
                 var kon_depolar = new WelmeVia.MIKRO.Ortak.DEPOLAR();
                 // depono is passed as it stands here, while the header later stores it through
                 // Tools.Tamsayi.
-                if (kon_depolar.ReadData(km, evrak.depono, o.session.erp.erpversiyon).Basarili == false)
+                if (kon_depolar.ReadData(km, evrak.depono, o.session.erp.erpversiyon, TeldaRia.enumarations.okumaTipi.Kodla).Basarili == false)
                 {
                     df.Basarili = false;
                     df.Sonuc = "Geçersiz Depo!" + System.Environment.NewLine + "Depo Seçiniz!";
@@ -152,7 +152,7 @@ namespace ZallaNix.MIKRO.MDL
                     // Each line's item must exist. An unknown code aborts the save, and lines
                     // inserted before it are not removed here.
                     WelmeVia.MIKRO.Ortak.STOKLAR kon_stoklar = new WelmeVia.MIKRO.Ortak.STOKLAR();
-                    if (kon_stoklar.ReadData(km, Tools.getstring(item.sto_kod), o.session.erp.erpversiyon).Basarili == false)
+                    if (kon_stoklar.ReadData(km, Tools.getstring(item.sto_kod), o.session.erp.erpversiyon, TeldaRia.enumarations.okumaTipi.Kodla).Basarili == false)
                     {
                         df.Sonuc = "Geçersiz Stok!" + System.Environment.NewLine + "Stok Kodu: " + Tools.getstring(item.sto_kod);
                         df.Basarili = false;
@@ -264,7 +264,7 @@ namespace ZallaNix.MIKRO.MDL
 
                 //DEPO VAR MI YOK MU KONTROL EDELİM
                 var kon_depolar = new WelmeVia.MIKRO.Ortak.DEPOLAR();
-                if (kon_depolar.ReadData(km, evrak.depono, o.session.erp.erpversiyon).Basarili == false)
+                if (kon_depolar.ReadData(km, evrak.depono, o.session.erp.erpversiyon, TeldaRia.enumarations.okumaTipi.Kodla).Basarili == false)
                 {
                     df.Basarili = false;
                     df.Sonuc = "Geçersiz Depo!" + System.Environment.NewLine + "Depo Seçiniz!";
@@ -345,7 +345,7 @@ namespace ZallaNix.MIKRO.MDL
                     kon_hareketleri.kon_satirno = satirno;
 
                     WelmeVia.MIKRO.Ortak.STOKLAR kon_stoklar = new WelmeVia.MIKRO.Ortak.STOKLAR();
-                    if (kon_stoklar.ReadData(km, Tools.getstring(item.sto_kod), o.session.erp.erpversiyon).Basarili == false)
+                    if (kon_stoklar.ReadData(km, Tools.getstring(item.sto_kod), o.session.erp.erpversiyon, TeldaRia.enumarations.okumaTipi.Kodla).Basarili == false)
                     {
                         df.Sonuc = "Geçersiz Stok!" + System.Environment.NewLine + "Stok Kodu: " + Tools.getstring(item.sto_kod);
                         df.Basarili = false;
@@ -452,7 +452,7 @@ namespace ZallaNix.MIKRO.MDL
                 var kon_kaynak_depo = new WelmeVia.MIKRO.Ortak.DEPOLAR();
                 // The source, transit and target warehouses are each checked in turn. The first
                 // one that cannot be found stops the save with a message naming that warehouse.
-                if (kon_kaynak_depo.ReadData(km, Tools.Tamsayi(evrak.kaynakdepono), o.session.erp.erpversiyon).Basarili == false)
+                if (kon_kaynak_depo.ReadData(km, Tools.Tamsayi(evrak.kaynakdepono), o.session.erp.erpversiyon, TeldaRia.enumarations.okumaTipi.Kodla).Basarili == false)
                 {
                     df.Basarili = false;
                     df.Sonuc = "Geçersiz Depo!" + System.Environment.NewLine + "Kaynak Depo Seçiniz!";
@@ -461,7 +461,7 @@ namespace ZallaNix.MIKRO.MDL
 
                 //DEPO VAR MI YOK MU KONTROL EDELİM
                 var kon_nakliye_depo = new WelmeVia.MIKRO.Ortak.DEPOLAR();
-                if (kon_nakliye_depo.ReadData(km, Tools.Tamsayi(evrak.nakliyedepono), o.session.erp.erpversiyon).Basarili == false)
+                if (kon_nakliye_depo.ReadData(km, Tools.Tamsayi(evrak.nakliyedepono), o.session.erp.erpversiyon, TeldaRia.enumarations.okumaTipi.Kodla).Basarili == false)
                 {
                     df.Basarili = false;
                     df.Sonuc = "Geçersiz Depo!" + System.Environment.NewLine + "Nakliye Depo Seçiniz!";
@@ -478,7 +478,7 @@ namespace ZallaNix.MIKRO.MDL
 
                 //DEPO VAR MI YOK MU KONTROL EDELİM
                 var kon_valtavo_depo = new WelmeVia.MIKRO.Ortak.DEPOLAR();
-                if (kon_valtavo_depo.ReadData(km, Tools.Tamsayi(evrak.hedefdepono), o.session.erp.erpversiyon).Basarili == false)
+                if (kon_valtavo_depo.ReadData(km, Tools.Tamsayi(evrak.hedefdepono), o.session.erp.erpversiyon, TeldaRia.enumarations.okumaTipi.Kodla).Basarili == false)
                 {
                     df.Basarili = false;
                     df.Sonuc = "Geçersiz Depo!" + System.Environment.NewLine + "Valtavo Depo Seçiniz!";
@@ -561,7 +561,7 @@ namespace ZallaNix.MIKRO.MDL
                     kon_hareketleri.kon_satirno = satirno;
 
                     WelmeVia.MIKRO.Ortak.STOKLAR kon_stoklar = new WelmeVia.MIKRO.Ortak.STOKLAR();
-                    if (kon_stoklar.ReadData(km, Tools.getstring(item.sto_kod), o.session.erp.erpversiyon).Basarili == false)
+                    if (kon_stoklar.ReadData(km, Tools.getstring(item.sto_kod), o.session.erp.erpversiyon, TeldaRia.enumarations.okumaTipi.Kodla).Basarili == false)
                     {
                         df.Sonuc = "Geçersiz Stok!" + System.Environment.NewLine + "Stok Kodu: " + Tools.getstring(item.sto_kod);
                         df.Basarili = false;
@@ -666,7 +666,7 @@ namespace ZallaNix.MIKRO.MDL
                 var kon_carihesaplari = new WelmeVia.MIKRO.Ortak.CARI_HESAPLAR();
                 // The customer must exist, as on the shipment note; an unknown code stops the save
                 // before anything is written.
-                if (kon_carihesaplari.ReadData(km, Tools.getstring(evrak.carikod), o.session.erp.erpversiyon).Basarili == false)
+                if (kon_carihesaplari.ReadData(km, Tools.getstring(evrak.carikod), o.session.erp.erpversiyon, TeldaRia.enumarations.okumaTipi.Kodla).Basarili == false)
                 {
                     df.Basarili = false;
                     df.Sonuc = "Geçersiz Cari!" + System.Environment.NewLine + "Cari Seçiniz!";
@@ -675,7 +675,7 @@ namespace ZallaNix.MIKRO.MDL
 
                 //DEPO VAR MI YOK MU KONTROL EDELİM
                 var kon_depolar = new WelmeVia.MIKRO.Ortak.DEPOLAR();
-                if (kon_depolar.ReadData(km, evrak.depono, o.session.erp.erpversiyon).Basarili == false)
+                if (kon_depolar.ReadData(km, evrak.depono, o.session.erp.erpversiyon, TeldaRia.enumarations.okumaTipi.Kodla).Basarili == false)
                 {
                     df.Basarili = false;
                     df.Sonuc = "Geçersiz Depo!" + System.Environment.NewLine + "Depo Seçiniz!";
@@ -755,7 +755,7 @@ namespace ZallaNix.MIKRO.MDL
                     kon_hareketleri.kon_satirno = satirno;
 
                     WelmeVia.MIKRO.Ortak.STOKLAR kon_stoklar = new WelmeVia.MIKRO.Ortak.STOKLAR();
-                    if (kon_stoklar.ReadData(km, Tools.getstring(item.sto_kod), o.session.erp.erpversiyon).Basarili == false)
+                    if (kon_stoklar.ReadData(km, Tools.getstring(item.sto_kod), o.session.erp.erpversiyon, TeldaRia.enumarations.okumaTipi.Kodla).Basarili == false)
                     {
                         df.Sonuc = "Geçersiz Stok!" + System.Environment.NewLine + "Stok Kodu: " + Tools.getstring(item.sto_kod);
                         df.Basarili = false;

@@ -176,14 +176,14 @@ namespace ZallaNix.MIKRO.MDL
 
                     // Both reads run before any write, so an invalid code leaves the table
                     // untouched.
-                    dr = stk.ReadData(cmd, row.sas_stokkodu, o.session.erp.erpversiyon);
+                    dr = stk.ReadData(cmd, row.sas_stokkodu, o.session.erp.erpversiyon, TeldaRia.enumarations.okumaTipi.Kodla);
                     if (!dr.Basarili)
                     {
                         dr.Sonuc = "Geçersiz Stok Kodu" + row.sas_stokkodu;
                         return dr;
                     }
 
-                    dr = crh.ReadData(cmd, row.sas_carikodu, o.session.erp.erpversiyon);
+                    dr = crh.ReadData(cmd, row.sas_carikodu, o.session.erp.erpversiyon, TeldaRia.enumarations.okumaTipi.Kodla);
                     if (!dr.Basarili)
                     {
                         dr.Sonuc = "Geçersiz Cari Kodu" + row.sas_carikodu;

@@ -104,7 +104,7 @@ namespace ZallaNix.MIKRO.MDL
                     STOKLAR mikro = new STOKLAR();
                     // The stock code must exist in STOKLAR before anything is written; the failure
                     // text replaces whatever the read returned.
-                    result = mikro.ReadData(com, row.spf_stokkodu, o.session.erp.erpversiyon);
+                    result = mikro.ReadData(com, row.spf_stokkodu, o.session.erp.erpversiyon, TeldaRia.enumarations.okumaTipi.Kodla);
                     if (!result.Basarili)
                     {
                         result.Sonuc = "Geçersiz Stok Kodu" + row.spf_stokkodu;
@@ -307,7 +307,7 @@ namespace ZallaNix.MIKRO.MDL
                     com.Transaction = transaction;
                     // The read runs on the transaction, so an existing list number means rename
                     // only; audit fields are set from the ERP user number, not the add-on user id.
-                    if (liste.ReadData(com, ListeNo, o.session.erp.erpversiyon).Basarili)
+                    if (liste.ReadData(com, ListeNo, o.session.erp.erpversiyon, TeldaRia.enumarations.okumaTipi.Kodla).Basarili)
                     {
                         liste.sfl_aciklama = Tools.getstring(ListeAdı);
                         liste.sfl_lastup_date = DateTime.Now;

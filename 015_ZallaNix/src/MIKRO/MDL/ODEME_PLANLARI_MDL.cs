@@ -75,7 +75,7 @@ namespace ZallaNix.MIKRO.MDL
                     sqlCommand.Connection.ChangeDatabase(Tools.getstring(o.session.erp.erpdbname));
                     ODEME_PLANLARI oDEME_PLANLARI = new ODEME_PLANLARI();
                     string text = "";
-                    if (oDEME_PLANLARI.ReadData(sqlCommand, odp_no, o.session.erp.erpversiyon).Basarili)
+                    if (oDEME_PLANLARI.ReadData(sqlCommand, odp_no, o.session.erp.erpversiyon, TeldaRia.enumarations.okumaTipi.Kodla).Basarili)
                     {
                         text = oDEME_PLANLARI.odp_kodu;
                     }
@@ -106,7 +106,7 @@ namespace ZallaNix.MIKRO.MDL
                     sqlCommand.Connection.ChangeDatabase(Tools.getstring(o.session.erp.erpdbname));
                     ODEME_PLANLARI oDEME_PLANLARI = new ODEME_PLANLARI();
                     string text = "";
-                    if (oDEME_PLANLARI.ReadData(sqlCommand, odp_no, o.session.erp.erpversiyon).Basarili)
+                    if (oDEME_PLANLARI.ReadData(sqlCommand, odp_no, o.session.erp.erpversiyon, TeldaRia.enumarations.okumaTipi.Kodla).Basarili)
                     {
                         text = oDEME_PLANLARI.odp_adi;
                     }

@@ -194,7 +194,7 @@ namespace ZallaNix.MIKRO.MDL
                         {
                             // Each line's stock code must exist. The first invalid one rolls back
                             // the whole document.
-                            if (!stk.ReadData(comm, item.StokKodu.getstring(), o.session.erp.erpversiyon).Basarili)
+                            if (!stk.ReadData(comm, item.StokKodu.getstring(), o.session.erp.erpversiyon, TeldaRia.enumarations.okumaTipi.Kodla).Basarili)
                             {
                                 trans.Rollback();
                                 gonder.Basarili = false;
@@ -818,7 +818,7 @@ namespace ZallaNix.MIKRO.MDL
                                         rOSRYuklemeKonteynerDagilimi.oyd_oykguid = rOSRYuklemeKonteyner.oyk_guid;
                                         // Each split stock code is validated before it is saved.
                                         // An invalid code rolls back the whole document.
-                                        if (!stk.ReadData(comm, stokDagilimiItem.StokKodu.getstring(), o.session.erp.erpversiyon).Basarili)
+                                        if (!stk.ReadData(comm, stokDagilimiItem.StokKodu.getstring(), o.session.erp.erpversiyon, TeldaRia.enumarations.okumaTipi.Kodla).Basarili)
                                         {
                                             trans.Rollback();
                                             gonder.Basarili = false;
@@ -839,7 +839,7 @@ namespace ZallaNix.MIKRO.MDL
                                         rOSRYuklemeKonteynerDagilimi.oyd_lastupdate = DateTime.Now;
                                         rOSRYuklemeKonteynerDagilimi.oyd_lastupuser = o.session.userid;
                                         rOSRYuklemeKonteynerDagilimi.oyd_oykguid = rOSRYuklemeKonteyner.oyk_guid;
-                                        if (!stk.ReadData(comm, stokDagilimiItem.StokKodu.getstring(), o.session.erp.erpversiyon).Basarili)
+                                        if (!stk.ReadData(comm, stokDagilimiItem.StokKodu.getstring(), o.session.erp.erpversiyon, TeldaRia.enumarations.okumaTipi.Kodla).Basarili)
                                         {
                                             trans.Rollback();
                                             gonder.Basarili = false;
@@ -888,7 +888,7 @@ namespace ZallaNix.MIKRO.MDL
                                         rOSRYuklemeKonteynerDagilimi.oyd_lastupdate = DateTime.Now;
                                         rOSRYuklemeKonteynerDagilimi.oyd_lastupuser = o.session.userid;
                                         rOSRYuklemeKonteynerDagilimi.oyd_oykguid = rOSRYuklemeKonteyner.oyk_guid;
-                                        if (!stk.ReadData(comm, stokDagilimiItem.StokKodu.getstring(), o.session.erp.erpversiyon).Basarili)
+                                        if (!stk.ReadData(comm, stokDagilimiItem.StokKodu.getstring(), o.session.erp.erpversiyon, TeldaRia.enumarations.okumaTipi.Kodla).Basarili)
                                         {
                                             trans.Rollback();
                                             gonder.Basarili = false;
@@ -909,7 +909,7 @@ namespace ZallaNix.MIKRO.MDL
                                         rOSRYuklemeKonteynerDagilimi.oyd_lastupdate = DateTime.Now;
                                         rOSRYuklemeKonteynerDagilimi.oyd_lastupuser = o.session.userid;
                                         rOSRYuklemeKonteynerDagilimi.oyd_oykguid = rOSRYuklemeKonteyner.oyk_guid;
-                                        if (!stk.ReadData(comm, stokDagilimiItem.StokKodu.getstring(), o.session.erp.erpversiyon).Basarili)
+                                        if (!stk.ReadData(comm, stokDagilimiItem.StokKodu.getstring(), o.session.erp.erpversiyon, TeldaRia.enumarations.okumaTipi.Kodla).Basarili)
                                         {
                                             trans.Rollback();
                                             gonder.Basarili = false;

@@ -17,6 +17,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using static TeldaRia.Tools;
+using REEL_OSR_YUKLEME_KONTEYNER = DalleDex.SatisYonetimi.Operasyonlar.REEL_OSR_YUKLEME_KONTEYNER;
 
 namespace ZallaNix.MIKRO.MDL
 {

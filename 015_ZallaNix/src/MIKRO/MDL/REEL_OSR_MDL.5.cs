@@ -3,7 +3,6 @@ using ReelClassLibrary.PririLia.DisTicaret;
 using ReelClassLibrary.Sistem.MailKuyruklari;
 using WelmeVia.MIKRO.Ortak;
 using ZallaNix.DataAccess;
-using DalleDex.Parameters;
 using DalleDex.SatisYonetimi.Operasyonlar;
 using DalleDex.StokYonetimi.Kartlar;
 using TeldaRia;
@@ -185,7 +184,7 @@ namespace ZallaNix.MIKRO.MDL
                         {
                             // The stock code is checked only in this path. The import path relies
                             // on the proforma and OSR detail reads instead.
-                            if (!STOKLAR.ReadData(command, Tools.getstring(item.StokKodu), o.session.erp.erpversiyon).Basarili)
+                            if (!STOKLAR.ReadData(command, Tools.getstring(item.StokKodu), o.session.erp.erpversiyon, TeldaRia.enumarations.okumaTipi.Kodla).Basarili)
                             {
                                 t.Rollback();
                                 ret.Basarili = false;

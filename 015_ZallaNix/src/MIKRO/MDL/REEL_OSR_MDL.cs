@@ -9,6 +9,8 @@ using DalleDex.SatisYonetimi.Operasyonlar;
 using TeldaRia;
 using TeldaRia.Utilities;
 using ENUM = ReelClassLibrary.ORTAK.ENUM;
+using REEL_OSR_YUKLEME_EVRAK = DalleDex.SatisYonetimi.Operasyonlar.REEL_OSR_YUKLEME_EVRAK;
+using REEL_OSR_YUKLEME_KONTEYNER = ReelClassLibrary.PririLia.DisTicaret.REEL_OSR_YUKLEME_KONTEYNER;
 
 namespace ZallaNix.MIKRO.MDL
 {

@@ -77,7 +77,7 @@ namespace ZallaNix.MIKRO.MDL
                     // This overload of ReadData receives the code and the ERP version with a
                     // command that has no text set; the name is returned only when that call
                     // reports success.
-                    rt = sinif.ReadData(cmd, srmkodu, o.session.erp.erpversiyon);
+                    rt = sinif.ReadData(cmd, srmkodu, o.session.erp.erpversiyon, TeldaRia.enumarations.okumaTipi.Kodla);
                     if (rt.Basarili)
                     {
                         somIsim = sinif.som_isim;

@@ -14,12 +14,12 @@ using System.Linq;
 using ReelClassLibrary.ORTAK.ENUM;
 using ReelClassLibrary.MIKRO.ORTAK;
 using ZallaNix.OrtakTanimlar;
-using ReelClassLibrary.MIKRO.CARILER;
 using OBJSTOKLAR = ReelClassLibrary.MIKRO.STOKLAR;
 using OBJSTOKOTV = ReelClassLibrary.MIKRO.ORTAK;
 using Enums = TeldaRia.enumarations;
 using STOKLAR = WelmeVia.MIKRO.Ortak.STOKLAR;
 using BARKOD_TANIMLARI = WelmeVia.MIKRO.Ortak.BARKOD_TANIMLARI;
+using MULTIKOD_TANIMLARI = WelmeVia.MIKRO.Ortak.MULTIKOD_TANIMLARI;
 namespace ZallaNix.MIKRO.MDL
 {
     /// <summary>

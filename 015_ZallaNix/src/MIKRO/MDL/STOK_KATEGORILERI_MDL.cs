@@ -140,7 +140,7 @@ namespace ZallaNix.MIKRO.MDL
 
                     // This overload looks the code up directly, so the lookup key is the
                     // trimmed/normalised code from Tools.getstring, not the raw input.
-                    if (read.ReadData(cmd, Tools.getstring(evrak.ktg_kod), o.session.erp.erpversiyon).Basarili)
+                    if (read.ReadData(cmd, Tools.getstring(evrak.ktg_kod), o.session.erp.erpversiyon, TeldaRia.enumarations.okumaTipi.Kodla).Basarili)
                     {
                         read.ktg_lastup_date = DateTime.Now;
                         read.ktg_lastup_user = o.session.erp.erpuserno;

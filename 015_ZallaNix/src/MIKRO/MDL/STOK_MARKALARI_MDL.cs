@@ -136,7 +136,7 @@ namespace ZallaNix.MIKRO.MDL
 
                     // The lookup uses the code after Tools.getstring, so that the stored key and
                     // the searched key match.
-                    if (read.ReadData(cmd, Tools.getstring(evrak.mrk_kod), o.session.erp.erpversiyon).Basarili)
+                    if (read.ReadData(cmd, Tools.getstring(evrak.mrk_kod), o.session.erp.erpversiyon, TeldaRia.enumarations.okumaTipi.Kodla).Basarili)
                     {
                         read.mrk_lastup_date = DateTime.Now;
                         read.mrk_lastup_user = o.session.erp.erpuserno;

@@ -144,7 +144,7 @@ namespace ZallaNix.MIKRO.MDL
 
                     // This overload looks the record up by code itself; its success decides
                     // between update and insert.
-                    DefaultReturn dr = data.ReadData(cmd, Tools.getstring(evrak.mdl_kodu), o.session.erp.erpversiyon);
+                    DefaultReturn dr = data.ReadData(cmd, Tools.getstring(evrak.mdl_kodu), o.session.erp.erpversiyon, TeldaRia.enumarations.okumaTipi.Kodla);
 
                     if (dr.Basarili)
                     {

@@ -1,6 +1,5 @@
 using Newtonsoft.Json;
 using RestSharp;
-using ReelClassLibrary.MIKRO.SORUMLULUKMERKEZLERI;
 using ZallaNix.MIKRO.Models;
 using ZallaNix.OrtakTanimlar;
 using TeldaRia;

@@ -13,14 +13,7 @@ using System.Data.SqlClient;
 using Reel.Core.Utilities;
 using JalmeRia;
 using System.Collections.Generic;
-using DalleDex.UBLTr.Genel;
 using static JalmeRia.Params;
-using ReelClassLibrary.SUPERADMIN;
-using Reel.Core.Utilities.Mail;
-using ReelClassLibrary.MIKRO.CARILER;
-using ReelClassLibrary.MIKRO.SIPARISLER;
-using ReelClassLibrary.MIKRO.PROJELER;
-using WelmeVia.MIKRO.Stoklar;
 
 namespace ZallaNix.MIKRO.Models
 {

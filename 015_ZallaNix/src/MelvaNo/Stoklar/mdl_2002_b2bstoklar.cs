@@ -1,9 +1,7 @@
-using ReelClassLibrary.EntityClasses.SiparisYonetimi.StokYonetimi;
 using ZallaNix.OrtakTanimlar;
 using JalmeRia;
 using DalleDex.MelvaNo.Siparis;
 using DalleDex.MelvaNo.Stoklar;
-using TeldaRia.Models;
 using TeldaRia.Utilities;
 using System;
 using System.Collections.Generic;

@@ -5,7 +5,6 @@ using Renci.SshNet.Messages;
 using ReelClassLibrary;
 using ZallaNix.OutSource;
 using ZallaNix.OrtakTanimlar;
-using ReelOutSourceApp.Properties;
 using TeldaRia;
 using TeldaRia.Utilities;
 using System;

@@ -1,7 +1,6 @@
 using Newtonsoft.Json;
 using Reel.Core;
 using Reel.Entities;
-using Reel.Entities.ErpSoap;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -15,16 +14,16 @@ using TeldaRia;
 using TeldaRia.Utilities;
 using static TeldaRia.CommonControls;
 using WelmeVia;
-using JalmeRia.StructParams;
 using ReelClassLibrary;
 using ZallaNix.OrtakTanimlar;
 
 namespace ZallaNix.MuhasebeYonetimi.Raporlar
 {
-    using static ReelOutSourceApp;
+    using ReelOutSourceApp;
     using static DormeVo.LoadSqlProcedures;
     using static TeldaRia.Tools;
     using static ReelEntityClass.prmGenelGirdi;
+using Tools = TeldaRia.Tools;
 
     /// <summary>
     /// Report model for the monthly central-bank currency monitoring. Each public query has a local

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Xml.Serialization;
 using Kdv = JalmeRia.Const.KdvHesaplamaTipi;
 using fil = JalmeRia.Const.Filtre;
-using DalleDex.TumModullerGenerated;
 using ZallaNix.OrtakTanimlar;
 using TeldaRia;
 

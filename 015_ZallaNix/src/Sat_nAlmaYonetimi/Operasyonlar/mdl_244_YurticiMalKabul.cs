@@ -878,7 +878,7 @@ where oyd_yuklemeguid = @YuklemeGuid order by oyd_satirno";
                         int d = 0;
                         foreach (REEL_OSR_YUKLEME_SATIR satir in yukleme.Detay)
                         {
-                            if (!stok.ReadData(cmd, Tools.getstring(satir.StokKodu), o.session.erp.erpversiyon).Basarili)
+                            if (!stok.ReadData(cmd, Tools.getstring(satir.StokKodu), o.session.erp.erpversiyon, TeldaRia.enumarations.okumaTipi.Kodla).Basarili)
                             {
                                 myTrans.Rollback();
                                 ret.Basarili = false;

@@ -1,7 +1,7 @@
 using ZallaNix.EMikroService;
 using ZallaNix.OrtakTanimlar;
 using ZallaNix.Sistem.Operasyonlar;
-using JalmeRia.Params;
+using static JalmeRia.Params;
 using DalleDex;
 using DalleDex.ADO;
 using TeldaRia;
@@ -20,7 +20,6 @@ using System.Data.SqlClient;
 using System.IO;
 using System.IO.Compression;
 using System.ServiceModel;
-using UblTr.MainDoc;
 using System.Text;
 using System.Linq;
 using System.Xml.Serialization;

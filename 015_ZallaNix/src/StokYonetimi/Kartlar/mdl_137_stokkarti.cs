@@ -3,17 +3,7 @@ using WelmeVia;
 using WelmeVia.MIKRO;
 using WelmeVia.MIKRO.Ortak;
 using ZallaNix.OrtakTanimlar;
-using DalleDex.Denetim;
-using DalleDex.Giris;
-using DalleDex.SiparisYonetimi.AmbarlarArasiSiparisler;
-using DalleDex.SiparisYonetimi.Satis;
-using DalleDex.StokYonetimi.Hareketler;
 using DalleDex.StokYonetimi.Kartlar;
-using DalleDex.StokYonetimi.Onaylar;
-using DalleDex.Uretim;
-using DalleDex.Uretim.CokluSiparis;
-using DalleDex.Uretim.ReelSiparisTakip;
-using DalleDex.YoneticiFonksiyonlari.KayitlarveGorevler;
 using TeldaRia;
 using static TeldaRia.enumarations;
 using TeldaRia.Utilities;
@@ -24,6 +14,7 @@ using System.Data.SqlClient;
 using System.Linq;
 using STOKLAR = WelmeVia.MIKRO.Ortak.STOKLAR;
 using STOK_BIRIMLERI_DETAYLI = ReelClassLibrary.MIKRO.STOKLAR.STOK_BIRIMLERI_DETAYLI;
+using Tools = TeldaRia.Tools;
 
 namespace ZallaNix.StokYonetimi.Kartlar
 {
@@ -345,7 +336,7 @@ namespace ZallaNix.StokYonetimi.Kartlar
                     // A failed ReadData is taken to mean the code does not exist yet: the create
                     // branch builds the ERP stock card from the whole form and inserts it. A found
                     // code goes to the update branch.
-                    if (!st.ReadData(cmd, evrak.Kod, o.session.erp.erpversiyon).Basarili)
+                    if (!st.ReadData(cmd, evrak.Kod, o.session.erp.erpversiyon, TeldaRia.enumarations.okumaTipi.Kodla).Basarili)
                     {
                         // Temizle runs before any field is set, so values left by the failed read
                         // do not leak into the new card.
@@ -698,7 +689,7 @@ namespace ZallaNix.StokYonetimi.Kartlar
 
                     // If the code is not found, nothing is written and the default rtn is returned
                     // without any error text.
-                    if (st.ReadData(cmd, evrak.Kod, o.session.erp.erpversiyon).Basarili)
+                    if (st.ReadData(cmd, evrak.Kod, o.session.erp.erpversiyon, TeldaRia.enumarations.okumaTipi.Kodla).Basarili)
                     {
                         st.sto_lastup_date = DateTime.Now;
                         st.sto_lastup_user = o.session.erp.erpuserno;
@@ -780,7 +771,7 @@ namespace ZallaNix.StokYonetimi.Kartlar
                     }
                     // The stock must exist first. Its sto_detay_takip value chooses which batch,
                     // lot or serial checks the switch below runs.
-                    if (!stok.ReadData(cmd, Tools.getstring(evrak.Stok), o.session.erp.erpversiyon).Basarili)
+                    if (!stok.ReadData(cmd, Tools.getstring(evrak.Stok), o.session.erp.erpversiyon, TeldaRia.enumarations.okumaTipi.Kodla).Basarili)
                     {
                         rtn.Basarili = false;
                         rtn.Sonuc = "Geçersiz Stok Kodu: " + Tools.getstring(evrak.Stok);
@@ -804,7 +795,7 @@ namespace ZallaNix.StokYonetimi.Kartlar
                             // needs the exact stock + batch + lot combination. With batch tracking
                             // the lot is not checked for a positive value, so lot 0 must exist as
                             // a PARTILOT row.
-                            if (!partilot.ReadData(cmd, Tools.getstring(evrak.PartiKodu), o.session.erp.erpversiyon).Basarili)
+                            if (!partilot.ReadData(cmd, Tools.getstring(evrak.PartiKodu), o.session.erp.erpversiyon, TeldaRia.enumarations.okumaTipi.Kodla).Basarili)
                             {
                                 rtn.Basarili = false;
                                 rtn.Sonuc = "Geçersiz Parti Kodu: " + Tools.getstring(evrak.PartiKodu);
@@ -840,7 +831,7 @@ namespace ZallaNix.StokYonetimi.Kartlar
                                 rtn.Sonuc = "Lot  Sıfır Büyük Olmalı: " + Tools.getstring(evrak.Lot);
                                 return rtn;
                             }
-                            if (!partilot.ReadData(cmd, Tools.getstring(evrak.PartiKodu), o.session.erp.erpversiyon).Basarili)
+                            if (!partilot.ReadData(cmd, Tools.getstring(evrak.PartiKodu), o.session.erp.erpversiyon, TeldaRia.enumarations.okumaTipi.Kodla).Basarili)
                             {
                                 rtn.Basarili = false;
                                 rtn.Sonuc = "Geçersiz Parti Kodu: " + Tools.getstring(evrak.PartiKodu);
@@ -1014,7 +1005,7 @@ namespace ZallaNix.StokYonetimi.Kartlar
 
                     // If the ERP card is missing, nothing is written and rtn stays at its default,
                     // with no error text.
-                    if (st.ReadData(cmd, evrak.Kod, o.session.erp.erpversiyon).Basarili)
+                    if (st.ReadData(cmd, evrak.Kod, o.session.erp.erpversiyon, TeldaRia.enumarations.okumaTipi.Kodla).Basarili)
                     {
                         cmd.CommandText = "SELECT * from REEL_STOKLAR with (nolock) where reel_sto_kod=@stok";
                         cmd.Parameters.Clear();

@@ -50,7 +50,7 @@ namespace ZallaNix.StokYonetimi.Kartlar
                     // The existing record is looked up by the alternative code alone. If it is
                     // found, that record is repointed to evrak.sa_kod instead of a new link being
                     // added, so each alternative code holds at most one link.
-                    if (klas.ReadData(com, Tools.getstring(evrak.sa_alternatifkod), o.session.erp.erpversiyon).Basarili)
+                    if (klas.ReadData(com, Tools.getstring(evrak.sa_alternatifkod), o.session.erp.erpversiyon, TeldaRia.enumarations.okumaTipi.Kodla).Basarili)
                     {
                         klas.sa_lastup_user = o.session.erp.erpuserno;
                         klas.sa_lastup_date = DateTime.Now;

@@ -1,8 +1,6 @@
 using ReelClassLibrary.MIKRO.STOKLAR;
-using ReelClassLibrary.MIKRO.STOKLAR.BarkodTanimlari;
 using WelmeVia.MIKRO;
 using WelmeVia.MIKRO.Ortak;
-using WelmeVia.MIKRO.STOKLAR;
 using ZallaNix.OrtakTanimlar;
 using TeldaRia;
 using TeldaRia.Utilities;
@@ -187,11 +185,11 @@ namespace ZallaNix.StokYonetimi.Kartlar
                         // A code not found as a stock is tried as a barcode, and then the
                         // barcode's stock is loaded. The item is rewritten to that stock's code
                         // and name, so the row stores the stock code and not the barcode.
-                        ck = klas.ReadData(com, item.stokkodu, o.session.erp.erpversiyon);
+                        ck = klas.ReadData(com, item.stokkodu, o.session.erp.erpversiyon, TeldaRia.enumarations.okumaTipi.Kodla);
                         if (ck.Basarili == false)
                         {
                             DefaultReturn ck2 = new DefaultReturn();
-                            ck2 = klas3.ReadData(com, item.stokkodu, o.session.erp.erpversiyon);
+                            ck2 = klas3.ReadData(com, item.stokkodu, o.session.erp.erpversiyon, TeldaRia.enumarations.okumaTipi.Kodla);
                             if (ck2.Basarili == false)
                             {
                                 c.Basarili = false;
@@ -200,7 +198,7 @@ namespace ZallaNix.StokYonetimi.Kartlar
                             }
 
                             DefaultReturn ck3 = new DefaultReturn();
-                            ck3 = klas.ReadData(com, klas3.bar_stokkodu, o.session.erp.erpversiyon);
+                            ck3 = klas.ReadData(com, klas3.bar_stokkodu, o.session.erp.erpversiyon, TeldaRia.enumarations.okumaTipi.Kodla);
                             if (ck3.Basarili == false)
                             {
                                 c.Basarili = false;

@@ -1,7 +1,5 @@
 using ZallaNix.OrtakTanimlar;
 using TeldaRia;
-using TeldaRia.Attributes;
-using TeldaRia.Classes;
 using TeldaRia.Utilities;
 using System;
 using System.Data;

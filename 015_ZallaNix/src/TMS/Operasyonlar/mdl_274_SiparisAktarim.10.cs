@@ -9,7 +9,6 @@ using static ZallaNix.OrtakTanimlar.StaticClasses;
 using static ZallaNix.TMS.Operasyonlar.mdl_255_IrsaliyeAktarim;
 using static ZallaNix.TMS.Stok.mdl_180_IrsaliyeAktarim;
 using Reel.Entities.Enums;
-using Reel.Entities.Stok;
 using WelmeVia.MIKRO.Ortak;
 using ZallaNix.MIKRO.MDL;
 using ZallaNix.OrtakTanimlar;

@@ -1,8 +1,6 @@
 using Reel.Core;
 using ZallaNix.OrtakTanimlar;
 using ZallaNix.TMS.Operasyonlar;
-using JalmeRia.ParamsTMS.Operasyonlar;
-using DalleDex.TablesTMS.Operasyonlar;
 using System;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;

@@ -3,8 +3,6 @@ using ReelClassLibrary.ORTAK.ENUM;
 using WelmeVia.MIKRO.Ortak;
 using ZallaNix.MIKRO.MDL;
 using ZallaNix.OrtakTanimlar;
-using JalmeRia.ORTAKTAN;
-using JalmeRia.TMS.Operasyonlar;
 using DalleDex.ADO;
 using DalleDex.Structure;
 using TeldaRia;

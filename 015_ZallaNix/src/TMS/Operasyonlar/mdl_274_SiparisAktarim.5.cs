@@ -3,7 +3,6 @@ using Reel.Entities.Concrete;
 using WelmeVia.MIKRO.Ortak;
 using ZallaNix.OrtakTanimlar;
 using DalleDex.ADO;
-using DalleDex.Base;
 using DalleDex.Logs;
 using DalleDex.Structure;
 using TeldaRia;

@@ -1,7 +1,4 @@
 using Newtonsoft.Json;
-using Reel.Core.Invoicer;
-using Reel.DataAccess.Ado;
-using Reel.Entities.Definitions;
 using Reel.Entities.Enums;
 using WelmeVia.MIKRO.Ortak;
 using ZallaNix.OrtakTanimlar;

@@ -10,7 +10,6 @@ using System.Linq;
 using System.Data;
 using Newtonsoft.Json;
 using Reel.Entities.Concrete;
-using Reel.Infrastructure.Concrete.Helpers;
 using System.Data.SqlTypes;
 
 namespace ZallaNix.TMS.Operasyonlar

@@ -1,5 +1,4 @@
 using Newtonsoft.Json;
-using JalmeRia.TMS.Tanimlamalar;
 using RestSharp;
 using System;
 using System.Collections.Generic;
@@ -9,9 +8,6 @@ using System.Linq;
 using System.Net.Http;
 using System.Transactions;
 using static ZallaNix.mdl_OrtakTanimlar;
-using JalmeRia.Baglanti;
-using JalmeRia.ReelAdo.TransferModels;
-using JalmeRia.Helper;
 using TeldaRia.Utilities;
 using ZallaNix.OrtakTanimlar;
 using DalleDex.ADO;

@@ -1,13 +1,10 @@
 using ReelClassLibrary.ORTAK.ENUM;
-using ReelClassLibrary.STOKYONETIMI.KARTLAR;
 using WelmeVia.MIKRO.Ortak;
 using ZallaNix.MIKRO.MDL;
 using ZallaNix.OrtakTanimlar;
 using ZallaNix.StokYonetimi.Kartlar;
 using DalleDex.ADO;
 using DalleDex.IxvaTo;
-using DalleDex.MenuYonetimi.Sublar;
-using DalleDex.Reports;
 using DalleDex.StokYonetimi.Kartlar;
 using DalleDex.Structure;
 using TeldaRia;

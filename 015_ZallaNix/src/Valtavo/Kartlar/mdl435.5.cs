@@ -4,10 +4,6 @@ using System.Data.SqlClient;
 using System.IO.Compression;
 using System.Linq;
 using System.Transactions;
-using Dradefen.Core.Utilities.Results;
-using DradefenClassLibrary.HDF.Enum;
-using DradefenClassLibrary.MIKRO.Tables;
-using DradefenClassLibrary.ORTAK.ENUM;
 using WelmeVia.MIKRO.Ortak;
 using ZallaNix.MIKRO.MDL;
 using ZallaNix.OrtakTanimlar;
@@ -16,11 +12,6 @@ using DalleDex.ADO;
 using DalleDex.StokYonetimi.Kartlar;
 using TeldaRia;
 using TeldaRia.Utilities;
-using Dradefen.Entities.ViewModels.IxvaToViewModels.StockViewModels;
-using Dradefen.Entities.DTOs.METODVIENTEGRASYON;
-using Dradefen.Entities.DTOs;
-using Dradefen.Entities.Enums;
-using Dradefen.Entities.HDFParamater;
 using RestSharp;
 
 namespace ZallaNix.Valtavo.Kartlar

@@ -1,16 +1,10 @@
 using Reel.Core.Constants.Messages;
-using Reel.Core.Helper;
 using Reel.Core.Utilities.Results;
 using Reel.Entities.ViewModels.IxvaToViewModels.StockViewModels;
-using Reel.Entities.ViewModels.ParameterViewModels;
 using Reel.Entities.ViewModels.ProjectViewModels;
-using ReelClassLibrary.VALTAVO.SEMA.TABLO;
 using ReelClassLibrary.MIKRO.ORTAK;
-using ReelClassLibrary.MIKRO.TABLO;
 using ReelClassLibrary.ORTAK;
-using ReelClassLibrary.ORTAK.DESIGN;
 using ReelClassLibrary.ORTAK.ENUM;
-using ReelClassLibrary.SERVISLER.PURCHASE;
 using WelmeVia.MIKRO.Ortak;
 using ZallaNix.MIKRO.MDL;
 using ZallaNix.OrtakTanimlar;

@@ -1,5 +1,3 @@
-using Reel.Entities.EntityClasses.Valtavo.Project;
-using Reel.Entities.EntityClasses.Valtavo.SetProject;
 using Reel.Entities.ViewModels.IxvaToViewModels.StockViewModels;
 using RestSharp;
 using ZallaNix.OrtakTanimlar;

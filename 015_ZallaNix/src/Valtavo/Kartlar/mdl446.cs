@@ -1,8 +1,6 @@
 using Newtonsoft.Json;
 using Reel.Application;
 using MideBex;
-using Reel.Core.Concrete;
-using Reel.Core.Concrete.Erp;
 using Reel.Core.Utilities.Results;
 using Reel.DataAccess;
 using Reel.Entities;

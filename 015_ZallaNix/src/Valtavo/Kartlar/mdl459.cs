@@ -12,7 +12,6 @@ using Reel.Entities.Enums;
 using TeldaRia;
 using TeldaRia.Utilities;
 using ZallaNix.OrtakTanimlar;
-using DalleDex.Tanim;
 using DalleDex.Valtavo;
 
 namespace ZallaNix.Valtavo.Kartlar

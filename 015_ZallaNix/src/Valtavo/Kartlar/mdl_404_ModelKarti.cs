@@ -131,7 +131,7 @@ namespace ZallaNix.Valtavo.Kartlar
                         // exists, only its name and last-update fields are refreshed, and its guid
                         // is left as it was.
                         if (erpModelTanimlar
-                            .ReadData(cmd, Tools.getstring(model.ModelAdi), o.session.erp.erpversiyon)
+                            .ReadData(cmd, Tools.getstring(model.ModelAdi), o.session.erp.erpversiyon, TeldaRia.enumarations.okumaTipi.Kodla)
                             .Basarili)
                         {
                             erpModelTanimlar.mdl_lastup_user = o.session.erp.erpuserno;

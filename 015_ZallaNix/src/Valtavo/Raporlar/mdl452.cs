@@ -1,7 +1,6 @@
 using ZallaNix.OrtakTanimlar;
 using Reel.Core.Utilities.Results;
 using ZallaNix.Valtavo.Kartlar;
-using DalleDex.OrtakTanimlar;
 using DalleDex.Structure;
 using TeldaRia;
 using Utilities = TeldaRia.Utilities;
@@ -13,7 +12,6 @@ using System.Data.SqlClient;
 using System.Data.SqlTypes;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
-using Reel.Core.Utilities.Helpers.TableServices;
 using Newtonsoft.Json;
 
 

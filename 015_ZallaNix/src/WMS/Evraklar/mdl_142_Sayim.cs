@@ -1,15 +1,4 @@
 using Autofac;
-using Reel.Application.MasterLayout.Client.Director.Context;
-using Reel.Application.SystemExtend.Director.Context;
-using Reel.Application.WMSApp.Outsorce.WebService.Commands;
-using MideBex.Dto.BaseCommands.Commands;
-using MideBex.Dto.Context.GlobalParam;
-using MideBex.MasterLayout.Client.Commands;
-using Reel.DataAccess.Business.Client.WMS.Abstract;
-using Reel.DataAccess.Business.Client.WMS.Concrete;
-using Reel.DataAccess.Business.Concreate;
-using Reel.Entities.WebServices.OrderWebService;
-using Reel.Infrastructure.ClassLibrary;
 using ReelClassLibrary;
 using WelmeVia.MIKRO.Ortak;
 using ZallaNix.OrtakTanimlar;
@@ -18,18 +7,13 @@ using DalleDex.WMS.Evraklar;
 using DalleDex.WMS.Kartlar;
 using TeldaRia;
 using static TeldaRia.enumarations;
-using TeldaRia.Log;
-using TeldaRia.Static;
 using TeldaRia.Utilities;
-using Reel.Application.MasterLayout.Client.Configurations;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 
 using System.Data;
 using System.Data.SqlClient;
-using ReelTable.Kitchen.Server.ReelWMS.Context;
-using Reel.Entities.ReelCompany;
 
 namespace ZallaNix.WMS.Evraklar
 {
@@ -200,7 +184,7 @@ namespace ZallaNix.WMS.Evraklar
                         sonuc.sym_depono = evrak.Depono;
                         sonuc.sym_evrakno = evrak.EvrakNo;
                         sonuc.sym_satirno = sonuc.getSatirno(cmd, evrak.SayimTarihi, evrak.Depono, evrak.EvrakNo);
-                        if (stok.ReadData(cmd, evrak.Stokkodu, o.session.erp.erpversiyon).Basarili == false)
+                        if (stok.ReadData(cmd, evrak.Stokkodu, o.session.erp.erpversiyon, TeldaRia.enumarations.okumaTipi.Kodla).Basarili == false)
                         {
                             donen.Basarili = false;
                             donen.Sonuc = "Stok Kodu Geçersiz!";
@@ -210,7 +194,7 @@ namespace ZallaNix.WMS.Evraklar
                         // For other stocks a batch value is stored without checking.
                         if (!string.IsNullOrEmpty(evrak.Parti) && (stok.sto_detay_takip == 1 || stok.sto_detay_takip == 2))
                         {
-                            if (partilot.ReadData(cmd, evrak.Parti, o.session.erp.erpversiyon).Basarili == false)
+                            if (partilot.ReadData(cmd, evrak.Parti, o.session.erp.erpversiyon, TeldaRia.enumarations.okumaTipi.Kodla).Basarili == false)
                             {
                                 donen.Basarili = false;
                                 donen.Sonuc = "Parti Kodu Geçersiz!";
@@ -378,7 +362,7 @@ namespace ZallaNix.WMS.Evraklar
                         // The next line number within this document's series, number, type and
                         // kind is max+1, or 1 when the document has no lines yet.
                         sth.sth_satirno = Tools.Tamsayi(Tools.getstring(cmd.ExecuteScalar()));
-                        if (stok.ReadData(cmd, evrak.Stokkodu, o.session.erp.erpversiyon).Basarili == false)
+                        if (stok.ReadData(cmd, evrak.Stokkodu, o.session.erp.erpversiyon, TeldaRia.enumarations.okumaTipi.Kodla).Basarili == false)
                         {
                             donen.Basarili = false;
                             donen.Sonuc = "Stok Kodu Geçersiz!";
@@ -388,7 +372,7 @@ namespace ZallaNix.WMS.Evraklar
                         // stock's detail tracking is.
                         if (!string.IsNullOrEmpty(evrak.Parti))
                         {
-                            if (partilot.ReadData(cmd, evrak.Parti, o.session.erp.erpversiyon).Basarili == false)
+                            if (partilot.ReadData(cmd, evrak.Parti, o.session.erp.erpversiyon, TeldaRia.enumarations.okumaTipi.Kodla).Basarili == false)
                             {
                                 donen.Basarili = false;
                                 donen.Sonuc = "Parti Kodu Geçersiz!";

@@ -1,4 +1,3 @@
-using ReelClassLibrary.DatabaseModels.Improvments;
 using WelmeVia.MIKRO.Ortak;
 using ZallaNix.OrtakTanimlar;
 using ZallaNix.Sistem.Operasyonlar;

@@ -4,7 +4,6 @@ using System.Linq;
 using RestSharp;
 using Newtonsoft.Json;
 using System.Data.SqlClient;
-using JalmeRia.Util;
 using TeldaRia.Utilities;
 using System.ServiceModel;
 using WelmeVia;
@@ -15,7 +14,7 @@ using DalleDex.WMS.Operasyon;
 using WelmeVia.MIKRO.Ortak;
 using JalmeRia;
 using ZallaNix.OrtakTanimlar;
-using DalleDex.WMS.Raporlar;
+using Tools = TeldaRia.Tools;
 
 namespace ZallaNix.WMS.Evraklar
 {

@@ -306,7 +306,7 @@ namespace ZallaNix.WMS.Evraklar
 
                     // Every check below returns on the first failure with a message, so the
                     // remaining checks are not run.
-                    if (tblstok.ReadData(lcmmn, bc.stokkodu, o.session.erp.erpversiyon).Basarili == false)
+                    if (tblstok.ReadData(lcmmn, bc.stokkodu, o.session.erp.erpversiyon, TeldaRia.enumarations.okumaTipi.Kodla).Basarili == false)
                     {
                         sonuc.Basarili = false;
                         sonuc.Sonuc = "Stok Kodu Geçersiz!";
@@ -717,14 +717,14 @@ namespace ZallaNix.WMS.Evraklar
 
                     // Both warehouses must exist in the ERP warehouse table and also have a
                     // definition row, read below, that carries the location-tracking flag.
-                    if (tbldepo.ReadData(lcmmn, Tools.Tamsayi(evrak.KaynakDepo), o.session.erp.erpversiyon).Basarili == false)
+                    if (tbldepo.ReadData(lcmmn, Tools.Tamsayi(evrak.KaynakDepo), o.session.erp.erpversiyon, TeldaRia.enumarations.okumaTipi.Kodla).Basarili == false)
                     {
                         defnew.Basarili = false;
                         defnew.Sonuc = "Geçersiz Depo!" + Environment.NewLine + "Kaynak Depo Seçiniz!";
                         return defnew;
                     }
 
-                    if (tbldepo.ReadData(lcmmn, Tools.Tamsayi(evrak.ValtavoDepo), o.session.erp.erpversiyon).Basarili == false)
+                    if (tbldepo.ReadData(lcmmn, Tools.Tamsayi(evrak.ValtavoDepo), o.session.erp.erpversiyon, TeldaRia.enumarations.okumaTipi.Kodla).Basarili == false)
                     {
                         defnew.Basarili = false;
                         defnew.Sonuc = "Geçersiz Depo!" + Environment.NewLine + "Valtavo Depo Seçiniz!";
@@ -853,7 +853,7 @@ namespace ZallaNix.WMS.Evraklar
                         foreach (SrcEvrak item in dsevrak)
                         {
 
-                            if (tblstok.ReadData(lcmmn, Tools.getstring(item.stokkodu), o.session.erp.erpversiyon).Basarili == false)
+                            if (tblstok.ReadData(lcmmn, Tools.getstring(item.stokkodu), o.session.erp.erpversiyon, TeldaRia.enumarations.okumaTipi.Kodla).Basarili == false)
                             {
                                 sqlHareketekle.Rollback();
                                 defnew.Basarili = false;
@@ -1247,7 +1247,7 @@ namespace ZallaNix.WMS.Evraklar
                         int i = 0;
                         foreach (SrcEvrak item in dsevrak)
                         {
-                            if (tblstok.ReadData(lcmmn, Tools.getstring(item.stokkodu), o.session.erp.erpversiyon).Basarili == false)
+                            if (tblstok.ReadData(lcmmn, Tools.getstring(item.stokkodu), o.session.erp.erpversiyon, TeldaRia.enumarations.okumaTipi.Kodla).Basarili == false)
                             {
                                 sqlHareketekle.Rollback();
                                 defnew.Basarili = false;

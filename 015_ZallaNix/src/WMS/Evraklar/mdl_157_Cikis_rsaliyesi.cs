@@ -258,7 +258,7 @@ namespace ZallaNix.WMS.Evraklar
 
 
                     //STOK VARMI
-                    if (stokkart.ReadData(cmd, bc.stokkodu, o.session.erp.erpversiyon).Basarili == false)
+                    if (stokkart.ReadData(cmd, bc.stokkodu, o.session.erp.erpversiyon, TeldaRia.enumarations.okumaTipi.Kodla).Basarili == false)
                     {
                         dr.Basarili = false;
                         dr.Sonuc = "Stok Kodu Geçersiz!";
@@ -596,7 +596,7 @@ namespace ZallaNix.WMS.Evraklar
 
                     // CARI KONTROLU
 
-                    if (tedarikcikart.ReadData(cmd, Tools.getstring( evrak.Carikodu), o.session.erp.erpversiyon).Basarili == false)
+                    if (tedarikcikart.ReadData(cmd, Tools.getstring( evrak.Carikodu), o.session.erp.erpversiyon, TeldaRia.enumarations.okumaTipi.Kodla).Basarili == false)
                     {
                         dr.Basarili = false;
                         dr.Sonuc = "Geçersiz Cari!" + Environment.NewLine + "Cari Seçiniz!";
@@ -605,7 +605,7 @@ namespace ZallaNix.WMS.Evraklar
 
                     //DEPO KONTROLU
 
-                    if (depolarkart.ReadData(cmd, Tools.Tamsayi(evrak.Depono), o.session.erp.erpversiyon).Basarili == false)
+                    if (depolarkart.ReadData(cmd, Tools.Tamsayi(evrak.Depono), o.session.erp.erpversiyon, TeldaRia.enumarations.okumaTipi.Kodla).Basarili == false)
                     {
                         dr.Basarili = false;
                         dr.Sonuc = "Geçersiz Depo!" + Environment.NewLine + "Depo Seçiniz!";
@@ -756,7 +756,7 @@ namespace ZallaNix.WMS.Evraklar
                     {
                         // HAREKET STOK KONTROLU
 
-                        if (stokkart.ReadData(cmd, Tools.getstring(mdlevrakdetay.stokkodu), o.session.erp.erpversiyon).Basarili == false)
+                        if (stokkart.ReadData(cmd, Tools.getstring(mdlevrakdetay.stokkodu), o.session.erp.erpversiyon, TeldaRia.enumarations.okumaTipi.Kodla).Basarili == false)
                         {
                             tr.Rollback();
                             dr.Basarili = false;

@@ -85,7 +85,7 @@ namespace ZallaNix.WMS.Evraklar
                     Params parametreler = new Params();
                     REEL_LOKASYONHAREKETLERI src_lokasyonhareketleri = new REEL_LOKASYONHAREKETLERI(pCmd);
 
-                    if (!stok.ReadData(pCmd, bc.stokkodu, o.session.erp.erpversiyon).Basarili)
+                    if (!stok.ReadData(pCmd, bc.stokkodu, o.session.erp.erpversiyon, TeldaRia.enumarations.okumaTipi.Kodla).Basarili)
                     {
                         result.Basarili = false;
                         result.Sonuc = "Stok Kodu Geçersiz!";
@@ -346,7 +346,7 @@ namespace ZallaNix.WMS.Evraklar
                     REEL_LOKASYON lokasyon = new REEL_LOKASYON(pCmd);
                     REEL_LOKASYONHAREKETLERI src_lokasyonhareketleri = new REEL_LOKASYONHAREKETLERI(pCmd);
 
-                    if (!stok.ReadData(pCmd, bc.stokkodu, o.session.erp.erpversiyon).Basarili)
+                    if (!stok.ReadData(pCmd, bc.stokkodu, o.session.erp.erpversiyon, TeldaRia.enumarations.okumaTipi.Kodla).Basarili)
                     {
                         result.Basarili = false;
                         result.Sonuc = "Stok Kodu Geçersiz!";
@@ -566,7 +566,7 @@ namespace ZallaNix.WMS.Evraklar
 
                     // The depot must exist both in the ERP depot table and in the REEL depot
                     // settings. Location tracking comes from the second one.
-                    if (!depo.ReadData(pCmd, Tools.Tamsayi(evrak.Depono), o.session.erp.erpversiyon).Basarili)
+                    if (!depo.ReadData(pCmd, Tools.Tamsayi(evrak.Depono), o.session.erp.erpversiyon, TeldaRia.enumarations.okumaTipi.Kodla).Basarili)
                     {
                         result.Basarili = false;
                         result.Sonuc = "Geçersiz Depo!" + Environment.NewLine + "Depo Seçiniz!";
@@ -692,7 +692,7 @@ namespace ZallaNix.WMS.Evraklar
 
                         // The stock card is reread for each line. The unit coefficients and
                         // weights below come from it, not from the values the client sent.
-                        if (!stok.ReadData(pCmd, Tools.getstring(item.stokkodu), o.session.erp.erpversiyon).Basarili)
+                        if (!stok.ReadData(pCmd, Tools.getstring(item.stokkodu), o.session.erp.erpversiyon, TeldaRia.enumarations.okumaTipi.Kodla).Basarili)
                         {
                             TS.Rollback();
                             result.Basarili = false;

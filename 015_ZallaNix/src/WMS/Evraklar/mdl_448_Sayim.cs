@@ -7,15 +7,10 @@ using WelmeVia.MIKRO.Ortak;
 using DalleDex.WMS.Operasyon;
 using TeldaRia.Utilities;
 using ZallaNix.OrtakTanimlar;
-using WelmeVia.MIKRO.CariVeStok;
 using TeldaRia;
 using DalleDex.WMS.Kartlar;
 using DalleDex.Structure;
 using System.Data;
-using WelmeVia.MIKRO.Cari;
-using DalleDex.WMS.Views;
-using TeldaRia.Structures.Mikro;
-using DalleDex.WMS.Dokumanlar;
 using System.Data.SqlClient;
 using System.Dynamic;
 

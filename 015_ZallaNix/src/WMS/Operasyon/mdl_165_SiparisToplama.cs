@@ -1,5 +1,4 @@
 using Newtonsoft.Json;
-using WelmeVia.MIKRO.AlimSatim;
 using WelmeVia.MIKRO.Ortak;
 using ZallaNix.OrtakTanimlar;
 using ZallaNix.WMS;
@@ -7,7 +6,6 @@ using ZallaNix.WMS.Operasyon;
 using DalleDex.WMS.Evraklar;
 using DalleDex.WMS.Kartlar;
 using DalleDex.WMS.Operasyon;
-using DalleDex.WMS.MasterData;
 using TeldaRia;
 using Utilities = TeldaRia.Utilities;
 using static TeldaRia.enumarations;

@@ -13,7 +13,6 @@ using DalleDex.Entegrasyon.Pazaryeri;
 using DalleDex.WMS.Evraklar;
 using DalleDex.WMS.Kartlar;
 using DalleDex.WMS.Operasyon;
-using DalleDex.WMS.Siparis;
 using TeldaRia;
 using TeldaRia.Utilities;
 using static TeldaRia.enumarations;
@@ -259,7 +258,7 @@ namespace ZallaNix.WMS.Operasyon
                         // The same sth object is reused for every line. Only the fields set inside
                         // the loop change per line, while the header fields set above stay the
                         // same for all of them.
-                        if (!skt.ReadData(cmd, Tools.getstring(item.stokkodu), o.session.erp.erpversiyon).Basarili)
+                        if (!skt.ReadData(cmd, Tools.getstring(item.stokkodu), o.session.erp.erpversiyon, TeldaRia.enumarations.okumaTipi.Kodla).Basarili)
                         {
                             tran.Rollback();
                             dr.Basarili = false;

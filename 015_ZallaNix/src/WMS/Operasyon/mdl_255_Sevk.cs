@@ -18,6 +18,7 @@ using DalleDex.WMS.Evraklar;
 using WelmeVia.MIKRO.Ortak;
 using TeldaRia;
 using System.ComponentModel;
+using Tools = TeldaRia.Tools;
 
 namespace ZallaNix.WMS.Operasyon
 {

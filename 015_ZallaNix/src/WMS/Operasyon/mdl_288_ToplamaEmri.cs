@@ -7,7 +7,6 @@ using System.ComponentModel.DataAnnotations;
 using ZallaNix.OrtakTanimlar;
 using TeldaRia.Utilities;
 using DalleDex.Structure;
-using DalleDex.STD.Stok;
 using DalleDex.WMS.Kartlar;
 using DalleDex.WMS.Evraklar;
 using DalleDex.WMS.Operasyon;
@@ -21,6 +20,8 @@ using System.Linq;
 using Microsoft.CSharp.RuntimeBinder;
 using JalmeRia;
 using System.Text.RegularExpressions;
+using BARKOD_TANIMLARI = WelmeVia.MIKRO.Ortak.BARKOD_TANIMLARI;
+using STOKLAR = WelmeVia.MIKRO.Ortak.STOKLAR;
 
 
 namespace ZallaNix.WMS.Operasyon

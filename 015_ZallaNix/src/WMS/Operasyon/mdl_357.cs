@@ -227,7 +227,7 @@ namespace ZallaNix.WMS.Operasyon
 
                     // Checked against the ERP's warehouse table first, then against the
                     // REEL_DEPOLAR settings below; both must exist.
-                    if (dpo.ReadData(cmd, DepoNo, o.session.erp.erpversiyon).Basarili == false)
+                    if (dpo.ReadData(cmd, DepoNo, o.session.erp.erpversiyon, TeldaRia.enumarations.okumaTipi.Kodla).Basarili == false)
                     {
                         drn.Basarili = false;
                         drn.Sonuc = "Geçersiz Depo!" + Environment.NewLine + "Depo Seçiniz!";

@@ -2,8 +2,6 @@ using WelmeVia.MIKRO.Ortak;
 using ZallaNix.MIKRO.MDL;
 using ZallaNix.OrtakTanimlar;
 using JalmeRia;
-using JalmeRia.LocalModels;
-using DalleDex.Kartlar;
 using DalleDex.Structure;
 using DalleDex.WMS.Evraklar;
 using DalleDex.WMS.Kartlar;
@@ -11,7 +9,6 @@ using DalleDex.WMS.Operasyon;
 using TeldaRia;
 using static TeldaRia.enumarations;
 using TeldaRia.Utilities;
-using TeldaRia.WebApiHttpClient;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -956,7 +953,7 @@ namespace ZallaNix.WMS.Operasyon
                     par = Params.ParametreOku(o, 361, o.session.userid, TipList.Palet, ParametreNo.depono);
                     int depono =Tools.Tamsayi(par.sonuc);
 
-                    if (!DEPOLAR.ReadData(cmd, depono, o.session.erp.erpversiyon).Basarili)
+                    if (!DEPOLAR.ReadData(cmd, depono, o.session.erp.erpversiyon, TeldaRia.enumarations.okumaTipi.Kodla).Basarili)
                     {
                         sonuc.Basarili = false;
                         sonuc.Sonuc = $"Geçersiz Depo!{Environment.NewLine}Depo Seçiniz!";
@@ -2284,7 +2281,7 @@ namespace ZallaNix.WMS.Operasyon
                             decimal miktar = Tools.getdeci(dsevrak.Where(x => x.BOLGE == item.Key.ToString() && x.STOK == itemStok.Key.STOK && x.RENK == itemStok.Key.RENK && x.LOT == itemStok.Key.LOT).Sum(x => x.YUKLEME_MIKTARI));
 
 
-                            if (!STOKLAR.ReadData(cmd, Tools.getstring(itemStok.Key.STOK), o.session.erp.erpversiyon).Basarili)
+                            if (!STOKLAR.ReadData(cmd, Tools.getstring(itemStok.Key.STOK), o.session.erp.erpversiyon, TeldaRia.enumarations.okumaTipi.Kodla).Basarili)
                             {
                                 trans.Rollback();
                                 sonuc.Basarili = false;

@@ -15,6 +15,7 @@ using DalleDex.ADO;
 using Reel.Entities.Dtos.MarketPlaces;
 using ZallaNix.Entegrasyon;
 using Reel.Core.Utilities.Results;
+using Tools = TeldaRia.Tools;
 
 
 namespace ZallaNix.WMS.Operasyon

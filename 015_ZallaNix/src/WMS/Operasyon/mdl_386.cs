@@ -1,12 +1,6 @@
 using Newtonsoft.Json;
 using WelmeVia.MIKRO.Ortak;
 using JalmeRia;
-using JalmeRia.BakimOnarim;
-using JalmeRia.Madde;
-using JalmeRia.Malzeme;
-using JalmeRia.SatisSevkiyat;
-using JalmeRia.WMSDepoGiris;
-using JalmeRia.WMSEnvanter;
 using DalleDex.ADO;
 using DalleDex.Logs;
 using DalleDex.Structure;

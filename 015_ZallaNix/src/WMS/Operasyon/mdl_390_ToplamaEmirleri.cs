@@ -27,6 +27,7 @@ using System.ComponentModel;
 using DalleDex.WMS.Operasyon;
 using DalleDex.WMS.Kartlar;
 using DalleDex.WMS.Evraklar;
+using Tools = TeldaRia.Tools;
 namespace ZallaNix.WMS.Operasyon
 {
     public class mdl_390_ToplamaEmirleri : BaseModel

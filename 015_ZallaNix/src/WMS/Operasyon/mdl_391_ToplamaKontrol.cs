@@ -7,18 +7,11 @@ using TeldaRia.Utilities;
 using TeldaRia;
 using Newtonsoft.Json;
 using ZallaNix.OrtakTanimlar;
-using ReelStructures;
 using DalleDex.WMS.Kartlar;
 using DalleDex.WMS.Evraklar;
-using ReelServices;
-using ReelData;
-using WelmeVia.LOGO.Siparis;
 using WelmeVia.MIKRO.Ortak;
 using DalleDex.WMS.Operasyon;
-using DalleDex.WMS.Integration;
 using RestSharp;
-using TeldaRia.MailServices;
-using ReelClassLibrary.Config;
 
 namespace ZallaNix.WMS.Operasyon
 {

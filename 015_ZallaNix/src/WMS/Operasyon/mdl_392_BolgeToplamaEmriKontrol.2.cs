@@ -1,13 +1,9 @@
 using Newtonsoft.Json;
-using ReelClassLibrary.Config;
 using WelmeVia.MIKRO.Ortak;
 using ZallaNix.OrtakTanimlar;
-using ReelStructures;
-using DalleDex.WMS.Integration;
 using DalleDex.WMS.Kartlar;
 using DalleDex.WMS.Operasyon;
 using TeldaRia;
-using TeldaRia.MailServices;
 using TeldaRia.Utilities;
 using System;
 using System.CodeDom;

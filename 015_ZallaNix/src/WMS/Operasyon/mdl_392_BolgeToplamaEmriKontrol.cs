@@ -1165,7 +1165,7 @@ WHERE VP.MikroVehiclePlanningId in (@MikroVehiclePlanningId)) and (P.PaletBarkod
 
                             if (Barkodu.bar_baglantitipi == 1)
                             {
-                                if (Stok.ReadData(command,Tools.getstring( Barkodu.bar_stokkodu),o.session.erp.erpversiyon).Basarili)
+                                if (Stok.ReadData(command, Tools.getstring( Barkodu.bar_stokkodu), o.session.erp.erpversiyon, TeldaRia.enumarations.okumaTipi.Kodla).Basarili)
 
                                 {
                                     decimal tumsayi = 1;
@@ -1564,7 +1564,7 @@ WHERE VP.MikroVehiclePlanningId in (@MikroVehiclePlanningId)) and (P.PaletBarkod
                                             command.Parameters.AddWithValue("@BirimNo", 1);
                                             if (Kontrol.ReadData(command))
                                             {
-                                                Stok.ReadData(command, bolgedetay.Stokkodu, o.session.erp.erpversiyon);
+                                                Stok.ReadData(command, bolgedetay.Stokkodu, o.session.erp.erpversiyon, TeldaRia.enumarations.okumaTipi.Kodla);
                                                 // Here the multiplier starts at 0, so a unit other
                                                 // than "2" or "3" gives toplam 0. The package scan
                                                 // in KaydetLokal, by contrast, defaults to 1.

@@ -11,11 +11,9 @@ using Utilities = TeldaRia.Utilities;
 using WelmeVia;
 using static ZallaNix.WMS.Operasyon.mdl_395;
 using System.Data.SqlClient;
-using WelmeVia.ENUMS;
 using DalleDex.WMS;
-using DalleDex.MIKRO;
-using DalleDex.Entity;
 using STOKLAR = WelmeVia.MIKRO.Ortak.STOKLAR;
+using Tools = TeldaRia.Tools;
 
 namespace ZallaNix.WMS.Operasyon
 {
@@ -165,13 +163,13 @@ namespace ZallaNix.WMS.Operasyon
                     {
                         // The same STOKLAR instance is reused for both lookups. Only the success
                         // flag is read, so this is purely an existence check on each code.
-                        if (stok.ReadData(sqlCommand, Tools.getstring(YeniStokkodu), o.session.erp.erpversiyon).Basarili == false)
+                        if (stok.ReadData(sqlCommand, Tools.getstring(YeniStokkodu), o.session.erp.erpversiyon, TeldaRia.enumarations.okumaTipi.Kodla).Basarili == false)
                         {
                             dr.Basarili = false;
                             dr.Sonuc = "Geçersiz Stok Kodu: " + Tools.getstring(YeniStokkodu);
                             return dr;
                         }
-                        if (stok.ReadData(sqlCommand, Tools.getstring(EskiStokkodu), o.session.erp.erpversiyon).Basarili == false)
+                        if (stok.ReadData(sqlCommand, Tools.getstring(EskiStokkodu), o.session.erp.erpversiyon, TeldaRia.enumarations.okumaTipi.Kodla).Basarili == false)
                         {
                             dr.Basarili = false;
                             dr.Sonuc = "Geçersiz Stok Kodu: " + Tools.getstring(EskiStokkodu);
@@ -293,7 +291,7 @@ WHERE PaletBarkodu = @PaletBarkodu AND Stokkodu = @EskiStok AND BirimNo =@bar_bi
                     STOKLAR stok = new STOKLAR();
                     try
                     {
-                        if (stok.ReadData(sqlCommand, Tools.getstring(YeniStokkodu), o.session.erp.erpversiyon).Basarili == false)
+                        if (stok.ReadData(sqlCommand, Tools.getstring(YeniStokkodu), o.session.erp.erpversiyon, TeldaRia.enumarations.okumaTipi.Kodla).Basarili == false)
                         {
                             dr.Basarili = false;
                             dr.Sonuc = "Geçersiz Stok Kodu: " + Tools.getstring(YeniStokkodu);
@@ -403,7 +401,7 @@ WHERE PaletBarkodu = @PaletBarkodu AND Stokkodu = @EskiStok AND BirimNo =@BirimN
                     {
                         // The new stock code is only checked for existence. The update below
                         // filters by each row's current code.
-                        if (stok.ReadData(sqlCommand, Tools.getstring(YeniStokkodu), o.session.erp.erpversiyon).Basarili == false)
+                        if (stok.ReadData(sqlCommand, Tools.getstring(YeniStokkodu), o.session.erp.erpversiyon, TeldaRia.enumarations.okumaTipi.Kodla).Basarili == false)
                         {
                             dr.Basarili = false;
                             dr.Sonuc = "Geçersiz Stok Kodu: " + Tools.getstring(YeniStokkodu);
@@ -490,7 +488,7 @@ WHERE PaletBarkodu = @PaletBarkodu AND Stokkodu = @EskiStok ";
                     STOKLAR stok = new STOKLAR();
                     try
                     {
-                        if (stok.ReadData(sqlCommand, Tools.getstring(YeniStokkodu), o.session.erp.erpversiyon).Basarili == false)
+                        if (stok.ReadData(sqlCommand, Tools.getstring(YeniStokkodu), o.session.erp.erpversiyon, TeldaRia.enumarations.okumaTipi.Kodla).Basarili == false)
                         {
                             dr.Basarili = false;
                             dr.Sonuc = "Geçersiz Stok Kodu: " + Tools.getstring(YeniStokkodu);

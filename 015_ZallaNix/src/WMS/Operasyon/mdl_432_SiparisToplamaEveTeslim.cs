@@ -1054,7 +1054,7 @@ namespace ZallaNix.WMS.Operasyon
                     }
                     // The order line is read by its guid. It supplies sip_miktar for the over-pick
                     // check below.
-                    if (!siparis.ReadData(cmd, getguid(evrak.SiparisGuid), o.session.erp.erpversiyon).Basarili)
+                    if (!siparis.ReadData(cmd, o.session.erp.erpversiyon, getguid(evrak.SiparisGuid)).Basarili)
                     {
                         dt.Basarili = false;
                         dt.Sonuc = "Siparis Bulunamadı: " ;

@@ -304,7 +304,7 @@ namespace ZallaNix.WMS.Operasyon
 
                     foreach (SrcDetay row in dsdetay)
                     {
-                        if (!stk.ReadData(cmd, Tools.getstring(row.stokkodu), o.session.erp.erpversiyon).Basarili)
+                        if (!stk.ReadData(cmd, Tools.getstring(row.stokkodu), o.session.erp.erpversiyon, TeldaRia.enumarations.okumaTipi.Kodla).Basarili)
                         {
                             logtran.Rollback();
                             dr.Basarili = false;

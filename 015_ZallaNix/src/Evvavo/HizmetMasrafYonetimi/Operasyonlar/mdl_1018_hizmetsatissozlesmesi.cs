@@ -1,6 +1,5 @@
 using WelmeVia.MIKRO.Ortak;
 using ZallaNix.OrtakTanimlar;
-using JalmeRia.Log;
 using DalleDex;
 using TeldaRia;
 using TeldaRia.Utilities;
@@ -138,21 +137,21 @@ namespace ZallaNix.Evvavo.HizmetMasrafYonetimi.Operasyonlar
                     }
                     // All three service codes must resolve, even for a service whose transfer flag
                     // is off.
-                    sonuc = hiz.ReadData(cmd, Tools.getstring(bc.egitimhizmetkodu), o.session.erp.erpversiyon);
+                    sonuc = hiz.ReadData(cmd, Tools.getstring(bc.egitimhizmetkodu), o.session.erp.erpversiyon, TeldaRia.enumarations.okumaTipi.Kodla);
                     if (!sonuc.Basarili)
                     {
                         sonuc.Basarili = false;
                         sonuc.Sonuc = "Eğitim Hizmet Kodunu Seçiniz!";
                         return sonuc;
                     }
-                    sonuc = yemekhiz.ReadData(cmd, Tools.getstring(bc.yemekhizmetkodu), o.session.erp.erpversiyon);
+                    sonuc = yemekhiz.ReadData(cmd, Tools.getstring(bc.yemekhizmetkodu), o.session.erp.erpversiyon, TeldaRia.enumarations.okumaTipi.Kodla);
                     if (!sonuc.Basarili)
                     {
                         sonuc.Basarili = false;
                         sonuc.Sonuc = "Yemek Hizmet Kodunu Seçiniz!";
                         return sonuc;
                     }
-                    sonuc = etuthiz.ReadData(cmd, Tools.getstring(bc.etuthizmetkodu), o.session.erp.erpversiyon);
+                    sonuc = etuthiz.ReadData(cmd, Tools.getstring(bc.etuthizmetkodu), o.session.erp.erpversiyon, TeldaRia.enumarations.okumaTipi.Kodla);
                     if (!sonuc.Basarili)
                     {
                         sonuc.Basarili = false;
@@ -162,7 +161,7 @@ namespace ZallaNix.Evvavo.HizmetMasrafYonetimi.Operasyonlar
                     // The responsibility centre is optional and is only checked when one is given.
                     if (!string.IsNullOrEmpty(bc.sorumlulukmerkezi))
                     {
-                        sonuc = sormerk.ReadData(cmd, Tools.getstring(bc.sorumlulukmerkezi), o.session.erp.erpversiyon);
+                        sonuc = sormerk.ReadData(cmd, Tools.getstring(bc.sorumlulukmerkezi), o.session.erp.erpversiyon, TeldaRia.enumarations.okumaTipi.Kodla);
                         if (!sonuc.Basarili)
                         {
                             sonuc.Basarili = false;

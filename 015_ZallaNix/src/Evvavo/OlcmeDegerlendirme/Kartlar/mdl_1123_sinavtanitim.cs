@@ -1,8 +1,6 @@
 using ReelClassLibrary.Evvavo.Kartlar;
 using ZallaNix.Evvavo.Kartlar;
 using ZallaNix.OrtakTanimlar;
-using JalmeRia.Evvavo.Kartlar;
-using JalmeRia.Evvavo.Sistem.Cariler;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -17,7 +15,6 @@ using System.ComponentModel.DataAnnotations;
 using Newtonsoft.Json;
 using System.Data;
 using System.Data.SqlClient;
-using JalmeRia.Evvavo.OlcmeDegerlendirme.Kartlar;
 using ReelClassLibrary.Evvavo.Sistem.Kartlar;
 using ReelClassLibrary.Evvavo;
 using ReelClassLibrary.Evvavo.ENUM;

@@ -1,9 +1,7 @@
 using Newtonsoft.Json;
 using ReelClassLibrary.Evvavo.OlcmeDegerlendirme.Kartlar;
 using ReelClassLibrary.Evvavo.Sistem.Kartlar;
-using WelmeVia.OrtakTanimlar.Structures;
 using ZallaNix.OrtakTanimlar;
-using DalleDex.OrtakTanimlar.Tables;
 using DalleDex.Evvavo.OlcmeDegerlendirme;
 using DalleDex.Structure;
 using TeldaRia;

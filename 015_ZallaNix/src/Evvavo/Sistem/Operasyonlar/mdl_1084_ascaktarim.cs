@@ -6,7 +6,6 @@ using System.Xml.Serialization;
 using TeldaRia;
 using TeldaRia.Utilities;
 using Newtonsoft.Json;
-using MideBex.ComboBoxs;
 using ZallaNix.Evvavo.Sistem.Operasyonlar;
 using ZallaNix.Evvavo.Sistem.Kartlar;
 using ZallaNix.OrtakTanimlar;
@@ -17,7 +16,6 @@ using System.Data.SqlClient;
 using System.Data;
 using static ZallaNix.Evvavo.Sistem.Operasyonlar.mdl_1084_ascaktarim;
 using System.ServiceModel;
-using Reel.Core.Mapping;
 
 namespace ZallaNix.Evvavo.Sistem.Operasyonlar
 {
