@@ -2889,6 +2889,7 @@ namespace TeldaRia
             projekodu = 58,
             read = 59,
             sistem = 60,
+            primarygeneric = 61,
             stokKodundan = StokKodundan,
             stok_kodu = Stokkodu,
             stokkodu = Stokkodu,

@@ -7,7 +7,7 @@ using static TeldaRia.enumarations;
 namespace WelmeVia.MIKRO.Ortak
 {
     /// <summary>
-    /// Row of the ERP's account addresses table (CARI_HESAP_ADRESLERI) whatever the ERP version: the columns of the V17 layout. Reading, inserting and updating go through MIKROBASE, which takes the table name from
+    /// Row of the ERP's account addresses table (CARI_HESAP_ADRESLERI) whatever the ERP version: the columns of the V17 layout and the record numbers of the older versions. Reading, inserting and updating go through MIKROBASE, which takes the table name from
     /// the class name and the column list from the live table, so columns a version lacks are left out.
     /// </summary>
     public class CARI_HESAP_ADRESLERI : MIKROBASE
@@ -142,11 +142,23 @@ namespace WelmeVia.MIKRO.Ortak
         public string adr_efatura_alias { get; set; }
         [Description("nvarchar-120")]
         public string adr_eirsaliye_alias { get; set; }
+        [Description("int")]
+        public int adr_RECno { get; set; }
+        [Description("int")]
+        public int adr_RECid_DBCno { get; set; }
+        [Description("int")]
+        public int adr_RECid_RECno { get; set; }
 
         /// <summary>Runs the query the caller prepared and fills the row from it.</summary>
         public DefaultReturn ReadData(SqlCommand km, ErpVersions V)
         {
             return ReadData(km);
+        }
+
+        /// <summary>Reads the row whose key (the "*" column) is recno.</summary>
+        public DefaultReturn ReadData(SqlCommand km, ErpVersions V, object recno)
+        {
+            return ReadData(km, recno);
         }
 
         /// <summary>Reads the row by the value and reading kind given.</summary>

@@ -401,6 +401,12 @@ namespace WelmeVia.MIKRO.Ortak
             return ReadData(km);
         }
 
+        /// <summary>Reads the row whose key (the "*" column) is recno.</summary>
+        public DefaultReturn ReadData(SqlCommand km, ErpVersions V, object recno)
+        {
+            return ReadData(km, recno);
+        }
+
         /// <summary>Reads the row by the value and reading kind given.</summary>
         public DefaultReturn ReadData(SqlCommand km, object deger, ErpVersions V, okumaTipi okumaTipi)
         {

@@ -410,6 +410,12 @@ namespace WelmeVia.MIKRO.Ortak
             return ReadData(km);
         }
 
+        /// <summary>Reads the stock card whose key (sto_Guid) is recno.</summary>
+        public DefaultReturn ReadData(SqlCommand km, ErpVersions V, object recno)
+        {
+            return ReadData(km, recno);
+        }
+
         /// <summary>Reads the stock card whose code (sto_kod) is kod.</summary>
         public DefaultReturn ReadData(SqlCommand km, object kod, ErpVersions V)
         {

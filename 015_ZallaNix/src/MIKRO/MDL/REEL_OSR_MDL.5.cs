@@ -10,6 +10,7 @@ using static TeldaRia.enumarations;
 using TeldaRia.Utilities;
 using System;
 using System.Data.SqlClient;
+using REEL_OSR_YUKLEME_EVRAK = ReelClassLibrary.PririLia.DisTicaret.REEL_OSR_YUKLEME_EVRAK;
 
 namespace ZallaNix.MIKRO.MDL
 {

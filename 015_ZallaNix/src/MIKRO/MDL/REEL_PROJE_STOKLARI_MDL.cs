@@ -12,6 +12,8 @@ namespace ZallaNix.MIKRO.MDL
     using TeldaRia; 
     using TeldaRia.Utilities; 
     using Newtonsoft.Json; 
+using REEL_PROJE_STOKLARI = ReelClassLibrary.PririLia.StokYonetimi.REEL_PROJE_STOKLARI;
+using Tablo = DalleDex.StokYonetimi.Kartlar;
  
     public class REEL_PROJE_STOKLARI_MDL 
     { 
@@ -26,7 +28,7 @@ namespace ZallaNix.MIKRO.MDL
                     conn.Open(); 
                     var cmd = conn.CreateCommand(); //cmd initializing 
                     cmd.Connection.ChangeDatabase(Tools.getstring(o.session.erp.erpdbname)); 
-                    REEL_PROJE_STOKLARI tb = new REEL_PROJE_STOKLARI(cmd); 
+                    Tablo.REEL_PROJE_STOKLARI tb = new Tablo.REEL_PROJE_STOKLARI(cmd); 
  
                     // Zero removes the command timeout, so the query waits as long as it runs.
                     cmd.CommandTimeout = 0; 
@@ -68,7 +70,7 @@ ORDER by pro_kodu";
                     conn.Open(); 
                     var cmd = conn.CreateCommand(); //cmd initializing 
                     cmd.Connection.ChangeDatabase(Tools.getstring(o.session.erp.erpdbname)); 
-                    REEL_PROJE_STOKLARI tb = new REEL_PROJE_STOKLARI(cmd); 
+                    Tablo.REEL_PROJE_STOKLARI tb = new Tablo.REEL_PROJE_STOKLARI(cmd); 
  
                     cmd.CommandTimeout = 0; 
                     cmd.CommandText = @"select *,dbo.fn_StokIsmi(ps_stokkodu) as StokIsmi from REEL_PROJE_STOKLARI with(NOLOCK) where ps_projekodu=@projekodu order by ps_satirno"; 
@@ -159,7 +161,7 @@ ORDER by pro_kodu";
                     conn.Open(); 
                     var cmd = conn.CreateCommand(); //cmd initializing 
                     cmd.Connection.ChangeDatabase(Tools.getstring(o.session.erp.erpdbname)); 
-                    REEL_PROJE_STOKLARI tb = new REEL_PROJE_STOKLARI(cmd); 
+                    Tablo.REEL_PROJE_STOKLARI tb = new Tablo.REEL_PROJE_STOKLARI(cmd); 
                     CARI_HESAPLAR_MDL carimdl = new CARI_HESAPLAR_MDL(); 
                     PROJELER pro = new PROJELER(); 
                     ITHALAT_DOSYALARI ith = new ITHALAT_DOSYALARI(); 
@@ -400,7 +402,7 @@ set
                     conn.Open(); 
                     var cmd = conn.CreateCommand(); //cmd initializing 
                     cmd.Connection.ChangeDatabase(Tools.getstring(o.session.erp.erpdbname)); 
-                    REEL_PROJE_STOKLARI tb = new REEL_PROJE_STOKLARI(cmd); 
+                    Tablo.REEL_PROJE_STOKLARI tb = new Tablo.REEL_PROJE_STOKLARI(cmd); 
                     STOKLAR_MDL stokmdl = new STOKLAR_MDL(); 
                     CARI_HESAPLAR_MDL carimdl = new CARI_HESAPLAR_MDL(); 
  
@@ -447,7 +449,7 @@ set
                     conn.Open();
                     var cmd = conn.CreateCommand();
                     cmd.Connection.ChangeDatabase(Tools.getstring(o.session.erp.erpdbname));
-                    REEL_PROJE_STOKLARI tb = new REEL_PROJE_STOKLARI(cmd);
+                    Tablo.REEL_PROJE_STOKLARI tb = new Tablo.REEL_PROJE_STOKLARI(cmd);
 
                     PROJELER pro = new PROJELER();
 
@@ -542,7 +544,7 @@ set
                     conn.Open();
                     var cmd = conn.CreateCommand();
                     cmd.Connection.ChangeDatabase(Tools.getstring(o.session.erp.erpdbname));
-                    REEL_PROJE_STOKLARI tb = new REEL_PROJE_STOKLARI(cmd);
+                    Tablo.REEL_PROJE_STOKLARI tb = new Tablo.REEL_PROJE_STOKLARI(cmd);
                     cmd.CommandText = "select * from REEL_PROJE_STOKLARI with(nolock) where ps_guid=@ps_guid";
                     cmd.Parameters.Clear();
                     cmd.Parameters.AddWithValue("@ps_guid", row.ps_guid);
@@ -653,7 +655,7 @@ set
                     conn.Open();
                     var cmd = conn.CreateCommand();
                     cmd.Connection.ChangeDatabase(Tools.getstring(o.session.erp.erpdbname));
-                    REEL_PROJE_STOKLARI tb = new REEL_PROJE_STOKLARI(cmd);
+                    Tablo.REEL_PROJE_STOKLARI tb = new Tablo.REEL_PROJE_STOKLARI(cmd);
                     cmd.CommandTimeout = 0;
                     cmd.CommandText = @"select COUNT(*) from REEL_PROJE_STOKLARI with(NOLOCK) where ps_projekodu=@projekodu";
                     cmd.Parameters.Clear();
@@ -715,7 +717,7 @@ order by ps_projekodu";
                     conn.Open();
                     var cmd = conn.CreateCommand();
                     cmd.Connection.ChangeDatabase(Tools.getstring(o.session.erp.erpdbname));
-                    REEL_PROJE_STOKLARI tb = new REEL_PROJE_STOKLARI(cmd);
+                    Tablo.REEL_PROJE_STOKLARI tb = new Tablo.REEL_PROJE_STOKLARI(cmd);
                     cmd.CommandTimeout = 0;
                     // GROUP BY collapses the joined rows to one line per project and customer,
                     // whatever the number of matching price rows.
@@ -754,7 +756,7 @@ where ps_stokkodu=@stokkodu group by ps_projekodu,pro_musterikodu";
                     conn.Open();
                     var cmd = conn.CreateCommand();
                     cmd.Connection.ChangeDatabase(Tools.getstring(o.session.erp.erpdbname));
-                    REEL_PROJE_STOKLARI tb = new REEL_PROJE_STOKLARI(cmd);
+                    Tablo.REEL_PROJE_STOKLARI tb = new Tablo.REEL_PROJE_STOKLARI(cmd);
                     // Bulunan Stok Değişiminde Stoğu Bulunan Projelerin Adı Değişmesin Diye Yapıldı!
                     PROJELER proje = new PROJELER();
                     cmd.CommandTimeout = 0;
