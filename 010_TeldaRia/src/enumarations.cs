@@ -2417,6 +2417,10 @@ namespace TeldaRia
             // description read through either name is the same), then members only the callers
             // name, numbered after the members above.
             SERI_NO = SERINO,
+            Standart = YOK,
+            PartiKodlu = PARTI,
+            Lotlu = PARTILOT,
+            SeriNoluDetayli = SERINO,
             DETAY_TAKIP_YOK = 6,
             LOT_NO = 7,
             LOT_TAKIBI = 8,
@@ -2426,6 +2430,8 @@ namespace TeldaRia
             SERI_TAKIBI = 12,
             SKT_VE_LOT_NO = 13,
             SKT_YADA_LOT_NO = 14,
+            HareketliLotlu = 15,
+            RafDetayli_TeminTarihli = 16,
         }
 
         /// <summary>

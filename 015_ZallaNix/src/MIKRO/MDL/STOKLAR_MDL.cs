@@ -19,7 +19,7 @@ using OBJSTOKOTV = ReelClassLibrary.MIKRO.ORTAK;
 using Enums = TeldaRia.enumarations;
 using STOKLAR = WelmeVia.MIKRO.Ortak.STOKLAR;
 using BARKOD_TANIMLARI = WelmeVia.MIKRO.Ortak.BARKOD_TANIMLARI;
-using MULTIKOD_TANIMLARI = WelmeVia.MIKRO.Ortak.MULTIKOD_TANIMLARI;
+using MULTIKOD_TANIMLARI = ReelClassLibrary.MIKRO.Tables.MULTIKOD_TANIMLARI;
 namespace ZallaNix.MIKRO.MDL
 {
     /// <summary>

@@ -22,7 +22,7 @@ using TeldaRia.Utilities;
 using static ZallaNix.Valtavo.Kartlar.mdl435;
 using STOKLAR = WelmeVia.MIKRO.Ortak.STOKLAR;
 using BARKOD_TANIMLARI = WelmeVia.MIKRO.Ortak.BARKOD_TANIMLARI;
-using MULTIKOD_TANIMLARI = WelmeVia.MIKRO.Ortak.MULTIKOD_TANIMLARI;
+using MULTIKOD_TANIMLARI = ReelClassLibrary.MIKRO.Tables.MULTIKOD_TANIMLARI;
 
 namespace ZallaNix.Valtavo.Kartlar
 {

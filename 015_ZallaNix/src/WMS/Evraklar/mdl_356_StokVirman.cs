@@ -21,6 +21,7 @@ using System.ComponentModel.DataAnnotations;
 using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
+using EVRAK_ACIKLAMALARI = WelmeVia.MIKRO.Ortak.EVRAK_ACIKLAMALARI;
 
 namespace ZallaNix.WMS.Evraklar
 {

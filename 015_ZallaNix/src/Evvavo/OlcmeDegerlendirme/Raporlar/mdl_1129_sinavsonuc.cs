@@ -12,6 +12,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Text;
+using REEL_PUAN_TURLERI = DalleDex.Evvavo.OlcmeDegerlendirme.REEL_PUAN_TURLERI;
 
 namespace ZallaNix.Evvavo.OlcmeDegerlendirme.Raporlar
 {
