@@ -8,14 +8,12 @@ using ReelClassLibrary;
 using ReelClassLibrary.Sistem.Ortak;
 using BririLix.Sistem;
 using BririLix.Sistem.Operasyonlar;
-using ZallaNix.Carkod;
 using ZallaNix.GorevYonetimi.Kartlar;
 using ZallaNix.MIKRO.MDL;
 using ZallaNix.OutSource;
 using ZallaNix.Sistem;
 using ZallaNix.Sistem.Kartlar;
 using ZallaNix.SatisYonetimi.Evraklar;
-using ZallaNix.Stoklar;
 using ZallaNix.WMS.Evraklar;
 using TeldaRia;
 using TeldaRia.Utilities;
@@ -480,7 +478,8 @@ namespace PririLia
 
         private void frmanasayfa_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // The session is logged out whenever the main window closes.
+            // The session is logged out whenever the main window closes; a cancelled login has none.
+            if (Oturum.o == null) return;
             mdllogin m = new ZallaNix.Sistem.mdllogin(Oturum.o, Oturum.o.session);
             m.SessionLogout();
         }
