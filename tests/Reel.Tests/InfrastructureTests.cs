@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Net;
 using System.Net.Http;
 using System.Text;
@@ -11,9 +12,11 @@ using GraphQL.Client.Serializer.Newtonsoft;
 using Reel.Application.Interfaces;
 using Reel.Core.Utilities.Results;
 using Reel.Entities.Dtos.CargoManagements;
+using Reel.Entities.Dtos.EDocuments;
 using Reel.Entities.Enums;
 using Reel.Infrastructure.Cargos.Services;
 using Reel.Infrastructure.MarketPlaces;
+using Reel.Infrastructure.UblTrServices;
 using Xunit;
 
 namespace Reel.Tests
@@ -98,6 +101,38 @@ namespace Reel.Tests
             var ex = await Assert.ThrowsAsync<Exception>(() => new IkasService().GetProductDataAsync(client, new GraphQLRequest { Query = "query { listProduct { data { id } } }" }));
 
             Assert.Equal("GraphQL Hataları: Yetkisiz, Sayfa yok", ex.Message);
+        }
+
+        [Fact]
+        public void Invoice_written_as_UBL_TR_reads_back_with_its_parties_totals_and_lines()
+        {
+            var invoice = new InvoiceDto
+            {
+                ProfileID = EDocumentProfileIDTypes.TEMELFATURA, InvoiceTypeCode = InvoiceCodeTypes.SATIS, ID = "ABC2026000000001",
+                UUID = Guid.NewGuid().ToString().ToUpper(), IssueDate = new DateTime(2026, 3, 5), DocumentCurrencyCode = "TRY",
+                AccountingSupplierParty = new SupplierPartyDto { Party = new PartyDto { TaxNumber = "1234567890", PartyName1 = "Delta Kargo A.Ş." } },
+                AccountingCustomerParty = new CustomerPartyDto { Party = new PartyDto { TaxNumber = "12345678901", PartyName1 = "Öztürk", PartyName2 = "Ayşe" } },
+                LegalMonetaryTotal = new MonetaryTotalDto { LineExtensionAmount = 100m, TaxInclusiveAmount = 120m, PayableAmount = 120m },
+                InvoiceLines = new List<InvoiceLineDto> { new InvoiceLineDto { ID = "1", InvoicedQuantity = 2, InvoicedQuantityUnit = "C62", Price = 50.5m, LineExtensionAmount = 101m, ItemName = "Vida", ItemSellersItemIdentification = "HZM0000016" } }
+            };
+            var service = new UblTrService();
+            string folder = Path.GetTempPath();
+
+            var written = service.InvoiceSerialize(invoice, folder);
+            string file = Path.Combine(folder, written.Message + ".xml");
+            var read = service.GetEinvoice(File.ReadAllText(file)).Data;
+            File.Delete(file);
+
+            Assert.Equal(invoice.UUID, read.UUID);
+            Assert.Equal("TEMELFATURA", read.ProfileID);
+            Assert.Equal("SATIS", read.InvoiceTypeCode);
+            Assert.Equal(new DateTime(2026, 3, 5), read.IssueDate);
+            Assert.Equal("1234567890", read.AccountingSupplierParty.TaxNumber);
+            Assert.Equal("DELTA KARGO A.Ş.", read.AccountingSupplierParty.PartyName);
+            Assert.Equal("1234567890", read.SignatoryParty.TaxNumber);
+            Assert.Equal("AYŞE ÖZTÜRK", read.AccountingCustomerParty.PartyName);
+            Assert.Equal(120m, read.PayableAmount);
+            Assert.Equal(50.5m, read.InvoiceLines.Find(x => x.ItemSellersItemIdentification == "HZM0000016").Price);
         }
     }
 }
