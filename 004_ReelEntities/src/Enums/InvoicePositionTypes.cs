@@ -17,6 +17,10 @@ namespace Reel.Entities.Enums
         [Description("Taslak")]
         Draft = 3,
         [Description("Dosya")]
-        DOSYA = 4
+        DOSYA = 4,
+        [Description("Gelen")]
+        Gelen = Incoming,
+        [Description("Giden")]
+        Giden = OutGoing
     }
 }

@@ -15,6 +15,10 @@ namespace Reel.Entities.Enums
         [Description("E-Arşiv")]
         EARSIV = 2,
         [Description("Bilgi Fişi")]
-        BILGIFISI = 3
+        BILGIFISI = 3,
+        [Description("E-Fatura")]
+        EInvoice = EFATURA,
+        [Description("E-Arşiv")]
+        EArchive = EARSIV
     }
 }

@@ -53,6 +53,8 @@ namespace Reel.Infrastructure.EMikroService {
 
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://tempuri.org/")]
     public class DocumentHeaderDataInfo {
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=0)]
+        public System.Nullable<System.DateTime> DocumentDate { get; set; }
     }
 
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://tempuri.org/")]
@@ -117,6 +119,30 @@ namespace Reel.Infrastructure.EMikroService {
 
         [System.Xml.Serialization.XmlElementAttribute(Order=1)]
         public string GIBSerial { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public long GIBSerialId { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        public ProfileType InvoiceType { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=4)]
+        public string InvoiceTypeCode { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=5)]
+        public string UserTaxIdentification { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=6)]
+        public string UserTitle { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=7)]
+        public string InvoiceCurrencyCode { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=8)]
+        public DocumentHeaderDataInfo DocumentHeader { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=9)]
+        public InvoiceSummaryDataInfo Summary { get; set; }
     }
 
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://tempuri.org/")]
@@ -125,6 +151,30 @@ namespace Reel.Infrastructure.EMikroService {
 
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://tempuri.org/")]
     public enum InvoiceDateType {
+    }
+
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://tempuri.org/")]
+    public class InvoiceSummaryDataInfo {
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public decimal TaxExclusiveAmount { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public decimal TaxInclusiveAmount { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public decimal AllowanceTotalAmount { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        public decimal ChargeTotalAmount { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=4)]
+        public decimal PayableAmount { get; set; }
+    }
+
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://tempuri.org/")]
+    public enum ProfileType {
+        Basic,
+        Trading,
     }
 
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://tempuri.org/")]

@@ -6,6 +6,7 @@ using Reel.Infrastructure.MikroInvoices.Dtos;
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.IO.Compression;
 using System.Linq;
 using System.ServiceModel;
 
