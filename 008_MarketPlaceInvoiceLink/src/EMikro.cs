@@ -28,7 +28,7 @@ namespace MarketPlaceInvoiceLink
                 if (!login.Success)
                     return new ErrorDataResult<byte[]>(login.Message);
                 XmlDocument response = Call("getDocumentHtmlFromId",
-                    "<sessionId xmlns=\"" + ServiceNamespace + "\">" + SecurityElement.Escape(login.Data) + "</sessionId>"
+                    "<sessionId xmlns=\"" + ServiceNamespace + "\">" + SecurityElement.Escape(login.Message) + "</sessionId>"
                     + "<id xmlns=\"" + ServiceNamespace + "\">" + SecurityElement.Escape(id) + "</id>"
                     + "<itemPosition xmlns=\"" + ServiceNamespace + "\">" + itemPosition + "</itemPosition>"
                     + "<documentContent xmlns=\"" + ServiceNamespace + "\">DCEInvoice</documentContent>");

@@ -24,6 +24,12 @@ namespace Reel.Tests
                 return result == null ? null : new[] { result.Success.ToString(), result.Message };
             }
 
+            public string[] GetHtml(string id)
+            {
+                var result = new EMikro().GetInvoiceDocumentHtmlFromId(id, Reel.Infrastructure.EMikroService.ItemPositionType.Submitted);
+                return new[] { result.Success.ToString(), result.Success ? Encoding.UTF8.GetString(result.Data) : result.Message };
+            }
+
             public string[] GetLinks()
             {
                 var result = new Invoice().GetMarketPlaceInvoiceLinks();
@@ -99,6 +105,43 @@ namespace Reel.Tests
 
             Assert.Equal("False", result[0]);
             Assert.Contains("SqlException", result[1]);
+        }
+
+        [Fact]
+        public void The_Mikro_document_is_asked_for_with_the_session_its_login_returned()
+        {
+            var port = new TcpListener(IPAddress.Loopback, 0);
+            port.Start();
+            int number = ((IPEndPoint)port.LocalEndpoint).Port;
+            port.Stop();
+            var listener = new HttpListener();
+            listener.Prefixes.Add("http://127.0.0.1:" + number + "/");
+            listener.Start();
+            try
+            {
+                string documentRequest = null;
+                Task server = Task.Run(() =>
+                {
+                    foreach (string reply in new[] { "<loginResult xmlns=\"http://tempuri.org/\">S-42</loginResult>", "<binaryData>" + Convert.ToBase64String(Encoding.UTF8.GetBytes("zip")) + "</binaryData>" })
+                    {
+                        var context = listener.GetContext();
+                        documentRequest = new StreamReader(context.Request.InputStream).ReadToEnd();
+                        byte[] answer = Encoding.UTF8.GetBytes("<s:Envelope xmlns:s=\"http://schemas.xmlsoap.org/soap/envelope/\"><s:Body>" + reply + "</s:Body></s:Envelope>");
+                        context.Response.OutputStream.Write(answer, 0, answer.Length);
+                        context.Response.Close();
+                    }
+                });
+
+                string[] result = Run("<add key=\"EMikroServiceUrl\" value=\"http://127.0.0.1:" + number + "/Firmbox.asmx\" />", s => s.GetHtml("ETTN-1"));
+
+                Assert.True(server.Wait(10000));
+                Assert.Contains("<sessionId xmlns=\"http://tempuri.org/\">S-42</sessionId>", documentRequest);
+                Assert.Equal(new[] { "True", "zip" }, result);
+            }
+            finally
+            {
+                listener.Close();
+            }
         }
     }
 }
