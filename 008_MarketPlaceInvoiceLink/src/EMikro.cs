@@ -5,6 +5,7 @@ using System.Net.Http;
 using System.Security;
 using System.Text;
 using System.Xml;
+using EMikroService = Reel.Infrastructure.EMikroService;
 
 namespace MarketPlaceInvoiceLink
 {
@@ -27,7 +28,7 @@ namespace MarketPlaceInvoiceLink
                 if (!login.Success)
                     return new ErrorDataResult<byte[]>(login.Message);
                 XmlDocument response = Call("getDocumentHtmlFromId",
-                    "<sessionId xmlns=\"" + ServiceNamespace + "\">" + SecurityElement.Escape(login.Data) + "</sessionId>"
+                    "<sessionId xmlns=\"" + ServiceNamespace + "\">" + SecurityElement.Escape(login.Message) + "</sessionId>"
                     + "<id xmlns=\"" + ServiceNamespace + "\">" + SecurityElement.Escape(id) + "</id>"
                     + "<itemPosition xmlns=\"" + ServiceNamespace + "\">" + itemPosition + "</itemPosition>"
                     + "<documentContent xmlns=\"" + ServiceNamespace + "\">DCEInvoice</documentContent>");

@@ -1,4 +1,3 @@
-using Reel.Entities.Abstract;
 using Reel.Entities.Concrete;
 using DalleDex.Structure;
 using System;
@@ -45,7 +44,7 @@ namespace DalleDex.ADO
         /// <summary>
         /// The constructor only forwards the command and create flag to GenerateTables.
         /// </summary>
-        public MarketPlaceOrderIntegrationQueues(SqlCommand km, bool create) : base(km, create)
+        public MarketPlaceOrderIntegrationQueues(SqlCommand km, bool create = false) : base(km, create)
         {
         }
         [Description("int*")]
