@@ -4,7 +4,7 @@ using Reel.Infrastructure.FileUploader;
 using ReelClassLibrary.Sistem.Ortak;
 using ZallaNix.OrtakTanimlar;
 using ZallaNix.Sistem.Operasyonlar;
-using JalmeRia.Params;
+using static JalmeRia.Params;
 using TeldaRia;
 using TeldaRia.Utilities;
 using System;

@@ -20,7 +20,7 @@ using ZallaNix.EIrsaliyeEDM;
 using TeldaRia;
 using TeldaRia.Utilities;
 using ZallaNix.Sistem.Operasyonlar;
-using JalmeRia.Params;
+using static JalmeRia.Params;
 using Reel.DataAccess.Concrete.Ado;
 using Reel.Infrastructure.UblTrServices;
 using Reel.Entities.Dtos.EDocuments;

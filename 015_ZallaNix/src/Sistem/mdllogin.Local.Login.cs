@@ -256,7 +256,7 @@ namespace ZallaNix.Sistem
                     if (bc.cariislem.getbool())
                     {
                         WelmeVia.MIKRO.Ortak.CARI_HESAPLAR cari = new WelmeVia.MIKRO.Ortak.CARI_HESAPLAR();
-                        result = cari.ReadData(cmd, bc.carikod.getstring(), o.session.erp.erpversiyon);
+                        result = cari.ReadData(cmd, bc.carikod.getstring(), o.session.erp.erpversiyon, okumaTipi.kod);
                         if (!result.Basarili)
                         {
                             result.Sonuc = "Geçersiz Cari! Cari Seçiniz!";

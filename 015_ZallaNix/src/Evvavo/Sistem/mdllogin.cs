@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
-using WelmeVia;
 using ZallaNix.OrtakTanimlar;
 using ZallaNix.Sistem.Kartlar;
 using DalleDex;

@@ -1,4 +1,3 @@
-using WelmeVia;
 using WelmeVia.MIKRO.Ortak;
 using ZallaNix.OrtakTanimlar;
 using DalleDex.Evvavo.Finans;

@@ -4,7 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using static TeldaRia.enumarations;
-using JalmeRia.Params;
+using static JalmeRia.Params;
 using Newtonsoft.Json;
 using ZallaNix.FinansYonetimi.Evraklar;
 using ZallaNix.MIKRO.MDL;

@@ -1,7 +1,7 @@
 using ZallaNix.EMikroService;
 using ZallaNix.OrtakTanimlar;
 using ZallaNix.Sistem.Operasyonlar;
-using JalmeRia.Params;
+using static JalmeRia.Params;
 using DalleDex;
 using DalleDex.ADO;
 using TeldaRia;

@@ -1,7 +1,6 @@
 using System;
 using System.Data.SqlClient;
 using System.Linq;
-using WelmeVia;
 using TeldaRia;
 using Utilities = TeldaRia.Utilities;
 using ReelClassLibrary;

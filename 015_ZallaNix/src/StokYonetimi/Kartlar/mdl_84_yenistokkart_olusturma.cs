@@ -3,6 +3,7 @@ using ReelClassLibrary.MIKRO.STOKLAR;
 using ReelClassLibrary.MIKRO.Tables;
 using ReelClassLibrary.ORTAK.ENUM;
 using WelmeVia.MIKRO.Ortak;
+using BARKOD_TANIMLARI = WelmeVia.MIKRO.Ortak.BARKOD_TANIMLARI;
 using ZallaNix.MIKRO.MDL;
 using ZallaNix.OrtakTanimlar;
 using DalleDex.StokYonetimi.Kartlar;

@@ -9,7 +9,6 @@ using ReelClassLibrary;
 
 using ZallaNix.OrtakTanimlar;
 using System.Data.SqlClient;
-using WelmeVia;
 using DalleDex.Entegrasyon;
 using DalleDex.ADO;
 using Reel.Entities.Dtos.MarketPlaces;

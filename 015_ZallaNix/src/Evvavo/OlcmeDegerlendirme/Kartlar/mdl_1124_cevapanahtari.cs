@@ -8,6 +8,7 @@ using ZallaNix.OrtakTanimlar;
 using TeldaRia;
 using DalleDex.Evvavo.OlcmeDegerlendirme;
 using ReelClassLibrary.Evvavo.OlcmeDegerlendirme.Kartlar;
+using REEL_SINAV_DERS_LISTESI = ReelClassLibrary.Evvavo.OlcmeDegerlendirme.Kartlar.REEL_SINAV_DERS_LISTESI;
 using Newtonsoft.Json;
 using TeldaRia.Utilities;
 using REEL_MASTER_CEVAP_ANAHTARI = ReelClassLibrary.Evvavo.OlcmeDegerlendirme.Kartlar.REEL_MASTER_CEVAP_ANAHTARI;
