@@ -1,4 +1,3 @@
-using ReelClassLibrary.Data.Helpers;
 using Reel.Entities.Concrete;
 using DalleDex.Structure;
 using System;
@@ -34,7 +33,7 @@ namespace DalleDex.ADO
             };
         }
 
-        public OrderClosingReasons(SqlCommand km, bool create) : base(km, create)
+        public OrderClosingReasons(SqlCommand km, bool create = false) : base(km, create)
         {
         }
 

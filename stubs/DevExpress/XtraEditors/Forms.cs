@@ -19,6 +19,23 @@ namespace DevExpress.XtraEditors
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public string HtmlText { get; set; }
         public bool ShowMdiChildCaptionInParentTitle { get; set; }
+
+        /// <summary>A bar or ribbon item's ItemShortcut raises its ItemClick from anywhere on the form.</summary>
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        {
+            var item = BarItemsOf(this).FirstOrDefault(i => i.ItemShortcut.Key == keyData && i.Enabled && i.Available);
+            if (item != null) { item.PerformClick(null); return true; }
+            return base.ProcessCmdKey(ref msg, keyData);
+        }
+        private static IEnumerable<XtraBars.BarItem> BarItemsOf(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                if (c is XtraBars.Ribbon.RibbonControl r) foreach (var i in r.Items) yield return i;
+                else if (c is ToolStrip ts) foreach (var i in ts.Items.OfType<XtraBars.BarItem>()) yield return i;
+                if (!(c is Form)) foreach (var i in BarItemsOf(c)) yield return i;
+            }
+        }
     }
     public enum FormShowMode { Default, AfterInitialization }
 
@@ -103,7 +120,7 @@ namespace DevExpress.XtraEditors
                 if (content != null) { if (content.Width < 200) content.Width = 250; flow.Controls.Add(content); }
                 var bar = new FlowLayoutPanel { FlowDirection = FlowDirection.RightToLeft, AutoSize = true, Anchor = AnchorStyles.Right };
                 var buttons = new Dictionary<DialogResult, Button>();
-                foreach (var r in (results ?? new[] { DialogResult.OK, DialogResult.Cancel }).Reverse())
+                foreach (var r in Enumerable.Reverse(results ?? new[] { DialogResult.OK, DialogResult.Cancel }))
                 {
                     var b = new Button { Text = r.ToString(), DialogResult = r };
                     buttons[r] = b; bar.Controls.Add(b);
