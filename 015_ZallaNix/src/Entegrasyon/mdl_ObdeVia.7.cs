@@ -12,6 +12,10 @@ namespace ZallaNix.Entegrasyon
 {
     public partial class mdl_ObdeVia : BaseModel
     {
+        /// <summary>
+        /// The session, under the name these methods read it by.
+        /// </summary>
+        private TeldaRia.Utilities.Oturum _BaseModel => o;
         #region updateaccount
         /// <summary>
         /// Updates the 120, 320 and optional 340 accounts that share the incoming merchant id, plus

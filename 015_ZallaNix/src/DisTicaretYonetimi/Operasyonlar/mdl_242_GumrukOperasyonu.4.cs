@@ -19,6 +19,10 @@ namespace ZallaNix.DisTicaretYonetimi.Operasyonlar
 {
     public partial class mdl_242_GumrukOperasyonu : BaseModel
     {
+        /// <summary>
+        /// The session, under the name these methods read it by.
+        /// </summary>
+        private TeldaRia.Utilities.Oturum ReelModel => o;
         #region AntrepoToplamaEmriLokal
         /// <summary>
         /// Creates picking orders on the local database from a loading list. Each warehouse
