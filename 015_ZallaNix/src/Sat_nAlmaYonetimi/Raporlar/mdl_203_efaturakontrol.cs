@@ -20,7 +20,6 @@ using System.Data.SqlClient;
 using System.IO;
 using System.IO.Compression;
 using System.ServiceModel;
-using UblTr.MainDoc;
 using System.Text;
 using System.Linq;
 using System.Xml.Serialization;
