@@ -1,5 +1,4 @@
 using DevExpress.XtraEditors;
-using ReelClassLibrary.Sistem.Admin;
 using ReelClassLibrary.Sistem.Ortak;
 
 namespace BririLix

@@ -1,3 +1,4 @@
+using Utilities = TeldaRia.Utilities;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;

@@ -1,3 +1,4 @@
+using Utilities = TeldaRia.Utilities;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
@@ -8,9 +9,7 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using Newtonsoft.Json;
 using BririLix.SharedForms;
-using ZallaNix.Cari;
 using ZallaNix.Entegrasyon;
-using DalleDex.Sistem;
 using TeldaRia;
 using System;
 using System.Collections.Generic;

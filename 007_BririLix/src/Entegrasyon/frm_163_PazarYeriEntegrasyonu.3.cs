@@ -1,8 +1,7 @@
 using DevExpress.XtraBars;
 using Newtonsoft.Json;
 using ZallaNix.Entegrasyon;
-using ZallaNix.Entegrasyon.mdl_163_PazaryeriEntegrasyon;
-using ZallaNix.Entegrasyon.mdl_163_PazaryeriEntegrasyon.trendyol.iadesiparisler;
+using static ZallaNix.Entegrasyon.mdl_163_PazaryeriEntegrasyon;
 using TeldaRia;
 using System;
 using System.Collections.Generic;

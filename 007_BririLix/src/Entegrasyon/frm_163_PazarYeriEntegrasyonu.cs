@@ -1,3 +1,4 @@
+using Utilities = TeldaRia.Utilities;
 using BririLix.Sistem;
 using ZallaNix.Entegrasyon;
 using TeldaRia;
@@ -6,21 +7,12 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
-using ZallaNix.Sistem.Stoklar.mdlalisfiyatListesi;
 using Newtonsoft.Json;
 using static ZallaNix.Entegrasyon.mdl_163_PazaryeriEntegrasyon;
-using ZallaNix.Entegrasyon.MplantMarket;
 using ZallaNix.Entegrasyon.N11;
 using DalleDex;
 using ZallaNix.Sistem.Operasyonlar;
 using System.Data.SqlClient;
-using ZallaNix.Sistem.musteri;
-using DalleDex.Operasyonlar;
-using ZallaNix.Entegrasyon.ikas;
-using ZallaNix.mdl159_MüsteriKarlılıkAnalizi;
-using ZallaNix.Sistem.StokMiktarlari;
-using ZallaNix.Operasyonlar;
-using ZallaNix.Entegrasyon.Ciceksepeti;
 using ZPLDotNet.DataRequests.Multi;
 
 namespace BririLix.Entegrasyon

@@ -1,8 +1,6 @@
-using BririLix.BririLix;
+using Utilities = TeldaRia.Utilities;
 using ZallaNix.Entegrasyon;
-using ZallaNix.Tables.Siparisler;
 using TeldaRia;
-using TeldaRia.NetToPhp;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -3,8 +3,7 @@ using BririLix.Sistem.PrintOptions;
 using ZallaNix.Entegrasyon;
 using ZallaNix.Sistem.PrintOptions;
 using TeldaRia;
-using TeldaRia.enumarations;
-using TeldaRia.XmlProfile;
+using static TeldaRia.enumarations;
 using Reel.Core.Utilities.Results;
 using Reel.Entities.Dtos.MarketPlaces;
 using Reel.Entities.Enums;
@@ -20,7 +19,7 @@ using System.Reflection;
 using System.Transactions;
 using System.Windows.Forms;
 using static ZallaNix.Entegrasyon.mdl_314_MarketPlaceOrders;
-using static TeldaRia.Utilities;
+using TeldaRia.Utilities;
 using DevExpress.XtraBars.Docking;
 
 namespace BririLix.Entegrasyon

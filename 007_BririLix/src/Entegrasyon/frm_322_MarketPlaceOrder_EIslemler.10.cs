@@ -1,3 +1,4 @@
+using Utilities = TeldaRia.Utilities;
 using DevExpress.XtraSpreadsheet.Commands;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;

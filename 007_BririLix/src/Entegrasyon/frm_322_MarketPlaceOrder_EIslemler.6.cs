@@ -9,15 +9,11 @@ using Newtonsoft.Json;
 using ReelClassLibrary;
 using TeldaRia;
 using System.Data.OleDb;
-using MideBex.MarketPlaces.Command;
 using Newtonsoft.Json.Linq;
 using MideBex;
 using DalleDex;
-using BririLix.Entegrasyon.Eihracat.Islemler;
-using ZallaNix.Context;
 using Reel.Core;
 using Reel.Entities;
-using Reel.Entities.Detays;
 using System.Xml.Serialization;
 
 namespace BririLix.Entegrasyon

@@ -1,3 +1,4 @@
+using Utilities = TeldaRia.Utilities;
 using DevExpress.XtraBars;
 using MideBex.Concrete;
 using Reel.Core.Utilities.Results;
@@ -11,7 +12,6 @@ using Reel.Entities.Dtos.MarketPlaces;
 using Reel.Entities.Enums;
 using Reel.Entities.ViewModels.MarketPlaceInvoiceViewModels;
 using Reel.Infrastructure.MarketPlaces;
-using Reel.Infrastructure.UblTrServices;
 using TeldaRia;
 using System;
 using System.Collections.Generic;

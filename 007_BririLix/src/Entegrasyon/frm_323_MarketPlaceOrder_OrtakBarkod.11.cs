@@ -3,7 +3,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.DXErrorProvider;
 using Newtonsoft.Json;
 using ZallaNix.Entegrasyon;
-using ZallaNix.Tanimlar;
 using TeldaRia;
 using System;
 using System.Collections.Generic;

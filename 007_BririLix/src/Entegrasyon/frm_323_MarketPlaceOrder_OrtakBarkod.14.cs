@@ -1,3 +1,4 @@
+using Utilities = TeldaRia.Utilities;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -21,20 +22,13 @@ using Reel.Entities;
 using Reel.Entities.Dtos.CargoManagements;
 using Reel.Entities.Dtos.MarketPlaces;
 using Reel.Entities.Enums;
-using Reel.Entities.Siparis;
-using Reel.Infrastructure.Cargos.Helpers;
 using Reel.Infrastructure.Cargos.Services;
 using Reel.Infrastructure.MarketPlaces;
 using Reel.Infrastructure.MarketPlaces.Dtos.Ikas;
-using ReelControlLibrary;
 using BririLix.SharedForms;
-using ZallaNix.Entegrasyon.mdl_314_MarketPlaceOrders;
-using ZallaNix.Entegrasyon.mdl_323_MarketPlaceOrder_OrtakBarkod;
-using JalmeRia.UnitSystem;
-using JalmeRia.UnitSystem.mdl_098_Barkod;
-using JalmeRia.UnitSystem.PrintOptions;
+using static ZallaNix.Entegrasyon.mdl_314_MarketPlaceOrders;
+using static ZallaNix.Entegrasyon.mdl_323_MarketPlaceOrder_OrtakBarkod;
 using TeldaRia;
-using TeldaRia.Acces;
 using ZPLDotNet;
 using static TeldaRia.Tools;
 

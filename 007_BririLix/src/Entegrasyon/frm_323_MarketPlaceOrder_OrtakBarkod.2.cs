@@ -1,12 +1,9 @@
 using DevExpress.Data;
 using DevExpress.Utils;
-using Reel.Infrastructure.Utilities.MDI;
-using ReelControlLibrary;
 using ZallaNix.Entegrasyon;
-using ZallaNix.Entegrasyon.mdl_323_MarketPlaceOrder_OrtakBarkod;
+using static ZallaNix.Entegrasyon.mdl_323_MarketPlaceOrder_OrtakBarkod;
 using BririLix.Sistem;
 using TeldaRia;
-using TeldaRia.Controls;
 using TeldaRia.Utilities;
 using System;
 using System.Collections.Generic;

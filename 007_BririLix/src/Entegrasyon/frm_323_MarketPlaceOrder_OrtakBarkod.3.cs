@@ -1,8 +1,8 @@
 using DevExpress.XtraEditors;
 using Newtonsoft.Json;
-using Dradefen.Core.Utilities.Results;
-using Dradefen.Entities.Dtos.MarketPlaces;
-using Dradefen.Entities.Enums;
+using Reel.Core.Utilities.Results;
+using Reel.Entities.Dtos.MarketPlaces;
+using Reel.Entities.Enums;
 using BririLix.SharedForms;
 using BririLix.Sistem.PrintOptions;
 using ZallaNix.Entegrasyon;

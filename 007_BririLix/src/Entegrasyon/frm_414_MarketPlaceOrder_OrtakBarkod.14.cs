@@ -1,3 +1,4 @@
+using Utilities = TeldaRia.Utilities;
 using DevExpress.Spreadsheet;
 using DevExpress.XtraSpreadsheet;
 using Newtonsoft.Json;

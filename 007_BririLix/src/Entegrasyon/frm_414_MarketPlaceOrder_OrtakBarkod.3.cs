@@ -1,3 +1,4 @@
+using Utilities = TeldaRia.Utilities;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
@@ -12,7 +13,6 @@ using Reel.Entities.Enums;
 using BririLix.Sistem.PrintOptions;
 using BririLix.SharedForms;
 using ZallaNix.Entegrasyon;
-using ZallaNix.System;
 using TeldaRia;
 using System;
 using System.Collections.Generic;

@@ -11,7 +11,6 @@ using DevExpress.XtraReports.UI;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using ReelClassLibrary;
-using ReelControlLibrary;
 using ZallaNix;
 using ZallaNix.Entegrasyon;
 using DalleDex;

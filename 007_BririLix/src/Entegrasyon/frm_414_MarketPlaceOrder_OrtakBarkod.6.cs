@@ -6,8 +6,6 @@ using System.Windows.Forms;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using ReelClassLibrary;
-using ReelClassLibrary.DalleDexTableAdapters;
-using BririLix.Tables_202;
 using TeldaRia;
 using MarketPlaceOrderOrtakBarkod = ZallaNix.Entegrasyon.mdl_414_MarketPlaceOrder_OrtakBarkod.MarketPlaceOrderOrtakBarkod;
 using Paket = ZallaNix.Entegrasyon.mdl_414_MarketPlaceOrder_OrtakBarkod.Paket;

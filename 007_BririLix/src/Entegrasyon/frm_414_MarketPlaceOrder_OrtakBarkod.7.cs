@@ -1,5 +1,5 @@
 using DevExpress.Utils.Extensions;
-using ZallaNix.Entegrasyon.mdl_414_MarketPlaceOrder_OrtakBarkod;
+using static ZallaNix.Entegrasyon.mdl_414_MarketPlaceOrder_OrtakBarkod;
 using TeldaRia;
 using TeldaRia.Utilities;
 using System;

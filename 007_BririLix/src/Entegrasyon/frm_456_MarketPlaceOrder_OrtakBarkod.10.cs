@@ -5,7 +5,7 @@ using Reel.Application.Interfaces;
 using Reel.Core.Utilities.Results;
 using Reel.Entities.Dtos.MarketPlaces;
 using Reel.Infrastructure.MarketPlaces;
-using ZallaNix.Entegrasyon.mdl_456_MarketPlaceOrder_OrtakBarkod;
+using static ZallaNix.Entegrasyon.mdl_456_MarketPlaceOrder_OrtakBarkod;
 using TeldaRia;
 using System;
 using System.Data;

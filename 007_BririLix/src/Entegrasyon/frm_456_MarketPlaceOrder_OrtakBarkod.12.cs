@@ -1,3 +1,4 @@
+using Utilities = TeldaRia.Utilities;
 using DevExpress.Utils;
 using DevExpress.Utils.Serializing;
 using DevExpress.XtraEditors;
@@ -7,7 +8,6 @@ using DevExpress.XtraGrid.Views.Base.ViewInfo;
 using DevExpress.XtraGrid.Views.Card.ViewInfo;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.BandedGrid;
-using ReelControlLibrary;
 using BririLix.SharedForms;
 using ZallaNix;
 using TeldaRia;

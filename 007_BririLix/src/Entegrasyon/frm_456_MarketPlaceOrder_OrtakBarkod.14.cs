@@ -9,14 +9,11 @@ using Reel.Entities.Dtos.MarketPlaces;
 using Reel.Entities.Enums;
 using Reel.Infrastructure.Cargos.Services;
 using Reel.Infrastructure.MarketPlaces;
-using ReelControlLibrary.Scanner;
 using BririLix.SharedForms;
 using BririLix.Sistem.PrintOptions;
-using ZallaNix.Entegrasyon.mdl_314_MarketPlaceOrders;
-using ZallaNix.Entegrasyon.mdl_456_MarketPlaceOrder_OrtakBarkod;
-using ZallaNix.Sistem.mdl_130_Users;
+using static ZallaNix.Entegrasyon.mdl_314_MarketPlaceOrders;
+using static ZallaNix.Entegrasyon.mdl_456_MarketPlaceOrder_OrtakBarkod;
 using TeldaRia;
-using TeldaRia.Base;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -25,19 +22,10 @@ using System.Security;
 using System.Transactions;
 using System.Windows.Forms;
 using System.Drawing.Printing;
-using ReelControlLibrary;
-using WelmeVia.Entegrasyon;
-using Reel.Entities.Dtos.IdeaSofts.Orders;
 using Newtonsoft.Json.Linq;
-using Reel.Infrastructure.Shopify.Entities;
-using Reel.Entities.Dtos.CicekSepet.Cargos;
-using Reel.Entities.Dtos.Shopify.Product.FullProductList;
 using ReelClassLibrary;
 using Newtonsoft.Json.Serialization;
-using DalleDex.Entegrasyon._13_Tedarikci;
 using DevExpress.XtraReports.Native.Binding;
-using Reel.Entities.Dtos.MondialCaro;
-using DalleDex.Stok._33_StokKarti;
 
 namespace BririLix.Entegrasyon
 {

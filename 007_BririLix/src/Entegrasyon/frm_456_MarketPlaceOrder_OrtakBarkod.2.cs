@@ -1,12 +1,11 @@
-using JalneZa;
+using ReelClassLibrary;
 using PelnoTo;
-using BririLix.Master;
 using BririLix.Sistem;
 using BririLix.SharedForms;
 using ZallaNix.Entegrasyon;
 using static ZallaNix.Entegrasyon.mdl_456_MarketPlaceOrder_OrtakBarkod;
 using ZallaNix.Sistem.Operasyonlar;
-using JalmeRia.Params;
+using static JalmeRia.Params;
 using TeldaRia;
 using TeldaRia.Utilities;
 using System;

@@ -1,3 +1,4 @@
+using Utilities = TeldaRia.Utilities;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraGrid.Views.Layout.Events;
@@ -9,7 +10,6 @@ using Reel.Core.Utilities.Results;
 using Reel.Entities.Dtos.MarketPlaces;
 using Reel.Infrastructure.MarketPlaces;
 using ReelClassLibrary.Entegrasyon;
-using ReelClassLibrary.Shared;
 using BririLix.SharedForms;
 using BririLix.UserControl;
 using ZallaNix.Entegrasyon;

@@ -4,7 +4,7 @@ using System.Linq;
 using DevExpress.XtraBars.Docking;
 using DevExpress.XtraBars.Ribbon;
 using Reel.Core.Utilities.Results;
-using ZallaNix.Entegrasyon.mdl_456_MarketPlaceOrder_OrtakBarkod;
+using static ZallaNix.Entegrasyon.mdl_456_MarketPlaceOrder_OrtakBarkod;
 using TeldaRia;
 
 namespace BririLix.Entegrasyon

@@ -5,7 +5,7 @@ using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
-using ZallaNix.Entegrasyon.mdl_456_MarketPlaceOrder_OrtakBarkod;
+using static ZallaNix.Entegrasyon.mdl_456_MarketPlaceOrder_OrtakBarkod;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraTab;
 using DevExpress.XtraBars.Docking;

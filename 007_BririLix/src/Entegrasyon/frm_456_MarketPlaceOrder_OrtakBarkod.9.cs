@@ -1,5 +1,5 @@
 using DevExpress.XtraGrid.Views.Base;
-using ZallaNix.Entegrasyon.mdl_456_MarketPlaceOrder_OrtakBarkod;
+using static ZallaNix.Entegrasyon.mdl_456_MarketPlaceOrder_OrtakBarkod;
 using TeldaRia;
 using System;
 using System.Collections.Generic;

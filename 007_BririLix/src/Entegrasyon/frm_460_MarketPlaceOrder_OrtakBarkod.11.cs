@@ -1,8 +1,7 @@
 using DevExpress.Office.Utils;
 using DevExpress.Pdf;
 using DevExpress.XtraRichEdit;
-using ReelControlLibrary;
-using ZallaNix.Entegrasyon.mdl_460_MarketPlaceOrder_OrtakBarkod;
+using static ZallaNix.Entegrasyon.mdl_460_MarketPlaceOrder_OrtakBarkod;
 using TeldaRia;
 using System;
 using System.Collections.Generic;

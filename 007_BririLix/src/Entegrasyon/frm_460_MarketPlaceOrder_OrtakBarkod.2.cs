@@ -3,7 +3,7 @@ using DevExpress.Data;
 using DevExpress.Utils;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraGrid.Columns;
-using ZallaNix.Entegrasyon.mdl_460_MarketPlaceOrder_OrtakBarkod;
+using static ZallaNix.Entegrasyon.mdl_460_MarketPlaceOrder_OrtakBarkod;
 using TeldaRia;
 using TeldaRia.Utilities;
 using System;

@@ -19,8 +19,6 @@ using DevExpress.XtraEditors.Controls;
 using Reel.Entities.Dtos.MarketPlaces;
 using Reel.Entities.Enums;
 using Newtonsoft.Json.Linq;
-using Reel.Core.Utilities.Wrappers;
-using JalmeRia.Valus;
 
 
 namespace BririLix.Entegrasyon

@@ -1,5 +1,5 @@
 using DevExpress.XtraBars.Docking;
-using ZallaNix.Entegrasyon.mdl_460_MarketPlaceOrder_OrtakBarkod;
+using static ZallaNix.Entegrasyon.mdl_460_MarketPlaceOrder_OrtakBarkod;
 using TeldaRia;
 using System;
 using System.Linq;

@@ -1,3 +1,4 @@
+using Utilities = TeldaRia.Utilities;
 using DevExpress.Utils;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
@@ -7,11 +8,8 @@ using DevExpress.XtraReports.UI;
 using ReelClassLibrary;
 using BririLix.SharedForms;
 using BririLix.UserControl;
-using ZallaNix.Admin;
-using ZallaNix.Context;
-using ZallaNix.Entegrasyon.mdl_460_MarketPlaceOrder_OrtakBarkod;
+using static ZallaNix.Entegrasyon.mdl_460_MarketPlaceOrder_OrtakBarkod;
 using TeldaRia;
-using TeldaRia.ApiSettings;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -21,16 +19,12 @@ using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using Reel.Core.Business.BaseAdapter;
 using Reel.Core.Utilities.Results;
-using Reel.Infrastructure.Concrete;
 using System.Net.Http;
 using DevExpress.XtraSpreadsheet.Model;
 using DevExpress.XtraSpreadsheet.Fields;
 using static ZallaNix.Entegrasyon.mdl_460_MarketPlaceOrder_OrtakBarkod.MarketPlaceOrderOrtakBarkod;
 using Newtonsoft.Json;
-using ZallaNix.Entegrasyon.mdl_393_Trendyol;
-using ZallaNix.Parameter;
 using System.Security.Policy;
 
 namespace BririLix.Entegrasyon

@@ -3,7 +3,7 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using BririLix.Sistem;
-using ZallaNix.Entegrasyon.mdl_460_MarketPlaceOrder_OrtakBarkod;
+using static ZallaNix.Entegrasyon.mdl_460_MarketPlaceOrder_OrtakBarkod;
 using TeldaRia;
 
 namespace BririLix.Entegrasyon

@@ -10,12 +10,9 @@ using Newtonsoft.Json;
 using WelmeVia.MIKRO;
 using WelmeVia.MIKRO.Ortak;
 using BririLix.SharedForms;
-using ZallaNix.FaturaYonetimi.Faturalar;
 using ZallaNix.MIKRO.MDL;
 using ZallaNix.StokYonetimi.Foyler;
-using ZallaNix.StokYonetimi.Stoklar;
 using JalmeRia;
-using DalleDex.MIKRO.TBM;
 using TeldaRia;
 using System;
 using System.ComponentModel;
@@ -24,7 +21,7 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Windows.Forms;
 using static TeldaRia.Tools;
-using static TeldaRia.Utilities;
+using TeldaRia.Utilities;
 using static TeldaRia.Utilities.Oturum;
 
 #endregion

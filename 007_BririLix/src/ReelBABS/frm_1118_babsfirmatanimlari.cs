@@ -14,7 +14,7 @@ using ReelClassLibrary.BABS;
 using ReelClassLibrary.Sistem.Ortak;
 using ZallaNix.OrtakTanimlar;
 using TeldaRia;
-using TeldaRia.enumarations;
+using static TeldaRia.enumarations;
 using static ZallaNix.OrtakTanimlar.OrtakSiniflar;
 using mdlbabs = ZallaNix.ReelBABS;
 using odk = ReelClassLibrary;

@@ -5,8 +5,6 @@ using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraPrintingLinks;
 using Newtonsoft.Json;
 using ReelClassLibrary.MIKRO.ORTAK;
-using ReelClassLibrary.PririLia.Universal;
-using ReelControlLibrary;
 using BririLix.SharedForms;
 using BririLix.Sistem;
 using JalmeRia;

@@ -5,7 +5,6 @@ using BririLix.SharedForms;
 using BririLix.Sistem;
 using TeldaRia;
 using System.Windows.Forms;
-using ReelControlLibrary;
 
 namespace BririLix.UserControl
 {

@@ -1,12 +1,10 @@
 using ReelClassLibrary.MIKRO.ORTAK;
-using ReelClassLibrary.MIKRO.SIS;
 using ReelClassLibrary.ORTAK.ENUM.MikroERP;
 using BririLix.Sistem;
 using BririLix.SharedForms;
 using ZallaNix.MIKRO.MDL;
 using TeldaRia;
 using TeldaRia.Utilities;
-using TeldaRia.Sistem.Log;
 using System;
 using System.Collections.Generic;
 using System.Data;

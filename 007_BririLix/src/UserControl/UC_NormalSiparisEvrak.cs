@@ -1,3 +1,4 @@
+using Utilities = TeldaRia.Utilities;
 using DevExpress.XtraEditors;
 using Newtonsoft.Json;
 using ReelClassLibrary.MIKRO.ORTAK;

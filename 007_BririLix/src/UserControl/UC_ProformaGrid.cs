@@ -13,7 +13,7 @@ using System.Windows.Forms;
 using static ReelClassLibrary.ORTAK.ENUM;
 using static TeldaRia.Exceptions;
 using static TeldaRia.Tools;
-using static TeldaRia.Utilities;
+using TeldaRia.Utilities;
 
 namespace BririLix.UserControl
 {

@@ -1,3 +1,4 @@
+using Utilities = TeldaRia.Utilities;
 using ReelClassLibrary.MIKRO.ORTAK;
 using ReelClassLibrary.MIKRO.Tables;
 using ReelClassLibrary.ORTAK.ENUM;

@@ -1,3 +1,4 @@
+using Utilities = TeldaRia.Utilities;
 using DevExpress.XtraPrinting;
 using ZallaNix.MIKRO.MDL;
 using Newtonsoft.Json;

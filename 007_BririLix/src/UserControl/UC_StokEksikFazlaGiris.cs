@@ -1,10 +1,10 @@
+using Utilities = TeldaRia.Utilities;
 using System;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using ReelClassLibrary.ORTAK.ENUM;
-using BririLix.Messages;
 using ZallaNix.MIKRO.MDL;
 using ZallaNix.StokYonetimi.Evraklar;
 using JalmeRia;

@@ -10,7 +10,6 @@ using Newtonsoft.Json;
 using ReelClassLibrary.MIKRO.ORTAK;
 using ReelClassLibrary.MIKRO.STOKLAR;
 using ReelClassLibrary.ORTAK.ENUM;
-using ReelControlLibrary;
 using BririLix.Sistem;
 using BririLix.UserControl;
 using ZallaNix.MIKRO.MDL;

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using ReelClassLibrary.ORTAK.ENUM;
-using ReelClassLibrary.ORTAK.PARAMETRELER;
-using ReelClassLibrary.PRIRILIA.KARTLAR;
 using ReelClassLibrary.PririLia.SatisYonetimi.Kartlar;
 using BririLix.SatisYonetimi.Kartlar;
 using BririLix.SharedForms;

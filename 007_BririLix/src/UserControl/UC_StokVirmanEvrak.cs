@@ -1,5 +1,6 @@
 #region
 
+using Utilities = TeldaRia.Utilities;
 using System;
 using System.Data;
 using System.Windows.Forms;

@@ -1,3 +1,4 @@
+using Utilities = TeldaRia.Utilities;
 using BririLix.SharedForms;
 using BririLix.StokYonetimi.Kartlar;
 using ZallaNix.MIKRO.MDL;

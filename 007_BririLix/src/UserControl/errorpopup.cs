@@ -8,7 +8,6 @@ using DevExpress.XtraGrid.Columns;
 using ReelClassLibrary; 
 using DevExpress.XtraBars; 
 using DevExpress.XtraNavBar;
-using ZallaNix.ViewModels; 
 using DevExpress.XtraGrid.Views.Base; 
 using DevExpress.XtraGrid.Menu;  
   

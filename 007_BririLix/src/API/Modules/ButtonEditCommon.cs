@@ -1,7 +1,6 @@
 using DevExpress.XtraEditors.Controls;
 using Newtonsoft.Json;
 using Reel.Core.Constants;
-using Reel.Core.Utilities.Constants;
 using Reel.Entities.Dtos.CurrentAccounts;
 using Reel.Entities.Dtos.Projects;
 using Reel.Entities.Enums;

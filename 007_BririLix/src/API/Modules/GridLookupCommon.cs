@@ -3,12 +3,10 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Controls;
-using ZallaNix.Model;
 using BririLix.Sistem;
 using BririLix.API.SatinAlmaYonetimi.Kartlar;
 using System.Threading.Tasks;
 using DevExpress.XtraEditors.Registrator;
-using BririLix.API.Entities;
 using Reel.Entities.ViewModels.RegionViewModels;
 using Newtonsoft.Json;
 using Reel.Core.Constants;
@@ -25,7 +23,6 @@ using Reel.Entities.ViewModels.CountyViewModels;
 using Reel.Entities.ViewModels.FuelCompanyProductViewModels;
 using Reel.Entities.ViewModels.VehicleTypeViewModels;
 using Reel.Entities.ViewModels.CurrentAccountViewModels;
-using Reel.Infrastructure.Helpers;
 using Reel.Entities.ViewModels.TaxOfficeViewModels;
 using Reel.Entities.Dtos.Drivers;
 using Reel.Entities.Dtos.Vehicles;
@@ -44,7 +41,6 @@ using Reel.Entities.ViewModels.ServiceViewModels;
 using Reel.Entities.ViewModels.ProjectViewModels;
 using Reel.Entities.ViewModels.UnitViewModels;
 using DevExpress.XtraEditors.Repository;
-using Reel.Entities.ViewModels.TMSCountryViewModels;
 
 namespace BririLix.API.Modules
 {

@@ -1,3 +1,4 @@
+using Utilities = TeldaRia.Utilities;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -21,10 +22,7 @@ using DalleDex.Valtavo;
 using ZallaNix.Valtavo.Kartlar;
 using DevExpress.Data;
 using BririLix.Valtavo.Kartlar;
-using DalleDex.Sistem;
-using ZallaNix.Sistem.Enums;
 using DevExpress.XtraSplashScreen;
-using ZallaNix.Sistem.ReelCoreModels;
 using Tools = TeldaRia.Tools;
 
 

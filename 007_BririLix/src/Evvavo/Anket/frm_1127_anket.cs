@@ -1,6 +1,5 @@
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
-using ZallaNix.Evvavo.Anket;
 using TeldaRia;
 using System;
 using System.Collections.Generic;

@@ -3,7 +3,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using Newtonsoft.Json;
 using BririLix.SharedForms;
-using ZallaNix.Evvavo.Anket;
 using TeldaRia;
 using System;
 using System.Collections.Generic;

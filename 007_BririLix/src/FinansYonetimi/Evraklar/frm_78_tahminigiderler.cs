@@ -1,3 +1,4 @@
+using Utilities = TeldaRia.Utilities;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -7,9 +8,8 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using JalmeRia;
-using TeldaRia.enumarations;
+using static TeldaRia.enumarations;
 using TeldaRia;
-using TeldaRia.TextShowerF10;
 using ZallaNix.FinansYonetimi.Evraklar;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using Newtonsoft.Json;

@@ -1,8 +1,8 @@
+using Utilities = TeldaRia.Utilities;
 using ReelClassLibrary;
 using ZallaNix.FinansYonetimi.Kartlar;
 using JalmeRia;
 using TeldaRia;
-using TeldaRia.UniqueCode;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

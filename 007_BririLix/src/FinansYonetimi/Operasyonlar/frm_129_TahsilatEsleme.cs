@@ -1,3 +1,4 @@
+using Utilities = TeldaRia.Utilities;
 using DevExpress.Data.Linq;
 using DevExpress.Utils;
 using DevExpress.XtraBars;
@@ -9,10 +10,7 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using Newtonsoft.Json;
 using Reel.Core;
-using ReelControlLibrary;
 using WelmeVia.MIKRO.Ortak;
-using WelmeVia.Param;
-using WelmeVia.Sistem;
 using BririLix.SharedForms;
 using ZallaNix;
 using ZallaNix.FinansYonetimi.Operasyonlar;

@@ -1,3 +1,4 @@
+using Utilities = TeldaRia.Utilities;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -18,7 +19,7 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.Data;
-using TeldaRia.enumarations;
+using static TeldaRia.enumarations;
 using Newtonsoft.Json;
 using BririLix.SharedForms;
 using BririLix.UserControl;

@@ -4,12 +4,9 @@ using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraRichEdit;
 using DevExpress.XtraSpreadsheet;
-using MideBex.Concrete.Erp;
 using ReelClassLibrary;
 using JalmeRia;
 using TeldaRia;
-using TeldaRia.CommonMethods;
-using TeldaRia.Helpers;
 using DevExpress.Spreadsheet;
 using DevExpress.XtraBars;
 

@@ -12,8 +12,6 @@ using BririLix.Classes.Spreadsheet;
 using BririLix.Sistem;
 using TeldaRia;
 using ZallaNix;
-using ZallaNix.Entities;
-using TeldaRia.Enumerations;
 
 namespace BririLix.FinansYonetimi.Raporlar
 {

@@ -1,3 +1,4 @@
+using Utilities = TeldaRia.Utilities;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
@@ -10,7 +11,6 @@ using ReelClassLibrary.MIKRO.Tables;
 using ReelClassLibrary.ORTAK.ENUM;
 using ReelClassLibrary.PririLia.DisTicaret;
 using ReelClassLibrary.Sistem.Ortak;
-using ReelClassLibrary.Tables.REEL_SISTEM;
 using BririLix.SharedForms;
 using BririLix.UserControl;
 using ZallaNix.DataAccess;

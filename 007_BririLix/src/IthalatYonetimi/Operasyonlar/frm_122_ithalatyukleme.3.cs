@@ -1,12 +1,9 @@
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraTreeList;
 using ReelClassLibrary;
-using ReelClassLibrary.Entities;
 using ReelClassLibrary.ORTAK;
 using ReelClassLibrary.ORTAK.ENUM;
-using ReelClassLibrary.RBS.MNG;
 using ReelClassLibrary.PririLia.DisTicaret;
-using ReelControlLibrary;
 using BririLix.SharedForms;
 using ZallaNix;
 using JalmeRia;

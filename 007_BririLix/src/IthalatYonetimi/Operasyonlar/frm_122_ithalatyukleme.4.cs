@@ -1,3 +1,4 @@
+using Utilities = TeldaRia.Utilities;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
@@ -18,11 +19,7 @@ using static Reel.Core.Constants.Messages;
 using ReelClassLibrary.PririLia.DisTicaret;
 using ZallaNix.MIKRO.MDL;
 using BririLix.Sistem.Kartlar;
-using TeldaRia.Utilities.NumarataManager;
-using BririLix.MikroModule.Entegrasyon;
-using ReelClassLibrary.Sistem.Hesaplayicilar;
 using ReelClassLibrary.ORTAK;
-using BririLix.IthalatYonetimi.Raporlar;
 using ReelClassLibrary.MIKRO;
 
 namespace BririLix.IthalatYonetimi.Operasyonlar

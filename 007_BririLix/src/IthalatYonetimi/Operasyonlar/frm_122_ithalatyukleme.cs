@@ -1,3 +1,4 @@
+using Utilities = TeldaRia.Utilities;
 using DevExpress.Data;
 using DevExpress.Pdf.Native.BouncyCastle.Asn1.X509;
 using DevExpress.XtraBars;
@@ -14,12 +15,10 @@ using DevExpress.XtraReports.UI;
 using DevExpress.XtraTreeList.Columns;
 using ReelClassLibrary.ORTAK.ENUM;
 using ReelClassLibrary.PririLia.DisTicaret;
-using ReelClassLibrary.SatinAlmaYonetimi.Evraklar;
 using ReelClassLibrary.Sistem.Ortak;
 using BririLix.SharedForms;
 using BririLix.Sistem;
 using ZallaNix.DataAccess;
-using ZallaNix.IthalatYonetimi.Operasyonlar.Models;
 using ZallaNix.MIKRO.MDL;
 using ZallaNix.SatınAlmaYonetimi.Evraklar;
 using TeldaRia;
@@ -368,7 +367,7 @@ namespace BririLix.IthalatYonetimi.Operasyonlar
         {
             // The series for this form is read from the per-user parameters. The module key is
             // taken from the form's Tag, so Tag must hold that number before this is called.
-            var par = p.ParametreOku(Utilities.Oturum.o, TeldaRia.Tools.Tamsayi(this.Tag), Utilities.Oturum.o.session.userid, 0, Utilities.enumarations.ParametreNo.IthalatYukleme_Seri);
+            var par = p.ParametreOku(Utilities.Oturum.o, TeldaRia.Tools.Tamsayi(this.Tag), Utilities.Oturum.o.session.userid, 0, TeldaRia.enumarations.ParametreNo.IthalatYukleme_Seri);
             txtseri.Text = TeldaRia.Tools.getstring(par.sonuc);
         }
 

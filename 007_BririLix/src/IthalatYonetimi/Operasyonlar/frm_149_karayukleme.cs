@@ -1,3 +1,4 @@
+using Utilities = TeldaRia.Utilities;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
@@ -10,7 +11,6 @@ using ReelClassLibrary.ORTAK;
 using ReelClassLibrary.ORTAK.ENUM;
 using ReelClassLibrary.PririLia.DisTicaret;
 using ReelClassLibrary.Sistem.Ortak;
-using ReelControlLibrary;
 using BririLix.SharedForms;
 using BririLix.Sistem.Kartlar;
 using BririLix.UserControl;

@@ -1,3 +1,4 @@
+using Utilities = TeldaRia.Utilities;
 using ReelClassLibrary.ORTAK;
 using ReelClassLibrary.ORTAK.ENUM;
 using ReelClassLibrary.Sistem.Ortak;

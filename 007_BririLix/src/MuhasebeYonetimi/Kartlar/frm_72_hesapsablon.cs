@@ -1,3 +1,4 @@
+using Utilities = TeldaRia.Utilities;
 using ReelClassLibrary.ORTAK.ENUM;
 using ZallaNix.MuhasebeYonetimi.Kartlar;
 using TeldaRia;

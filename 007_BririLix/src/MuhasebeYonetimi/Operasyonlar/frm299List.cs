@@ -1,3 +1,4 @@
+using Utilities = TeldaRia.Utilities;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
@@ -9,19 +10,18 @@ using ZallaNix.MuhasebeYonetimi.Operasyonlar;
 using static ZallaNix.MuhasebeYonetimi.Operasyonlar.mdl_299;
 using TeldaRia;
 using Reel.Core.Constants.Messages;
-using TeldaRia.FormsHelper;
 using ZallaNix.MuhasebeYonetimi;
 
 namespace BririLix.MuhasebeYonetimi.Operasyonlar
 {
     public partial class frm299List : XtraForm
     {
-        Tools _tl;
+        BririLix.Sistem.Tools _tl;
         mdl_299 mdl;
         public frm299List()
         {
             InitializeComponent();
-            _tl = new Tools();
+            _tl = new BririLix.Sistem.Tools();
             mdl = new mdl_299(Utilities.Oturum.o, Utilities.Oturum.o.session);
             GridList.AddClick += new EventHandler(GridList_AddClick);
             GridList.EditClick += new EventHandler(GridList_EditClick);

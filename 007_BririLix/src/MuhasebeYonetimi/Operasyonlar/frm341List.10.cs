@@ -4,7 +4,6 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using TeldaRia;
 using Reel.Core;
-using BririLix.RaporYonetimi;
 using JalmeRia;
 using DalleDex;
 using System;

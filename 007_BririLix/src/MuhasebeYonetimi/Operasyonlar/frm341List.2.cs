@@ -1,5 +1,6 @@
 #region
 
+using Utilities = TeldaRia.Utilities;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -20,11 +21,8 @@ using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 using Newtonsoft.Json;
 using BririLix.Properties;
-using BririLix.Sistem.Reports;
 using BririLix.SharedForms;
 using ZallaNix.MuhasebeYonetimi.Operasyonlar;
-using ZallaNix.MuhasebeYonetimi.Tanimlamalar;
-using ZallaNix.Sistem.Tanimlamalar;
 using TeldaRia;
 
 #endregion

@@ -1,3 +1,4 @@
+using Utilities = TeldaRia.Utilities;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
@@ -5,10 +6,9 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraSpreadsheet;
 using DevExpress.XtraSplashScreen;
-using BririLix.Models;
 using BririLix.SharedForms;
 using BririLix.Sistem;
-using ZallaNix.MuhasebeYonetimi.Operasyonlar.mdl_341;
+using static ZallaNix.MuhasebeYonetimi.Operasyonlar.mdl_341;
 using DalleDex;
 using TeldaRia;
 using System;

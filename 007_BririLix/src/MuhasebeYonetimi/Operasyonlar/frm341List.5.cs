@@ -2,12 +2,9 @@ using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 
-using ReelClassLibrary.Frameworks.XtraCollections;
-using ReelClassLibrary.Frameworks;
-using ReelClassLibrary.MuhasebeYonetimi.Operasyonlar;
 
 using ZallaNix;
-using ZallaNix.MuhasebeYonetimi.Operasyonlar.mdl_341;
+using static ZallaNix.MuhasebeYonetimi.Operasyonlar.mdl_341;
 
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using ZallaNix.MuhasebeYonetimi.Operasyonlar;
-using ZallaNix.MuhasebeYonetimi.Operasyonlar.mdl_341;
+using static ZallaNix.MuhasebeYonetimi.Operasyonlar.mdl_341;
 
 namespace BririLix.MuhasebeYonetimi.Operasyonlar
 {

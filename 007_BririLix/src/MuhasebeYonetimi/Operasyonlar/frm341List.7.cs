@@ -1,3 +1,4 @@
+using Utilities = TeldaRia.Utilities;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
@@ -84,7 +85,7 @@ namespace BririLix.MuhasebeYonetimi.Operasyonlar
             {
                 // Loading.Close runs only on success; if Report2B throws, the error message is
                 // shown with no Close call in the catch.
-                Loading.Show(Utilities.Oturum.UserName, this);
+                Loading.Show(Utilities.Oturum.o, this);
                 Report2B();
                 Loading.Close();
             }
@@ -98,7 +99,7 @@ namespace BririLix.MuhasebeYonetimi.Operasyonlar
         {
             try
             {
-                Loading.ShowSavingMessage(Utilities.Oturum.UserName, this);
+                Loading.ShowSavingMessage(Utilities.Oturum.o, this);
 
                 // Pushes the value still held in an open cell editor into the bound list, so
                 // validation below sees the last edit.
@@ -168,7 +169,7 @@ namespace BririLix.MuhasebeYonetimi.Operasyonlar
         {
             try
             {
-                Loading.ShowSavingMessage(Utilities.Oturum.UserName, this);
+                Loading.ShowSavingMessage(Utilities.Oturum.o, this);
 
                 gridViewSiniflandirmaDagitim.PostEditor();
 

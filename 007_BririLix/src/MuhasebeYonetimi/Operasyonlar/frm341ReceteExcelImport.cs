@@ -2,7 +2,6 @@ using DevExpress.Spreadsheet;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using ReelClassLibrary;
-using ReelControlLibrary;
 using BririLix.SharedForms;
 using ZallaNix.MuhasebeYonetimi.Operasyonlar;
 using TeldaRia;

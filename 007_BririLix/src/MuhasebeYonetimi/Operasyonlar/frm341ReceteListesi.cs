@@ -19,7 +19,7 @@ namespace BririLix.MuhasebeYonetimi.Operasyonlar
 {
     public partial class frm341ReceteListesi : RibbonForm
     {
-        Tools _tl;
+        BririLix.Sistem.Tools _tl;
         List<ReceteWithDetail> _dataReceteList;
         List<SelectedReceteListView> _dataReceteListView;
 
@@ -29,7 +29,7 @@ namespace BririLix.MuhasebeYonetimi.Operasyonlar
         {
             InitializeComponent();
 
-            _tl = new Tools();
+            _tl = new BririLix.Sistem.Tools();
 
             _mdl = new mdl_341(Oturum.o, Oturum.o.session);
 

@@ -8,7 +8,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraSpreadsheet;
 using ReelClassLibrary;
 using ReelClassLibrary.Sistem.Spreadsheet;
-using ReelControlLibrary;
 using BririLix.Sistem;
 using BririLix.Sistem.PrintOptions;
 using BririLix.SharedForms;

@@ -1,3 +1,4 @@
+using Utilities = TeldaRia.Utilities;
 using DevExpress.XtraEditors.Controls;
 using System;
 using System.Windows.Forms;

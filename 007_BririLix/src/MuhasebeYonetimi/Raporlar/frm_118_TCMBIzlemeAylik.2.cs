@@ -2,7 +2,6 @@ using DevExpress.Pdf.Xmp;
 using DevExpress.Spreadsheet;
 using DevExpress.XtraEditors;
 using ReelClassLibrary;
-using ReelControlLibrary;
 using ZallaNix;
 using ZallaNix.MuhasebeYonetimi.Raporlar;
 using TeldaRia;

@@ -5,7 +5,6 @@ using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraTreeList.Data;
 using Newtonsoft.Json;
 using ReelClassLibrary;
-using ZallaNix.BordroYonetimi.Raporlar;
 using ZallaNix.MuhasebeYonetimi.Raporlar;
 using ZallaNix.UretimYonetimi;
 using JalmeRia;

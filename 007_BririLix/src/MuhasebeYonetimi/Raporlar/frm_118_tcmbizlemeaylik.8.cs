@@ -4,7 +4,6 @@ using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraSpreadsheet.Commands;
 using DevExpress.XtraSpreadsheet.Menu;
 using DevExpress.XtraSplashScreen;
-using TeldaRia.Functions;
 using System.ComponentModel.DataAnnotations;
 using System.Windows.Forms;
 using TeldaRia;

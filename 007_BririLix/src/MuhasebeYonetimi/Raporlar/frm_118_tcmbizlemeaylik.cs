@@ -1,3 +1,4 @@
+using Utilities = TeldaRia.Utilities;
 using DevExpress.Spreadsheet;
 using DevExpress.XtraBars;
 using Newtonsoft.Json;

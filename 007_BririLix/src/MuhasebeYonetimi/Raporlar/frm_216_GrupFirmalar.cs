@@ -1,7 +1,7 @@
+using Utilities = TeldaRia.Utilities;
 using DevExpress.XtraReports.UI;
 using Reel.Core.Utilities.Results;
 using ZallaNix.MIKRO.MDL;
-using ZallaNix.MIKRO.QRY;
 using TeldaRia;
 using System;
 using System.Data;

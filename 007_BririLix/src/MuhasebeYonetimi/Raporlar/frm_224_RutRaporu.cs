@@ -8,8 +8,6 @@ using System.Data;
 using System.Windows.Forms;
 using static ReelClassLibrary.Functions;
 
-using ReelControlLibrary;
-using TeldaRia.Tanimlar;
 using Newtonsoft.Json;
 
 namespace BririLix.MuhasebeYonetimi.Raporlar

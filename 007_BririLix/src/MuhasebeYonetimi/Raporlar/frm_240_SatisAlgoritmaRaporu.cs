@@ -7,8 +7,6 @@ using System.Data;
 using System.Windows.Forms;
 using static ReelClassLibrary.Functions;
 
-using ReelControlLibrary;
-using TeldaRia.Tanimlar;
 
 namespace BririLix.MuhasebeYonetimi.Raporlar
 {

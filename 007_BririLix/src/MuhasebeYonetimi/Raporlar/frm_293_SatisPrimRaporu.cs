@@ -6,9 +6,7 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using static ReelClassLibrary.Functions;
-using TeldaRia.Tanimlar;
 
-using ReelControlLibrary;
 
 namespace BririLix.MuhasebeYonetimi.Raporlar
 {

@@ -1,3 +1,4 @@
+using Utilities = TeldaRia.Utilities;
 using System;
 using DevExpress.XtraBars.Ribbon;
 using ZallaNix.MuhasebeYonetimi.Raporlar;
@@ -13,7 +14,6 @@ using DevExpress.XtraSpreadsheet;
 using System.IO;
 using System.Threading;
 using System.Windows.Forms;
-using ZallaNix.KullaniciYonetimi;
 using ZallaNix.Sistem.PrintOptions;
 
 namespace BririLix.MuhasebeYonetimi.Raporlar

@@ -1,3 +1,4 @@
+using Utilities = TeldaRia.Utilities;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -20,7 +21,6 @@ using ZallaNix.MIKRO.MDL;
 using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraBars;
 using ZallaNix.DataAccess;
-using BririLix.ORTAK;
 
 namespace BririLix.SatinalmaYonetimi.Evraklar
 {

@@ -1,14 +1,12 @@
+using Utilities = TeldaRia.Utilities;
 using Newtonsoft.Json;
-using ReelClassLibrary.Core;
 using ReelClassLibrary.PririLia.StokYonetimi;
-using WelmeVia.Parameters;
 using BririLix.SharedForms;
-using BririLix.Utils;
 using BririLix.UserControl;
 using ZallaNix.SatınAlmaYonetimi.Evraklar;
-using JalmeRia.Params;
+using static JalmeRia.Params;
 using TeldaRia;
-using TeldaRia.enumarations;
+using static TeldaRia.enumarations;
 using System;
 using System.Collections.Generic;
 using System.Data;

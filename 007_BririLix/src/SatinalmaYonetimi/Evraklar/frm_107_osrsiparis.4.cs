@@ -1,10 +1,10 @@
+using Utilities = TeldaRia.Utilities;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using MuhasebeyonetimiForms.Sistem;
 using Newtonsoft.Json;
 using BririLix.SharedForms;
 using ZallaNix.MIKRO.MDL;
-using ZallaNix.MIKRO.Table;
 using ZallaNix.SatınAlmaYonetimi.Evraklar;
 using static ZallaNix.SatınAlmaYonetimi.Evraklar.mdl_107_osrsiparis;
 using TeldaRia;

@@ -1,17 +1,13 @@
+using Utilities = TeldaRia.Utilities;
 using AutoUpdaterDotNET;
 using DevExpress.XtraEditors;
 using Newtonsoft.Json;
 using ReelClassLibrary.PririLia.SatisYonetimi.Kartlar;
 using ReelClassLibrary.Sistem.Ortak;
-using BririLix._EDevlet;
-using BririLix.Code.RaporHelper;
-using BririLix.SatinalmaYonetimi.Kartlar;
-using BririLix.SatinalmaYonetimi.Sorgular;
 using BririLix.Sistem.Kartlar;
 using BririLix.Sistem.Raporlar;
 using BririLix.UserControl;
 using ZallaNix.SatınAlmaYonetimi.Evraklar;
-using ZallaNix.Sistem.ERP;
 using TeldaRia;
 using System;
 using System.Collections.Generic;

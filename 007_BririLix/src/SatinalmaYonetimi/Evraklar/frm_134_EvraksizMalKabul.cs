@@ -1,13 +1,12 @@
+using Utilities = TeldaRia.Utilities;
 using DevExpress.Utils;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using Newtonsoft.Json;
-using ReelClassLibrary.MIKRO.CARI;
 using ReelClassLibrary.MIKRO.STOKLAR;
 using ReelClassLibrary.ORTAK.ENUM;
-using ReelClassLibrary.REEL;
 using ReelClassLibrary.PririLia.UretimYonetimi;
 using BririLix.SharedForms;
 using ZallaNix.DataAccess;

@@ -1,3 +1,4 @@
+using Utilities = TeldaRia.Utilities;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using Newtonsoft.Json;
@@ -9,12 +10,6 @@ using WelmeVia;
 using BririLix.SatinalmaYonetimi.Raporlar;
 using BririLix.SharedForms;
 using BririLix.UserControl;
-using ZallaNix.Ticari_Faaliyetler.Cari;
-using ZallaNix.Ticari_Faaliyetler.Doviz;
-using ZallaNix.Ticari_Faaliyetler.Reel_Proje;
-using ZallaNix.Ticari_Faaliyetler.Siparis.Evraklar;
-using ZallaNix.Ticari_Faaliyetler.Stok;
-using ZallaNix.Ticari_Faaliyetler.Stok.Stok_Hareketleri;
 using TeldaRia;
 using System;
 using System.Data;

@@ -1,3 +1,4 @@
+using Utilities = TeldaRia.Utilities;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -12,9 +13,9 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Printing;
 using DevExpress.XtraPrinting;
 using Newtonsoft.Json;
-using JalneZa;
-using JalneZa.MIKRO.ORTAK;
-using JalneZa.ORTAK.ENUM;
+using ReelClassLibrary;
+using ReelClassLibrary.MIKRO.ORTAK;
+using ReelClassLibrary.ORTAK.ENUM;
 using BririLix.SatisYonetimi.Kartlar;
 using BririLix.SharedForms;
 using BririLix.Sistem;
@@ -23,7 +24,7 @@ using BririLix.UserControl;
 using ZallaNix.MIKRO.MDL;
 using ZallaNix.Sistem.PrintOptions;
 using TeldaRia;
-using TeldaRia.enumarations;
+using static TeldaRia.enumarations;
 using static DevExpress.XtraGrid.Views.Grid.GridView;
 
 namespace BririLix.SatinalmaYonetimi.Evraklar

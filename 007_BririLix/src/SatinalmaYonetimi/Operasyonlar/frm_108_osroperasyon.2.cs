@@ -1,3 +1,4 @@
+using Utilities = TeldaRia.Utilities;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
@@ -6,11 +7,7 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using Newtonsoft.Json;
 using ReelClassLibrary.ORTAK;
 using ReelClassLibrary.ORTAK.ENUM;
-using ReelClassLibrary.ORTAK.ERP.STOK;
-using ReelClassLibrary.SATINALMAYONETIMI.EVRAKLAR.OSRSIPARIS;
-using ReelClassLibrary.SISTEM.KONTROLLER.ATTACHMENT;
 using BririLix.Sistem;
-using BririLix.Sistem.Base;
 using ZallaNix.MIKRO.MDL;
 using ZallaNix.SatınAlmaYonetimi.Evraklar;
 using ZallaNix.Sistem.Operasyonlar;

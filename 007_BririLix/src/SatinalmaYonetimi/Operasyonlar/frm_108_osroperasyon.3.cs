@@ -9,16 +9,10 @@ using System;
 using System.Windows.Forms;
 
 using ReelClassLibrary;
-using ZallaNix.SatınAlmaYonetimi.Evraklar.mdl_107_osrsiparis;
+using static ZallaNix.SatınAlmaYonetimi.Evraklar.mdl_107_osrsiparis;
 using BririLix.SatinalmaYonetimi.Evraklar;
 using Newtonsoft.Json;
 using System.Net.Http;
-using Reel.Application.UseCases.StokYonetimi.Evraklar.osrsiparis.Commands;
-using Reel.Application.UseCases.StokYonetimi.Evraklar.osrsiparis.Queries;
-using Reel.Application.UseCases.HareketYonetimi.OSRFiyatGecmisiKayit.Queries;
-using Reel.Application.UseCases.HareketYonetimi.OSRFiyatGecmisiKayit.Commands;
-using Reel.Application.UseCases.CikisIrsaliyeYonetimi.Evraklar.SiparisIsleti.Queries;
-using Reel.Application.UseCases.StokYonetimi.Evraklar.Stokkarti.OsrSilindiginde.Commands;
 
 namespace BririLix.SatinalmaYonetimi.Operasyonlar
 {

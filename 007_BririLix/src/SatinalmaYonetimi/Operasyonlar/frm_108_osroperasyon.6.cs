@@ -3,7 +3,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using System.Windows.Forms;
-using ZallaNix.SatınAlmaYonetimi.Evraklar.mdl_107_osrsiparis;
+using static ZallaNix.SatınAlmaYonetimi.Evraklar.mdl_107_osrsiparis;
 using DevExpress.Data;
 
 namespace BririLix.SatinalmaYonetimi.Operasyonlar

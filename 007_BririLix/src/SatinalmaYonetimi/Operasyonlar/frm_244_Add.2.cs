@@ -1,3 +1,4 @@
+using Utilities = TeldaRia.Utilities;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
@@ -9,7 +10,6 @@ using ReelClassLibrary.ORTAK.ENUM;
 using ReelClassLibrary.PririLia.DisTicaret;
 using BririLix.SharedForms;
 using BririLix.UserControl;
-using BririLix.Validation;
 using ZallaNix.MIKRO.MDL;
 using ZallaNix.SatınAlmaYonetimi.Operasyonlar;
 using TeldaRia;

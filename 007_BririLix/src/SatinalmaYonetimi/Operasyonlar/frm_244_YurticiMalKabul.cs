@@ -18,25 +18,15 @@ using ReelClassLibrary.MIKRO.Tables;
 using ReelClassLibrary.ORTAK.ENUM;
 using WelmeVia.MIKRO.Ortak;
 using BririLix.UserControl;
-using ZallaNix.MIKRO.Objects;
-using WelmeVia.MIKRO.Operasyonlar;
-using ReelClassLibrary.MIKRO.Bordro;
-using ZallaNix.MIKRO.Operasyonlar;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraBars.Ribbon;
 using BririLix.SharedForms;
 using ReelClassLibrary.PririLia.DisTicaret;
-using ZallaNix.MIKRO.Tanimlar;
-using BririLix.Temel.Tanimlar;
-using ReelClassLibrary.PririLia.Production;
 using Microsoft.CSharp.RuntimeBinder;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.Printing.Model;
 using TeldaRia;
 using DevExpress.XtraEditors.Repository;
-using ReelClassLibrary.ReelDefinition.Tables;
-using ReelClassLibrary.PririLia.Tanimlar.Production;
-using BririLix.SatinalmaYonetimi.Tanimlar;
 using static DevExpress.XtraPrinting.Native.ExportOptionsPropertiesNames;
 
 namespace BririLix.SatinalmaYonetimi.Operasyonlar

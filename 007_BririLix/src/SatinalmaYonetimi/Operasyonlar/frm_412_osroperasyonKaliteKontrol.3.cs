@@ -1,13 +1,12 @@
 using DevExpress.Spreadsheet;
 using BririLix.IthalatYonetimi.Operasyonlar;
 using BririLix.SatinalmaYonetimi.Evraklar;
-using BririLix.SatinalmaYonetimi.Kartlar;
 using BririLix.SatisYonetimi.Kartlar;
 using BririLix.SharedForms;
 using BririLix.StokYonetimi.Kartlar;
 using ZallaNix.SatınAlmaYonetimi.Evraklar;
 using JalmeRia;
-using JalmeRia.Params;
+using static JalmeRia.Params;
 using TeldaRia;
 using TeldaRia.Utilities;
 using System;

@@ -1,3 +1,4 @@
+using Utilities = TeldaRia.Utilities;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
@@ -8,7 +9,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraTab;
 using ReelClassLibrary.ORTAK.ENUM;
-using ReelControlLibrary.Controls.SatinalmaYonetimi;
 using ZallaNix.MIKRO.MDL;
 using ZallaNix.SatınAlmaYonetimi.Evraklar;
 using ZallaNix.Sistem.Operasyonlar;

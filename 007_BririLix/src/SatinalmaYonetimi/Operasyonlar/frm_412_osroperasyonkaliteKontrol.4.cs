@@ -1,3 +1,4 @@
+using Utilities = TeldaRia.Utilities;
 using DevExpress.Images;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
@@ -15,9 +16,8 @@ using BririLix.Sistem.PrintOptions;
 using ZallaNix.MIKRO.MDL;
 using ZallaNix.SatınAlmaYonetimi.Evraklar;
 using ZallaNix.Sistem.PrintOptions;
-using ZallaNix.Sistem.Sql;
 using TeldaRia;
-using TeldaRia.enumarations;
+using static TeldaRia.enumarations;
 using System;
 using System.Data;
 using System.Diagnostics;

@@ -1,3 +1,4 @@
+using Utilities = TeldaRia.Utilities;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors.Controls;
@@ -7,7 +8,6 @@ using BririLix.SharedForms;
 using BririLix.UserControl;
 using ZallaNix.MIKRO.MDL;
 using TeldaRia;
-using TeldaRia.Constant;
 using System;
 using System.Data;
 using System.IO;

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using ReelClassLibrary.ENUYGULAMAALARI;
 using Newtonsoft.Json;
 using ReelClassLibrary.MIKRO.STOKLAR;
 using TeldaRia;

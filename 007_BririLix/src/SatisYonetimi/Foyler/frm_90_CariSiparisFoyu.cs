@@ -1,3 +1,4 @@
+using Utilities = TeldaRia.Utilities;
 using BririLix.RaporSablonlar;
 using BririLix.UserControl;
  using BririLix.SharedForms;

@@ -1,3 +1,4 @@
+using Utilities = TeldaRia.Utilities;
 using ReelClassLibrary.MIKRO.Tables;
 using BririLix.SharedForms;
 using BririLix.Sistem;
@@ -19,7 +20,7 @@ namespace BririLix.SatisYonetimi.Foyler
         object _cariProformaSiparisFoyu;
         CARI_HESAPLAR_MDL mdlcari;
         BririLix.UserControl.UC_RaporSablon RaporSablon;
-        Tools tl = new Tools();
+        BririLix.Sistem.Tools tl = new BririLix.Sistem.Tools();
 
         public frm_92_CariStokHareketFoyu()
         {

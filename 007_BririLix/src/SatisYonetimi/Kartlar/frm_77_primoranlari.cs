@@ -20,7 +20,7 @@ using System.IO;
 using System.Windows.Forms;
 using static ReelClassLibrary.ORTAK.KARTLAR;
 using static ZallaNix.SatisYonetimi.Kartlar.mdl_77_primoranlari;
-using static TeldaRia.Utilities;
+using TeldaRia.Utilities;
 
 namespace BririLix.SatisYonetimi.Kartlar
 {

@@ -1,3 +1,4 @@
+using Utilities = TeldaRia.Utilities;
 using DevExpress.XtraGrid.Views.Grid;
 using BririLix.Sistem.PrintOptions;
 using ZallaNix.Sistem.PrintOptions;
@@ -17,8 +18,6 @@ using ZallaNix.SatisYonetimi.Evraklar;
 using DevExpress.XtraGrid;
 using Reel.Core.Utilities.Results;
 using Reel.Core.Constants;
-using BririLix.SatisYonetimi.Islemler;
-using ZallaNix.CriticalValues;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.Utils;
 using BririLix.Sistem;

@@ -1,6 +1,4 @@
 using ReelClassLibrary;
-using ZallaNix.Dtos.DataTables;
-using ZallaNix.Views;
 using TeldaRia;
 
 namespace BririLix.SatisYonetimi.Operasyonlar

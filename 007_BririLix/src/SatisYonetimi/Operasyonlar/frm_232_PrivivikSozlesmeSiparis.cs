@@ -17,7 +17,7 @@ using Newtonsoft.Json;
 using TeldaRia;
 using static BririLix.SatisYonetimi.Operasyonlar.frm_232_PrivivikSozlesmeSiparis;
 using static ZallaNix.SatisYonetimi.Operasyonlar.mdl_232_PrivivikSozlesmeSiparis;
-using static TeldaRia.Utilities;
+using TeldaRia.Utilities;
 
 namespace BririLix.SatisYonetimi.Operasyonlar
 {

@@ -1,3 +1,4 @@
+using Utilities = TeldaRia.Utilities;
 using System;
 using System.Collections.Generic;
 
@@ -23,14 +24,14 @@ namespace BririLix.SatisYonetimi.Operasyonlar
     {
         List<mdl_370_EveTeslim.EveTeslimOrder> _dataEveTeslimOrders;
         List<mdl_370_EveTeslim.KargoOrder> _dataKargoOrders;
-        Tools _tl;
+        BririLix.Sistem.Tools _tl;
         mdl_370_EveTeslim _mdl;
         PopupMenu _popupMenu;
 
         public frm_370_EveTeslim()
         {
             InitializeComponent();
-            _tl = new Tools();
+            _tl = new BririLix.Sistem.Tools();
             _mdl = new mdl_370_EveTeslim(Utilities.Oturum.o, Utilities.Oturum.o.session);
             _dataEveTeslimOrders = new List<mdl_370_EveTeslim.EveTeslimOrder>();
             gridControlEveTeslimOrders.DataSource = _dataEveTeslimOrders;

@@ -4,6 +4,7 @@ using BririLix.Sistem;
 using BririLix.UserControl;
 using ZallaNix.SatisYonetimi.Operasyonlar;
 using TeldaRia;
+using TeldaRia.Utilities;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -1,5 +1,6 @@
+using Utilities = TeldaRia.Utilities;
 using DevExpress.XtraEditors;
-using JalneZa;
+using ReelClassLibrary;
 using BririLix.RaporSablonlar;
 using BririLix.SharedForms;
 using BririLix.UserControl;

@@ -1,3 +1,4 @@
+using Utilities = TeldaRia.Utilities;
 namespace BririLix.SatisYonetimi.Raporlar
 
 {

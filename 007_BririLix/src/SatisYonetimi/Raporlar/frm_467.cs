@@ -1,9 +1,9 @@
+using Utilities = TeldaRia.Utilities;
 using BririLix.UserControl;
 using Reel.Core.Utilities.Results;
 using WelmeVia;
 using BririLix.RaporSablonlar;
 using BririLix.SharedForms;
-using ZallaNix.MIKRO.DTO;
 using ZallaNix.MIKRO.MDL;
 using ZallaNix.OrtakTanimlar;
 using TeldaRia;
@@ -14,27 +14,11 @@ using DevExpress.XtraSpreadsheet;
 using ReelClassLibrary;
 using BririLix.Sistem;
 
-using ReelControlLibrary;
-using WelmeVia.ConstNames.MikroConstant;
 
-using WelmeVia.Structs;
 
-using TeldaRia.Tanimlar;
-using TeldaRia.Tanimlar.Tabels;
-using TeldaRia.Tanimlar.Tabels._MUHASEBE_YONETIMI;
-using TeldaRia.Tanimlar.Tabels.ORTAK_TABLES;
-using TeldaRia.Tanimlar.Tabels.SatinalmaYonetimi;
-using TeldaRia.Tanimlar.Tabels.SatisYonetimi_Tabels;
 using System.Data.OleDb;
 using System.Net.Http;
 using DevExpress.XtraMap;
-using JalmeRia.Abc;
-using JalmeRia.Ems1;
-using JalmeRia.Ems1.Usulu;
-using JalmeRia.Entegrasyon;
-using JalmeRia.MikroParams.Satir;
-using JalmeRia.PersonelYonetimi;
-using JalmeRia.SatisYonetimi;
 
 using System.Security.Cryptography;
 

@@ -1,3 +1,4 @@
+using Utilities = TeldaRia.Utilities;
 using ZallaNix.Sistem.Kartlar;
 using TeldaRia;
 using BririLix.SharedForms;

@@ -6,7 +6,6 @@ using DevExpress.XtraPrinting.Preview;
 using DevExpress.XtraReports.UI;
 using Newtonsoft.Json;
 using MideBex;
-using ReelControlLibrary;
 using BririLix.SharedForms;
 using BririLix.Sistem.Operasyonlar;
 using BririLix.UserControl;

@@ -1,5 +1,4 @@
 using ReelClassLibrary;
-using ReelControlLibrary;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using DevExpress.XtraEditors.Filtering;

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using TeldaRia;
 using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraEditors;
-using ReelControlLibrary;
 using DevExpress.XtraEditors.Filtering;
 using ReelClassLibrary;
 using JalmeRia;
@@ -12,7 +11,6 @@ using Reel.Core;
 using DalleDex;
 using System.Windows.Forms;
 using ZallaNix;
-using BririLix.Sistem.Genel;
 using DevExpress.XtraGrid.Views.Grid;
 
 namespace BririLix.Sistem.Operasyonlar

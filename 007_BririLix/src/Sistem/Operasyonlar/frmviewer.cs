@@ -1,4 +1,5 @@
-using ZallaNix.OrtakTanimlar.Menuler;
+using Utilities = TeldaRia.Utilities;
+using static ZallaNix.OrtakTanimlar.Menuler;
 using ZallaNix.Sistem.Kartlar;
 using TeldaRia;
 using System;

@@ -1,10 +1,11 @@
+using Utilities = TeldaRia.Utilities;
 using DevExpress.XtraEditors;
 using DevExpress.XtraSpreadsheet;
 using System;
 using System.Windows.Forms;
 using ReelClassLibrary.Sistem.Spreadsheet;
 using TeldaRia;
-using TeldaRia.enumarations;
+using static TeldaRia.enumarations;
 using BririLix.SharedForms;
 
 namespace BririLix.Sistem.PrintOptions

@@ -4,16 +4,14 @@ using DevExpress.XtraReports.UI;
 using Newtonsoft.Json;
 using ReelClassLibrary;
 using BririLix.UserControl;
-using ZallaNix.Sistem.MenuForms;
 using ZallaNix.Sistem.PrintOptions;
 using TeldaRia;
-using TeldaRia.Styles;
 using System;
 using System.Data;
 using System.IO;
 using System.Windows.Forms;
 using static ZallaNix.Sistem.PrintOptions.mdlprintfunctions;
-using static TeldaRia.Utilities;
+using TeldaRia.Utilities;
 
 namespace BririLix.Sistem.PrintOptions
 {

@@ -1,7 +1,8 @@
+using Utilities = TeldaRia.Utilities;
 using BririLix.Sistem;
 using BririLix.SharedForms;
 using ZallaNix.MIKRO.MDL;
-using JalneZa.MIKRO.ORTAK;
+using ReelClassLibrary.MIKRO.ORTAK;
 using System;
 using DevExpress.XtraBars;
 using TeldaRia;

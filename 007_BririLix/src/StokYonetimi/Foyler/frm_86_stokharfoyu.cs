@@ -1,3 +1,4 @@
+using Utilities = TeldaRia.Utilities;
 using TeldaRia;
 using System;
 using System.Windows.Forms;

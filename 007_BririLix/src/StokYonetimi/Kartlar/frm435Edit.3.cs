@@ -7,12 +7,9 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using ReelClassLibrary;
-using ReelControlLibrary.Controls;
-using ZallaNix.Valtavo.DataContracts.Inputs.Kartlar;
 using ZallaNix.Valtavo.Kartlar;
 using Reel.Entities.Enums;
 using Reel.Entities.ViewModels.IxvaToViewModels.StockViewModels;
-using Reel.Entities.ViewModels.StaticDataViewModels;
 
 namespace BririLix.StokYonetimi.Kartlar
 {

@@ -1,3 +1,4 @@
+using Utilities = TeldaRia.Utilities;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
@@ -16,9 +17,6 @@ using ReelClassLibrary.MIKRO.ORTAK;
 using ReelClassLibrary.ORTAK.ENUM;
 using BririLix.Valtavo.Kartlar;
 using ZallaNix.Valtavo.Kartlar;
-using DalleDex.TABLE.Valtavo.Kart;
-using DalleDex.TABLE.Valtavo.Parametreler;
-using DalleDex.TABLE.Ortak;
 using TeldaRia;
 using System;
 using System.Collections.Generic;

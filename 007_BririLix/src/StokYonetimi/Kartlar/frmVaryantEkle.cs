@@ -1,3 +1,4 @@
+using Utilities = TeldaRia.Utilities;
 using DevExpress.XtraEditors;
 using ReelClassLibrary.MIKRO.STOKLAR;
 using ReelClassLibrary.ORTAK.ENUM;

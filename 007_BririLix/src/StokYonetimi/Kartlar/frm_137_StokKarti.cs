@@ -6,7 +6,7 @@ using System.Transactions;
 using DevExpress.XtraEditors;
 using TeldaRia;
 using TeldaRia.Utilities;
-using TeldaRia.enumarations;
+using static TeldaRia.enumarations;
 using ZallaNix.MIKRO.MDL;
 using ReelClassLibrary.MIKRO.Tables;
 using ReelClassLibrary.MIKRO.STOKLAR;
@@ -15,9 +15,6 @@ using Newtonsoft.Json;
 using ReelClassLibrary.Sistem.Ortak;
 using ZallaNix.ORTAK;
 using ZallaNix.StokYonetimi.Kartlar;
-using ZallaNix.Params;
-using ReelClassLibrary.MIKRO.Params;
-using ZallaNix.Params.Dao;
 
 namespace BririLix.StokYonetimi.Kartlar
 {

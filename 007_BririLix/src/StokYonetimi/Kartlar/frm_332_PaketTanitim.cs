@@ -1,3 +1,4 @@
+using Utilities = TeldaRia.Utilities;
 using ZallaNix.StokYonetimi.Kartlar;
 using DevExpress.XtraBars.Ribbon;
 using ReelClassLibrary.MIKRO.Tables;

@@ -1,3 +1,4 @@
+using Utilities = TeldaRia.Utilities;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraLayout;
 using ReelClassLibrary.MIKRO.STOKLAR;

@@ -1,3 +1,4 @@
+using Utilities = TeldaRia.Utilities;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
@@ -11,7 +12,7 @@ using Reel.Core.Utilities.Results;
 using Reel.Entities.ViewModels.IxvaToViewModels.StockViewModels;
 using ZallaNix.StokYonetimi.Kartlar;
 using TeldaRia;
-using TeldaRia.enumarations;
+using static TeldaRia.enumarations;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;

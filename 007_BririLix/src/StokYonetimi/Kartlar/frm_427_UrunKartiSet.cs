@@ -1,3 +1,4 @@
+using Utilities = TeldaRia.Utilities;
 using DevExpress.Skins;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
@@ -5,9 +6,7 @@ using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Views.Base;
 using ReelClassLibrary;
-using ReelClassLibrary.Reel.UI;
 using BririLix.SharedForms;
-using BririLix.StokYonetimi.Kartlar.StokHarfiyati;
 using BririLix.Sistem;
 using ZallaNix.StokYonetimi.Kartlar;
 using TeldaRia;
@@ -16,11 +15,8 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using Reel.Infrastructure.Utils;
-using BririLix.Valtavo.UrunHareketYonetimi.RaporYonetimi;
 using ZallaNix.Valtavo.Kartlar;
 using Reel.Entities.ViewModels.CategoryViewModels;
-using Reel.Entities.Models;
 using Reel.Entities.ViewModels.StockBrandViewModels;
 using Reel.Entities.ViewModels.StockModelViewModels;
 using Reel.Entities.ViewModels.IxvaToViewModels.StockViewModels;
@@ -31,7 +27,7 @@ namespace BririLix.StokYonetimi.Kartlar
 {
     public partial class frm_427_UrunKartiSet : DevExpress.XtraEditors.XtraForm
     {
-        Tools _tl;
+        BririLix.Sistem.Tools _tl;
         List<CategoryGridLookupViewModel> _dataCategories;
         List<CategoryGridLookupViewModel> _dataSubNode1Categories;
         List<CategoryGridLookupViewModel> _dataSubNode2Categories;
@@ -51,7 +47,7 @@ namespace BririLix.StokYonetimi.Kartlar
         public frm_427_UrunKartiSet()
         {
             InitializeComponent();
-            _tl = new Tools();
+            _tl = new BririLix.Sistem.Tools();
             _mdl = new mdl_427_UrunKarti(Utilities.Oturum.o, Utilities.Oturum.o.session);
             _mdlMarka = new mdl_402_MarkaKarti(Utilities.Oturum.o, Utilities.Oturum.o.session);
             _mdlCategory = new mdl369(Utilities.Oturum.o, Utilities.Oturum.o.session);

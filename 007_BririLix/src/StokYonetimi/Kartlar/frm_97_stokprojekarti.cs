@@ -1,3 +1,4 @@
+using Utilities = TeldaRia.Utilities;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -11,7 +12,7 @@ using WelmeVia.MIKRO.Ortak;
 using BririLix.UserControl;
 using ZallaNix.MIKRO.MDL;
 using TeldaRia;
-using TeldaRia.enumarations;
+using static TeldaRia.enumarations;
 
 namespace BririLix.StokYonetimi.Kartlar
 {

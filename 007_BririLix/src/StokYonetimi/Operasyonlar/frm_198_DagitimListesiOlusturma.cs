@@ -1,10 +1,9 @@
+using Utilities = TeldaRia.Utilities;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using ReelClassLibrary;
 using BririLix.Sistem.PrintOptions;
-using BririLix.StokYonetimi.DepoIslemleri;
-using BririLix.StokYonetimi.Stok;
 using ZallaNix.MIKRO.MDL;
 using ZallaNix.StokYonetimi.Operasyonlar;
 using TeldaRia;

@@ -1,5 +1,5 @@
+using Utilities = TeldaRia.Utilities;
 using DevExpress.Spreadsheet;
-using ReelControlLibrary;
 using BririLix.RaporSablonlar;
 using BririLix.SharedForms;
 using TeldaRia;

@@ -1,3 +1,4 @@
+using Utilities = TeldaRia.Utilities;
 using DevExpress.XtraEditors;
 using Newtonsoft.Json;
 using TeldaRia;
@@ -24,8 +25,6 @@ using AutoUpdaterDotNET;
 using Reel.Application.Interfaces;
 using Reel.Entities.Dtos.Earchives;
 using Reel.Infrastructure.EDocumentConnectors;
-using Reel.Infrastructure.EDocumentConnectors.Dtos.Mikro;
-using Reel.Infrastructure.UblTrServices;
 using Reel.Entities.Enums;
 
 namespace BririLix.TMS.Evraklar

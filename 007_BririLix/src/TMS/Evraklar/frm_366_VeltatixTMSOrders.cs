@@ -1,3 +1,4 @@
+using Utilities = TeldaRia.Utilities;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
@@ -15,7 +16,7 @@ using System.Diagnostics;
 using System.Linq;
 using System.Windows.Forms;
 using static ZallaNix.TMS.Evraklar.mdl_366_VeltatixTMSOrders;
-using static TeldaRia.Utilities;
+using TeldaRia.Utilities;
 
 namespace BririLix.TMS.Evraklar
 {

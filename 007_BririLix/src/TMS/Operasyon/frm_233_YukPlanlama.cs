@@ -18,7 +18,6 @@ using Reel.Core.Utilities.Results;
 using ZallaNix;
 using DevExpress.XtraGrid.Views.Base;
 using Reel.Entities.Enums;
-using static TeldaRia.Utilities.Winforms;
 using DevExpress.Export;
 
 namespace BririLix.TMS.Operasyon

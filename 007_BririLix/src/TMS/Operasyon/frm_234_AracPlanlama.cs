@@ -9,7 +9,7 @@ using Reel.Entities.Enums;
 using BririLix.SharedForms;
 using BririLix.Sistem;
 using ZallaNix.Sistem.Operasyonlar;
-using JalmeRia.Params;
+using static JalmeRia.Params;
 using TeldaRia;
 using TeldaRia.Utilities;
 using System;

@@ -9,11 +9,8 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using Reel.Core.Constants;
 using Reel.Entities.Dtos.EDocumentConnectors;
-using Reel.Entities.Dtos.Recommendations;
-using Reel.Entities.ViewModels.StockSubeTransferTemplates;
 using Reel.Entities.ViewModels.TaxOfficeViewModels;
 using Reel.Entities.Concrete;
-using Reel.Entities.Dtos.Currents;
 using Reel.Entities.Dtos.TMSVehicleRequests;
 using Reel.Entities.Enums;
 using Reel.Entities.ViewModels.CurrentAccountViewModels;
@@ -22,9 +19,7 @@ using Reel.Entities.ViewModels.RecommendationVehicleViewModels;
 using Reel.Entities.ViewModels.VehicleViewModels;
 using ReelClassLibrary.ORTAK.ENUM;
 using BririLix.API.Modules;
-using Reel.Entities.ViewModels.CurrentAccounts;
 using Reel.Entities.Dtos.TMSDespatches;
-using Reel.Entities.ViewModels.CurrentAccountNotFounds;
 using BririLix.SharedForms;
 
 namespace BririLix.TMS.Operasyon

@@ -1,3 +1,4 @@
+using Utilities = TeldaRia.Utilities;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Mask;
@@ -14,9 +15,8 @@ using Reel.Entities.ViewModels.DriverViewModels;
 using Reel.Entities.ViewModels.RecommendationVehicleViewModels;
 using Reel.Entities.ViewModels.TaxOfficeViewModels;
 using ZallaNix.Sistem.Operasyonlar;
-using JalmeRia.Params;
+using static JalmeRia.Params;
 using TeldaRia;
-using TeldaRia.Extensions;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,3 +1,4 @@
+using Utilities = TeldaRia.Utilities;
 namespace BririLix.TMS.Operasyon
 {
     using DevExpress.XtraBars;
@@ -18,7 +19,6 @@ namespace BririLix.TMS.Operasyon
     using Reel.Entities.Dtos.TMSDespatchIncomeExpenses;
     using Reel.Entities.Dtos.TMSOrders;
     using Reel.Entities.Dtos.TMSTariffs;
-    using ReelControlLibrary;
     using BririLix.API.TMS.E_Fatura;
     using BririLix.API.TMS.Kartlar;
     using BririLix.API.TMS.Operasyonlar;

@@ -1,3 +1,4 @@
+using Utilities = TeldaRia.Utilities;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -14,11 +15,10 @@ using System.IO;
 using System.Diagnostics;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
-using JalmeRia.Params;
+using static JalmeRia.Params;
 using Reel.Core.Constants;
 using Reel.Entities.Dtos.CurrentAccounts;
 using Reel.Entities.ViewModels.VehicleWorkingTypeViewModels;
-using Reel.Entities.Dtos.CurrentAccountTransactionDtos;
 using Reel.Core.Utilities.Results;
 using Reel.Entities.Dtos.TMSVehicleRequests;
 using BririLix.SharedForms;

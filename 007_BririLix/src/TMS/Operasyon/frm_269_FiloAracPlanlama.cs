@@ -13,7 +13,7 @@ using Reel.Entities.Enums;
 using BririLix.Sistem;
 using BririLix.SharedForms;
 using ZallaNix.Sistem.Operasyonlar;
-using JalmeRia.Params;
+using static JalmeRia.Params;
 using TeldaRia;
 using TeldaRia.Utilities;
 using System;

@@ -1,3 +1,4 @@
+using Utilities = TeldaRia.Utilities;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -12,12 +13,9 @@ using DevExpress.XtraGrid.Columns;
 using Newtonsoft.Json;
 using BririLix.Sistem;
 using ZallaNix.Sistem.Operasyonlar;
-using ZallaNix.Stok.Genel;
-using ZallaNix.Stok.Operasyonlar;
-using ZallaNix.TMS.Genel;
 using ZallaNix.TMS.Operasyonlar;
-using ZallaNix.TMS.Operasyonlar.mdl_274_SiparisAktarim;
-using JalmeRia.Params;
+using static ZallaNix.TMS.Operasyonlar.mdl_274_SiparisAktarim;
+using static JalmeRia.Params;
 using TeldaRia;
 
 namespace BririLix.TMS.Operasyon

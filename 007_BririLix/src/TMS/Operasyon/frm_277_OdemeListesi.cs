@@ -1,3 +1,4 @@
+using Utilities = TeldaRia.Utilities;
 using DevExpress.Utils;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
@@ -8,7 +9,7 @@ using BririLix.SharedForms;
 using BririLix.Sistem;
 using ZallaNix.Sistem.Operasyonlar;
 using ZallaNix.TMS.Operasyonlar;
-using JalmeRia.Params;
+using static JalmeRia.Params;
 using TeldaRia;
 using System;
 using System.Collections.Generic;

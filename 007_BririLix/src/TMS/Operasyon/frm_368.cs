@@ -1,3 +1,4 @@
+using Utilities = TeldaRia.Utilities;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -15,7 +16,7 @@ using BririLix.UserControl;
 using ZallaNix.Sistem.Kartlar;
 using ZallaNix.TMS.Operasyonlar;
 using TeldaRia;
-using TeldaRia.enumarations;
+using static TeldaRia.enumarations;
 
 namespace BririLix.TMS.Operasyon
 {

@@ -1,3 +1,4 @@
+using Utilities = TeldaRia.Utilities;
 using DevExpress.Data.Mask;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;

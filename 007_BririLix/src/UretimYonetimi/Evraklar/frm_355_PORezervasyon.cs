@@ -1,3 +1,4 @@
+using Utilities = TeldaRia.Utilities;
 using DevExpress.Images;
 using DevExpress.Utils;
 using DevExpress.Utils.Svg;

@@ -1,3 +1,4 @@
+using Utilities = TeldaRia.Utilities;
 using DevExpress.XtraEditors;
 using Reel.Core.Utilities.Results;
 using BririLix.Sistem;

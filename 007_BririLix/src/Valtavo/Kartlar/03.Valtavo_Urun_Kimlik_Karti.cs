@@ -4,17 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.Spreadsheet;
 using Newtonsoft.Json;
-using MideBex.Services;
-using Reel.Entities.Business;
-using Reel.Infrastructure.Helpers;
-using BririLix.Valtavo.Kartlar.OnayMekanizması;
-using BririLix.Urun_Secimleri.Kalem_Secimleri;
-using ZallaNix.Entities;
-using ZallaNix.Entities.ReelErp;
-using ZallaNix.Infrastructure.Enums;
-using ZallaNix.Server.Infrastructure;
-using ZallaNix.ViewModels.Request;
-using ZallaNix.ViewModels.Response;
 using TeldaRia;
 
 namespace BririLix.Valtavo.Kartlar {

@@ -6,7 +6,7 @@ using Reel.Entities.ViewModels.IxvaToViewModels.StockViewModels;
 using Reel.Entities.ViewModels.DepartmentViewModels;
 using ReelClassLibrary.ORTAK.ENUM;
 using ReelClassLibrary.MIKRO.ORTAK;
-using ZallaNix.Valtavo.Kartlar.mdl435;
+using static ZallaNix.Valtavo.Kartlar.mdl435;
 using TeldaRia;
 using System;
 using System.Collections.Generic;

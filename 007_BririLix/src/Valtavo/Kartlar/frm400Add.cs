@@ -1,5 +1,6 @@
 #region
 
+using Utilities = TeldaRia.Utilities;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -11,7 +12,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraLayout;
 using DevExpress.XtraSpreadsheet;
-using ReelClassLibrary.StaticClasses;
 using ZallaNix.Valtavo.Kartlar;
 using TeldaRia;
 using LayoutVisibility = DevExpress.XtraLayout.Utils.LayoutVisibility;

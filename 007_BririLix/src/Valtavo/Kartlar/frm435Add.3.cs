@@ -9,7 +9,6 @@ using BririLix.Sistem;
 using Reel.Entities.ViewModels.DepartmentViewModels;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraEditors.Controls;
-using ZallaNix.Ortak.FormIslemleri;
 using Reel.Entities.ViewModels.IxvaToViewModels.StockViewModels;
 using ReelClassLibrary.ORTAK.ENUM;
 using DevExpress.XtraPdfViewer.Forms;

@@ -9,8 +9,8 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Views.Grid;
-using ZallaNix.Valtavo.Kartlar.mdl435;
-using ZallaNix.Valtavo.Kartlar.mdl438;
+using static ZallaNix.Valtavo.Kartlar.mdl435;
+using static ZallaNix.Valtavo.Kartlar.mdl438;
 namespace BririLix.Valtavo.Kartlar
 {
     public partial class frm435Add : DevExpress.XtraEditors.XtraForm

@@ -1,3 +1,4 @@
+using Utilities = TeldaRia.Utilities;
 using DevExpress.Data;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.DXErrorProvider;
@@ -5,12 +6,11 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using ReelClassLibrary.ORTAK.ENUM;
 using Reel.Entities.Enums;
-using Reel.Entities.Helpers;
 using Reel.Entities.ViewModels.CategoryViewModels;
 using ZallaNix.Valtavo.Kartlar;
 using ZallaNix.StokYonetimi.Kartlar;
 using TeldaRia;
-using TeldaRia.enumarations;
+using static TeldaRia.enumarations;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;

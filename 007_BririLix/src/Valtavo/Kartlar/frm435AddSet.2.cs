@@ -6,12 +6,8 @@ using System.Runtime.Remoting.Contexts;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.DXErrorProvider;
-using MideBex.Valtavo.Tanimlamalar.Abstract;
-using MideBex.Valtavo.Tanimlamalar.Concrete;
-using ReelClassLibrary.VALTAVO.Hesap.Cost;
-using ReelClassLibrary.VALTAVO.Tanimlamalar;
 using ReelClassLibrary.ORTAK.ENUM;
-using ZallaNix.Valtavo.Kartlar.mdl435;
+using static ZallaNix.Valtavo.Kartlar.mdl435;
 using TeldaRia;
 
 namespace BririLix.Valtavo.Kartlar

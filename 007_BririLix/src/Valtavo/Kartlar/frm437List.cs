@@ -1,6 +1,6 @@
+using Utilities = TeldaRia.Utilities;
 using DevExpress.Utils;
 using DevExpress.XtraBars.Ribbon;
-using ReelClassLibrary.Valtavo.Kartlar;
 using BririLix.SharedForms;
 using ZallaNix.Valtavo.Kartlar;
 using JalmeRia;

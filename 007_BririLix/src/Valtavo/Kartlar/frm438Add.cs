@@ -1,10 +1,11 @@
+using Utilities = TeldaRia.Utilities;
 using DevExpress.XtraGrid.Views.Grid;
 using Reel.Core.Utilities.Results;
 using ZallaNix.Valtavo.Kartlar;
 using SATISFIYATTIPLERI = ReelClassLibrary.ORTAK.ENUM.SATISFIYATTIPLERI;
 using JalmeRia;
 using TeldaRia;
-using TeldaRia.enumarations;
+using static TeldaRia.enumarations;
 using System;
 using System.Collections.Generic;
 using System.Linq;

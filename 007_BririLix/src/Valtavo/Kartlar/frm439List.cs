@@ -5,7 +5,7 @@ using BririLix.SharedForms;
 using BririLix.Sistem;
 using ZallaNix.Valtavo.Kartlar;
 using ZallaNix.MIKRO.MDL;
-using TeldaRia.enumarations;
+using static TeldaRia.enumarations;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -6,15 +6,11 @@ using System.Linq;
 using Container = Reel.Core.Container;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraGrid.Columns;
-using ZallaNix.Valtavo.Kartlar.mdl446;
-using ZallaNix.Erp;
-using ZallaNix.Bilgi.Kartlar;
+using static ZallaNix.Valtavo.Kartlar.mdl446;
 using BririLix.Sistem;
 using TeldaRia;
 using ZallaNix;
 using ZallaNix.Valtavo.Kartlar;
-using DalleDex.Sistem;
-using JalmeRia.Sistem.eIrsaliye;
 using DevExpress.XtraTreeList.Columns;
 
 namespace BririLix.Valtavo.Kartlar

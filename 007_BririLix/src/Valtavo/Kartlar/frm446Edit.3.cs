@@ -1,6 +1,5 @@
 using DevExpress.XtraSplashScreen;
 using Newtonsoft.Json;
-using Reel.Entities.Results;
 using ReelClassLibrary;
 using BririLix.Valtavo.Kartlar;
 using BririLix.Sistem;

@@ -1,3 +1,4 @@
+using Utilities = TeldaRia.Utilities;
 using DevExpress.XtraEditors;
 using Newtonsoft.Json;
 using WelmeVia;
@@ -7,10 +8,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using Reel.Core.Constants.Valtavo;
 using ZallaNix.MIKRO.MDL;
-using Reel.Core.Constants.ErrorStringConstants;
-using ReelControlLibrary.UI.DevExpressUI;
 using DevExpress.Images;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraGrid.Views.Grid;

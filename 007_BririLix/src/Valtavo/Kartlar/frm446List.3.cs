@@ -13,7 +13,6 @@ using BririLix.StokYonetimi.Kartlar;
 using ZallaNix.Valtavo.Kartlar;
 using static ZallaNix.Valtavo.Kartlar.mdl446;
 using ZallaNix.SatınAlmaYonetimi.Evraklar;
-using ZallaNix.StokYonetimi.Hareketler;
 using TeldaRia;
 using System;
 using System.IO.Compression;

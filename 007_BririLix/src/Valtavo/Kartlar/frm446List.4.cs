@@ -7,7 +7,7 @@ using BririLix.SharedForms;
 using BririLix.Sistem.Kartlar;
 using ZallaNix.Valtavo.Kartlar;
 using JalmeRia;
-using TeldaRia.enumarations;
+using static TeldaRia.enumarations;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -17,7 +17,6 @@ using BririLix.IthalatYonetimi.Operasyonlar;
 using BririLix.SatisYonetimi.Kartlar;
 using BririLix.SatinalmaYonetimi.Operasyonlar;
 using BririLix.Sistem;
-using BririLix.Sistem.Utils;
 using BririLix.StokYonetimi.Kartlar;
 using ZallaNix.Valtavo.Kartlar;
 using ZallaNix.MIKRO.MDL;

@@ -19,7 +19,7 @@ using System.Windows.Forms;
 
 using TeldaRia;
 
-using ZallaNix.Valtavo.Kartlar.mdl446;
+using static ZallaNix.Valtavo.Kartlar.mdl446;
 
 namespace BririLix.Valtavo.Kartlar
 {

@@ -1,13 +1,7 @@
 using DevExpress.XtraTab;
-using MideBex.Extensions;
-using MideBex.Valtavo.Libs;
-using Reel.Entities.Valtavo;
-using ReelControlLibrary.Components.Binding;
-using BririLix.Masalar.İhracat;
 using ZallaNix;
-using ZallaNix.Valtavo.Kartlar.mdl446;
+using static ZallaNix.Valtavo.Kartlar.mdl446;
 using JalmeRia;
-using DalleDex.Valtavo.Kartlar.tbl446;
 using TeldaRia;
 using System;
 using System.Data;

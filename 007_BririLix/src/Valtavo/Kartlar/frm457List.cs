@@ -9,7 +9,6 @@ using DevExpress.XtraGrid.Views.Base;
 using BririLix.Sistem;
 using ZallaNix.Valtavo.Kartlar;
 using JalmeRia;
-using JalmeRia.Standart;
 using TeldaRia;
 using static TeldaRia.enumarations;
 using BririLix.SharedForms;

@@ -1,3 +1,4 @@
+using Utilities = TeldaRia.Utilities;
 using DevExpress.XtraBars.Ribbon;
 using BririLix.Sistem;
 using ZallaNix.Valtavo.Kartlar;
@@ -9,7 +10,7 @@ using System.Linq;
 using System.Windows.Forms;
 using BririLix.Sistem.Kartlar;
 using TeldaRia;
-using TeldaRia.enumarations;
+using static TeldaRia.enumarations;
 using Reel.Core.Constants.Messages;
 using Reel.Entities.Enums;
 using Reel.Core.Utilities.Results;

@@ -1,3 +1,4 @@
+using Utilities = TeldaRia.Utilities;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
@@ -12,7 +13,7 @@ using ZallaNix.Valtavo.Kartlar;
 using ZallaNix.MIKRO.MDL;
 using JalmeRia;
 using TeldaRia;
-using TeldaRia.enumarations;
+using static TeldaRia.enumarations;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
@@ -25,7 +26,7 @@ namespace BririLix.Valtavo.Kartlar
         STOK_MARKALARI_MDL _mdlmarka;
         mdl_402_MarkaKarti _mdl;
         List<StockBrandViewModel> _dataSourceBrands;
-        Tools _tl;
+        BririLix.Sistem.Tools _tl;
         int _menuNo;
         Params _params;
 
@@ -49,7 +50,7 @@ namespace BririLix.Valtavo.Kartlar
             _params = new Params();
             // This stops F10 from activating the ribbon menu on this form.
             ribbon.Manager.UseF10KeyForMenu = false;
-            _tl = new Tools();
+            _tl = new BririLix.Sistem.Tools();
             _mdlmarka = new STOK_MARKALARI_MDL();
             _mdl = new mdl_402_MarkaKarti(Utilities.Oturum.o, Utilities.Oturum.o.session);
             _dataSourceBrands = new List<StockBrandViewModel>();

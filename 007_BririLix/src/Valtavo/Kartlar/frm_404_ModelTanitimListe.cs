@@ -1,3 +1,4 @@
+using Utilities = TeldaRia.Utilities;
 using DevExpress.LookAndFeel;
 using DevExpress.Skins;
 using DevExpress.XtraBars.Ribbon;
@@ -11,13 +12,10 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Columns;
-using ZallaNix.STK;
-using ZallaNix.INE;
 using ReelClassLibrary;
 using System.Net.Http;
 using ZallaNix;
 using DevExpress.XtraEditors.Repository;
-using MideBex.Abstract.Valtavo;
 using Reel.Entities.ViewModels.StockModelViewModels;
 using Reel.Core.Constants.Messages;
 

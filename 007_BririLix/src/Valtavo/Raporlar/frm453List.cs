@@ -1,3 +1,4 @@
+using Utilities = TeldaRia.Utilities;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -15,8 +16,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraLayout;
 using ReelClassLibrary.ORTAK.ENUM;
 using ReelClassLibrary.Sistem.Ortak;
-using ReelControlLibrary.Sistem;
-using ReelControlLibrary.Studios;
 using BririLix.StokYonetimi.Kartlar;
 using BririLix.Sistem.Kartlar;
 using ZallaNix.Valtavo.Kartlar;
@@ -25,7 +24,7 @@ using ZallaNix.MIKRO.MDL;
 using ZallaNix.SatınAlmaYonetimi.Evraklar;
 using JalmeRia;
 using TeldaRia;
-using TeldaRia.enumarations;
+using static TeldaRia.enumarations;
 using Application = System.Windows.Forms.Application;
 
 namespace BririLix.Valtavo.Raporlar

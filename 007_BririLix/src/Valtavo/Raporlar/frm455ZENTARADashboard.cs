@@ -1,3 +1,4 @@
+using Utilities = TeldaRia.Utilities;
 using DevExpress.DashboardCommon;
 using DevExpress.DashboardWin;
 using DevExpress.XtraEditors;

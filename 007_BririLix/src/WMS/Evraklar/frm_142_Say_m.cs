@@ -15,7 +15,7 @@ using ZallaNix.WMS.Evraklar;
 using JalmeRia;
 using DalleDex.WMS.Kartlar;
 using TeldaRia;
-using TeldaRia.enumarations;
+using static TeldaRia.enumarations;
 using TeldaRia.Utilities;
 using System;
 using System.Collections.Generic;

@@ -1,15 +1,14 @@
+using Utilities = TeldaRia.Utilities;
 using DevExpress.XtraEditors;
 using DevExpress.XtraLayout.Utils;
 using Newtonsoft.Json;
 using ReelClassLibrary_xml;
-using ReelControlLibrary.UserControls.Container;
 using WelmeVia.MIKRO.Ortak;
 using BririLix.SharedForms;
 using ZallaNix.MIKRO.MDL;
 using ZallaNix.WMS.Evraklar;
-using JalmeRia.PARAMETRELER;
 using TeldaRia;
-using TeldaRia.enumarations;
+using static TeldaRia.enumarations;
 using System;
 using System.Collections.Generic;
 using System.Data;

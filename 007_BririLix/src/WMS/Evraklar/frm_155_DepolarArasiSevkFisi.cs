@@ -1,3 +1,4 @@
+using Utilities = TeldaRia.Utilities;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraSpreadsheet.Import.OpenXml;
@@ -10,26 +11,21 @@ using BririLix.Sistem;
 using BririLix.UserControl;
 using ZallaNix.MIKRO.MDL;
 using ZallaNix.ORTAK;
-using ZallaNix.Sistem.Eposta;
 using ZallaNix.Sistem.Operasyonlar;
 using ZallaNix.WMS.Evraklar;
-using JalmeRia.Params;
-using DalleDex.MIKRO;
+using static JalmeRia.Params;
 using TeldaRia;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
-using ReelControlLibrary.Controls;
-using WelmeVia.ERP.ORTAK;
-using ReelControlLibrary.Models.CHRT;
 
 namespace BririLix.WMS.Evraklar
 {
     public partial class frm_155_DepolarArasiSevkFisi : DevExpress.XtraEditors.XtraForm
     {
-        Tools tl = new Tools();
+        BririLix.Sistem.Tools tl = new BririLix.Sistem.Tools();
         private DEPOLAR_MDL mdldepo;
         private CARI_PERSONEL_TANIMLARI_MDL mdlpersonel;
         private MDL_LOKASYON mdllokasyon;

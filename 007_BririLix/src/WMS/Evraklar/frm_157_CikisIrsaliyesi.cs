@@ -1,3 +1,4 @@
+using Utilities = TeldaRia.Utilities;
 using DevExpress.XtraEditors;
 using Newtonsoft.Json;
 using ZallaNix.WMS.Evraklar;
@@ -9,7 +10,6 @@ using System.Linq;
 using System.Transactions;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Views.Base;
-using TeldaRia.Extensions;
 using static ZallaNix.WMS.Evraklar.mdl_157_Cikisİrsaliyesi;
 
 namespace BririLix.WMS.Evraklar

@@ -1,9 +1,9 @@
+using Utilities = TeldaRia.Utilities;
 using DevExpress.XtraEditors;
 using Newtonsoft.Json;
 using ReelClassLibrary;
 using ReelClassLibrary.ORTAK;
 using ReelClassLibrary.ORTAK.ENUM;
-using ReelControlLibrary;
 using BririLix.Sistem.PrintOptions;
 using ZallaNix.MIKRO.MDL;
 using ZallaNix.WMS.Evraklar;

@@ -1,10 +1,10 @@
+using Utilities = TeldaRia.Utilities;
 using DevExpress.Spreadsheet;
 using Newtonsoft.Json;
 using ReelClassLibrary.MIKRO.ORTAK;
 using ReelClassLibrary.ORTAK.ENUM;
 using ReelClassLibrary.Sistem.Ortak;
 using WelmeVia.MIKRO.Ortak;
-using BririLix.Controller;
 using BririLix.SharedForms;
 using BririLix.Sistem;
 using BririLix.UserControl;

@@ -1,3 +1,4 @@
+using Utilities = TeldaRia.Utilities;
 using WelmeVia.MIKRO.Ortak;
 using BririLix.SharedForms;
 using ZallaNix.MIKRO.MDL;
@@ -11,7 +12,7 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Newtonsoft.Json;
-using JalmeRia.Params;
+using static JalmeRia.Params;
 using DevExpress.XtraLayout.Utils;
 using DevExpress.XtraEditors.Repository;
 

@@ -1,9 +1,9 @@
+using Utilities = TeldaRia.Utilities;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraLayout.Utils;
 using Entities.Concrete;
 using Newtonsoft.Json;
-using ReelClassLibrary.DataUtils;
 using BririLix.SharedForms;
 using ZallaNix;
 using ZallaNix.WMS.Evraklar;

@@ -11,7 +11,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using static ReelControlLibrary.Button;
 using static TeldaRia.enumarations;
 using Oturum = TeldaRia.Utilities.Oturum;
 

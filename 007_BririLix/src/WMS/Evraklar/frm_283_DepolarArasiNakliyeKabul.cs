@@ -1,3 +1,4 @@
+using Utilities = TeldaRia.Utilities;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
@@ -14,7 +15,7 @@ using ZallaNix.ORTAK;
 using ZallaNix.Sistem.Operasyonlar;
 using ZallaNix.WMS.Evraklar;
 using DalleDex.WMS.Kartlar;
-using JalmeRia.Params;
+using static JalmeRia.Params;
 using TeldaRia;
 using System;
 using System.Collections.Generic;

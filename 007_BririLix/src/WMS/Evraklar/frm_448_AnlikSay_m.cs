@@ -1,7 +1,6 @@
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Controls;
 using Newtonsoft.Json;
-using ReelClassLibrary.WMS.Evraklar;
 using WelmeVia.MIKRO.Ortak;
 using BririLix.SharedForms;
 using BririLix.UserControl;
@@ -12,7 +11,7 @@ using JalmeRia;
 using DalleDex.WMS.Kartlar;
 using TeldaRia;
 using TeldaRia.Utilities;
-using TeldaRia.enumarations;
+using static TeldaRia.enumarations;
 using System;
 using System.Collections.Generic;
 using System.Data;

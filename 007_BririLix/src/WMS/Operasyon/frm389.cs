@@ -1,3 +1,4 @@
+using Utilities = TeldaRia.Utilities;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraBars.Ribbon.ViewInfo;
@@ -5,11 +6,9 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using Newtonsoft.Json;
 using ReelClassLibrary.Sistem.Ortak;
-using ReelControlLibrary.Kartlar;
 using BririLix.Sistem.Kartlar;
 using BririLix.Sistem.PrintOptions;
 using BririLix.SharedForms;
-using ZallaNix.Genel;
 using ZallaNix.Sistem.PrintOptions;
 using ZallaNix.WMS.Operasyon;
 using TeldaRia;

@@ -1,3 +1,4 @@
+using Utilities = TeldaRia.Utilities;
 using DevExpress.XtraBars.Ribbon;
 using Newtonsoft.Json;
 using WelmeVia.MIKRO.Ortak;

@@ -1,3 +1,4 @@
+using Utilities = TeldaRia.Utilities;
 using DevExpress.Data;
 using DevExpress.LookAndFeel;
 using DevExpress.Utils;

@@ -1,14 +1,12 @@
+using Utilities = TeldaRia.Utilities;
 using DevExpress.XtraBars;
 using ZallaNix.MIKRO.MDL;
-using WelmeVia.MIKRO.Operasyon;
 using WelmeVia.MIKRO.Ortak;
-using WelmeVia.MIKRO.Stok;
 using BririLix.Sistem;
 using ZallaNix.WMS.Operasyon;
 using DalleDex.StokYonetimi;
 using DalleDex.StokYonetimi.Kartlar;
 using TeldaRia;
-using JalmeRia.AppParams;
 using System;
 using System.Data;
 using System.Linq;
@@ -19,7 +17,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Layout;
 using BririLix.SharedForms;
-using JalmeRia.WMS;
 using ZallaNix;
 
 namespace BririLix.WMS.Operasyon

@@ -3,14 +3,9 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraLayout.Utils;
 using Newtonsoft.Json;
-using ReelControlLibrary;
-using ReelControlLibrary.Controllers;
 using WelmeVia;
 using WelmeVia.MIKRO;
-using WelmeVia.MIKRO.Entegrasyon;
 using WelmeVia.MIKRO.Ortak;
-using BririLix.ADMINISTRATION.ERPSiparisGirisi;
-using BririLix.ADMINISTRATION.GENERALMENU;
 using ZallaNix;
 using ZallaNix.MIKRO;
 using ZallaNix.MIKRO.MDL;
@@ -18,9 +13,6 @@ using ZallaNix.Sistem;
 using ZallaNix.Sistem.PrintOptions;
 using ZallaNix.WMS.Operasyon;
 using DalleDex;
-using DalleDex.ActionParameters;
-using DalleDex.BackgroundTask;
-using DalleDex.General;
 using DalleDex.StokYonetimi;
 using DalleDex.StokYonetimi.Kartlar;
 using DalleDex.WMS.Kartlar;
@@ -33,7 +25,6 @@ using System.Transactions;
 using System.Windows.Forms;
 using BririLix.SharedForms;
 using BririLix.UserControl;
-using TeldaRia.NetFilter;
 
 #endregion
 

@@ -1,7 +1,5 @@
 using System.Linq;
-using ReelControlLibrary;
 using WelmeVia.MIKRO.Ortak;
-using BririLix.WMSReel.Lookup;
 using ZallaNix.WMS.Operasyon;
 using ReelTableModules.WMS.Operasyon;
 using TeldaRia;

@@ -1,4 +1,5 @@
 #region Namespaces
+using Utilities = TeldaRia.Utilities;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -8,19 +9,14 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using ReelClassLibrary;
-using ZallaNix.MIKRO.Base;
 using ZallaNix.MIKRO.MDL;
 using ZallaNix.Sistem.PrintOptions;
 using ZallaNix.WMS.Operasyon;
 using static ZallaNix.WMS.Operasyon.mdl_390_ToplamaEmirleri;
 using JalmeRia;
 using DalleDex;
-using Reel.Core.Utils;
-using Reel.Core.Column;
 using TeldaRia;
-using ReelClassLibrary.Raporlama;
 using WelmeVia;
-using ZallaNix.MUH;
 using DevExpress.XtraReports.UI;
 using ZPLDotNet;
 #endregion

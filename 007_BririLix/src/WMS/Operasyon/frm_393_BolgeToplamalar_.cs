@@ -1,3 +1,4 @@
+using Utilities = TeldaRia.Utilities;
 using DevExpress.Spreadsheet;
 using DevExpress.XtraPrinting;
 using Newtonsoft.Json;
@@ -23,7 +24,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.Utils;
 using BririLix.SharedForms;
 using DevExpress.XtraBars.Helpers;
-using ZallaNix.Yonetici.Tanimlamalar;
 
 namespace BririLix.WMS.Operasyon
 {

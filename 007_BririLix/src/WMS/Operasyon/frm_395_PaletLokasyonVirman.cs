@@ -1,3 +1,4 @@
+using Utilities = TeldaRia.Utilities;
 using DevExpress.XtraEditors.Repository;
 using Newtonsoft.Json;
 using ReelClassLibrary.MIKRO.STOKLAR;
@@ -8,7 +9,7 @@ using ZallaNix.MIKRO.MDL;
 using ZallaNix.WMS.Evraklar;
 using ZallaNix.WMS.Operasyon;
 using TeldaRia;
-using TeldaRia.enumarations;
+using static TeldaRia.enumarations;
 using System;
 using System.Collections.Generic;
 using System.Data;

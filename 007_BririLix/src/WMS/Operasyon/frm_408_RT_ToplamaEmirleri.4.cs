@@ -8,7 +8,6 @@ using BririLix.SharedForms;
 using BririLix.UserControl;
 using ZallaNix.MIKRO.MDL;
 using ZallaNix.WMS.Operasyon;
-using JalmeRia.Ortak;
 using TeldaRia;
 using TeldaRia.Utilities;
 using System;

@@ -1,3 +1,4 @@
+using Utilities = TeldaRia.Utilities;
 using DevExpress.XtraEditors;
 using DevExpress.XtraLayout;
 using Newtonsoft.Json;
@@ -14,10 +15,7 @@ using DevExpress.XtraGrid.Columns;
 using BririLix.SharedForms;
 using static BririLix.Sistem.CrossForms;
 using ZallaNix.Sistem;
-using DalleDex.Sistem.Yazicilar;
 using BririLix.Sistem.PrintOptions;
-using ZallaNix.Sistem.Menuler;
-using DalleDex.Sistem.Profiller;
 using ZallaNix.Sistem.PrintOptions;
 using DalleDex.WMS.Kartlar;
 using ZallaNix.WMS.Operasyon;

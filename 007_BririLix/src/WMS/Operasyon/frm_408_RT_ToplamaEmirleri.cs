@@ -1,3 +1,4 @@
+using Utilities = TeldaRia.Utilities;
 using DevExpress.Dialogs.Core.View;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;

@@ -9,8 +9,6 @@ using TeldaRia;
 using Newtonsoft.Json;
 using BririLix.SharedForms;
 using System.Data;
-using ZallaNix.Cari;
-using ZallaNix.Proje;
 using ReelClassLibrary.Sistem.Ortak;
 using BririLix.Sistem.Kartlar;
 using Reel.Core;

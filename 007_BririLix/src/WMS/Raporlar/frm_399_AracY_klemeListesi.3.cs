@@ -6,12 +6,7 @@ using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
 using Newtonsoft.Json;
-using ReelControlLibrary.Kontroller;
-using WelmeVia.FromERP;
-using WelmeVia.Raporlar;
-using ZallaNix.WMS.GenelIslemler;
 using ZallaNix.WMS.Raporlar;
-using DalleDex.ControlTables;
 using TeldaRia;
 
 namespace BririLix.WMS.Raporlar

@@ -1,8 +1,6 @@
-using ReelControlLibrary.CategoryGenericControl;
 using ReelClassLibrary;
 using ReelClassLibrary.PririLia.DisTicaret;
 using ReelClassLibrary.Sistem.Ortak;
-using ReelControlLibrary.Secimler;
 using BririLix.Sistem;
 using ZallaNix.DataAccess;
 using ZallaNix.DisTicaretYonetimi.Operasyonlar;
@@ -15,15 +13,10 @@ using TeldaRia.Utilities;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using ReelControlLibrary.Secimler.Ithalat;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
-using ReelClassLibrary.PririLia.Ithalat.mdl_338_IthalatTransitListesi;
-using ZallaNix.GenericSistem;
-using ReelControlLibrary.Tanimlar;
 using static ZallaNix.DisTicaretYonetimi.Operasyonlar.mdl_242_GumrukOperasyonu;
-using ReelClassLibrary.PririLia.DisTicaret.IthalatAnlamaFormlari;
 
 namespace BririLix.API.DisTicaretYonetimi.Operasyonlar
 {

@@ -1,3 +1,4 @@
+using Utilities = TeldaRia.Utilities;
 using System;
 using System.Data;
 using System.Drawing;
@@ -11,35 +12,18 @@ using Newtonsoft.Json;
 using CECTransfer;
 using DevExpress.XtraNavBar;
 using DevExpress.XtraSpreadsheet;
-using MideBex.Repositories;
 using Reel.Entities;
 using Reel.Entities.Enums;
 using ReelClassLibrary.PririLia;
-using ReelClassLibrary.PririLia.Bankalar;
 using ReelClassLibrary.PririLia.DisTicaret;
-using ReelControlLibrary.UserControls;
-using ReelControlLibrary.UserControls.DisTicaret;
-using BririLix.API.InsanKaynaklari.Localler;
-using BririLix.API.LojistikYonetimi.CEC;
-using BririLix.API.LojistikYonetimi.CEC.frm102;
-using BririLix.API.LojistikYonetimi.CEC.frm85;
-using BririLix.CurrentMikro;
-using BririLix.MikroTables;
-using BririLix.DalleDex.disticaret;
-using BririLix.Repo.DAL;
 using BririLix.SharedForms;
 using BririLix.UserControl;
 using ZallaNix;
 using ZallaNix.DataAccess;
 using ZallaNix.DisTicaretYonetimi;
 using ZallaNix.DisTicaretYonetimi.Operasyonlar;
-using ZallaNix.LocalModels;
-using ZallaNix.MIKRO.DAL;
 using ZallaNix.MIKRO.MDL;
-using ZallaNix.Queries.Crm;
-using ZallaNix.Queries.Sistem.SistemUser;
 using TeldaRia;
-using ZallaNix.Queries.DisTicaretYonetimi.Operasyonlar;
 
 namespace BririLix.API.DisTicaretYonetimi.Operasyonlar
 {

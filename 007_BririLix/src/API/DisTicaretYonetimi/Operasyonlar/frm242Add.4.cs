@@ -1,3 +1,4 @@
+using Utilities = TeldaRia.Utilities;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -8,19 +9,15 @@ using DevExpress.XtraLayout;
 using System.Net.Http;
 using TeldaRia;
 using DevExpress.XtraPrinting;
-using TeldaRia.Containers;
 using Reel.Core.Utilities.Results;
-using Reel.Core.Utilities.DataAccess;
 using ReelClassLibrary.PririLia.DisTicaret;
 using Newtonsoft.Json;
-using ReelClassLibrary.ReelRapor.UstDegerIslemleri;
-using ZallaNix.SatınAlmaYonetimi.Operasyonlar.mdl_244_YurticiMalKabul;
+using static ZallaNix.SatınAlmaYonetimi.Operasyonlar.mdl_244_YurticiMalKabul;
 using static ZallaNix.Interfaces.IR242;
-using ZallaNix.DisTicaretYonetimi.Operasyonlar.mdl_242_GumrukOperasyonu;
-using ZallaNix.EnumCollection;
-using ZallaNix.IthalatYonetimi.Kartlar.mdl_245_IthalatMasrafIsimleri;
+using static ZallaNix.DisTicaretYonetimi.Operasyonlar.mdl_242_GumrukOperasyonu;
+using static ZallaNix.IthalatYonetimi.Kartlar.mdl_245_IthalatMasrafIsimleri;
 using static ZallaNix.Interfaces.IR245;
-using JalmeRia.Params;
+using static JalmeRia.Params;
 
 namespace BririLix.API.DisTicaretYonetimi.Operasyonlar
 {

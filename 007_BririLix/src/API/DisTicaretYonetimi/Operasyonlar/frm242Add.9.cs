@@ -1,4 +1,5 @@
 #region Using Directives
+using Utilities = TeldaRia.Utilities;
 using System;
 
 using DevExpress.XtraBars;
@@ -13,7 +14,7 @@ using ZallaNix.DataAccess;
 using ZallaNix.DisTicaretYonetimi.Operasyonlar;
 using ZallaNix.MIKRO.MDL;
 using TeldaRia;
-using static TeldaRia.Utilities;
+using TeldaRia.Utilities;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;

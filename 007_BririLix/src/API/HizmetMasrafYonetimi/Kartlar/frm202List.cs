@@ -1,3 +1,4 @@
+using Utilities = TeldaRia.Utilities;
 using DevExpress.XtraEditors.DXErrorProvider;
 using BririLix.Sistem;
 using System;

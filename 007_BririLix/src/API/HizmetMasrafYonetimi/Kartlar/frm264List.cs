@@ -1,3 +1,4 @@
+using Utilities = TeldaRia.Utilities;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
@@ -5,8 +6,6 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using Newtonsoft.Json;
 using Reel.Core.Constants.Messages;
 using Reel.Entities.Dtos.ExpenseAccounts;
-using Reel.Entities.Dtos.ExpenseTypes;
-using ReelControlLibrary;
 using BririLix.Sistem;
 using BririLix.SharedForms;
 using ZallaNix.TMS.Operasyonlar;

@@ -8,7 +8,7 @@ using Reel.Entities.Enums;
 using Reel.Entities.ViewModels.CurrentAccountViewModels;
 using BririLix.SharedForms;
 using BririLix.Sistem;
-using JalmeRia.Params;
+using static JalmeRia.Params;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;

@@ -1,7 +1,7 @@
 using DevExpress.XtraEditors;
 using BririLix.SatisYonetimi.Foyler;
 using BririLix.Sistem;
-using ZallaNix.SatisYonetimi.Kartlar.mdl_1058_hizlisatis;
+using static ZallaNix.SatisYonetimi.Kartlar.mdl_1058_hizlisatis;
 using System;
 using System.Diagnostics;
 using System.Linq;

@@ -4,7 +4,7 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using Newtonsoft.Json;
 using ZallaNix.SatisYonetimi.Kartlar;
-using JalmeRia.Params;
+using static JalmeRia.Params;
 using TeldaRia;
 using System;
 using System.Collections.Generic;
@@ -12,7 +12,7 @@ using System.Linq;
 using System.Windows.Forms;
 using static BririLix.Sistem.Tools;
 using static ZallaNix.SatisYonetimi.Kartlar.mdl_1058_hizlisatis;
-using static TeldaRia.Utilities;
+using TeldaRia.Utilities;
 using static TeldaRia.XtraMessageBoxs;
 using Forms = BririLix.SharedForms;
 

@@ -1,4 +1,3 @@
-using ReelControlLibrary;
 using DevExpress.XtraEditors;
 using Reel.Entities.ViewModels.UnitViewModels;
 using System;

@@ -22,7 +22,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using static TeldaRia.Tools;
-using static TeldaRia.Utilities;
+using TeldaRia.Utilities;
 
 namespace BririLix.API.TMS.Evraklar
 {

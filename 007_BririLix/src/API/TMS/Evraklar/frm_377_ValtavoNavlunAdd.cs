@@ -15,7 +15,6 @@ using Reel.Core.Utilities.Results;
 using Reel.Entities.ViewModels.CityViewModels;
 using Reel.Entities.ViewModels.CurrentAccountViewModels;
 using Reel.Entities.ViewModels.CountyViewModels;
-using BririLix.Log;
 using BririLix.UserControl;
 using System;
 using System.Collections.Generic;

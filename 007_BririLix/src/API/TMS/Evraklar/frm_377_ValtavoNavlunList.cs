@@ -1,3 +1,4 @@
+using Utilities = TeldaRia.Utilities;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -11,18 +12,12 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using ReelControlLibrary;
 using ZallaNix.Sistem.Operasyonlar;
 using TeldaRia;
-using ReelClassLibrary.Class;
-using ReelClassLibrary.Class.Operasyonlar;
-using ReelClassLibrary.Class.Operasyonlar.Talimatlar;
 using System.IO;
 using DevExpress.Mvvm;
-using BririLix.ClassBilgi;
 using DevExpress.Data.Utils;
-using ReelClassLibrary.Class.Listeleme;
-using JalmeRia.Params;
+using static JalmeRia.Params;
 using Newtonsoft.Json;
 using Reel.Core.Constants;
 using Reel.Core.Utilities.Results;
@@ -32,7 +27,6 @@ using Reel.Entities.Dtos.FreightPurchasingTerm;
 using System.Net.Http;
 using Reel.Entities.ViewModels.CountyViewModels;
 using Reel.Entities.ViewModels.CityViewModels;
-using Reel.Entities.ViewModels.ShipmentContainerViewModels;
 
 
 

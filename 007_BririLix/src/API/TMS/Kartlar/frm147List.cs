@@ -1,3 +1,4 @@
+using Utilities = TeldaRia.Utilities;
 using Newtonsoft.Json;
 using Reel.Core.Constants;
 using Reel.Core.Utilities.Results;

@@ -7,7 +7,7 @@ using Reel.Entities.ViewModels.VehicleViewModels;
 using BririLix.API.Modules;
 using BririLix.SharedForms;
 using ZallaNix.Sistem.Operasyonlar;
-using JalmeRia.Params;
+using static JalmeRia.Params;
 using TeldaRia;
 using TeldaRia.Utilities;
 using System;

@@ -1,3 +1,4 @@
+using Utilities = TeldaRia.Utilities;
 using DevExpress.XtraEditors;
 using DevExpress.XtraLayout.Customization;
 using Reel.Core.Constants;
@@ -15,11 +16,11 @@ namespace BririLix.API.TMS.Kartlar
 {
     public partial class frm148List : XtraForm
     {
-        Tools _tl;
+        BririLix.Sistem.Tools _tl;
         public frm148List()
         {
             InitializeComponent();
-            _tl = new Tools();
+            _tl = new BririLix.Sistem.Tools();
             GridList.AddClick += GridList_AddClick;
             GridList.EditClick += GridList_EditClick;
             GridList.RefreshClick += GridList_RefreshClick;

@@ -12,7 +12,7 @@ using BririLix.API.SatinAlmaYonetimi.Kartlar;
 using BririLix.SharedForms;
 using BririLix.Sistem;
 using ZallaNix.Sistem.Operasyonlar;
-using JalmeRia.Params;
+using static JalmeRia.Params;
 using TeldaRia.Utilities;
 using System;
 using System.Collections.Generic;

@@ -1,7 +1,7 @@
 using DevExpress.XtraEditors;
 using Newtonsoft.Json;
 using Reel.Core;
-using JalmeRia.Params;
+using static JalmeRia.Params;
 using Reel.Entities.ViewModels;
 using BririLix.UserControl;
 using ZallaNix.Sistem.Operasyonlar;

@@ -1,7 +1,6 @@
 using DevExpress.XtraEditors;
 using DevExpress.XtraLayout.Utils;
 using Reel.Entities.Enums;
-using BririLix.API.Utils;
 using BririLix.Sistem;
 using TeldaRia;
 using System;

@@ -1,13 +1,9 @@
+using Utilities = TeldaRia.Utilities;
 using DevExpress.XtraEditors;
 using ReelClassLibrary.Sistem.Ortak;
-using BririLix.EIManager.Kartlar;
-using BririLix.EIManager.Kartlar.Arama;
-using BririLix.Migration;
 using BririLix.Sistem.Kartlar;
 using Reel.Entities;
 using Reel.Entities.Concrete;
-using Reel.Entities.Constants;
-using Reel.Entities.Dtos.Persons;
 using Reel.Entities.Dtos.TMSDespatches;
 using Reel.Entities.ViewModels.AddressViewModels;
 using Reel.Entities.ViewModels.CurrentAccountViewModels;
@@ -23,11 +19,7 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Text;
 using Reel.Core.Utilities.Results;
-using Reel.Entities.Concrete.TMSVehicle;
-using Reel.Entities.Constants.EInvoice;
-using Reel.Entities.Constants.TMSVehicle;
 using Reel.Entities.Enums;
-using Reel.Entities.Constants.TMSDispatch;
 
 namespace BririLix.API.TMS.Kartlar
 {

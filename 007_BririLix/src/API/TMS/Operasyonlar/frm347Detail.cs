@@ -12,7 +12,7 @@ using Reel.Entities.Dtos.TMSOrders;
 using Reel.Entities.Enums;
 using BririLix.SharedForms;
 using ZallaNix.Sistem.Operasyonlar;
-using JalmeRia.Params;
+using static JalmeRia.Params;
 using TeldaRia;
 using TeldaRia.Utilities;
 using System;

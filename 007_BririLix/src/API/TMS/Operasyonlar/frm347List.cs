@@ -19,7 +19,7 @@ using BririLix.UserControl;
 using ZallaNix.Sistem.Kartlar;
 using ZallaNix.Sistem.Operasyonlar;
 using ZallaNix.Sistem.PrintOptions;
-using JalmeRia.Params;
+using static JalmeRia.Params;
 using TeldaRia;
 using TeldaRia.Utilities;
 using System;

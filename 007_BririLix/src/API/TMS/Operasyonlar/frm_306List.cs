@@ -1,3 +1,4 @@
+using Utilities = TeldaRia.Utilities;
 using DevExpress.Spreadsheet;
 using DevExpress.Utils.Svg;
 using DevExpress.XtraBars.Ribbon;
@@ -8,13 +9,11 @@ using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraLayout;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraSpreadsheet;
-using BririLix.DinamikComponents;
 using BririLix.SharedForms;
 using ZallaNix.Sistem.Operasyonlar;
 using ZallaNix.TMS.Operasyonlar;
 using JalmeRia;
 using TeldaRia;
-using Reel.Infrastructure.UblTrServices;
 using System;
 using System.Collections.Generic;
 using System.Data;

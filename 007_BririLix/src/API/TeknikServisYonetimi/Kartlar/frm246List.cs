@@ -1,3 +1,4 @@
+using Utilities = TeldaRia.Utilities;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using Reel.Core.Constants;
@@ -15,14 +16,14 @@ namespace BririLix.API.TeknikServisYonetimi.Kartlar
 {
     public partial class frm246List : XtraForm
     {
-        Tools _tl;
+        BririLix.Sistem.Tools _tl;
         /// <summary>
         /// Toolbar actions of the shared list control are routed to this form's handlers.
         /// </summary>
         public frm246List()
         {
             InitializeComponent();
-            _tl = new Tools();
+            _tl = new BririLix.Sistem.Tools();
             GridList.AddClick += GridList_AddClick;
             GridList.EditClick += GridList_EditClick;
             GridList.RefreshClick += GridList_RefreshClick;

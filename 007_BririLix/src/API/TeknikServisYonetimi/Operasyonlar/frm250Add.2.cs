@@ -15,7 +15,6 @@ using Reel.Entities.ViewModels.CityViewModels;
 using Reel.Entities.ViewModels.ConsumerViewModels;
 using Reel.Entities.ViewModels.CountyViewModels;
 using Reel.Entities.ViewModels.TechnicalServiceWorkOrderViewModels;
-using BririLix.APIRouteses;
 using BririLix.SharedForms;
 using BririLix.Sistem.PrintOptions;
 using TeldaRia;

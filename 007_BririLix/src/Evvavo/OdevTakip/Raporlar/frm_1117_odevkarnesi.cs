@@ -1,3 +1,4 @@
+using Utilities = TeldaRia.Utilities;
 using DevExpress.XtraBars;
 using System;
 using System.Collections.Generic;

@@ -15,7 +15,7 @@ using ZallaNix.Evvavo.OlcmeDegerlendirme.Operasyon;
 using System.Diagnostics;
 using System.IO;
 using System.Data;
-using TeldaRia.CommonControls;
+using static TeldaRia.CommonControls;
 using DevExpress.XtraEditors;
 
 namespace BririLix.Evvavo.OlcmeDegerlendirme.Operasyon

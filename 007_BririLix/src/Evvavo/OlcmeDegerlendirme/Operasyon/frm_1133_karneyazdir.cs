@@ -1,3 +1,4 @@
+using Utilities = TeldaRia.Utilities;
 using DevExpress.XtraSplashScreen;
 using Newtonsoft.Json;
 using System;

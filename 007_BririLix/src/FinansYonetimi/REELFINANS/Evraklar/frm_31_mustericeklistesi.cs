@@ -10,7 +10,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using BririLix.SharedForms;
 using DevExpress.XtraGrid.Views.Grid;
-using static TeldaRia.Utilities;
+using TeldaRia.Utilities;
 using static TeldaRia.Tools;
 using static ZallaNix.FinansYonetimi.REELFINANS.Kartlar.mdl_13_yetkigruplari;
 using ZallaNix.FinansYonetimi.REELFINANS.Kartlar;

@@ -3,7 +3,6 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraPrinting;
 using ZallaNix.FinansYonetimi.REELFINANS.Evraklar;
-using TeldaRia.Controls;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

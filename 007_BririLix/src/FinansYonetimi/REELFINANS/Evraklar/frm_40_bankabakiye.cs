@@ -1,13 +1,12 @@
+using Utilities = TeldaRia.Utilities;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using Newtonsoft.Json;
-using BririLix.FinansYonetimi.REELFINANS.Cekcetel;
 using BririLix.SharedForms;
 using BririLix.UserControl;
-using ZallaNix.FinansYonetimi.REELFINANS.Cekcetel;
 using ZallaNix.FinansYonetimi.REELFINANS.Evraklar;
 using ZallaNix.FinansYonetimi.REELFINANS.Kartlar;
 using ZallaNix.FinansYonetimi.REELFINANS.Raporlar;

@@ -12,15 +12,12 @@ using ZallaNix.FinansYonetimi.REELFINANS.Kartlar;
 using BririLix.Sistem;
 using BririLix.SharedForms;
 using TeldaRia;
-using TeldaRia.GenericHelpers;
-using TeldaRia.ModelTools;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using DevExpress.XtraBars.Ribbon.ViewInfo;
 using DevExpress.XtraBars.ViewInfo;
 using DevExpress.XtraLayout;
 using TeldaRia.Utilities;
-using ReelControlLibrary.Controls;
 
 namespace BririLix.FinansYonetimi.REELFINANS.Kartlar
 {

@@ -1,3 +1,4 @@
+using Utilities = TeldaRia.Utilities;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -10,9 +11,7 @@ using DevExpress.XtraEditors;
 using Newtonsoft.Json;
 using BririLix.Sistem;
 using BririLix.UserControl;
-using DalleDex.Sistem.Formlar;
 using ZallaNix.FinansYonetimi.REELFINANS.Kartlar;
-using DalleDex.Sistem;
 using TeldaRia;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraGrid.Columns;

@@ -1,3 +1,4 @@
+using Utilities = TeldaRia.Utilities;
 using DevExpress.XtraEditors;
 using Reel.Core;
 using Reel.Core.Constants;
@@ -17,7 +18,7 @@ namespace BririLix.TMS.Kartlar.CariKarti
     public partial class frmList : XtraForm
     {
         UC_List GridList;
-        Tools tl = new Tools();
+        BririLix.Sistem.Tools tl = new BririLix.Sistem.Tools();
 
         public frmList()
         {
