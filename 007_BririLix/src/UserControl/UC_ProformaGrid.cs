@@ -10,7 +10,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using static ReelClassLibrary.ORTAK.ENUM;
+using ReelClassLibrary.ORTAK.ENUM;
 using static TeldaRia.Exceptions;
 using static TeldaRia.Tools;
 using TeldaRia.Utilities;

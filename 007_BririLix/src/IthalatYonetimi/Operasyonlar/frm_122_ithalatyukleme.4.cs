@@ -15,7 +15,7 @@ using DevExpress.XtraBars;
 using BririLix.SharedForms;
 
 using ReelClassLibrary.ORTAK.ENUM;
-using static Reel.Core.Constants.Messages;
+using Reel.Core.Constants.Messages;
 using ReelClassLibrary.PririLia.DisTicaret;
 using ZallaNix.MIKRO.MDL;
 using BririLix.Sistem.Kartlar;

@@ -9,7 +9,7 @@ using WelmeVia;
 using BririLix.SharedForms;
 using ZallaNix.MIKRO.MDL;
 using TeldaRia;
-using static ReelClassLibrary.ORTAK.ENUM;
+using ReelClassLibrary.ORTAK.ENUM;
 
 namespace BririLix.SatinalmaYonetimi.Evraklar
 {

@@ -14,7 +14,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using static ReelClassLibrary.ORTAK.ENUM;
+using ReelClassLibrary.ORTAK.ENUM;
 
 namespace BririLix.Valtavo.Kartlar
 {

@@ -22,7 +22,7 @@ using System.Drawing;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using static ReelClassLibrary.ORTAK.ENUM;
+using ReelClassLibrary.ORTAK.ENUM;
 using static ZallaNix.Valtavo.Kartlar.mdl446;
 using static ZallaNix.MIKRO.MDL.REEL_OSR_MDL;
 
