@@ -1,6 +1,5 @@
 using System;
 using System.Data.SqlClient;
-using DalleDex.Critarea;
 using Reel.Entities.Concrete;
 using System.ComponentModel;
 using DalleDex.Structure;
@@ -29,7 +28,7 @@ namespace DalleDex.ADO
             };
         }
         #endregion
-        public ProductCurrentAccounts(SqlCommand km, bool create) : base(km, create)
+        public ProductCurrentAccounts(SqlCommand km, bool create = false) : base(km, create)
         {
 
         }
