@@ -1,3 +1,4 @@
+using Utilities = TeldaRia.Utilities;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
@@ -14,15 +15,11 @@ using DevExpress.XtraBars;
 using BririLix.SharedForms;
 
 using ReelClassLibrary.ORTAK.ENUM;
-using static Reel.Core.Constants.Messages;
+using Reel.Core.Constants.Messages;
 using ReelClassLibrary.PririLia.DisTicaret;
 using ZallaNix.MIKRO.MDL;
 using BririLix.Sistem.Kartlar;
-using TeldaRia.Utilities.NumarataManager;
-using BririLix.MikroModule.Entegrasyon;
-using ReelClassLibrary.Sistem.Hesaplayicilar;
 using ReelClassLibrary.ORTAK;
-using BririLix.IthalatYonetimi.Raporlar;
 using ReelClassLibrary.MIKRO;
 
 namespace BririLix.IthalatYonetimi.Operasyonlar
