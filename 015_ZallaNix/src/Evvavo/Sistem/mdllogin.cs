@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
-using WelmeVia;
 using ZallaNix.OrtakTanimlar;
 using ZallaNix.Sistem.Kartlar;
 using DalleDex;
@@ -9,6 +8,7 @@ using DalleDex.Evvavo.OlcmeDegerlendirme;
 using DalleDex.SystemTables;
 using TeldaRia;
 using TeldaRia.Utilities;
+using Tools = TeldaRia.Tools;
 
 namespace ZallaNix.Evvavo.Sistem
 {

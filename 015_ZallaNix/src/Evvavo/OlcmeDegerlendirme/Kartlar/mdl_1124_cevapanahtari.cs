@@ -8,6 +8,7 @@ using ZallaNix.OrtakTanimlar;
 using TeldaRia;
 using DalleDex.Evvavo.OlcmeDegerlendirme;
 using ReelClassLibrary.Evvavo.OlcmeDegerlendirme.Kartlar;
+using REEL_SINAV_DERS_LISTESI = ReelClassLibrary.Evvavo.OlcmeDegerlendirme.Kartlar.REEL_SINAV_DERS_LISTESI;
 using Newtonsoft.Json;
 using TeldaRia.Utilities;
 using REEL_MASTER_CEVAP_ANAHTARI = ReelClassLibrary.Evvavo.OlcmeDegerlendirme.Kartlar.REEL_MASTER_CEVAP_ANAHTARI;
@@ -17,6 +18,7 @@ using REEL_SINAV_OGRENCI_NETLERI = ReelClassLibrary.Evvavo.OlcmeDegerlendirme.Ka
 using REEL_SINAV_PUANLARI = ReelClassLibrary.Evvavo.OlcmeDegerlendirme.Kartlar.REEL_SINAV_PUANLARI;
 using REEL_MASTER_CEVAP_ANAHTARI_ANALIZ = ReelClassLibrary.Evvavo.Kartlar.REEL_MASTER_CEVAP_ANAHTARI_ANALIZ;
 using Tablolar = DalleDex.Evvavo.OlcmeDegerlendirme;
+using REEL_SINAV_DERS_LISTESI = ReelClassLibrary.Evvavo.OlcmeDegerlendirme.Kartlar.REEL_SINAV_DERS_LISTESI;
 
 namespace ZallaNix.Evvavo.OlcmeDegerlendirme.Kartlar
 {
