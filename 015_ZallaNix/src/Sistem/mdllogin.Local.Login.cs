@@ -121,9 +121,9 @@ namespace ZallaNix.Sistem
 
                     ms.masterdb = session.masterdb;
 
+                    ms.AutoUpdate = new UpdateInfo();
                     if (session.AutoUpdate.AutomaticUpdate.getbool())
                     {
-                        ms.AutoUpdate = new UpdateInfo();
                         ms.AutoUpdate.ReminderCounter = session.AutoUpdate.ReminderCounter;
                         ms.AutoUpdate.XmlUrl = session.AutoUpdate.XmlUrl;
                         ms.AutoUpdate.UpdateFrequency = session.AutoUpdate.UpdateFrequency;

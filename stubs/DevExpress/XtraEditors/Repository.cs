@@ -78,8 +78,10 @@ namespace DevExpress.XtraEditors.Repository
         public int MaxLength { get { return maxLength; } set { maxLength = value; OnChanged(); } }
         private CharacterCasing casing;
         public CharacterCasing CharacterCasing { get { return casing; } set { casing = value; OnChanged(); } }
-        public char PasswordChar { get; set; }
-        public bool UseSystemPasswordChar { get; set; }
+        private char passwordChar;
+        public char PasswordChar { get { return passwordChar; } set { passwordChar = value; OnChanged(); } }
+        private bool useSystemPasswordChar;
+        public bool UseSystemPasswordChar { get { return useSystemPasswordChar; } set { useSystemPasswordChar = value; OnChanged(); } }
         public string NullText { get; set; } = "";
         public DefaultBoolean AllowNullInput { get; set; }
         public HorzAlignment HorzAlignment { get; set; }

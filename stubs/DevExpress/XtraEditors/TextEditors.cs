@@ -32,7 +32,7 @@ namespace DevExpress.XtraEditors
         protected virtual void ApplyProperties()
         {
             ((TextBoxBase)this).ReadOnly = properties.ReadOnly;
-            if (properties is RepositoryItemTextEdit t) { MaxLength = t.MaxLength > 0 ? t.MaxLength : 32767; CharacterCasing = t.CharacterCasing; }
+            if (properties is RepositoryItemTextEdit t) { MaxLength = t.MaxLength > 0 ? t.MaxLength : 32767; CharacterCasing = t.CharacterCasing; PasswordChar = t.PasswordChar; UseSystemPasswordChar = t.UseSystemPasswordChar; }
         }
 
         public object StyleController { get; set; }
