@@ -150,12 +150,12 @@ namespace ZallaNix.WMS.Operasyon
                     WelmeVia.MIKRO.Ortak.EVRAK_ACIKLAMALARI egk = new WelmeVia.MIKRO.Ortak.EVRAK_ACIKLAMALARI();
                     JalmeRia.Params pr = new JalmeRia.Params();
 
-                    var EvrakSeri = pr.ParametreOku(o, 166, o.session.userid, parametreno: TeldaRia.enumarations.ParametreNo.SIPARISTOPLAMA_IRSALIYE_SERI);
-                    var DepoNo = pr.ParametreOku(o, 166, o.session.userid, parametreno: TeldaRia.enumarations.ParametreNo.SIPARISTOPLAMA_CIKIS_DEPO);
+                    var EvrakSeri = pr.ParametreOku(o, 166, o.session.userid, 0, parametreno: TeldaRia.enumarations.ParametreNo.SIPARISTOPLAMA_IRSALIYE_SERI);
+                    var DepoNo = pr.ParametreOku(o, 166, o.session.userid, 0, parametreno: TeldaRia.enumarations.ParametreNo.SIPARISTOPLAMA_CIKIS_DEPO);
 
                     // One tracking number covers every box line written in this call. It is also
                     // returned to the caller in the result text.
-                    int takipno = Tools.Tamsayi(Tools.GetSequence(cmd, "KUTUICERIK_Takipno"));
+                    int takipno = Tools.Tamsayi(Tools.GetSequence(cmd, "KUTUICERIK_Takipno", true));
 
 
 

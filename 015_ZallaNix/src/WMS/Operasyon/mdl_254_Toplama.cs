@@ -385,7 +385,7 @@ namespace ZallaNix.WMS.Operasyon
 
                     // Reads the next value from the tracking-number sequence. Each call uses up
                     // one number, whether or not it is stored afterwards.
-                    sonuc.Sonuc = Tools.GetSequence(comm, "TOPLANANSIPARISLER_takipno").ToString();
+                    sonuc.Sonuc = Tools.GetSequence(comm, "TOPLANANSIPARISLER_takipno", true).ToString();
                     sonuc.Basarili = true;
 
                 }
@@ -862,7 +862,7 @@ WHERE  S.takipno=@takipno ";
                         comm.Parameters.AddWithValue("@takipno", evrak.Takipno);
                         if (comm.ExecuteScalar().Tamsayi() > 0)
                         {
-                            evrak.Takipno = Tools.GetSequence(comm, "TOPLANANSIPARISLER_takipno").Tamsayi();
+                            evrak.Takipno = Tools.GetSequence(comm, "TOPLANANSIPARISLER_takipno", true).Tamsayi();
                         }
                         else { break; }
 
@@ -930,7 +930,7 @@ WHERE  S.takipno=@takipno ";
                         comm.Parameters.AddWithValue("@takipno", evrak.Takipno);
                         if (comm.ExecuteScalar().Tamsayi() > 0)
                         {
-                            evrak.Takipno = Tools.GetSequence(comm, "TOPLANANSIPARISLER_takipno").Tamsayi();
+                            evrak.Takipno = Tools.GetSequence(comm, "TOPLANANSIPARISLER_takipno", true).Tamsayi();
                         }
                         else { break; }
 

@@ -623,7 +623,7 @@ namespace ZallaNix.WMS.Operasyon
                     foreach (var item in dsevrak.Where(x => x.Sec == true).GroupBy(y => new { y.carikod }))
                     {
                         toplanansiparisleri.Temizle();
-                        toplanansiparisleri.takipno = Tools.GetSequence(cmd, "TOPLANANSIPARISLER_takipno").Tamsayi();
+                        toplanansiparisleri.takipno = Tools.GetSequence(cmd, "TOPLANANSIPARISLER_takipno", true).Tamsayi();
                         toplanansiparisleri.carikod = item.Key.carikod;
                         toplanansiparisleri.durum = 0;
                         toplanansiparisleri.userno = o.session.userid;
@@ -786,7 +786,7 @@ namespace ZallaNix.WMS.Operasyon
                     foreach (var item in dsevrak.Where(x => x.Sec == true).GroupBy(y => new { y.carikod }))
                     {
                         toplanansiparisleri.Temizle();
-                        toplanansiparisleri.takipno = Tools.GetSequence(cmd, "TOPLANANSIPARISLER_takipno").Tamsayi();
+                        toplanansiparisleri.takipno = Tools.GetSequence(cmd, "TOPLANANSIPARISLER_takipno", true).Tamsayi();
                         toplanansiparisleri.carikod = item.Key.carikod;
                         toplanansiparisleri.durum = 0;
                         toplanansiparisleri.userno = o.session.userid;

@@ -998,7 +998,7 @@ namespace ZallaNix.WMS.Operasyon
                     toplanansiparisler.Temizle();
                     // The tracking number comes from a named sequence. Every picking detail row
                     // written below links to the header through this value.
-                    toplanansiparisler.takipno = Tools.Tamsayi(Tools.GetSequence(cmd, "TOPLANANSIPARISLER_takipno"));
+                    toplanansiparisler.takipno = Tools.Tamsayi(Tools.GetSequence(cmd, "TOPLANANSIPARISLER_takipno", true));
                     toplanansiparisler.carikod = string.Empty;
                     toplanansiparisler.durum = 0;
                     toplanansiparisler.userno = o.session.userid;

@@ -487,7 +487,7 @@ namespace ZallaNix.WMS.Operasyon
                             // Each header takes a fresh value from the TOPLANANSIPARISLER_takipno
                             // sequence. It is read inside the transaction, so the detail rows
                             // below link to it by takipno.
-                            toplanansiparisler.takipno = Tools.Tamsayi(Tools.GetSequence(cmd, "TOPLANANSIPARISLER_takipno"));
+                            toplanansiparisler.takipno = Tools.Tamsayi(Tools.GetSequence(cmd, "TOPLANANSIPARISLER_takipno", true));
                             toplanansiparisler.carikod = "";
                             toplanansiparisler.durum = 5;
                             toplanansiparisler.userno = ToplamaPersoneli;
@@ -598,7 +598,7 @@ namespace ZallaNix.WMS.Operasyon
                         foreach (var item in dsevrakDüzenli.Where(x => x.Sec == true).GroupBy(y => new { y.CariKod, y.CariAd, y.Detay }))
                         {
                             toplanansiparisler.Temizle();
-                            toplanansiparisler.takipno = Tools.Tamsayi(Tools.GetSequence(cmd, "TOPLANANSIPARISLER_takipno"));
+                            toplanansiparisler.takipno = Tools.Tamsayi(Tools.GetSequence(cmd, "TOPLANANSIPARISLER_takipno", true));
                             toplanansiparisler.carikod = item.Key.CariKod;
                             toplanansiparisler.durum = 5;
                             toplanansiparisler.userno = ToplamaPersoneli;
@@ -689,7 +689,7 @@ namespace ZallaNix.WMS.Operasyon
                         foreach (var item in dshazirlikSpotBolge.Where(x => x.Sec == true).GroupBy(y => new { y.CariKod, y.CariAd, y.Detay }))
                         {
                             toplanansiparisler.Temizle();
-                            toplanansiparisler.takipno = Tools.Tamsayi(Tools.GetSequence(cmd, "TOPLANANSIPARISLER_takipno"));
+                            toplanansiparisler.takipno = Tools.Tamsayi(Tools.GetSequence(cmd, "TOPLANANSIPARISLER_takipno", true));
                             toplanansiparisler.carikod = item.Key.CariKod;
                             toplanansiparisler.durum = 5;
                             toplanansiparisler.userno = ToplamaPersoneli;
@@ -933,7 +933,7 @@ namespace ZallaNix.WMS.Operasyon
                     SqlTransaction tr = cn.BeginTransaction();
                     cmd.Transaction = tr;
                     toplanansiparisler.Temizle();
-                    toplanansiparisler.takipno = Tools.Tamsayi(Tools.GetSequence(cmd, "TOPLANANSIPARISLER_takipno"));
+                    toplanansiparisler.takipno = Tools.Tamsayi(Tools.GetSequence(cmd, "TOPLANANSIPARISLER_takipno", true));
                     toplanansiparisler.carikod = "";
                     toplanansiparisler.durum = 5;
                     toplanansiparisler.userno = ToplamaPersoneli;

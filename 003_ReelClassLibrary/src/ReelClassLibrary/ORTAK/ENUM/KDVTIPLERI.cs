@@ -11,6 +11,10 @@ namespace ReelClassLibrary.ORTAK.ENUM
         [Description("Perakende KDV")]
         PERAKENDEKDV,
         [Description("Toptan KDV")]
-        TOPTANKDV
+        TOPTANKDV,
+
+        // The same members under the names STOKLAR_MDL uses.
+        Perakende = PERAKENDEKDV,
+        Toptan = TOPTANKDV
     }
 }
