@@ -71,7 +71,7 @@ namespace ZallaNix.PersonelYonetimi.Operasyonlar
                         dto.sosyalYardimID = TeldaRia.Tools.Tamsayi(tbl.Rows[i]["SosyalYardimID"]);
                         dto.sosyalYardimAdi = TeldaRia.Tools.getstring(tbl.Rows[i]["SosyalYardimAdi"]);
                         dto.sosyalYardimAutoID = TeldaRia.Tools.Tamsayi(tbl.Rows[i]["SosyalYardimAutoID"]);
-                        dto.evetHayir = ReelClassLibrary.ORTAK.ENUM.EvetHayir.Hayır;
+                        dto.evetHayir = ReelClassLibrary.ORTAK.ENUM.EvetHayir.Hayir;
                         data.Add(dto);
                     }
                 }

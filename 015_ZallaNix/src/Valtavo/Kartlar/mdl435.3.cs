@@ -185,10 +185,10 @@ namespace ZallaNix.Valtavo.Kartlar
                     err.AppendLine($"BirimNo={item.BirimNo} için Katsayı zorunludur.");
                 // ✅ Barkod Mantığı
 
-                if (item.OtomatikBarkod != YesNoTypes.Yes && item.OtomatikBarkod != YesNoTypes.No)
+                if (item.OtomatikBarkod != YesNoTypes.Evet && item.OtomatikBarkod != YesNoTypes.Hayir)
                     err.AppendLine($"BirimNo={item.BirimNo} için Barkod Oluşturma alanında Evet/Hayır seçilmelidir.");
 
-                if (item.OtomatikBarkod == YesNoTypes.No)
+                if (item.OtomatikBarkod == YesNoTypes.Hayir)
                 {
                     // ✅ Hayır ise BarkodNo zorunlu
                     var barkod = (item.BarkodNo ?? "").Trim();

@@ -42,7 +42,7 @@ namespace ZallaNix.Valtavo.Kartlar
                     // When an excise type is chosen, both a list number and a positive rate are
                     // required. When the type is none, the list and rate are forced to zero so no
                     // stale values reach the stock card.
-                    if (oTVUygulamaTipi != ReelClassLibrary.ORTAK.ENUM.OTVUygulamaTipleri.YOK)
+                    if (oTVUygulamaTipi != ReelClassLibrary.ORTAK.ENUM.OTVUygulamaTipleri.Yok)
                     {
                         if (oTVListeNo == ReelClassLibrary.ORTAK.ENUM.OTVListeNo.YOK)
                         {
@@ -126,7 +126,7 @@ namespace ZallaNix.Valtavo.Kartlar
 
                         // The excise unit follows the type: 0 when there is no excise, 1
                         // otherwise.
-                        if (oTVUygulamaTipi == OTVUygulamaTipleri.YOK)
+                        if (oTVUygulamaTipi == OTVUygulamaTipleri.Yok)
                         {
                             erp_STOKLAR.sto_otvbirimi = 0;
                         }

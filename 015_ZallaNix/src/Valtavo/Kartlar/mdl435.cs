@@ -479,7 +479,7 @@ namespace ZallaNix.Valtavo.Kartlar
 
                 // Barcodes are only looked up and created for units marked for automatic barcodes.
                 // An empty BarkodNo is skipped without error.
-                if (item.OtomatikBarkod == Reel.Entities.Enums.YesNoTypes.Yes)
+                if (item.OtomatikBarkod == Reel.Entities.Enums.YesNoTypes.Evet)
                 {
                     stokBirimleri.BarkodNumarasi = Tools.getstring(item.BarkodNo).Trim();
 

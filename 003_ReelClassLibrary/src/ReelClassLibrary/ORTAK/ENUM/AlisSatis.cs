@@ -6,6 +6,12 @@ namespace ReelClassLibrary.ORTAK.ENUM
         /// The explicit 0 and 1 values are stored, so do not renumber them.
         /// </summary>
         Alis = 0,
-        Satis = 1
+        Satis = 1,
+
+        // The same members under the names the modules use.
+        ALIS = Alis,
+        SATIS = Satis,
+        alis = Alis,
+        satis = Satis
     }
 }

@@ -12,6 +12,10 @@ namespace ReelClassLibrary.ORTAK.ENUM
         [Description("Satış Fiyatı")]
         SATISFIYATI = 1,
         [Description("Müşterinin Satiş Fiyatı")]
-        MUSTERININSATISFIYATI = 2
+        MUSTERININSATISFIYATI = 2,
+
+        // The same members under the names the modules use.
+        ALIS = ALISFIYATI,
+        SATIS = SATISFIYATI
     }
 }
