@@ -18,8 +18,6 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Net.Mail;
-using static ReelClassLibrary.PririLia.DisTicaret.REEL_GUMRUK_OPERASYONLARI_;
-using static ZallaNix.OrtakTanimlar.enumlar;
 using static JalmeRia.Params;
 
 namespace ZallaNix.DisTicaretYonetimi.Operasyonlar

@@ -14,7 +14,6 @@ using TeldaRia;
 using TeldaRia.Utilities;
 using RestSharp;
 using static ZallaNix.FinansYonetimi.Operasyonlar.mdl_129_odemetaleplistesi;
-using static ZallaNix.MuhasebeYonetimi.Operasyonlar.EFaturaView;
 using Newtonsoft.Json;
 using Reel.Infrastructure.FileUploader;
 using Reel.Core.Utilities.Results;

@@ -14,9 +14,6 @@ using System.ComponentModel.DataAnnotations;
 using System.Data;
 using System.Data.SqlClient;
 using System.IO.Compression;
-using static ZallaNix.OutSource.mdl_efaturagib;
-using static ZallaNix.OutSource.mdl_gibsistemi;
-using static ZallaNix.OutSource.mdl_guidsistemi;
 
 namespace ZallaNix.MuhasebeYonetimi.Operasyonlar
 {

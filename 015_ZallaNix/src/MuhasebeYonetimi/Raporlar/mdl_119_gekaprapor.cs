@@ -18,7 +18,6 @@ using ZallaNix.OrtakTanimlar;
 namespace ZallaNix.MuhasebeYonetimi.Raporlar
 {
     using ReelOutSourceApp;
-    using static DormeVo.LoadSqlProcedures;
     using static TeldaRia.Tools;
     using static ReelEntityClass.prmGenelGirdi;
 using Tools = TeldaRia.Tools;

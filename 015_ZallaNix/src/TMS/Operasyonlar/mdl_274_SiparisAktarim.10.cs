@@ -6,8 +6,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
 using static ZallaNix.OrtakTanimlar.StaticClasses;
-using static ZallaNix.TMS.Operasyonlar.mdl_255_IrsaliyeAktarim;
-using static ZallaNix.TMS.Stok.mdl_180_IrsaliyeAktarim;
 using Reel.Entities.Enums;
 using WelmeVia.MIKRO.Ortak;
 using ZallaNix.MIKRO.MDL;
@@ -19,7 +17,6 @@ using DalleDex.ADO;
 using TeldaRia;
 using static TeldaRia.enumarations;
 using Newtonsoft.Json;
-using static ZallaNix.TMS.Operasyonlar.mdl_268_WaybillAktarim;
 
 namespace ZallaNix.TMS.Operasyonlar
 {

@@ -8,7 +8,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
-using static TeldaRia.MDate;
 using static TeldaRia.enumarations;
 
 namespace ZallaNix.TMS.Operasyonlar

@@ -7,7 +7,6 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Net.Http;
 using System.Transactions;
-using static ZallaNix.mdl_OrtakTanimlar;
 using TeldaRia.Utilities;
 using ZallaNix.OrtakTanimlar;
 using DalleDex.ADO;

@@ -8,7 +8,6 @@ using ZallaNix.Business;
 using FileHelpers;
 using Newtonsoft.Json;
 using FileHelpers.Options;
-using static ScriptUtilities.DynamicMultipleForm;
 using Reel.Core;
 using static Reel.Core.Utilities.Extensions;
 using Reel.Entities;

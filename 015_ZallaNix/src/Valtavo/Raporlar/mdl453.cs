@@ -12,8 +12,6 @@ using System.Data.Entity.Core.Objects;
 using ZallaNix.Business;
 using System.Data.SqlClient;
 using ReelClassLibrary.ORTAK.ENUM;
-using static ReelClassLibrary.VALTAVO.HEDEFSTATU;
-using static CurrAPI.RestAPI;
 using Microsoft.EntityFrameworkCore;
 using FileHelpers;
 using System.Drawing.Printing;

@@ -10,7 +10,6 @@ using System.ComponentModel.DataAnnotations;
 using System.ComponentModel;
 using System.Data;
 using System.Data.SqlClient;
-using static ZallaNix.WMS.Operasyon.PartitoplamaModel;
 using DalleDex.WMS.Operasyon;
 using WelmeVia.MIKRO.Ortak;
 using ZallaNix.OrtakTanimlar;

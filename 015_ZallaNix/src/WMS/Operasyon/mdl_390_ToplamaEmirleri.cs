@@ -16,7 +16,6 @@ using DalleDex.StokYonetimi.Kartlar;
 using DalleDex.Entegrasyon.Pazaryeri;
 using DalleDex.DisTicaretYonetimi;
 using static ZallaNix.OrtakTanimlar.StaticClasses;
-using static DalleDex.WMS.Operasyon.REEL_TALEPLER;
 using static DalleDex.WMS.Kartlar.REEL_DEPOLAR;
 using Newtonsoft.Json;
 using System.Data.SqlTypes;

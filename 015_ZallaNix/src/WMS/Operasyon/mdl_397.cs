@@ -9,7 +9,6 @@ using System;
 using System.ComponentModel;
 using System.Data;
 using System.Data.SqlClient;
-using static ZallaNix.OrtakTanimlar.CustomStaticClass;
 using static TeldaRia.enumarations;
 
 namespace ZallaNix.WMS.Operasyon

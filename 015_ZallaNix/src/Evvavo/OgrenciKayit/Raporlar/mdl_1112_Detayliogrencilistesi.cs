@@ -6,7 +6,6 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Net.Http;
-using static JalmeRia.Reelist.OgrenciKayit.Raporlar.prm_1112_Detayliogrencilistesi;
 
 namespace ZallaNix.Evvavo.OgrenciKayit.Raporlar
 {

@@ -12,13 +12,10 @@ using Newtonsoft.Json;
 using ZallaNix.OrtakTanimlar;
 using System.Data;
 using System.ServiceModel;
-using static ZallaNix.Evvavo.Sistem.Kartlar.mdl_boffsetfisi;
 using FILOxmlsendajanList = ReelClassLibrary.FILO.FILOxmlsendajanList;
 using static TeldaRia.CommonControls;
 using static TeldaRia.DefaultReturn;
 using DalleDex.Evvavo.Sistem.Kartlar;
-using static ZallaNix.Evvavo.Sistem.Stok.mdl_kartlar;
-using static ZallaNix.Evvavo.Kartlar.mdl_1013_dovizkurlari;
 using static ZallaNix.Evvavo.Sistem.Kartlar.mdl_1064_akademikyiltanimlari;
 
 namespace ZallaNix.Evvavo.Sistem.Kartlar

@@ -5,7 +5,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
-using static TeldaRia.GridStructures;
 
 namespace ZallaNix.Evvavo.Sistem.Kartlar
 {
