@@ -22,6 +22,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
 using EVRAK_ACIKLAMALARI = WelmeVia.MIKRO.Ortak.EVRAK_ACIKLAMALARI;
+using DEPOLAR_MDL = ZallaNix.MIKRO.MDL.DEPOLAR_MDL;
 
 namespace ZallaNix.WMS.Evraklar
 {

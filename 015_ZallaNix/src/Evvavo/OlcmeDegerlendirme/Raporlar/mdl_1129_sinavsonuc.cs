@@ -13,6 +13,7 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Text;
 using REEL_PUAN_TURLERI = DalleDex.Evvavo.OlcmeDegerlendirme.REEL_PUAN_TURLERI;
+using REEL_SINAV_PUANLARI = ReelClassLibrary.Evvavo.OlcmeDegerlendirme.Kartlar.REEL_SINAV_PUANLARI;
 
 namespace ZallaNix.Evvavo.OlcmeDegerlendirme.Raporlar
 {
