@@ -22,5 +22,6 @@ namespace Reel.Entities.Concrete
         public string PhoneNumber { get; set; }
         public string Email { get; set; }
         public DateTime? BirthDate { get; set; }
+        public string CompanyName { get; set; }
     }
 }

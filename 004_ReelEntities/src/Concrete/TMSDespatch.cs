@@ -60,5 +60,6 @@ namespace Reel.Entities.Concrete
         public DateTime? LoadingDocumentPrintedDate { get; set; }
         public int? LastLoadingDocumentPrintedBy { get; set; }
         public DateTime? LastLoadingDocumentPrintedDate { get; set; }
+        public DateTime? EstimatedArrivalTime { get; set; }
     }
 }

@@ -28,6 +28,8 @@ namespace Reel.Entities.Enums
         Original = 40,
         [Description("Evrak Arşivlendi")]
         Archived = 50,
+        [Description("Yükleme Yapıldı")]
+        YuklemeYapildi = 51,
 
     }
 }

@@ -35,6 +35,12 @@ namespace Reel.Entities.Enums
         [Description("Filo Araç Planlamada")]
         FleetPlanning = 90,
         [Description("İptal")]
-        Cancelled = 200
+        Cancelled = 200,
+        [Description("Evraklar Bekleniyor")]
+        EvraklarBekleniyor = 201,
+        [Description("Evraklar Gönderildi")]
+        EvraklarGonderildi = 202,
+        [Description("Dış Kapıda")]
+        AtTheOutDoor = 203
     }
 }

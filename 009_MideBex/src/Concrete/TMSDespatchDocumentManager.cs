@@ -136,7 +136,7 @@ namespace MideBex.Concrete
                 // otherwise a document with missing scans can be saved under any status.
                 if (tmsDespatchDocument.CheckFileContent)
                 {
-                    if (noFile && statu != TMSDespatchDocumentStatus.EksikEvrak)
+                    if (noFile && statu != TMSDespatchDocumentStatus.MissingDocument)
                     {
                         return new ErrorDataResult<TMSDespatchDocument>("Eksik Evrak Bulunmaktadır! Evrakın statusu Eksik Evrak olarak seçilmelidir!");
                     }
@@ -178,7 +178,7 @@ namespace MideBex.Concrete
                 // Missing paperwork blocks the record. BlockeDescription lists each detail without
                 // a file as "DocumentType_DocumentReferenceNumber", joined by ';', e.g. two
                 // missing lines give "1_A12;3_B7".
-                if (statu == TMSDespatchDocumentStatus.EksikEvrak)
+                if (statu == TMSDespatchDocumentStatus.MissingDocument)
                 {
                     var deged = string.Empty;
                     foreach (var item in list.Where(x => x.FileContent == null || x.FileContent.Length == 0))
@@ -203,7 +203,7 @@ namespace MideBex.Concrete
                     documentMain.BlockeDescription = string.Empty;
                 }
 
-                if (statu == TMSDespatchDocumentStatus.HepsiYuklendiYaziliyor)
+                if (statu == TMSDespatchDocumentStatus.Original)
                 {
                     // Completion fields are set only on insert, so editing an existing document
                     // under this status keeps its earlier completion date and user.
@@ -218,7 +218,7 @@ namespace MideBex.Concrete
                     documentMain.OriginalUserId = documentMain.CreatedBy;
                     
                 }
-                else if (statu == TMSDespatchDocumentStatus.EvraklarTamam)
+                else if (statu == TMSDespatchDocumentStatus.Completed)
                 {
                     documentMain.IsCompleted = true;
                     documentMain.CompletedDate = documentMain.DocumentDate;
@@ -294,7 +294,7 @@ namespace MideBex.Concrete
                     // The shipment moves to EvraklarGonderildi only when this document is
                     // EvraklarTamam and the shipment is still EvraklarBekleniyor, so shipments in
                     // any other state are left as they are.
-                    if (statu == TMSDespatchDocumentStatus.EvraklarTamam && despatch.DespatchStatu == (byte)TMSOrderStatus.EvraklarBekleniyor)
+                    if (statu == TMSDespatchDocumentStatus.Completed && despatch.DespatchStatu == (byte)TMSOrderStatus.EvraklarBekleniyor)
                     {
                         TMSDespatchUpdateStatu despatchUpdateStatu = new TMSDespatchUpdateStatu();
                         despatchUpdateStatu.TMSDespatchId = tmsDespatchDocument.TMSDespatchId;

@@ -151,7 +151,7 @@ namespace MideBex.Concrete
                 // lines are only allowed under the EksikEvrak status.
                 bool fileIsEmpty = details.Any(x => x.FileContent is null || x.FileContent.Length == 0);
                 TMSDespatchDocumentStatus status = (TMSDespatchDocumentStatus)tmsDespatchDocument.Statu;
-                if (fileIsEmpty && status !=TMSDespatchDocumentStatus.EksikEvrak)
+                if (fileIsEmpty && status !=TMSDespatchDocumentStatus.MissingDocument)
                 {
                     return new ErrorDataResult<TMSDespatchLoadingDocument>("Eksik Evrak Bulunmaktadır! Evrakın statusu Eksik Evrak olarak seçilmelidir!");
                 }
@@ -165,7 +165,7 @@ namespace MideBex.Concrete
                 // The block description lists each missing line as
                 // DocumentType_DocumentReferenceNumber joined by ';', for example "1_A12;3_B7".
                 // The loop adds a trailing ';' that is trimmed below.
-                if (status ==TMSDespatchDocumentStatus.EksikEvrak)
+                if (status ==TMSDespatchDocumentStatus.MissingDocument)
                 {
                     string documentTypeNames = string.Empty;
                     foreach (var item in details.Where(x => x.FileContent is null || x.FileContent.Length == 0))
@@ -186,7 +186,7 @@ namespace MideBex.Concrete
                     tmsDespatchDocumentApp.IsBlocked = false;
                     tmsDespatchDocumentApp.BlockeDescription = string.Empty;
                 }
-                if (status == TMSDespatchDocumentStatus.Orjinal)
+                if (status == TMSDespatchDocumentStatus.Original)
                 {
                     // Completion is stamped only on insert, so updating an existing document to
                     // Orjinal keeps its earlier completion fields. The original-receipt fields
@@ -203,7 +203,7 @@ namespace MideBex.Concrete
                     tmsDespatchDocumentApp.OriginalDate = tmsDespatchDocumentApp.DocumentDate;
                     tmsDespatchDocumentApp.OriginalUserId = tmsDespatchDocumentApp.CreatedBy;
                 }
-                else if (status == TMSDespatchDocumentStatus.Tamamlandý)
+                else if (status == TMSDespatchDocumentStatus.Completed)
                 {
                     tmsDespatchDocumentApp.IsCompleted = true;
                     tmsDespatchDocumentApp.CompletedDate = tmsDespatchDocumentApp.DocumentDate;

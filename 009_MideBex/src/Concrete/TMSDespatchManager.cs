@@ -940,7 +940,7 @@ namespace MideBex.Concrete
                 #region UpdateStatu
                 var statu = new TMSDespatchUpdateStatu();
                 statu.CreatedBy = parameter.PrintedBy;
-                statu.DespatchStatu = TMSOrderStatus.Loading;
+                statu.DespatchStatu = TMSOrderStatus.Processed;
                 statu.TMSDespatchId = parameter.TMSDespatchId;
                 #endregion
 
@@ -959,7 +959,7 @@ namespace MideBex.Concrete
                         // caught below and nothing in the scope is committed.
                         _tMSOrderLineDal.UpdateStatuVehicleLoadStartDate(orderLineId, parameter.LoadingDocumentPrintedDate.Value);
                         var line = new UpdateStatuDto();
-                        line.OrderStatus = TMSOrderStatus.Loading;
+                        line.OrderStatus = TMSOrderStatus.Processed;
                         line.TMSOrderLineId = orderLineId;
                         orderLines.Add(line);
                     }
@@ -968,7 +968,7 @@ namespace MideBex.Concrete
                     foreach (var order in despatch.TMSOrderLines.GroupBy(x => x.TMSOrderId))
                     {
                         var _statu = new TMSOrderStatuUpdateDto();
-                        _statu.OrderStatus = TMSOrderStatus.Loading;
+                        _statu.OrderStatus = TMSOrderStatus.Processed;
                         _statu.TMSOrderId = order.Key;
                         _statu.LastModifiedBy = parameter.PrintedBy;
                         orders.Add(_statu);

@@ -121,7 +121,7 @@ namespace MideBex.Concrete
                             order.DocumentNo = documentResult.Data.DocumentSerialNumber;
                         }
 
-                        order.OrderStatu = (byte)Reel.Entities.Enums.TMSOrderStatus.TakenSecondary;
+                        order.OrderStatu = (byte)Reel.Entities.Enums.TMSOrderStatus.Approved;
                         order = _tMSOrderDal.Add(order);
                     }
                     else
@@ -266,7 +266,7 @@ namespace MideBex.Concrete
                 orderIds = data.Select(x => x.TMSOrderId).ToList();
 
                 var orders = _tMSOrderDal.GetTMSOrders(orderIds);
-                if (orders.Any(x => x.OrderStatu == Reel.Entities.Enums.TMSOrderStatus.TakenSecondary))
+                if (orders.Any(x => x.OrderStatu == Reel.Entities.Enums.TMSOrderStatus.Approved))
                 {
                     return new ErrorDataResult<TMSOrder>("Seçmiş Olduğunuz Siparişler Daha Önceden Onaylanmıştır!");
                 }
@@ -283,7 +283,7 @@ namespace MideBex.Concrete
         {
             try
             {
-                return new SuccessDataResult<List<TMSOrderListDto>>(_tMSOrderDal.GetTMSOrdersByStatu((byte)Reel.Entities.Enums.TMSOrderStatus.TakenSecondary, parameter.UserId));
+                return new SuccessDataResult<List<TMSOrderListDto>>(_tMSOrderDal.GetTMSOrdersByStatu((byte)Reel.Entities.Enums.TMSOrderStatus.Approved, parameter.UserId));
             }
             catch (Exception e)
             {
@@ -295,7 +295,7 @@ namespace MideBex.Concrete
         {
             try
             {
-                return new SuccessDataResult<List<TMSOrderListDto>>(_tMSOrderDal.GetTMSOrdersByStatu((byte)Reel.Entities.Enums.TMSOrderStatus.Despatched, parameter.UserId));
+                return new SuccessDataResult<List<TMSOrderListDto>>(_tMSOrderDal.GetTMSOrdersByStatu((byte)Reel.Entities.Enums.TMSOrderStatus.Assigned, parameter.UserId));
             }
             catch (Exception e)
             {
@@ -425,7 +425,7 @@ namespace MideBex.Concrete
                             order.DocumentNo = documentResult.Data.DocumentSerialNumber;
                         }
 
-                        order.OrderStatu = (byte)Reel.Entities.Enums.TMSOrderStatus.TakenPrimary;
+                        order.OrderStatu = (byte)Reel.Entities.Enums.TMSOrderStatus.Created;
                         order = _tMSOrderDal.Add(order);
                     }
                     else
@@ -631,7 +631,7 @@ namespace MideBex.Concrete
                             order.DocumentNo = documentResult.Data.DocumentSerialNumber;
                         }
 
-                        order.OrderStatu = (byte)Reel.Entities.Enums.TMSOrderStatus.TakenPrimary;
+                        order.OrderStatu = (byte)Reel.Entities.Enums.TMSOrderStatus.Created;
                         order = _tMSOrderDal.Add(order);
                     }
                     else
@@ -945,7 +945,7 @@ namespace MideBex.Concrete
                         order.DocumentNo = documentResult.Data.DocumentSerialNumber;
                     }
 
-                    order.OrderStatu = (byte)Reel.Entities.Enums.TMSOrderStatus.TakenPrimary;
+                    order.OrderStatu = (byte)Reel.Entities.Enums.TMSOrderStatus.Created;
                     order = _tMSOrderDal.Add(order);
 
                     foreach (var item in externalTMSOrderUpsertDto.TMSOrderLines)
@@ -1117,7 +1117,7 @@ namespace MideBex.Concrete
                         var despatchParameter = new Reel.Entities.Dtos.TMSDespatches.TMSDespatchUpdateStatu();
                         despatchParameter.CreatedBy = parameter.CreatedBy;
                         despatchParameter.CreatedDate = DateTime.Now;
-                        despatchParameter.DespatchStatu = Reel.Entities.Enums.TMSOrderStatus.Cancellation;
+                        despatchParameter.DespatchStatu = Reel.Entities.Enums.TMSOrderStatus.Cancelled;
                         despatchParameter.TMSDespatchId = request.TMSDespatchId;
 
                         var resultDespatch = _tMSDespatchDal.UpdateStatu(despatchParameter);

@@ -106,7 +106,7 @@ namespace MideBex.Concrete
                 {
                     LastModifiedBy = parameter.CreatedBy,
                     TMSOrderId = x.TMSOrderId,
-                    OrderStatus = TMSOrderStatus.BeginningPlanning
+                    OrderStatus = TMSOrderStatus.Approved
                 }).ToList();
                 using (TransactionScope scope = new TransactionScope())
                 {
@@ -180,7 +180,7 @@ namespace MideBex.Concrete
                 {
                     LastModifiedBy = tMSVehicleRequestUpsertDto.CreatedBy,
                     TMSOrderId = x.TMSOrderId,
-                    OrderStatus = (x.FleetService == true) ? TMSOrderStatus.FleetServiceOrder : TMSOrderStatus.VehicleRequested
+                    OrderStatus = (x.FleetService == true) ? TMSOrderStatus.FleetPlanning : TMSOrderStatus.Unplanned
                 }).ToList();
                 // An order that already has a detail row on any request is rejected before
                 // anything is written. This also applies on update, so resubmitting an order that
@@ -584,7 +584,7 @@ namespace MideBex.Concrete
                     {
                         LastModifiedBy = tMSVehicleRequestAssignedDto.CreatedBy,
                         TMSOrderId = x.TMSOrderId,
-                        OrderStatus = TMSOrderStatus.VehicleRegistered
+                        OrderStatus = TMSOrderStatus.Assigned
                     }).ToList();
 
                     //9) Sefer Kaydı
@@ -656,11 +656,11 @@ namespace MideBex.Concrete
                     // withholding that is 40, so the net is 1000 + 200 − 40 = 1160.
                     if (tMSVehicleRequestAssignedDto.IsWithholding == YesNoTypes.Yes)
                     {
-                        if (tMSVehicleRequestAssignedDto.WithholdingRate == TMSWithholdingRates.TwentyPercent)
+                        if (tMSVehicleRequestAssignedDto.WithholdingRate == TMSWithholdingRates.Rate210)
                         {
                             withholdingRate = (decimal)0.2;
                         }
-                        else if (tMSVehicleRequestAssignedDto.WithholdingRate == TMSWithholdingRates.NinetyPercent)
+                        else if (tMSVehicleRequestAssignedDto.WithholdingRate == TMSWithholdingRates.Rate910)
                         {
                             withholdingRate = (decimal)0.9;
                         }
@@ -859,7 +859,7 @@ namespace MideBex.Concrete
                 {
                     LastModifiedBy = tMSVehicleRequestAssignedDto.CreatedBy,
                     TMSOrderId = x.TMSOrderId,
-                    OrderStatus = TMSOrderStatus.VehicleRegistered
+                    OrderStatus = TMSOrderStatus.Assigned
                 }).ToList();
 
                 var vehicle = new Vehicle();
@@ -1197,7 +1197,7 @@ namespace MideBex.Concrete
                     Description = description,
                     CustomerOrderNumber = string.Empty,
                     CustomerDocumentNumber = string.Empty,
-                    OrderStatu = (byte)TMSOrderStatus.VehicleRegistered
+                    OrderStatu = (byte)TMSOrderStatus.Assigned
                 };
                 using (TransactionScope scope = new TransactionScope())
                 {
@@ -1228,7 +1228,7 @@ namespace MideBex.Concrete
                         PolicyValue = 0,
                         Currency = (byte)TMSCurrencyTypes.NationalCurrency,
                         Description = string.Empty,
-                        OrderLineStatu = (byte)TMSOrderStatus.VehicleRegistered,
+                        OrderLineStatu = (byte)TMSOrderStatus.Assigned,
                         RowNo = 0
                     };
                     newOrderLine = _tMSOrderLineDal.Add(newOrderLine);
@@ -1402,7 +1402,7 @@ namespace MideBex.Concrete
                 {
                     LastModifiedBy = parameter.CreatedBy,
                     TMSOrderId = x.TMSOrderId,
-                    OrderStatus = TMSOrderStatus.VehicleRegistered
+                    OrderStatus = TMSOrderStatus.Assigned
                 }).ToList();
                 var despatch = new TMSDespatch();
                 using (TransactionScope scope = new TransactionScope())

@@ -132,9 +132,9 @@ namespace MideBex.Concrete
 
                 // True if at least one line is still out on delivery; used only to move the
                 // dispatch to OnDelivery.
-                var anyDelivered = parameter.TMSVehicleTrackingDetails.Any(x => x.OrderLineStatu == TMSOrderStatus.OnDelivery);
+                var anyDelivered = parameter.TMSVehicleTrackingDetails.Any(x => x.OrderLineStatu == TMSOrderStatus.VehicleUnload);
                 // All() is true for an empty list, so no details would count as fully delivered.
-                var allDelivered = parameter.TMSVehicleTrackingDetails.All(x => x.OrderLineStatu == TMSOrderStatus.Delivered);
+                var allDelivered = parameter.TMSVehicleTrackingDetails.All(x => x.OrderLineStatu == TMSOrderStatus.Arrived);
 
                 var despatchStatu = parameter.TMSVehicleTracking.DespatchStatu;
 
@@ -149,15 +149,15 @@ namespace MideBex.Concrete
                 {
                     tMSDespatchUpdateStatu = new TMSDespatchUpdateStatu();
                     tMSDespatchUpdateStatu.TMSDespatchId = parameter.TMSDespatchId;
-                    tMSDespatchUpdateStatu.DespatchStatu = TMSOrderStatus.Delivered;
+                    tMSDespatchUpdateStatu.DespatchStatu = TMSOrderStatus.Arrived;
                     tMSDespatchUpdateStatu.CreatedBy = parameter.CreatedBy;
                     tMSDespatchUpdateStatu.CreatedDate = DateTime.Now;
                 }
-                else if (anyDelivered && despatchStatu != TMSOrderStatus.OnDelivery)
+                else if (anyDelivered && despatchStatu != TMSOrderStatus.VehicleUnload)
                 {
                     tMSDespatchUpdateStatu = new TMSDespatchUpdateStatu();
                     tMSDespatchUpdateStatu.TMSDespatchId = parameter.TMSDespatchId;
-                    tMSDespatchUpdateStatu.DespatchStatu = TMSOrderStatus.OnDelivery;
+                    tMSDespatchUpdateStatu.DespatchStatu = TMSOrderStatus.VehicleUnload;
                     tMSDespatchUpdateStatu.CreatedBy = parameter.CreatedBy;
                     tMSDespatchUpdateStatu.CreatedDate = DateTime.Now;
                 }
@@ -204,7 +204,7 @@ namespace MideBex.Concrete
                             // the dispatch to AtTheOutDoor with the document's original user and
                             // date. Both writes are on the same dispatch, so the later one is the
                             // last status written.
-                            if (tMSDespatchUpdateStatu.DespatchStatu == TMSOrderStatus.Delivered && document.Statu == (int)TMSDespatchDocumentTypes.Detached)
+                            if (tMSDespatchUpdateStatu.DespatchStatu == TMSOrderStatus.Arrived && document.Statu == (int)TMSDespatchDocumentTypes.Detached)
                             {
                                 var tMSDespatchUpdateStatu3 = new TMSDespatchUpdateStatu();
                                 tMSDespatchUpdateStatu3.TMSDespatchId = parameter.TMSDespatchId;

@@ -25,6 +25,7 @@ namespace Reel.Entities.ViewModels.TMSOrderLineWaybillNumberViewModels
         /// The waybill number as the despatch lists' waybill query names it.
         /// </summary>
         public string WaybillNumber { get; set; }
+        public decimal Weight { get; set; }
         public DateTime? WaybillDate { get; set; }
         public string Description { get; set; }
         public bool IsSentToIntegration { get; set; }

@@ -618,17 +618,17 @@ namespace Reel.DataAccess.Concrete.Ado
                 // only the status value and leaves all milestone fields untouched.
                 switch (despatchUpdateStatu.DespatchStatu)
                 {
-                    case TMSOrderStatus.Islemde:
+                    case TMSOrderStatus.Processed:
                         tmsDespatch.ProcessedDate = despatchUpdateStatu.CreatedDate;
                         break;
-                    case TMSOrderStatus.Yolda:
+                    case TMSOrderStatus.Intransit:
                         tmsDespatch.IntransitDate = despatchUpdateStatu.CreatedDate;
                         break;
-                    case TMSOrderStatus.Teslim:
+                    case TMSOrderStatus.Arrived:
                         tmsDespatch.ArrivedDate = despatchUpdateStatu.CreatedDate;
                         tmsDespatch.ArrivedBy = despatchUpdateStatu.CreatedBy;
                         break;
-                    case TMSOrderStatus.Tamamlandi:
+                    case TMSOrderStatus.Completed:
                         tmsDespatch.CompletedDate = despatchUpdateStatu.CreatedDate;
                         tmsDespatch.CompletedBy = despatchUpdateStatu.CreatedBy;
                         break;
@@ -832,7 +832,7 @@ namespace Reel.DataAccess.Concrete.Ado
                     sqlCommand.CommandText = "UPDATE TMSOrders SET OrderStatu=@statu where Id=@orderId";
                     sqlCommand.Parameters.Clear();
                     sqlCommand.Parameters.AddWithValue("@orderId", TeldaRia.Tools.Tamsayi(dt.Rows[i]["OrderId"]));
-                    sqlCommand.Parameters.AddWithValue("@statu", (byte)TMSOrderStatus.Acik);
+                    sqlCommand.Parameters.AddWithValue("@statu", (byte)TMSOrderStatus.Approved);
                     sqlCommand.ExecuteNonQuery();
                 }
 
@@ -1138,7 +1138,7 @@ namespace Reel.DataAccess.Concrete.Ado
                         // for example a line no longer present.
                         if (detail.OrderLineStatu == default(TMSOrderStatus))
                         {
-                            detailLine.OrderLineStatu = TMSOrderStatus.Iptal;
+                            detailLine.OrderLineStatu = TMSOrderStatus.Cancelled;
                         }
                         else
                         {
@@ -1277,7 +1277,7 @@ namespace Reel.DataAccess.Concrete.Ado
                         detailLine.EstimatedArrivalTime = detail.EstimatedArrivalTime;
                         if (detail.OrderLineStatu == default(TMSOrderStatus))
                         {
-                            detailLine.OrderLineStatu = TMSOrderStatus.Iptal;
+                            detailLine.OrderLineStatu = TMSOrderStatus.Cancelled;
                         }
                         else
                         {

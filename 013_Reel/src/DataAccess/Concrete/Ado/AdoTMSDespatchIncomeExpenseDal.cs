@@ -334,14 +334,14 @@ namespace Reel.DataAccess.Concrete.Ado
                 decimal tevkifatOrani = 0;
                 switch (parameter.WithholdingRate)
                 {
-                    case TMSWithholdingRates.ThirtyPercent:
+                    case TMSWithholdingRates.Rate210:
                         tevkifatOrani = 0.2m;
                         break;
-                    case TMSWithholdingRates.SeventyPercent:
+                    case TMSWithholdingRates.Rate910:
                         tevkifatOrani = 0.9m;
                         break;
                 }
-                // Example with TotalPrice 1000, VatPrice 200 and the ThirtyPercent case:
+                // Example with TotalPrice 1000, VatPrice 200 and the Rate210 case:
                 // withholding 200 × 0.2 = 40, payable 1200, net 1160.
                 decimal withholdingPrice = model.VatPrice * tevkifatOrani;
                 // Odeme   

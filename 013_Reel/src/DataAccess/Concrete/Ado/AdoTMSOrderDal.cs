@@ -633,7 +633,7 @@ namespace Reel.DataAccess.Concrete.Ado
         }
 
         /// <summary>
-        /// Sets the closing fields and status iptalEdildi. It reports success even when no row has
+        /// Sets the closing fields and status Cancelled. It reports success even when no row has
         /// the id.
         /// </summary>
         public IResult CancelOrder(TMSOrderCancelRequestDto parameter)
@@ -649,7 +649,7 @@ namespace Reel.DataAccess.Concrete.Ado
                 cmd.Parameters.AddWithValue("@OrderClosingReasonId", parameter.OrderClosingReasonId);
                 cmd.Parameters.AddWithValue("@OrderClosedBy", parameter.OrderClosedBy);
                 cmd.Parameters.AddWithValue("@OrderClosedDate", System.DateTime.Now);
-                cmd.Parameters.AddWithValue("@OrderStatu", (byte)OrderStatus.iptalEdildi);
+                cmd.Parameters.AddWithValue("@OrderStatu", (byte)TMSOrderStatus.Cancelled);
                 cmd.Parameters.AddWithValue("@Id", parameter.TMSOrderId);
                 cmd.ExecuteNonQuery();
             }

@@ -423,7 +423,7 @@ namespace Reel.DataAccess.Concrete.Ado
                     _table.DeliveryAddressEntryTime = item.DeliveryAddressEntryTime;
                     
                     //Durum teslim edildi ise
-                    if (item.OrderLineStatu == Entities.Enums.TMSOrderStatus.Durduruldu && _table.ArrivedBy == null)
+                    if (item.OrderLineStatu == Entities.Enums.TMSOrderStatus.Arrived && _table.ArrivedBy == null)
                     {
                         
                         // ArrivedBy and ArrivedDate are set only the first time a line reaches

@@ -234,9 +234,9 @@ namespace Reel.DataAccess.Concrete.Ado
                 command.CommandText = "UPDATE TMSVehicleRequests SET VehicleRequestStatu=@VehicleRequestStatu, TMSDespatchId=@TMSDespatchId WHERE Id=@id";
                 command.Parameters.Clear();
                 command.Parameters.AddWithValue("@id", id);
-                // Finishing a request always moves it to Assignment and links the despatch. The
+                // Finishing a request always moves it to Completed and links the despatch. The
                 // affected row count is not checked, so an unknown id still returns true.
-                command.Parameters.AddWithValue("@VehicleRequestStatu", (byte)VehicleRequestStatu.Assignment);
+                command.Parameters.AddWithValue("@VehicleRequestStatu", (byte)Reel.Entities.Enums.TMSVehicleRequestStatus.Completed);
                 command.Parameters.AddWithValue("@TMSDespatchId", tmsDespatchId);
                 command.ExecuteNonQuery();
             }
@@ -492,7 +492,7 @@ namespace Reel.DataAccess.Concrete.Ado
                 command.Parameters.Clear();
                 command.Parameters.AddWithValue("@LastModifiedBy", createdBy);
                 command.Parameters.AddWithValue("@LastModifiedDate", DateTime.Now);
-                command.Parameters.AddWithValue("@VehicleRequestStatu", (byte)VehicleRequestStatu.Cancelled);
+                command.Parameters.AddWithValue("@VehicleRequestStatu", (byte)Reel.Entities.Enums.TMSVehicleRequestStatus.Cancelled);
                 command.Parameters.AddWithValue("@Id", tMSVehicleRequestId);
                 var c = command.ExecuteNonQuery();
                 // True only when exactly one row changed. An unknown id returns false instead of

@@ -5,19 +5,17 @@ using Reel.Entities.Enums;
 namespace Reel.Entities.Concrete
 {
     /// <summary>
-    /// An order line item entity. TMSOrderLineId is nullable here but a required int in the table
-    /// wrapper.
+    /// An order line item entity.
     /// </summary>
     public class TMSOrderLineDetail:EntityBase,IEntity
     {       
         public int Id { get; set; }
         public int TMSOrderId { get; set; }
-        public Nullable<int> TMSOrderLineId { get; set; }
-        public int TMSProductId { get; set; }
-        public Nullable<int> PlasetId { get; set; }
-        public Nullable<int> PackagingStatusId { get; set; }
-        public Nullable<int> PackagingTypeId { get; set; }
-        public string Description { get; set; }
+        public int TMSOrderLineId { get; set; }
+        public int CurrentAccountId { get; set; }
+        public int ProductId { get; set; }
+        public int UnitId { get; set; }
+        public Nullable<int> PackingTypeId { get; set; }
         public decimal Quantity { get; set; }
         public decimal Weight { get; set; }
         public decimal Length { get; set; }
@@ -25,5 +23,9 @@ namespace Reel.Entities.Concrete
         public decimal Height { get; set; }
         public decimal Volume { get; set; }
         public decimal Desi { get; set; }
+        public decimal LineWeight { get; set; }
+        public decimal LineVolume { get; set; }
+        public decimal LineDesi { get; set; }
+        public int RowNo { get; set; }
     }
 }

@@ -16,14 +16,14 @@ namespace Reel.Entities.Concrete
         public int ProjectId { get; set; }
         public int ServiceId { get; set; }
         public DateTime OrderDate { get; set; }
-        public int VehicleTypeId { get; set; }
+        public int? VehicleTypeId { get; set; }
         public string DocumentSerial { get; set; }
         public int DocumentNumber { get; set; }
         public string DocumentNo { get; set; }
-        public DateTime? PickupDate { get; set; }
-        public DateTime? DeliveryDate { get; set; }
+        public DateTime PickupDate { get; set; }
+        public DateTime DeliveryDate { get; set; }
         public decimal PolicyValue { get; set; }
-        public string Currency { get; set; }
+        public byte Currency { get; set; }
         public string Description { get; set; }
         public string CustomerOrderNumber { get; set; }
         public string CustomerDocumentNumber { get; set; }
