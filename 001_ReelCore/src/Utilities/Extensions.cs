@@ -45,7 +45,7 @@ namespace Reel.Core.Utilities
             return result;
         }
 
-        public static string GetEnumDescription(Enum value)
+        public static string GetEnumDescription(this Enum value)
         {
             // An undefined value, for example (MyEnum)99, has no matching field, so fi is null and
             // the next line throws.

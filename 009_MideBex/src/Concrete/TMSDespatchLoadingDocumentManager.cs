@@ -261,7 +261,7 @@ namespace MideBex.Concrete
                             // The attachment is keyed by the saved line's Id, which is available
                             // only after the line's Add or Update.
                             attachmentFile.TableId = tMSDespatchDocumentDetailApp.Id.ToString();
-                            IDataResult<Entities.Concrete.Attachment> resultFile = _attachmentService.SaveFile(attachmentFile);
+                            IDataResult<Reel.Entities.Concrete.Attachment> resultFile = _attachmentService.SaveFile(attachmentFile);
                             if (!resultFile.Success)
                             {
                                 // Returning before Complete disposes the scope, which rolls back

@@ -1242,7 +1242,7 @@ namespace MideBex.Concrete
                         DocumentSerial = numberResult.DocumentSerial,
                         DocumentNumber = numberResult.DocumentNumber,
                         DocumentNo = numberResult.DocumentSerialNumber,
-                        Priority = (byte)TMSOrderPriorities.High,
+                        Priority = (byte)PriorityTypes.High,
                         TMSDespatchId = 0,
                         TMSVehicleReservationId = 0,
                         VehicleRequestStatu = (byte)TMSVehicleRequestStatus.VehicleRequested,

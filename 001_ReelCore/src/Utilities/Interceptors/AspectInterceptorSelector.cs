@@ -15,9 +15,9 @@ namespace Reel.Core.Utilities.Interceptors
         public IInterceptor[] SelectInterceptors(Type type, MethodInfo method, IInterceptor[] interceptors)
         {
             var classAttributes = type.GetCustomAttributes<MethodInterceptionBaseAttribute>(true).ToList();
-            // Looks the method up by name on the target type, so an overloaded name makes
-            // GetMethod throw AmbiguousMatchException.
-            var methodAttributes = type.GetMethod(method.Name).GetCustomAttributes<MethodInterceptionBaseAttribute>(true);
+            // Looks the method up on the target type by name and parameter types, so each overload
+            // finds its own attributes.
+            var methodAttributes = type.GetMethod(method.Name, method.GetParameters().Select(x => x.ParameterType).ToArray()).GetCustomAttributes<MethodInterceptionBaseAttribute>(true);
             classAttributes.AddRange(methodAttributes);
 
             // Lower Priority runs first; OrderBy is stable, so ties keep class attributes ahead of
