@@ -3,7 +3,7 @@ using System.ComponentModel;
 namespace Reel.Entities.Enums
 {
     /// <summary>
-    /// Values step by ten from Active 10 to Fault 40; zero label omits the trailing dots used
+    /// Values step by ten from Active 10 to Garbaged 60; zero label omits the trailing dots used
     /// elsewhere.
     /// </summary>
     public enum TMSVehicleStatuTrackingTypes
@@ -20,6 +20,10 @@ namespace Reel.Entities.Enums
         [Description("İzinli")]
         Authorized = 30,
         [Description("Arıza/Bakım")]
-        Fault = 40
+        Fault = 40,
+        [Description("Yüklemede")]
+        Loading = 50,
+        [Description("Hurdaya Ayrıldı")]
+        Garbaged = 60
     }
 }

@@ -298,7 +298,7 @@ namespace MideBex.Concrete
                     // the parcel in.
                     technicalServiceWorkOrder.OutgoingCargoCompanyType = (byte)1;
                     technicalServiceWorkOrder.OutgoingCargoPaymentType = (byte)CargoPaymentTypes.Sender;
-                    technicalServiceWorkOrder.IntegrationType = (byte)IntegrationTypes.Cargo;
+                    technicalServiceWorkOrder.IntegrationType = (byte)TechnicalServiceIntegrationTypes.KargoEntegrasyonu;
 
                     var technicalServiceWorkOrderResult = _technicalServiceWorkOrderService.Add(technicalServiceWorkOrder);
                     if (!technicalServiceWorkOrderResult.Success)

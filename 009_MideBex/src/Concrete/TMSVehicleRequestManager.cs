@@ -272,7 +272,7 @@ namespace MideBex.Concrete
                 var list = _tMSVehicleRequestDal.GetAll(parameter);
                 // Only requests still in VehicleRequested are returned; GetAllFleet uses the same
                 // query with a different status filter.
-                var reuslt = list.Where(x => x.VehicleRequestStatu == TMSVehicleRequestStatus.VehicleRequested).ToList();
+                var reuslt = list.Where(x => x.VehicleRequestStatu == TMSVehicleRequestStatus.Created).ToList();
                 return new SuccessDataResult<List<TMSVehicleRequestListDto>>(reuslt);
             }
             catch (Exception ex)
@@ -635,14 +635,14 @@ namespace MideBex.Concrete
                         despatch.TrailerId = 0;
                     }
                     despatch.DespatchDate = tMSVehicleRequestAssignedDto.DespatchDate.Date;
-                    despatch.DespatchStatu = (byte)TMSDespatchStatus.VehicleRegistered;
+                    despatch.DespatchStatu = (byte)TMSOrderStatus.Assigned;
 
                     //Navlun
                     var incomeExpense = new TMSDespatchIncomeExpense();
                     incomeExpense.CreatedBy = tMSVehicleRequestAssignedDto.CreatedBy;
                     incomeExpense.CurrentAccountId = despatch.CurrentAccountId;
-                    incomeExpense.LineType = (byte)IncomeExpenseLineTypes.Expense;
-                    incomeExpense.LineMovementType = (byte)IncomeExpenseTypes.Service;
+                    incomeExpense.LineType = (byte)TMSDespatchIncomeExpenseTypes.Expense;
+                    incomeExpense.LineMovementType = (byte)MovementTypes.ServiceAccount;
                     // Freight is booked as an expense against the service of the request.
                     incomeExpense.LineMovementId = _tMSVehicleRequestDal.GetServiceIdById(despatch.TMSVehicleRequestId);
                     incomeExpense.UnitPrice = tMSVehicleRequestAssignedDto.FreightAmount.getdeci();
@@ -654,7 +654,7 @@ namespace MideBex.Concrete
                     // The withholding rate applies to freight, route difference and stopover, but
                     // not to cargo or commission. For example, freight 1000 gives VAT 200; at 20%
                     // withholding that is 40, so the net is 1000 + 200 − 40 = 1160.
-                    if (tMSVehicleRequestAssignedDto.IsWithholding == YesNoTypes.Yes)
+                    if (tMSVehicleRequestAssignedDto.IsWithholding == YesNoTypes.Evet)
                     {
                         if (tMSVehicleRequestAssignedDto.WithholdingRate == TMSWithholdingRates.Rate210)
                         {
@@ -675,7 +675,7 @@ namespace MideBex.Concrete
                     var incomeExpenseCommission = new TMSDespatchIncomeExpense();
                     incomeExpenseCommission.CreatedBy = tMSVehicleRequestAssignedDto.CreatedBy;
                     incomeExpenseCommission.CurrentAccountId = despatch.CurrentAccountId;
-                    incomeExpenseCommission.LineType = (byte)IncomeExpenseLineTypes.Income;
+                    incomeExpenseCommission.LineType = (byte)TMSDespatchIncomeExpenseTypes.Income;
                     incomeExpenseCommission.LineMovementType = (byte)parameter.CommissionTypeId;
                     incomeExpenseCommission.LineMovementId = parameter.CommissionId;
 
@@ -701,7 +701,7 @@ namespace MideBex.Concrete
                     var incomeExpenseCargo = new TMSDespatchIncomeExpense();
                     incomeExpenseCargo.CreatedBy = tMSVehicleRequestAssignedDto.CreatedBy;
                     incomeExpenseCargo.CurrentAccountId = despatch.CurrentAccountId;
-                    incomeExpenseCargo.LineType = (byte)IncomeExpenseLineTypes.Income;
+                    incomeExpenseCargo.LineType = (byte)TMSDespatchIncomeExpenseTypes.Income;
                     incomeExpenseCargo.LineMovementType = (byte)parameter.CargoTypeId;
                     incomeExpenseCargo.LineMovementId = parameter.CargoId;
                     incomeExpenseCargo.UnitPrice = tMSVehicleRequestAssignedDto.CargoAmount.getdeci();
@@ -719,8 +719,8 @@ namespace MideBex.Concrete
                     var incomeExpenseRote = new TMSDespatchIncomeExpense();
                     incomeExpenseRote.CreatedBy = tMSVehicleRequestAssignedDto.CreatedBy;
                     incomeExpenseRote.CurrentAccountId = despatch.CurrentAccountId;
-                    incomeExpenseRote.LineType = (byte)IncomeExpenseLineTypes.Expense;
-                    incomeExpenseRote.LineMovementType = (byte)IncomeExpenseTypes.Item;
+                    incomeExpenseRote.LineType = (byte)TMSDespatchIncomeExpenseTypes.Expense;
+                    incomeExpenseRote.LineMovementType = (byte)MovementTypes.Stock;
                     incomeExpenseRote.LineMovementId = parameter.RotaFarkiId;
                     incomeExpenseRote.UnitPrice = tMSVehicleRequestAssignedDto.RotaFarkiTutari.getdeci();
                     incomeExpenseRote.Quantity = 1;
@@ -737,8 +737,8 @@ namespace MideBex.Concrete
                     var incomeExpenseStopover = new TMSDespatchIncomeExpense();
                     incomeExpenseStopover.CreatedBy = tMSVehicleRequestAssignedDto.CreatedBy;
                     incomeExpenseStopover.CurrentAccountId = despatch.CurrentAccountId;
-                    incomeExpenseStopover.LineType = (byte)IncomeExpenseLineTypes.Expense;
-                    incomeExpenseStopover.LineMovementType = (byte)IncomeExpenseTypes.Item;
+                    incomeExpenseStopover.LineType = (byte)TMSDespatchIncomeExpenseTypes.Expense;
+                    incomeExpenseStopover.LineMovementType = (byte)MovementTypes.Stock;
                     incomeExpenseStopover.LineMovementId = parameter.UgramaId;
                     incomeExpenseStopover.UnitPrice = tMSVehicleRequestAssignedDto.UgramaTutari.getdeci();
                     incomeExpenseStopover.Quantity = 1;
@@ -878,7 +878,7 @@ namespace MideBex.Concrete
                 despatch.TrailerId = tMSVehicleRequestAssignedDto.TrailerId.Tamsayi();
                 despatch.DespatchDate = tMSVehicleRequestAssignedDto.DespatchDate.Date;
                 despatch.EstimatedArrivalTime = tMSVehicleRequestAssignedDto.EstimatedArrivalTime;
-                despatch.DespatchStatu = (byte)TMSDespatchStatus.VehicleRegistered;
+                despatch.DespatchStatu = (byte)TMSOrderStatus.Assigned;
 
                 //Navlun
                 var incomeExpense = new TMSDespatchIncomeExpense();
@@ -891,8 +891,8 @@ namespace MideBex.Concrete
                     // Unlike the market assignment, freight here is income with a fixed 20%
                     // withholding, and commission is an expense with VAT added on top. For
                     // example, freight 1000 nets to 1000 + 200 − 40 = 1160.
-                    incomeExpense.LineType = (byte)IncomeExpenseLineTypes.Income;
-                    incomeExpense.LineMovementType = (byte)IncomeExpenseTypes.Service;
+                    incomeExpense.LineType = (byte)TMSDespatchIncomeExpenseTypes.Income;
+                    incomeExpense.LineMovementType = (byte)MovementTypes.ServiceAccount;
                     incomeExpense.LineMovementId = _tMSVehicleRequestDal.GetServiceIdById(despatch.TMSVehicleRequestId);
                     incomeExpense.UnitPrice = tMSVehicleRequestAssignedDto.FreightAmount.getdeci();
                     incomeExpense.Quantity = 1;
@@ -913,7 +913,7 @@ namespace MideBex.Concrete
                 {
                     incomeExpenseCommission.CreatedBy = tMSVehicleRequestAssignedDto.CreatedBy;
                     incomeExpenseCommission.CurrentAccountId = despatch.CurrentAccountId;
-                    incomeExpenseCommission.LineType = (byte)IncomeExpenseLineTypes.Expense;
+                    incomeExpenseCommission.LineType = (byte)TMSDespatchIncomeExpenseTypes.Expense;
                     incomeExpenseCommission.LineMovementType = (byte)parameter.CommissionTypeId;
                     incomeExpenseCommission.LineMovementId = parameter.CommissionId;
                     incomeExpenseCommission.UnitPrice = tMSVehicleRequestAssignedDto.CommissionAmount.getdeci();
@@ -1005,7 +1005,7 @@ namespace MideBex.Concrete
             try
             {
                 var list = _tMSVehicleRequestDal.GetAll(parameter);
-                var reuslt = list.Where(x => x.VehicleRequestStatu == TMSVehicleRequestStatus.GetAllFleet).ToList();
+                var reuslt = list.Where(x => x.VehicleRequestStatu == TMSVehicleRequestStatus.FleetAssigned).ToList();
                 return new SuccessDataResult<List<TMSVehicleRequestListDto>>(reuslt);
             }
             catch (Exception ex)
@@ -1245,7 +1245,7 @@ namespace MideBex.Concrete
                         Priority = (byte)PriorityTypes.High,
                         TMSDespatchId = 0,
                         TMSVehicleReservationId = 0,
-                        VehicleRequestStatu = (byte)TMSVehicleRequestStatus.VehicleRequested,
+                        VehicleRequestStatu = (byte)TMSVehicleRequestStatus.Created,
                     };
                     tmsVehicleRequest = _tMSVehicleRequestDal.Add(tmsVehicleRequest);
                     //Plaka Talep Detay
@@ -1271,7 +1271,7 @@ namespace MideBex.Concrete
                     despatch.TrailerId = parameter.TrailerId.Tamsayi();
                     despatch.DespatchDate = DateTime.Now.Date;
                     despatch.PrintNumber = 1;
-                    despatch.DespatchStatu = (byte)TMSDespatchStatus.VehicleRegistered;
+                    despatch.DespatchStatu = (byte)TMSOrderStatus.Assigned;
                     var despatchDocumentNumberResult = _tMSDespatchDal.GetDocumentNumber(despatch.DespatchDate,roadMark,7,string.Empty);
                     despatch.DocumentSerial = despatchDocumentNumberResult.DocumentSerial;
                     despatch.DocumentNumber = despatchDocumentNumberResult.DocumentNumber;
@@ -1447,7 +1447,7 @@ namespace MideBex.Concrete
                         despatch.TrailerId = 0;
                     }
                     despatch.DespatchDate = DateTime.Now.Date;
-                    despatch.DespatchStatu = (byte)TMSDespatchStatus.VehicleRegistered;
+                    despatch.DespatchStatu = (byte)TMSOrderStatus.Assigned;
                     var numberResult = _tMSDespatchDal.GetDocumentNumber(despatch.DespatchDate);
                     despatch.DocumentSerial = numberResult.DocumentSerial;
                     despatch.DocumentNumber = numberResult.DocumentNumber;

@@ -204,7 +204,7 @@ namespace MideBex.Concrete
                             // the dispatch to AtTheOutDoor with the document's original user and
                             // date. Both writes are on the same dispatch, so the later one is the
                             // last status written.
-                            if (tMSDespatchUpdateStatu.DespatchStatu == TMSOrderStatus.Arrived && document.Statu == (int)TMSDespatchDocumentTypes.Detached)
+                            if (tMSDespatchUpdateStatu.DespatchStatu == TMSOrderStatus.Arrived && document.Statu == (int)TMSDespatchDocumentStatus.Original)
                             {
                                 var tMSDespatchUpdateStatu3 = new TMSDespatchUpdateStatu();
                                 tMSDespatchUpdateStatu3.TMSDespatchId = parameter.TMSDespatchId;
@@ -260,7 +260,7 @@ namespace MideBex.Concrete
             try
             {
                 var x = parameter.TMSVehicleStatuTrackingDetail;
-                if (parameter.TMSVehicleStatuTrackingDetail.Statu== TMSVehicleStatuTrackingTypes.None)
+                if (parameter.TMSVehicleStatuTrackingDetail.Statu== TMSVehicleStatuTrackingTypes.Undefined)
                 {
                     return new ErrorResult("Statu Belirtiniz!");
                 }
