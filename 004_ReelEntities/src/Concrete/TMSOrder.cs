@@ -28,7 +28,7 @@ namespace Reel.Entities.Concrete
         public string CustomerOrderNumber { get; set; }
         public string CustomerDocumentNumber { get; set; }
         /// <summary>
-        /// Ignored by TMSOrderManager.Update, which always overwrites it with teyitBekleniyor.
+        /// A TMSOrderStatus value, stored as a tinyint.
         /// </summary>
         public byte OrderStatu { get; set; }
         public int? OrderClosingReasonId { get; set; }

@@ -292,7 +292,7 @@ namespace MideBex.Concrete
                         deger++;
                     }
                     // The shipment moves to EvraklarGonderildi only when this document is
-                    // EvraklarTamam and the shipment is still EvraklarBekleniyor, so shipments in
+                    // Completed and the shipment is still EvraklarBekleniyor, so shipments in
                     // any other state are left as they are.
                     if (statu == TMSDespatchDocumentStatus.Completed && despatch.DespatchStatu == (byte)TMSOrderStatus.EvraklarBekleniyor)
                     {

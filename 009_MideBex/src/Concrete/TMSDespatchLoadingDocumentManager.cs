@@ -148,7 +148,7 @@ namespace MideBex.Concrete
             {
                 List<TMSDespatchLoadingDocumentDetailSelectDto> details = tmsDespatchDocument.TMSDespatchLoadingDocumentDetails;
                 // A line counts as missing paperwork when its file is null or zero bytes; such
-                // lines are only allowed under the EksikEvrak status.
+                // lines are only allowed under the MissingDocument status.
                 bool fileIsEmpty = details.Any(x => x.FileContent is null || x.FileContent.Length == 0);
                 TMSDespatchDocumentStatus status = (TMSDespatchDocumentStatus)tmsDespatchDocument.Statu;
                 if (fileIsEmpty && status !=TMSDespatchDocumentStatus.MissingDocument)
@@ -172,7 +172,7 @@ namespace MideBex.Concrete
                     {
                         documentTypeNames = documentTypeNames + item.DocumentType + "_" + item.DocumentReferenceNumber + ";";
                     }
-                    // This guard matters because EksikEvrak can be chosen with every file present,
+                    // This guard matters because MissingDocument can be chosen with every file present,
                     // which leaves the string empty.
                     if (documentTypeNames.Length > 0)
                     {
@@ -189,7 +189,7 @@ namespace MideBex.Concrete
                 if (status == TMSDespatchDocumentStatus.Original)
                 {
                     // Completion is stamped only on insert, so updating an existing document to
-                    // Orjinal keeps its earlier completion fields. The original-receipt fields
+                    // Original keeps its earlier completion fields. The original-receipt fields
                     // below are always stamped.
                     if(tmsDespatchDocument.Id == 0)
                     {

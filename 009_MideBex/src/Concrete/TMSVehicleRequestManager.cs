@@ -92,7 +92,7 @@ namespace MideBex.Concrete
         }
         /// <summary>
         /// Deletes a vehicle request with all its detail rows and puts the linked orders back to
-        /// BeginningPlanning. The log, delete and status writes share one transaction, so either
+        /// Approved. The log, delete and status writes share one transaction, so either
         /// all of them persist or none do.
         /// </summary>
         public IResult Delete(TMSVehicleRequestDeleteParameterDto parameter)
@@ -157,7 +157,7 @@ namespace MideBex.Concrete
         /// <summary>
         /// Inserts a new request when Id is 0 and otherwise updates it. Its detail rows are
         /// renumbered from 0 in the order they are submitted, and each order moves to
-        /// FleetServiceOrder or VehicleRequested.
+        /// FleetPlanning or Unplanned.
         /// </summary>
         public IDataResult<TMSVehicleRequest> Upsert(TMSVehicleRequestUpsertDto tMSVehicleRequestUpsertDto)
         {
@@ -270,7 +270,7 @@ namespace MideBex.Concrete
             try
             {
                 var list = _tMSVehicleRequestDal.GetAll(parameter);
-                // Only requests still in VehicleRequested are returned; GetAllFleet uses the same
+                // Only requests still in Created are returned; GetAllFleet uses the same
                 // query with a different status filter.
                 var reuslt = list.Where(x => x.VehicleRequestStatu == TMSVehicleRequestStatus.Created).ToList();
                 return new SuccessDataResult<List<TMSVehicleRequestListDto>>(reuslt);

@@ -131,7 +131,7 @@ namespace MideBex.Concrete
                 }
 
                 // True if at least one line is still out on delivery; used only to move the
-                // dispatch to OnDelivery.
+                // dispatch to VehicleUnload.
                 var anyDelivered = parameter.TMSVehicleTrackingDetails.Any(x => x.OrderLineStatu == TMSOrderStatus.VehicleUnload);
                 // All() is true for an empty list, so no details would count as fully delivered.
                 var allDelivered = parameter.TMSVehicleTrackingDetails.All(x => x.OrderLineStatu == TMSOrderStatus.Arrived);
@@ -142,9 +142,9 @@ namespace MideBex.Concrete
 
                 TMSDespatchUpdateStatu tMSDespatchUpdateStatu = null;
 
-                // Full delivery wins over partial. For lines Delivered, Delivered the dispatch
-                // becomes Delivered; for Delivered, OnDelivery it becomes OnDelivery unless it is
-                // already OnDelivery, in which case no dispatch write happens.
+                // Full delivery wins over partial. For lines Arrived, Arrived the dispatch
+                // becomes Arrived; for Arrived, VehicleUnload it becomes VehicleUnload unless it is
+                // already VehicleUnload, in which case no dispatch write happens.
                 if (allDelivered)
                 {
                     tMSDespatchUpdateStatu = new TMSDespatchUpdateStatu();
@@ -200,7 +200,7 @@ namespace MideBex.Concrete
 
                         if (document != null)
                         {
-                            // After a Delivered write on a Detached document, a second write sets
+                            // After an Arrived write on an Original document, a second write sets
                             // the dispatch to AtTheOutDoor with the document's original user and
                             // date. Both writes are on the same dispatch, so the later one is the
                             // last status written.
