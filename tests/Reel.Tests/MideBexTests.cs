@@ -1,10 +1,16 @@
+using System;
+using System.Data.SqlClient;
+using System.Diagnostics;
+using System.IO;
 using System.Reflection;
 using Autofac;
 using Castle.DynamicProxy;
 using MideBex.Abstract;
 using MideBex.Concrete;
 using MideBex.DependecyResolvers.Autofac;
+using DalleDex.ADO;
 using Reel.DataAccess.Concrete.Ado;
+using Reel.Entities.Concrete;
 using Reel.Entities.Dtos.TMSOrders;
 using Xunit;
 
@@ -27,8 +33,8 @@ namespace Reel.Tests
                 var dal = typeof(VehicleTypeManager).GetField("_vehicleTypeDal", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(manager);
                 Assert.IsType<AdoVehicleTypeDal>(dal);
 
-                // No ERP database is configured here: the manager turns the data layer's failure
-                // into an error result instead of throwing.
+                // No ERP table is reachable here: the manager turns the data layer's failure into
+                // an error result instead of throwing.
                 var result = service.GetAll();
                 Assert.False(result.Success);
                 Assert.False(string.IsNullOrEmpty(result.Message));
@@ -55,6 +61,54 @@ namespace Reel.Tests
                 Assert.False(result.Success);
                 Assert.DoesNotContain("AmbiguousMatch", result.Message);
             }
+        }
+    }
+
+    // The waybill numbers of a TMS order line, saved and read back through the program's container
+    // over the SQL Server stand-in (the port and database the test's App.config names).
+    public class MideBexStandInTests : IDisposable
+    {
+        readonly Process server;
+        readonly string data = Path.Combine(Path.GetTempPath(), "reel-tms-" + Guid.NewGuid().ToString("N"));
+
+        public MideBexStandInTests()
+        {
+            string root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../.."));
+            server = Process.Start(new ProcessStartInfo("dotnet",
+                "\"" + Path.Combine(root, "stubs/SqlServer/bin/Debug/net10.0/SqlServerStandIn.dll") + "\" 47814 --data \"" + data + "\"")
+            { UseShellExecute = false, RedirectStandardOutput = true });
+            server.StandardOutput.ReadLine();
+            using (var conn = new SqlConnection(Reel.DataAccess.Concrete.SqlDataAccess.GetConnectionString()))
+            {
+                conn.Open();
+                new TMSOrderLineWaybillNumbers(conn.CreateCommand(), true);
+            }
+        }
+
+        [Fact]
+        public void A_waybill_number_saved_through_the_container_reads_back_with_its_weight()
+        {
+            var builder = new ContainerBuilder();
+            builder.RegisterModule(new AutofacBusinessModule());
+            using (var container = builder.Build())
+            {
+                var service = container.Resolve<ITMSOrderLineWaybillNumberService>();
+                var added = service.Add(new TMSOrderLineWaybillNumber { CreatedBy = 1, TMSOrderId = 7, TMSOrderLineId = 3, WaybillNumber = "IRS2026000001", Weight = 12.5m, TaxNumber = "1234567890" });
+                Assert.True(added.Success, added.Message);
+                Assert.True(added.Data.Id > 0);
+
+                var read = service.GetById(added.Data.Id).Data;
+                Assert.Equal("IRS2026000001", read.WaybillNumber);
+                Assert.Equal(12.5m, read.Weight);
+                Assert.Equal(3, read.TMSOrderLineId);
+                Assert.True(read.IsActive);
+            }
+        }
+
+        public void Dispose()
+        {
+            try { server.Kill(); server.WaitForExit(5000); } catch (InvalidOperationException) { }
+            try { Directory.Delete(data, true); } catch (IOException) { }
         }
     }
 }
