@@ -131,10 +131,10 @@ namespace MideBex.Concrete
                 }
 
                 // True if at least one line is still out on delivery; used only to move the
-                // dispatch to OnDelivery.
-                var anyDelivered = parameter.TMSVehicleTrackingDetails.Any(x => x.OrderLineStatu == TMSOrderStatus.OnDelivery);
+                // dispatch to VehicleUnload.
+                var anyDelivered = parameter.TMSVehicleTrackingDetails.Any(x => x.OrderLineStatu == TMSOrderStatus.VehicleUnload);
                 // All() is true for an empty list, so no details would count as fully delivered.
-                var allDelivered = parameter.TMSVehicleTrackingDetails.All(x => x.OrderLineStatu == TMSOrderStatus.Delivered);
+                var allDelivered = parameter.TMSVehicleTrackingDetails.All(x => x.OrderLineStatu == TMSOrderStatus.Arrived);
 
                 var despatchStatu = parameter.TMSVehicleTracking.DespatchStatu;
 
@@ -142,22 +142,22 @@ namespace MideBex.Concrete
 
                 TMSDespatchUpdateStatu tMSDespatchUpdateStatu = null;
 
-                // Full delivery wins over partial. For lines Delivered, Delivered the dispatch
-                // becomes Delivered; for Delivered, OnDelivery it becomes OnDelivery unless it is
-                // already OnDelivery, in which case no dispatch write happens.
+                // Full delivery wins over partial. For lines Arrived, Arrived the dispatch
+                // becomes Arrived; for Arrived, VehicleUnload it becomes VehicleUnload unless it is
+                // already VehicleUnload, in which case no dispatch write happens.
                 if (allDelivered)
                 {
                     tMSDespatchUpdateStatu = new TMSDespatchUpdateStatu();
                     tMSDespatchUpdateStatu.TMSDespatchId = parameter.TMSDespatchId;
-                    tMSDespatchUpdateStatu.DespatchStatu = TMSOrderStatus.Delivered;
+                    tMSDespatchUpdateStatu.DespatchStatu = TMSOrderStatus.Arrived;
                     tMSDespatchUpdateStatu.CreatedBy = parameter.CreatedBy;
                     tMSDespatchUpdateStatu.CreatedDate = DateTime.Now;
                 }
-                else if (anyDelivered && despatchStatu != TMSOrderStatus.OnDelivery)
+                else if (anyDelivered && despatchStatu != TMSOrderStatus.VehicleUnload)
                 {
                     tMSDespatchUpdateStatu = new TMSDespatchUpdateStatu();
                     tMSDespatchUpdateStatu.TMSDespatchId = parameter.TMSDespatchId;
-                    tMSDespatchUpdateStatu.DespatchStatu = TMSOrderStatus.OnDelivery;
+                    tMSDespatchUpdateStatu.DespatchStatu = TMSOrderStatus.VehicleUnload;
                     tMSDespatchUpdateStatu.CreatedBy = parameter.CreatedBy;
                     tMSDespatchUpdateStatu.CreatedDate = DateTime.Now;
                 }
@@ -200,11 +200,11 @@ namespace MideBex.Concrete
 
                         if (document != null)
                         {
-                            // After a Delivered write on a Detached document, a second write sets
+                            // After an Arrived write on an Original document, a second write sets
                             // the dispatch to AtTheOutDoor with the document's original user and
                             // date. Both writes are on the same dispatch, so the later one is the
                             // last status written.
-                            if (tMSDespatchUpdateStatu.DespatchStatu == TMSOrderStatus.Delivered && document.Statu == (int)TMSDespatchDocumentTypes.Detached)
+                            if (tMSDespatchUpdateStatu.DespatchStatu == TMSOrderStatus.Arrived && document.Statu == (int)TMSDespatchDocumentStatus.Original)
                             {
                                 var tMSDespatchUpdateStatu3 = new TMSDespatchUpdateStatu();
                                 tMSDespatchUpdateStatu3.TMSDespatchId = parameter.TMSDespatchId;
@@ -260,7 +260,7 @@ namespace MideBex.Concrete
             try
             {
                 var x = parameter.TMSVehicleStatuTrackingDetail;
-                if (parameter.TMSVehicleStatuTrackingDetail.Statu== TMSVehicleStatuTrackingTypes.None)
+                if (parameter.TMSVehicleStatuTrackingDetail.Statu== TMSVehicleStatuTrackingTypes.Undefined)
                 {
                     return new ErrorResult("Statu Belirtiniz!");
                 }
