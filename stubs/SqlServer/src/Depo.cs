@@ -191,7 +191,7 @@ namespace SqlServerStandIn
             {
                 var ad = m.Groups["ad"].Value.Trim('[', ']', '"');
                 var eski = Veritabani;
-                try { Baglan(ad); }
+                try { if (!string.Equals(ad, Veritabani, StringComparison.OrdinalIgnoreCase)) Baglan(ad); }
                 catch (Exception ex) { throw new SqlHatasi("Could not locate entry for database '" + ad + "'. " + ex.Message, 911); }
                 return new Sonuc { VeritabaniDegisti = ad, EskiVeritabani = eski };
             }
