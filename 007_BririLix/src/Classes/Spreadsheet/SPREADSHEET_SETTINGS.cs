@@ -40,7 +40,7 @@ namespace BririLix.Classes.Spreadsheet
                     ps.sheetname = sheet.Name;
 
                     ps.ActiveView = new WorksheetView();
-                    ps.ActiveView.Orientation = sheet.ActiveView.Orientation;
+                    ps.ActiveView.Orientation = (ReelClassLibrary.Sistem.Spreadsheet.PageOrientation)sheet.ActiveView.Orientation;
                     ps.ActiveView.PaperKind = sheet.ActiveView.PaperKind;
 
                     ps.ActiveView.Margins = new Margins();
@@ -156,7 +156,7 @@ namespace BririLix.Classes.Spreadsheet
                         var dtl = ListPrintSettings.Find(x => x.sheetname == sheet.Name);
                         if (dtl != null)
                         {
-                            sheet.ActiveView.Orientation = dtl.ActiveView.Orientation;
+                            sheet.ActiveView.Orientation = (DevExpress.Spreadsheet.PageOrientation)dtl.ActiveView.Orientation;
                             sheet.ActiveView.PaperKind = dtl.ActiveView.PaperKind;
 
                             sheet.ActiveView.Margins.Bottom = dtl.ActiveView.Margins.Bottom;
