@@ -1,4 +1,3 @@
-using WelmeVia;
 using WelmeVia.MIKRO.Ortak;
 using ZallaNix.OrtakTanimlar;
 using DalleDex.Evvavo.Finans;
@@ -12,6 +11,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
+using Tools = TeldaRia.Tools;
 
 namespace ZallaNix.FinansYonetimi.Evraklar
 {

@@ -9,12 +9,12 @@ using ReelClassLibrary;
 
 using ZallaNix.OrtakTanimlar;
 using System.Data.SqlClient;
-using WelmeVia;
 using DalleDex.Entegrasyon;
 using DalleDex.ADO;
 using Reel.Entities.Dtos.MarketPlaces;
 using ZallaNix.Entegrasyon;
 using Reel.Core.Utilities.Results;
+using Tools = TeldaRia.Tools;
 
 
 namespace ZallaNix.WMS.Operasyon
