@@ -470,7 +470,7 @@ namespace BririLix.Sistem
                 case 77: return typeof(frm_77_primoranlari);
                 case 78: return typeof(frm_78_tahminigiderler);
                 case 79: return typeof(frm_79_bankalimit);
-                case 80: return typeof(frm_80_JobRapor);
+                case 80: return typeof(frm_80_JOBRaporu);
                 case 81: return typeof(frm_81_tcmbizleme);
                 case 82: return typeof(frm_82_siparisfisi); //Satış Siparişi Çalışma Ekranı
                 case 83: return typeof(frm_83_stokkarti);
@@ -754,10 +754,10 @@ namespace BririLix.Sistem
                 case 363: return typeof(frm363_Wms_Irsaliyelestirme);
                 case 364: return typeof(frm_364_IthMaliyeti);
                 case 365: return typeof(frm_365_PORezervRaporu);
-                case 366: return typeof(frm366);
+                case 366: return typeof(frm_366_VeltatixTMSOrders);
                 case 367: return typeof(frm_367_malkabulsiparis);
                 case 368: return typeof(frm_368);
-                case 369: return typeof(frm369List);
+                case 369: return typeof(frm_369_List);
                 case 370: return typeof(frm_370_EveTeslim);
                 case 371: return typeof(frm_370_PORezerveDepo);
                 case 372: return typeof(frm_372_NumuneTakip);
