@@ -17,9 +17,6 @@ namespace BririLix.MuhasebeYonetimi.Raporlar
 {
     public partial class frm_118_tcmbizlemeaylik : DevExpress.XtraBars.Ribbon.RibbonForm
     {
-        List<mdl_118_tcmbizlemeaylik.ALINANCEKLER> dsalinancekler = new List<mdl_118_tcmbizlemeaylik.ALINANCEKLER>();
-        mdl_118_tcmbizlemeaylik mdl = new mdl_118_tcmbizlemeaylik();
-        DevExpress.XtraSpreadsheet.SpreadsheetControl spreadsheetdata = new DevExpress.XtraSpreadsheet.SpreadsheetControl();
         #region Alınan Çekler
         /// <summary>
         /// Writes the cheque sheet: one rate/date header row, two rows down the cheque table, then

@@ -1,4 +1,5 @@
 using Utilities = TeldaRia.Utilities;
+using Tools = TeldaRia.Tools;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using Newtonsoft.Json;

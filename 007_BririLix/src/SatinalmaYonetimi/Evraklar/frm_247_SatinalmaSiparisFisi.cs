@@ -1,4 +1,5 @@
 using Utilities = TeldaRia.Utilities;
+using Tools = TeldaRia.Tools;
 using System;
 using System.Collections.Generic;
 using System.Linq;

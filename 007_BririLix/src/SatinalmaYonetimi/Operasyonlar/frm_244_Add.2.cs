@@ -21,18 +21,6 @@ namespace BririLix.SatinalmaYonetimi.Operasyonlar
 {
     public partial class frm_244_Add : DevExpress.XtraBars.Ribbon.RibbonForm
     {
-        #region Classes
-
-        private Sistem.Tools _tl = new Sistem.Tools();
-        private mdl_244_YurticiMalKabul _mdl = new mdl_244_YurticiMalKabul();
-        private REEL_OSR_MDL _mdlosr = new REEL_OSR_MDL();
-        private CARI_HESAPLAR_MDL _mdlcari = new CARI_HESAPLAR_MDL();
-        private SORUMLULUK_MERKEZLERI_MDL _mdlsrmmerkezi = new SORUMLULUK_MERKEZLERI_MDL();
-        private DEPOLAR_MDL _mdldepo = new DEPOLAR_MDL();
-        private CARI_PERSONEL_TANIMLARI_MDL _mdlcaripers = new CARI_PERSONEL_TANIMLARI_MDL();
-
-        #endregion Classes
-
         #region Events
 
         /// <summary>

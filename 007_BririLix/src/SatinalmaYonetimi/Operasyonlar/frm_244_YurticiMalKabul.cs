@@ -1,4 +1,5 @@
 using System;
+using CARI_HESAPLAR = ReelClassLibrary.MIKRO.Tables.CARI_HESAPLAR;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;

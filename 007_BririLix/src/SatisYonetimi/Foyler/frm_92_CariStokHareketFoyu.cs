@@ -1,4 +1,5 @@
 using Utilities = TeldaRia.Utilities;
+using CARI_HESAPLAR_MDL = ZallaNix.MIKRO.MDL.CARI_HESAPLAR_MDL;
 using ReelClassLibrary.MIKRO.Tables;
 using BririLix.SharedForms;
 using BririLix.Sistem;

@@ -1,4 +1,5 @@
 using Utilities = TeldaRia.Utilities;
+using Tools = BririLix.Sistem.Tools;
 using System;
 using System.Collections.Generic;
 

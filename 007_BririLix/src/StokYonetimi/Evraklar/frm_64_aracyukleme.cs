@@ -1,4 +1,5 @@
 using Utilities = TeldaRia.Utilities;
+using DEPOLAR_MDL = ZallaNix.MIKRO.MDL.DEPOLAR_MDL;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors.Controls;

@@ -1,4 +1,5 @@
 using DevExpress.Spreadsheet;
+using PopupShowMode = DevExpress.XtraBars.PopupShowMode;
 using DevExpress.Utils.Menu;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;

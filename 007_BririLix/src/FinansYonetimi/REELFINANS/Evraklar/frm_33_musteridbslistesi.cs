@@ -1,4 +1,5 @@
 using Utilities = TeldaRia.Utilities;
+using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
 using System;
 using System.Collections.Generic;

@@ -8,6 +8,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using static ZallaNix.FinansYonetimi.REELFINANS.Kartlar.mdl_25_firmatanitimkarti;
 using static ZallaNix.FinansYonetimi.REELFINANS.Kartlar.mdl_54_bankamenzuc;
+using ZallaNix.FinansYonetimi.REELFINANS.Kartlar;
+using BaseClass = ZallaNix.FinansYonetimi.REELFINANS.Kartlar.mdl_25_firmatanitimkarti.BaseClass;
 
 namespace BririLix.FinansYonetimi.REELFINANS.Kartlar
 {
