@@ -9,15 +9,12 @@ namespace BririLix.MuhasebeYonetimi.Kartlar
     using ZallaNix.MuhasebeYonetimi.Raporlar;
     using TeldaRia;
     using Newtonsoft.Json;
-    using TeldaRia.Constants;
     using DevExpress.XtraEditors;
     using BririLix.SharedForms;
     using DevExpress.XtraGrid.Views.Grid;
     using DevExpress.XtraEditors.Controls;
     using System.Drawing.Drawing2D;
-    using ZallaNix.DefaultModels;
     using DevExpress.XtraBars.Docking;
-    using DalleDex.SharedTables;
     using System.Data;
     using System.Runtime.Remoting.Messaging;
     using static ZallaNix.MuhasebeYonetimi.Kartlar.mdl_72_gelirtablosusablon;

@@ -1,12 +1,9 @@
 namespace BririLix.MuhasebeYonetimi.Operasyonlar
 {
     using DevExpress.XtraGrid.Columns;
-    using global::MideBex.Operasyonlar;
     using ReelClassLibrary;
-    using ZallaNix.MuhasebeYonetimi.Operasyonlar.mdl_341;
+    using static ZallaNix.MuhasebeYonetimi.Operasyonlar.mdl_341;
     using ZallaNix.MuhasebeYonetimi.Operasyonlar.mdl_325;
-    using ZallaNix.XtraGridLibrary;
-    using DalleDex.Muhasebe;
     using System;
     using System.Data.OleDb;
     using System.Windows.Forms;
@@ -14,11 +11,9 @@ namespace BririLix.MuhasebeYonetimi.Operasyonlar
     using DevExpress.XtraGrid.Views.BandedGrid;
     using DevExpress.XtraGrid.Views.Grid;
     using DevExpress.Export;
-    using BririLix.MuhasebeYonetimi.Operasyonlar._341Try;
     using TeldaRia;
     using DevExpress.XtraGrid.Menu;
     using DevExpress.Utils;
-    using DevExpress.XtraGrid.Data;
     using System.Data.SqlClient;  
 
     public partial class frm341List : DevExpress.XtraBars.Ribbon.RibbonForm

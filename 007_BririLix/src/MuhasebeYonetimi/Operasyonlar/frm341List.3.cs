@@ -14,7 +14,6 @@ using Reel.Entities.Enums;
 using ReelClassLibrary;
 using static ZallaNix.MuhasebeYonetimi.Operasyonlar.mdl_341;
 using JalmeRia;
-using ReelProject.Reports;
 using DalleDex;
 using TeldaRia;
 using System;

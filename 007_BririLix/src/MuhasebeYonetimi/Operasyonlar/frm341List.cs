@@ -17,7 +17,6 @@ using DevExpress.XtraLayout;
 using DevExpress.XtraTab;
 using Microsoft.Win32;
 using Newtonsoft.Json;
-using ReelCoreLibrary;
 using BririLix.MuhasebeYonetimi.Operasyonlar;
 using BririLix.Sistem;
 using ZallaNix.MuhasebeYonetimi;

@@ -49,7 +49,7 @@ namespace BririLix.MuhasebeYonetimi.Raporlar
         {
         }
 
-        public DataResult<DataSet> GetDataSet()
+        public Reel.Core.Utilities.Results.DataResult<DataSet> GetDataSet()
         {
             try
             {

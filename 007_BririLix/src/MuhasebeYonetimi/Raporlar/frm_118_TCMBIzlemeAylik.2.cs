@@ -11,7 +11,6 @@ using System.Data.Entity;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using static DalleDex.Tables;
 
 namespace BririLix.MuhasebeYonetimi.Raporlar
 {

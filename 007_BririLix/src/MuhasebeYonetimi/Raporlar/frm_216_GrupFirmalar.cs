@@ -34,7 +34,7 @@ namespace BririLix.MuhasebeYonetimi.Raporlar
             {
                 SharedForms.Loading.Show(Utilities.Oturum.o, this);
                 // Uses this form's own GetDataSet, not one on the parameter control.
-                DataResult<DataSet> result = GetDataSet();
+                Reel.Core.Utilities.Results.DataResult<DataSet> result = GetDataSet();
                 if (result.Success == false)
                 {
                     SharedForms.Loading.Close();
@@ -60,7 +60,7 @@ namespace BririLix.MuhasebeYonetimi.Raporlar
             try
             {
                 SharedForms.Loading.Show(Utilities.Oturum.o, this);
-                DataResult<DataSet> result = GetDataSet();
+                Reel.Core.Utilities.Results.DataResult<DataSet> result = GetDataSet();
                 if (result.Success == false)
                 {
                     SharedForms.Loading.Close();
@@ -87,7 +87,7 @@ namespace BririLix.MuhasebeYonetimi.Raporlar
         /// Wraps the load in a result so callers handle failures as a warning instead of catching;
         /// an exception becomes an error result carrying the full exception text.
         /// </summary>
-        public DataResult<DataSet> GetDataSet()
+        public Reel.Core.Utilities.Results.DataResult<DataSet> GetDataSet()
         {
             try
             {

@@ -6,7 +6,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
-using static ReelClassLibrary.Functions;
 
 using Newtonsoft.Json;
 

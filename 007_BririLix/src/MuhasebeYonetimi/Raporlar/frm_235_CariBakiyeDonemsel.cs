@@ -79,7 +79,7 @@ namespace BririLix.MuhasebeYonetimi.Raporlar
                 Enabled = true;
             }
         }
-        public DataResult<DataSet> GetDataSet(bool Tasarla)
+        public Reel.Core.Utilities.Results.DataResult<DataSet> GetDataSet(bool Tasarla)
         {
             try
             {

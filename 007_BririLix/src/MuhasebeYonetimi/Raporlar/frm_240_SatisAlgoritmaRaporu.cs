@@ -5,7 +5,6 @@ using ZallaNix.MIKRO.MDL;
 using System;
 using System.Data;
 using System.Windows.Forms;
-using static ReelClassLibrary.Functions;
 
 
 namespace BririLix.MuhasebeYonetimi.Raporlar

@@ -102,7 +102,7 @@ namespace BririLix.MuhasebeYonetimi.Raporlar
 
 
         //Methods
-        public DataResult<DataSet> GetDataSet(bool Tasarla)
+        public Reel.Core.Utilities.Results.DataResult<DataSet> GetDataSet(bool Tasarla)
         {
             try
             {               

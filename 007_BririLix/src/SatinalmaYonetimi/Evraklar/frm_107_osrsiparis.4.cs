@@ -1,7 +1,6 @@
 using Utilities = TeldaRia.Utilities;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
-using MuhasebeyonetimiForms.Sistem;
 using Newtonsoft.Json;
 using BririLix.SharedForms;
 using ZallaNix.MIKRO.MDL;

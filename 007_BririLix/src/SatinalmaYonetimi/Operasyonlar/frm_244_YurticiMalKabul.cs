@@ -28,7 +28,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.Printing.Model;
 using TeldaRia;
 using DevExpress.XtraEditors.Repository;
-using static DevExpress.XtraPrinting.Native.ExportOptionsPropertiesNames;
 
 namespace BririLix.SatinalmaYonetimi.Operasyonlar
 {

@@ -1,6 +1,5 @@
 using DevExpress.Utils.Extensions;
 using DevExpress.XtraEditors;
-using DevExpress.XtraMessageBox;
 using BririLix.SharedForms;
 using BririLix.Sistem.PrintOptions;
 using ZallaNix.MIKRO.MDL;

@@ -86,7 +86,7 @@ using System.Windows.Forms;     using ZallaNix.MIKRO.MDL;
              }
          }
 
-         public DataResult<System.Data.DataSet> GetDataSet(bool Tasarla)
+         public Reel.Core.Utilities.Results.DataResult<System.Data.DataSet> GetDataSet(bool Tasarla)
          {
              try
              {

@@ -9,7 +9,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using static ReelClassLibrary.ORTAK.SHAREDINTERFACE;
+using Oturum = TeldaRia.Utilities.Oturum;
 using Tools = BririLix.Sistem.Tools;
 
 
