@@ -143,7 +143,7 @@ namespace BririLix.SatinalmaYonetimi.Operasyonlar
             // Menu 110 holds the payment-request setting; Sonuc is expected to be a JSON list of
             // Parametre.
             var _parametreler = JsonConvert.DeserializeObject<List<Parametre>>(_mdlparametreler.MenuParametreleri(110).Sonuc);
-            var sdfsdf = _parametreler.Find(x => x.parametreno == 20354);
+            var sdfsdf = _parametreler.Find(x => (int)x.parametreno == 20354);
             // When setting 20354 is absent, _YeniKayitOsrOdeme keeps its current value and still
             // decides the button's visibility below.
             if (sdfsdf != null)
@@ -165,10 +165,10 @@ namespace BririLix.SatinalmaYonetimi.Operasyonlar
             // Menu 108 holds this screen's own settings.
             var Parametreler = JsonConvert.DeserializeObject<List<Parametre>>(_mdlparametreler.MenuParametreleri(108).Sonuc);
 
-            var Parametre1 = Parametreler.Find(x => x.parametreno == 20395);
-            var Parametre2 = Parametreler.Find(x => x.parametreno == 20396);
-            var Parametre3 = Parametreler.Find(x => x.parametreno == 20416);
-            var Parametre4 = Parametreler.Find(x => x.parametreno == 20417);
+            var Parametre1 = Parametreler.Find(x => (int)x.parametreno == 20395);
+            var Parametre2 = Parametreler.Find(x => (int)x.parametreno == 20396);
+            var Parametre3 = Parametreler.Find(x => (int)x.parametreno == 20416);
+            var Parametre4 = Parametreler.Find(x => (int)x.parametreno == 20417);
 
             // Each flag is overwritten only when its setting exists; a missing setting leaves the
             // field's current value in place.

@@ -46,7 +46,7 @@ namespace BririLix.SatinalmaYonetimi.Operasyonlar
         /// This field is public and created along with the form, so outside code can read or
         /// replace it before the form is shown.
         /// </summary>
-        public mdlparametreler _mdlparametreler = new mdlparametreler();
+        public mdlparametreler _mdlparametreler;
         /// <summary>
         /// Created along with the form, so it is never null unless something reassigns it.
         /// </summary>

@@ -18,7 +18,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Windows.Forms;
-using static ReelClassLibrary.ORTAK.KARTLAR;
+using ReelClassLibrary.ORTAK.KARTLAR;
 using static ZallaNix.SatisYonetimi.Kartlar.mdl_77_primoranlari;
 using TeldaRia.Utilities;
 

@@ -76,12 +76,12 @@ namespace BririLix.StokYonetimi.Evraklar
                 return;
             }
             List<Params.Parametre> list = JsonConvert.DeserializeObject<List<Params.Parametre>>(sonuc.Sonuc);
-            Params.Parametre pa = list.Find(x => x.parametreno == 1001);
+            Params.Parametre pa = list.Find(x => (int)x.parametreno == 1001);
             if (pa != null)
             {
                 Depo = Tools.Tamsayi(pa.sonuc);
             }
-            Params.Parametre pa2 = list.Find(x => x.parametreno == 1007);
+            Params.Parametre pa2 = list.Find(x => (int)x.parametreno == 1007);
             if (pa2 != null)
             {
                 KaynakDepoDegisirebilirmi = Tools.Tamsayi(pa2.sonuc);
