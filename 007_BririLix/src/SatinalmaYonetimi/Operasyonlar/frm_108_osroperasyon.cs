@@ -57,6 +57,7 @@ namespace BririLix.SatinalmaYonetimi.Operasyonlar
         private BarButtonItem btnStokHareketFoyu;
         private BarButtonItem btnOsrHareketDetayi;
         private BarButtonItem btnSiparisFoyu;
+        private System.ComponentModel.IContainer components = null;
         private RibbonControl ribbon;
         private RibbonPage ribbonPage1;
         private RibbonStatusBar ribbonStatusBar;
