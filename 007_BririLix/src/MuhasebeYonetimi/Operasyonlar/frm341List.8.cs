@@ -327,7 +327,7 @@ namespace BririLix.MuhasebeYonetimi.Operasyonlar
                 {
                     // The file extension is not checked. The content is written as xlsx whatever
                     // name the user typed.
-                    xls.SaveDocument(dlg.FileName, DocumentFormat.Xlsx);
+                    xls.SaveDocument(dlg.FileName, DevExpress.Spreadsheet.DocumentFormat.Xlsx);
 
                     // Cleanup errors are swallowed so that a locked or vanished temporary file
                     // does not hide the fact that the export succeeded. One failing Delete skips

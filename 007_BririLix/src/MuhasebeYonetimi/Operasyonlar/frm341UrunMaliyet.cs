@@ -1046,7 +1046,7 @@ namespace BririLix.MuhasebeYonetimi.Operasyonlar
                 sfd.Filter = "Excel|*.xlsx";
                 if (sfd.ShowDialog() == DialogResult.OK)
                 {
-                    book.SaveDocument(sfd.FileName, DocumentFormat.Xlsx);
+                    book.SaveDocument(sfd.FileName, DevExpress.Spreadsheet.DocumentFormat.Xlsx);
                     var res = DevExpress.XtraEditors.XtraMessageBox.Show("Aktarım Tamamlandı!" + Environment.NewLine + "Dosyayı Açmak İster Misiniz?"
                         , Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                     if (res == DialogResult.Yes)

@@ -79,7 +79,7 @@ namespace BririLix.MuhasebeYonetimi.Raporlar
                     // Clears the control before loading, so nothing from an earlier document
                     // survives into the template.
                     spreadsheet.CreateNewDocument();
-                    spreadsheet.LoadDocument(txtfilepath.Text, DocumentFormat.Xlsx);
+                    spreadsheet.LoadDocument(txtfilepath.Text, DevExpress.Spreadsheet.DocumentFormat.Xlsx);
                     DevExpress.Spreadsheet.IWorkbook wbook = spreadsheet.Document;
                     // Every write in this form targets the "Veri Formu" sheet, so the template
                     // must keep that exact sheet name.
@@ -628,7 +628,7 @@ namespace BririLix.MuhasebeYonetimi.Raporlar
                 spreadsheet.Document.DocumentProperties.Modified = DateTime.Now;
 
                 var wb = spreadsheet.Document;
-                wb.SaveDocument(savepath, DocumentFormat.Xlsx);
+                wb.SaveDocument(savepath, DevExpress.Spreadsheet.DocumentFormat.Xlsx);
 
                 DialogResult dr = DevExpress.XtraEditors.XtraMessageBox.Show("Aktarım Tamamlandı!" + Environment.NewLine + "Dosyayı Açmak İster Misiniz?", Text,
                     MessageBoxButtons.YesNo, MessageBoxIcon.Question);
