@@ -25,6 +25,7 @@ namespace BririLix.FinansYonetimi.Raporlar
         List<ZallaNix.FinansYonetimi.Raporlar.mdl_193_kredilistesi.Kredi> dskredi = new List<ZallaNix.FinansYonetimi.Raporlar.mdl_193_kredilistesi.Kredi>();
 
         private System.ComponentModel.IContainer components = null;
+        private ZallaNix.FinansYonetimi.Raporlar.mdl_193_kredilistesi mdl;
 
         public frm_193_KrediListesi()
         {

@@ -18,6 +18,7 @@ namespace BririLix.SatinalmaYonetimi.Raporlar
     public partial class frm_191_osrdetay : RibbonForm
     {
         private Sistem.Tools tl = new Sistem.Tools();
+        private REEL_OSR_MDL mdlosr;
         private System.ComponentModel.IContainer components = null;
         public frm_191_osrdetay()
         {
