@@ -18,7 +18,6 @@ using BririLix.SharedForms;
 using ZallaNix.SatisYonetimi;
 using ZallaNix.SatisYonetimi.Raporlar;
 using TeldaRia;
-using stlb;
 using Utilities = TeldaRia.Utilities;
 
 namespace BririLix.SatisYonetimi.Raporlar
