@@ -30,6 +30,10 @@ namespace BririLix.SatisYonetimi.Operasyonlar
         string settingsfilepath = Oturum.o.session.folderpath.LayOutFolder + "\\" + "FRM_232_Settings.json";
 
         private System.ComponentModel.IContainer components = null;
+        Sistem.Tools _tl;
+        ZallaNix.SatisYonetimi.Operasyonlar.mdl_232_PrivivikSozlesmeSiparis _mdl;
+        List<PrivivikBolge> _dataPrivivikBolge;
+        ZallaNix.MIKRO.MDL.STOKLAR_MDL _mdlstok;
 
         public frm_232_PrivivikSozlesmeSiparis()
         {
