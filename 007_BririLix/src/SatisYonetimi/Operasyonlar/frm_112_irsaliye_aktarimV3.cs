@@ -1,4 +1,5 @@
 using Utilities = TeldaRia.Utilities;
+using Messages = Reel.Core.Constants.Messages;
 using DevExpress.XtraGrid.Views.Grid;
 using BririLix.Sistem.PrintOptions;
 using ZallaNix.Sistem.PrintOptions;
