@@ -46,7 +46,7 @@ namespace BririLix.SatinalmaYonetimi.Operasyonlar
         /// This field is public and created along with the form, so outside code can read or
         /// replace it before the form is shown.
         /// </summary>
-        public mdlparametreler _mdlparametreler = new mdlparametreler();
+        public mdlparametreler _mdlparametreler;
         /// <summary>
         /// Created along with the form, so it is never null unless something reassigns it.
         /// </summary>
@@ -57,6 +57,7 @@ namespace BririLix.SatinalmaYonetimi.Operasyonlar
         private BarButtonItem btnStokHareketFoyu;
         private BarButtonItem btnOsrHareketDetayi;
         private BarButtonItem btnSiparisFoyu;
+        private System.ComponentModel.IContainer components = null;
         private RibbonControl ribbon;
         private RibbonPage ribbonPage1;
         private RibbonStatusBar ribbonStatusBar;
