@@ -1,6 +1,5 @@
 using Newtonsoft.Json;
 using Reel.Core.Constants.Messages;
-using Reel.Core.ViewModels;
 using Reel.Entities.Concrete;
 using Reel.Entities.ViewModels.CategoryViewModels;
 using System;

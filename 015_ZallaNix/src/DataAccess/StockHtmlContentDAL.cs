@@ -1,6 +1,4 @@
 using Reel.Core.Constants.Messages;
-using Reel.Entities.ViewModels.StockHtmlContentViewModels;
-using ReelClassLibrary.DalleDex;
 using DalleDex.ADO;
 using DalleDex.Structure;
 using TeldaRia;
@@ -8,7 +6,6 @@ using Utilities = TeldaRia.Utilities;
 using System;
 using System.Data.SqlClient;
 using Newtonsoft.Json;
-using TeldaRia.Enums;
 using Reel.Entities.Concrete;
 
 namespace ZallaNix.DataAccess

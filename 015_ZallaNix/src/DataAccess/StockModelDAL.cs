@@ -1,6 +1,5 @@
 using Reel.Core.Constants.Messages;
 using Reel.Entities.ViewModels.StockModelViewModels;
-using ReelClassLibrary.DalleDex;
 using DalleDex.ADO;
 using DalleDex.Structure;
 using TeldaRia;
@@ -10,7 +9,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using Newtonsoft.Json;
-using TeldaRia.Enums;
 using Reel.Entities.Concrete;
 
 namespace ZallaNix.DataAccess

@@ -1,6 +1,5 @@
 using Newtonsoft.Json;
 using Reel.Core.Constants.Messages;
-using Reel.Entities.ViewModels.Reel.UlkeViewModels;
 using ZallaNix.OrtakTanimlar;
 using DalleDex.Structure;
 using TeldaRia;

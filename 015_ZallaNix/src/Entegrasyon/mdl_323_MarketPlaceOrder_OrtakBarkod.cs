@@ -12,9 +12,7 @@ using System.Linq;
 using Reel.Entities.Enums;
 using System.ComponentModel.DataAnnotations;
 using Reel.Infrastructure.MarketPlaces;
-using MideBex.MarketPlaces;
 using UblTr.Common;
-using UblTr.Utility;
 
 namespace ZallaNix.Entegrasyon
 {

@@ -1,15 +1,10 @@
 using Newtonsoft.Json;
 using ReelClassLibrary;
-using ReelClassLibrary.DataObjects;
-using ReelClassLibrary.Models;
-using ReelClassLibrary.ReelManager.Muhasebe.Fatura;
-using ReelClassLibrary.ReelManager.Muhasebe.FaturaKayit;
 using WelmeVia.SELNETEC.V16;
 using ZallaNix.OrtakTanimlar;
 using JalmeRia;
 using DalleDex;
 using TeldaRia;
-using TeldaRia.SqlObjects;
 using TeldaRia.Utilities;
 using System;
 using System.Collections.Generic;

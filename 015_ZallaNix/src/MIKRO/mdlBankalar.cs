@@ -1,5 +1,4 @@
 using Newtonsoft.Json;
-using Reel.Entities.Account;
 using WelmeVia.MIKRO.Ortak;
 using ZallaNix.OrtakTanimlar;
 using TeldaRia;

@@ -1,4 +1,3 @@
-using Reel.DataAccess.GenericDAO;
 using ReelClassLibrary.BABS;
 using ReelClassLibrary.ORTAK.SISTEM;
 using ZallaNix.OrtakTanimlar;

@@ -1,7 +1,6 @@
 using DalleDex.IxvaTo;
 using Reel.Core.Constants.Messages;
 using Reel.Entities.Concrete.IxvaTo;
-using Reel.Entities.ViewModels.ValtavoStockInfoViewModels;
 using DalleDex.Structure;
 using TeldaRia;
 using Utilities = TeldaRia.Utilities;

@@ -1,5 +1,4 @@
 using ZallaNix.OrtakTanimlar;
-using JalmeRia.Log;
 using DalleDex;
 using TeldaRia;
 using TeldaRia.Utilities;

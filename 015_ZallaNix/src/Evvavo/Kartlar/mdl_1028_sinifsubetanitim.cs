@@ -1,8 +1,6 @@
 using ZallaNix.OrtakTanimlar;
-using JalmeRia.Reelist.Islemler;
 using DalleDex.Evvavo.Kartlar;
 using TeldaRia;
-using TeldaRia.HtmlControlls;
 using TeldaRia.Utilities;
 using System;
 using System.Collections.Generic;

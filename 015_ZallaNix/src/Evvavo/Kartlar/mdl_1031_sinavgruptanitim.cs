@@ -14,7 +14,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Security.Cryptography;
 using ZallaNix.OrtakTanimlar;
-using JalmeRia.Reelist.Kartlar;
 
 namespace ZallaNix.Evvavo.Kartlar
 {

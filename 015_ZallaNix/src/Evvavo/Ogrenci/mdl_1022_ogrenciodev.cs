@@ -1,11 +1,9 @@
 using System;
 using System.Data;
 using TeldaRia;
-using TeldaRia.Entities;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Data.SqlTypes;
-using WelmeVia.ErpTables;
 using TeldaRia.Utilities;
 using RestSharp;
 using Newtonsoft.Json;

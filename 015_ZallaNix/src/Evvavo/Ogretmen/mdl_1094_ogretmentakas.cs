@@ -2,7 +2,6 @@
 
 using TeldaRia;
 using TeldaRia.Utilities;
-using ReelClassLibrary.ReelSoyutlu.Definition;
 using System;
 using System.Collections.Generic;
 using System.Data;

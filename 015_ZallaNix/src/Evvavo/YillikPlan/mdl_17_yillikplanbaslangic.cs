@@ -9,7 +9,6 @@ using TeldaRia;
 using TeldaRia.Utilities;
 using ReelOutSourceApp;
 using System.Data;
-using DalleDex.DM;
 using ReelClassLibrary;
 
 namespace ZallaNix.Evvavo.YillikPlan

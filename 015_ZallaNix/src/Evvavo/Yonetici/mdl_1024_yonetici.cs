@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Net.Http;
 using TeldaRia.Utilities;
 
-using ReelEntities;
 using TeldaRia;
 using ZallaNix.OrtakTanimlar;
 using System.Data.SqlClient;

@@ -1,5 +1,4 @@
 using ZallaNix.OrtakTanimlar;
-using DalleDex.Connection;
 using TeldaRia;
 using TeldaRia.Utilities;
 using System.Data.SqlClient;

@@ -1,6 +1,4 @@
 using ZallaNix.OrtakTanimlar;
-using JalmeRia.Financing;
-using DalleDex.Connection;
 using TeldaRia;
 using TeldaRia.Utilities;
 using System;

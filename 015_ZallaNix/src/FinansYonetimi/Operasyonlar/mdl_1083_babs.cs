@@ -1,4 +1,3 @@
-using ReelClassLibrary.ModelNesne;
 using ZallaNix.OrtakTanimlar;
 using TeldaRia;
 using System.Collections.Generic;
@@ -7,8 +6,6 @@ using TeldaRia.Utilities;
 using System.Data.SqlClient;
 using System.Data;
 using System.Transactions;
-using TeldaRia.UbParser;
-using DalleDex.Enums;
 
 namespace ZallaNix.FinansYonetimi.Operasyonlar
 {

@@ -1,7 +1,5 @@
 using ZallaNix.OrtakTanimlar;
-using DalleDex.Apt.Kartlar;
 using DalleDex.HizmetVeMasrafYonetimi.Kartlar;
-using DalleDex.KurslarVeBelgeYonetimi.Kartlar;
 using DalleDex.Structure;
 using TeldaRia;
 using Utilities = TeldaRia.Utilities;

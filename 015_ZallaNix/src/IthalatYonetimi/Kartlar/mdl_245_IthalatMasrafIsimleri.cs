@@ -11,7 +11,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
 using static ZallaNix.IthalatYonetimi.Kartlar.mdl_245_IthalatMasrafIsimleri;
-using Reel.Core.Utilities.Entities;
 
 namespace ZallaNix.IthalatYonetimi.Kartlar
 {

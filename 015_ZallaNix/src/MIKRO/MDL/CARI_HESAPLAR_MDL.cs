@@ -6,7 +6,6 @@ using System.Data;
 using System.Data.SqlClient;
 using Newtonsoft.Json;
 using ReelClassLibrary.MIKRO.ORTAK;
-using ReelClassLibrary.MIKRO.Sistem;
 using ReelClassLibrary.MIKRO.ViewModels.CariHesaplar;
 using WelmeVia.MIKRO.Ortak;
 using ZallaNix.OrtakTanimlar;

@@ -1,6 +1,5 @@
 using WelmeVia.MIKRO.Ortak;
 using TeldaRia;
-using TeldaRia.Models;
 using TeldaRia.Utilities;
 using System;
 using System.Collections.Generic;

@@ -1,7 +1,5 @@
-using WelmeVia.MIKRO.Masraflar;
 using WelmeVia.MIKRO.Ortak;
 using ZallaNix.MIKRO.MDL;
-using DalleDex.Stok;
 using TeldaRia;
 using TeldaRia.Utilities;
 using System;

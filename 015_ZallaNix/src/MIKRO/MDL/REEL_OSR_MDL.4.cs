@@ -1,6 +1,4 @@
 using WelmeVia.MIKRO.Ortak;
-using JalmeRia.Base;
-using JalmeRia.SatisYonetimi.Operasyonlar;
 using DalleDex.SatisYonetimi.Operasyonlar;
 using TeldaRia;
 using TeldaRia.Utilities;

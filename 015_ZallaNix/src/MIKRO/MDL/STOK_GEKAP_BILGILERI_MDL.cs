@@ -7,7 +7,6 @@ using DalleDex.StokYonetimi.Kartlar;
 using TeldaRia;
 using ReelClassLibrary.MIKRO.STOKLAR;
 using TeldaRia.Utilities;
-using TeldaRia.Log;
 using Newtonsoft.Json;
 
 namespace ZallaNix.MIKRO.MDL

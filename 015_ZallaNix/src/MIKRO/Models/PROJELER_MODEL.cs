@@ -1,6 +1,5 @@
 using Newtonsoft.Json;
 using RestSharp;
-using ReelClassLibrary.MIKRO.SORUMLULUKMERKEZLERI;
 using ZallaNix.MIKRO.Models;
 using ZallaNix.MIKRO.MDL;
 using ZallaNix.OrtakTanimlar;
@@ -11,19 +10,12 @@ using System;
 using System.Data.SqlClient;
 using System.Data;
 
-using ReelClassLibrary.MIKRO.PROJELER;
 using Reel.Core.Utilities;
 using JalmeRia;
 using System.Collections.Generic;
 using System.Linq;
-using DalleDex.UBLTr.Genel;
 using static JalmeRia.Params;
-using ReelClassLibrary.SUPERADMIN;
-using Reel.Core.Utilities.Mail;
 using ReelClassLibrary.MIKRO.STOKLAR;
-using ReelClassLibrary.MIKRO.CARILER;
-using ReelClassLibrary.MIKRO.SIPARISLER;
-using WelmeVia.MIKRO.Stoklar;
 
 
 

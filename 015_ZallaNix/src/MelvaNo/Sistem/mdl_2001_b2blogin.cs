@@ -3,7 +3,6 @@ using Newtonsoft.Json.Linq;
 using ZallaNix.OrtakTanimlar;
 using DalleDex.SystemTables;
 using TeldaRia;
-using TeldaRia.Managers;
 using TeldaRia.Utilities;
 using System;
 using System.Collections.Generic;

@@ -9,7 +9,6 @@ using TeldaRia.Utilities;
 using RestSharp;
 using System.ComponentModel.DataAnnotations;
 using RestSharp.Authenticators;
-using TeldaRia.Excel;
 using Newtonsoft.Json;
 using System.ComponentModel;
 

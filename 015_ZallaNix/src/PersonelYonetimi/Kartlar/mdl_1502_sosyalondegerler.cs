@@ -16,7 +16,6 @@ using DalleDex.PersonelYonetimi.Kartlar;
 using System.Net.Mail;
 using System.Net.Http;
 using DalleDex;
-using ReelClassLibrary.Evvavo.OrtakTanimlar;
 
 namespace ZallaNix.PersonelYonetimi.Kartlar
 {

@@ -7,7 +7,6 @@ using Newtonsoft.Json;
 using TeldaRia;
 using TeldaRia.Utilities;
 using ZallaNix.OrtakTanimlar;
-using TeldaRia.Loggers;
 
 using DalleDex.Structure;
 using DalleDex.PersonelYonetimi;

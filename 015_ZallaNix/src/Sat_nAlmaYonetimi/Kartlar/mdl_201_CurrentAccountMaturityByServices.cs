@@ -1,11 +1,8 @@
 using ZallaNix.OrtakTanimlar;
-using DalleDex.Common;
 using TeldaRia.Utilities;
 using TeldaRia;
 using System;
 using System.Data.SqlClient;
-using DalleDex.OrtakTanimlar;
-using TeldaRia.PublicMt;
 
 namespace ZallaNix.SatınAlmaYonetimi.Kartlar
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 using TeldaRia;
 using TeldaRia.Utilities;
-using TeldaRia.extensions;
 using ZallaNix.OrtakTanimlar;
 
 namespace ZallaNix.SatisYonetimi.Foyler

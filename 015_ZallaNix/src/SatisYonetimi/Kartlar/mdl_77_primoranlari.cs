@@ -1,11 +1,6 @@
 using ZallaNix.OrtakTanimlar;
 using ZallaNix.SatisYonetimi.Foyler;
-using DalleDex.ERP.StoklarTablolari.StokHareketleri;
-using DalleDex.Limitler;
-using DalleDex.SatisYonetimi.Faturalar;
-using DalleDex.SatisYonetimi.Irsaliyeler;
 using DalleDex.SatisYonetimi.Kartlar;
-using DalleDex.SatisYonetimi.Siparisler;
 using TeldaRia;
 using TeldaRia.Utilities;
 using System;

@@ -2,7 +2,6 @@ using WelmeVia.MIKRO.Ortak;
 using TeldaRia;
 using TeldaRia.Utilities;
 using ZallaNix.OrtakTanimlar;
-using Reel.DataAccess.Repo.OrtakTanimlar;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -11,7 +10,6 @@ using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using Reel.Entities.OrtakTanimlar.Abstract;
 
 namespace ZallaNix.SatisYonetimi.Operasyonlar
 {

@@ -1,5 +1,4 @@
 using Newtonsoft.Json;
-using WelmeVia.MIKRO.Lojistik;
 using ZallaNix.OrtakTanimlar;
 using ZallaNix.Sistem.Operasyonlar;
 using TeldaRia;

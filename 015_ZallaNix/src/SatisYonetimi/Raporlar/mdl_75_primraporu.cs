@@ -8,7 +8,6 @@ using System.Linq;
 using System.Data;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
-using DalleDex.OrtakTanimlar.Kartlar;
 using System.Data.SqlClient;
 using TeldaRia.Utilities;
 

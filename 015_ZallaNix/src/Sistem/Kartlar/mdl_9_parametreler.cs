@@ -9,7 +9,6 @@ using TeldaRia;
 using TeldaRia.Utilities;
 using System.Dynamic;
 using ZallaNix.OrtakTanimlar;
-using TeldaRia.Attributes;
 using System.ComponentModel;
 
 namespace ZallaNix.Sistem.Kartlar

@@ -1,6 +1,4 @@
-using Reel.Entities.Dtos.Reports;
 using ZallaNix.OrtakTanimlar;
-using DalleDex.Rapor;
 using TeldaRia;
 using TeldaRia.Utilities;
 using System;

@@ -1,6 +1,5 @@
 using Newtonsoft.Json;
 using ZallaNix.OrtakTanimlar;
-using JalmeRia.OrtakTanimlarTablolari;
 using DalleDex.SystemTables;
 using TeldaRia;
 using TeldaRia.Utilities;

@@ -1,5 +1,4 @@
 using ReelClassLibrary.MIKRO.STOKLAR;
-using WelmeVia.MIKRO.COZUM;
 using WelmeVia.MIKRO.Ortak;
 using ZallaNix.OrtakTanimlar;
 using TeldaRia;

@@ -1,7 +1,6 @@
 using TeldaRia;
 using TeldaRia.Utilities;
 using System.Data.SqlClient;
-using WelmeVia.MIKRO.MtsOzelAlanlar;
 using WelmeVia.MIKRO.Ortak;
 using ReelClassLibrary.MIKRO.STOKLAR;
 using ZallaNix.OrtakTanimlar;

@@ -2,7 +2,6 @@ using Dapper;
 using Newtonsoft.Json;
 
 using Reel.Entities.Dtos.TMSDespatches;
-using Reel.Entities.Models;
 using DalleDex.TMS;
 using TeldaRia;
 using TeldaRia.Utilities;

@@ -1,5 +1,4 @@
 using ReelClassLibrary.PririLia.TMS.Kartlar;
-using ReelClassLibrary.PririLia.TMS.Operasyonlar;
 using ZallaNix.OrtakTanimlar;
 using ZallaNix.Sistem.Kartlar;
 using ZallaNix.Sistem.Operasyonlar;

@@ -1,4 +1,3 @@
-using Reel.Entities.ComboAndGridBackEndFillModels;
 using System;
 using System.Collections.Generic;
 using Reel.Core.Utilities.Results;

@@ -1,4 +1,3 @@
-using Reel.Entities.EntityClasses.Valtavo.Project;
 using ZallaNix.OrtakTanimlar;
 using JalmeRia;
 using TeldaRia.Utilities;

@@ -1,11 +1,8 @@
 using WelmeVia.MIKRO.Ortak;
 using ZallaNix.MIKRO.MDL;
 using ZallaNix.OrtakTanimlar;
-using DalleDex.Ortak;
-using DalleDex.WMS.GenelParametreler;
 using DalleDex.WMS.Kartlar;
 using DalleDex.WMS.Operasyon;
-using DalleDex.WMS.YorumSatirlari;
 using TeldaRia;
 using TeldaRia.Utilities;
 using System;

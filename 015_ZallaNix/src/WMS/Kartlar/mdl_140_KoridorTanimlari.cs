@@ -2,7 +2,6 @@ using WelmeVia.MIKRO.Ortak;
 using ZallaNix.MIKRO.MDL;
 using ZallaNix.OrtakTanimlar;
 using DalleDex.WMS.Kartlar;
-using DalleDex.WMS.YorumSatirlari;
 using TeldaRia;
 using TeldaRia.Utilities;
 using System;

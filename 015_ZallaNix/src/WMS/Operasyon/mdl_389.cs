@@ -1,11 +1,8 @@
 using Newtonsoft.Json;
 using ZallaNix.OrtakTanimlar;
 using JalmeRia;
-using JalmeRia.WMS.Operasyon;
-using DalleDex.App;
 using DalleDex.Entegrasyon;
 using TeldaRia;
-using TeldaRia.Infrastructure;
 using TeldaRia.Utilities;
 using RestSharp;
 using System;

@@ -1,13 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using DalleDex.Evvavo.Degerlendirme;
 using DalleDex.Evvavo.Odev;
 using RestSharp;
 using Newtonsoft.Json;
 using ZallaNix.OrtakTanimlar;
 using System.Xml.Serialization;
-using DalleDex.Evvavo.Odev.Raporlar;
 using System.Data.SqlClient;
 using System.Data;
 using System.ComponentModel;

@@ -1,7 +1,6 @@
 using DalleDex.Structure;
 using TeldaRia;
 using TeldaRia.Utilities;
-using Reel.Core.Helpers;
 using DalleDex;
 using ZallaNix.OrtakTanimlar;
 using DalleDex.Evvavo.OlcmeDegerlendirme;

@@ -2,7 +2,6 @@ using ZallaNix.OrtakTanimlar;
 using DalleDex.Evvavo.Finans;
 using DalleDex.Evvavo.OgrenciKayit;
 using DalleDex.Evvavo.Operasyonlar;
-using DalleDex.Evvavo.Raporlama;
 using TeldaRia;
 using TeldaRia.Utilities;
 using System.Collections.Generic;

@@ -1,8 +1,6 @@
 using Newtonsoft.Json.Linq;
 using ZallaNix.OrtakTanimlar;
-using JalmeRia.Reelist.OgrenciKayit.Raporlar;
 using TeldaRia;
-using TeldaRia.Models.StdDeyim;
 using TeldaRia.Utilities;
 using System;
 using System.Collections.Generic;

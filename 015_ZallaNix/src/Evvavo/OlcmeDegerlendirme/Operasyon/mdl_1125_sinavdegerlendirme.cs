@@ -1,4 +1,3 @@
-using Reel.Core.Reflection;
 using ZallaNix.OrtakTanimlar;
 using DalleDex.Evvavo.OlcmeDegerlendirme;
 using TeldaRia;

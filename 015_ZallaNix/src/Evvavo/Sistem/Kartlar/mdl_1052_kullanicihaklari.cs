@@ -1,5 +1,4 @@
 using ZallaNix.OrtakTanimlar;
-using DalleDex.ApiModels.Sistem.Kartlar.Kartlar;
 using DalleDex.Evvavo.Sistem.Kartlar;
 using System;
 using System.Collections.Generic;

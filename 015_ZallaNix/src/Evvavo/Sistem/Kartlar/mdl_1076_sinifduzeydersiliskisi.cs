@@ -1,7 +1,5 @@
 using ZallaNix.OrtakTanimlar;
 using ZallaNix.Evvavo.Sistem.Kartlar;
-using DalleDex.Evvavo.Okul.Kartlar;
-using DalleDex.Evvavo.Okul.Tablolar;
 using DalleDex.Evvavo.Sistem.Kartlar;
 using DalleDex.Structure;
 using TeldaRia;

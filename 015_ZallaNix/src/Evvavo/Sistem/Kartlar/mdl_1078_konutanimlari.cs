@@ -1,5 +1,4 @@
 using ZallaNix.OrtakTanimlar;
-using Reel.BusinessLayer.Helpers;
 using TeldaRia.Utilities;
 using DalleDex.Structure;
 using DalleDex.Evvavo.Sistem.Kartlar;

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 
 using System;
 
-using DalleDex.Evvavo.KartIslemleri;
 
 using TeldaRia.Utilities;
 using TeldaRia;

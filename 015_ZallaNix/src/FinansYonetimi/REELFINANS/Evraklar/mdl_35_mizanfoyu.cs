@@ -3,11 +3,7 @@ using System.Collections.Generic;
 using static ZallaNix.OrtakTanimlar.StaticClasses;
 using DalleDex.Structure;
 using System.Data.SqlClient;
-using DalleDex.ErpGenel.GenelTablolar;
 using System.Xml.Serialization;
-using DalleDex.Tanimlar;
-using TeldaRia.RestService;
-using TeldaRia.Entegrator;
 using ZallaNix.OrtakTanimlar;
 using System.ComponentModel;
 

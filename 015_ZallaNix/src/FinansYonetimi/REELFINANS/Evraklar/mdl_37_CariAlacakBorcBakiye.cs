@@ -5,14 +5,9 @@ using System.Linq;
 using DalleDex.Structure;
 using System.Data.SqlClient;
 using System.Data;
-using DalleDex.ErpGenel.GenelTablolar;
 using System.Xml.Serialization;
-using DalleDex.Tanimlar;
-using TeldaRia.RestService;
-using TeldaRia.Entegrator;
 using ZallaNix.OrtakTanimlar;
 using System.ComponentModel;
-using DalleDex.Protokol.Evraklar;
 using ZallaNix.FinansYonetimi.REELFINANS.Kartlar;
 using ReelClassLibrary;
 

@@ -1,5 +1,4 @@
 using ZallaNix.FinansYonetimi.REELFINANS.Kartlar;
-using DalleDex.REELFINANS.Raporlar;
 using TeldaRia;
 using Utilities = TeldaRia.Utilities;
 using System;
