@@ -3,19 +3,18 @@ using ReelClassLibrary;
 using ReelClassLibrary.MIKRO.ORTAK;
 using WelmeVia;
 using WelmeVia.MIKRO.Ortak;
-using ZallaNix.Valtavo.Kartlar.mdl446;
-using ZallaNix.Valtavo.Kartlar.mdl457;
-using JalmeRia.Params;
+using static ZallaNix.Valtavo.Kartlar.mdl446;
+using static ZallaNix.Valtavo.Kartlar.mdl457;
+using static JalmeRia.Params;
 using DalleDex;
 using TeldaRia;
-using TeldaRia.Business;
 using TeldaRia.Utilities;
-using TeldaRia.enumarations;
+using static TeldaRia.enumarations;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using static ReelClassLibrary.ORTAK.ENUM;
+using ReelClassLibrary.ORTAK.ENUM;
 
 namespace BririLix.Valtavo.Kartlar
 {
