@@ -14,7 +14,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
-using BARKOD_TANIMLARI = WelmeVia.MIKRO.Ortak.BARKOD_TANIMLARI;
 using MULTIKOD_TANIMLARI = WelmeVia.MIKRO.Ortak.MULTIKOD_TANIMLARI;
 using STOKLAR = WelmeVia.MIKRO.Ortak.STOKLAR;
 

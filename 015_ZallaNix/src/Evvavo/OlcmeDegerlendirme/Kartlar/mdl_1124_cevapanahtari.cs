@@ -18,7 +18,6 @@ using REEL_SINAV_OGRENCI_NETLERI = ReelClassLibrary.Evvavo.OlcmeDegerlendirme.Ka
 using REEL_SINAV_PUANLARI = ReelClassLibrary.Evvavo.OlcmeDegerlendirme.Kartlar.REEL_SINAV_PUANLARI;
 using REEL_MASTER_CEVAP_ANAHTARI_ANALIZ = ReelClassLibrary.Evvavo.Kartlar.REEL_MASTER_CEVAP_ANAHTARI_ANALIZ;
 using Tablolar = DalleDex.Evvavo.OlcmeDegerlendirme;
-using REEL_SINAV_DERS_LISTESI = ReelClassLibrary.Evvavo.OlcmeDegerlendirme.Kartlar.REEL_SINAV_DERS_LISTESI;
 
 namespace ZallaNix.Evvavo.OlcmeDegerlendirme.Kartlar
 {
