@@ -13,7 +13,6 @@ namespace ZallaNix.FinansYonetimi.Evraklar
     using System.Data;
     using System.Data.SqlClient;
     using System.Linq;
-    using System.Runtime.Remoting.Context;
 
     /// <summary>
     /// Collection receipt model: validates and saves customer receipts paid into a cash box or bank
