@@ -1,4 +1,3 @@
-using ReelClassLibrary.CRM;
 using ZallaNix.OrtakTanimlar;
 using TeldaRia;
 using TeldaRia.Utilities;

@@ -8,7 +8,6 @@ using TeldaRia.Utilities;
 using Newtonsoft.Json;
 using System.Data.SqlClient;
 using DalleDex;
-using DalleDex.Ortak;
 using System.Linq;
 using Reel.DataAccess;
 using WelmeVia.MIKRO.Ortak;

@@ -7,26 +7,13 @@ using System.Data.SqlClient;
 using System.Linq;
 using Newtonsoft.Json;
 using Reel.Core.Utilities.Results;
-using Reel.Core.Entities.Views;
-using Reel.Core.Entities.Concrete;
-using ReelClassLibrary.UBLTR.Belgeler.Operasyonlar;
 using TeldaRia;
 using ReelClassLibrary;
-using JalmeRia.Genel600.Table;
 using ZallaNix.OrtakTanimlar;
-using JalmeRia.Events;
 using DalleDex.SatisYonetimi.Operasyonlar;
-using ReelClassLibrary.UBLTR.Belgeler.Kartlar;
-using DalleDex.GenelAyarlar.DuzenlemeTanimlari;
-using DalleDex.GenelAyarlar.Kartlar;
 using ReelClassLibrary.ORTAK.ENUM;
-using ReelClassLibrary.ORTAK.Entities;
-using DalleDex.BarkodYonetimi.Operasyonlar;
 using DalleDex.SatisYonetimi.Kartlar;
 using WelmeVia.MIKRO.Ortak;
-using WelmeVia.MIKRO.SatisYonetimi.Operasyonlar;
-using DalleDex.TedarikYonetimi.Operasyonlar;
-using ReelClassLibrary.ORTAK.ENUM.ReelIletisim;
 
 namespace ZallaNix.SatisYonetimi.Raporlar
 {
