@@ -10,7 +10,6 @@ using System.ComponentModel.DataAnnotations;
 using System.ComponentModel;
 using System.Data;
 using System.Data.SqlClient;
-using static ZallaNix.WMS.Operasyon.PartitoplamaModel;
 using DalleDex.WMS.Operasyon;
 using WelmeVia.MIKRO.Ortak;
 using ZallaNix.OrtakTanimlar;
@@ -385,7 +384,7 @@ namespace ZallaNix.WMS.Operasyon
 
                     // Reads the next value from the tracking-number sequence. Each call uses up
                     // one number, whether or not it is stored afterwards.
-                    sonuc.Sonuc = Tools.GetSequence(comm, "TOPLANANSIPARISLER_takipno").ToString();
+                    sonuc.Sonuc = Tools.GetSequence(comm, "TOPLANANSIPARISLER_takipno", true).ToString();
                     sonuc.Basarili = true;
 
                 }
@@ -862,7 +861,7 @@ WHERE  S.takipno=@takipno ";
                         comm.Parameters.AddWithValue("@takipno", evrak.Takipno);
                         if (comm.ExecuteScalar().Tamsayi() > 0)
                         {
-                            evrak.Takipno = Tools.GetSequence(comm, "TOPLANANSIPARISLER_takipno").Tamsayi();
+                            evrak.Takipno = Tools.GetSequence(comm, "TOPLANANSIPARISLER_takipno", true).Tamsayi();
                         }
                         else { break; }
 
@@ -930,7 +929,7 @@ WHERE  S.takipno=@takipno ";
                         comm.Parameters.AddWithValue("@takipno", evrak.Takipno);
                         if (comm.ExecuteScalar().Tamsayi() > 0)
                         {
-                            evrak.Takipno = Tools.GetSequence(comm, "TOPLANANSIPARISLER_takipno").Tamsayi();
+                            evrak.Takipno = Tools.GetSequence(comm, "TOPLANANSIPARISLER_takipno", true).Tamsayi();
                         }
                         else { break; }
 
