@@ -25,6 +25,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
+using ApiRoutes = Reel.Core.Constants.ApiRoutes;
 
 namespace BririLix.Entegrasyon
 {

@@ -16,6 +16,7 @@ using static BririLix.kutuphane;
 using Font = System.Drawing.Font;
 using FontStyle = System.Drawing.FontStyle;
 using SaveFileDialog = System.Windows.Forms.SaveFileDialog;
+using Tools = TeldaRia.Tools;
 namespace BririLix.Entegrasyon
 {
     public partial class frm_323_MarketPlaceOrder_OrtakBarkod : RibbonForm

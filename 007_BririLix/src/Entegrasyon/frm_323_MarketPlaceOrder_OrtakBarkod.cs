@@ -21,6 +21,7 @@ using Application = System.Windows.Forms.Application;
 using WIA;
 using System.Net.Http;
 using static ZallaNix.Entegrasyon.mdl_323_MarketPlaceOrder_OrtakBarkod;
+using TeldaRia.Utilities;
 
 #endregion
 
@@ -443,7 +444,7 @@ namespace BririLix.Entegrasyon
             // must return a JSON array. A JSON null would make YetkiDet null and the next line
             // would throw.
             var YetkiDet = JsonConvert.DeserializeObject<List<Parametre>>(_mdlparametreler.MenuParametreleri(_menuNo).Sonuc);
-            Parametre _etiketYazdirma = YetkiDet.Find(x => x.parametreno == 10041);
+            Parametre _etiketYazdirma = YetkiDet.Find(x => (int)x.parametreno == 10041);
             // When a parameter is missing, its flag keeps its previous value, which is false on a
             // fresh form.
             if (_etiketYazdirma != null)
@@ -456,7 +457,7 @@ namespace BririLix.Entegrasyon
                 btnTekrarYazdir.Visibility = DevExpress.XtraBars.BarItemVisibility.Always;
             }
 
-            Parametre _urunIsim = YetkiDet.Find(x => x.parametreno == 20424);
+            Parametre _urunIsim = YetkiDet.Find(x => (int)x.parametreno == 20424);
             if (_urunIsim != null)
                 _UrunKisaIsim = Tools.getbool(_urunIsim.sonuc);
 

@@ -27,15 +27,15 @@ namespace BririLix.Entegrasyon
 
             List<Parametre> parametreList = Newtonsoft.Json.JsonConvert.DeserializeObject<List<JalmeRia.Params.Parametre>>(_mdlparametreler.MenuParametreleri(_menuNo).Sonuc);
 
-            Parametre P10041 = parametreList.Find(x => x.parametreno == 10041);
-            Parametre P20403 = parametreList.Find(x => x.parametreno == 20403);
+            Parametre P10041 = parametreList.Find(x => (int)x.parametreno == 10041);
+            Parametre P20403 = parametreList.Find(x => (int)x.parametreno == 20403);
             if (P20403 != null)
             {
                 MngBildirimYap = TeldaRia.Tools.getbool(P20403.sonuc);
             }
 
 
-            Parametre P20400 = parametreList.Find(x => x.parametreno == 20400);
+            Parametre P20400 = parametreList.Find(x => (int)x.parametreno == 20400);
             if (P10041 != null)
             {
                 _EtiketYazdirma = TeldaRia.Tools.getbool(P10041.sonuc);
@@ -50,17 +50,17 @@ namespace BririLix.Entegrasyon
             {
                 BastaMiktar = TeldaRia.Tools.getbool(P20400.sonuc);
             }
-            Parametre P20309 = parametreList.Find(x => x.parametreno == 20309);
+            Parametre P20309 = parametreList.Find(x => (int)x.parametreno == 20309);
             if (P20309 != null)
             {
                 AracYukleKAd = TeldaRia.Tools.getstring(P20309.sonuc);
             }
-            Parametre P20310 = parametreList.Find(x => x.parametreno == 20310);
+            Parametre P20310 = parametreList.Find(x => (int)x.parametreno == 20310);
             if (P20310 != null)
             {
                 AracYukleKSFR = TeldaRia.Tools.getstring(P20310.sonuc);
             }
-            Parametre P20401 = parametreList.Find(x => x.parametreno == 20401);
+            Parametre P20401 = parametreList.Find(x => (int)x.parametreno == 20401);
             if (P20401 != null)
             {
                 AracYuklePlaka = TeldaRia.Tools.getstring(P20401.sonuc);

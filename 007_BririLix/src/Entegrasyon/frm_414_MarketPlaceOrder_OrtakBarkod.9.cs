@@ -21,6 +21,7 @@ using System.Net.Http;
 using System.Security.Policy;
 using System.Windows.Forms;
 using static BririLix.Siparis.frm_402_Order_Master_SNI;
+using Tools = TeldaRia.Tools;
 
 namespace BririLix.Entegrasyon
 {

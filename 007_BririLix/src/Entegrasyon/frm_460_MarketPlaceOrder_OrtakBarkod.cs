@@ -42,6 +42,7 @@ using Point = System.Drawing.Point;
 using Rectangle = System.Drawing.Rectangle;
 using RectangleF = System.Drawing.RectangleF;
 using ThreadPriority = System.Threading.ThreadPriority;
+using TeldaRia.Utilities;
 
 namespace BririLix.Entegrasyon
 {

@@ -17,6 +17,7 @@ using System.Linq;
 using System.Windows.Forms;
 using static ZallaNix.TMS.Evraklar.mdl_366_VeltatixTMSOrders;
 using TeldaRia.Utilities;
+using ApiRoutes = Reel.Core.Constants.ApiRoutes;
 
 namespace BririLix.TMS.Evraklar
 {

@@ -19,6 +19,7 @@ using ZallaNix;
 using DevExpress.XtraGrid.Views.Base;
 using Reel.Entities.Enums;
 using DevExpress.Export;
+using ApiRoutes = Reel.Core.Constants.ApiRoutes;
 
 namespace BririLix.TMS.Operasyon
 {

@@ -19,6 +19,7 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using System.IO;
 using Reel.Core.Utilities.Results;
+using ApiRoutes = Reel.Core.Constants.ApiRoutes;
 
 namespace BririLix.TMS.Operasyon
 {

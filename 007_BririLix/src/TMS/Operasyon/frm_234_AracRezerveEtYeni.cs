@@ -21,6 +21,7 @@ using ReelClassLibrary.ORTAK.ENUM;
 using BririLix.API.Modules;
 using Reel.Entities.Dtos.TMSDespatches;
 using BririLix.SharedForms;
+using ApiRoutes = Reel.Core.Constants.ApiRoutes;
 
 namespace BririLix.TMS.Operasyon
 {
@@ -106,7 +107,7 @@ namespace BririLix.TMS.Operasyon
             // prmtcvkn is read again by every tax-number Leave handler, so it must be loaded
             // before any of them can fire. When its value is false, the name fields become
             // editable by hand.
-            prmtcvkn = temp.Find(x => x.parametreno == 20318);
+            prmtcvkn = temp.Find(x => (int)x.parametreno == 20318);
             if (!TeldaRia.Tools.getbool(prmtcvkn.sonuc))
             {
                 txtSupplierFirstName.ReadOnly = false;
@@ -130,7 +131,7 @@ namespace BririLix.TMS.Operasyon
                 txtDriverLastName.Enabled = true;
             }
 
-            var MaxGunSayisi = temp.Find(x => x.parametreno == 20409);
+            var MaxGunSayisi = temp.Find(x => (int)x.parametreno == 20409);
             {
                 if (MaxGunSayisi != null)
                 {

@@ -22,6 +22,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
+using ApiRoutes = Reel.Core.Constants.ApiRoutes;
 
 
 namespace BririLix.TMS.Operasyon
@@ -90,7 +91,7 @@ namespace BririLix.TMS.Operasyon
         public void SetParameters()
         {
             List<Parametre> parameters = JsonConvert.DeserializeObject<List<Parametre>>(_mdlparametreler.MenuParametreleri(_menuNo).Sonuc);
-            prmtcvkn = parameters.Find(x => x.parametreno == 20318);
+            prmtcvkn = parameters.Find(x => (int)x.parametreno == 20318);
 
             // When the parameter is false, the supplier, vehicle-owner, trailer-owner and driver
             // name fields become editable. Otherwise they keep their designer state, where their

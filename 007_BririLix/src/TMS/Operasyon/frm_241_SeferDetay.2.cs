@@ -33,6 +33,7 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using static DevExpress.Utils.Menu.DXPopupMenu;
 using Tools = TeldaRia.Tools;
+using ApiRoutes = Reel.Core.Constants.ApiRoutes;
 
 namespace BririLix.TMS.Operasyon
 {
@@ -45,19 +46,19 @@ namespace BririLix.TMS.Operasyon
             // field at the value it already had.
             List<Parametre> parametreler = Newtonsoft.Json.JsonConvert.DeserializeObject<List<Parametre>>(_mdlparametreler.MenuParametreleri(_menuNo).Sonuc);
 
-            Parametre parametre10033 = parametreler.Find(x => x.parametreno == 10033);
+            Parametre parametre10033 = parametreler.Find(x => (int)x.parametreno == 10033);
             if (parametre10033 != null)
             {
                 _evrakKilidiAcabilir = Tools.getbool(parametre10033.sonuc);
             }
 
-            Parametre parametre20389 = parametreler.Find(x => x.parametreno == 20389);
+            Parametre parametre20389 = parametreler.Find(x => (int)x.parametreno == 20389);
             if (parametre20389 != null)
             {
                 _GelirEkleme = Tools.getbool(parametre20389.sonuc);
             }
 
-            Parametre parametre20377 = parametreler.Find(x => x.parametreno == 20377);
+            Parametre parametre20377 = parametreler.Find(x => (int)x.parametreno == 20377);
             if (parametre20377 != null)
             {
                 _DonemKullanicilar = Tools.getstring(parametre20377.sonuc);
@@ -83,25 +84,25 @@ namespace BririLix.TMS.Operasyon
                 }
             }
 
-            Parametre parametre20335 = parametreler.Find(x => x.parametreno == 20335);
+            Parametre parametre20335 = parametreler.Find(x => (int)x.parametreno == 20335);
             if (parametre20335 != null)
             {
                 _IrsaliyeDuzenleme = Tools.getbool(parametre20335.sonuc);
             }
 
-            Parametre parametre20342 = parametreler.Find(x => x.parametreno == 20342);
+            Parametre parametre20342 = parametreler.Find(x => (int)x.parametreno == 20342);
             if (parametre20342 != null)
             {
                 _SeferDuzenleme = Tools.getbool(parametre20342.sonuc);
             }
 
-            Parametre parametre20379 = parametreler.Find(x => x.parametreno == 20379);
+            Parametre parametre20379 = parametreler.Find(x => (int)x.parametreno == 20379);
             if (parametre20379 != null)
             {
                 _KdvHaricFiyat = Tools.getdeci(parametre20379.sonuc);
             }
 
-            Parametre parametre20352 = parametreler.Find(x => x.parametreno == 20352);
+            Parametre parametre20352 = parametreler.Find(x => (int)x.parametreno == 20352);
             if (parametre20352 != null)
             {
                 _GiderEkleGörebilsinmi = Tools.getbool(parametre20352.sonuc);
@@ -115,7 +116,7 @@ namespace BririLix.TMS.Operasyon
                 btnExpense.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
             }
 
-            Parametre parametre20351 = parametreler.Find(x => x.parametreno == 20351);
+            Parametre parametre20351 = parametreler.Find(x => (int)x.parametreno == 20351);
             if (parametre20351 != null)
             {
                 _GiderGörebilsinmi = Tools.getbool(parametre20351.sonuc);
@@ -129,13 +130,13 @@ namespace BririLix.TMS.Operasyon
                 pageGider.PageVisible = false;
             }
 
-            Parametre parametre20334 = parametreler.Find(x => x.parametreno == 20334);
+            Parametre parametre20334 = parametreler.Find(x => (int)x.parametreno == 20334);
             if (parametre20334 != null)
             {
                 _seferDetayindaTedarikciSoforPlakaBilgileri = Tools.getbool(parametre20334.sonuc);
             }
 
-            Parametre parametre20319 = parametreler.Find(x => x.parametreno == 20319);
+            Parametre parametre20319 = parametreler.Find(x => (int)x.parametreno == 20319);
             if (parametre20319 != null)
             {
                 _gelirGörüntüleme = Tools.getbool(parametre20319.sonuc);
@@ -170,7 +171,7 @@ namespace BririLix.TMS.Operasyon
                 btnAddIncomev2.Visibility = DevExpress.XtraBars.BarItemVisibility.Always;
             }
 
-            Parametre parametre20320 = parametreler.Find(x => x.parametreno == 20320);
+            Parametre parametre20320 = parametreler.Find(x => (int)x.parametreno == 20320);
             if (parametre20320 != null)
             {
                 _kmGiris = Tools.getbool(parametre20320.sonuc);
@@ -199,13 +200,13 @@ namespace BririLix.TMS.Operasyon
 
             // SeferKmMax and SeferBosKmMax keep their previous values unless settings 20311 and
             // 20312 are present.
-            Parametre parametre20311 = parametreler.Find(x => x.parametreno == 20311);
+            Parametre parametre20311 = parametreler.Find(x => (int)x.parametreno == 20311);
             if (parametre20311 != null)
             {
                 SeferKmMax = Tools.Tamsayi(parametre20311.sonuc);
             }
 
-            Parametre parametre20312 = parametreler.Find(x => x.parametreno == 20312);
+            Parametre parametre20312 = parametreler.Find(x => (int)x.parametreno == 20312);
             if (parametre20312 != null)
             {
                 SeferBosKmMax = Tools.Tamsayi(parametre20312.sonuc);

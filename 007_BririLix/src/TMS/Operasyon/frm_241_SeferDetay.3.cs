@@ -22,6 +22,7 @@ using System.Linq;
 using System.Net.Http;
 using System.Text;
 using System.Windows.Forms;
+using ApiRoutes = Reel.Core.Constants.ApiRoutes;
 
 namespace BririLix.TMS.Operasyon
 {

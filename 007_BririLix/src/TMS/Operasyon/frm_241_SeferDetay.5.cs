@@ -1,4 +1,5 @@
 using Utilities = TeldaRia.Utilities;
+using ApiRoutes = Reel.Core.Constants.ApiRoutes;
 namespace BririLix.TMS.Operasyon
 {
     using DevExpress.XtraBars;

@@ -14,6 +14,7 @@ using TeldaRia;
 using System;
 using System.Data;
 using System.Windows.Forms;
+using ApiRoutes = Reel.Core.Constants.ApiRoutes;
 
 namespace BririLix.TMS.Operasyon
 {

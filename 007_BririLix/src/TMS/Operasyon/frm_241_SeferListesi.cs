@@ -29,6 +29,7 @@ using TeldaRia;
 using BririLix.TMS.Operasyon;
 
 using BririLix.Sistem;
+using ApiRoutes = Reel.Core.Constants.ApiRoutes;
 
 namespace BririLix.TMS.Operasyon
 {

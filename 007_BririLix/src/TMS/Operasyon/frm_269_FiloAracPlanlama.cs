@@ -23,6 +23,7 @@ using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
+using ApiRoutes = Reel.Core.Constants.ApiRoutes;
 
 namespace BririLix.TMS.Operasyon
 {
@@ -282,7 +283,7 @@ namespace BririLix.TMS.Operasyon
 
             var data = JsonConvert.DeserializeObject<List<Parametre>>(json.Sonuc);
 
-            var kamyonlastirmaGeriGonder = data.Find(x => x.parametreno == 10040);
+            var kamyonlastirmaGeriGonder = data.Find(x => (int)x.parametreno == 10040);
             if (kamyonlastirmaGeriGonder != null)
             {
                 // If parameter 10040 is absent the flag keeps its constructor value of false.

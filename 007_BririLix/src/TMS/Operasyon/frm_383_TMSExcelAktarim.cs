@@ -32,6 +32,7 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using Tools = TeldaRia.Tools;
+using ApiRoutes = Reel.Core.Constants.ApiRoutes;
 
 namespace BririLix.TMS.Operasyon
 {

@@ -9,6 +9,7 @@ using DevExpress.XtraEditors.DXErrorProvider;
 using ReelClassLibrary.ORTAK.ENUM;
 using static ZallaNix.Valtavo.Kartlar.mdl435;
 using TeldaRia;
+using TeldaRia.Utilities;
 
 namespace BririLix.Valtavo.Kartlar
 {

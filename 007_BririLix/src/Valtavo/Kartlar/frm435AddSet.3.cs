@@ -13,6 +13,7 @@ using System.Linq;
 using System.Windows.Forms;
 using ZPLDotNet;
 using Parameter = ReelClassLibrary.Entities.Dbo.Param.Parameter;
+using Tools = TeldaRia.Tools;
 
 namespace BririLix.Valtavo.Kartlar
 {

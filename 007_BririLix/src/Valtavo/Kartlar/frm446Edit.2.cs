@@ -15,6 +15,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using ReelClassLibrary.ORTAK.ENUM;
+using Tools = TeldaRia.Tools;
 
 namespace BririLix.Valtavo.Kartlar
 {

@@ -28,6 +28,7 @@ using System.Drawing.Imaging;
 using System.Drawing.Printing;
 using MsgBox = DevExpress.XtraEditors.XtraMessageBox;
 using BririLix.Sistem.PrintOptions;
+using TeldaRia.Utilities;
 
 namespace BririLix.Valtavo.Kartlar
 {

@@ -11,6 +11,7 @@ using Reel.Core.Constants.Messages;
 using Reel.Core.Utilities.Results;
 using Newtonsoft.Json;
 using Reel.Entities.Concrete;
+using ApiRoutes = Reel.Core.Constants.ApiRoutes;
 
 namespace BririLix.Valtavo.Kartlar
 {

@@ -20,6 +20,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
+using Tools = TeldaRia.Tools;
 
 namespace BririLix.WMS.Evraklar
 {

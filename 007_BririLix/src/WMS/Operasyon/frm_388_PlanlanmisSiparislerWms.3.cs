@@ -22,6 +22,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Bar_BaglantiTipi = TeldaRia.enumarations.Bar_BaglantiTipi;
+using Tools = TeldaRia.Tools;
 
 namespace BririLix.WMS.Operasyon
 {

@@ -25,6 +25,7 @@ using System.Transactions;
 using System.Windows.Forms;
 using BririLix.SharedForms;
 using BririLix.UserControl;
+using Tools = TeldaRia.Tools;
 
 #endregion
 

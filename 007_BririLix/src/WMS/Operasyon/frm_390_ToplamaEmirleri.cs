@@ -19,6 +19,7 @@ using TeldaRia;
 using WelmeVia;
 using DevExpress.XtraReports.UI;
 using ZPLDotNet;
+using Tools = TeldaRia.Tools;
 #endregion
 namespace BririLix.WMS.Operasyon
 {

@@ -18,6 +18,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using static ZallaNix.WMS.Operasyon.mdl_390_ToplamaEmirleri;
+using Tools = TeldaRia.Tools;
 
 namespace BririLix.WMS.Operasyon
 {

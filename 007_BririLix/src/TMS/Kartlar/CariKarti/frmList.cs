@@ -12,6 +12,7 @@ using TeldaRia;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
+using ApiRoutes = Reel.Core.Constants.ApiRoutes;
 
 namespace BririLix.TMS.Kartlar.CariKarti
 {
