@@ -13,7 +13,6 @@ using ZallaNix.Entegrasyon.N11;
 using DalleDex;
 using ZallaNix.Sistem.Operasyonlar;
 using System.Data.SqlClient;
-using ZPLDotNet.DataRequests.Multi;
 
 namespace BririLix.Entegrasyon
 {

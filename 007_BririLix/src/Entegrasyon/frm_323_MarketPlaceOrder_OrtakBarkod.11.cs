@@ -16,7 +16,6 @@ using ReelClassLibrary;
 using ReelClassLibrary.Entegrasyon;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using ReelDesktop.Entegrasyon;
 using MarketPlaceOrderOrtakBarkod = ZallaNix.Entegrasyon.mdl_323_MarketPlaceOrder_OrtakBarkod.MarketPlaceOrderOrtakBarkod;
 using Ozet = ZallaNix.Entegrasyon.mdl_323_MarketPlaceOrder_OrtakBarkod.Ozet;
 

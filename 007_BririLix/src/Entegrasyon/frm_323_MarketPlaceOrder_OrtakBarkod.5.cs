@@ -29,7 +29,6 @@ using System.Linq;
 using System.Threading;
 using System.Transactions;
 using System.Windows.Forms;
-using Tables = DalleDex.Tables;
 
 #endregion using
 

@@ -12,7 +12,6 @@ using TeldaRia;
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using static BririLix.kutuphane;
 using Font = System.Drawing.Font;
 using FontStyle = System.Drawing.FontStyle;
 using SaveFileDialog = System.Windows.Forms.SaveFileDialog;

@@ -37,7 +37,6 @@ using Newtonsoft.Json.Linq;
 using DevExpress.XtraTreeList;
 using static ZallaNix.Entegrasyon.mdl_323_MarketPlaceOrder_OrtakBarkod;
 using Reel.Entities.Concrete;
-using ZPL;
 
 namespace BririLix.Entegrasyon
 {

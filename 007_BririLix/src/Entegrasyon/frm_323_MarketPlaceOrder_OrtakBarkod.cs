@@ -18,7 +18,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Application = System.Windows.Forms.Application;
-using WIA;
 using System.Net.Http;
 using static ZallaNix.Entegrasyon.mdl_323_MarketPlaceOrder_OrtakBarkod;
 using TeldaRia.Utilities;

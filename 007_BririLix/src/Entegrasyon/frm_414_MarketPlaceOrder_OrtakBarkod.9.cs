@@ -20,7 +20,6 @@ using System.Linq;
 using System.Net.Http;
 using System.Security.Policy;
 using System.Windows.Forms;
-using static BririLix.Siparis.frm_402_Order_Master_SNI;
 using Tools = TeldaRia.Tools;
 
 namespace BririLix.Entegrasyon

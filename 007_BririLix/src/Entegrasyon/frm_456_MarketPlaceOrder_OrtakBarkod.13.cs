@@ -30,7 +30,6 @@ using System.Security.AccessControl;
 using System.Threading.Tasks;
 using System.Transactions;
 using System.Windows.Forms;
-using ZPLPrinter;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement.Window;
 
 namespace BririLix.Entegrasyon

@@ -1,5 +1,4 @@
 using ReelClassLibrary;
-using PelnoTo;
 using BririLix.Sistem;
 using BririLix.SharedForms;
 using ZallaNix.Entegrasyon;

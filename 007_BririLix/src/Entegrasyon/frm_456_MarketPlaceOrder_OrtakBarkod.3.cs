@@ -25,10 +25,6 @@ using System.Windows.Forms;
 using System.Windows.Forms.VisualStyles;
 using System.Xml.XPath;
 using ZPLDotNet;
-using ZPLDotNet.Content;
-using ZPLDotNet.Enum;
-using ZPLDotNet.Extensions;
-using static ReelClassLibrary.Internet;
 using static ZallaNix.Entegrasyon.mdl_456_MarketPlaceOrder_OrtakBarkod;
 
 namespace BririLix.Entegrasyon

@@ -35,7 +35,6 @@ using System.Threading;
 using System.Windows.Forms;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement;
 using Color = System.Drawing.Color;
-using ControlItem = DevExpress.XtraLayout.ControlItem;
 using GridColumn = DevExpress.XtraGrid.Columns.GridColumn;
 using Image = System.Drawing.Image;
 using Point = System.Drawing.Point;

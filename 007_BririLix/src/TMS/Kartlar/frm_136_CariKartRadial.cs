@@ -1,4 +1,3 @@
-using DataLayer;
 using DevExpress.Spreadsheet;
 using DevExpress.Utils;
 using DevExpress.XtraBars;

@@ -20,7 +20,6 @@ using Reel.Entities.ViewModels.TMSOrderLineDetailViewModels;
 using Reel.Entities.ViewModels.TMSOrderLineViewModels;
 using Reel.Entities.ViewModels.TMSOrderViewModels;
 using Reel.Entities.ViewModels.VehicleTypeViewModels;
-using ReelFinance.Tools;
 using BririLix.Sistem;
 using BririLix.SharedForms;
 using TeldaRia;

@@ -12,7 +12,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using ZPLDotNet;
-using Parameter = ReelClassLibrary.Entities.Dbo.Param.Parameter;
 using Tools = TeldaRia.Tools;
 
 namespace BririLix.Valtavo.Kartlar

@@ -19,9 +19,6 @@ using System.Drawing.Printing;
 using System.Windows.Forms;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement.TrackBar;
 using YesNo = Reel.Entities.Enums.YesNoTypes;
-using Depths = ReelClassLibrary.ORTAK.ENUM.Depths;
-using FormLayout = TeldaRia.enumarations.FormLayout;
-using RawPrinterHelper = ReelClassLibrary.RawPrinterHelper;
 using Oturum = TeldaRia.Utilities.Oturum;
 using Tools = BririLix.Sistem.Tools;
 

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using ReelClassLibrary;
 using DevExpress.XtraEditors;
 using System.Linq;
-using Container = Reel.Core.Container;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraGrid.Columns;
 using static ZallaNix.Valtavo.Kartlar.mdl446;

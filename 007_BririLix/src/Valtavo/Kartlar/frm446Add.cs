@@ -17,7 +17,6 @@ using DevExpress.XtraEditors.Repository;
 using Reel.Entities.ViewModels.IxvaToViewModels.StockViewModels;
 using BririLix.Sistem;
 using TeldaRia.Utilities;
-using static Reel.Entities.ViewModels.IxvaToViewModels.ProjectViewModels.ProjectsGridLookupViewModel;
 using Reel.Entities.ViewModels.IxvaToViewModels.ProjectViewModels;
 using static Reel.Entities.ViewModels.IxvaToViewModels.StockViewModels.StockUnitEditViewModelHDF;
 using ZallaNix.Valtavo.Kartlar;

@@ -17,7 +17,6 @@ using TeldaRia;
 using System;
 using System.IO.Compression;
 using System.Windows.Forms;
-using static ReelClassLibrary.Common.code_base;
 
 namespace BririLix.Valtavo.Kartlar
 {

@@ -2,7 +2,6 @@ using Utilities = TeldaRia.Utilities;
 using DevExpress.XtraEditors;
 using DevExpress.XtraLayout.Utils;
 using Newtonsoft.Json;
-using ReelClassLibrary_xml;
 using WelmeVia.MIKRO.Ortak;
 using BririLix.SharedForms;
 using ZallaNix.MIKRO.MDL;

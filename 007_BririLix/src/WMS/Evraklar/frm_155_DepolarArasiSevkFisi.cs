@@ -3,7 +3,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraSpreadsheet.Import.OpenXml;
 using Newtonsoft.Json;
-using Reel2022;
 using ReelClassLibrary.ORTAK;
 using ReelClassLibrary.ORTAK.ENUM;
 using BririLix.SharedForms;

@@ -2,7 +2,6 @@ using Utilities = TeldaRia.Utilities;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraLayout.Utils;
-using Entities.Concrete;
 using Newtonsoft.Json;
 using BririLix.SharedForms;
 using ZallaNix;

@@ -17,7 +17,6 @@ using DevExpress.XtraEditors;
 using System.Diagnostics.Eventing.Reader;
 using JalmeRia;
 using DevExpress.XtraSpreadsheet.Model.History;
-using static DevExpress.Data.Helpers.FindSearchParserResults;
 using Newtonsoft.Json;
 
 

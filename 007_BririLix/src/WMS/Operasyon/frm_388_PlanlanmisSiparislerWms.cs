@@ -17,9 +17,7 @@ using DevExpress.XtraReports.UI;
 using BririLix.SharedForms;
 using static ZallaNix.WMS.Operasyon.mdl_388;
 using TeldaRia;
-using Bitkod = DalleDex.Bitkod;
 using Spotpaperitems = ZallaNix.WMS.Operasyon.mdl_388.Spotpaperitems;
-using Structures = WelmeVia.Structures;
 using UrunGrup = ZallaNix.WMS.Ortak.mdl_388.UrunGrup;
 
 namespace BririLix.WMS.Operasyon

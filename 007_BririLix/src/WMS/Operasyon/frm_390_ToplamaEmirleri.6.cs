@@ -1,16 +1,13 @@
 using System.Linq;
 using WelmeVia.MIKRO.Ortak;
 using ZallaNix.WMS.Operasyon;
-using ReelTableModules.WMS.Operasyon;
 using TeldaRia;
 using System.Linq.Expressions;
 using System.Transactions;
 using System.Windows.Forms;
 using static WelmeVia.MIKRO.Ortak.STOKLAR;
-using static BririLix.WMSReel.Lookup.frm_895_UserSearch;
 using static ZallaNix.WMS.mdl_001_User;
 using static ZallaNix.WMS.Operasyon.mdl_390_ToplamaEmirleri;
-using static ReelTableModules.WMS.Operasyon.tbl_390_ToplamaEmirleri;
 using DevExpress.XtraLayout.Customization;
 
 namespace BririLix.WMS.Operasyon

@@ -13,7 +13,6 @@ using WelmeVia.MIKRO.Ortak;
 using ZallaNix.MIKRO.MDL;
 using DevExpress.XtraGrid.Columns;
 using BririLix.SharedForms;
-using static BririLix.Sistem.CrossForms;
 using ZallaNix.Sistem;
 using BririLix.Sistem.PrintOptions;
 using ZallaNix.Sistem.PrintOptions;

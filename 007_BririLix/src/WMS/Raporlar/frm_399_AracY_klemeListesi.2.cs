@@ -12,7 +12,6 @@ using System.Data;
 using ReelClassLibrary.Sistem.Ortak;
 using BririLix.Sistem.Kartlar;
 using Reel.Core;
-using ReelBll;
 
 namespace BririLix.WMS.Raporlar
 {
