@@ -36,7 +36,7 @@ namespace BririLix.Entegrasyon
             {
                 // These ReferenceId prefixes, an empty BarcodesValue, or a pttavm order skip the
                 // barcode-label path. They go to the report form in the else branch instead.
-                if (!row.ReferenceId.StartsWith("728") && !row.ReferenceId.StartsWith("888") && !row.ReferenceId.StartsWith("625") && !row.ReferenceId.StartsWith("727") && Tools.getstring(row.BarcodesValue) != "" && row.MarketPlaceType != (byte)MarketPlaceTypes.pttavm)
+                if (!row.ReferenceId.StartsWith("728") && !row.ReferenceId.StartsWith("888") && !row.ReferenceId.StartsWith("625") && !row.ReferenceId.StartsWith("727") && Tools.getstring(row.BarcodesValue) != "" && row.MarketPlaceType != (byte)MarketPlaceTypes.PTTAvm)
                 {
                     // A failed detail lookup stops the whole loop. Rows already reprinted stay
                     // ticked because the clearing loop at the end is never reached.

@@ -85,7 +85,7 @@ namespace BririLix.Entegrasyon
                     param_getProductDetail.MarketPlaceType = _x.Pazaryeri;
                     // For PttAvm the product is looked up by SKU; for every other marketplace it
                     // is looked up by barcode.
-                    if (param_getProductDetail.MarketPlaceType == MarketPlaceTypes.Pttavm)
+                    if (param_getProductDetail.MarketPlaceType == MarketPlaceTypes.PTTAvm)
                     {
                         param_getProductDetail.Barkod = _x.SKU;
                     }
@@ -165,7 +165,7 @@ namespace BririLix.Entegrasyon
                     param_getProductDetail.MarketPlaceType = _x.Pazaryeri;
                     // For PttAvm the product is looked up by SKU; for every other marketplace it
                     // is looked up by barcode.
-                    if (param_getProductDetail.MarketPlaceType == MarketPlaceTypes.Pttavm)
+                    if (param_getProductDetail.MarketPlaceType == MarketPlaceTypes.PTTAvm)
                     {
                         param_getProductDetail.Barkod = _x.SKU;
                     }

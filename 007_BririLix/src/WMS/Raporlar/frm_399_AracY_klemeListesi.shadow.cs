@@ -256,16 +256,16 @@ namespace BririLix.WMS.Raporlar
             layoutControlItem1 = new DevExpress.XtraLayout.LayoutControlItem();
             ribbonPage15 = new DevExpress.XtraBars.Ribbon.RibbonPage();
             ribbonPageGroup15 = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
-            pageEvlarexSevk = new DevExpress.XtraTab.XtraTabPage();
+            pageYukatoSevk = new DevExpress.XtraTab.XtraTabPage();
             gridControl1 = new DevExpress.XtraGrid.GridControl();
             gridView1 = new DevExpress.XtraGrid.Views.Grid.GridView();
             panelControl12 = new DevExpress.XtraEditors.PanelControl();
-            dtEndBelreno = new DevExpress.XtraEditors.DateEdit();
-            dtStartBelreno = new DevExpress.XtraEditors.DateEdit();
+            dtEndYukoto = new DevExpress.XtraEditors.DateEdit();
+            dtStartYukoto = new DevExpress.XtraEditors.DateEdit();
             labelControl20 = new DevExpress.XtraEditors.LabelControl();
             labelControl21 = new DevExpress.XtraEditors.LabelControl();
-            btnBelrenoListele = new DevExpress.XtraBars.BarButtonItem();
-            btnBelrenoExcel = new DevExpress.XtraBars.BarButtonItem();
+            btnYukotoListele = new DevExpress.XtraBars.BarButtonItem();
+            btnYukotoExcel = new DevExpress.XtraBars.BarButtonItem();
             ((System.ComponentModel.ISupportInitialize)repositoryItemRibbonSearchEdit2).BeginInit();
             ((System.ComponentModel.ISupportInitialize)ribbon).BeginInit();
             ((System.ComponentModel.ISupportInitialize)layoutControl1).BeginInit();
@@ -432,15 +432,15 @@ namespace BririLix.WMS.Raporlar
             ((System.ComponentModel.ISupportInitialize)layoutControlItem21).BeginInit();
             ((System.ComponentModel.ISupportInitialize)Root).BeginInit();
             ((System.ComponentModel.ISupportInitialize)layoutControlItem1).BeginInit();
-            pageEvlarexSevk.SuspendLayout();
+            pageYukatoSevk.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)gridControl1).BeginInit();
             ((System.ComponentModel.ISupportInitialize)gridView1).BeginInit();
             ((System.ComponentModel.ISupportInitialize)panelControl12).BeginInit();
             panelControl12.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)dtEndBelreno.Properties.CalendarTimeProperties).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)dtEndBelreno.Properties).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)dtStartBelreno.Properties.CalendarTimeProperties).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)dtStartBelreno.Properties).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)dtEndYukoto.Properties.CalendarTimeProperties).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)dtEndYukoto.Properties).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)dtStartYukoto.Properties.CalendarTimeProperties).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)dtStartYukoto.Properties).BeginInit();
             SuspendLayout();
             // 
             // repositoryItemRibbonSearchEdit2
@@ -457,7 +457,7 @@ namespace BririLix.WMS.Raporlar
             // ribbon
             // 
             ribbon.ExpandCollapseItem.Id = 0;
-            ribbon.Items.AddRange(new DevExpress.XtraBars.BarItem[] { ribbon.ExpandCollapseItem, ribbon.SearchEditItem, btnListele, btnExcel, btnListeleMikroPalet, btnMikroPaletExcel, btnListeleOzet, btnOzetPaletExcel, btnPaletDesiCıkıs, btnPaletDesiExcel, btnPaletDesiDetay, btnPaletStokDesiCıkıs, btnPaletStokDesiExcel, btnPaletHareket, btnPaletHareketExcel, btnProjeSonDurumListele, btnSonDurumExcel, btnDosyaEki, btnAntrepoPaletCikis, btnAntrepoPaletCikisExport, btnListeleIcNakliye, btnIcNakliyePaletCikisExport, btnListeleDepoDolulukOrani, btnDepoDolulukOraniExport, btnListeleDepoDolulukOraniDetay, btnDepoDolulukOraniExportDetay, btnListeleMusteri, btnMusteriPaletExcel, btnMusteriPaletDetayExcel, btnBelrenoListele, btnBelrenoExcel });
+            ribbon.Items.AddRange(new DevExpress.XtraBars.BarItem[] { ribbon.ExpandCollapseItem, ribbon.SearchEditItem, btnListele, btnExcel, btnListeleMikroPalet, btnMikroPaletExcel, btnListeleOzet, btnOzetPaletExcel, btnPaletDesiCıkıs, btnPaletDesiExcel, btnPaletDesiDetay, btnPaletStokDesiCıkıs, btnPaletStokDesiExcel, btnPaletHareket, btnPaletHareketExcel, btnProjeSonDurumListele, btnSonDurumExcel, btnDosyaEki, btnAntrepoPaletCikis, btnAntrepoPaletCikisExport, btnListeleIcNakliye, btnIcNakliyePaletCikisExport, btnListeleDepoDolulukOrani, btnDepoDolulukOraniExport, btnListeleDepoDolulukOraniDetay, btnDepoDolulukOraniExportDetay, btnListeleMusteri, btnMusteriPaletExcel, btnMusteriPaletDetayExcel, btnYukotoListele, btnYukotoExcel });
             ribbon.Location = new Point(0, 0);
             ribbon.MaxItemId = 30;
             ribbon.Name = "ribbon";
@@ -866,7 +866,7 @@ namespace BririLix.WMS.Raporlar
             xtraTabControl1.SelectedTabPage = pageYuklemeListesi;
             xtraTabControl1.Size = new Size(1332, 765);
             xtraTabControl1.TabIndex = 4;
-            xtraTabControl1.TabPages.AddRange(new DevExpress.XtraTab.XtraTabPage[] { pageYuklemeListesi, pageYuklemeListesiOzet, pageMikroPaletListesi, pagePaletDesiCıkıs, pagePaletStokDesiCıkıs, pagePaletDesiDetay, pageTarihPaletHareket, pageProjeTeslimDurumu, pageAntrepo, pageIcNakliyeHareket, pageDepoDolulukOrani, pageDepoDolulukDetay, pageMusteriPalet, pageEvlarexSevk });
+            xtraTabControl1.TabPages.AddRange(new DevExpress.XtraTab.XtraTabPage[] { pageYuklemeListesi, pageYuklemeListesiOzet, pageMikroPaletListesi, pagePaletDesiCıkıs, pagePaletStokDesiCıkıs, pagePaletDesiDetay, pageTarihPaletHareket, pageProjeTeslimDurumu, pageAntrepo, pageIcNakliyeHareket, pageDepoDolulukOrani, pageDepoDolulukDetay, pageMusteriPalet, pageYukatoSevk });
             xtraTabControl1.SelectedPageChanged += xtraTabControl1_SelectedPageChanged;
             xtraTabControl1.Selected += xtraTabControl1_Selected;
             // 
@@ -2401,17 +2401,17 @@ namespace BririLix.WMS.Raporlar
             // 
             // ribbonPageGroup15
             // 
-            ribbonPageGroup15.ItemLinks.Add(btnBelrenoListele);
-            ribbonPageGroup15.ItemLinks.Add(btnBelrenoExcel);
+            ribbonPageGroup15.ItemLinks.Add(btnYukotoListele);
+            ribbonPageGroup15.ItemLinks.Add(btnYukotoExcel);
             ribbonPageGroup15.Name = "ribbonPageGroup15";
             // 
-            // pageEvlarexSevk
+            // pageYukatoSevk
             // 
-            pageEvlarexSevk.Controls.Add(gridControl1);
-            pageEvlarexSevk.Controls.Add(panelControl12);
-            pageEvlarexSevk.Name = "pageEvlarexSevk";
-            pageEvlarexSevk.Size = new Size(1330, 735);
-            pageEvlarexSevk.Text = "Evlarex Sevk";
+            pageYukatoSevk.Controls.Add(gridControl1);
+            pageYukatoSevk.Controls.Add(panelControl12);
+            pageYukatoSevk.Name = "pageYukatoSevk";
+            pageYukatoSevk.Size = new Size(1330, 735);
+            pageYukatoSevk.Text = "Evlarex Sevk";
             // 
             // gridControl1
             // 
@@ -2435,8 +2435,8 @@ namespace BririLix.WMS.Raporlar
             // 
             // panelControl12
             // 
-            panelControl12.Controls.Add(dtEndBelreno);
-            panelControl12.Controls.Add(dtStartBelreno);
+            panelControl12.Controls.Add(dtEndYukoto);
+            panelControl12.Controls.Add(dtStartYukoto);
             panelControl12.Controls.Add(labelControl20);
             panelControl12.Controls.Add(labelControl21);
             panelControl12.Dock = DockStyle.Top;
@@ -2445,27 +2445,27 @@ namespace BririLix.WMS.Raporlar
             panelControl12.Size = new Size(1330, 61);
             panelControl12.TabIndex = 6;
             // 
-            // dtEndBelreno
+            // dtEndYukoto
             // 
-            dtEndBelreno.EditValue = null;
-            dtEndBelreno.Location = new Point(321, 17);
-            dtEndBelreno.MenuManager = ribbon;
-            dtEndBelreno.Name = "dtEndBelreno";
-            dtEndBelreno.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] { new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo) });
-            dtEndBelreno.Properties.CalendarTimeProperties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] { new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo) });
-            dtEndBelreno.Size = new Size(175, 22);
-            dtEndBelreno.TabIndex = 3;
+            dtEndYukoto.EditValue = null;
+            dtEndYukoto.Location = new Point(321, 17);
+            dtEndYukoto.MenuManager = ribbon;
+            dtEndYukoto.Name = "dtEndYukoto";
+            dtEndYukoto.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] { new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo) });
+            dtEndYukoto.Properties.CalendarTimeProperties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] { new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo) });
+            dtEndYukoto.Size = new Size(175, 22);
+            dtEndYukoto.TabIndex = 3;
             // 
-            // dtStartBelreno
+            // dtStartYukoto
             // 
-            dtStartBelreno.EditValue = null;
-            dtStartBelreno.Location = new Point(79, 14);
-            dtStartBelreno.MenuManager = ribbon;
-            dtStartBelreno.Name = "dtStartBelreno";
-            dtStartBelreno.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] { new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo) });
-            dtStartBelreno.Properties.CalendarTimeProperties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] { new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo) });
-            dtStartBelreno.Size = new Size(165, 22);
-            dtStartBelreno.TabIndex = 2;
+            dtStartYukoto.EditValue = null;
+            dtStartYukoto.Location = new Point(79, 14);
+            dtStartYukoto.MenuManager = ribbon;
+            dtStartYukoto.Name = "dtStartYukoto";
+            dtStartYukoto.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] { new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo) });
+            dtStartYukoto.Properties.CalendarTimeProperties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] { new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo) });
+            dtStartYukoto.Size = new Size(165, 22);
+            dtStartYukoto.TabIndex = 2;
             // 
             // labelControl20
             // 
@@ -2483,21 +2483,21 @@ namespace BririLix.WMS.Raporlar
             labelControl21.TabIndex = 0;
             labelControl21.Text = "İlk Tarih";
             // 
-            // btnBelrenoListele
+            // btnYukotoListele
             // 
-            btnBelrenoListele.Caption = "Listele";
-            btnBelrenoListele.Id = 28;
-            btnBelrenoListele.ImageOptions.SvgImage = (DevExpress.Utils.Svg.SvgImage)resources.GetObject("btnBelrenoListele.ImageOptions.SvgImage");
-            btnBelrenoListele.Name = "btnBelrenoListele";
-            btnBelrenoListele.ItemClick += btnBelrenoListele_ItemClick;
+            btnYukotoListele.Caption = "Listele";
+            btnYukotoListele.Id = 28;
+            btnYukotoListele.ImageOptions.SvgImage = (DevExpress.Utils.Svg.SvgImage)resources.GetObject("btnYukotoListele.ImageOptions.SvgImage");
+            btnYukotoListele.Name = "btnYukotoListele";
+            btnYukotoListele.ItemClick += btnYukotoListele_ItemClick;
             // 
-            // btnBelrenoExcel
+            // btnYukotoExcel
             // 
-            btnBelrenoExcel.Caption = "Excel";
-            btnBelrenoExcel.Id = 29;
-            btnBelrenoExcel.ImageOptions.SvgImage = (DevExpress.Utils.Svg.SvgImage)resources.GetObject("btnBelrenoExcel.ImageOptions.SvgImage");
-            btnBelrenoExcel.Name = "btnBelrenoExcel";
-            btnBelrenoExcel.ItemClick += btnBelrenoExcel_ItemClick;
+            btnYukotoExcel.Caption = "Excel";
+            btnYukotoExcel.Id = 29;
+            btnYukotoExcel.ImageOptions.SvgImage = (DevExpress.Utils.Svg.SvgImage)resources.GetObject("btnYukotoExcel.ImageOptions.SvgImage");
+            btnYukotoExcel.Name = "btnYukotoExcel";
+            btnYukotoExcel.ItemClick += btnYukotoExcel_ItemClick;
             // 
             // frm_399_AracYüklemeListesi
             // 
@@ -2689,16 +2689,16 @@ namespace BririLix.WMS.Raporlar
             ((System.ComponentModel.ISupportInitialize)layoutControlItem21).EndInit();
             ((System.ComponentModel.ISupportInitialize)Root).EndInit();
             ((System.ComponentModel.ISupportInitialize)layoutControlItem1).EndInit();
-            pageEvlarexSevk.ResumeLayout(false);
+            pageYukatoSevk.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)gridControl1).EndInit();
             ((System.ComponentModel.ISupportInitialize)gridView1).EndInit();
             ((System.ComponentModel.ISupportInitialize)panelControl12).EndInit();
             panelControl12.ResumeLayout(false);
             panelControl12.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)dtEndBelreno.Properties.CalendarTimeProperties).EndInit();
-            ((System.ComponentModel.ISupportInitialize)dtEndBelreno.Properties).EndInit();
-            ((System.ComponentModel.ISupportInitialize)dtStartBelreno.Properties.CalendarTimeProperties).EndInit();
-            ((System.ComponentModel.ISupportInitialize)dtStartBelreno.Properties).EndInit();
+            ((System.ComponentModel.ISupportInitialize)dtEndYukoto.Properties.CalendarTimeProperties).EndInit();
+            ((System.ComponentModel.ISupportInitialize)dtEndYukoto.Properties).EndInit();
+            ((System.ComponentModel.ISupportInitialize)dtStartYukoto.Properties.CalendarTimeProperties).EndInit();
+            ((System.ComponentModel.ISupportInitialize)dtStartYukoto.Properties).EndInit();
             ResumeLayout(false);
             PerformLayout();
         }
