@@ -25,6 +25,8 @@ using static ZallaNix.Valtavo.Kartlar.mdl457;
 using System.Runtime.Remoting.Messaging;
 using System.Data;
 using Reel.Entities.ViewModels.IxvaToViewModels.StockViewModels;
+using STOKLAR = WelmeVia.MIKRO.Ortak.STOKLAR;
+using CARI_HESAP_ADRESLERI = WelmeVia.MIKRO.Ortak.CARI_HESAP_ADRESLERI;
 
 namespace BririLix.Valtavo.Kartlar
 {

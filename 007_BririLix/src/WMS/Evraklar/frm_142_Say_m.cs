@@ -26,6 +26,9 @@ using System.Linq;
 using System.Windows.Forms;
 using static TeldaRia.Utilities.Oturum;
 using P = JalmeRia.Params.Parametre;
+using STOKLAR = WelmeVia.MIKRO.Ortak.STOKLAR;
+using STOK_PAKET_TANIMLARI = WelmeVia.MIKRO.Ortak.STOK_PAKET_TANIMLARI;
+using BARKOD_TANIMLARI = WelmeVia.MIKRO.Ortak.BARKOD_TANIMLARI;
 
 namespace BririLix.WMS.Evraklar
 {

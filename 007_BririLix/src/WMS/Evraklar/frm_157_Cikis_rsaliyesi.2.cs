@@ -24,7 +24,6 @@ namespace BririLix.WMS.Evraklar
 {
     public partial class frm_157_Cikisİrsaliyesi : DevExpress.XtraEditors.XtraForm
     {
-        private PARTILOT_MDL mdlpartilot;
 
         /// <summary>
         /// Handles Enter in the code box. The text is first looked up as a barcode. If that lookup
