@@ -18,6 +18,7 @@ using System.Windows.Forms;
 using static ZallaNix.TMS.Evraklar.mdl_366_VeltatixTMSOrders;
 using TeldaRia.Utilities;
 using ApiRoutes = Reel.Core.Constants.ApiRoutes;
+using Messages = Reel.Core.Constants.Messages;
 
 namespace BririLix.TMS.Evraklar
 {

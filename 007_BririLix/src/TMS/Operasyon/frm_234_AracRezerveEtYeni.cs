@@ -22,6 +22,7 @@ using BririLix.API.Modules;
 using Reel.Entities.Dtos.TMSDespatches;
 using BririLix.SharedForms;
 using ApiRoutes = Reel.Core.Constants.ApiRoutes;
+using Messages = Reel.Core.Constants.Messages;
 
 namespace BririLix.TMS.Operasyon
 {

@@ -32,6 +32,7 @@ using System.Text;
 using System.Windows.Forms;
 using Tools = TeldaRia.Tools;
 using ApiRoutes = Reel.Core.Constants.ApiRoutes;
+using Messages = Reel.Core.Constants.Messages;
 
 namespace BririLix.TMS.Operasyon
 {

@@ -40,7 +40,7 @@ namespace BririLix.UretimYonetimi.Raporlar
             try
             {
                 Loading.Show(Utilities.Oturum.o, this);
-                DataResult<DataSet> result = GetDataSet(true);
+                Reel.Core.Utilities.Results.DataResult<DataSet> result = GetDataSet(true);
                 // The designer path never gets null from GetDataSet, because the form-name check
                 // is skipped when Tasarla is true.
                 if (result.Success == false)
@@ -69,7 +69,7 @@ namespace BririLix.UretimYonetimi.Raporlar
             try
             {
                 Loading.Show(Utilities.Oturum.o, this);
-                DataResult<DataSet> result = GetDataSet(false);
+                Reel.Core.Utilities.Results.DataResult<DataSet> result = GetDataSet(false);
                 // Null means GetDataSet already closed the loading screen and warned that no form
                 // was chosen, so nothing more is shown here.
                 if (result == null)
@@ -97,7 +97,7 @@ namespace BririLix.UretimYonetimi.Raporlar
         /// Returns null only when listing without a chosen form name; a failed query comes back as
         /// an error result carrying the exception text instead of throwing.
         /// </summary>
-        public DataResult<DataSet> GetDataSet(bool Tasarla)
+        public Reel.Core.Utilities.Results.DataResult<DataSet> GetDataSet(bool Tasarla)
         {
             try
             {
