@@ -27,6 +27,7 @@ using System.IO.Compression;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
+using Reel.Infrastructure.UblTrServices;
 
 namespace BririLix.Entegrasyon
 {

@@ -31,6 +31,7 @@ using System.Linq;
 using System.Net.Http;
 using System.Threading;
 using System.Windows.Forms;
+using Reel.Infrastructure.UblTrServices;
 
 namespace BririLix.Entegrasyon
 {

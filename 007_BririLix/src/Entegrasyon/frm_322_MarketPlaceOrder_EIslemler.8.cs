@@ -19,6 +19,7 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
+using Reel.Infrastructure.UblTrServices;
 
 namespace BririLix.Entegrasyon
 {

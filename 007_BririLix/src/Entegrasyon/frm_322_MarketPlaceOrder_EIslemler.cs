@@ -26,6 +26,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using ApiRoutes = Reel.Core.Constants.ApiRoutes;
+using Reel.Infrastructure.UblTrServices;
 
 namespace BririLix.Entegrasyon
 {

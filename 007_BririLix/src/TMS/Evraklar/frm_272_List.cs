@@ -26,6 +26,8 @@ using Reel.Application.Interfaces;
 using Reel.Entities.Dtos.Earchives;
 using Reel.Infrastructure.EDocumentConnectors;
 using Reel.Entities.Enums;
+using Reel.Infrastructure.UblTrServices;
+using Reel.Infrastructure.EDocumentConnectors.Dtos.Mikro;
 
 namespace BririLix.TMS.Evraklar
 {
