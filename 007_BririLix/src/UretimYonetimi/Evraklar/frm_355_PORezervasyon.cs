@@ -19,6 +19,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
+using SIPARISLER = WelmeVia.MIKRO.Ortak.SIPARISLER;
 
 namespace BririLix.UretimYonetimi.Evraklar
 {

@@ -149,7 +149,7 @@ namespace BririLix.Evvavo.OlcmeDegerlendirme.Operasyon
 
             switch (YAZDIRMATIPI)
             {
-                case mdl_1133_karneyazdir.YazdirmaTipi.SınıfŞube:
+                case mdl_1133_karneyazdir.YazdirmaTipi.SinifSubeListesi:
                     {
                         // Grouping on all five fields yields one row per distinct combination. For
                         // example, 30 students in 2 sections give 2 rows. Sorting runs from sube,
@@ -187,7 +187,7 @@ namespace BririLix.Evvavo.OlcmeDegerlendirme.Operasyon
                         gridView.BestFitColumns();
                     }
                     break;
-                case mdl_1133_karneyazdir.YazdirmaTipi.Öğrenci:
+                case mdl_1133_karneyazdir.YazdirmaTipi.OgrenciListesi:
                     {
                         // Students follow the same sort as the sections and are then ordered by
                         // adi within a section.
@@ -384,7 +384,7 @@ namespace BririLix.Evvavo.OlcmeDegerlendirme.Operasyon
 
                 switch (YAZDIRMATIPI)
                 {
-                    case mdl_1133_karneyazdir.YazdirmaTipi.SınıfŞube:
+                    case mdl_1133_karneyazdir.YazdirmaTipi.SinifSubeListesi:
                         {
                             // Valid only when the grid was last filled in SınıfŞube mode.
                             var DATALIST = (List<SINIFSUBELISTESI>)gridControl.DataSource;
@@ -439,7 +439,7 @@ namespace BririLix.Evvavo.OlcmeDegerlendirme.Operasyon
 
                         }
                         break;
-                    case mdl_1133_karneyazdir.YazdirmaTipi.Öğrenci:
+                    case mdl_1133_karneyazdir.YazdirmaTipi.OgrenciListesi:
                         {
                             var DATALIST = (List<mdl_1133_karneyazdir.DATA>)gridControl.DataSource;
                             foreach (var item in DATALIST.Where(x => x.sec))
@@ -623,7 +623,7 @@ namespace BririLix.Evvavo.OlcmeDegerlendirme.Operasyon
 
                 switch (YAZDIRMATIPI)
                 {
-                    case mdl_1133_karneyazdir.YazdirmaTipi.SınıfŞube:
+                    case mdl_1133_karneyazdir.YazdirmaTipi.SinifSubeListesi:
                         {
                             var DATALIST = (List<SINIFSUBELISTESI>)gridControl.DataSource;
                             foreach (var item in DATALIST.Where(x => x.sec))
@@ -675,7 +675,7 @@ namespace BririLix.Evvavo.OlcmeDegerlendirme.Operasyon
 
                         }
                         break;
-                    case mdl_1133_karneyazdir.YazdirmaTipi.Öğrenci:
+                    case mdl_1133_karneyazdir.YazdirmaTipi.OgrenciListesi:
                         {
                             var DATALIST = (List<mdl_1133_karneyazdir.DATA>)gridControl.DataSource;
                             foreach (var item in DATALIST.Where(x => x.sec))

@@ -208,7 +208,7 @@ namespace BririLix.Evvavo.OlcmeDegerlendirme.Operasyon
             List<SINIFSUBELISTESI> dataSourceSinifSube = new List<SINIFSUBELISTESI>();
             switch (type)
             {
-                case YazdirmaTipi.SinifSube:
+                case YazdirmaTipi.SinifSubeListesi:
 
                     // Grouping on guid plus all name fields gives one row per section. The names
                     // are part of the key, so a guid that came back with two spellings would show
@@ -234,7 +234,7 @@ namespace BririLix.Evvavo.OlcmeDegerlendirme.Operasyon
                     gridView.PopulateColumns();
                     gridView.BestFitColumns();
                     break;
-                case YazdirmaTipi.Ogrenci:
+                case YazdirmaTipi.OgrenciListesi:
                     var ogrenciler = dataSource.OrderBy(x => x.subeadi).ThenBy(x => x.okulduzeyadi).ThenBy(x => x.sinifduzeyadi).ThenBy(x => x.snfsubeadi).ThenBy(x => x.adi).ToList();
                     gridControl.DataSource = null;
                     gridControl.DataSource = ogrenciler;
@@ -405,7 +405,7 @@ namespace BririLix.Evvavo.OlcmeDegerlendirme.Operasyon
                 var tip = lookupYazdirmaTipi.EditValue;
                 switch ((mdl_1136_checkup.YazdirmaTipi)tip)
                 {
-                    case mdl_1136_checkup.YazdirmaTipi.SinifSube:
+                    case mdl_1136_checkup.YazdirmaTipi.SinifSubeListesi:
                         var secilenSube = (List<SINIFSUBELISTESI>)gridControl.DataSource;
                         foreach (var item in secilenSube.Where(x => x.sec))
                         {
@@ -459,7 +459,7 @@ namespace BririLix.Evvavo.OlcmeDegerlendirme.Operasyon
                             }
                         }
                         break;
-                    case mdl_1136_checkup.YazdirmaTipi.Ogrenci:
+                    case mdl_1136_checkup.YazdirmaTipi.OgrenciListesi:
                         // In Ogrenci mode the checked grid rows are exported directly. Each one
                         // still lands in its own section's subfolder.
                         var ogrenciListesi = (List<DATA>)gridControl.DataSource;
