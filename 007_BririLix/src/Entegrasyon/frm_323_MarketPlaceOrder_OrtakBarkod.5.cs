@@ -152,8 +152,8 @@ namespace BririLix.Entegrasyon
                         IDataResult<List<MarketPlaceOrder>> getOrdersResult = marketPlaceManagementService.GetOrders(request);
                         if (!getOrdersResult.Success)
                         {
-                            _tl.MesajGoster(Text, result: getOrdersResult.Message,
-                                buttons: MessageBoxButtons.OK, icon: MessageBoxIcon.Asterisk);
+                            _tl.MesajGoster(Text, mesaj: getOrdersResult.Message,
+                                btnmessage: MessageBoxButtons.OK, iconmessage: MessageBoxIcon.Asterisk);
                             return;
                         }
                         // The cargo settings are loaded after the split has already been
@@ -395,8 +395,8 @@ namespace BririLix.Entegrasyon
                             }
                         }
 
-                        _tl.MesajGoster(Text, result: "Paket Bölme İşlemi Tamamlandı.!",
-                            buttons: MessageBoxButtons.OK, icon: MessageBoxIcon.Asterisk);
+                        _tl.MesajGoster(Text, mesaj: "Paket Bölme İşlemi Tamamlandı.!",
+                            btnmessage: MessageBoxButtons.OK, iconmessage: MessageBoxIcon.Asterisk);
 
                         dockPaketBöl.Visibility = DockVisibility.Hidden;
                     }
@@ -405,8 +405,8 @@ namespace BririLix.Entegrasyon
                         // On a rejected split the marketplace's message is appended to the error
                         // text, nothing is written locally, and the list is not refreshed because
                         // of the return.
-                        _tl.MesajGoster(Text, result: "Paket Bölme İşlemi Yapılamadı.!" + Tools.getstring(splitPackageResult.Message),
-                            buttons: MessageBoxButtons.OK, icon: MessageBoxIcon.Asterisk);
+                        _tl.MesajGoster(Text, mesaj: "Paket Bölme İşlemi Yapılamadı.!" + Tools.getstring(splitPackageResult.Message),
+                            btnmessage: MessageBoxButtons.OK, iconmessage: MessageBoxIcon.Asterisk);
 
                         dockPaketBöl.Visibility = DockVisibility.Hidden;
                         return;
@@ -494,8 +494,8 @@ namespace BririLix.Entegrasyon
                         IDataResult<List<MarketPlaceOrder>> getOrdersResult = marketPlaceManagementService.GetOrders(request);
                         if (!getOrdersResult.Success)
                         {
-                            _tl.MesajGoster(Text, result: getOrdersResult.Message,
-                                buttons: MessageBoxButtons.OK, icon: MessageBoxIcon.Asterisk);
+                            _tl.MesajGoster(Text, mesaj: getOrdersResult.Message,
+                                btnmessage: MessageBoxButtons.OK, iconmessage: MessageBoxIcon.Asterisk);
                             return;
                         }
                         var CargoCompanyList = _mdl314.GetAllCargoCompanySettings();
@@ -696,15 +696,15 @@ namespace BririLix.Entegrasyon
                             }
                         }
 
-                        _tl.MesajGoster(Text, result: "Paket Bölme İşlemi Tamamlandı.!",
-                            buttons: MessageBoxButtons.OK, icon: MessageBoxIcon.Asterisk);
+                        _tl.MesajGoster(Text, mesaj: "Paket Bölme İşlemi Tamamlandı.!",
+                            btnmessage: MessageBoxButtons.OK, iconmessage: MessageBoxIcon.Asterisk);
 
                         dockPaketBöl.Visibility = DockVisibility.Hidden;
                     }
                     else
                     {
-                        _tl.MesajGoster(Text, result: "Paket Bölme İşlemi Yapılamadı.!" + Tools.getstring(splitPackageResult.Message),
-                            buttons: MessageBoxButtons.OK, icon: MessageBoxIcon.Asterisk);
+                        _tl.MesajGoster(Text, mesaj: "Paket Bölme İşlemi Yapılamadı.!" + Tools.getstring(splitPackageResult.Message),
+                            btnmessage: MessageBoxButtons.OK, iconmessage: MessageBoxIcon.Asterisk);
 
                         dockPaketBöl.Visibility = DockVisibility.Hidden;
                         return;
