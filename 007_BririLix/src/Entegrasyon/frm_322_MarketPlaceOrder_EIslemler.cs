@@ -25,6 +25,8 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
+using ApiRoutes = Reel.Core.Constants.ApiRoutes;
+using Reel.Infrastructure.UblTrServices;
 
 namespace BririLix.Entegrasyon
 {

@@ -12,10 +12,10 @@ using TeldaRia;
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using static BririLix.kutuphane;
 using Font = System.Drawing.Font;
 using FontStyle = System.Drawing.FontStyle;
 using SaveFileDialog = System.Windows.Forms.SaveFileDialog;
+using Tools = TeldaRia.Tools;
 namespace BririLix.Entegrasyon
 {
     public partial class frm_323_MarketPlaceOrder_OrtakBarkod : RibbonForm

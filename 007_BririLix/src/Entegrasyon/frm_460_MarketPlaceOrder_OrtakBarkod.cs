@@ -35,13 +35,13 @@ using System.Threading;
 using System.Windows.Forms;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement;
 using Color = System.Drawing.Color;
-using ControlItem = DevExpress.XtraLayout.ControlItem;
 using GridColumn = DevExpress.XtraGrid.Columns.GridColumn;
 using Image = System.Drawing.Image;
 using Point = System.Drawing.Point;
 using Rectangle = System.Drawing.Rectangle;
 using RectangleF = System.Drawing.RectangleF;
 using ThreadPriority = System.Threading.ThreadPriority;
+using TeldaRia.Utilities;
 
 namespace BririLix.Entegrasyon
 {

@@ -1,4 +1,5 @@
 using Utilities = TeldaRia.Utilities;
+using ApiRoutes = Reel.Core.Constants.ApiRoutes;
 namespace BririLix.TMS.Operasyon
 {
     using DevExpress.XtraBars;
@@ -10,21 +11,16 @@ namespace BririLix.TMS.Operasyon
     using Newtonsoft.Json;
     using Reel.Core;
     using Reel.Core.Constants;
-    using Reel.Core.Helpers;
-    using Reel.Core.Utilities.Loggers;
     using Reel.Core.Utilities.Results;
     using Reel.Entities.Concrete;
     using Reel.Entities.Dtos.EDocuments;
     using Reel.Entities.Dtos.TMSDespatches;
     using Reel.Entities.Dtos.TMSDespatchIncomeExpenses;
     using Reel.Entities.Dtos.TMSOrders;
-    using Reel.Entities.Dtos.TMSTariffs;
-    using BririLix.API.TMS.E_Fatura;
     using BririLix.API.TMS.Kartlar;
     using BririLix.API.TMS.Operasyonlar;
     using BririLix.SharedForms;
     using TeldaRia;
-    using TeldaRia.Extensions;
     using System;
     using System.Collections.Generic;
     using System.Data;

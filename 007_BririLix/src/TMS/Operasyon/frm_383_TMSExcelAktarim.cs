@@ -20,7 +20,6 @@ using Reel.Entities.ViewModels.TMSOrderLineDetailViewModels;
 using Reel.Entities.ViewModels.TMSOrderLineViewModels;
 using Reel.Entities.ViewModels.TMSOrderViewModels;
 using Reel.Entities.ViewModels.VehicleTypeViewModels;
-using ReelFinance.Tools;
 using BririLix.Sistem;
 using BririLix.SharedForms;
 using TeldaRia;
@@ -32,6 +31,8 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using Tools = TeldaRia.Tools;
+using ApiRoutes = Reel.Core.Constants.ApiRoutes;
+using Messages = Reel.Core.Constants.Messages;
 
 namespace BririLix.TMS.Operasyon
 {
