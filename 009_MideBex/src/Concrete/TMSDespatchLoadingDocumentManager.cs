@@ -148,10 +148,10 @@ namespace MideBex.Concrete
             {
                 List<TMSDespatchLoadingDocumentDetailSelectDto> details = tmsDespatchDocument.TMSDespatchLoadingDocumentDetails;
                 // A line counts as missing paperwork when its file is null or zero bytes; such
-                // lines are only allowed under the EksikEvrak status.
+                // lines are only allowed under the MissingDocument status.
                 bool fileIsEmpty = details.Any(x => x.FileContent is null || x.FileContent.Length == 0);
                 TMSDespatchDocumentStatus status = (TMSDespatchDocumentStatus)tmsDespatchDocument.Statu;
-                if (fileIsEmpty && status !=TMSDespatchDocumentStatus.EksikEvrak)
+                if (fileIsEmpty && status !=TMSDespatchDocumentStatus.MissingDocument)
                 {
                     return new ErrorDataResult<TMSDespatchLoadingDocument>("Eksik Evrak Bulunmaktadır! Evrakın statusu Eksik Evrak olarak seçilmelidir!");
                 }
@@ -165,14 +165,14 @@ namespace MideBex.Concrete
                 // The block description lists each missing line as
                 // DocumentType_DocumentReferenceNumber joined by ';', for example "1_A12;3_B7".
                 // The loop adds a trailing ';' that is trimmed below.
-                if (status ==TMSDespatchDocumentStatus.EksikEvrak)
+                if (status ==TMSDespatchDocumentStatus.MissingDocument)
                 {
                     string documentTypeNames = string.Empty;
                     foreach (var item in details.Where(x => x.FileContent is null || x.FileContent.Length == 0))
                     {
                         documentTypeNames = documentTypeNames + item.DocumentType + "_" + item.DocumentReferenceNumber + ";";
                     }
-                    // This guard matters because EksikEvrak can be chosen with every file present,
+                    // This guard matters because MissingDocument can be chosen with every file present,
                     // which leaves the string empty.
                     if (documentTypeNames.Length > 0)
                     {
@@ -186,10 +186,10 @@ namespace MideBex.Concrete
                     tmsDespatchDocumentApp.IsBlocked = false;
                     tmsDespatchDocumentApp.BlockeDescription = string.Empty;
                 }
-                if (status == TMSDespatchDocumentStatus.Orjinal)
+                if (status == TMSDespatchDocumentStatus.Original)
                 {
                     // Completion is stamped only on insert, so updating an existing document to
-                    // Orjinal keeps its earlier completion fields. The original-receipt fields
+                    // Original keeps its earlier completion fields. The original-receipt fields
                     // below are always stamped.
                     if(tmsDespatchDocument.Id == 0)
                     {
@@ -203,7 +203,7 @@ namespace MideBex.Concrete
                     tmsDespatchDocumentApp.OriginalDate = tmsDespatchDocumentApp.DocumentDate;
                     tmsDespatchDocumentApp.OriginalUserId = tmsDespatchDocumentApp.CreatedBy;
                 }
-                else if (status == TMSDespatchDocumentStatus.Tamamlandý)
+                else if (status == TMSDespatchDocumentStatus.Completed)
                 {
                     tmsDespatchDocumentApp.IsCompleted = true;
                     tmsDespatchDocumentApp.CompletedDate = tmsDespatchDocumentApp.DocumentDate;
@@ -261,7 +261,7 @@ namespace MideBex.Concrete
                             // The attachment is keyed by the saved line's Id, which is available
                             // only after the line's Add or Update.
                             attachmentFile.TableId = tMSDespatchDocumentDetailApp.Id.ToString();
-                            IDataResult<Entities.Concrete.Attachment> resultFile = _attachmentService.SaveFile(attachmentFile);
+                            IDataResult<Reel.Entities.Concrete.Attachment> resultFile = _attachmentService.SaveFile(attachmentFile);
                             if (!resultFile.Success)
                             {
                                 // Returning before Complete disposes the scope, which rolls back

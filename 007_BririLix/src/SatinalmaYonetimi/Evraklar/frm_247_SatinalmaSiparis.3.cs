@@ -1,4 +1,5 @@
 using Utilities = TeldaRia.Utilities;
+using Tools = TeldaRia.Tools;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
@@ -6,10 +7,7 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using ReelClassLibrary.MIKRO.ORTAK;
 using ReelClassLibrary.ORTAK.ENUM;
-using ReelErpParams;
-using ReelErpParams.NesneAyar;
 using WelmeVia;
-using ReelErpTables.MIKRO.ORTAK;
 using BririLix;
 using ZallaNix.MIKRO.MDL;
 using JalmeRia;

@@ -1,4 +1,5 @@
 using System;
+using CARI_HESAPLAR = ReelClassLibrary.MIKRO.Tables.CARI_HESAPLAR;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
@@ -27,7 +28,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.Printing.Model;
 using TeldaRia;
 using DevExpress.XtraEditors.Repository;
-using static DevExpress.XtraPrinting.Native.ExportOptionsPropertiesNames;
 
 namespace BririLix.SatinalmaYonetimi.Operasyonlar
 {

@@ -17,6 +17,8 @@ using System.Linq;
 using System.Windows.Forms;
 using static ZallaNix.TMS.Evraklar.mdl_366_VeltatixTMSOrders;
 using TeldaRia.Utilities;
+using ApiRoutes = Reel.Core.Constants.ApiRoutes;
+using Messages = Reel.Core.Constants.Messages;
 
 namespace BririLix.TMS.Evraklar
 {

@@ -18,14 +18,15 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using static Reel.Entities.Enums.Mikro;
-using Params = JalmeRia.Params.Params;
+using Reel.Entities.Enums.Mikro;
 using Utilities = TeldaRia.Utilities;
 using Tools = TeldaRia.Tools;
 using static ZallaNix.Valtavo.Kartlar.mdl457;
 using System.Runtime.Remoting.Messaging;
 using System.Data;
 using Reel.Entities.ViewModels.IxvaToViewModels.StockViewModels;
+using STOKLAR = WelmeVia.MIKRO.Ortak.STOKLAR;
+using CARI_HESAP_ADRESLERI = WelmeVia.MIKRO.Ortak.CARI_HESAP_ADRESLERI;
 
 namespace BririLix.Valtavo.Kartlar
 {
