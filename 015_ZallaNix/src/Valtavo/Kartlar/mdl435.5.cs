@@ -13,6 +13,14 @@ using DalleDex.StokYonetimi.Kartlar;
 using TeldaRia;
 using TeldaRia.Utilities;
 using RestSharp;
+using Reel.Core.Utilities.Results;
+using ReelClassLibrary.MIKRO.Tables;
+using ReelClassLibrary.ORTAK.ENUM;
+using Reel.Entities.ViewModels.IxvaToViewModels.StockViewModels;
+using Reel.Entities.Enums;
+using BARKOD_TANIMLARI = WelmeVia.MIKRO.Ortak.BARKOD_TANIMLARI;
+using MULTIKOD_TANIMLARI = WelmeVia.MIKRO.Ortak.MULTIKOD_TANIMLARI;
+using STOKLAR = WelmeVia.MIKRO.Ortak.STOKLAR;
 
 namespace ZallaNix.Valtavo.Kartlar
 {
