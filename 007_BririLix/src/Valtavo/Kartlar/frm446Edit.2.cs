@@ -357,7 +357,7 @@ namespace BririLix.Valtavo.Kartlar
 				}
 
 				// A cheque due date in or before the year 1900 is taken as not entered.
-				if (_dataOdemePlani.Where(x => x.OdemeCinsi == CINS.CEK).Any(x => x.Vade.getdate().Date.Year <= 1900))
+				if (_dataOdemePlani.Where(x => x.OdemeCinsi == CINS.Cek).Any(x => x.Vade.getdate().Date.Year <= 1900))
 				{
 					_tl.ShowWarningMessage(this, Text, "Çek Vadesini Belirtiniz!");
 					return;

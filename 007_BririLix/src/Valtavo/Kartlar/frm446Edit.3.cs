@@ -284,8 +284,8 @@ namespace BririLix.Valtavo.Kartlar
             {
                 Aciklama = "",
                 OdemeTarihi = DateTime.Now,
-                OdemeCinsi = CINS.SECINIZ,
-                OdemeTipi = ODEMETIPLERI.SeciniZ,
+                OdemeCinsi = CINS.Undefined,
+                OdemeTipi = ODEMETIPLERI.Undefined,
                 Doviz = cmbTedarikciDoviz.Text,
                 DovizNo = cmbTedarikciDoviz.SelectedIndex
             });

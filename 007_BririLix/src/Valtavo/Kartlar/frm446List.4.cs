@@ -349,19 +349,19 @@ namespace BririLix.Valtavo.Kartlar
                 //Yurt İçi Aktif Siparişler
                 _dataOSRYurtIciAktif = new List<OSRSiparisListView>();
                 // Each tab lists the newest orders first, by CreatedDate.
-                _dataOSRYurtIciAktif = filteredOsrAll.Where(o => _idsAktif.Contains(o.Statu) && o.OSRSiparisTipi == OSRSiparisTipi.YurtIci).OrderByDescending(x => x.CreatedDate).ToList();
+                _dataOSRYurtIciAktif = filteredOsrAll.Where(o => _idsAktif.Contains(o.Statu) && o.OSRSiparisTipi == OSRSiparisTipi.YURTICI).OrderByDescending(x => x.CreatedDate).ToList();
 
                 //Yurt Dışı Aktif Siparişler
                 _dataOSRYurtDisiAktif = new List<OSRSiparisListView>();
-                _dataOSRYurtDisiAktif = filteredOsrAll.Where(o => _idsAktif.Contains(o.Statu) && o.OSRSiparisTipi == OSRSiparisTipi.YurtDisi).OrderByDescending(x => x.CreatedDate).ToList();
+                _dataOSRYurtDisiAktif = filteredOsrAll.Where(o => _idsAktif.Contains(o.Statu) && o.OSRSiparisTipi == OSRSiparisTipi.YURTDISI).OrderByDescending(x => x.CreatedDate).ToList();
 
                 //Yurt İçi Tamamlanan Siparişler
                 _dataOSRYurtIciTamamlanan = new List<OSRSiparisListView>();
-                _dataOSRYurtIciTamamlanan = filteredOsrAll.Where(o => _idsTamalanan.Contains(o.Statu) && o.OSRSiparisTipi == OSRSiparisTipi.YurtIci).OrderByDescending(x => x.CreatedDate).ToList();
+                _dataOSRYurtIciTamamlanan = filteredOsrAll.Where(o => _idsTamalanan.Contains(o.Statu) && o.OSRSiparisTipi == OSRSiparisTipi.YURTICI).OrderByDescending(x => x.CreatedDate).ToList();
 
                 //Yurt Dışı Tamamlanan Siparişler
                 _dataOSRYurtDisiTamamlanan = new List<OSRSiparisListView>();
-                _dataOSRYurtDisiTamamlanan = filteredOsrAll.Where(o => _idsTamalanan.Contains(o.Statu) && o.OSRSiparisTipi == OSRSiparisTipi.YurtDisi).OrderByDescending(x => x.CreatedDate).ToList();
+                _dataOSRYurtDisiTamamlanan = filteredOsrAll.Where(o => _idsTamalanan.Contains(o.Statu) && o.OSRSiparisTipi == OSRSiparisTipi.YURTDISI).OrderByDescending(x => x.CreatedDate).ToList();
 
                 //Sipariş İptaller
                 _dataOSRIptal = new List<OSRSiparisListView>();

@@ -226,24 +226,24 @@ namespace BririLix.Valtavo.Kartlar
                 // CreatedDate first. Going by the tab captions, 0 is TL, 1 is USD and 2 is EUR. A
                 // row whose type and currency pair has no tab here, such as foreign with 0 or any
                 // other number, is loaded but shown on no tab.
-                _dataOSRYurtDisiUSD = tumProje.Where(o => o.OSRSiparisTipi == OSRSiparisTipi.YurtDisi && o.TedarikciDovizNo == 1).OrderByDescending(x => x.CreatedDate).ToList();
+                _dataOSRYurtDisiUSD = tumProje.Where(o => o.OSRSiparisTipi == OSRSiparisTipi.YURTDISI && o.TedarikciDovizNo == 1).OrderByDescending(x => x.CreatedDate).ToList();
 
                 //aktif yurtdışı EURO
                 _dataOSRYurtDisiEURO = new List<mdl446.CRDE>();
-                _dataOSRYurtDisiEURO = tumProje.Where(o => o.OSRSiparisTipi == OSRSiparisTipi.YurtDisi && o.TedarikciDovizNo == 2).OrderByDescending(x => x.CreatedDate).ToList();
+                _dataOSRYurtDisiEURO = tumProje.Where(o => o.OSRSiparisTipi == OSRSiparisTipi.YURTDISI && o.TedarikciDovizNo == 2).OrderByDescending(x => x.CreatedDate).ToList();
 
 
                 //aktif yurtici TL
                 _dataOSRYurtIciTL = new List<mdl446.CRDE>();
-                _dataOSRYurtIciTL = tumProje.Where(o => o.OSRSiparisTipi == OSRSiparisTipi.YurtIci && o.TedarikciDovizNo == 0).OrderByDescending(x => x.CreatedDate).ToList();
+                _dataOSRYurtIciTL = tumProje.Where(o => o.OSRSiparisTipi == OSRSiparisTipi.YURTICI && o.TedarikciDovizNo == 0).OrderByDescending(x => x.CreatedDate).ToList();
 
                 //aktif yurtici USD
                 _dataOSRYurtIciUSD = new List<mdl446.CRDE>();
-                _dataOSRYurtIciUSD = tumProje.Where(o => o.OSRSiparisTipi == OSRSiparisTipi.YurtIci && o.TedarikciDovizNo == 1).OrderByDescending(x => x.CreatedDate).ToList();
+                _dataOSRYurtIciUSD = tumProje.Where(o => o.OSRSiparisTipi == OSRSiparisTipi.YURTICI && o.TedarikciDovizNo == 1).OrderByDescending(x => x.CreatedDate).ToList();
 
                 //aktif yurtici EURO
                 _dataOSRYurtIciEURO = new List<mdl446.CRDE>();
-                _dataOSRYurtIciEURO = tumProje.Where(o => o.OSRSiparisTipi == OSRSiparisTipi.YurtIci && o.TedarikciDovizNo == 2).OrderByDescending(x => x.CreatedDate).ToList();
+                _dataOSRYurtIciEURO = tumProje.Where(o => o.OSRSiparisTipi == OSRSiparisTipi.YURTICI && o.TedarikciDovizNo == 2).OrderByDescending(x => x.CreatedDate).ToList();
 
                 //aktif
                 RefreshGridYurtdisiUSD();

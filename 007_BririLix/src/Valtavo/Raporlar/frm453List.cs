@@ -761,7 +761,7 @@ namespace BririLix.Valtavo.Raporlar
                     OSRDetayGuid = item.OSRDetayGuid,
 
                     CreatedDate = item.CreatedDate,
-                    OSRSiparisTipi = item.OSRSiparisTipi,
+                    OSRSiparisTipi = (mdl453.OSRSiparisTipi)item.OSRSiparisTipi,
                     Statu = (OSRStatu)item.Statu,
                     KaliteKontrolStatu = item.KaliteKontrolStatu,
                     SorumlulukMerkezi = item.SorumlulukMerkezi,
@@ -832,19 +832,19 @@ namespace BririLix.Valtavo.Raporlar
                 _dataOSRYurtIciAktif = new List<mdl453.OSRKaliteKontrolListView>();
                 // The domestic and foreign split uses OSRSiparisTipi. The cancelled list is not
                 // split, so both order types appear on one tab.
-                _dataOSRYurtIciAktif = kaliteKontrolList.Where(o => aktifSiparisler.Contains((int)o.Statu) && o.OSRSiparisTipi == mdl453.OSRSiparisTipi.YurtIci).OrderByDescending(x => x.CreatedDate).ToList();
+                _dataOSRYurtIciAktif = kaliteKontrolList.Where(o => aktifSiparisler.Contains((int)o.Statu) && o.OSRSiparisTipi == mdl453.OSRSiparisTipi.YURTICI).OrderByDescending(x => x.CreatedDate).ToList();
 
                 // Yurt Dışı Aktif Siparişler
                 _dataOSRYurtDisiAktif = new List<mdl453.OSRKaliteKontrolListView>();
-                _dataOSRYurtDisiAktif = kaliteKontrolList.Where(o => aktifSiparisler.Contains((int)o.Statu) && o.OSRSiparisTipi == mdl453.OSRSiparisTipi.YurtDisi).OrderByDescending(x => x.CreatedDate).ToList();
+                _dataOSRYurtDisiAktif = kaliteKontrolList.Where(o => aktifSiparisler.Contains((int)o.Statu) && o.OSRSiparisTipi == mdl453.OSRSiparisTipi.YURTDISI).OrderByDescending(x => x.CreatedDate).ToList();
 
                 // Yurt İçi Tamamlanan Siparişler
                 _dataOSRYurtIciTamamlanan = new List<mdl453.OSRKaliteKontrolListView>();
-                _dataOSRYurtIciTamamlanan = kaliteKontrolList.Where(o => tamamlananSiparisler.Contains((int)o.Statu) && o.OSRSiparisTipi == mdl453.OSRSiparisTipi.YurtIci).OrderByDescending(x => x.CreatedDate).ToList();
+                _dataOSRYurtIciTamamlanan = kaliteKontrolList.Where(o => tamamlananSiparisler.Contains((int)o.Statu) && o.OSRSiparisTipi == mdl453.OSRSiparisTipi.YURTICI).OrderByDescending(x => x.CreatedDate).ToList();
 
                 // Yurt Dışı Tamamlanan Siparişler
                 _dataOSRYurtDisiTamamlanan = new List<mdl453.OSRKaliteKontrolListView>();
-                _dataOSRYurtDisiTamamlanan = kaliteKontrolList.Where(o => tamamlananSiparisler.Contains((int)o.Statu) && o.OSRSiparisTipi == mdl453.OSRSiparisTipi.YurtDisi).OrderByDescending(x => x.CreatedDate).ToList();
+                _dataOSRYurtDisiTamamlanan = kaliteKontrolList.Where(o => tamamlananSiparisler.Contains((int)o.Statu) && o.OSRSiparisTipi == mdl453.OSRSiparisTipi.YURTDISI).OrderByDescending(x => x.CreatedDate).ToList();
 
                 // İptal Siparişler
                 _dataOSRIptal = new List<mdl453.OSRKaliteKontrolListView>();
