@@ -7,6 +7,7 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using static ZallaNix.Evvavo.OlcmeDegerlendirme.Operasyon.mdl_1136_checkup;
+using ZallaNix.Evvavo.OlcmeDegerlendirme.Operasyon;
 
 namespace BririLix.Evvavo.OlcmeDegerlendirme.Operasyon
 {
