@@ -22,6 +22,7 @@ using Newtonsoft.Json;
 using BririLix.SharedForms;
 using Reel.Infrastructure.MarketPlaces.Dtos.Shopify;
 using Reel.Infrastructure.MarketPlaces.Dtos.Koctas;
+using static ZallaNix.Entegrasyon.mdl_163_PazaryeriEntegrasyon;
 
 namespace BririLix.Entegrasyon
 {
@@ -92,7 +93,7 @@ namespace BririLix.Entegrasyon
             {
                 // The only difference from the Koctas transfer is this second argument. Already
                 // transferred rows are always filtered out, so they are not sent again.
-                var ret = mdl.siparisaktar(list.Where(x => x.sec && x.aktarildi == false).ToList(), 17);
+                var ret = mdl.siparisaktar(list.Where(x => x.sec && x.aktarildi == false).ToList(), 17, 0);
                 if (ret.Basarili == true)
                 {
                     tl.MesajGoster(this.Text, "İşlem Başarılı", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -246,7 +247,7 @@ namespace BririLix.Entegrasyon
 
             if (list.Where(x => x.sec && x.aktarildi == false).ToList().Count() > 0)
             {
-                var ret = mdl.siparisaktar(list.Where(x => x.sec && x.aktarildi == false).ToList(),16);
+                var ret = mdl.siparisaktar(list.Where(x => x.sec && x.aktarildi == false).ToList(),16, 0);
                 if (ret.Basarili == true)
                 {
                     tl.MesajGoster(this.Text, "İşlem Başarılı", MessageBoxButtons.OK, MessageBoxIcon.Information);

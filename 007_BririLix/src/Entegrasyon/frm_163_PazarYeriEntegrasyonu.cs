@@ -341,7 +341,7 @@ namespace BririLix.Entegrasyon
                 {
                     // Sends only ticked rows whose aktarildi flag is false, the same filter used
                     // in the check above.
-                    DefaultReturn drt = mdl.siparisaktar(gelenlist.Where(x => x.sec == true && x.aktarildi == false).ToList(), 1);
+                    DefaultReturn drt = mdl.siparisaktar(gelenlist.Where(x => x.sec == true && x.aktarildi == false).ToList(), 1, 0);
                     if (drt.Basarili)
                     {
                         tl.MesajGoster("Bilgi", "İşlem Başarılı", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Question);
