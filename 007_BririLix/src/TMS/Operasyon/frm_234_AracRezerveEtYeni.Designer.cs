@@ -672,14 +672,14 @@ namespace BririLix.TMS.Operasyon
             // 
             // IsWithholding
             // 
-            this.IsWithholding.EditValue = ReelClassLibrary.ORTAK.ENUM.EvetHayir.Seciniz;
+            this.IsWithholding.EditValue = ReelClassLibrary.ORTAK.ENUM.EvetHayir.Undefined;
             this.IsWithholding.Location = new System.Drawing.Point(7, 632);
             this.IsWithholding.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.IsWithholding.Name = "IsWithholding";
             this.IsWithholding.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.IsWithholding.Properties.Items.AddRange(new DevExpress.XtraEditors.Controls.ImageComboBoxItem[] {
-            new DevExpress.XtraEditors.Controls.ImageComboBoxItem("Seçiniz..", ReelClassLibrary.ORTAK.ENUM.EvetHayir.Seciniz, 0),
+            new DevExpress.XtraEditors.Controls.ImageComboBoxItem("Seçiniz..", ReelClassLibrary.ORTAK.ENUM.EvetHayir.Undefined, 0),
             new DevExpress.XtraEditors.Controls.ImageComboBoxItem("Hayır", ReelClassLibrary.ORTAK.ENUM.EvetHayir.Hayir, 1),
             new DevExpress.XtraEditors.Controls.ImageComboBoxItem("Evet", ReelClassLibrary.ORTAK.ENUM.EvetHayir.Evet, 2)});
             this.IsWithholding.Size = new System.Drawing.Size(266, 22);

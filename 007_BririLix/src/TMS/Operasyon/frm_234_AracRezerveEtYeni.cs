@@ -66,7 +66,7 @@ namespace BririLix.TMS.Operasyon
             // and sets the 70 percent rate.
             cmbWithholdingRate.Properties.Items.AddEnum<TMSWithholdingRates>();
             cmbWithholdingRate.SelectedIndex = 1;
-            IsWithholding.EditValue = YesNoTypes.Yes;
+            IsWithholding.EditValue = YesNoTypes.Evet;
             IsWithholding.SelectedIndex = 2;
 
             SetParameters();
@@ -308,7 +308,7 @@ namespace BririLix.TMS.Operasyon
 
                 // A rate must be chosen only when withholding is Yes. The Select entry counts as
                 // no choice.
-                if ((YesNoTypes)IsWithholding.EditValue == YesNoTypes.Yes && (TMSWithholdingRates)cmbWithholdingRate.EditValue == TMSWithholdingRates.Select)
+                if ((YesNoTypes)IsWithholding.EditValue == YesNoTypes.Evet && (TMSWithholdingRates)cmbWithholdingRate.EditValue == TMSWithholdingRates.Select)
                 {
                     _tl.ShowWarningMessage(this, this.Text, "Uygulanacak Tevkifat Oranını Giriniz!");
                     cmbWithholdingRate.Select();
@@ -509,7 +509,7 @@ namespace BririLix.TMS.Operasyon
         /// </summary>
         private void IsWithholding_EditValueChanged(object sender, EventArgs e)
         {
-            if ((YesNoTypes)IsWithholding.EditValue == YesNoTypes.Yes)
+            if ((YesNoTypes)IsWithholding.EditValue == YesNoTypes.Evet)
             {
                 layoutControlItemWithholdingRate.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
                 cmbWithholdingRate.EditValue = TMSWithholdingRates.Withholding_70_Per;

@@ -368,9 +368,9 @@ namespace BririLix.Valtavo.Kartlar
                     Name = item.Name,
                     StockId = item.Id,
                     VergiPointer = 0,
-                    OtvUygulama = OTVUygulamaTipleri.Otv_Uygulanmaz,
+                    OtvUygulama = OTVUygulamaTipleri.Yok,
                     OtvOranTutar = 0,
-                    OtvListeNo = OTVListeNo.Liste_uygulanmaz,
+                    OtvListeNo = OTVListeNo.Yok,
                     Katsayi = 0,
                     BirimAdi = ""
                 };

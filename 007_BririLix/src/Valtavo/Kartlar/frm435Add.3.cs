@@ -205,7 +205,7 @@ namespace BririLix.Valtavo.Kartlar
 
                 // The excise amount and list number are needed only when an excise type other than
                 // none is chosen.
-                if (ot != OTVUygulamaTipleri.OTVYok)
+                if (ot != OTVUygulamaTipleri.Yok)
                 {
                     ConditionValidationRule emptyControl18 = new ConditionValidationRule()
                     {
@@ -534,7 +534,7 @@ namespace BririLix.Valtavo.Kartlar
                 // aligned.
                 OTVUygulamaTipleri ot = (OTVUygulamaTipleri)cmbOtvUygulama.SelectedIndex;
 
-                if (ot == OTVUygulamaTipleri.OTVYok)
+                if (ot == OTVUygulamaTipleri.Yok)
                 {
                     clcOtvTutarOran.EditValue = null;
                     // With no excise, the list number is set to the first item rather than left

@@ -53,7 +53,7 @@ namespace BririLix.Valtavo.Kartlar
             }
             // BarkodNo is editable only when the row's OtomatikBarkod is Yes. Both No and Default
             // lock it, whatever the unit number.
-            if (otomatikBarkod == YesNoTypes.No || otomatikBarkod == YesNoTypes.Default)
+            if (otomatikBarkod == YesNoTypes.Hayir || otomatikBarkod == YesNoTypes.Undefined)
             {
                 if (view.FocusedColumn.FieldName == "BarkodNo")
                 {
@@ -73,7 +73,7 @@ namespace BririLix.Valtavo.Kartlar
                 {
                     BirimNo = 3,
                     BirimAdi = "KARTON",
-                    OtomatikBarkod = YesNoTypes.No,
+                    OtomatikBarkod = YesNoTypes.Hayir,
                     Katsayi = null,
                     KatsayiString = string.Empty,
 
@@ -107,7 +107,7 @@ namespace BririLix.Valtavo.Kartlar
                 {
                     BirimNo = 5,
                     BirimAdi = "ADET",
-                    OtomatikBarkod = YesNoTypes.Yes,
+                    OtomatikBarkod = YesNoTypes.Evet,
                     Katsayi = null,
                     KatsayiString = string.Empty,
                     BarkodNo= string.Empty

@@ -245,7 +245,7 @@ namespace BririLix.Valtavo.Kartlar
             {
                 BirimNo = 1,
                 BirimAdi = string.Empty,
-                OtomatikBarkod = YesNoTypes.No,
+                OtomatikBarkod = YesNoTypes.Hayir,
                 Katsayi = StartCodeNumbers,
                 KatsayiString = string.Empty
 
@@ -256,7 +256,7 @@ namespace BririLix.Valtavo.Kartlar
             {
                 BirimNo = 2,
                 BirimAdi = "KOLİ",
-                OtomatikBarkod = YesNoTypes.No
+                OtomatikBarkod = YesNoTypes.Hayir
             });
 
             // The grid is bound straight to _stokBirimleri, so edits in the grid change these same

@@ -101,7 +101,7 @@ namespace BririLix.Valtavo.Kartlar
             
             // EŞİT OTOMATİKBARKOD
 
-            if(OtomatikBarkod == Reel.Entities.Enums.YesNoTypes.Evet || OtomatikBarkod == Reel.Entities.Enums.YesNoTypes.Hayır)
+            if(OtomatikBarkod == Reel.Entities.Enums.YesNoTypes.Evet || OtomatikBarkod == Reel.Entities.Enums.YesNoTypes.Hayir)
             {
                 if(view.FocusedColumn.FieldName == "BarkodNo")
                 {
@@ -115,7 +115,7 @@ namespace BririLix.Valtavo.Kartlar
             if(!_stokBirimleri.Any(x => x.BirimNo == 3))
             {
                 _stokBirimleri.Add(new Reel.Entities.ViewModels.IxvaToViewModels.StockViewModels.StockUnitAddViewModelHDF
-                { BirimNo = 3, BirimAdi = "KARTON", OtomatikBarkod = Reel.Entities.Enums.YesNoTypes.Hayır, Katsayi = null, KatsayiString = string.Empty });
+                { BirimNo = 3, BirimAdi = "KARTON", OtomatikBarkod = Reel.Entities.Enums.YesNoTypes.Hayir, Katsayi = null, KatsayiString = string.Empty });
                 RefreshStokBirimler();
             }
             
@@ -137,7 +137,7 @@ namespace BririLix.Valtavo.Kartlar
             else if (!_stokBirimleri.Any(x => x.BirimNo == 5))
             {
                 _stokBirimleri.Add(new Reel.Entities.ViewModels.IxvaToViewModels.StockViewModels.StockUnitAddViewModelHDF
-                { BirimNo = 5, BirimAdi = "ADET", OtomatikBarkod = Reel.Entities.Enums.YesNoTypes.Hayır, Katsayi = null, KatsayiString = string.Empty });
+                { BirimNo = 5, BirimAdi = "ADET", OtomatikBarkod = Reel.Entities.Enums.YesNoTypes.Hayir, Katsayi = null, KatsayiString = string.Empty });
                 RefreshStokBirimler();
             }
             

@@ -245,7 +245,7 @@ namespace BririLix.Valtavo.Kartlar
             {
                 BirimNo = 1,
                 BirimAdi = string.Empty,
-                OtomatikBarkod = YesNo.Hayır,
+                OtomatikBarkod = YesNo.Hayir,
                 Katsayi = katsayi,
                 KatsayiString = string.Empty
             });
@@ -256,7 +256,7 @@ namespace BririLix.Valtavo.Kartlar
             {
                 BirimNo = 2,
                 BirimAdi = "KOLİ",
-                OtomatikBarkod = YesNo.Hayır,
+                OtomatikBarkod = YesNo.Hayir,
 
             });
 

@@ -763,7 +763,7 @@ namespace BririLix.Valtavo.Kartlar
                     // When "ÖTV Değiştir" is unchecked, these defaults are still passed to
                     // StokKdvGuncelle together with otvDegistir = false.
                     decimal otvOrani = 0;
-                    ReelClassLibrary.ORTAK.ENUM.OTVUygulamaTipleri otvUygulamaTipi = ReelClassLibrary.ORTAK.ENUM.OTVUygulamaTipleri.ALISTATUTARDAN;
+                    ReelClassLibrary.ORTAK.ENUM.OTVUygulamaTipleri otvUygulamaTipi = ReelClassLibrary.ORTAK.ENUM.OTVUygulamaTipleri.Alistatutardan;
                     ReelClassLibrary.ORTAK.ENUM.OTVListeNo otvListeNo = ReelClassLibrary.ORTAK.ENUM.OTVListeNo.OZELLISTE;
                     // The ÖTV fields are read only when the box is checked. An empty combo makes
                     // the enum cast throw, which lands in the catch below.
