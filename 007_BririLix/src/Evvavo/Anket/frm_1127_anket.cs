@@ -145,7 +145,7 @@ namespace BririLix.Evvavo.Anket
             // skip the server call.
             soru.soru_guid = Guid.Empty;
             soru.soru_baslik = string.Empty;
-            soru.soru_tipi = ReelClassLibrary.Evvavo.ENUM.ANKET_SORUTIPI.BIRTANE_SECENEK;
+            soru.soru_tipi = ReelClassLibrary.Evvavo.ENUM.ANKET_SORUTIPI.TekliSecim;
             soru.soru_dosyaeki = false;
             soru.soru_dosyayolu = string.Empty;
             soru.soru_senecekler = new List<REEL_ANKET_SECENEKLERI>();

@@ -288,7 +288,7 @@ namespace BririLix.IthalatYonetimi.Operasyonlar {
 				// value once, in order of first appearance, joined by ';'. For example, containers
 				// A, A, B give "A;B". The trailing separator is removed only when something was
 				// appended, so an empty list stays "".
-				var konteyner20dcs = yklmevrak.Containers.FindAll(x => x.Ebat == ReelClassLibrary.ORTAK.ENUM.KonteynerEbatlari.C20DC);
+				var konteyner20dcs = yklmevrak.Containers.FindAll(x => x.Ebat == ReelClassLibrary.ORTAK.ENUM.KonteynerEbatlari.DC20);
 				konteynerno = string.Empty;
 				string konsimentono = string.Empty;
 				foreach (var grouped in konteyner20dcs.GroupBy(x=>x.KonteynerNo)) {
@@ -313,7 +313,7 @@ namespace BririLix.IthalatYonetimi.Operasyonlar {
 				HucreBirlestirme(konteyner20dckonteynerno, rowIndex, konteyner20dckonteynerno, starrowindex, konteynerno, Color.Empty, Color.Silver, BorderLineStyle.Thin, SpreadsheetHorizontalAlignment.Right, SpreadsheetVerticalAlignment.Center);
 				HucreBirlestirme(konteyner20dckonsimentono, rowIndex, konteyner20dckonsimentono, starrowindex, konsimentono, Color.Empty, Color.Silver, BorderLineStyle.Thin, SpreadsheetHorizontalAlignment.Right, SpreadsheetVerticalAlignment.Center);
 
-				var konteyner40dcs = yklmevrak.Containers.FindAll(x => x.Ebat == ReelClassLibrary.ORTAK.ENUM.KonteynerEbatlari.C40DC);
+				var konteyner40dcs = yklmevrak.Containers.FindAll(x => x.Ebat == ReelClassLibrary.ORTAK.ENUM.KonteynerEbatlari.DC40);
 				// Both strings are reset for each size so that values from the previous size are
 				// not carried over.
 				konteynerno = string.Empty;
@@ -338,7 +338,7 @@ namespace BririLix.IthalatYonetimi.Operasyonlar {
 				HucreBirlestirme(konteyner40dckonteynerno, rowIndex, konteyner40dckonteynerno, starrowindex, konteynerno, Color.Empty, Color.Silver, BorderLineStyle.Thin, SpreadsheetHorizontalAlignment.Right, SpreadsheetVerticalAlignment.Center);
 				HucreBirlestirme(konteyner40dckonsimentono, rowIndex, konteyner40dckonsimentono, starrowindex, konsimentono, Color.Empty, Color.Silver, BorderLineStyle.Thin, SpreadsheetHorizontalAlignment.Right, SpreadsheetVerticalAlignment.Center);
 
-				var konteyneroverheights = yklmevrak.Containers.FindAll(x => x.Ebat == ReelClassLibrary.ORTAK.ENUM.KonteynerEbatlari.C40HC);
+				var konteyneroverheights = yklmevrak.Containers.FindAll(x => x.Ebat == ReelClassLibrary.ORTAK.ENUM.KonteynerEbatlari.HC40);
 				konteynerno = string.Empty;
 				konsimentono = string.Empty;
 				foreach (var grouped in konteyneroverheights.GroupBy(x => x.KonteynerNo)) {

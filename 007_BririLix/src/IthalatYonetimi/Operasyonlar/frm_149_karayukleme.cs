@@ -820,7 +820,7 @@ namespace BririLix.IthalatYonetimi.Operasyonlar
                 evrak.Evrak.NetAgirlik = clcNetAgirlik.Value;
                 evrak.Evrak.KapSayisi = Tools.Tamsayi(clcKapSayisi.Value);
                 evrak.Evrak.Onay = true;
-                evrak.Evrak.TasimaSekli = TasimaSekli.karayolu;
+                evrak.Evrak.TasimaSekli = TasimaSekli.Kara;
                 evrak.Detay = new List<REEL_OSR_YUKLEME_SATIR>();
                 // The save sends the live grid lists as they are. Edits made after this point but
                 // before the call would still be included.
@@ -997,7 +997,7 @@ namespace BririLix.IthalatYonetimi.Operasyonlar
         {            
             // Only a document of type 1 with road transport is looked up, matching the values used
             // when saving.
-            var result = mdlosr.YuklemeEvrakGetir(Utilities.Oturum.o, txtseri.Text, Tools.Tamsayi(txtsira.Text), 1, TasimaSekli.karayolu);
+            var result = mdlosr.YuklemeEvrakGetir(Utilities.Oturum.o, txtseri.Text, Tools.Tamsayi(txtsira.Text), 1, TasimaSekli.Kara);
             if (!result.Basarili)
             {
                 Loading.Close();

@@ -308,7 +308,7 @@ namespace BririLix.TMS.Operasyon
 
                 // A rate must be chosen only when withholding is Yes. The Select entry counts as
                 // no choice.
-                if ((YesNoTypes)IsWithholding.EditValue == YesNoTypes.Evet && (TMSWithholdingRates)cmbWithholdingRate.EditValue == TMSWithholdingRates.Select)
+                if ((YesNoTypes)IsWithholding.EditValue == YesNoTypes.Evet && (TMSWithholdingRates)cmbWithholdingRate.EditValue == TMSWithholdingRates.Undefined)
                 {
                     _tl.ShowWarningMessage(this, this.Text, "Uygulanacak Tevkifat Oranını Giriniz!");
                     cmbWithholdingRate.Select();
@@ -517,7 +517,7 @@ namespace BririLix.TMS.Operasyon
             else
             {
                 layoutControlItemWithholdingRate.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
-                cmbWithholdingRate.EditValue = TMSWithholdingRates.Select;
+                cmbWithholdingRate.EditValue = TMSWithholdingRates.Undefined;
             }
         }
 

@@ -112,10 +112,10 @@ namespace BririLix.TMS.Operasyon
 
             // Income and expense lines come in one list and are split by LineType. A line of any
             // other type appears in neither grid.
-            _dataTMSDespatchIncomes = data.TMSDespatchIncomeExpenses.Where(x => x.LineType == TMSDespatchIncomeExpenseTypes.Gelir).ToList();
+            _dataTMSDespatchIncomes = data.TMSDespatchIncomeExpenses.Where(x => x.LineType == TMSDespatchIncomeExpenseTypes.Income).ToList();
             RefreshGridTMSDespatchIncomes();
 
-            _dataTMSDespatchExpanses = data.TMSDespatchIncomeExpenses.Where(x => x.LineType == TMSDespatchIncomeExpenseTypes.Gider).ToList();
+            _dataTMSDespatchExpanses = data.TMSDespatchIncomeExpenses.Where(x => x.LineType == TMSDespatchIncomeExpenseTypes.Expense).ToList();
             RefreshGridTMSDespatchExpenses();
 
             _dataTMSOrderLines = data.TMSOrderLines;

@@ -191,7 +191,7 @@ namespace BririLix.WMS.Evraklar
             Depo.UserID = o.session.userid;
             Depo.UserGroupID = 0;
             Depo.MenuNo = Tools.Tamsayi(Tag);
-            Depo.TabloAdi = TABLO_DOSYANO.Depolar;
+            Depo.TabloAdi = TABLO_DOSYANO.DEPOLAR;
             Depo.AramaTipi = ARAMATIPLERI.KOD;
             // The location field stays hidden until the depot is read and found to track
             // locations.

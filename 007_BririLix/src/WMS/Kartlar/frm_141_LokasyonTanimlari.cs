@@ -497,7 +497,7 @@ namespace BririLix.WMS.Kartlar
             Depo.UserID = TeldaRia.Utilities.Oturum.o.session.userid;
             Depo.UserGroupID = 0;
             Depo.MenuNo = TeldaRia.Tools.Tamsayi(Tag);
-            Depo.TabloAdi = ReelClassLibrary.ORTAK.ENUM.TABLO_DOSYANO.Depo;
+            Depo.TabloAdi = ReelClassLibrary.ORTAK.ENUM.TABLO_DOSYANO.DEPOLAR;
             Depo.AramaTipi = ReelClassLibrary.ORTAK.ENUM.ARAMATIPLERI.Açık_Sipariş;
             TxtLokasyon.Select();
 
