@@ -109,7 +109,7 @@ namespace BririLix.Entegrasyon
             // The e-archive grid shows only rows whose InvoiceType is EArsivFatura. The
             // null-conditional leaves the grid empty when GetOrders returned null after a failed
             // request.
-            gridControlMarketOrder.DataSource = _dataOrderList?.Where(x => x.InvoiceType == InvoiceTypes.EArsivFatura);
+            gridControlMarketOrder.DataSource = _dataOrderList?.Where(x => x.InvoiceType == InvoiceTypes.EARSIV);
             // Columns are best-fitted only while IsAppearanceExist is false, so a stored layout is
             // not overwritten by automatic widths.
             if (!IsAppearanceExist)
@@ -121,7 +121,7 @@ namespace BririLix.Entegrasyon
         {
             gridControlMarketOrderInvoice.DataSource = null;
             // This grid is limited to EFatura rows; the list is dereferenced without a null check.
-            gridControlMarketOrderInvoice.DataSource = _dataOrderListEFatura.Where(x => x.InvoiceType == InvoiceTypes.EFatura);
+            gridControlMarketOrderInvoice.DataSource = _dataOrderListEFatura.Where(x => x.InvoiceType == InvoiceTypes.EFATURA);
             if (!IsAppearanceExist)
             {
                 gridViewMarketOrderInvoice.BestFitColumns();
@@ -158,7 +158,7 @@ namespace BririLix.Entegrasyon
             // MikroExport=false together with EArsivFatura selects plain e-archive orders. The
             // export list uses MikroExport=true with EFatura.
             parameter.MikroExport = false;
-            parameter.InvoiceType = InvoiceTypes.EArsivFatura;
+            parameter.InvoiceType = InvoiceTypes.EARSIV;
             var response = await ApiHelper.PostAsync(ApiRoutes.MarketPlaceOrders.GetInvoiceOrders, parameter);
 
             // On failure the user is warned and null is returned instead of an empty list. Callers
@@ -185,7 +185,7 @@ namespace BririLix.Entegrasyon
             parameter.StartDate = dtIlkTarih.DateTime.Date;
             parameter.EndDate = dtSonTarih.DateTime.Date;
             parameter.MikroExport = false;
-            parameter.InvoiceType = InvoiceTypes.EFatura;
+            parameter.InvoiceType = InvoiceTypes.EFATURA;
             var response = await ApiHelper.PostAsync(ApiRoutes.MarketPlaceOrders.GetInvoiceOrders, parameter);
 
             if (!response.Success)
@@ -210,7 +210,7 @@ namespace BririLix.Entegrasyon
             // Export orders are requested as EFatura with the MikroExport flag set. That flag is
             // what separates them from the e-invoice tab's list.
             parameter.MikroExport = true;
-            parameter.InvoiceType = InvoiceTypes.EFatura;
+            parameter.InvoiceType = InvoiceTypes.EFATURA;
             var response = await ApiHelper.PostAsync(ApiRoutes.MarketPlaceOrders.GetInvoiceOrders, parameter);
 
             if (!response.Success)
