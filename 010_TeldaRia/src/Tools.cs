@@ -1056,7 +1056,7 @@ namespace TeldaRia
             km.Parameters.Clear();
             km.ExecuteNonQuery();
         }
-        public static int GetSequence(SqlCommand km, string tablename, bool usesql, bool startfromzero = false)
+        public static int GetSequence(SqlCommand km, string tablename, bool usesql = true, bool startfromzero = false)
         {
             if (usesql)
             {

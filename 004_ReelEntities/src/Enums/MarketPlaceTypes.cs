@@ -59,6 +59,12 @@ namespace Reel.Entities.Enums
         [Description("Woocommerce")]
         Woocommerce = 27,
         [Description("Manuel Siparis")]
-        ManuelSiparis = 99
+        ManuelSiparis = 99,
+
+        // The same members under the names the modules use.
+        [Description("Trendyol")]
+        TrendYol = Trendyol,
+        [Description("Gittigidiyor")]
+        GittiGidiyor = Gittigidiyor
     }
 }

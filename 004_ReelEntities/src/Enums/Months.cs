@@ -33,6 +33,12 @@ namespace Reel.Entities.Enums
         [Description("Kasım")]
         Kasim = 11,
         [Description("Aralık")]
-        Aralik = 12
+        Aralik = 12,
+
+        // The same member under the names the screens use.
+        [Description("Seçiniz..")]
+        Null = Undefined,
+        [Description("Seçiniz..")]
+        Seçiniz = Undefined
     }
 }

@@ -12,6 +12,18 @@ namespace Reel.Entities.Enums
         [Description("Hayır")]
         Hayir = 1,
         [Description("Evet")]
-        Evet = 2
+        Evet = 2,
+
+        // The same members under the names the screens use.
+        [Description("Seçiniz..")]
+        Default = Undefined,
+        [Description("Hayır")]
+        Hayır = Hayir,
+        [Description("Hayır")]
+        No = Hayir,
+        [Description("Evet")]
+        EVET = Evet,
+        [Description("Evet")]
+        Yes = Evet
     }
 }

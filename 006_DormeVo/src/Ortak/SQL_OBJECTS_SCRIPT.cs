@@ -251,6 +251,10 @@ WHERE
         [System.ComponentModel.Description("Scalar-Valued Functions")]
         SQL_SCALAR_FUNCTION = 2,
         [System.ComponentModel.Description("View")]
-        VIEW = 3
+        VIEW = 3,
+
+        // The same member under the name the search module uses.
+        [System.ComponentModel.Description("View")]
+        VIEWS = VIEW
     }
 }

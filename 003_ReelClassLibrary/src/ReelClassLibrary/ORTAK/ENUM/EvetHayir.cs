@@ -12,6 +12,28 @@ namespace ReelClassLibrary.ORTAK.ENUM
         [Description("Hayır")]
         Hayir = 1,
         [Description("Evet")]
-        Evet = 2
+        Evet = 2,
+
+        // The same members under the names the screens and modules use.
+        [Description("Seçiniz..")]
+        Seciniz = Undefined,
+        [Description("Seçiniz..")]
+        Seçiniz = Undefined,
+        [Description("Seçiniz..")]
+        Null = Undefined,
+        [Description("Hayır")]
+        Hayır = Hayir,
+        [Description("Hayır")]
+        HAYIR = Hayir,
+        [Description("Hayır")]
+        Hayir_Evet = Hayir,
+        [Description("Evet")]
+        EVET = Evet,
+        [Description("Evet")]
+        E = Evet,
+        [Description("Evet")]
+        evet = Evet,
+        [Description("Evet")]
+        Evet_Hayir = Evet
     }
 }

@@ -29,7 +29,23 @@ namespace ReelClassLibrary.ORTAK.ENUM
         Alisvesatistatutardan = 5,
 
         [Description("Alış ve satışta yüzdeyle")]
-        Alisvesatistayuzdeyle = 6
+        Alisvesatistayuzdeyle = 6,
+
+        // The same members under the names the stock module uses: Carpan applies on purchases,
+        // Pesin on sales, Karisik on both; Miktar types are by amount per unit, Tutar types by
+        // percentage.
+        [Description("Alışta tutardan")]
+        CarpanMiktar = Alistatutardan,
+        [Description("Alışta yüzdeyle")]
+        CarpanTutar = Alistayuzdeyle,
+        [Description("Satışta tutardan")]
+        PesinMiktar = Satistatutardan,
+        [Description("Satışta yüzdeyle")]
+        PesinTutar = Satistayuzdeyle,
+        [Description("Alış ve satışta tutardan")]
+        KarisikMiktar = Alisvesatistatutardan,
+        [Description("Alış ve satışta yüzdeyle")]
+        KarisikTutar = Alisvesatistayuzdeyle
     }
 
 }
