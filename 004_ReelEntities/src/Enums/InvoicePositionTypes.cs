@@ -21,6 +21,8 @@ namespace Reel.Entities.Enums
         [Description("Gelen")]
         Gelen = Incoming,
         [Description("Giden")]
-        Giden = OutGoing
+        Giden = OutGoing,
+        [Description("Gelen")]
+        Income = Incoming
     }
 }

@@ -19,6 +19,12 @@ namespace Reel.Entities.Enums
         [Description("E-Fatura")]
         EInvoice = EFATURA,
         [Description("E-Arşiv")]
-        EArchive = EARSIV
+        EArchive = EARSIV,
+        [Description("E-Fatura")]
+        EFatura = EFATURA,
+        [Description("E-Arşiv")]
+        EArsiv = EARSIV,
+        [Description("E-Arşiv")]
+        EArsivFatura = EARSIV
     }
 }

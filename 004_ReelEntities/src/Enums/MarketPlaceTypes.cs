@@ -65,6 +65,18 @@ namespace Reel.Entities.Enums
         [Description("Trendyol")]
         TrendYol = Trendyol,
         [Description("Gittigidiyor")]
-        GittiGidiyor = Gittigidiyor
+        GittiGidiyor = Gittigidiyor,
+        [Description("Trendyol")]
+        trendyol = Trendyol,
+        [Description("IdeaSoft")]
+        Ideasoft = IdeaSoft,
+        [Description("IdeaSoft")]
+        ideaSoft = IdeaSoft,
+        [Description("IdeaSoft")]
+        IDEASOFT = IdeaSoft,
+        [Description("Koctaş")]
+        KocTas = Koctaş,
+        [Description("Seçiniz..")]
+        NULL = Undefined
     }
 }

@@ -12,6 +12,12 @@ namespace Reel.Entities.Enums
         [Description("Gelir")]
         Income = 1,
         [Description("Gider")]
-        Expense = 2
+        Expense = 2,
+
+        // The same members under the names the trip detail screen uses.
+        [Description("Gelir")]
+        Gelir = Income,
+        [Description("Gider")]
+        Gider = Expense
     }
 }

@@ -13,6 +13,10 @@ namespace Reel.Entities.Enums
         [Description("2/10 Nakliye")]
         Rate210 = 1,
         [Description("9/10 İşgücü/Dedike")]
-        Rate910 = 2
+        Rate910 = 2,
+
+        // The same member under the name the vehicle booking screen uses.
+        [Description("Seçiniz..")]
+        Select = Undefined
     }
 }

@@ -7,5 +7,6 @@ namespace TeldaRia.ytools
     {
         CARI_HESAPLAR = enumarations.tabloFileId.CARI_HESAPLAR,
         CARI_HESAP_ADRESLERI = enumarations.tabloFileId.CARI_HESAP_ADRESLERI,
+        CARI_HESAP_YETKILILERI = enumarations.tabloFileId.CARI_HESAP_YETKILILERI,
     }
 }

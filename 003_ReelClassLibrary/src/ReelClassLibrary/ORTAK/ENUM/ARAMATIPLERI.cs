@@ -6,6 +6,15 @@ namespace ReelClassLibrary.ORTAK.ENUM
     public enum ARAMATIPLERI
     {
         KOD,
-        ISIM
+        ISIM,
+
+        // The same members under the names the search fields of the screens use: by code, or by
+        // name (title, description).
+        KODARA = KOD,
+        HESAPKODU = KOD,
+        HesapNoGoreArama = KOD,
+        ACIKLAMAARA = ISIM,
+        HESAPISMI = ISIM,
+        HesapUnvaninaGoreArama = ISIM
     }
 }

@@ -70,7 +70,21 @@ namespace ReelClassLibrary.ORTAK.ENUM
         [Description("Deniz")]
         Deniz = 1,
         [Description("Kara")]
-        Kara = 2
+        Kara = 2,
+
+        // The same members under the names the screens and modules use.
+        [Description("Deniz")]
+        DENIZ = Deniz,
+        [Description("Deniz")]
+        DENIZYOLU = Deniz,
+        [Description("Kara")]
+        KARA = Kara,
+        [Description("Kara")]
+        KARAYOLU = Kara,
+        [Description("Kara")]
+        KaraYolu = Kara,
+        [Description("Kara")]
+        karayolu = Kara
     }
 
 }

@@ -27,7 +27,13 @@ namespace ReelClassLibrary.ORTAK.ENUM
         [Description("Üretim Talebi")]
         UretimTalebi,
         [Description("İş Emirleri")]
-        IsEmirleri
+        IsEmirleri,
+
+        // The same members under the names the screens and modules use.
+        [Description("Normal Sipariş")]
+        NORMAL = NormalSiparis,
+        [Description("Proforma Sipariş")]
+        PROFORMA = ProformaSiparis
     }
 
 }

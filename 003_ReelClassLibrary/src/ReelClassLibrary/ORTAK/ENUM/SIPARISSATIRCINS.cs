@@ -14,6 +14,18 @@ namespace ReelClassLibrary.ORTAK.ENUM
         [Description("Masraf")]
         Masraf = 2,
         [Description("Demirbaş")]
-        Demirbas = 3
+        Demirbas = 3,
+
+        // The same members under the names the screens and modules use.
+        [Description("Stok")]
+        STOK = Stok,
+        [Description("Stok")]
+        stok = Stok,
+        [Description("Hizmet")]
+        HIZMET = Hizmet,
+        [Description("Masraf")]
+        MASRAF = Masraf,
+        [Description("Demirbaş")]
+        DEMIRBAS = Demirbas
     }
 }

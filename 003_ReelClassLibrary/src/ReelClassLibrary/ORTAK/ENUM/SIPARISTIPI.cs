@@ -10,6 +10,22 @@ namespace ReelClassLibrary.ORTAK.ENUM
         [Description("Alınan Sipariş")]
         AlinanSiparis = 0,
         [Description("Verilen Sipariş")]
-        VerilenSiparis = 1
+        VerilenSiparis = 1,
+
+        // The same members under the names the screens and modules use.
+        [Description("Alınan Sipariş")]
+        ALINAN_SIPARIS = AlinanSiparis,
+        [Description("Alınan Sipariş")]
+        ALINANSIPARIS = AlinanSiparis,
+        [Description("Alınan Sipariş")]
+        Satis = AlinanSiparis,
+        [Description("Verilen Sipariş")]
+        VERILEN_SIPARIS = VerilenSiparis,
+        [Description("Verilen Sipariş")]
+        SatinalmaSiparisi = VerilenSiparis,
+        [Description("Verilen Sipariş")]
+        Alis = VerilenSiparis,
+        [Description("Verilen Sipariş")]
+        ALIS = VerilenSiparis
     }
 }

@@ -389,5 +389,11 @@ namespace ReelClassLibrary.ORTAK.ENUM
         mye_OnlineImageData = 370,
         TEMP = 371,
         MIZAN = 372,
+
+        // The same tables under the names the screens' search fields use.
+        CARI_HESAP_TANIMI_TABLOSU = CARI_HESAPLAR,
+        PLASIYER_TANIMI_TABLOSU = CARI_PERSONEL_TANIMLARI,
+        Depolar = DEPOLAR,
+        HS20_20_genel_muhasebe_hesap_plani = MUHASEBE_HESAP_PLANI,
     }
 }
