@@ -611,9 +611,10 @@ namespace WelmeVia.MIKRO.Ortak
         }
         /// <summary>
         /// Reads by the value in deger, with okumaTipi passed unchanged to the layout. Note the
-        /// parameter order: deger comes before the version, unlike the recno overload.
+        /// parameter order: deger comes before the version, unlike the recno overload. Without
+        /// okumaTipi it reads by the account code.
         /// </summary>
-        public TeldaRia.DefaultReturn ReadData(System.Data.SqlClient.SqlCommand km, object deger, TeldaRia.enumarations.ErpVersions V, TeldaRia.enumarations.okumaTipi okumaTipi)
+        public TeldaRia.DefaultReturn ReadData(System.Data.SqlClient.SqlCommand km, object deger, TeldaRia.enumarations.ErpVersions V, TeldaRia.enumarations.okumaTipi okumaTipi = TeldaRia.enumarations.okumaTipi.Kodla)
         {
             TeldaRia.DefaultReturn dnReturn = new TeldaRia.DefaultReturn();
 

@@ -932,9 +932,9 @@ namespace WelmeVia.MIKRO.Ortak
         }
 
         ///<summary>
-        /// Reads data from Mikro ERP database.
+        /// Reads data from Mikro ERP database. Without okumaTipi it reads by the warehouse number.
         ///</summary>
-        public DefaultReturn ReadData(SqlCommand km, object deger, ErpVersions V, okumaTipi okumaTipi)
+        public DefaultReturn ReadData(SqlCommand km, object deger, ErpVersions V, okumaTipi okumaTipi = okumaTipi.Kodla)
         {
             DefaultReturn Dondur = new DefaultReturn();
             // Resets first, so a lookup that finds nothing leaves the record empty.

@@ -20,6 +20,11 @@ namespace Reel.Entities.Enums.Mikro
         [Description("Alış ve satışta tutardan")]
         Alisvesatistatutardan = 5,
         [Description("Alış ve satışta yüzdeyle")]
-        Alisvesatistayuzdeyle = 6
+        Alisvesatistayuzdeyle = 6,
+
+        // The same member under the names the modules use.
+        Uygulanmiyor = Yok,
+        OTVYok = Yok,
+        Otv_Uygulanmaz = Yok
     }
 }

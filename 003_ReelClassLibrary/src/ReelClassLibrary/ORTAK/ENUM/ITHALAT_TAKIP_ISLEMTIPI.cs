@@ -12,6 +12,10 @@ namespace ReelClassLibrary.ORTAK.ENUM
         [Description("Antrepo")]
         Antrepo,
         [Description("İthalat")]
-        ithalat
+        ithalat,
+
+        // The same members under the names the screens and modules use.
+        [Description("İthalat")]
+        IMPORT = ithalat
     }
 }

@@ -12,6 +12,12 @@ namespace ReelClassLibrary.ORTAK.ENUM
         [Description("Yurt İçi")]
         Yurtici = 10,
         [Description("İthalat")]
-        Ithalat = 20
+        Ithalat = 20,
+
+        // The same members under the names the screens and modules use.
+        [Description("Yurt İçi")]
+        YURTICI = Yurtici,
+        [Description("İthalat")]
+        ITHALAT = Ithalat
     }
 }

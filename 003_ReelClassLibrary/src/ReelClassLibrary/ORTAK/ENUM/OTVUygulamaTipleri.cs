@@ -45,7 +45,10 @@ namespace ReelClassLibrary.ORTAK.ENUM
         [Description("Alış ve satışta tutardan")]
         KarisikMiktar = Alisvesatistatutardan,
         [Description("Alış ve satışta yüzdeyle")]
-        KarisikTutar = Alisvesatistayuzdeyle
+        KarisikTutar = Alisvesatistayuzdeyle,
+        Uygulanmiyor = Yok,
+        OTVYok = Yok,
+        Otv_Uygulanmaz = Yok
     }
 
 }

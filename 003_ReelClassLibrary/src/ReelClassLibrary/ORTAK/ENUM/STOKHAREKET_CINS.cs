@@ -46,6 +46,14 @@ namespace ReelClassLibrary.ORTAK.ENUM
         [Description("Kabzımal ")]
         Kabzimal,
         [Description("Gider Pusulası")]
-        GiderPusulasi
+        GiderPusulasi,
+
+        // The same members under the names the screens and modules use.
+        [Description("Stok Virman")]
+        Virman = StokVirman,
+        [Description("Stok Virman")]
+        STOK_VIRMAN_FISI = StokVirman,
+        [Description("Sarf")]
+        SARF_CIKIS = Sarf
     }
 }

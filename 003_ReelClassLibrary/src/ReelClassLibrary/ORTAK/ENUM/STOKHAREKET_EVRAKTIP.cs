@@ -43,6 +43,18 @@ namespace ReelClassLibrary.ORTAK.ENUM
         [Description("Stok Gider Pusulası Fişi")]
         StokGiderPusulasiFisi,
         [Description("Depolar Arası Nakliye Fişi")]
-        DepolarArasiNakliyeFisi
+        DepolarArasiNakliyeFisi,
+
+        // The same members under the names the screens and modules use.
+        [Description("Giriş İrsaliyesi")]
+        MAL_ALIM_IRSALIYESI = GirisIrsaliyesi,
+        [Description("Stok Virman Fişi")]
+        STOKVIRMAN = StokVirmanFisi,
+        [Description("Stok Virman Fişi")]
+        STOK_VIRMANI = StokVirmanFisi,
+        [Description("Stok Virman Fişi")]
+        VIRMAMAN = StokVirmanFisi,
+        [Description("Depolar Arası Nakliye Fişi")]
+        NAKLIYE_HAREKETI = DepolarArasiNakliyeFisi
     }
 }
