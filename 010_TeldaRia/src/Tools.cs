@@ -711,7 +711,7 @@ namespace TeldaRia
             return c;
         }
 
-        public static CommonControls.DATATABLEDONUS GetDataTable(SqlCommand km)
+        public static CommonControls.DATATABLEDONUS GetDataTable(this SqlCommand km)
         {
             var c = new CommonControls.DATATABLEDONUS();
             try
