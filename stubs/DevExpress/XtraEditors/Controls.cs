@@ -201,18 +201,18 @@ namespace DevExpress.XtraEditors.Controls
         internal event EventHandler Changed;
         public void AddRange(ImageComboBoxItem[] items) { foreach (var i in items) Items.Add(i); Raise(); }
         public void Add(object value) { Add(value as ImageComboBoxItem ?? new ImageComboBoxItem(value)); }
-        /// <summary>One item per member of the enum: its name shown, the member as value.</summary>
+        /// <summary>One item per value of the enum: its name shown, the member as value; other names of a value add no item.</summary>
         public void AddEnum(Type enumType) { AddEnum(enumType, false); }
         public void AddEnum(Type enumType, bool addEnumeratorIntegerValues)
         {
-            foreach (var v in Enum.GetValues(enumType))
+            foreach (var v in Enum.GetValues(enumType).Cast<object>().Distinct())
                 Items.Add(new ImageComboBoxItem(Enum.GetName(enumType, v), addEnumeratorIntegerValues ? Convert.ToInt32(v) : v));
             Raise();
         }
         public void AddEnum<T>() { AddEnum(typeof(T)); }
         public void AddEnum<T>(Converter<T, string> displayTextConverter)
         {
-            foreach (T v in Enum.GetValues(typeof(T))) Items.Add(new ImageComboBoxItem(displayTextConverter(v), v));
+            foreach (T v in Enum.GetValues(typeof(T)).Cast<T>().Distinct()) Items.Add(new ImageComboBoxItem(displayTextConverter(v), v));
             Raise();
         }
         public ImageComboBoxItem GetItem(object value) { return this.FirstOrDefault(i => Equals(i.Value, value)); }
