@@ -24,7 +24,7 @@ namespace ZallaNix.TMS.Operasyonlar
 		public DefaultReturn AddProject(IncomeListDto dataSiparis)
         {
             DefaultReturn retVeri = new DefaultReturn();
-            using (SqlConnection sqlCnn = new SqlConnection(session.connectionstring))
+            using (SqlConnection sqlCnn = new SqlConnection(o.connectionstring))
             {
                 sqlCnn.Open();
                 sqlCnn.ChangeDatabase(Tools.getstring(session.session.erp.erpdbname));
@@ -110,7 +110,7 @@ namespace ZallaNix.TMS.Operasyonlar
         public DefaultReturn AddHareketGrubu(int vehicleId)
         {
             DefaultReturn retVeri = new DefaultReturn();
-            using (SqlConnection sqlCnn = new SqlConnection(session.connectionstring))
+            using (SqlConnection sqlCnn = new SqlConnection(o.connectionstring))
             {
                 sqlCnn.Open();
                 sqlCnn.ChangeDatabase(Tools.getstring(session.session.erp.erpdbname));
@@ -252,7 +252,7 @@ namespace ZallaNix.TMS.Operasyonlar
             retVeri = AddHareketGrubu(data.VehicleId);
             if (!retVeri.Basarili) return retVeri;
             var erpHareketGrubuKodu = retVeri.Sonuc;
-            using (SqlConnection sqlCnn = new SqlConnection(session.connectionstring))
+            using (SqlConnection sqlCnn = new SqlConnection(o.connectionstring))
             {
                 sqlCnn.Open();
                 sqlCnn.ChangeDatabase(Tools.getstring(session.session.erp.erpdbname));

@@ -24,7 +24,7 @@ namespace ZallaNix.TMS.Operasyonlar
         public DefaultReturn Add320CariHesap(int currentAccountId)
         {
             DefaultReturn returnCode = new DefaultReturn();
-            using (SqlConnection myConn = new SqlConnection(session.connectionstring))
+            using (SqlConnection myConn = new SqlConnection(o.connectionstring))
             {
                 myConn.Open();
                 myConn.ChangeDatabase(Tools.getstring(session.session.erp.erpdbname));
@@ -319,7 +319,7 @@ where CurrentAccountId=@currentAccountId";
         {
 
             string result = string.Empty;
-            using (SqlConnection myConn = new SqlConnection(session.connectionstring))
+            using (SqlConnection myConn = new SqlConnection(o.connectionstring))
             {
                 myConn.Open();
                 myConn.ChangeDatabase(Tools.getstring(session.session.erp.erpdbname));
@@ -382,7 +382,7 @@ where CurrentAccountId=@currentAccountId";
         {
             DefaultReturn result = new DefaultReturn();
 
-            using (SqlConnection myConn = new SqlConnection(session.connectionstring))
+            using (SqlConnection myConn = new SqlConnection(o.connectionstring))
             {
                 myConn.Open();
                 myConn.ChangeDatabase(Tools.getstring(session.session.erp.erpdbname));
