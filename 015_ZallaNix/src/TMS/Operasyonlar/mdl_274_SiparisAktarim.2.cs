@@ -27,7 +27,7 @@ namespace ZallaNix.TMS.Operasyonlar
             using (SqlConnection sqlCnn = new SqlConnection(o.connectionstring))
             {
                 sqlCnn.Open();
-                sqlCnn.ChangeDatabase(Tools.getstring(session.session.erp.erpdbname));
+                sqlCnn.ChangeDatabase(Tools.getstring(o.session.erp.erpdbname));
                 SqlCommand sqlCmd = sqlCnn.CreateCommand();
                 sqlCmd.CommandTimeout = 0;
                 // An existing project is returned unchanged; its fields are not refreshed from the
@@ -45,9 +45,9 @@ namespace ZallaNix.TMS.Operasyonlar
                 PROJELER tProj = new PROJELER();
                 tProj.Temizle();
                 tProj.pro_fileid = 176;
-                tProj.pro_create_user = session.session.erp.erpuserno;
+                tProj.pro_create_user = o.session.erp.erpuserno;
                 tProj.pro_create_date = DateTime.Now;
-                tProj.pro_lastup_user = session.session.erp.erpuserno;
+                tProj.pro_lastup_user = o.session.erp.erpuserno;
                 tProj.pro_lastup_date = DateTime.Now;
                 tProj.pro_kodu = dataSiparis.DespatchDocumentNo;
                 tProj.pro_adi = $"{dataSiparis.DespatchDocumentNo} NOLU SEFER";
@@ -93,7 +93,7 @@ namespace ZallaNix.TMS.Operasyonlar
                 }
 
                 tProj.pro_Guid = Guid.NewGuid();
-                retVeri = tProj.Insert(sqlCmd, session);
+                retVeri = tProj.Insert(sqlCmd, o);
                 if (!retVeri.Basarili)
                 {
                     return retVeri;
@@ -113,7 +113,7 @@ namespace ZallaNix.TMS.Operasyonlar
             using (SqlConnection sqlCnn = new SqlConnection(o.connectionstring))
             {
                 sqlCnn.Open();
-                sqlCnn.ChangeDatabase(Tools.getstring(session.session.erp.erpdbname));
+                sqlCnn.ChangeDatabase(Tools.getstring(o.session.erp.erpdbname));
                 SqlCommand sqlCmd = sqlCnn.CreateCommand();
                 sqlCmd.CommandTimeout = 0;
                 sqlCmd.CommandText = "SELECT hg1_kod FROM HAREKET_GRUBU_1 with(NOLOCK) where hg1_SpecRECno=@vehicleId";
@@ -160,16 +160,16 @@ namespace ZallaNix.TMS.Operasyonlar
                 HAREKET_GRUBU_1 grup1 = new HAREKET_GRUBU_1();
                 grup1.Temizle();
                 grup1.hg1_fileid = 653;
-                grup1.hg1_create_user = session.session.erp.erpuserno;
+                grup1.hg1_create_user = o.session.erp.erpuserno;
                 grup1.hg1_create_date = DateTime.Now;
-                grup1.hg1_lastup_user = session.session.erp.erpuserno;
+                grup1.hg1_lastup_user = o.session.erp.erpuserno;
                 grup1.hg1_lastup_date = DateTime.Now;
                 grup1.hg1_kod = newKod.ToString();
                 // The group name is the vehicle plate, trimmed and upper-cased.
                 grup1.hg1_isim = Tools.getstring(vehicle.PlateNumber).Trim().ToUpper();
                 grup1.hg1_SpecRECno = vehicleId;
                 grup1.hg1_Guid = Guid.NewGuid();
-                retVeri = grup1.Insert(sqlCmd, session);
+                retVeri = grup1.Insert(sqlCmd, o);
                 if (!retVeri.Basarili)
                 {
                     return retVeri;
@@ -227,7 +227,7 @@ namespace ZallaNix.TMS.Operasyonlar
             EvrakSeri = EvrakSeri + data.DespatchDate.Date.ToString("yy");
             // The sequence number is taken before the transaction opens, so a rollback does not
             // hand it back.
-            retVeri = _sipMdl.EvrakSiraAl(session, EvrakSeri, SIPARISTIPI.ALINAN_SIPARIS, SIPARISCINS.TICARI);
+            retVeri = _sipMdl.EvrakSiraAl(o, EvrakSeri, SIPARISTIPI.ALINAN_SIPARIS, SIPARISCINS.TICARI);
             if (!retVeri.Basarili) return retVeri;
             int siparisSira = Tools.Tamsayi(retVeri.Sonuc);
 
@@ -255,7 +255,7 @@ namespace ZallaNix.TMS.Operasyonlar
             using (SqlConnection sqlCnn = new SqlConnection(o.connectionstring))
             {
                 sqlCnn.Open();
-                sqlCnn.ChangeDatabase(Tools.getstring(session.session.erp.erpdbname));
+                sqlCnn.ChangeDatabase(Tools.getstring(o.session.erp.erpdbname));
                 SqlCommand sqlCmd = sqlCnn.CreateCommand();
                 sqlCmd.CommandTimeout = 0;
                 // The order insert, the integration map row and the source line lock commit
@@ -279,13 +279,13 @@ namespace ZallaNix.TMS.Operasyonlar
 
                 tBlg.Temizle();
                 tBlg.sip_fileid = 21;
-                tBlg.sip_create_user = session.session.erp.erpuserno;
+                tBlg.sip_create_user = o.session.erp.erpuserno;
                 tBlg.sip_create_date = DateTime.Now;
-                tBlg.sip_lastup_user = session.session.erp.erpuserno;
+                tBlg.sip_lastup_user = o.session.erp.erpuserno;
                 tBlg.sip_lastup_date = DateTime.Now;
-                tBlg.sip_firmano =Tools.Tamsayi( session.session.erp.erpfirmano);
+                tBlg.sip_firmano =Tools.Tamsayi( o.session.erp.erpfirmano);
 
-                tBlg.sip_subeno = Tools.Tamsayi(session.session.erp.erpsubeno);
+                tBlg.sip_subeno = Tools.Tamsayi(o.session.erp.erpsubeno);
                 // Orders in the OFL series always use branch 1, whatever the session branch is.
                 if (EvrakSeri.StartsWith("OFL"))
                 {
@@ -350,9 +350,9 @@ namespace ZallaNix.TMS.Operasyonlar
                 tBlg.sip_birim_pntr = 0; // ADET
                 tBlg.sip_depono = 1;
                 tBlg.sip_doviz_cinsi = (byte)DovizTipi.TL;
-                tBlg.sip_OnaylayanKulNo = session.session.erp.erpuserno;
-                tBlg.sip_doviz_kuru = Tools.KurBul(sqlCmd, (int)tBlg.sip_doviz_cinsi, tBlg.sip_tarih, Tools.Tamsayi(session.session.erp.kurhesapsekli));
-                tBlg.sip_alt_doviz_kuru = Tools.KurBul(sqlCmd, session.session.erp.alternatifdoviz, tBlg.sip_tarih, Tools.Tamsayi(session.session.erp.kurhesapsekli));
+                tBlg.sip_OnaylayanKulNo = o.session.erp.erpuserno;
+                tBlg.sip_doviz_kuru = Tools.KurBul(sqlCmd, (int)tBlg.sip_doviz_cinsi, tBlg.sip_tarih, Tools.Tamsayi(o.session.erp.kurhesapsekli));
+                tBlg.sip_alt_doviz_kuru = Tools.KurBul(sqlCmd, o.session.erp.alternatifdoviz, tBlg.sip_tarih, Tools.Tamsayi(o.session.erp.kurhesapsekli));
                 tBlg.sip_cagrilabilir_fl = true;
                 tBlg.sip_projekodu = erpProjeKodu;
                 tBlg.sip_HareketGrupKodu1 = erpHareketGrubuKodu;
@@ -388,7 +388,7 @@ namespace ZallaNix.TMS.Operasyonlar
                 // gives -30.
                 tBlg.sip_opno = -1 * Tools.Tamsayi(_proj.Maturity);
                 tBlg.sip_Guid = Guid.NewGuid();
-                retVeri = tBlg.Insert(sqlCmd, session);
+                retVeri = tBlg.Insert(sqlCmd, o);
                 if (!retVeri.Basarili)
                 {
                     transaction.Rollback();

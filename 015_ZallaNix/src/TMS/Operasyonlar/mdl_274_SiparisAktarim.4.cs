@@ -27,7 +27,7 @@ namespace ZallaNix.TMS.Operasyonlar
             using (SqlConnection myConn = new SqlConnection(o.connectionstring))
             {
                 myConn.Open();
-                myConn.ChangeDatabase(Tools.getstring(session.session.erp.erpdbname));
+                myConn.ChangeDatabase(Tools.getstring(o.session.erp.erpdbname));
                 SqlCommand mySql = myConn.CreateCommand();
                 mySql.CommandTimeout = 0;
 
@@ -56,7 +56,7 @@ namespace ZallaNix.TMS.Operasyonlar
                 mySql.Transaction = transact;
                 if (!currentAccountTypes.ReadData(mySql))
                 {
-                    currentAccountTypes.CreatedBy = session.session.userid;
+                    currentAccountTypes.CreatedBy = o.session.userid;
                     currentAccountTypes.CreatedDate = DateTime.Now;
                     currentAccountTypes.IsActive = true;
                     currentAccountTypes.CurrentAccountId = currentAccountId;
@@ -129,9 +129,9 @@ where CurrentAccountId=@currentAccountId AND CurrentAccountTypes.TypeId=2";
                 MUHASEBE_HESAP_PLANI muhasebe_HESAP_PLANI = new MUHASEBE_HESAP_PLANI();
                 muhasebe_HESAP_PLANI.Temizle();
                 muhasebe_HESAP_PLANI.muh_fileid = 1;
-                muhasebe_HESAP_PLANI.muh_create_user = session.session.erp.erpuserno;
+                muhasebe_HESAP_PLANI.muh_create_user = o.session.erp.erpuserno;
                 muhasebe_HESAP_PLANI.muh_create_date = DateTime.Now;
-                muhasebe_HESAP_PLANI.muh_lastup_user = session.session.erp.erpuserno;
+                muhasebe_HESAP_PLANI.muh_lastup_user = o.session.erp.erpuserno;
                 muhasebe_HESAP_PLANI.muh_lastup_date = DateTime.Now;
                 muhasebe_HESAP_PLANI.muh_hesap_kod = cariErpKod;
 
@@ -147,7 +147,7 @@ where CurrentAccountId=@currentAccountId AND CurrentAccountTypes.TypeId=2";
 
 
                 muhasebe_HESAP_PLANI.muh_Guid = Guid.NewGuid();
-                returnCode = muhasebe_HESAP_PLANI.Insert(mySql, session);
+                returnCode = muhasebe_HESAP_PLANI.Insert(mySql, o);
                 if (!returnCode.Basarili)
                 {
                     transact.Rollback();
@@ -158,9 +158,9 @@ where CurrentAccountId=@currentAccountId AND CurrentAccountTypes.TypeId=2";
                 CARI_HESAPLAR cari_HESAPLAR = new CARI_HESAPLAR();
                 cari_HESAPLAR.Temizle();
                 cari_HESAPLAR.cari_fileid = 31;
-                cari_HESAPLAR.cari_create_user = session.session.erp.erpuserno;
+                cari_HESAPLAR.cari_create_user = o.session.erp.erpuserno;
                 cari_HESAPLAR.cari_create_date = DateTime.Now;
-                cari_HESAPLAR.cari_lastup_user = session.session.erp.erpuserno;
+                cari_HESAPLAR.cari_lastup_user = o.session.erp.erpuserno;
                 cari_HESAPLAR.cari_lastup_date = DateTime.Now;
                 cari_HESAPLAR.cari_kod = cariErpKod;
 
@@ -216,7 +216,7 @@ where CurrentAccountId=@currentAccountId AND CurrentAccountTypes.TypeId=2";
                 cari_HESAPLAR.cari_Guid = Guid.NewGuid();
 
 
-                returnCode = cari_HESAPLAR.Insert(mySql, session);
+                returnCode = cari_HESAPLAR.Insert(mySql, o);
 
                 if (!returnCode.Basarili)
                 {
@@ -254,9 +254,9 @@ where CurrentAccountId=@currentAccountId";
 
                 cari_hesap_adresleri.Temizle();
                 cari_hesap_adresleri.adr_fileid = 32;
-                cari_hesap_adresleri.adr_create_user = session.session.erp.erpuserno;
+                cari_hesap_adresleri.adr_create_user = o.session.erp.erpuserno;
                 cari_hesap_adresleri.adr_create_date = DateTime.Now;
-                cari_hesap_adresleri.adr_lastup_user = session.session.erp.erpuserno;
+                cari_hesap_adresleri.adr_lastup_user = o.session.erp.erpuserno;
                 cari_hesap_adresleri.adr_lastup_date = DateTime.Now;
                 cari_hesap_adresleri.adr_cari_kod = cariErpKod;
                 cari_hesap_adresleri.adr_adres_no = 1;
@@ -281,7 +281,7 @@ where CurrentAccountId=@currentAccountId";
                 cari_hesap_adresleri.adr_Guid = Guid.NewGuid();
                 // Unlike the other failures here, a failed address insert returns without rolling
                 // back the open transaction.
-                returnCode = cari_hesap_adresleri.Insert(mySql, session);
+                returnCode = cari_hesap_adresleri.Insert(mySql, o);
                 if (!returnCode.Basarili)
                 {
                     return returnCode;
@@ -322,7 +322,7 @@ where CurrentAccountId=@currentAccountId";
             using (SqlConnection myConn = new SqlConnection(o.connectionstring))
             {
                 myConn.Open();
-                myConn.ChangeDatabase(Tools.getstring(session.session.erp.erpdbname));
+                myConn.ChangeDatabase(Tools.getstring(o.session.erp.erpdbname));
                 SqlCommand mySql = myConn.CreateCommand();
                 mySql.CommandTimeout = 0;
 
@@ -342,7 +342,7 @@ where CurrentAccountId=@currentAccountId";
             DefaultReturn result = new DefaultReturn();
             // With localdencalis set, the work runs against the local database. Otherwise the list
             // is sent as JSON to the remote api_274 endpoint.
-            if (Tools.getbool(this.session.session.localdencalis))
+            if (Tools.getbool(o.session.localdencalis))
             {
                 result = SatinAlmaOnaylaLokal(data);
             }
@@ -385,7 +385,7 @@ where CurrentAccountId=@currentAccountId";
             using (SqlConnection myConn = new SqlConnection(o.connectionstring))
             {
                 myConn.Open();
-                myConn.ChangeDatabase(Tools.getstring(session.session.erp.erpdbname));
+                myConn.ChangeDatabase(Tools.getstring(o.session.erp.erpdbname));
                 SqlCommand mySql = myConn.CreateCommand();
                 mySql.CommandTimeout = 0;
                 TMSDespatchIncomeExpenses tMSDespatchIncomeExpenses = new TMSDespatchIncomeExpenses(mySql);
@@ -470,7 +470,7 @@ GROUP BY TMSOrders.ServiceId";
                     ErpBelgeTipi = "ASP";
                 }
                 ErpBelgeTipi += dataSiparis.DespatchDate.Date.ToString("yy");
-                result = sIPARISLER_MDL.EvrakSiraAl(session, ErpBelgeTipi, SIPARISTIPI.ALINANSIPARIS, SIPARISCINS.NORMAL);
+                result = sIPARISLER_MDL.EvrakSiraAl(o, ErpBelgeTipi, SIPARISTIPI.ALINANSIPARIS, SIPARISCINS.NORMAL);
                 if (!result.Basarili)
                 {
                     return result;
@@ -542,12 +542,12 @@ GROUP BY TMSOrders.ServiceId";
                 SIPARISLER SIPARISLER = new SIPARISLER();
                 SIPARISLER.Temizle();
                 SIPARISLER.sip_fileid = 21;
-                SIPARISLER.sip_create_user = session.session.erp.erpuserno;
+                SIPARISLER.sip_create_user = o.session.erp.erpuserno;
                 SIPARISLER.sip_create_date = DateTime.Now;
-                SIPARISLER.sip_lastup_user = session.session.erp.erpuserno;
+                SIPARISLER.sip_lastup_user = o.session.erp.erpuserno;
                 SIPARISLER.sip_lastup_date = DateTime.Now;
-                SIPARISLER.sip_firmano = Tools.Tamsayi(session.session.erp.erpfirmano);
-                SIPARISLER.sip_subeno = Tools.Tamsayi(session.session.erp.erpsubeno);
+                SIPARISLER.sip_firmano = Tools.Tamsayi(o.session.erp.erpfirmano);
+                SIPARISLER.sip_subeno = Tools.Tamsayi(o.session.erp.erpsubeno);
 
                 // AFL series orders are always booked under branch 1, whatever the session's
                 // branch is.
@@ -643,9 +643,9 @@ GROUP BY TMSOrders.ServiceId";
                 SIPARISLER.sip_birim_pntr = 0;
                 SIPARISLER.sip_depono = 1;
                 SIPARISLER.sip_doviz_cinsi = 0;
-                SIPARISLER.sip_OnaylayanKulNo = session.session.erp.erpuserno;
-                SIPARISLER.sip_doviz_kuru = Tools.KurBul(mySql, SIPARISLER.sip_doviz_cinsi, SIPARISLER.sip_tarih, Tools.Tamsayi(session.session.erp.kurhesapsekli));
-                SIPARISLER.sip_alt_doviz_kuru = Tools.KurBul(mySql, session.session.erp.alternatifdoviz, SIPARISLER.sip_tarih, Tools.Tamsayi(session.session.erp.kurhesapsekli));
+                SIPARISLER.sip_OnaylayanKulNo = o.session.erp.erpuserno;
+                SIPARISLER.sip_doviz_kuru = Tools.KurBul(mySql, SIPARISLER.sip_doviz_cinsi, SIPARISLER.sip_tarih, Tools.Tamsayi(o.session.erp.kurhesapsekli));
+                SIPARISLER.sip_alt_doviz_kuru = Tools.KurBul(mySql, o.session.erp.alternatifdoviz, SIPARISLER.sip_tarih, Tools.Tamsayi(o.session.erp.kurhesapsekli));
                 SIPARISLER.sip_cagrilabilir_fl = true;
                 SIPARISLER.sip_projekodu = projectCode;
                 SIPARISLER.sip_HareketGrupKodu1 = HareketGrupKodu1;
@@ -676,7 +676,7 @@ GROUP BY TMSOrders.ServiceId";
                 // value reads as 0 and stays 0.
                 SIPARISLER.sip_opno = -1 * sip_opno;
                 SIPARISLER.sip_Guid = Guid.NewGuid();
-                result = SIPARISLER.Insert(mySql, session);
+                result = SIPARISLER.Insert(mySql, o);
                 if (!result.Basarili)
                 {
                     transact.Rollback();
@@ -713,7 +713,7 @@ GROUP BY TMSOrders.ServiceId";
                 tMSDespatchInvoiceOrders.TMSDespatchInvoiceId = dataSiparis.TMSDespatchInvoiceId;
                 tMSDespatchInvoiceOrders.TMSDespatchInvoiceDetailId = dataSiparis.TMSDespatchInvoiceDetailId;
                 tMSDespatchInvoiceOrders.IntegrationMapId = yuklemeDeliveryImageId;
-                tMSDespatchInvoiceOrders.CreatedBy = session.session.userid;
+                tMSDespatchInvoiceOrders.CreatedBy = o.session.userid;
                 tMSDespatchInvoiceOrders.CreatedDate = DateTime.Now;
                 tMSDespatchInvoiceOrders.IsActive = true;
                 result = tMSDespatchInvoiceOrders.Insert(mySql);
@@ -734,7 +734,7 @@ GROUP BY TMSOrders.ServiceId";
         public DefaultReturn AcikSiparisleriListele(DateTime startDate, DateTime endDate)
         {
             DefaultReturn result = new DefaultReturn();
-            if (Tools.getbool(this.session.session.localdencalis))
+            if (Tools.getbool(o.session.localdencalis))
             {
                 result = AcikSiparisleriListeleLokal(startDate, endDate);
             }
