@@ -13,6 +13,7 @@ namespace Reel.Tests
 {
     // The screens' warehouse lookup (ZallaNix.MIKRO.DEPOLAR_MDL.DepoIsmi) against the SQL Server
     // stand-in (stubs/SqlServer): the warehouse is read by its number, the way the ERP keys it.
+    // Also the order module's next document number (ZallaNix.MIKRO.MDL.SIPARISLER_MDL.EvrakSiraAl).
     public class ZallaNixModulesTests : IDisposable
     {
         readonly Process server;
@@ -41,6 +42,9 @@ namespace Reel.Tests
                 cmd.Parameters.AddWithValue("@g1", Guid.NewGuid());
                 cmd.Parameters.AddWithValue("@g2", Guid.NewGuid());
                 cmd.ExecuteNonQuery();
+                cmd.CommandText = "create table SIPARISLER (sip_evrakno_seri nvarchar(20), sip_evrakno_sira int, sip_tip tinyint, sip_cins tinyint);" +
+                    "insert into SIPARISLER values ('A', 4, 0, 0); insert into SIPARISLER values ('A', 9, 1, 0); insert into SIPARISLER values ('B', 20, 0, 0)";
+                cmd.ExecuteNonQuery();
             }
             var session = new SessionUser { localdencalis = true, erp = new ErpBilgileri { erpdbname = "ERP", erpversiyon = enumarations.ErpVersions.V16 } };
             oturum = new Oturum { connectionstring = connectionString, session = session };
@@ -60,6 +64,15 @@ namespace Reel.Tests
             var sonuc = new DEPOLAR_MDL().DepoIsmi(oturum, 9);
             Assert.False(sonuc.Basarili);
             Assert.Equal("Geçersiz Depo!" + Environment.NewLine + "Depo Seçiniz!", sonuc.Sonuc);
+        }
+
+        [Fact]
+        public void An_order_takes_the_next_number_of_its_own_series_and_type()
+        {
+            var sonuc = new ZallaNix.MIKRO.MDL.SIPARISLER_MDL().EvrakSiraAl(oturum, "A",
+                ReelClassLibrary.ORTAK.ENUM.SIPARISTIPI.AlinanSiparis, ReelClassLibrary.ORTAK.ENUM.SIPARISCINS.NormalSiparis);
+            Assert.True(sonuc.Basarili, sonuc.Sonuc);
+            Assert.Equal("5", sonuc.Sonuc);
         }
 
         public void Dispose()
