@@ -521,5 +521,33 @@ order by sip_evrakno_seri, sip_evrakno_sira";
 
             return dr;
         }
+        public DefaultReturn SiparisSatirSil(Oturum o, Guid SipGuid)
+        {
+            DefaultReturn dr = new DefaultReturn();
+            try
+            {
+                using (SqlConnection cnn = new SqlConnection(o.connectionstring))
+                {
+                    cnn.Open();
+                    using (SqlCommand cmd = cnn.CreateCommand())
+                    {
+                        cmd.Connection.ChangeDatabase(Tools.getstring(o.session.erp.erpdbname));
+                        // Removes one order line, found by its guid.
+                        cmd.CommandText = "delete from SIPARISLER where sip_Guid=@sip_Guid";
+                        cmd.Parameters.Clear();
+                        cmd.Parameters.AddWithValue("@sip_Guid", SipGuid);
+                        cmd.ExecuteNonQuery();
+                        dr.Basarili = true;
+                    }
+                }
+            }
+            catch (Exception err)
+            {
+                dr.Basarili = false;
+                dr.Sonuc = err.ToString();
+            }
+
+            return dr;
+        }
     }
 }
