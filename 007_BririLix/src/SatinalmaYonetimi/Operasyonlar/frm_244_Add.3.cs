@@ -16,6 +16,7 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
+using EvetHayir = ReelClassLibrary.ORTAK.ENUM.EvetHayir;
 
 namespace BririLix.SatinalmaYonetimi.Operasyonlar
 {
