@@ -147,7 +147,7 @@ namespace BririLix.Sistem
         /// The id chooses the text: zero means a new record, so the save text is shown; any other
         /// value, including a negative one, shows the update text.
         /// </summary>
-        public void ShowAddMessage(Form form, string title, int id)
+        public void ShowAddMessage(Form form, string title, int id = 0)
         {
             SharedForms.Loading.Close();
             form.Enabled = false;
@@ -163,6 +163,14 @@ namespace BririLix.Sistem
             XtraMessageBox.Show(DevExpress.LookAndFeel.UserLookAndFeel.Default, mesaj, title, MessageBoxButtons.OK, MessageBoxIcon.Information);
             form.Enabled = true;
 
+        }
+
+        /// <summary>What a screen did, for ShowAddMessage: a new record (Kayit) gets the save text, the others the update text.</summary>
+        public enum IlemTipi { Kayit = 0, Guncelleme = 1, Islemsiz = 2 }
+
+        public void ShowAddMessage(Form form, string title, IlemTipi tip)
+        {
+            ShowAddMessage(form, title, (int)tip);
         }
 
         /// <summary>

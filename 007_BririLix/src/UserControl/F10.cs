@@ -94,5 +94,10 @@ namespace BririLix.UserControl
         {
             return gridviewf10.GetRowCellValue(rowHandle, fieldName);
         }
+
+        public object GetRowCellValue(int rowHandle, int columnIndex)
+        {
+            return gridviewf10.GetRowCellValue(rowHandle, gridviewf10.Columns[columnIndex]);
+        }
     }
 }
