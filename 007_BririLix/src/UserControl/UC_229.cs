@@ -1,0 +1,57 @@
+using Utilities = TeldaRia.Utilities;
+using ZallaNix.MIKRO.MDL;
+using System;
+using System.Data;
+using System.Windows.Forms;
+
+namespace BririLix.UserControl
+{
+    /// <summary>
+    /// Filter panel of the barrel tracking report: the values the screen reads, the report form chosen.
+    /// </summary>
+    public partial class UC_229 : BaseUserControl
+    {
+        Form _form;
+        REPORT_EXCEL_MDL mdl;
+        public UC_229()
+        {
+            InitializeComponent();
+        }
+
+        public string SeriNo
+        {
+            get { return TeldaRia.Tools.getstring(txtSeriNo.Text); }
+        }
+
+        public string PO
+        {
+            get { return TeldaRia.Tools.getstring(txtPO.Text); }
+        }
+
+        public string Stokkodu
+        {
+            get { return TeldaRia.Tools.getstring(txtStokkodu.Text); }
+        }
+
+        public int Depo
+        {
+            get { return (int)spnDepo.Value; }
+        }
+
+        public string FormName
+        {
+            get { return TeldaRia.Tools.getstring(UCReportFormName.EditValue); }
+        }
+
+        /// <summary>
+        /// This must run before the screen reads the panel: the form (whose Tag is the menu number)
+        /// and the module are only taken here.
+        /// </summary>
+        public void Init(Form form)
+        {
+            _form = form;
+            mdl = new REPORT_EXCEL_MDL();
+            UCReportFormName.Init(_form);
+        }
+    }
+}

@@ -1,0 +1,52 @@
+using Utilities = TeldaRia.Utilities;
+using ZallaNix.MIKRO.MDL;
+using System;
+using System.Data;
+using System.Windows.Forms;
+
+namespace BririLix.MuhasebeYonetimi.Raporlar
+{
+    /// <summary>
+    /// Filter panel of the sales premium report: the values the screen reads, the report form chosen.
+    /// </summary>
+    public partial class UC_293 : BaseUserControl
+    {
+        Form _form;
+        REPORT_EXCEL_MDL mdl;
+        public UC_293()
+        {
+            InitializeComponent();
+        }
+
+        public DateTime IlkTarih
+        {
+            get { return dtIlkTarih.DateTime.Date; }
+        }
+
+        public DateTime SonTarih
+        {
+            get { return dtSonTarih.DateTime.Date; }
+        }
+
+        public string Plasiyer
+        {
+            get { return TeldaRia.Tools.getstring(txtPlasiyer.Text); }
+        }
+
+        public string FormName
+        {
+            get { return TeldaRia.Tools.getstring(UCReportFormName.EditValue); }
+        }
+
+        /// <summary>
+        /// This must run before the screen reads the panel: the form (whose Tag is the menu number)
+        /// and the module are only taken here.
+        /// </summary>
+        public void Init(Form form)
+        {
+            _form = form;
+            mdl = new REPORT_EXCEL_MDL();
+            UCReportFormName.Init(_form);
+        }
+    }
+}
