@@ -618,7 +618,7 @@ namespace BririLix.UserControl
             this.UC_ODP.ReferansTarih = new System.DateTime(0L);
             this.UC_ODP.Size = new System.Drawing.Size(115, 20);
             this.UC_ODP.TabIndex = 25;
-            this.UC_ODP.TarihFormati = ReelClassLibrary.ORTAK.ENUM.REEL_Boolean.False;
+            this.UC_ODP.TarihFormati = ReelClassLibrary.ORTAK.ENUM.REEL_Boolean.HAYIR;
             this.UC_ODP.KeyDown += new System.Windows.Forms.KeyEventHandler(this.UC_ODP_KeyDown);
             // 
             // UC_ProformaSiparisEvrak

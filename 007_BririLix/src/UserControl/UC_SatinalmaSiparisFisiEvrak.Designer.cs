@@ -689,7 +689,7 @@ namespace BririLix.UserControl
 			this.UC_ODP.ReferansTarih = new System.DateTime(0L);
 			this.UC_ODP.Size = new System.Drawing.Size(115, 20);
 			this.UC_ODP.TabIndex = 70;
-			this.UC_ODP.TarihFormati = ReelClassLibrary.ORTAK.ENUM.REEL_Boolean.False;
+			this.UC_ODP.TarihFormati = ReelClassLibrary.ORTAK.ENUM.REEL_Boolean.HAYIR;
 			// 
 			// layoutControl1
 			// 
