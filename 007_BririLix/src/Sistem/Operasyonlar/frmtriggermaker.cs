@@ -72,10 +72,6 @@ namespace BririLix.Sistem.Operasyonlar
         /// </summary>
         List<TABLOLAR> dataSource = new List<TABLOLAR>();
 
-        /// <summary>
-        /// Holds designer-created components so they can be disposed with the form.
-        /// </summary>
-        private System.ComponentModel.IContainer components = null;
 
         public frmtriggermaker()
         {
