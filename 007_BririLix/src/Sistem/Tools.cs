@@ -601,7 +601,7 @@ namespace BririLix.Sistem
                 case 201: return typeof(frm201List);
                 case 202: return typeof(frm202List);
                 case 203: return typeof(frm_203_efaturakontrol);
-                case 204: return typeof(frm204ListYeni);
+                case 204: return typeof(frm204List);
                 case 205: return typeof(frm_74_eslemekontrol);
                 case 206: return typeof(frm_206_TarihAralikliPrimOranlari);
                 case 207: return typeof(frm_207_Eırsaliye);
@@ -659,12 +659,12 @@ namespace BririLix.Sistem
                 case 259: return typeof(frm_212_SatisAnalizRaporu); // copy
                 case 260: return typeof(frm_260List);
                 case 261: return typeof(frm_233_YukPlanlama); //copy
-                case 262: return typeof(frm262List);
+                case 262: return typeof(frm262DeliveryAdressList);
                 case 263: return typeof(frm263AracTanitim);
                 case 264: return typeof(frm264List);
                 case 265: return typeof(frm265List);
                 case 266: return typeof(frm_266_SatisIrsaliyesi);
-                case 267: return typeof(frm267HireList);
+                case 267: return typeof(frm267List);
                 case 268: return typeof(frm_241_SeferListesi);
                 case 269: return typeof(frm_269_FiloAracPlanlama);
                 case 270: return typeof(frm_270_List);
