@@ -1,6 +1,7 @@
 using DevExpress.XtraEditors.Controls;
 using Newtonsoft.Json;
 using Reel.Core.Constants;
+using ApiRoutes = Reel.Core.Constants.ApiRoutes;
 using Reel.Entities.Dtos.CurrentAccounts;
 using Reel.Entities.Dtos.Projects;
 using Reel.Entities.Enums;

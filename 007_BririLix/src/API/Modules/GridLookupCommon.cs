@@ -10,6 +10,8 @@ using DevExpress.XtraEditors.Registrator;
 using Reel.Entities.ViewModels.RegionViewModels;
 using Newtonsoft.Json;
 using Reel.Core.Constants;
+using Reel.Entities.Concrete;
+using ApiRoutes = Reel.Core.Constants.ApiRoutes;
 using Reel.Entities.ViewModels.BranchViewModels;
 using Reel.Entities.ViewModels.CompanyViewModels;
 using Reel.Entities.ViewModels.BrandViewModels;
