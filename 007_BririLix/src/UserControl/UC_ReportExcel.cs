@@ -24,6 +24,7 @@ namespace BririLix.UserControl
         int _freezeRowOffSet = 0;
         string _filterArea = string.Empty;
         string settingsfilepath = string.Empty;
+        Form _form;
 
         BririLix.Sistem.Tools tl = new BririLix.Sistem.Tools();
 
@@ -264,6 +265,13 @@ namespace BririLix.UserControl
         private void spreadsheetCommandBarFilterClear_ItemClick(object sender, ItemClickEventArgs e)
         {
             _filterArea = string.Empty;
+        }
+
+        /// <summary>What 'Sayfa Ayarını Kaydet' writes to the menu's settings file and ShowReport reads back.</summary>
+        public class SETTINGS
+        {
+            public int RowNumber { get; set; }
+            public string FilterArea { get; set; }
         }
 
         protected override void Dispose(bool disposing)
