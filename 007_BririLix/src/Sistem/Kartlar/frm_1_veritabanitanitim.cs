@@ -53,7 +53,7 @@ namespace BririLix.Sistem.Kartlar
 
             // The academic page is hidden only when the session's master database is PRIRILIA; in
             // every other case it is shown, overriding the designer's hidden default.
-            if (Tools.getstring(Utilities.Oturum.o.session.masterdb) == "PRIRILIA")
+            if (TeldaRia.Tools.getstring(Utilities.Oturum.o.session.masterdb) == "PRIRILIA")
             {
                 pageakademik.PageVisible = false;
             }
@@ -117,7 +117,7 @@ namespace BririLix.Sistem.Kartlar
                 f10.ShowDialog();
                 // A pick from the list is loaded at once by simulating Enter, the same path used
                 // for typing a code by hand.
-                if (f10.selected) { txtveritabanikodu.Text = Tools.getstring(f10.GetValue(0)); txtveritabanikodu_KeyDown(null, new KeyEventArgs(Keys.Enter)); }
+                if (f10.selected) { txtveritabanikodu.Text = TeldaRia.Tools.getstring(f10.GetValue(0)); txtveritabanikodu_KeyDown(null, new KeyEventArgs(Keys.Enter)); }
                 f10.Dispose();
                 this.Enabled = true;
 
@@ -204,23 +204,23 @@ namespace BririLix.Sistem.Kartlar
                 }
                 else { Loading.Show(this.Size, this.Location); }
 
-                mdl_1_veritabanitanitim.DRADEFEN_VERITABANLARI model = new mdl_1_veritabanitanitim.DRADEFEN_VERITABANLARI();
+                mdl_1_veritabanitanitim.REEL_VERITABANLARI model = new mdl_1_veritabanitanitim.REEL_VERITABANLARI();
                 model.db_akademikyil = txtakademikyil.Text;
-                model.db_alternatifdoviz = Tools.Tamsayi(kurgenel.no);
+                model.db_alternatifdoviz = TeldaRia.Tools.Tamsayi(kurgenel.no);
                 // The stored ERP database name is the version's dbname, an underscore, then the
                 // company code; loading strips a fixed prefix of 12 characters, so this only
                 // round-trips when dbname plus the underscore is exactly 12 characters long.
-                model.db_erpdbname = Tools.getstring(erpversiyonbilgi.dbname) + "_" + txterpsirketkodu.Text;
-                model.db_erpfirmano = Tools.Tamsayi(spinfirmano.Value);
-                model.db_erpmasterdbname = Tools.getstring(erpversiyonbilgi.dbname);
-                model.db_erpsubeno = Tools.Tamsayi(spinerpsubeno.Value);
-                model.db_erpversiyon= Tools.Tamsayi(erpversiyonbilgi.erpversiyon);
+                model.db_erpdbname = TeldaRia.Tools.getstring(erpversiyonbilgi.dbname) + "_" + txterpsirketkodu.Text;
+                model.db_erpfirmano = TeldaRia.Tools.Tamsayi(spinfirmano.Value);
+                model.db_erpmasterdbname = TeldaRia.Tools.getstring(erpversiyonbilgi.dbname);
+                model.db_erpsubeno = TeldaRia.Tools.Tamsayi(spinerpsubeno.Value);
+                model.db_erpversiyon= TeldaRia.Tools.Tamsayi(erpversiyonbilgi.erpversiyon);
                 model.db_isim = txtveritabaniadi.Text;
                 model.db_kod = txtveritabanikodu.Text;
-                model.db_kurhesapsekli = Tools.Tamsayi(kurhesapsekli.no);
+                model.db_kurhesapsekli = TeldaRia.Tools.Tamsayi(kurhesapsekli.no);
                 // The record is always tagged with the master database of the current session, not
                 // a value from the form.
-                model.db_master = Tools.getstring(Utilities.Oturum.o.session.masterdb);
+                model.db_master = TeldaRia.Tools.getstring(Utilities.Oturum.o.session.masterdb);
                 model.db_smspassword= txtsmspass.Text;
                 model.db_smstitle= txtsmsbasligi.Text;
                 model.db_smsuser= txtsmskullaniciadi.Text;
@@ -261,7 +261,7 @@ namespace BririLix.Sistem.Kartlar
                 else { Loading.Show(this.Size, this.Location); }
 
 
-                mdl_1_veritabanitanitim.DRADEFEN_VERITABANLARI model = new mdl_1_veritabanitanitim.DRADEFEN_VERITABANLARI();
+                mdl_1_veritabanitanitim.REEL_VERITABANLARI model = new mdl_1_veritabanitanitim.REEL_VERITABANLARI();
                 model.db_kod = txtveritabanikodu.Text;
 
                 // Only db_kod is set on the model for deletion; an empty code is passed on as is,
@@ -293,27 +293,27 @@ namespace BririLix.Sistem.Kartlar
                     var sonuc = mdl.VeritabaniGetir(txtveritabanikodu.Text);
                     if (sonuc.Basarili)
                     {
-                        mdl_1_veritabanitanitim.DRADEFEN_VERITABANLARI model = Newtonsoft.Json.JsonConvert.DeserializeObject<mdl_1_veritabanitanitim.DRADEFEN_VERITABANLARI>(sonuc.Sonuc);
+                        mdl_1_veritabanitanitim.REEL_VERITABANLARI model = Newtonsoft.Json.JsonConvert.DeserializeObject<mdl_1_veritabanitanitim.REEL_VERITABANLARI>(sonuc.Sonuc);
 
-                        txtveritabanikodu.Text = Tools.getstring(model.db_kod);
-                        txtveritabaniadi.Text = Tools.getstring(model.db_isim);
+                        txtveritabanikodu.Text = TeldaRia.Tools.getstring(model.db_kod);
+                        txtveritabaniadi.Text = TeldaRia.Tools.getstring(model.db_isim);
                         // The stored version number is cast to ErpVersions before being set; the
                         // lookup's ValueMember is erpversiyon, so the match depends on that field
                         // holding the same enum type and value.
-                        lookuperpentegrasyon.EditValue = (TeldaRia.enumarations.ErpVersions)Tools.Tamsayi(model.db_erpversiyon);
+                        lookuperpentegrasyon.EditValue = (TeldaRia.enumarations.ErpVersions)TeldaRia.Tools.Tamsayi(model.db_erpversiyon);
                         // Loading keeps only the text after the first 12 characters of
                         // db_erpdbname, so a stored name of 12 characters or fewer throws here and
                         // the empty catch below leaves the fields filled only up to this line.
                         txterpsirketkodu.Text = model.db_erpdbname.Substring(12);
-                        spinfirmano.EditValue = Tools.Tamsayi(model.db_erpfirmano);
-                        spinerpsubeno.EditValue = Tools.Tamsayi(model.db_erpsubeno);
-                        lookupalternatifkur.EditValue = Tools.Tamsayi(model.db_alternatifdoviz);
-                        lookupkurhesapsekli.EditValue = Tools.Tamsayi(model.db_kurhesapsekli);
-                        txtsubekodu.Text = Tools.getstring(model.db_subekodu);
-                        txtakademikyil.Text = Tools.getstring(model.db_akademikyil);
-                        txtsmsbasligi.Text = Tools.getstring(model.db_smstitle);
-                        txtsmskullaniciadi.Text = Tools.getstring(model.db_smsuser);
-                        txtsmspass.Text = Tools.getstring(model.db_smspassword);
+                        spinfirmano.EditValue = TeldaRia.Tools.Tamsayi(model.db_erpfirmano);
+                        spinerpsubeno.EditValue = TeldaRia.Tools.Tamsayi(model.db_erpsubeno);
+                        lookupalternatifkur.EditValue = TeldaRia.Tools.Tamsayi(model.db_alternatifdoviz);
+                        lookupkurhesapsekli.EditValue = TeldaRia.Tools.Tamsayi(model.db_kurhesapsekli);
+                        txtsubekodu.Text = TeldaRia.Tools.getstring(model.db_subekodu);
+                        txtakademikyil.Text = TeldaRia.Tools.getstring(model.db_akademikyil);
+                        txtsmsbasligi.Text = TeldaRia.Tools.getstring(model.db_smstitle);
+                        txtsmskullaniciadi.Text = TeldaRia.Tools.getstring(model.db_smsuser);
+                        txtsmspass.Text = TeldaRia.Tools.getstring(model.db_smspassword);
                         // The code box is disabled once a record is loaded, so the key being
                         // edited cannot change; only Temizle enables it again.
                         txtveritabanikodu.Enabled = false;
