@@ -178,7 +178,7 @@ namespace BririLix.Sistem.Operasyonlar
                         if (chcdoluolanlar.Checked)
                         {
                             //Dolu olanlara göre filtre ama sadece önceden aktarılmış tablolananın gibi kayıt sayısına göre
-                            if (Tools.getdeci(gridView.GetRowCellValue(i, gridView.Columns[1]))==0)
+                            if (TeldaRia.Tools.getdeci(gridView.GetRowCellValue(i, gridView.Columns[1]))==0)
                             {
                                 continue;
                             }
@@ -439,7 +439,7 @@ namespace BririLix.Sistem.Operasyonlar
                         com.CommandText = "Select count(*) from " + QuoteName(txthedef.Text) + ".sys.sequences with (NOLOCK) where name = @kod";
                         com.Parameters.Clear();
                         com.Parameters.AddWithValue("@kod", "sq_" + txthedef.Text + "_" + sequenceadi );
-                        int count = Tools.Tamsayi(com.ExecuteScalar());
+                        int count = TeldaRia.Tools.Tamsayi(com.ExecuteScalar());
                         // Only sequences missing from the target are created. Existing ones are
                         // skipped and are not updated.
                         if (count == 0)
@@ -463,7 +463,7 @@ namespace BririLix.Sistem.Operasyonlar
                             // then created starting at 0.
                             int maxnumber = 0;
                             try
-                            { maxnumber = Tools.Tamsayi(com.ExecuteScalar()) + 1; }
+                            { maxnumber = TeldaRia.Tools.Tamsayi(com.ExecuteScalar()) + 1; }
                             catch (Exception)
                             {
                                 
@@ -922,7 +922,7 @@ WHERE type = 'TR' and name  not like  'mye%'   order by  OBJECT_NAME(parent_obj)
                     // The JSON round trip maps the query columns onto Sequence by name. This is
                     // why the SQL aliases must stay SequenceName and CurrentValue. Selected and
                     // Drop start as false.
-                    _dataSequences = JsonConvert.DeserializeObject<List<Sequence>>(Tools.tojson(mytable));
+                    _dataSequences = JsonConvert.DeserializeObject<List<Sequence>>(TeldaRia.Tools.tojson(mytable));
                     RefreshGrid();
                 }
             }
@@ -963,7 +963,7 @@ WHERE type = 'TR' and name  not like  'mye%'   order by  OBJECT_NAME(parent_obj)
                         command.CommandText = "select COUNT(*) from sys.sequences where Name=@SequenceName";
                         command.Parameters.Clear();
                         command.Parameters.AddWithValue("@SequenceName", item.SequenceName);
-                        int count = Tools.Tamsayi(command.ExecuteScalar());
+                        int count = TeldaRia.Tools.Tamsayi(command.ExecuteScalar());
                         // Only an existing sequence with Drop set is removed. Without Drop, the
                         // CREATE on an existing name throws, and the outer catch ends the loop for
                         // all remaining items.

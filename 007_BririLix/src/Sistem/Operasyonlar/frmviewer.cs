@@ -232,8 +232,8 @@ namespace BririLix.Sistem.Operasyonlar
                 if (f.selected)
                 {
                     // Column 0 of the chosen row is the menu number and column 1 is its name.
-                    txtmenuno.Text = Tools.getstring(f.GetValue(0));
-                    txtmenuadi.Text = Tools.getstring(f.GetValue(1));
+                    txtmenuno.Text = TeldaRia.Tools.getstring(f.GetValue(0));
+                    txtmenuadi.Text = TeldaRia.Tools.getstring(f.GetValue(1));
                     dr = mdlmenu.KullaniciMenuListesiLokal();
                     if (dr.Basarili == true)
                     {
@@ -241,13 +241,13 @@ namespace BririLix.Sistem.Operasyonlar
                         menus = JsonConvert.DeserializeObject<List<Menus>>(dr.Sonuc);
                         // The menu number is compared as an integer, so the text box value is
                         // converted with Tools.Tamsayi before the match.
-                        var menu = menus.Find(x => x.menuno == Tools.Tamsayi(txtmenuno.Text));
+                        var menu = menus.Find(x => x.menuno == TeldaRia.Tools.Tamsayi(txtmenuno.Text));
                         if (menu != null)
                         {
                             // The view name is filled in only when the local menu list has an
                             // entry for this number. Otherwise the previous or default view name
                             // stays.
-                            txtviewname.Text = Tools.getstring(menu.mobile.viewname); 
+                            txtviewname.Text = TeldaRia.Tools.getstring(menu.mobile.viewname); 
                         }
                     }
                 }

@@ -45,7 +45,7 @@ namespace BririLix.Sistem.PrintOptions
                             {
                                 if (ds.Tables[i].Columns[l].ColumnName == "datatablename")
                                 {
-                                    ds.Tables[i].TableName = Tools.getstring(ds.Tables[i].Rows[0]["datatablename"]);
+                                    ds.Tables[i].TableName = TeldaRia.Tools.getstring(ds.Tables[i].Rows[0]["datatablename"]);
                                 }
                             }
                         }
@@ -84,8 +84,8 @@ namespace BririLix.Sistem.PrintOptions
                 {
                     // The chosen row's column 0 must parse as a Guid. Otherwise new Guid throws
                     // and the outer catch returns the error.
-                    repx_guid = new Guid(Tools.getstring(fr.GetValue(0)));
-                    formname = Tools.getstring(fr.GetValue(1));
+                    repx_guid = new Guid(TeldaRia.Tools.getstring(fr.GetValue(0)));
+                    formname = TeldaRia.Tools.getstring(fr.GetValue(1));
 
                     resx = mpd.RepxData(menuno, printname, formname);
                     if (!resx.Basarili)
@@ -150,7 +150,7 @@ namespace BririLix.Sistem.PrintOptions
             try
             {
                 string str1 = "";
-                string str4 = Tools.getstring(exx);
+                string str4 = TeldaRia.Tools.getstring(exx);
                 // An entry is the long date and long time in the current culture, then the message
                 // on its own line.
                 str1 = DateTime.Now.ToLongDateString() + ':' + DateTime.Now.ToLongTimeString() + ':' + Environment.NewLine + str4;
@@ -204,7 +204,7 @@ namespace BririLix.Sistem.PrintOptions
                             {
                                 if (datasource.Tables[i].Columns[l].ColumnName == "datatablename")
                                 {
-                                    datasource.Tables[i].TableName = Tools.getstring(datasource.Tables[i].Rows[0]["datatablename"]);
+                                    datasource.Tables[i].TableName = TeldaRia.Tools.getstring(datasource.Tables[i].Rows[0]["datatablename"]);
                                 }
                             }
                         } 
@@ -231,7 +231,7 @@ namespace BririLix.Sistem.PrintOptions
                     switch (profile.formsecme)
                     {
                         case enumarations.PrintFormSec.AdapterdenGetir:
-                            resx = mp.RepxListele(Tools.Tamsayi(profile.menuno), Tools.getstring(profile.printname));
+                            resx = mp.RepxListele(TeldaRia.Tools.Tamsayi(profile.menuno), TeldaRia.Tools.getstring(profile.printname));
                             if (!resx.Basarili)
                                 return resx;
                             DataTable dt = JsonConvert.DeserializeObject<DataTable>(resx.Sonuc);
@@ -242,8 +242,8 @@ namespace BririLix.Sistem.PrintOptions
                             fr.ShowDialog();
                             if (fr.selected)
                             {
-                                string formname = Tools.getstring(fr.GetValue(1));
-                                resx = mp.RepxData(Tools.Tamsayi(profile.menuno), Tools.getstring(profile.printname), formname);
+                                string formname = TeldaRia.Tools.getstring(fr.GetValue(1));
+                                resx = mp.RepxData(TeldaRia.Tools.Tamsayi(profile.menuno), TeldaRia.Tools.getstring(profile.printname), formname);
                                 if (!resx.Basarili)
                                     return resx;
                                 if (File.Exists("." + "\\" + filepathname)) File.Delete("." + "\\" + filepathname);
@@ -269,7 +269,7 @@ namespace BririLix.Sistem.PrintOptions
                             }
                             else
                             {
-                                resx = mp.RepxData(Tools.Tamsayi(profile.menuno), Tools.getstring(profile.printname), Tools.getstring(profile.RepxFormName));
+                                resx = mp.RepxData(TeldaRia.Tools.Tamsayi(profile.menuno), TeldaRia.Tools.getstring(profile.printname), TeldaRia.Tools.getstring(profile.RepxFormName));
                                 if (!resx.Basarili)
                                     return resx;
                                 if (File.Exists("." + "\\" + filepathname)) File.Delete("." + "\\" + filepathname);
@@ -283,7 +283,7 @@ namespace BririLix.Sistem.PrintOptions
                             }
                             break;
                         case enumarations.PrintFormSec.KodlardanGonder:
-                            resx = mp.RepxData(Tools.Tamsayi(profile.menuno), Tools.getstring(profile.printname), Tools.getstring(profile.RepxFormName));
+                            resx = mp.RepxData(TeldaRia.Tools.Tamsayi(profile.menuno), TeldaRia.Tools.getstring(profile.printname), TeldaRia.Tools.getstring(profile.RepxFormName));
                             if (!resx.Basarili)
                                 return resx;
                             if (File.Exists("." + "\\" + filepathname)) File.Delete("." + "\\" + filepathname);
