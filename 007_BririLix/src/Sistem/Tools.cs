@@ -147,7 +147,7 @@ namespace BririLix.Sistem
         /// The id chooses the text: zero means a new record, so the save text is shown; any other
         /// value, including a negative one, shows the update text.
         /// </summary>
-        public void ShowAddMessage(Form form, string title, int id)
+        public void ShowAddMessage(Form form, string title, int id = 0)
         {
             SharedForms.Loading.Close();
             form.Enabled = false;
@@ -163,6 +163,14 @@ namespace BririLix.Sistem
             XtraMessageBox.Show(DevExpress.LookAndFeel.UserLookAndFeel.Default, mesaj, title, MessageBoxButtons.OK, MessageBoxIcon.Information);
             form.Enabled = true;
 
+        }
+
+        /// <summary>What a screen did, for ShowAddMessage: a new record (Kayit) gets the save text, the others the update text.</summary>
+        public enum IlemTipi { Kayit = 0, Guncelleme = 1, Islemsiz = 2 }
+
+        public void ShowAddMessage(Form form, string title, IlemTipi tip)
+        {
+            ShowAddMessage(form, title, (int)tip);
         }
 
         /// <summary>
@@ -593,7 +601,7 @@ namespace BririLix.Sistem
                 case 201: return typeof(frm201List);
                 case 202: return typeof(frm202List);
                 case 203: return typeof(frm_203_efaturakontrol);
-                case 204: return typeof(frm204ListYeni);
+                case 204: return typeof(frm204List);
                 case 205: return typeof(frm_74_eslemekontrol);
                 case 206: return typeof(frm_206_TarihAralikliPrimOranlari);
                 case 207: return typeof(frm_207_Eırsaliye);
@@ -651,12 +659,12 @@ namespace BririLix.Sistem
                 case 259: return typeof(frm_212_SatisAnalizRaporu); // copy
                 case 260: return typeof(frm_260List);
                 case 261: return typeof(frm_233_YukPlanlama); //copy
-                case 262: return typeof(frm262List);
+                case 262: return typeof(frm262DeliveryAdressList);
                 case 263: return typeof(frm263AracTanitim);
                 case 264: return typeof(frm264List);
                 case 265: return typeof(frm265List);
                 case 266: return typeof(frm_266_SatisIrsaliyesi);
-                case 267: return typeof(frm267HireList);
+                case 267: return typeof(frm267List);
                 case 268: return typeof(frm_241_SeferListesi);
                 case 269: return typeof(frm_269_FiloAracPlanlama);
                 case 270: return typeof(frm_270_List);
