@@ -22,6 +22,7 @@ namespace DevExpress.XtraSpreadsheet
         public SpreadsheetControlOptions Options { get; } = new SpreadsheetControlOptions();
         public Worksheet ActiveWorksheet => book.Worksheets.ActiveWorksheet;
         public CellRange SelectedCell => ActiveWorksheet[Math.Max(0, view.CurrentCell?.RowIndex ?? 0), Math.Max(0, view.CurrentCell?.ColumnIndex ?? 0)];
+        public Cell ActiveCell => SelectedCell[0, 0];
         public event EventHandler DocumentLoaded;
         public bool LoadDocument(string path) { var ok = book.LoadDocument(path); this.path = path; Shown(); return ok; }
         public bool LoadDocument(string path, DevExpress.Spreadsheet.DocumentFormat format) { var ok = book.LoadDocument(path, format); this.path = path; Shown(); return ok; }
