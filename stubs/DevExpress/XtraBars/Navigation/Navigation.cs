@@ -150,6 +150,8 @@ namespace DevExpress.XtraBars.Navigation
         public void EndInit() { }
         public NavigationPageCollection Pages { get; }
         public Size RegularSize { get; set; }
+        /// <summary>Looks only: accepted and not drawn.</summary>
+        public new AppearanceObject Appearance { get; } = new AppearanceObject();
         public NavigationPageBase SelectedPage
         {
             get { return SelectedTab?.Controls.OfType<NavigationPageBase>().FirstOrDefault(); }
