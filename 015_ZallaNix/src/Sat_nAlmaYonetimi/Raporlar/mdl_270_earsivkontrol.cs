@@ -1,4 +1,4 @@
-using ZallaNix.EMikroService;
+using Reel.Infrastructure.EMikroService;
 using ZallaNix.OrtakTanimlar;
 using JalmeRia;
 using TeldaRia;

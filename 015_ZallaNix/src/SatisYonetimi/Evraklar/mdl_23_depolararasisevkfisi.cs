@@ -19,7 +19,6 @@ using Reel.Core;
 using Reel.Entities;
 using Reel.Application;
 using Reel.DataAccess;
-using Reel.DataAccess.DataLayers;
 
 namespace ZallaNix.SatisYonetimi.Evraklar
 {

@@ -1,5 +1,4 @@
 using Newtonsoft.Json;
-using RestSharp.Extensions.MonoHttp;
 using TeldaRia.Utilities;
 using System;
 using System.Collections.Generic;
@@ -9,8 +8,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Runtime.Remoting.Messaging;
-using Reel.Entities.Base;
-using Reel.Entities.CariKart;
 using WelmeVia.MIKRO.Ortak;
 using System.Net.Http;
 using System.Net.Http.Headers;
