@@ -135,7 +135,7 @@ namespace ZallaNix.Business
                     return new ErrorDataResult<MikroOrderAddResponse>("Araç Tipi Zorunlu!");
                 }
 
-                if (request.SiparisCinsi == ReelClassLibrary.ORTAK.ENUM.MikroProformaOrderSiparisCinsi.ITHALAT &&
+                if (request.SiparisCinsi == ReelClassLibrary.ORTAK.ENUM.MikroProformaOrderSiparisCinsi.Ithalat &&
                     !request.BeyannameTarihi.HasValue)
                 {
                     return new ErrorDataResult<MikroOrderAddResponse>("Beyanname Tarihi Zorunlu!");
@@ -143,7 +143,7 @@ namespace ZallaNix.Business
 
                 // For import orders the document date may not be earlier than the declaration
                 // date. Only the date parts are compared, so a same-day value passes.
-                if (request.SiparisCinsi == ReelClassLibrary.ORTAK.ENUM.MikroProformaOrderSiparisCinsi.ITHALAT &&
+                if (request.SiparisCinsi == ReelClassLibrary.ORTAK.ENUM.MikroProformaOrderSiparisCinsi.Ithalat &&
                     request.BelgeTarihi.Date < request.BeyannameTarihi.Value.Date)
                 {
                     return new ErrorDataResult<MikroOrderAddResponse>("Millileşme Tarihi Beyanname Tarihinden Eski Olamaz!");
@@ -261,7 +261,7 @@ namespace ZallaNix.Business
 
                 string evrakSeriName = "YURTICI";
 
-                if (request.SiparisCinsi == ReelClassLibrary.ORTAK.ENUM.MikroProformaOrderSiparisCinsi.ITHALAT)
+                if (request.SiparisCinsi == ReelClassLibrary.ORTAK.ENUM.MikroProformaOrderSiparisCinsi.Ithalat)
                     evrakSeriName = "ITHALAT";
 
                 // Serial reservation, header insert, detail inserts and proforma
@@ -1036,7 +1036,7 @@ namespace ZallaNix.Business
 
                 // Import orders use the import movement kind and take the declaration date as the
                 // document date. The evrak date remains BelgeTarihi.
-                if (MikroOrder.SiparisCinsi == (byte)ReelClassLibrary.ORTAK.ENUM.MikroProformaOrderSiparisCinsi.ITHALAT)
+                if (MikroOrder.SiparisCinsi == (byte)ReelClassLibrary.ORTAK.ENUM.MikroProformaOrderSiparisCinsi.Ithalat)
                 {
                     irsaliye.STOKHAREKETCINS = ReelClassLibrary.ORTAK.ENUM.MikroERP.STOKHAREKETCINS.SIPARIS_ITHALAT;
                     irsaliye.BelgeTarihi = TeldaRia.Tools.getdate(MikroOrder.BeyannameTarihi).Date;

@@ -48,7 +48,7 @@ namespace ZallaNix.ORTAK
                     // is added.
                     var aramakolonu = ColumnLisList.Find(x => x.SiraNo == (int)data.AramaTipi);
                     var siralamakolonu = ColumnLisList.Find(x => x.SiraNo == (int)data.Siralama);
-                    var prpresult = scrpt.GetExtendedProperties(baglanti, SQL_TYPE.VIEWS, viewname);
+                    var prpresult = scrpt.GetExtendedProperties(baglanti, SQL_TYPE.VIEW, viewname);
 
                     string aramakolonAdi = "";
                     string siralamaKolonAdi = "";
