@@ -59,6 +59,24 @@ namespace Reel.Entities.Enums
         [Description("Woocommerce")]
         Woocommerce = 27,
         [Description("Manuel Siparis")]
-        ManuelSiparis = 99
+        ManuelSiparis = 99,
+
+        // The same members under the names the modules use.
+        [Description("Trendyol")]
+        TrendYol = Trendyol,
+        [Description("Gittigidiyor")]
+        GittiGidiyor = Gittigidiyor,
+        [Description("Trendyol")]
+        trendyol = Trendyol,
+        [Description("IdeaSoft")]
+        Ideasoft = IdeaSoft,
+        [Description("IdeaSoft")]
+        ideaSoft = IdeaSoft,
+        [Description("IdeaSoft")]
+        IDEASOFT = IdeaSoft,
+        [Description("Koctaş")]
+        KocTas = Koctaş,
+        [Description("Seçiniz..")]
+        NULL = Undefined
     }
 }
