@@ -5,41 +5,22 @@ using System.Linq;
 using Reel.Infrastructure;
 using Reel.Core;
 using TeldaRia;
-using ReelClassLibrary.ClassEntomi;
-using TeldaRia.Validation;
 using ReelOutSourceApp;
 using static TeldaRia.enumarations;
 using System.Data.SqlClient;
 using WelmeVia.MIKRO.Ortak;
-using WelmeVia.MIKRO.CrmStructures;
-using JalmeRia.CrmParams;
 using DalleDex.Entegrasyon;
-using ReelCrmStructures.CrmStructures;
-using MideBex.CrmBusiness;
 using Newtonsoft.Json;
-using WelmeVia.MIKRO.Odemeler.OdemeListesiStructure;
-using JalmeRia.BelgeTakip;
 using DalleDex.Structure;
 using Newtonsoft.Json.Linq;
 using UblTr.Common;
-using WelmeVia.MIKRO.Common;
-using DalleDex.EnumTablolari;
-using MideBex.MIKRO.Common.Siparis;
-using JalmeRia.SatisYonetimi.Kartlar;
-using JalmeRia.EnumTablolari;
-using MideBex.GenelIslemler;
-using JalmeRia.GenelIslemler;
-using ReelClassLibrary.Genel;
 using DormeVo;
-using MideBex.MIKRO.Common.FiiliStok;
-using JalmeRia.FiiliStok;
 using System.Net.Mail;
 using DalleDex.SatisYonetimi.Kartlar;
 
 using ZallaNix.OrtakTanimlar;
 using ZallaNix.MIKRO.MDL;
 using static ZallaNix.MIKRO.MDL.CARI_HESAP_ADRESLERI_MDL;
-using DalleDex.Stok;
 
 namespace ZallaNix.Entegrasyon
 {

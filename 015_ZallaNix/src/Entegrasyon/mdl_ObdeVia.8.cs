@@ -6,7 +6,6 @@ using ZallaNix.OrtakTanimlar;
 using DalleDex.Entegrasyon;
 using DalleDex.SatisYonetimi.Kartlar;
 using TeldaRia;
-using TeldaRia.Ayarlar;
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;

@@ -1,13 +1,9 @@
-using WelmeVia.DBS.MDL;
 using WelmeVia.MIKRO.Ortak;
 using ZallaNix.MIKRO.MDL;
 using ZallaNix.OrtakTanimlar;
-using JalmeRia.DocumentSales;
-using JalmeRia.Masters;
 using DalleDex.Entegrasyon;
 using DalleDex.SatisYonetimi.Kartlar;
 using TeldaRia;
-using TeldaRia.Data_Operations;
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;

@@ -36,5 +36,10 @@ namespace ZallaNix.OrtakTanimlar
         /// Oturumun bağlantı cümlesi (o.connectionstring), modellerin kendi üzerinden okuduğu adla.
         /// </summary>
         public string connectionstring => o.connectionstring;
+
+        /// <summary>
+        /// Modüller tablo işlemlerine oturum yerine kendilerini (this) verir; geçen, modelin oturumudur.
+        /// </summary>
+        public static implicit operator Oturum(BaseModel model) => model?.o;
     }
 }

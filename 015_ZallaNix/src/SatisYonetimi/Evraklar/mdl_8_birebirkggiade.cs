@@ -4,7 +4,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
 using WelmeVia.MIKRO.Ortak;
-using WelmeVia.MIKRO.Satis;
 using ZallaNix.OrtakTanimlar;
 using ZallaNix.SatisYonetimi.Yonetim;
 using TeldaRia.Utilities;

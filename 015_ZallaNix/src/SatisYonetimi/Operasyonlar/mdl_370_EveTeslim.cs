@@ -4,7 +4,6 @@ using ZallaNix.DataAccess;
 using ZallaNix.OrtakTanimlar;
 using DalleDex.SatisYonetimi.Operasyonlar;
 using TeldaRia;
-using TeldaRia.SatisYonetimi.Operasyon;
 using TeldaRia.Utilities;
 using System;
 using System.Collections.Generic;

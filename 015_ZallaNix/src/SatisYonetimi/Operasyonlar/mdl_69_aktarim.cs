@@ -5,7 +5,6 @@ using ZallaNix.OrtakTanimlar;
 using ZallaNix.OutSource;
 using ZallaNix.Evvavo.Entegrasyon;
 using TeldaRia;
-using TeldaRia.DxDateEdit;
 using TeldaRia.Utilities;
 using System;
 using System.Collections.Generic;
