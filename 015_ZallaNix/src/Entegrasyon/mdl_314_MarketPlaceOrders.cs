@@ -4,6 +4,7 @@ using Reel.Entities.Concrete;
 using Reel.Entities.Dtos.CargoManagements;
 using Reel.Entities.Dtos.Documents;
 using Reel.Entities.Dtos.MarketPlaces;
+using MarketPlaceOrderLine = Reel.Entities.Dtos.MarketPlaces.MarketPlaceOrderLine;
 using Reel.Entities.Enums;
 using Reel.Entities.ViewModels.MarketPlaceOrderCargoPacketViewModels;
 using ZallaNix.OrtakTanimlar;
