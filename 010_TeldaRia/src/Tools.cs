@@ -953,7 +953,7 @@ namespace TeldaRia
                 return 0;
             }
         }
-        public static decimal Birimhesapla(SqlCommand km, string stok, int girisBirimi, decimal girisMiktari, int cikisBirimi)
+        public static decimal Birimhesapla(SqlCommand km, string stok, int girisBirimi, decimal girisMiktari, int cikisBirimi = 1)
         {
             return Birimhesapla(km, stok, Convert.ToByte(girisBirimi), girisMiktari, Convert.ToByte(cikisBirimi));
         }
