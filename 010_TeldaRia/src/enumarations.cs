@@ -2822,6 +2822,8 @@ namespace TeldaRia
             // description read through either name is the same), then members only the callers
             // name, numbered after the members above.
             bykod = kod,
+            // The stock module reads a stock by its code with this kind.
+            primarygeneric = kod,
             KOD = kod,
             KODAGORE = kod,
             KODIDILE = kod,
@@ -2895,7 +2897,6 @@ namespace TeldaRia
             projekodu = 58,
             read = 59,
             sistem = 60,
-            primarygeneric = 61,
             stokKodundan = StokKodundan,
             stok_kodu = Stokkodu,
             stokkodu = Stokkodu,
