@@ -461,7 +461,7 @@ namespace BririLix.Sistem
                 case 59: return typeof(frm_59_satishedefleri);
                 case 60: return typeof(frm_60_cirohedefkar);
                 case 61: return typeof(frm_61_demirbaslistesi);
-                case 62: return typeof(frm_62_ilveilcetanitim);
+                case 62: return typeof(frm_63_ilcetanitim);
                 case 63: return typeof(frm_63_odemelistesi);
                 case 64: return typeof(frm_64_aracyukleme);
                 case 66: return typeof(frm_66_siparisuretimraporu);
@@ -534,7 +534,7 @@ namespace BririLix.Sistem
                 case 133: return typeof(frm_133_EvraksizFasonOperasyon);
                 case 134: return typeof(frm_134_EvraksizMalKabul);
                 case 135: return typeof(frm_135_EvraksizMalKabulOperasyon);
-                case 136: return typeof(frm136List);
+                case 136: return typeof(BririLix.TMS.Kartlar.frm_136_CariKartRadial);
                 case 137: return typeof(frm_137_StokKarti);
                 case 138: return typeof(frmBarkodEkle);
                 case 139: return typeof(frm_139_DepoTanıtımKartı);
@@ -602,7 +602,7 @@ namespace BririLix.Sistem
                 case 202: return typeof(frm202List);
                 case 203: return typeof(frm_203_efaturakontrol);
                 case 204: return typeof(frm204List);
-                case 205: return typeof(frm_74_eslemekontrol);
+                case 205: return typeof(frm_74_EslemeKontrolListesi);
                 case 206: return typeof(frm_206_TarihAralikliPrimOranlari);
                 case 207: return typeof(frm_207_Eırsaliye);
                 case 208: return typeof(frm_208_gelenekstre);
@@ -639,14 +639,14 @@ namespace BririLix.Sistem
                 case 239: return typeof(frm239List);
                 case 240: return typeof(frm_240_SatisAlgoritmaRaporu);
                 case 241: return typeof(frm_241_SeferListesi);   
-                case 242: return typeof(frm_242_GumrukOperasyonu);
+                case 242: return typeof(BririLix.API.DisTicaretYonetimi.Operasyonlar.frm242Add);
                 case 243: return typeof(frm_243_SatisAlgoritmaGerceklesenRaporu);
                 case 244: return typeof(frm244List);
                 case 245: return typeof(frm_245_IthalatMasrafIsimleri);
                 case 246: return typeof(frm246List);
                 case 247: return typeof(frm_247_SatinalmaSiparis);
                 case 248: return typeof(frm_248_POSeriNoDurumRaporu);
-                case 249: return typeof(frm_242_GumrukOperasyonu);
+                case 249: return typeof(BririLix.API.DisTicaretYonetimi.Operasyonlar.frm242Add);
                 case 250: return typeof(frm250List);
                 case 251: return typeof(frm_242_AntreDepo);
                 case 252: return typeof(frm_252_IthalatDetayRapor);
