@@ -210,6 +210,9 @@ namespace BririLix.Sistem
             return result;
         }
 
+        /// <summary>Screens under BririLix.Sistem call the letter swap by this class's name; it is the one TeldaRia.Tools does.</summary>
+        public static string TurkishCharacterToEnglish(string text) => TeldaRia.Tools.TurkishCharacterToEnglish(text);
+
         #region UIInitializeFunctions
         /// <summary>
         /// Returns the top-left point that centres a frmwidth by frmheight window over the given
