@@ -14,7 +14,7 @@ namespace MideBex.Concrete
     /// Holds one integration per marketplace and forwards each request to a
     /// MarketPlaceManagementService built from all of them.
     /// </summary>
-    public class MarketPlaceManagementManager : IMarketPlaceManagementService
+    public class MarketPlaceManagementManager : Abstract.IMarketPlaceManagementService
     {
         IHepsiBuradaService _hepsiBuradaService;
         ITrendyolService _trendyolService;

@@ -4,6 +4,8 @@ using Reel.Core.Utilities.Results;
 using Reel.DataAccess.Abstract;
 using Reel.Entities.Concrete;
 using Reel.Entities.Dtos.MarketPlaces;
+using MarketPlaceOrder = Reel.Entities.Concrete.MarketPlaceOrder;
+using MarketPlaceOrderLine = Reel.Entities.Dtos.MarketPlaces.MarketPlaceOrderLine;
 using Reel.Infrastructure.MarketPlaces;
 using System;
 using System.Collections.Generic;

@@ -1,3 +1,4 @@
+using Reel.Entities.Interfaces;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -10,8 +11,10 @@ namespace Reel.Entities.Dtos.TMSOrders
     /// <summary>
     /// Order received from an outside customer, holding its lines and their goods details as nested
     /// lists.
+    /// The minimal lookup result of GetVeltatixTMSOrderById. A null TMSOrderId column comes back as
+    /// whatever Tools.Tamsayi returns for null.
     /// </summary>
-    public class VeltatixTMSOrder
+    public class VeltatixTMSOrder : IDto
     {
         public VeltatixTMSOrder()
         {

@@ -257,6 +257,7 @@ namespace Reel.Infrastructure.MarketPlaces.Dtos.Shopify
     /// <summary>
     /// The shape matches ShippingAddress field for field, but it is a separate type, so values must
     /// be copied member by member between them.
+    /// Buyer's billing address as sent by Shopify; property names match the JSON keys.
     /// </summary>
     public class BillingAddress
     {
@@ -321,6 +322,7 @@ namespace Reel.Infrastructure.MarketPlaces.Dtos.Shopify
     /// <summary>
     /// All the *Set classes share this shape of shop_money plus presentment_money. Each is a
     /// distinct type, so one cannot be assigned to another.
+    /// Current subtotal in shop and buyer currencies.
     /// </summary>
     public class CurrentSubtotalPriceSet
     {
@@ -330,6 +332,9 @@ namespace Reel.Infrastructure.MarketPlaces.Dtos.Shopify
         public PresentmentMoney presentment_money { get; set; }
     }
 
+    /// <summary>
+    /// Current discount total in shop and buyer currencies.
+    /// </summary>
     public class CurrentTotalDiscountsSet
     {
         [JsonProperty("shop_money")]
@@ -338,6 +343,9 @@ namespace Reel.Infrastructure.MarketPlaces.Dtos.Shopify
         public PresentmentMoney presentment_money { get; set; }
     }
 
+    /// <summary>
+    /// Current order total in shop and buyer currencies.
+    /// </summary>
     public class CurrentTotalPriceSet
     {
         [JsonProperty("shop_money")]
@@ -346,6 +354,9 @@ namespace Reel.Infrastructure.MarketPlaces.Dtos.Shopify
         public PresentmentMoney presentment_money { get; set; }
     }
 
+    /// <summary>
+    /// Current tax total in shop and buyer currencies.
+    /// </summary>
     public class CurrentTotalTaxSet
     {
         [JsonProperty("shop_money")]
@@ -460,6 +471,9 @@ namespace Reel.Infrastructure.MarketPlaces.Dtos.Shopify
         public bool? @default { get; set; }
     }
 
+    /// <summary>
+    /// A discount applied to the order, described by its kind, value and targeting.
+    /// </summary>
     public class DiscountApplication
     {
         [JsonProperty("target_type")]
@@ -478,6 +492,8 @@ namespace Reel.Infrastructure.MarketPlaces.Dtos.Shopify
         public string allocation_method { get; set; }
         [JsonProperty("target_selection")]
         public string target_selection { get; set; }
+        [JsonProperty("title")]
+        public string title { get; set; }
         [JsonProperty("code")]
         public string code { get; set; }
     }
@@ -964,6 +980,9 @@ namespace Reel.Infrastructure.MarketPlaces.Dtos.Shopify
         public List<DiscountAllocation> discount_allocations { get; set; }
     }
 
+    /// <summary>
+    /// Discounted price in shop and buyer currencies.
+    /// </summary>
     public class DiscountedPriceSet
     {
         [JsonProperty("shop_money")]
