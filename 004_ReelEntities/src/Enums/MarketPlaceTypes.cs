@@ -76,6 +76,8 @@ namespace Reel.Entities.Enums
         IDEASOFT = IdeaSoft,
         [Description("Koctaş")]
         KocTas = Koctaş,
+        [Description("Koctaş")]
+        Koctas = Koctaş,
         [Description("Seçiniz..")]
         NULL = Undefined
     }
