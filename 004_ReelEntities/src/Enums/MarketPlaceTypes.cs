@@ -58,6 +58,8 @@ namespace Reel.Entities.Enums
         Demo = 26,
         [Description("Woocommerce")]
         Woocommerce = 27,
+        [Description("Excel")]
+        Excel = 28,
         [Description("Manuel Siparis")]
         ManuelSiparis = 99,
 

@@ -1475,5 +1475,9 @@ customer
         /// </summary>
         private string _baseUrl = "https://api.myikas.com/";
 
+        public IResult SplitPackage(SplitPackageParameterDto parameter)
+        {
+            throw new NotSupportedException();
+        }
     }
 }

@@ -904,5 +904,9 @@ namespace Reel.Infrastructure.MarketPlaces
         /// Base address shared by the invoice-link calls. Other methods repeat the same literal.
         /// </summary>
         private string _baseUrl = "https://isortagimapi.pazarama.com/";
+        public IDataResult<List<CurrentAccountStatement>> GetCurrentAccountStatement(CurrentAccountStatementParameter parameter)
+        {
+            throw new NotSupportedException();
+        }
     }
 }

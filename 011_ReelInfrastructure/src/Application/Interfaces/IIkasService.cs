@@ -20,5 +20,6 @@ namespace Reel.Application.Interfaces
         IResult UpdatePackageReadytoShip(UpdatePackageParameterIkasDto parameter);
         IResult GetOrdersPacketNumber(string Token, string OrderNumber);
         IDataResult<UpdateStockResponse> UpdateStocks(UpdateStockParameterDto parameter);
+        IResult SplitPackage(SplitPackageParameterDto parameter);
     }
 }

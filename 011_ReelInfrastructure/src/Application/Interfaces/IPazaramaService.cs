@@ -23,5 +23,6 @@ namespace Reel.Application.Interfaces
         IDataResult<List<Brands>> GetBrands(GetBrandParameter parameter);
         IDataResult<List<CategoryDetail>> GetCategoryDetail(GetCategoryDetailParameter parameter);
         IDataResult<CreateStockResponse> CreateStocks(CreateStockParameterDto parameter);
+        IDataResult<List<CurrentAccountStatement>> GetCurrentAccountStatement(CurrentAccountStatementParameter parameter);
     }
 }
