@@ -1,0 +1,97 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.Specialized;
+using System.Data.SqlClient;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using Newtonsoft.Json;
+using PririLia;
+using TeldaRia;
+using TeldaRia.Utilities;
+using Xunit;
+using ZallaNix.Sistem.Kartlar;
+using static TeldaRia.enumarations;
+
+namespace Reel.Tests
+{
+    // The main window's menus after the login, against the SQL Server stand-in (stubs/SqlServer) with the
+    // program's own schema: the login dialog's login, then mdl_3_kullanicimenuleri's user-menu call.
+    public class MenuTests : IDisposable
+    {
+        readonly Process server;
+        readonly string data = Path.Combine(Path.GetTempPath(), "reel-menu-" + Guid.NewGuid().ToString("N"));
+        readonly int port;
+
+        public MenuTests()
+        {
+            string root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../.."));
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            server = Process.Start(new ProcessStartInfo("dotnet",
+                "\"" + Path.Combine(root, "stubs/SqlServer/bin/Debug/net10.0/SqlServerStandIn.dll") + "\" " + port +
+                " --data \"" + data + "\" --init \"" + Path.Combine(root, "015_ZallaNix/Sql/schema.sql") + "\"")
+            { UseShellExecute = false, RedirectStandardOutput = true });
+            server.StandardOutput.ReadLine();
+            using (var conn = new SqlConnection("Data Source=127.0.0.1," + port + ";Initial Catalog=REEL;User ID=sa;Password=x"))
+            {
+                conn.Open();
+                var cmd = conn.CreateCommand();
+                cmd.CommandText = "insert into REEL_VERITABANLARI (db_guid, db_kod, db_erpversiyon) values (@g, 'DEMO', 0);" +
+                    "insert into REEL_KULLANICILAR (user_kod, user_adi, user_sifre, user_pasif, user_menuadi) values ('ali', 'Ali', '1234', 0, 'DEPO');" +
+                    "insert into REEL_KULLANICILAR (user_kod, user_adi, user_sifre, user_pasif) values ('ADMIN', 'Yönetici', '1', 0);" +
+                    "insert into REEL_MENULER (menu_guid, menu_moduladi, menu_menuno, menu_menuadi, menu_path, menu_sirano) values (@m1, 'DEPO', 1, 'Veritabanı Tanıtım', 'Sistem\\Kartlar', 0);" +
+                    "insert into REEL_MENULER (menu_guid, menu_moduladi, menu_menuno, menu_menuadi, menu_path, menu_sirano) values (@m2, 'DEPO', 7777, 'Eski Ekran', 'Sistem\\Kartlar', 1);" +
+                    "insert into REEL_MENULER (menu_guid, menu_moduladi, menu_menuno, menu_menuadi, menu_path, menu_sirano) values (@m3, 'SATIS', 82, 'Satış Siparişi', 'Satış', 0)";
+                cmd.Parameters.AddWithValue("@g", Guid.NewGuid());
+                cmd.Parameters.AddWithValue("@m1", Guid.NewGuid());
+                cmd.Parameters.AddWithValue("@m2", Guid.NewGuid());
+                cmd.Parameters.AddWithValue("@m3", Guid.NewGuid());
+                cmd.ExecuteNonQuery();
+            }
+        }
+
+        List<mdl_3_kullanicimenuleri.Menus> Menuler(string user, string password)
+        {
+            var ayarlar = new NameValueCollection { { "sunucu", "127.0.0.1," + port }, { "masterdb", "REEL" },
+                { "sqlkullanici", "sa" }, { "sqlsifre", "x" }, { "localdencalis", "true" } };
+            DefaultReturn giris = frmlogin.GirisYap(frmlogin.AyarlardanOturum(ayarlar, ApplicationPlatform.PririLiaMasaustu),
+                new ZallaNix.Sistem.mdllogin.BaseClass { dbkod = "DEMO", username = user, password = password }, out Oturum oturum);
+            Assert.True(giris.Basarili, giris.Sonuc);
+            DefaultReturn sonuc = new mdl_3_kullanicimenuleri(oturum, oturum.session).KullaniciModulu();
+            Assert.True(sonuc.Basarili, sonuc.Sonuc);
+            return JsonConvert.DeserializeObject<List<mdl_3_kullanicimenuleri.Menus>>(sonuc.Sonuc);
+        }
+
+        [Fact]
+        public void A_user_gets_the_menus_of_their_module_that_the_catalogue_knows()
+        {
+            var menus = Menuler("ali", "1234");
+            var menu = Assert.Single(menus, m => m.menuno > 0);
+            Assert.Equal("Veritabanı Tanıtım (28100001)", menu.MenuAdiWithNumber);
+            var grup = menus.Single(m => m.id == menu.parentid);
+            Assert.Equal("Kartlar", grup.menuadi);
+            Assert.Equal("Sistem", menus.Single(m => m.id == grup.parentid).menuadi);
+        }
+
+        [Fact]
+        public void Admin_gets_the_whole_catalogue_under_its_group_paths()
+        {
+            var menus = Menuler("ADMIN", "1");
+            Assert.Equal(467, menus.Count(m => m.menuno > 0));
+            var menu = menus.Single(m => m.menuno == 82);
+            Assert.Equal("Satış Siparişi Çalışma Ekranı", menu.menuadi);
+            Assert.Equal("Evraklar", menus.Single(m => m.id == menu.parentid).menuadi);
+        }
+
+        public void Dispose()
+        {
+            try { server.Kill(); server.WaitForExit(5000); } catch (InvalidOperationException) { }
+            try { Directory.Delete(data, true); } catch (IOException) { }
+        }
+    }
+}
