@@ -58,6 +58,8 @@ namespace Reel.Entities.Enums
         Demo = 26,
         [Description("Woocommerce")]
         Woocommerce = 27,
+        [Description("Excel")]
+        Excel = 28,
         [Description("Manuel Siparis")]
         ManuelSiparis = 99,
 
@@ -76,6 +78,8 @@ namespace Reel.Entities.Enums
         IDEASOFT = IdeaSoft,
         [Description("Koctaş")]
         KocTas = Koctaş,
+        [Description("Koctaş")]
+        Koctas = Koctaş,
         [Description("Seçiniz..")]
         NULL = Undefined
     }
