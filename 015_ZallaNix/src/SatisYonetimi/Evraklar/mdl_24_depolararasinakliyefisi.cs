@@ -606,7 +606,7 @@ namespace ZallaNix.SatisYonetimi.Evraklar
                         ZallaNix.MIKRO.MUHASEBE_FISLERI_MDL mf = new MIKRO.MUHASEBE_FISLERI_MDL();
                         // The entries are posted as KonsinyeSatisIrsaliyesi, using the header's
                         // series and sequence and the alternative rate from above.
-                        rt = mf.FaturaMuhasebelestir(cmd, o, Cha_Evrak_tip.KonsinyeSatisIrsaliyesi, cha.cha_evrakno_seri, cha.cha_evrakno_sira, cha.cha_altd_kur);
+                        rt = mf.FaturaMuhasebelestir(cmd, o, Cha_Evrak_tip.KonsinyeSatisIrsaliyesi, cha.cha_evrakno_seri, cha.cha_evrakno_sira, cha.cha_altd_kur, 0);
                         if (!rt.Basarili)
                         {
                             trn.Rollback();

@@ -23,6 +23,9 @@ using System.Data.SqlClient;
 using System.Linq;
 using EVRAK_ACIKLAMALARI = WelmeVia.MIKRO.Ortak.EVRAK_ACIKLAMALARI;
 using DEPOLAR_MDL = ZallaNix.MIKRO.MDL.DEPOLAR_MDL;
+using CARI_HESAPLAR_MDL = ZallaNix.MIKRO.MDL.CARI_HESAPLAR_MDL;
+using STOKLAR_MDL = ZallaNix.MIKRO.MDL.STOKLAR_MDL;
+using STOK_HAREKETLERI_MDL = ZallaNix.MIKRO.MDL.STOK_HAREKETLERI_MDL;
 
 namespace ZallaNix.WMS.Evraklar
 {

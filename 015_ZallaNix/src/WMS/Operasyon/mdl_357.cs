@@ -1,6 +1,7 @@
 using Newtonsoft.Json;
 using WelmeVia.MIKRO.Ortak;
 using ZallaNix.MIKRO.MDL;
+using MDL = ZallaNix.MIKRO.MDL;
 using ZallaNix.OrtakTanimlar;
 using JalmeRia;
 using DalleDex.WMS.Evraklar;

@@ -17,10 +17,6 @@ namespace ZallaNix.WMS.Operasyon
     /// </summary>
     public partial class mdl_392_BolgeToplamaEmriKontrol : BaseModel
     {
-        public mdl_392_BolgeToplamaEmriKontrol(Oturum o, SessionUser session) : base(o, session)
-        {
-
-        }
         /// <summary>
         /// Lists pick jobs awaiting a check for a region. On the remote path the region is not
         /// sent; the call takes an empty argument list.

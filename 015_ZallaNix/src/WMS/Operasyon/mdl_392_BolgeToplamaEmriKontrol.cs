@@ -204,8 +204,8 @@ WHERE VP.MikroVehiclePlanningId in (@MikroVehiclePlanningId) group by takipno) "
                         DataTable dataTable = new DataTable();
                         dataAdapter.Fill(dataTable);
                         // The round trip through JSON reshapes the stored procedure columns into
-                        // srcBilgi, so columns with no matching property are dropped.
-                        List<srcBilgi> srcDetayBilgi = JsonConvert.DeserializeObject<List<srcBilgi>>(Tools.tojson(dataTable));
+                        // srcBilgiDetay, so columns with no matching property are dropped.
+                        List<srcBilgiDetay> srcDetayBilgi = JsonConvert.DeserializeObject<List<srcBilgiDetay>>(Tools.tojson(dataTable));
                         result.Basarili = true;
                         result.Sonuc = Tools.tojson(srcDetayBilgi);
                         return result;
@@ -275,7 +275,7 @@ WHERE VP.MikroVehiclePlanningId in (@MikroVehiclePlanningId) group by takipno) "
                         SqlDataAdapter dataAdapter = new SqlDataAdapter(command);
                         DataTable dataTable = new DataTable();
                         dataAdapter.Fill(dataTable);
-                        List<srcBilgi> srcDetayBilgi = JsonConvert.DeserializeObject<List<srcBilgi>>(Tools.tojson(dataTable));
+                        List<srcBilgiDetay> srcDetayBilgi = JsonConvert.DeserializeObject<List<srcBilgiDetay>>(Tools.tojson(dataTable));
                         result.Basarili = true;
                         result.Sonuc = Tools.tojson(srcDetayBilgi);
                         return result;
@@ -1869,7 +1869,7 @@ WHERE VP.MikroVehiclePlanningId in (@MikroVehiclePlanningId)) and (P.PaletBarkod
             public string ToplamaLokasyonu { get; set; }
             public int Id { get; set; }
         }
-        public class srcBilgi
+        public class srcBilgiDetay
         {
             public string Plan { get; set; }
             public string PlanNo { get; set; }
