@@ -1,0 +1,68 @@
+using System;
+using System.Data.SqlClient;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using ReelClassLibrary.ORTAK.ENUM;
+using TeldaRia.Utilities;
+using Xunit;
+using ZallaNix.WMS.Evraklar;
+
+namespace Reel.Tests
+{
+    // The WMS goods-in note (mdl_153, the main window's quick action) against the SQL Server
+    // stand-in (stubs/SqlServer), as LoginTests starts it.
+    public class WmsTests : IDisposable
+    {
+        readonly Process server;
+        readonly string data = Path.Combine(Path.GetTempPath(), "reel-wms-" + Guid.NewGuid().ToString("N"));
+        readonly string connectionString;
+
+        public WmsTests()
+        {
+            string root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../.."));
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            server = Process.Start(new ProcessStartInfo("dotnet",
+                "\"" + Path.Combine(root, "stubs/SqlServer/bin/Debug/net10.0/SqlServerStandIn.dll") + "\" " + port + " --data \"" + data + "\"")
+            { UseShellExecute = false, RedirectStandardOutput = true });
+            server.StandardOutput.ReadLine();
+            connectionString = "Data Source=127.0.0.1," + port + ";Initial Catalog=REEL;User ID=sa;Password=x";
+        }
+
+        [Fact]
+        public void The_next_note_number_counts_only_the_series_own_type_and_kind()
+        {
+            using (var conn = new SqlConnection(connectionString))
+            {
+                conn.Open();
+                conn.ChangeDatabase("ERP");
+                var cmd = conn.CreateCommand();
+                cmd.CommandText = "create table STOK_HAREKETLERI (sth_evrakno_seri nvarchar(20), sth_evrakno_sira int, sth_evraktip tinyint, sth_cins tinyint);" +
+                    "insert into STOK_HAREKETLERI values ('A', 1, 13, 0);" +
+                    "insert into STOK_HAREKETLERI values ('A', 5, 13, 0);" +
+                    "insert into STOK_HAREKETLERI values ('A', 9, 1, 0);" +
+                    "insert into STOK_HAREKETLERI values ('A', 8, 13, 6);" +
+                    "insert into STOK_HAREKETLERI values ('B', 7, 13, 0)";
+                cmd.ExecuteNonQuery();
+            }
+            var session = new SessionUser { localdencalis = true, erp = new ErpBilgileri { erpdbname = "ERP" } };
+            var mdl = new mdl_153_GirisIrsaliyesi(new Oturum { connectionstring = connectionString, session = session }, session);
+
+            var sonuc = mdl.EvrakSiraAl("A", STOKHAREKET_EVRAKTIP.GirisIrsaliyesi, STOKHAREKET_CINS.Toptan);
+            Assert.True(sonuc.Basarili, sonuc.Sonuc);
+            Assert.Equal("6", sonuc.Sonuc);
+
+            Assert.Equal("1", mdl.EvrakSiraAl("C", STOKHAREKET_EVRAKTIP.GirisIrsaliyesi, STOKHAREKET_CINS.Toptan).Sonuc);
+        }
+
+        public void Dispose()
+        {
+            try { server.Kill(); server.WaitForExit(5000); } catch (InvalidOperationException) { }
+            try { Directory.Delete(data, true); } catch (IOException) { }
+        }
+    }
+}
