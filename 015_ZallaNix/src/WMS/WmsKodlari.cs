@@ -36,6 +36,8 @@ namespace ZallaNix.WMS
     {
         Giris = enumarations.LokasyonHareketleriHarekettipleri.giris,
         Cikis = enumarations.LokasyonHareketleriHarekettipleri.cikis,
+        // sth_normal_iade of a stock line, which the planning module reads under the same name.
+        Normal = enumarations.NormalIade.Normal,
     }
 
     /// <summary>
@@ -126,5 +128,115 @@ namespace ZallaNix.WMS
     public static class STOK_FATIRS_evraktip
     {
         public const byte STOK_FATIRS_evraktip_Sayim = (byte)STOKHAREKET_EVRAKTIP.DepoGirisFisi;
+    }
+
+    // sth_* codes of the outgoing note the planning module writes: the same note the other
+    // modules write with sth_tip 1, sth_cins 0, no currency and account group 0, and look up
+    // with sth_evraktip 1 and sth_tip 1.
+    public enum eIrsaliyeTipi
+    {
+        perakendecohal = STOKHAREKETTIP.CIKIS,
+    }
+
+    public enum IrsaliyeCinsi
+    {
+        Normal = STOKHAREKET_CINS.Toptan,
+    }
+
+    public enum DovizTipi
+    {
+        Dovizsiz = 0,
+    }
+
+    public enum CariTipi
+    {
+        LYKurus = 0,
+        // sth_cari_cinsi of a customer line.
+        Musteri = 0,
+    }
+
+    /// <summary>
+    /// Group under which the planning module reads its pallet depot setting: none, as every other
+    /// setting read names.
+    /// </summary>
+    public static class TipList
+    {
+        public const int Palet = 0;
+    }
+
+    // Codes the boxing module writes to the outgoing note, its e-despatch details and its
+    // description row, with the values the other modules write to the same columns.
+
+    /// <summary>
+    /// File ids of the rows written (TeldaRia.enumarations.tabloFileId, and 614 for the
+    /// e-despatch details, as the other modules write eir_fileid).
+    /// </summary>
+    public enum PlugInType
+    {
+        Mikrosth = enumarations.tabloFileId.STOK_HAREKETLERI,
+        SatisIrsaliyesi = enumarations.tabloFileId.EVRAK_ACIKLAMALARI,
+        Eİrsaliye = 614,
+    }
+
+    public static class StokHareketTipi
+    {
+        public const byte Cikis = (byte)STOKHAREKETTIP.CIKIS;
+    }
+
+    public static class StokIslemTipi
+    {
+        public const byte Normal = (byte)enumarations.NormalIade.Normal;
+    }
+
+    public static class StokHareketEvrakTip
+    {
+        public const byte Irsaliye = (byte)STOKHAREKET_EVRAKTIP.CikisIrsaliyesi;
+    }
+
+    public static class FaturaAltTipi
+    {
+        public const byte NormalSatis = (byte)STOKHAREKET_CINS.Toptan;
+    }
+
+    public enum OTVTipi
+    {
+        OTVYok = OTVListeNo.Yok,
+    }
+
+    /// <summary>
+    /// sth_disticaret_turu of an export line: 2, as the accounting module reads an export line.
+    /// </summary>
+    public enum DisticaretTuru
+    {
+        ihracat = 2,
+    }
+
+    /// <summary>
+    /// sth_birim_pntr of a boxed line: the quantity is counted in the main unit, whose weight
+    /// the line carries.
+    /// </summary>
+    public enum BirimFiyatTipleri
+    {
+        Koli = 1,
+    }
+
+    public enum EİrsaliyeEvrakTipi
+    {
+        Irsaliye = 1,
+    }
+
+    public enum EİrsaliyeTipi
+    {
+        BirlikteTasimaBelgesi = 3,
+    }
+
+    public enum EİrsaliyeBasim
+    {
+        Elektronik = 1,
+    }
+
+    public enum PazaryeriSiparisAktarimTipi
+    {
+        Hepsiburada = enumarations.Pazaryerleri.Hepsiburada,
     }
 }
