@@ -951,7 +951,7 @@ where oyd_yuklemeguid = @YuklemeGuid order by oyd_satirno";
 
                             sip.sip_kapat_fl = true;
 
-                            IDataResult<STOKOTV> otvBilgi = stok.GetStokOtv(o, AlisSatis.Alis,
+                            IDataResult<STOKOTV> otvBilgi = stok_mdl.GetStokOtv(o, AlisSatis.Alis,
                                                                             Tools.getstring(satir.StokKodu),
                                                                             sip.sip_vergi_pntr,
                                                                             sip.sip_miktar,

@@ -54,6 +54,8 @@ namespace ReelClassLibrary.ORTAK.ENUM
         [Description("Stok Virman")]
         STOK_VIRMAN_FISI = StokVirman,
         [Description("Sarf")]
-        SARF_CIKIS = Sarf
+        SARF_CIKIS = Sarf,
+        [Description("Toptan")]
+        SIPARISDEN_GIRIS = Toptan
     }
 }
