@@ -20,5 +20,20 @@ namespace Reel.Entities.Concrete
         public string ContentType { get; set; }
         public string LanguageCode { get; set; }
         public string HtmlContent { get; set; }
+
+        /// <summary>
+        /// A new Turkish material content row of a stock (ContentType "Material", LanguageCode "TR").
+        /// </summary>
+        public static StockHtmlContent GetMaterialContentTR(int createdBy, string htmlContent, int stockId = 0)
+        {
+            return new StockHtmlContent
+            {
+                CreatedBy = createdBy,
+                StockId = stockId,
+                ContentType = "Material",
+                LanguageCode = "TR",
+                HtmlContent = htmlContent
+            };
+        }
     }
 }

@@ -39,9 +39,10 @@ namespace DalleDex.ADO
         }
 
         /// <summary>
-        /// Both arguments are passed to the base class unchanged.
+        /// km and create are passed to the base class unchanged. RelSum is the flag the brand owner
+        /// lookup passes; that lookup reads with its own query, so nothing here depends on it.
         /// </summary>
-        public StockBrandCompanies(SqlCommand km, bool create = false) : base(km, create)
+        public StockBrandCompanies(SqlCommand km, bool create = false, bool RelSum = false) : base(km, create)
         {
         }
         /// <summary>

@@ -38,6 +38,11 @@ namespace ZallaNix.OrtakTanimlar
         public string connectionstring => o.connectionstring;
 
         /// <summary>
+        /// Oturum nesnesi (o), modellerin CNF adıyla okuduğu hali.
+        /// </summary>
+        public Oturum CNF => o;
+
+        /// <summary>
         /// Modüller tablo işlemlerine oturum yerine kendilerini (this) verir; geçen, modelin oturumudur.
         /// </summary>
         public static implicit operator Oturum(BaseModel model) => model?.o;

@@ -31,7 +31,7 @@ namespace ZallaNix.MIKRO.MDL
                     SqlCommand cmd = cn.CreateCommand();
                     cmd.Connection.ChangeDatabase(Tools.getstring(o.session.erp.erpdbname));
 
-                    DRADEFEN_SERINO_TANIMLARI stf = new DRADEFEN_SERINO_TANIMLARI(cmd);
+                    REEL_SERINO_TANIMLARI stf = new REEL_SERINO_TANIMLARI(cmd);
                     STOKLAR _stok = new STOKLAR();
                     STOK_SERINO_TANIMLARI st = new STOK_SERINO_TANIMLARI();
 
@@ -80,7 +80,7 @@ namespace ZallaNix.MIKRO.MDL
                     // The highest existing sequence for the same format and year prefix is read so
                     // numbering continues from it. This read runs before the transaction and with
                     // NOLOCK, so two concurrent calls can pick the same starting number.
-                    cmd.CommandText = "select top 1 sn_sirano from DRADEFEN_SERINO_TANIMLARI with(NOLOCK) where sn_serino like @format and sn_serinoformati=@seriNoMask order by sn_sirano desc";
+                    cmd.CommandText = "select top 1 sn_sirano from REEL_SERINO_TANIMLARI with(NOLOCK) where sn_serino like @format and sn_serinoformati=@seriNoMask order by sn_sirano desc";
                     cmd.Parameters.Clear();
                     cmd.Parameters.AddWithValue("@format", Tools.mysearch(Seriformat.Replace("#", string.Empty)));
                     cmd.Parameters.AddWithValue("@seriNoMask", serinoTuru);

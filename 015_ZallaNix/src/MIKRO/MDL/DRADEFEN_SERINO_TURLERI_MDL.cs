@@ -29,17 +29,17 @@ namespace ZallaNix.MIKRO.MDL
                     cn.Open();
                     SqlCommand cmd = cn.CreateCommand();
                     cmd.Connection.ChangeDatabase(Tools.getstring(o.session.erp.erpdbname));
-                    DRADEFEN_SERINO_TURLERI tur = new DRADEFEN_SERINO_TURLERI(cmd);
+                    REEL_SERINO_TURLERI tur = new REEL_SERINO_TURLERI(cmd);
 
                     cmd.CommandTimeout = 0;
-                    cmd.CommandText = "SELECT *,dbo.fn_MarkaIsmi(snt_marka) as MarkaIsmi,  dbo.fn_KategoriIsmi(snt_kategori) as KategoriIsmi,dbo.fn_ModelIsmi(snt_model) as ModelIsmi,dbo.fn_YilSezonIsmi(snt_sezon) as SezonIsmi  FROM DRADEFEN_SERINO_TURLERI with(NOLOCK) order by snt_id";
+                    cmd.CommandText = "SELECT *,dbo.fn_MarkaIsmi(snt_marka) as MarkaIsmi,  dbo.fn_KategoriIsmi(snt_kategori) as KategoriIsmi,dbo.fn_ModelIsmi(snt_model) as ModelIsmi,dbo.fn_YilSezonIsmi(snt_sezon) as SezonIsmi  FROM REEL_SERINO_TURLERI with(NOLOCK) order by snt_id";
                     cmd.Parameters.Clear();                                   
                     SqlDataAdapter adapter = new SqlDataAdapter(cmd);
                     DataTable resulttable = new DataTable();
                     adapter.Fill(resulttable);
                     // The table goes through JSON into the typed list and back so the output has
                     // the shape of the class instead of raw columns.
-                    var result = JsonConvert.DeserializeObject<List<DradefenClassLibrary.PririLia.StokYonetimi.DRADEFEN_SERINO_TURLERI>>(Tools.tojson(resulttable));
+                    var result = JsonConvert.DeserializeObject<List<ReelClassLibrary.PririLia.StokYonetimi.REEL_SERINO_TURLERI>>(Tools.tojson(resulttable));
                     dr.Basarili = true;
                     dr.Sonuc = Tools.tojson(result);
                 }
@@ -57,7 +57,7 @@ namespace ZallaNix.MIKRO.MDL
         /// Updates the row with the given guid if it exists, otherwise inserts it under a new guid;
         /// the guid sent by the caller is not kept on insert.
         /// </summary>
-        public DefaultReturn Kaydet(Oturum o,DradefenClassLibrary.PririLia.StokYonetimi.DRADEFEN_SERINO_TURLERI row)
+        public DefaultReturn Kaydet(Oturum o,ReelClassLibrary.PririLia.StokYonetimi.REEL_SERINO_TURLERI row)
         {
             DefaultReturn dr = new DefaultReturn();
             try
@@ -68,10 +68,10 @@ namespace ZallaNix.MIKRO.MDL
                     SqlCommand cmd = cn.CreateCommand();
                     cmd.Connection.ChangeDatabase(Tools.getstring(o.session.erp.erpdbname));
 
-                    DRADEFEN_SERINO_TURLERI tur = new DRADEFEN_SERINO_TURLERI(cmd);
+                    REEL_SERINO_TURLERI tur = new REEL_SERINO_TURLERI(cmd);
 
                     cmd.CommandTimeout = 0;
-                    cmd.CommandText = "select * from DRADEFEN_SERINO_TURLERI with(nolock) where snt_guid=@snt_guid";
+                    cmd.CommandText = "select * from REEL_SERINO_TURLERI with(nolock) where snt_guid=@snt_guid";
                     cmd.Parameters.Clear();
                     cmd.Parameters.AddWithValue("@snt_guid", row.snt_guid);
                     // ReadData both tests that the row exists and loads its current values into
@@ -133,7 +133,7 @@ namespace ZallaNix.MIKRO.MDL
         /// <summary>
         /// Soft-deletes a format by clearing snt_isactive; the row and serials made from it stay.
         /// </summary>
-        public DefaultReturn PasifEt(Oturum o, DradefenClassLibrary.PririLia.StokYonetimi.DRADEFEN_SERINO_TURLERI row) 
+        public DefaultReturn PasifEt(Oturum o, ReelClassLibrary.PririLia.StokYonetimi.REEL_SERINO_TURLERI row) 
         {
             DefaultReturn dr = new DefaultReturn();
             try
@@ -144,10 +144,10 @@ namespace ZallaNix.MIKRO.MDL
                     SqlCommand cmd = cn.CreateCommand();
                     cmd.Connection.ChangeDatabase(Tools.getstring(o.session.erp.erpdbname));
 
-                    DRADEFEN_SERINO_TURLERI tur = new DRADEFEN_SERINO_TURLERI(cmd);
+                    REEL_SERINO_TURLERI tur = new REEL_SERINO_TURLERI(cmd);
 
                     cmd.CommandTimeout = 0;
-                    cmd.CommandText = "select * from DRADEFEN_SERINO_TURLERI with(nolock) where snt_guid=@snt_guid";
+                    cmd.CommandText = "select * from REEL_SERINO_TURLERI with(nolock) where snt_guid=@snt_guid";
                     cmd.Parameters.Clear();
                     cmd.Parameters.AddWithValue("@snt_guid", row.snt_guid);
                     if (tur.ReadData(cmd))
@@ -189,10 +189,10 @@ namespace ZallaNix.MIKRO.MDL
                     cn.Open();
                     SqlCommand cmd = cn.CreateCommand();
                     cmd.Connection.ChangeDatabase(Tools.getstring(o.session.erp.erpdbname));
-                    DRADEFEN_SERINO_TURLERI tur = new DRADEFEN_SERINO_TURLERI(cmd);
+                    REEL_SERINO_TURLERI tur = new REEL_SERINO_TURLERI(cmd);
 
                     cmd.CommandTimeout = 0;
-                    cmd.CommandText = "select * from DRADEFEN_SERINO_TANIMLARI with(NOLOCK) where sn_serinoformati=@SerinoFormat order by sn_sirano desc";
+                    cmd.CommandText = "select * from REEL_SERINO_TANIMLARI with(NOLOCK) where sn_serinoformati=@SerinoFormat order by sn_sirano desc";
                     cmd.Parameters.Clear();
                     cmd.Parameters.AddWithValue("@SerinoFormat", SerinoFormat);
                     SqlDataAdapter adapter = new SqlDataAdapter(cmd);

@@ -19,7 +19,7 @@ namespace ZallaNix.MIKRO.MDL
         /// Sets only the deleted flag; the row stays and still appears in Listele. A guid that
         /// matches nothing still returns success.
         /// </summary>
-        public DefaultReturn PasifEt(Oturum o, DradefenClassLibrary.PririLia.Satinalma.Kartlar.LANVEVIK_SATINALMA_SARTLARI row)
+        public DefaultReturn PasifEt(Oturum o, ReelClassLibrary.PririLia.Satinalma.Kartlar.LANVEVIK_SATINALMA_SARTLARI row)
         {
             DefaultReturn dr = new DefaultReturn();
             try
@@ -70,11 +70,11 @@ namespace ZallaNix.MIKRO.MDL
                     SqlDataAdapter adapter = new SqlDataAdapter(cmd);
                     DataTable resulttable = new DataTable();
                     adapter.Fill(resulttable);
-                    List<DradefenClassLibrary.PririLia.Satinalma.Kartlar.LANVEVIK_SATINALMA_SARTLARI> result = new List<DradefenClassLibrary.PririLia.Satinalma.Kartlar.LANVEVIK_SATINALMA_SARTLARI>();
+                    List<ReelClassLibrary.PririLia.Satinalma.Kartlar.LANVEVIK_SATINALMA_SARTLARI> result = new List<ReelClassLibrary.PririLia.Satinalma.Kartlar.LANVEVIK_SATINALMA_SARTLARI>();
 
                     for (int i = 0; i < resulttable.Rows.Count; i++)
                     {
-                        DradefenClassLibrary.PririLia.Satinalma.Kartlar.LANVEVIK_SATINALMA_SARTLARI item = new DradefenClassLibrary.PririLia.Satinalma.Kartlar.LANVEVIK_SATINALMA_SARTLARI();
+                        ReelClassLibrary.PririLia.Satinalma.Kartlar.LANVEVIK_SATINALMA_SARTLARI item = new ReelClassLibrary.PririLia.Satinalma.Kartlar.LANVEVIK_SATINALMA_SARTLARI();
                         item.sas_id = Tools.Tamsayi(resulttable.Rows[i]["sas_id"]);
                         item.sas_guid = Tools.getguid(resulttable.Rows[i]["sas_guid"]);
                         item.sas_createdate = Tools.getdate(resulttable.Rows[i]["sas_createdate"]);
@@ -119,7 +119,7 @@ namespace ZallaNix.MIKRO.MDL
         /// Deletes the row for good. The read first makes sure it exists, so a missing guid fails
         /// instead of quietly succeeding.
         /// </summary>
-        public DefaultReturn SatirSil(Oturum o, DradefenClassLibrary.PririLia.Satinalma.Kartlar.LANVEVIK_SATINALMA_SARTLARI row) 
+        public DefaultReturn SatirSil(Oturum o, ReelClassLibrary.PririLia.Satinalma.Kartlar.LANVEVIK_SATINALMA_SARTLARI row) 
         {
             DefaultReturn dr = new DefaultReturn();
             try
@@ -159,7 +159,7 @@ namespace ZallaNix.MIKRO.MDL
         /// Checks that both the stock and supplier codes exist, then updates or inserts the term
         /// and re-dates the end of the stock's terms.
         /// </summary>
-        public DefaultReturn Kaydet(Oturum o, DradefenClassLibrary.PririLia.Satinalma.Kartlar.LANVEVIK_SATINALMA_SARTLARI row) 
+        public DefaultReturn Kaydet(Oturum o, ReelClassLibrary.PririLia.Satinalma.Kartlar.LANVEVIK_SATINALMA_SARTLARI row) 
         {
             DefaultReturn dr = new DefaultReturn();
             try

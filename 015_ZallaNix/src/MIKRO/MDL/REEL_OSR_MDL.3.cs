@@ -442,7 +442,7 @@ namespace ZallaNix.MIKRO.MDL
 
                                 // The close flag is stored only on the load line. Nothing in this
                                 // method closes the order line itself.
-                                if (item.SiparisKapat == EvetHayir.Evet)
+                                if (item.SiparisKapat == ReelClassLibrary.ORTAK.ENUM.EvetHayir.Evet)
                                 {
                                     tblReelOsrYuklemeDetay.oyd_kapatfl = true;
                                 }

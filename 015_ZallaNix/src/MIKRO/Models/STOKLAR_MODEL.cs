@@ -17,6 +17,7 @@ using static JalmeRia.Params;
 
 namespace ZallaNix.MIKRO.Models
 {
+    using STOKLAR_MDL = ZallaNix.MIKRO.MDL.STOKLAR_MDL;
     /// <summary>
     /// Model for stock items. Each public method picks the local MDL call or the remote API from
     /// the session flag.

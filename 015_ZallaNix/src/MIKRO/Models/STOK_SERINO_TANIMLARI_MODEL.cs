@@ -17,6 +17,7 @@ using static JalmeRia.Params;
 
 namespace ZallaNix.MIKRO.Models
 {
+    using STOK_SERINO_TANIMLARI_MDL = ZallaNix.MIKRO.MDL.STOK_SERINO_TANIMLARI_MDL;
     /// <summary>
     /// Model for stock serial numbers. It offers search and two insert variants, with and without a
     /// serial-number check.

@@ -159,7 +159,7 @@ namespace ZallaNix.Valtavo.Kartlar
             erp.sto_otvliste = (byte)item.OtvListeNo;
             // When no special consumption tax applies, the tax unit is 0. Any other OtvUygulama
             // value gives 1.
-            erp.sto_otvbirimi = item.OtvUygulama == ReelClassLibrary.ORTAK.ENUM.OTVUygulamaTipleri.OtvYok ? (byte)0 : (byte)1;
+            erp.sto_otvbirimi = item.OtvUygulama == ReelClassLibrary.ORTAK.ENUM.OTVUygulamaTipleri.Yok ? (byte)0 : (byte)1;
             erp.sto_birim1_ad = Tools.getstring(item.BirimAdi).Trim().ToUpper();
             // Unit 1 is the base unit, so its factor is always 1 and its size and weight fields
             // start at zero.

@@ -19,8 +19,9 @@ using ReelClassLibrary.ORTAK.ENUM;
 using Reel.Entities.ViewModels.IxvaToViewModels.StockViewModels;
 using Reel.Entities.Enums;
 using BARKOD_TANIMLARI = WelmeVia.MIKRO.Ortak.BARKOD_TANIMLARI;
-using MULTIKOD_TANIMLARI = WelmeVia.MIKRO.Ortak.MULTIKOD_TANIMLARI;
+using MULTIKOD_TANIMLARI = ReelClassLibrary.MIKRO.Tables.MULTIKOD_TANIMLARI;
 using STOKLAR = WelmeVia.MIKRO.Ortak.STOKLAR;
+using Utilities = TeldaRia.Utilities;
 
 namespace ZallaNix.Valtavo.Kartlar
 {
@@ -139,7 +140,7 @@ namespace ZallaNix.Valtavo.Kartlar
                     // A timeout of 0 means no time limit for any statement on this command.
                     cmd.CommandTimeout = 0;
 
-                    var pst = new DRADEFEN_PROJE_STOKLARI(cmd);
+                    var pst = new REEL_PROJE_STOKLARI(cmd);
                     var prj2 = new Projects(cmd, false);
                     // Every statement after this point shares one command. SqlClient rejects a
                     // command on a connection with a pending local transaction unless

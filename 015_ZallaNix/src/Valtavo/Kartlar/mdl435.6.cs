@@ -32,7 +32,7 @@ namespace ZallaNix.Valtavo.Kartlar
         public IDataResult<SetProjectCreateRequest> AddSetV2(SetProjectCreateRequest model)
         {
             // Sets are created as projects of type "Set" with direction "CIKIS".
-            return AddProject(model, "Set", "CIKIS");
+            return AddProject(model, "Set", "CIKIS", true);
         }
         public IDataResult<List<ProjectGridLookupViewModel>> ValtavoGetAllGridLookupViewModel(int stockId)
         {

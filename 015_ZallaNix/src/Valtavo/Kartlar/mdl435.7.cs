@@ -44,7 +44,7 @@ namespace ZallaNix.Valtavo.Kartlar
                     // stale values reach the stock card.
                     if (oTVUygulamaTipi != ReelClassLibrary.ORTAK.ENUM.OTVUygulamaTipleri.Yok)
                     {
-                        if (oTVListeNo == ReelClassLibrary.ORTAK.ENUM.OTVListeNo.YOK)
+                        if (oTVListeNo == ReelClassLibrary.ORTAK.ENUM.OTVListeNo.Yok)
                         {
                             return new ErrorResult("Ötv Liste No Seçiniz!");
                         }

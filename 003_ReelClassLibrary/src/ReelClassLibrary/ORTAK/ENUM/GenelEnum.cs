@@ -29,6 +29,13 @@ namespace ReelClassLibrary.ORTAK.ENUM
         EgitimHizmetTazminati = 4,
         [Description("Eğitim Öğretim Hazırlık Ödeneği")]
         EgitimOgretimHazirlikOdenegi = 5,
+
+        // The payroll cost module's names: the child benefit is the one for a child over 6, the
+        // increased one that for a child under 6.
+        [Description("6 Yaşındak Büyük Çocuk Yardımı")]
+        CocukYardimi = Cocuk6YasindanBuyuk,
+        [Description("6 Yaşındak Küçük Çocuk Yardımı")]
+        ArtanCocukYardimi = Cocuk6YasindanKucuk,
     }
     /// <summary>
     /// 0 is reserved for an unset relation. The real relations start at 1.

@@ -32,7 +32,11 @@ namespace ReelClassLibrary.ORTAK.ENUM
         OTVLISTE3B = 6,
 
         [Description("ÖTV 3C LİSTE")]
-        OTVLISTE3C = 7
+        OTVLISTE3C = 7,
+
+        // The lists the order modules name and nothing numbers; they follow the last.
+        MENUKARTI = 8,
+        OTV = 9
 
     }
 }

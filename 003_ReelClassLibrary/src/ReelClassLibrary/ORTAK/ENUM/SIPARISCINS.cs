@@ -33,7 +33,17 @@ namespace ReelClassLibrary.ORTAK.ENUM
         [Description("Normal Sipariş")]
         NORMAL = NormalSiparis,
         [Description("Proforma Sipariş")]
-        PROFORMA = ProformaSiparis
+        PROFORMA = ProformaSiparis,
+        [Description("Normal Sipariş")]
+        SATIS = NormalSiparis,
+        [Description("Normal Sipariş")]
+        SATISFATURASIGIRIS = NormalSiparis,
+        [Description("Dış Ticaret Siparişi")]
+        IHRACATSATIS = DisTicaretSiparisi,
+        [Description("Dış Ticaret Siparişi")]
+        YurtDisiSiparis = DisTicaretSiparisi,
+        [Description("Dış Ticaret Siparişi")]
+        Ithalat = DisTicaretSiparisi
     }
 
 }

@@ -26,6 +26,15 @@ namespace ReelClassLibrary.ORTAK.ENUM
         [Description("Masraf")]
         MASRAF = Masraf,
         [Description("Demirbaş")]
-        DEMIRBAS = Demirbas
+        DEMIRBAS = Demirbas,
+        [Description("Hizmet")]
+        ALINANSATIS = Hizmet,
+        [Description("Masraf")]
+        ALINANHIZMETLER = Masraf,
+
+        // Line kinds the proforma order module names and nothing numbers; they follow the last.
+        CARIHRK = 4,
+        MAMULREC = 5,
+        SERVIS = 6
     }
 }

@@ -26,6 +26,10 @@ namespace ReelClassLibrary.ORTAK.ENUM
         [Description("Verilen Sipariş")]
         Alis = VerilenSiparis,
         [Description("Verilen Sipariş")]
-        ALIS = VerilenSiparis
+        ALIS = VerilenSiparis,
+        [Description("Alınan Sipariş")]
+        SATIS = AlinanSiparis,
+        [Description("Alınan Sipariş")]
+        SIPARIS = AlinanSiparis
     }
 }
