@@ -36,6 +36,14 @@ namespace DalleDex.Structure
             if (create) TabloOlustur(km);
         }
 
+        /// <summary>With SetValueEmpty, every text column starts as an empty string instead of null.</summary>
+        public GenerateTables(SqlCommand km, bool create, bool SetValueEmpty) : this(km, create)
+        {
+            if (!SetValueEmpty) return;
+            foreach (var k in Kolonlar())
+                if (k.Property.PropertyType == typeof(string)) k.Property.SetValue(this, string.Empty);
+        }
+
         protected class Kolon
         {
             public PropertyInfo Property;

@@ -15,7 +15,7 @@ namespace DalleDex.SatisYonetimi.Operasyonlar
         /// The create flag is handed to the base, which decides from it whether the table is
         /// created.
         /// </summary>
-        public EveTeslimOrders(SqlCommand km, bool create) : base(km, create) { }
+        public EveTeslimOrders(SqlCommand km, bool create = false, bool SetValueEmpty = false) : base(km, create, SetValueEmpty) { }
 
         /// <summary>
         /// Here Id carries the "int*" marker, while the log table's Id is a plain int.

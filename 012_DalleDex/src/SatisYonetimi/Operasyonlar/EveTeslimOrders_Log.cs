@@ -15,7 +15,7 @@ namespace DalleDex.SatisYonetimi.Operasyonlar
         /// The create flag is handed to the base, which decides from it whether the table is
         /// created.
         /// </summary>
-        public EveTeslimOrders_Log(SqlCommand km, bool create) : base(km, create) { }
+        public EveTeslimOrders_Log(SqlCommand km, bool create = false, bool SetValueEmpty = false) : base(km, create, SetValueEmpty) { }
 
         /// <summary>
         /// Unlike the order table, this Id is a plain "int" with no "*" marker, so several log rows
