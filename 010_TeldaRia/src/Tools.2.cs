@@ -20,5 +20,6 @@ namespace TeldaRia
         public static string getstringtrimupper<T>(T nesne) { return getstringtrimupper((object)nesne); }
         public static string mysearch<T>(T deger) { return mysearch((string)(object)deger); }
         public static string DatatabletoClass<T>(T nesne) where T : DataTable { return DatatabletoClass((DataTable)nesne); }
+        public static System.Collections.Generic.List<T> toTList<T>(IDataReader reader) where T : new() { return toTList<T>((System.Data.SqlClient.SqlDataReader)reader); }
     }
 }

@@ -43,6 +43,10 @@ namespace Reel.Entities.Enums
         [Description("Waiting")]
         Waiting = 16,
         [Description("Filled")]
-        Filled = 17
+        Filled = 17,
+        [Description("New")]
+        New_ = 18,
+        [Description("NewOrder")]
+        NewOrder = 19
     }
 }

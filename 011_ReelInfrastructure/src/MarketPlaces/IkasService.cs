@@ -1475,5 +1475,12 @@ customer
         /// </summary>
         private string _baseUrl = "https://api.myikas.com/";
 
+        /// <summary>
+        /// Ikas packages are not split through this client (as JalretoGlobalService).
+        /// </summary>
+        public IResult SplitPackage(SplitPackageParameterDto parameter)
+        {
+            throw new NotSupportedException();
+        }
     }
 }

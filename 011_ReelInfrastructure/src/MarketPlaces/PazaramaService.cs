@@ -904,5 +904,13 @@ namespace Reel.Infrastructure.MarketPlaces
         /// Base address shared by the invoice-link calls. Other methods repeat the same literal.
         /// </summary>
         private string _baseUrl = "https://isortagimapi.pazarama.com/";
+
+        /// <summary>
+        /// Pazarama gives no account statement through this client (as KoctasService).
+        /// </summary>
+        public IDataResult<List<Reel.Entities.Dtos.MarketPlaces.CurrentAccountStatement>> GetCurrentAccountStatement(CurrentAccountStatementParameter parameter)
+        {
+            throw new NotSupportedException();
+        }
     }
 }

@@ -8,7 +8,7 @@ namespace DalleDex.Entegrasyon
     /// <summary>
     /// Definitions for each marketplace: API access, account-code rules and accounting defaults.
     /// </summary>
-    public class REEL_PAZARYERITANIMLARI : GenerateTables
+    public partial class REEL_PAZARYERITANIMLARI : GenerateTables
     {
         public REEL_PAZARYERITANIMLARI(SqlCommand km) : base(km)
         {

@@ -7,7 +7,6 @@ using TeldaRia;
 using static TeldaRia.Tools;
 using static ZallaNix.OrtakTanimlar.StaticClasses;
 using ZallaNix.OrtakTanimlar;
-using WelmeVia.MIKRO.Depo.ENT;
 using Reel.Entities.Dtos.MarketPlaces;
 using Reel.Entities.Enums;
 using Reel.Infrastructure.MarketPlaces;

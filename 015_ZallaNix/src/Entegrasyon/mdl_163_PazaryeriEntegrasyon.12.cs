@@ -66,7 +66,7 @@ namespace ZallaNix.Entegrasyon
                     // orders are included.
                     parametre.EndDate = DateTime.Now.Date.AddDays(1);
                     parametre.StartDate = DateTime.Now.Date.AddDays(-3);
-                    reqparams.MarketPlaceType = Reel.Entities.Enums.MarketPlaceTypes.Koctas;
+                    reqparams.MarketPlaceType = Reel.Entities.Enums.MarketPlaceTypes.KocTas;
                     reqparams.User.ApiKey = pazaryeri_tanimlari.ApiKey;
 
 

@@ -1,7 +1,5 @@
 using Newtonsoft.Json;
 using ZallaNix.OrtakTanimlar;
-using ReelStructures.Dto;
-using ReelStructures.ReelSirket;
 using DalleDex;
 using DalleDex.Entegrasyon;
 using DalleDex.Entegrasyon.Pazaryeri;

@@ -7,7 +7,6 @@ using WelmeVia.MIKRO.Ortak;
 using ZallaNix.MIKRO.MDL;
 using ZallaNix.OrtakTanimlar;
 using JalmeRia;
-using DalleDex.Depo.Sevkiyat;
 using DalleDex.Entegrasyon;
 using DalleDex.Entegrasyon.Pazaryeri;
 using TeldaRia;
@@ -17,7 +16,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
-using static ZallaNix.Urun.mdl536;
 using static TeldaRia.enumarations;
 using static TeldaRia.Tools;
 

@@ -5,8 +5,6 @@ using Reel.Entities.Enums;
 using Reel.Infrastructure.MarketPlaces;
 using ZallaNix.OrtakTanimlar;
 using DalleDex.Entegrasyon;
-using DalleDex.EntegratorTables;
-using DalleDex.Stok;
 using TeldaRia;
 using RestSharp;
 using System;
@@ -16,8 +14,6 @@ using System.Linq;
 using static ZallaNix.Entegrasyon.mdl_163_PazaryeriEntegrasyon.Hepsiburadaclas;
 using static ZallaNix.Entegrasyon.mdl_163_PazaryeriEntegrasyon.Hepsiburadaclas.fiyatstok;
 using static ZallaNix.Entegrasyon.mdl_163_PazaryeriEntegrasyon.trendyol;
-using static ZallaNix.EntegratorModel.IkasEntegrasyon.StokFiyatGuncellemeResponse;
-using static ZallaNix.EntegratorModel.Shopify.ShopifyCategories;
 
 namespace ZallaNix.Entegrasyon
 {

@@ -1,31 +1,22 @@
 using Newtonsoft.Json;
 using Reel.Core.Utilities.Results;
-using Reel.Entities.Comman;
+using TeldaRia;
+using static TeldaRia.Tools;
 using Reel.Entities.Dtos.MarketPlaces;
 using Reel.Entities.Enums;
-using Reel.Infrastructure.Emirsepeti;
 using Reel.Infrastructure.MarketPlaces;
 using ZallaNix.OrtakTanimlar;
-using JalmeRia.Entegrasyon;
-using JalmeRia.Entegrasyon.Ticimax;
-using JalmeRia.Entegrasyon.Trendyol;
-using Reels.Infrastructure.MarketPlaces;
 using System;
 using System.Data;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Security.Cryptography.X509Certificates;
-using DalleDex.Dty.Cagrilar;
 using Newtonsoft.Json.Linq;
-using JalmeRia.Dizayn;
-using ReelData.Cagri911;
 using DalleDex.Structure;
 using DalleDex.Entegrasyon.Pazaryeri;
 using DalleDex.Entegrasyon;
 using System.IO.Compression;
-using JalmeRia.Entegrasyon.AmazonParams;
-using JalmeRia.Entegrasyon.IkasParams;
 
 namespace ZallaNix.Entegrasyon
 {

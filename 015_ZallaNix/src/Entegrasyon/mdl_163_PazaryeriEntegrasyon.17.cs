@@ -2,12 +2,9 @@ using System;
 using System.Collections.Generic;
 using ZallaNix.OrtakTanimlar;
 using TeldaRia;
-using DalleDex.OrtakTanimlar;
-using Reel.Entities.Models;
 using Reel.Entities.Dtos.MarketPlaces;
 using Reel.Entities.Enums;
 using Reel.Infrastructure.MarketPlaces;
-using Reel.Entities.Models.Pazaryeri;
 
 using Reel.Infrastructure;
 using Newtonsoft.Json;

@@ -10,20 +10,14 @@ using Reel.Core.Utilities.Results;
 using Reel.Entities.Dtos.MarketPlaces;
 using Reel.Entities.Enums;
 using Reel.Infrastructure.MarketPlaces;
-using Reel.Infrastructure.MarketPlaces.Dtos.Hepsiburada;
 using ZallaNix.OrtakTanimlar;
 using ZallaNix.Sistem;
-using JalmeRia.Entegrasyon;
-using JalmeRia.Entegrasyon.Pazaryeri;
-using DalleDex.Depo;
 using DalleDex.Entegrasyon;
 using DalleDex.Entegrasyon.Pazaryeri;
-using DalleDex.Satis;
 using TeldaRia;
 using RestSharp;
 using FileMode = System.IO.FileMode;
 using FontStyle = System.Drawing.FontStyle;
-using HizliResimIslem = ZallaNix.OrtakTanimlar.HizliResimIslem;
 using Image = System.Drawing.Image;
 
 namespace ZallaNix.Entegrasyon

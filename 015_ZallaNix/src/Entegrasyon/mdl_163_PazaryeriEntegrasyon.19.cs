@@ -1,11 +1,5 @@
-using JalmeRia.ApiResponse;
 using DalleDex.Entegrasyon;
-using DalleDex.Entegrasyon.CdnPanel;
 using DalleDex.Entegrasyon.Pazaryeri;
-using DalleDex.ERP.ERP;
-using DalleDex.Siparisler;
-using DalleDex.Stoklar;
-using DalleDex.Structure.CommonImport.StrategyStructure;
 using TeldaRia;
 using System;
 using System.CodeDom.Compiler;
@@ -19,16 +13,9 @@ using System.ServiceModel.Channels;
 using Reel.Entities.Dtos.MarketPlaces;
 using DalleDex.Structure;
 // MuhasebeKodlamaDegerleri için alias
-using Trendyol_MuhasebeKodlamaDegerleri = ReelPazaryeri.Trendyol.MuhasebeModel.MuhasebeKodlamaDegerleri;
-using ReelPazaryeri.Trendyol.MuhasebeModel;
 
 using Newtonsoft.Json;
-using Reel.Entities.Dtos.MarketPlaces.TrendyolModels;
-using Reel.Entities.Dtos.MarketPlaces.Trendyol;
-using MideBex.Objects.Shopping.Trendyol;
 using System.Xml.Serialization;
-using ReelPazaryeri.Trendyol;
-using Reel.Entities.Dtos.MarketPlaces.Trendyol.Faturalandırma;
 
 namespace ZallaNix.Entegrasyon
 {

@@ -66,7 +66,7 @@ namespace ZallaNix.Entegrasyon
 
                         // Starts with an empty content list so that AddRange works even before the
                         // first page is read.
-                        ZallaNix.Entegrasyon.trendyol.muhasebe.RootObject tummuhasebe = new ZallaNix.Entegrasyon.trendyol.muhasebe.RootObject() { content = new List<ZallaNix.Entegrasyon.trendyol.muhasebe.Content>() };
+                        trendyol.muhasebe.RootObject tummuhasebe = new trendyol.muhasebe.RootObject() { content = new List<trendyol.muhasebe.Content>() };
                         httpClient.DefaultRequestHeaders.Authorization = new System.Net.Http.Headers.AuthenticationHeaderValue("Basic",
                         Convert.ToBase64String(System.Text.Encoding.ASCII.GetBytes(PT.apikullaniciadi + ":" + PT.apisifre)));
                         // The User-Agent carries the seller id with a fixed suffix.
@@ -77,7 +77,7 @@ namespace ZallaNix.Entegrasyon
                             var response = httpClient.GetAsync(BURL + "page=" + TeldaRia.Tools.getstring(i) + "&size=500").Result;
                             if (response.IsSuccessStatusCode)
                             {
-                                ZallaNix.Entegrasyon.trendyol.muhasebe.RootObject muhasebe2 = JsonConvert.DeserializeObject<ZallaNix.Entegrasyon.trendyol.muhasebe.RootObject>(response.Content.ReadAsStringAsync().Result);
+                                trendyol.muhasebe.RootObject muhasebe2 = JsonConvert.DeserializeObject<trendyol.muhasebe.RootObject>(response.Content.ReadAsStringAsync().Result);
                                 tummuhasebe.content.AddRange(muhasebe2.content);
                                 // The loop stops at the first page whose running total is not a
                                 // multiple of 200. It also stops after 50 requests at most, so a
@@ -247,11 +247,11 @@ namespace ZallaNix.Entegrasyon
                         if (response.IsSuccessStatusCode)
                         {
 
-                            ZallaNix.Entegrasyon.trendyol.Gunlukroot ayar = JsonConvert.DeserializeObject<ZallaNix.Entegrasyon.trendyol.Gunlukroot>(response.Content.ReadAsStringAsync().Result);
+                            trendyol.Gunlukroot ayar = JsonConvert.DeserializeObject<trendyol.Gunlukroot>(response.Content.ReadAsStringAsync().Result);
 
                             // Rows are sorted by order number, and rows with the same order number
                             // are sorted by descending id.
-                            foreach (ZallaNix.Entegrasyon.trendyol.Content2 todaylist in ayar.content.OrderBy(x => x.orderNumber).ThenByDescending(x => x.id))
+                            foreach (trendyol.Content2 todaylist in ayar.content.OrderBy(x => x.orderNumber).ThenByDescending(x => x.id))
                             {
                                 GunlukKayit GunlukKayit = new GunlukKayit();
                                 GunlukKayit.acıklama = todaylist.description;
@@ -303,7 +303,7 @@ namespace ZallaNix.Entegrasyon
         /// Runs the local packaging when the session is set to work locally. Otherwise it calls the
         /// SiparisiPaketle endpoint with no arguments.
         /// </summary>
-        public DefaultReturn HepsiBuradaSiparisiPaketle(List<ZallaNix.Entegrasyon.SiparisListesi> siparisListe)
+        public DefaultReturn HepsiBuradaSiparisiPaketle(List<SiparisListesi> siparisListe)
         {
             DefaultReturn DR = new DefaultReturn();
 
@@ -334,7 +334,7 @@ namespace ZallaNix.Entegrasyon
         /// and REEL_PAZARYERIAKTARILANSIPARISLER. The marketplace definition used has pazaryeriId
         /// 3.
         /// </summary>
-        private DefaultReturn HepsiBuradaSiparisiPaketlelokal(List<ZallaNix.Entegrasyon.SiparisListesi> siparisListe)
+        private DefaultReturn HepsiBuradaSiparisiPaketlelokal(List<SiparisListesi> siparisListe)
         {
             DefaultReturn DR = new DefaultReturn();
             try
@@ -359,13 +359,13 @@ namespace ZallaNix.Entegrasyon
                     // method returns at the first failure.
                     foreach (var paketno in siparisListe.Select(x => x.siparisNo).Distinct())
                     {
-                        List<ZallaNix.Entegrasyon.SiparisListesi> GuncellenecekSiparisler = siparisListe.Where(x => x.siparisNo == paketno).ToList();
-                        ZallaNix.Entegrasyon.Hepsiburadaclas.HepsiburadaSiparisPaketle HepsiPaket = new ZallaNix.Entegrasyon.Hepsiburadaclas.HepsiburadaSiparisPaketle() { lineItemRequests = new List<ZallaNix.Entegrasyon.Hepsiburadaclas.LineItemRequest>() };
+                        List<SiparisListesi> GuncellenecekSiparisler = siparisListe.Where(x => x.siparisNo == paketno).ToList();
+                        Hepsiburadaclas.HepsiburadaSiparisPaketle HepsiPaket = new Hepsiburadaclas.HepsiburadaSiparisPaketle() { lineItemRequests = new List<Hepsiburadaclas.LineItemRequest>() };
                         foreach (var item in GuncellenecekSiparisler)
                         {
                             // The quantity is converted to an integer as the package request sends
                             // whole units.
-                            HepsiPaket.lineItemRequests.Add(new ZallaNix.Entegrasyon.Hepsiburadaclas.LineItemRequest() { id = item.lineId, quantity = TeldaRia.Tools.Tamsayi(item.miktar) });
+                            HepsiPaket.lineItemRequests.Add(new Hepsiburadaclas.LineItemRequest() { id = item.lineId, quantity = TeldaRia.Tools.Tamsayi(item.miktar) });
                         }
 
                         using (var httpClient = new HttpClient())
@@ -379,7 +379,7 @@ namespace ZallaNix.Entegrasyon
                             var response = httpClient.PostAsync(BURL, content).Result;
                             if (response.IsSuccessStatusCode)
                             {
-                                ZallaNix.Entegrasyon.Hepsiburadaclas.HepsiburadaPaketleDonus HepsiDonus = JsonConvert.DeserializeObject<ZallaNix.Entegrasyon.Hepsiburadaclas.HepsiburadaPaketleDonus>(response.Content.ReadAsStringAsync().Result);
+                                Hepsiburadaclas.HepsiburadaPaketleDonus HepsiDonus = JsonConvert.DeserializeObject<Hepsiburadaclas.HepsiburadaPaketleDonus>(response.Content.ReadAsStringAsync().Result);
                                 CMD.CommandText = @"update SIPARISLER set sip_HareketGrupKodu1=@PaketBarkodu,sip_HareketGrupKodu2=@KargoBarkodu where sip_evrakno_seri=@SiparisSeri and sip_evrakno_sira=@SiparisSira";
                                 CMD.Parameters.Clear();
                                 CMD.Parameters.AddWithValue("@KargoBarkodu", HepsiDonus.barcode);
@@ -484,7 +484,7 @@ namespace ZallaNix.Entegrasyon
                     {
                     }
 
-                    List<ZallaNix.Entegrasyon.Hepsiburadaclas.Paketler> tumsiparisler = new List<ZallaNix.Entegrasyon.Hepsiburadaclas.Paketler>();
+                    List<Hepsiburadaclas.Paketler> tumsiparisler = new List<Hepsiburadaclas.Paketler>();
                     using (var httpClient = new HttpClient())
                     {
 
@@ -496,7 +496,7 @@ namespace ZallaNix.Entegrasyon
                         if (response.IsSuccessStatusCode)
                         {
 
-                            tumsiparisler.AddRange(JsonConvert.DeserializeObject<List<ZallaNix.Entegrasyon.Hepsiburadaclas.Paketler>>(response.Content.ReadAsStringAsync().Result));
+                            tumsiparisler.AddRange(JsonConvert.DeserializeObject<List<Hepsiburadaclas.Paketler>>(response.Content.ReadAsStringAsync().Result));
 
                             if (tumsiparisler.Count > 0)
                             {

@@ -10,7 +10,6 @@ namespace ZallaNix.Entegrasyon
     using MideBex;
     using Reel.Entities.Dtos.MarketPlaces;
 
-    using ReelClassLibrary.Controller;
 
     using static ZallaNix.Entegrasyon.mdl_163_PazaryeriEntegrasyon.Hepsiburadaclas;
     using static ZallaNix.Entegrasyon.mdl_163_PazaryeriEntegrasyon.ciceksepeti;
@@ -1438,6 +1437,12 @@ namespace ZallaNix.Entegrasyon
             /// </summary>
             [DisplayName("Siparis Durumu")]
             public string siparisDurumu { get; set; }
+
+            /// <summary>
+            /// The marketplace gave the order as cancelled.
+            /// </summary>
+            [Browsable(false)]
+            public bool Cancelled => siparisDurumu == "Cancelled";
 
             /// <summary>
             /// Gets or Sets MikroSiparisBilgisi.

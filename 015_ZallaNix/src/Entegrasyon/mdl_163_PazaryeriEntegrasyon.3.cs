@@ -6,17 +6,11 @@ using System.Data.SqlClient;
 using System;
 using ZallaNix.OrtakTanimlar;
 using Newtonsoft.Json;
-using WelmeVia.MIKRO.Stok;
 using WelmeVia.MIKRO.Ortak;
 using DalleDex.Entegrasyon.Pazaryeri;
 using DalleDex.Entegrasyon;
-using WelmeVia.MIKRO.PazaryeriLog;
-using Beymen;
-using Beymen.Model;
 using static ZallaNix.OrtakTanimlar.StaticClasses;
-using Swan.NetworkLogType;
 using System.Dynamic;
-using WelmeVia.MIKRO.Cari;
 using System.Linq;
 using RestSharp;
 using ZallaNix.Entegrasyon;
@@ -24,12 +18,7 @@ using Reel.Core.Utilities.Results;
 using Reel.Infrastructure.MarketPlaces;
 using Reel.Entities.Dtos.MarketPlaces;
 using Reel.Entities.Enums;
-using Reel.Infrastructure.Services;
-using Swan;
-using ticimax;
 using System.Linq.Expressions;
-using Reel.Application.VatanBilgisayar;
-using Fiziksel_Depo;
 
 namespace ZallaNix.Entegrasyon
 {

@@ -12,8 +12,6 @@ using DalleDex.Structure;
 using ZallaNix.OrtakTanimlar;
 using WelmeVia.MIKRO.Ortak;
 using DalleDex.Entegrasyon;
-using WelmeVia.MIKRO.Fatura;
-using DalleDex.Faturatakipleri;
 using Reel.Infrastructure.MarketPlaces;
 using Reel.Entities.Dtos.MarketPlaces;
 using Reel.Entities.Enums;

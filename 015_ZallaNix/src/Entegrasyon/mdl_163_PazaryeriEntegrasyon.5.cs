@@ -3,7 +3,6 @@ using WelmeVia.MIKRO.Ortak;
 using ZallaNix.OrtakTanimlar;
 using DalleDex.Entegrasyon;
 using DalleDex.Entegrasyon.Pazaryeri;
-using DalleDex.OrtakTanimlar;
 using TeldaRia;
 using RestSharp;
 using System;

@@ -8,15 +8,11 @@ using TeldaRia;
 using ZallaNix.OrtakTanimlar;
 using DalleDex.Structure;
 using DalleDex.Entegrasyon;
-using ReelHelpers;
 using System.Data.SqlClient;
-using OrtakIslemNameSpace;
 using Reel.Infrastructure.MarketPlaces;
 using Reel.Entities.Dtos.MarketPlaces;
 using Reel.Entities.Enums;
 using static TeldaRia.enumarations;
-using static Reel.DataAccess.MarketPlacesHelpers;
-using Reel.Entities.Dtos.WoocomerceModel.Orders;
 
 namespace ZallaNix.Entegrasyon
 {
@@ -368,7 +364,7 @@ namespace ZallaNix.Entegrasyon
                                 // Only selected, untransferred lines from this store that already
                                 // carry a cargo tracking number are passed on, so unshipped orders
                                 // wait for a later run. The result of siparisaktar is not checked.
-                                var sonuc = siparisaktar(magazaresult.Where(x => x.sec == true && x.MagazaId == ayar.MagazaSubeIdKod && x.aktarildi == false && Tools.getstring(x.kargonumarasi) != "").ToList(), (int)PazarYerleri.ideaSoft, Tools.Tamsayi(ayar.id));
+                                var sonuc = siparisaktar(magazaresult.Where(x => x.sec == true && x.MagazaId == ayar.MagazaSubeIdKod && x.aktarildi == false && Tools.getstring(x.kargonumarasi) != "").ToList(), (int)TeldaRia.enumarations.Pazaryerleri.IdeaSoft, Tools.Tamsayi(ayar.id));
                             }
 
 

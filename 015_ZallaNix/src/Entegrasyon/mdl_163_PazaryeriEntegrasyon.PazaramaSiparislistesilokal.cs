@@ -6,18 +6,12 @@ namespace ZallaNix.Entegrasyon
     using System.Data.SqlClient;
     using System.Linq;
     using Reel.Core.Entities;
-    using Reel.Entities.Dtos.Aracsat;
-    using Reel.Entities.Dtos.ExactOnline;
     using Reel.Entities.Dtos.MarketPlaces;
     using Reel.Entities.Enums;
-    using Reel.Entities.Parameters.Entegrator;
-    using Reel.Infrastructure.EntegratorModule;
     using Reel.Infrastructure.MarketPlaces;
     using WelmeVia.MIKRO.Ortak;
     using DalleDex.Entegrasyon;
-    using DalleDex.Entegrasyon.Ideasoft;
     using DalleDex.Entegrasyon.Pazaryeri;
-    using DalleDex.Helpers;
     using TeldaRia;
     using static TeldaRia.enumarations;
     using ZallaNix.OrtakTanimlar;

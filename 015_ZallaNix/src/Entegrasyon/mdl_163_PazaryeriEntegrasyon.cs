@@ -19,7 +19,6 @@ using System.Linq;
 using System.Net.Http;
 using System.Net.Http.Headers;
 using System.Data.SqlClient;
-using JalmeRia.Entegrasyonlar;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System.Xml.Serialization;
@@ -126,7 +125,7 @@ namespace ZallaNix.Entegrasyon
                     parameter.EndDate = sont;
                     parameter.StartDate = ilkt;
                     parameter.OrderNumber = "10796263338";
-                    parameter.Status =(TrendyolOrderStatus)statu;
+                    parameter.Status =(MarketPlaceStatuTypes)statu;
 
                     dto.MarketPlaceType = MarketPlaceTypes.Trendyol;
                     dto.User.ApiKey = pr.apikullaniciadi;

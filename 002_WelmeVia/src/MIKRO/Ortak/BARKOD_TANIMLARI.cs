@@ -593,6 +593,12 @@ namespace WelmeVia.MIKRO.Ortak
 
             return dr;
         }
+        /// <summary>Reads the barcode definition whose barcode (bar_kodu) is kod.</summary>
+        public DefaultReturn ReadData(SqlCommand km, object kod, enumarations.ErpVersions V)
+        {
+            return ReadData(km, kod, V, enumarations.okumaTipi.Kodla);
+        }
+
         /// <summary>
         /// Reads by a lookup value deger, with okumaTipi telling the handler how to match it. Both
         /// are passed through unchanged.

@@ -12,6 +12,7 @@ namespace Reel.Application.Interfaces
     {
         IDataResult<IkasAuthResponse> GetToken(IdeaSoftAuthDto user);
         IDataResult<List<Product>> GetAllProducts(GetAllProductParameterDto parameter);
+        IResult SplitPackage(SplitPackageParameterDto parameter);
         IDataResult<MarketPlaceOrder> GetByOrderNumber(UserDto user, OrderParameter parameter);
         IDataResult<List<MarketPlaceOrder>> GetOrders(UserDto user, OrderListParameter parameter);
         IDataResult<List<MarketPlaceOrder>> GetOrdersIkas(UserDto user, OrderListParameter parameter);

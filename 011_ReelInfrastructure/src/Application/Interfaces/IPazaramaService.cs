@@ -13,6 +13,7 @@ namespace Reel.Application.Interfaces
     public interface IPazaramaService
     {
         IDataResult<List<Product>> GetAllProducts(GetAllProductParameterDto parameter);
+        IDataResult<List<CurrentAccountStatement>> GetCurrentAccountStatement(CurrentAccountStatementParameter parameter);
         IDataResult<MarketPlaceOrder> GetByOrderNumber(UserDto user, OrderParameter parameter);
         IDataResult<List<MarketPlaceOrder>> GetOrders(UserDto user, OrderListParameter parameter);
         IDataResult<UpdateStockResponse> UpdateStocks(UpdateStockParameterDto parameter);

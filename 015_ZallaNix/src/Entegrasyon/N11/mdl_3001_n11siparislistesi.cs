@@ -6,7 +6,6 @@ using TeldaRia;
 using TeldaRia.Utilities;
 using DormeVo;
 using ZallaNix.OutSource.N11;
-using N11_WS;
 using ReelClassLibrary.Entegrasyon.N11;
 
 namespace ZallaNix.Entegrasyon.N11

@@ -1,7 +1,7 @@
 using Newtonsoft.Json;
 using ReelClassLibrary.Entegrasyon.N11;
 using ReelClassLibrary.MIKRO.Tables;
-using WelmeVia.MIKRO.Ortak;
+using STOKLAR = WelmeVia.MIKRO.Ortak.STOKLAR;
 using ZallaNix.MIKRO.MDL;
 using ReelOutSourceApp.N11.Siparis;
 using ReelOutSourceApp.N11.Stok;
