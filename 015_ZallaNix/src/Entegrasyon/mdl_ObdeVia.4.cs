@@ -7,17 +7,11 @@ using TeldaRia;
 using static TeldaRia.enumarations;
 using System.Security;
 using WelmeVia.MIKRO.Ortak;
-using JalmeRia.Beyanname;
-using DalleDex.Fatura;
-using DalleDex.General;
 using DalleDex.SatisYonetimi.Kartlar;
 using static TeldaRia.Tools;
 using System.Linq;
-using DradefenOutSourceApp;
 using System.Security.Cryptography;
-using TeldaRia.Extensions;
 using System.ComponentModel.DataAnnotations;
-using DalleDex.Emirs;
 using ZallaNix.MIKRO.MDL;
 using DalleDex.Entegrasyon;
 
@@ -63,7 +57,7 @@ namespace ZallaNix.Entegrasyon
                     STOK_ANA_GRUPLARI _STOK_ANA_GRUBU = new STOK_ANA_GRUPLARI();
                     STOK_ALT_GRUPLARI _STOK_ALT_GRUBU = new STOK_ALT_GRUPLARI();
                     EVRAK_ACIKLAMALARI _ACIKLAMALAR = new EVRAK_ACIKLAMALARI();
-                    DRADEFEN_CARI_HESAPLAR _DRADEFEN_CARI_HESAPLAR = new DRADEFEN_CARI_HESAPLAR(cmd1);
+                    REEL_CARI_HESAPLAR _DRADEFEN_CARI_HESAPLAR = new REEL_CARI_HESAPLAR(cmd1);
                     CARI_PERSONEL_TANIMLARI _CARI_PERSONEL = new CARI_PERSONEL_TANIMLARI();
                     ODEME_PLANLARI_MDL _ODEME_PLAN = new ODEME_PLANLARI_MDL();
                     SORUMLULUK_MERKEZLERI_MDL _MERKEZ = new SORUMLULUK_MERKEZLERI_MDL();
@@ -72,7 +66,7 @@ namespace ZallaNix.Entegrasyon
                     // The log row is written before BeginTransaction, so it survives every
                     // rollback below. Each failure path then updates this row with
                     // ent_Basarili=false and a reason.
-                    DRADEFEN_OBDEVIA_ENTEGRASYON _ENTEGRASYON = new DRADEFEN_OBDEVIA_ENTEGRASYON(cmd1);
+                    REEL_OBDEVIA_ENTEGRASYON _ENTEGRASYON = new REEL_OBDEVIA_ENTEGRASYON(cmd1);
                     _ENTEGRASYON.Temizle();
                     _ENTEGRASYON.CreatedDate = DateTime.Now;
                     _ENTEGRASYON.ent_metot = "CreateOrder";

@@ -227,6 +227,12 @@ namespace WelmeVia.MIKRO.Ortak
             return ReadData(km, recno);
         }
 
+        /// <summary>Reads the bank whose code (ban_kod) is kod.</summary>
+        public DefaultReturn ReadData(SqlCommand km, object kod, ErpVersions V)
+        {
+            return ReadData(km, kod, V, okumaTipi.Kodla);
+        }
+
         /// <summary>Reads the row by the value and reading kind given.</summary>
         public DefaultReturn ReadData(SqlCommand km, object deger, ErpVersions V, okumaTipi okumaTipi)
         {

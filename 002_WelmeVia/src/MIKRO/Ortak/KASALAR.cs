@@ -482,6 +482,12 @@ namespace WelmeVia.MIKRO.Ortak
 
 			return geridondurb;
 		}
+		/// <summary>Reads the cash box whose code (kas_kod) is kod.</summary>
+		public DefaultReturn ReadData(SqlCommand km, object kod, ErpVersions V)
+		{
+			return ReadData(km, kod, V, okumaTipi.Kodla);
+		}
+
 		/// <summary>
 		/// Same as the read above, but the lookup uses deger. How deger is matched is decided by
 		/// okumaTipi inside the version class.

@@ -15,6 +15,8 @@ namespace WelmeVia.MIKRO.Ortak
 	/// </summary>
 	public class PROFORMA_SIPARISLER
 	{
+		/// <summary>The table's name, for SQL that callers write themselves (a field, so the property copies skip it).</summary>
+		[Newtonsoft.Json.JsonIgnore] public readonly string _TableName = nameof(PROFORMA_SIPARISLER);
 		public Guid pro_Guid{get;set;}
 		public int pro_DBCno{get;set;}
 		public int pro_SpecRecNo{get;set;}

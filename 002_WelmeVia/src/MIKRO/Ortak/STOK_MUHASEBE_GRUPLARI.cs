@@ -15,6 +15,8 @@ namespace WelmeVia.MIKRO.Ortak
     /// </summary>
     public class STOK_MUHASEBE_GRUPLARI
     {
+        /// <summary>The table's name, for SQL that callers write themselves (a field, so the property copies skip it).</summary>
+        [Newtonsoft.Json.JsonIgnore] public readonly string _TableName = nameof(STOK_MUHASEBE_GRUPLARI);
         /// <summary>
         /// Resetting here means no string property starts out null. Every string is "" before any
         /// field is set or any data is read.
