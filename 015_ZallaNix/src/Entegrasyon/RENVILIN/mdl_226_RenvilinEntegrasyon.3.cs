@@ -1,4 +1,3 @@
-using ReelDataAccess.ConnectionAndTransactionHelper;
 using ZallaNix.OrtakTanimlar;
 using JalmeRia;
 using TeldaRia;
@@ -7,7 +6,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
-using ReelClassLibrary.ReelClassLibrary;
 using static JalmeRia.Params;
 
 namespace ZallaNix.Entegrasyon.RENVILIN
@@ -57,17 +55,17 @@ namespace ZallaNix.Entegrasyon.RENVILIN
                     cmd.CommandTimeout = 0;
 
                     List<Sonuc> s = new List<Sonuc>();
-                    Params p = new Params();
-                    Params.Parametre HOSTAddress = new Params.Parametre();
-                    Params.Parametre HOSTUSERNAME = new Params.Parametre();
-                    Params.Parametre PORT = new Params.Parametre();
-                    Params.Parametre FILENAME = new Params.Parametre();
-                    Params.Parametre TAXNO = new Params.Parametre();
-                    Params.Parametre BAYINAME = new Params.Parametre();
-                    Params.Parametre ADRES = new Params.Parametre();
-                    Params.Parametre MAGAZAGRUPKODU = new Params.Parametre();
-                    Params.Parametre INTERVAL = new Params.Parametre();
-                    Params.Parametre MAGAZAKODU = new Params.Parametre();
+                    JalmeRia.Params p = new JalmeRia.Params();
+                    JalmeRia.Params.Parametre HOSTAddress = new JalmeRia.Params.Parametre();
+                    JalmeRia.Params.Parametre HOSTUSERNAME = new JalmeRia.Params.Parametre();
+                    JalmeRia.Params.Parametre PORT = new JalmeRia.Params.Parametre();
+                    JalmeRia.Params.Parametre FILENAME = new JalmeRia.Params.Parametre();
+                    JalmeRia.Params.Parametre TAXNO = new JalmeRia.Params.Parametre();
+                    JalmeRia.Params.Parametre BAYINAME = new JalmeRia.Params.Parametre();
+                    JalmeRia.Params.Parametre ADRES = new JalmeRia.Params.Parametre();
+                    JalmeRia.Params.Parametre MAGAZAGRUPKODU = new JalmeRia.Params.Parametre();
+                    JalmeRia.Params.Parametre INTERVAL = new JalmeRia.Params.Parametre();
+                    JalmeRia.Params.Parametre MAGAZAKODU = new JalmeRia.Params.Parametre();
                     string TEMPDIR = "";
                     string DESTDIR = "";
                     HOSTAddress = p.ParametreOku(o, 226, o.session.userid, 0, enumarations.ParametreNo.Parametre016);

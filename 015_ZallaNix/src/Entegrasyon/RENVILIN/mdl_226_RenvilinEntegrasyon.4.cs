@@ -80,12 +80,12 @@ namespace ZallaNix.Entegrasyon.RENVILIN
                     parametres = JsonConvert.DeserializeObject<List<JalmeRia.Params.Parametre>>(d.Sonuc);
                     // Find returns null for a parameter number that is missing. Each setting is
                     // read through .sonuc only on the branch that uses it.
-                    ServisAdresi = parametres.Find(x => x.parametreno == 10019);
-                    Kullanici = parametres.Find(x => x.parametreno == 10020);
-                    Sifre = parametres.Find(x => x.parametreno == 10021);
-                    ApiKey = parametres.Find(x => x.parametreno == 10022);
-                    FirmaKodu = parametres.Find(x => x.parametreno == 10023);
-                    BirimFiyat = parametres.Find(x => x.parametreno == 10025);
+                    ServisAdresi = parametres.Find(x => (int)x.parametreno == 10019);
+                    Kullanici = parametres.Find(x => (int)x.parametreno == 10020);
+                    Sifre = parametres.Find(x => (int)x.parametreno == 10021);
+                    ApiKey = parametres.Find(x => (int)x.parametreno == 10022);
+                    FirmaKodu = parametres.Find(x => (int)x.parametreno == 10023);
+                    BirimFiyat = parametres.Find(x => (int)x.parametreno == 10025);
 
                     #region SELNETEC STOK FİYAT BARKOD
                     // Erp 5 and 6 choose the source system. Any other value falls through with d

@@ -66,12 +66,12 @@ namespace ZallaNix.Entegrasyon.RENVILIN
                     // Each setting is found by its parameter number. List.Find returns null when a
                     // number is missing, and the branch that reads that setting will then fail on
                     // .sonuc and end up in the catch block.
-                    RENVILIN_WEBSERVICE_ADRESI = liste.Find(x => x.parametreno == 10019);
-                    RENVILIN_WEBSERVICE_KULLANICI_ADI = liste.Find(x => x.parametreno == 10020);
-                    RENVILIN_WEBSERVICE_SIFRESI = liste.Find(x => x.parametreno == 10021);
-                    RENVILIN_WEBSERVICE_APIKEY = liste.Find(x => x.parametreno == 10022);
-                    ERP_FIRMA_NO = liste.Find(x => x.parametreno == 10023);
-                    MUH10344FAT_H_FATURA_NO = liste.Find(x => x.parametreno == 10025);
+                    RENVILIN_WEBSERVICE_ADRESI = liste.Find(x => (int)x.parametreno == 10019);
+                    RENVILIN_WEBSERVICE_KULLANICI_ADI = liste.Find(x => (int)x.parametreno == 10020);
+                    RENVILIN_WEBSERVICE_SIFRESI = liste.Find(x => (int)x.parametreno == 10021);
+                    RENVILIN_WEBSERVICE_APIKEY = liste.Find(x => (int)x.parametreno == 10022);
+                    ERP_FIRMA_NO = liste.Find(x => (int)x.parametreno == 10023);
+                    MUH10344FAT_H_FATURA_NO = liste.Find(x => (int)x.parametreno == 10025);
                     JalmeRia.Params.Parametre seriber = new JalmeRia.Params.Parametre();
                     // Erp selects the source: 5 reads through the internal API and 6 logs in to
                     // the remote JSON service. Any other value skips both branches and only queues
@@ -486,11 +486,11 @@ namespace ZallaNix.Entegrasyon.RENVILIN
                     }
                     List<JalmeRia.Params.Parametre> liste = new List<JalmeRia.Params.Parametre>();
                     liste = JsonConvert.DeserializeObject<List<JalmeRia.Params.Parametre>>(sonuc.Sonuc);
-                    RENVILIN_WEBSERVICE_ADRESI = liste.Find(x => x.parametreno == 10019);
-                    RENVILIN_WEBSERVICE_KULLANICI_ADI = liste.Find(x => x.parametreno == 10020);
-                    RENVILIN_WEBSERVICE_SIFRESI = liste.Find(x => x.parametreno == 10021);
-                    RENVILIN_WEBSERVICE_APIKEY = liste.Find(x => x.parametreno == 10022);
-                    ERP_FIRMA_NO = liste.Find(x => x.parametreno == 10023);
+                    RENVILIN_WEBSERVICE_ADRESI = liste.Find(x => (int)x.parametreno == 10019);
+                    RENVILIN_WEBSERVICE_KULLANICI_ADI = liste.Find(x => (int)x.parametreno == 10020);
+                    RENVILIN_WEBSERVICE_SIFRESI = liste.Find(x => (int)x.parametreno == 10021);
+                    RENVILIN_WEBSERVICE_APIKEY = liste.Find(x => (int)x.parametreno == 10022);
+                    ERP_FIRMA_NO = liste.Find(x => (int)x.parametreno == 10023);
                     if (Erp == 5)/*Sellarex*/
                     {
                         sonuc = StaticClasses.GetApiSonuc2(session.apipath + "apireel/api_226/SelnetecBarkodListesi", new List<string> { }, session, GetType().ToString());

@@ -12,7 +12,6 @@ using System.Configuration;
 using TeldaRia;
 using WelmeVia.RENVILIN;
 using WelmeVia.RENVILIN.V16;
-using WelmeVia.RENVILIN.V18;
 using JalmeRia;
 using static JalmeRia.Params;
 

@@ -1,8 +1,5 @@
 using Newtonsoft.Json;
 using ZallaNix.OrtakTanimlar;
-using TeldaRia.DateTimeHelper;
-using TeldaRia.DbHelper;
-using TeldaRia.Security;
 using RestSharp;
 using System;
 using System.Collections.Generic;

@@ -1,17 +1,10 @@
 using DalleDex;
-using DalleDex.Attributes;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Data.SqlClient;
-using static DalleDex.App_Resources.SystemMessages;
 using System.Net.Http;
 using ZallaNix.OrtakTanimlar;
-using static JalmeRia.Utilities.DateTimeExtensions;
-using static JalmeRia.RequestManager;
-using static ZallaNix.Variables;
-using static JalmeRia.Utilities.DecemberMathExtensions;
-using static SqlObjects.VirtualProcedures.Depo.VirtualProcedures_Depo_PerakendeEntegrasyonu;
 using Newtonsoft.Json;
 
 namespace ZallaNix.Entegrasyon.RENVILIN
