@@ -12,7 +12,6 @@ namespace Reel.Application.Interfaces
     {
         IDataResult<IkasAuthResponse> GetToken(IdeaSoftAuthDto user);
         IDataResult<List<Product>> GetAllProducts(GetAllProductParameterDto parameter);
-        IResult SplitPackage(SplitPackageParameterDto parameter);
         IDataResult<MarketPlaceOrder> GetByOrderNumber(UserDto user, OrderParameter parameter);
         IDataResult<List<MarketPlaceOrder>> GetOrders(UserDto user, OrderListParameter parameter);
         IDataResult<List<MarketPlaceOrder>> GetOrdersIkas(UserDto user, OrderListParameter parameter);
@@ -21,5 +20,6 @@ namespace Reel.Application.Interfaces
         IResult UpdatePackageReadytoShip(UpdatePackageParameterIkasDto parameter);
         IResult GetOrdersPacketNumber(string Token, string OrderNumber);
         IDataResult<UpdateStockResponse> UpdateStocks(UpdateStockParameterDto parameter);
+        IResult SplitPackage(SplitPackageParameterDto parameter);
     }
 }

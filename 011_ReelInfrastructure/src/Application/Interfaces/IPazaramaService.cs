@@ -13,7 +13,6 @@ namespace Reel.Application.Interfaces
     public interface IPazaramaService
     {
         IDataResult<List<Product>> GetAllProducts(GetAllProductParameterDto parameter);
-        IDataResult<List<CurrentAccountStatement>> GetCurrentAccountStatement(CurrentAccountStatementParameter parameter);
         IDataResult<MarketPlaceOrder> GetByOrderNumber(UserDto user, OrderParameter parameter);
         IDataResult<List<MarketPlaceOrder>> GetOrders(UserDto user, OrderListParameter parameter);
         IDataResult<UpdateStockResponse> UpdateStocks(UpdateStockParameterDto parameter);
@@ -24,5 +23,6 @@ namespace Reel.Application.Interfaces
         IDataResult<List<Brands>> GetBrands(GetBrandParameter parameter);
         IDataResult<List<CategoryDetail>> GetCategoryDetail(GetCategoryDetailParameter parameter);
         IDataResult<CreateStockResponse> CreateStocks(CreateStockParameterDto parameter);
+        IDataResult<List<CurrentAccountStatement>> GetCurrentAccountStatement(CurrentAccountStatementParameter parameter);
     }
 }
