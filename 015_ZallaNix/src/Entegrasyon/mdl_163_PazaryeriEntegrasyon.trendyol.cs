@@ -78,6 +78,9 @@ namespace ZallaNix.Entegrasyon
             {
                 public class iadeDonusGenel
                 {
+                    public bool sec { get; set; }
+                    public string claimItemStatusname { get; set; }
+                    public DateTime SiparisTarihi { get; set; }
                 }
             }
 
