@@ -7,6 +7,7 @@ using Newtonsoft.Json;
 using ReelClassLibrary.MIKRO.ORTAK;
 using ReelClassLibrary.MIKRO.STOKLAR;
 using ReelClassLibrary.ORTAK;
+using ENUM = ReelClassLibrary.ORTAK.ENUM;
 using ZallaNix.MIKRO.MDL;
 using TeldaRia;
 using System;

@@ -21,7 +21,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
-using static BririLix.SharedForms;
+using BririLix.SharedForms;
 using Tools = TeldaRia.Tools;
 
 namespace BririLix.UserControl

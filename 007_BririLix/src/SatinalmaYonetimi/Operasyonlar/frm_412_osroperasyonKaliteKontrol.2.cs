@@ -16,8 +16,6 @@ using DevExpress.XtraGrid.Views.Base;
 
 using mdl_107_osrsiparis = ZallaNix.SatınAlmaYonetimi.Evraklar.mdl_107_osrsiparis;
 using Tools = BririLix.Sistem.Tools;
-using KontrolTuru = ZallaNix.SatınAlmaYonetimi.Enums.OSRSiparisKaliteKontrol.KontrolTuru;
-using Statu = ZallaNix.SatınAlmaYonetimi.Enums.OSRSiparisKaliteKontrol.Statu;
 using DevExpress.XtraGrid.Views.Grid;
 using System.ComponentModel;
 using System.Transactions;

@@ -18,7 +18,6 @@ using BririLix.SharedForms;
 using static ZallaNix.WMS.Operasyon.mdl_388;
 using TeldaRia;
 using Spotpaperitems = ZallaNix.WMS.Operasyon.mdl_388.Spotpaperitems;
-using UrunGrup = ZallaNix.WMS.Ortak.mdl_388.UrunGrup;
 
 namespace BririLix.WMS.Operasyon
 {

@@ -15,6 +15,20 @@ namespace ReelClassLibrary.ORTAK.ENUM
 
         // The same members under the names STOKLAR_MDL uses.
         Perakende = PERAKENDEKDV,
-        Toptan = TOPTANKDV
+        Toptan = TOPTANKDV,
+
+        // VAT left out of the lookup (the screens' names for it): the stock lookup fills no tax.
+        [Description("KDV Hariç")]
+        Haric,
+        Hari = Haric,
+        HARICAKDV = Haric,
+        HARICASTOK = Haric,
+        HARICKDVDAHIL = Haric,
+        DAHILDEGIL = Haric,
+        KDVDahilDegil = Haric,
+        [Description("Standart")]
+        STANDART,
+        [Description("Temel KDV")]
+        TEMELKDV
     }
 }

@@ -33,7 +33,11 @@ namespace ReelClassLibrary.ORTAK.ENUM
         [Description("Normal Sipariş")]
         NORMAL = NormalSiparis,
         [Description("Proforma Sipariş")]
-        PROFORMA = ProformaSiparis
+        PROFORMA = ProformaSiparis,
+        [Description("Normal Sipariş")]
+        Siparis = NormalSiparis,
+        [Description("Normal Sipariş")]
+        MAL = NormalSiparis
     }
 
 }

@@ -17,6 +17,7 @@ using Reel.Entities.ViewModels.ProjectViewModels;
 using Reel.Core.Utilities.Results;
 using BririLix.API;
 using Reel.Core.Constants;
+using ApiRoutes = Reel.Core.Constants.ApiRoutes;
 
 
 namespace BririLix.API.HizmetMasrafYonetimi.Kartlar

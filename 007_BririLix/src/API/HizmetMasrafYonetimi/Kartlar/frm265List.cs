@@ -13,6 +13,7 @@ using Newtonsoft.Json;
 using Reel.Entities.Dtos.ExpenseAccountVehicleWorkingTypes;
 using BririLix.SharedForms;
 using Reel.Core.Constants;
+using ApiRoutes = Reel.Core.Constants.ApiRoutes;
 using Reel.Core.Constants.Messages;
 using TeldaRia;
 

@@ -1,6 +1,7 @@
 using DevExpress.XtraEditors;
 using Newtonsoft.Json;
 using Reel.Core.Constants;
+using ApiRoutes = Reel.Core.Constants.ApiRoutes;
 using Reel.Core.Utilities.Results;
 using Reel.Entities.ViewModels.TMSBlackListGroupViewModels;
 using BririLix.Sistem;

@@ -1,6 +1,7 @@
 using DevExpress.XtraEditors;
 using Newtonsoft.Json;
 using Reel.Core.Constants;
+using ApiRoutes = Reel.Core.Constants.ApiRoutes;
 using Reel.Entities.ViewModels.SubServiceViewModels;
 using BririLix.Sistem;
 using BririLix.UserControl;

@@ -3,6 +3,7 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using Newtonsoft.Json;
 using Reel.Core.Constants;
+using ApiRoutes = Reel.Core.Constants.ApiRoutes;
 using Reel.Entities.Dtos.CurrentAccounts;
 using Reel.Entities.Dtos.Drivers;
 using Reel.Entities.Enums;
@@ -16,8 +17,6 @@ using System.Collections.Generic;
 using System.Net.Http;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using static DevExpress.XtraGrid.Views.WinExplorer.ElementsMultiSelectMode;
-using ReelCurrentAccounts = Reel.Entities.Models.CurrentAccounts;
 using DevExpress.XtraBars.Ribbon;
 
 namespace BririLix.API.PersonelYonetimi.Kartlar

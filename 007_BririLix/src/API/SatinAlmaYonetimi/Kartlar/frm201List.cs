@@ -2,6 +2,7 @@ using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using Newtonsoft.Json;
 using Reel.Core.Constants;
+using ApiRoutes = Reel.Core.Constants.ApiRoutes;
 using Reel.Core.Constants.Messages;
 using Reel.Entities.Dtos.CurrentAccounts;
 using Reel.Entities.Enums;

@@ -20,6 +20,7 @@ using DevExpress.XtraGrid.Views.Layout;
 using TeldaRia;
 using Reel.Core;
 using Reel.Core.Constants;
+using ApiRoutes = Reel.Core.Constants.ApiRoutes;
 using Reel.Core.Utilities.Results;
 using Newtonsoft.Json;
 using BririLix.SharedForms;

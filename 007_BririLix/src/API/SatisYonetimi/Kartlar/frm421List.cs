@@ -2,6 +2,7 @@ using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
 using Newtonsoft.Json;
 using Reel.Core.Constants;
+using ApiRoutes = Reel.Core.Constants.ApiRoutes;
 using Reel.Core.Utilities.Results;
 using Reel.Entities.Concrete;
 using Reel.Entities.Dtos;

@@ -9,6 +9,7 @@ using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
 using Newtonsoft.Json;
 using Reel.Core.Constants;
+using ApiRoutes = Reel.Core.Constants.ApiRoutes;
 using Reel.Core.Constants.Messages;
 using Reel.Entities.ViewModels.CompanyViewModels;
 using BririLix.API.Modules;

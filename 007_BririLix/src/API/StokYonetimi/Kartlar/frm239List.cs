@@ -12,6 +12,7 @@ using TeldaRia.Utilities;
 using BririLix.SharedForms;
 using Newtonsoft.Json;
 using Reel.Core.Constants;
+using ApiRoutes = Reel.Core.Constants.ApiRoutes;
 using Reel.Core.Constants.Messages;
 
 namespace BririLix.API.StokYonetimi.Kartlar

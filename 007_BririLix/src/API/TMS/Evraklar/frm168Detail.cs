@@ -6,6 +6,7 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using Reel.Core.Constants;
+using ApiRoutes = Reel.Core.Constants.ApiRoutes;
 using Reel.Core.Constants.Messages;
 using Reel.Entities.Dtos.Products;
 using Reel.Entities.Dtos.TMSDespatchIncomeExpenses;

@@ -20,6 +20,7 @@ using DevExpress.Data.Utils;
 using static JalmeRia.Params;
 using Newtonsoft.Json;
 using Reel.Core.Constants;
+using ApiRoutes = Reel.Core.Constants.ApiRoutes;
 using Reel.Core.Utilities.Results;
 using Reel.Core.Constants.Messages;
 using BririLix.SharedForms;

@@ -1,6 +1,7 @@
 using Utilities = TeldaRia.Utilities;
 using Newtonsoft.Json;
 using Reel.Core.Constants;
+using ApiRoutes = Reel.Core.Constants.ApiRoutes;
 using Reel.Core.Utilities.Results;
 using Reel.Entities.ViewModels.VehicleViewModels;
 using BririLix;

@@ -1,5 +1,6 @@
 using DevExpress.XtraBars.Ribbon;
 using Reel.Core.Constants;
+using ApiRoutes = Reel.Core.Constants.ApiRoutes;
 using Reel.Core.Constants.Messages;
 using Reel.Core.Utilities.Results;
 using Reel.Entities.Enums;

@@ -1,4 +1,5 @@
 using Reel.Core.Constants;
+using ApiRoutes = Reel.Core.Constants.ApiRoutes;
 using Reel.Core.Constants.Messages;
 using BririLix.SharedForms;
 using BririLix.Sistem;

@@ -4,6 +4,7 @@ using DevExpress.XtraEditors;
 using Newtonsoft.Json;
 using Reel.Core;
 using Reel.Core.Constants;
+using ApiRoutes = Reel.Core.Constants.ApiRoutes;
 using Reel.Core.Constants.Messages;
 using Reel.Core.Utilities.Results;
 using Reel.Entities.ViewModels.DriverViewModels;

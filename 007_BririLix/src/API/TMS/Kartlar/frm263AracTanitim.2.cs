@@ -20,6 +20,7 @@ using Reel.Entities.Dtos.EDocumentConnectors;
 using Reel.Entities.ViewModels;
 using Reel.Entities.ViewModels.TaxOfficeViewModels;
 using Reel.Core.Constants;
+using ApiRoutes = Reel.Core.Constants.ApiRoutes;
 using Reel.Entities.ViewModels.CityViewModels;
 using Reel.Entities.ViewModels.CountyViewModels;
 using Reel.Entities.ViewModels.VehicleBrandViewModels;

@@ -2,6 +2,7 @@ using Utilities = TeldaRia.Utilities;
 using DevExpress.XtraEditors;
 using Reel.Core;
 using Reel.Core.Constants;
+using ApiRoutes = Reel.Core.Constants.ApiRoutes;
 using Reel.Core.Utilities;
 using Reel.Core.Utilities.Results;
 using Reel.Entities.Concrete;

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using global::BririLix.SharedForms;
 using Reel.Core.Constants;
+using ApiRoutes = Reel.Core.Constants.ApiRoutes;
 using Reel.Entities.ViewModels.FuelDiscountRateViewModels;
 using TeldaRia;
 

@@ -1,4 +1,3 @@
-using BridaTo;
 using DevExpress.Spreadsheet;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
@@ -8,6 +7,7 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraPrinting;
 using Newtonsoft.Json;
 using Reel.Core.Constants;
+using ApiRoutes = Reel.Core.Constants.ApiRoutes;
 using Reel.Core.Constants.Messages;
 using Reel.Core.Utilities.Results;
 using Reel.Entities.Dtos.TMSDespatches;

@@ -12,6 +12,7 @@ using DevExpress.XtraSpreadsheet;
 using BririLix.SharedForms;
 using ZallaNix.Sistem.Operasyonlar;
 using ZallaNix.TMS.Operasyonlar;
+using Reel.Infrastructure.UblTrServices;
 using JalmeRia;
 using TeldaRia;
 using System;

@@ -7,6 +7,7 @@ using DevExpress.XtraPrinting;
 using Newtonsoft.Json;
 using Reel.Core;
 using Reel.Core.Constants;
+using ApiRoutes = Reel.Core.Constants.ApiRoutes;
 using Reel.Core.Utilities.Results;
 using Reel.Entities.ViewModels.CurrentAccountViewModels;
 using BririLix.API.SatinAlmaYonetimi.Kartlar;

@@ -2,6 +2,7 @@ using Utilities = TeldaRia.Utilities;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using Reel.Core.Constants;
+using ApiRoutes = Reel.Core.Constants.ApiRoutes;
 using Reel.Core.Utilities.Results;
 using Reel.Entities.ViewModels.ConsumerViewModels;
 using BririLix.SharedForms;

@@ -3,6 +3,7 @@ using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
 using Newtonsoft.Json;
 using Reel.Core.Constants;
+using ApiRoutes = Reel.Core.Constants.ApiRoutes;
 using Reel.Entities.ViewModels.TechnicalServiceWorkOrderViewModels;
 using BririLix.API.TeknikServisYonetimi.Kartlar;
 using BririLix.Sistem;

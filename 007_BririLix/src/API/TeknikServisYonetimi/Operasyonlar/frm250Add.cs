@@ -6,6 +6,7 @@ using DevExpress.XtraGrid.Columns;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Reel.Core.Constants;
+using ApiRoutes = Reel.Core.Constants.ApiRoutes;
 using Reel.Core.Constants.Messages;
 using static Reel.Core.Utilities.Extensions;
 using Reel.Core.Utilities.Results;

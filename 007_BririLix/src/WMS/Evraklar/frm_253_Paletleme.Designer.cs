@@ -1,0 +1,142 @@
+namespace BririLix.WMS.Evraklar
+{
+    partial class frm_253_Paletleme
+    {
+        #region Windows Form Designer generated code
+
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.layoutControl1 = new DevExpress.XtraLayout.LayoutControl();
+            this.Root = new DevExpress.XtraLayout.LayoutControlGroup();
+            this.xtraTabControl1 = new DevExpress.XtraTab.XtraTabControl();
+            this.pageGiris = new DevExpress.XtraTab.XtraTabPage();
+            this.pageStokDetay = new DevExpress.XtraTab.XtraTabPage();
+            this.layoutControlItem1 = new DevExpress.XtraLayout.LayoutControlItem();
+            this.pageEvrakList = new DevExpress.XtraTab.XtraTabPage();
+            this.layoutControl2 = new DevExpress.XtraLayout.LayoutControl();
+            this.layoutControlGroup1 = new DevExpress.XtraLayout.LayoutControlGroup();
+            this.layoutControl3 = new DevExpress.XtraLayout.LayoutControl();
+            this.layoutControlGroup2 = new DevExpress.XtraLayout.LayoutControlGroup();
+            this.layoutControl4 = new DevExpress.XtraLayout.LayoutControl();
+            this.layoutControlGroup3 = new DevExpress.XtraLayout.LayoutControlGroup();
+            this.emptySpaceItem1 = new DevExpress.XtraLayout.EmptySpaceItem();
+            this.layoutControlItem2 = new DevExpress.XtraLayout.LayoutControlItem();
+            this.layoutControlItem3 = new DevExpress.XtraLayout.LayoutControlItem();
+            this.layoutControlItem4 = new DevExpress.XtraLayout.LayoutControlItem();
+            this.emptySpaceItem2 = new DevExpress.XtraLayout.EmptySpaceItem();
+            this.layoutControlItem5 = new DevExpress.XtraLayout.LayoutControlItem();
+            this.emptySpaceItem3 = new DevExpress.XtraLayout.EmptySpaceItem();
+            this.layoutControlItem6 = new DevExpress.XtraLayout.LayoutControlItem();
+            this.layoutControlItem7 = new DevExpress.XtraLayout.LayoutControlItem();
+            this.lytParti = new DevExpress.XtraLayout.LayoutControlItem();
+            this.lytRenk = new DevExpress.XtraLayout.LayoutControlItem();
+            this.lytLot = new DevExpress.XtraLayout.LayoutControlItem();
+            this.lytBeden = new DevExpress.XtraLayout.LayoutControlItem();
+            this.lytserino = new DevExpress.XtraLayout.LayoutControlItem();
+            this.gridControlEvrak = new DevExpress.XtraGrid.GridControl();
+            this.gridViewEvrak = new DevExpress.XtraGrid.Views.Grid.GridView();
+            this.layoutControlItem11 = new DevExpress.XtraLayout.LayoutControlItem();
+            this.layoutControlItem12 = new DevExpress.XtraLayout.LayoutControlItem();
+            this.layoutControlItem13 = new DevExpress.XtraLayout.LayoutControlItem();
+            this.layoutControlItem14 = new DevExpress.XtraLayout.LayoutControlItem();
+            this.layoutControlItem15 = new DevExpress.XtraLayout.LayoutControlItem();
+            this.layoutControlItem16 = new DevExpress.XtraLayout.LayoutControlItem();
+            this.layoutControlItem9 = new DevExpress.XtraLayout.LayoutControlItem();
+            this.layoutControlItem10 = new DevExpress.XtraLayout.LayoutControlItem();
+            this.pageDetay = new DevExpress.XtraTab.XtraTabPage();
+            this.layoutControl5 = new DevExpress.XtraLayout.LayoutControl();
+            this.gridControlDetay = new DevExpress.XtraGrid.GridControl();
+            this.gridViewDetay = new DevExpress.XtraGrid.Views.Grid.GridView();
+            this.layoutControlGroup4 = new DevExpress.XtraLayout.LayoutControlGroup();
+            this.layoutControlItem8 = new DevExpress.XtraLayout.LayoutControlItem();
+            this.lytAntrepoTakip = new DevExpress.XtraLayout.LayoutControlItem();
+            this.layoutControlItem18 = new DevExpress.XtraLayout.LayoutControlItem();
+            this.layoutControlItem17 = new DevExpress.XtraLayout.LayoutControlItem();
+            this.lytSonKullanim = new DevExpress.XtraLayout.LayoutControlItem();
+            this.lytTransfer = new DevExpress.XtraLayout.LayoutControlItem();
+            this.layoutControlItem19 = new DevExpress.XtraLayout.LayoutControlItem();
+            this.layoutControlItem20 = new DevExpress.XtraLayout.LayoutControlItem();
+            this.layoutControlItem21 = new DevExpress.XtraLayout.LayoutControlItem();
+            this.layoutControlItem23 = new DevExpress.XtraLayout.LayoutControlItem();
+            this.emptySpaceItem4 = new DevExpress.XtraLayout.EmptySpaceItem();
+            this.layoutControlItem24 = new DevExpress.XtraLayout.LayoutControlItem();
+            this.layoutControlItem22 = new DevExpress.XtraLayout.LayoutControlItem();
+            this.adornerUIManager1 = new DevExpress.Utils.VisualEffects.AdornerUIManager(this.components);
+            this.badgeSatirSayisi = new DevExpress.Utils.VisualEffects.Badge();
+            this.layoutControlItem25 = new DevExpress.XtraLayout.LayoutControlItem();
+            this.layoutControlItem26 = new DevExpress.XtraLayout.LayoutControlItem();
+            this.layoutControlItem27 = new DevExpress.XtraLayout.LayoutControlItem();
+            this.emptySpaceItem5 = new DevExpress.XtraLayout.EmptySpaceItem();
+            this.layoutControlItem28 = new DevExpress.XtraLayout.LayoutControlItem();
+            this.layoutControlItem29 = new DevExpress.XtraLayout.LayoutControlItem();
+            this.layoutControlItem30 = new DevExpress.XtraLayout.LayoutControlItem();
+            this.layoutControlItem31 = new DevExpress.XtraLayout.LayoutControlItem();
+            this.layoutControlItem32 = new DevExpress.XtraLayout.LayoutControlItem();
+            this.layoutControlItem33 = new DevExpress.XtraLayout.LayoutControlItem();
+            this.layoutControlItem34 = new DevExpress.XtraLayout.LayoutControlItem();
+            this.layoutControlItem35 = new DevExpress.XtraLayout.LayoutControlItem();
+            this.layoutControlItem36 = new DevExpress.XtraLayout.LayoutControlItem();
+            this.layoutControlItem37 = new DevExpress.XtraLayout.LayoutControlItem();
+            this.emptySpaceItem6 = new DevExpress.XtraLayout.EmptySpaceItem();
+            this.layoutControlItem38 = new DevExpress.XtraLayout.LayoutControlItem();
+            this.lytKaynakLokasyon = new DevExpress.XtraLayout.LayoutControlItem();
+            this.layoutControlItem39 = new DevExpress.XtraLayout.LayoutControlItem();
+            this.SuspendLayout();
+            this.gridControlEvrak.MainView = this.gridViewEvrak;
+            this.gridControlEvrak.ViewCollection.Add(this.gridViewEvrak);
+            this.gridViewEvrak.GridControl = this.gridControlEvrak;
+            this.gridViewEvrak.Name = "gridViewEvrak";
+            this.gridControlEvrak.Name = "gridControlEvrak";
+            this.gridControlDetay.MainView = this.gridViewDetay;
+            this.gridControlDetay.ViewCollection.Add(this.gridViewDetay);
+            this.gridViewDetay.GridControl = this.gridControlDetay;
+            this.gridViewDetay.Name = "gridViewDetay";
+            this.gridControlDetay.Name = "gridControlDetay";
+            this.layoutControl1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.layoutControl1.Name = "layoutControl1";
+            this.Controls.Add(this.layoutControl1);
+            this.pageGiris.Name = "pageGiris";
+            this.pageGiris.Text = "Giris";
+            this.xtraTabControl1.TabPages.Add(this.pageGiris);
+            this.pageStokDetay.Name = "pageStokDetay";
+            this.pageStokDetay.Text = "Stok Detay";
+            this.xtraTabControl1.TabPages.Add(this.pageStokDetay);
+            this.pageEvrakList.Name = "pageEvrakList";
+            this.pageEvrakList.Text = "Evrak List";
+            this.xtraTabControl1.TabPages.Add(this.pageEvrakList);
+            this.pageDetay.Name = "pageDetay";
+            this.pageDetay.Text = "Detay";
+            this.xtraTabControl1.TabPages.Add(this.pageDetay);
+            this.xtraTabControl1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.xtraTabControl1.Name = "xtraTabControl1";
+            this.layoutControl1.Controls.Add(this.xtraTabControl1);
+            this.layoutControl2.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.layoutControl2.Name = "layoutControl2";
+            this.pageGiris.Controls.Add(this.layoutControl2);
+            this.layoutControl3.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.layoutControl3.Name = "layoutControl3";
+            this.pageStokDetay.Controls.Add(this.layoutControl3);
+            this.layoutControl4.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.layoutControl4.Name = "layoutControl4";
+            this.pageEvrakList.Controls.Add(this.layoutControl4);
+            this.gridControlEvrak.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.gridControlEvrak.Name = "gridControlEvrak";
+            this.pageDetay.Controls.Add(this.gridControlEvrak);
+            this.layoutControl5.Dock = System.Windows.Forms.DockStyle.Top;
+            this.layoutControl5.Name = "layoutControl5";
+            this.pageDetay.Controls.Add(this.layoutControl5);
+            this.gridControlDetay.Dock = System.Windows.Forms.DockStyle.Top;
+            this.gridControlDetay.Name = "gridControlDetay";
+            this.pageDetay.Controls.Add(this.gridControlDetay);
+            this.Load += this.frm_253_Paletleme_Load;
+            this.xtraTabControl1.Click += this.xtraTabControl1_Click;
+            this.Name = "frm_253_Paletleme";
+            this.ClientSize = new System.Drawing.Size(1100, 700);
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+
+        #endregion
+    }
+}
