@@ -2432,6 +2432,13 @@ namespace TeldaRia
             SKT_YADA_LOT_NO = 14,
             HareketliLotlu = 15,
             RafDetayli_TeminTarihli = 16,
+            Yok = YOK,
+            DetaySizTakip = YOK,
+            SeriNumarali = SERINO,
+            LotTakipli = LOT_TAKIBI,
+            PartiTakipli = PARTI_TAKIBI,
+            SeriTakipli = SERI_TAKIBI,
+            SeriLot_Numarali = 17,
         }
 
         /// <summary>

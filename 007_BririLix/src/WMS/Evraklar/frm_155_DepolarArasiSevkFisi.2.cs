@@ -66,7 +66,7 @@ namespace BririLix.WMS.Evraklar
 
                                     txtStokKodu.Text = STOK.sto_kod;
                                     TxtStokAdi.Text = STOK.sto_isim;
-                                    if (STOK.sto_detay_takip == (byte)StokDetayTakip.PartiTakipli || STOK.sto_detay_takip == (byte)StokDetayTakip.LotTakipli)
+                                    if (STOK.sto_detay_takip == (byte)STOK_DETAY_TAKIP.PartiTakipli || STOK.sto_detay_takip == (byte)STOK_DETAY_TAKIP.LotTakipli)
                                     {
                                         lytParti.Visibility = LayoutVisibility.Always;
                                         lytLot.Visibility = LayoutVisibility.Always;
@@ -269,7 +269,7 @@ namespace BririLix.WMS.Evraklar
                                 lytRenk.Visibility = LayoutVisibility.Never;
                                 lytBeden.Visibility = LayoutVisibility.Never;
                             }
-                            if (STOK.sto_detay_takip == (byte)StokDetayTakip.PartiTakipli || STOK.sto_detay_takip == (byte)StokDetayTakip.LotTakipli)
+                            if (STOK.sto_detay_takip == (byte)STOK_DETAY_TAKIP.PartiTakipli || STOK.sto_detay_takip == (byte)STOK_DETAY_TAKIP.LotTakipli)
                             {
                                 lytParti.Visibility = LayoutVisibility.Always;
                                 lytLot.Visibility = LayoutVisibility.Always;
@@ -281,7 +281,7 @@ namespace BririLix.WMS.Evraklar
                             }
                             // The serial-number field is shown only for serial-tracked stock.
                             // Batch and lot are handled separately above.
-                            if (STOK.sto_detay_takip == ((int)StokDetayTakip.SeriTakipli))
+                            if (STOK.sto_detay_takip == ((int)STOK_DETAY_TAKIP.SeriTakipli))
                             {
                                 lytserino.Visibility = LayoutVisibility.Always;
                             }
@@ -366,7 +366,7 @@ namespace BririLix.WMS.Evraklar
 
                             // Untracked stock hides batch and lot. Focus jumps to quantity unless
                             // colour or size still needs input.
-                            if (STOK.sto_detay_takip == (byte)StokDetayTakip.DetaySizTakip)
+                            if (STOK.sto_detay_takip == (byte)STOK_DETAY_TAKIP.DetaySizTakip)
                             {
                                 lytParti.Visibility = LayoutVisibility.Never;
                                 lytLot.Visibility = LayoutVisibility.Never;
@@ -386,7 +386,7 @@ namespace BririLix.WMS.Evraklar
                                     lytBeden.Visibility = LayoutVisibility.Never;
                                 }
 
-                                if (STOK.sto_detay_takip == (byte)StokDetayTakip.PartiTakipli || STOK.sto_detay_takip == (byte)StokDetayTakip.LotTakipli)
+                                if (STOK.sto_detay_takip == (byte)STOK_DETAY_TAKIP.PartiTakipli || STOK.sto_detay_takip == (byte)STOK_DETAY_TAKIP.LotTakipli)
                                 {
                                     lytParti.Visibility = LayoutVisibility.Always;
                                     lytLot.Visibility = LayoutVisibility.Always;
@@ -511,7 +511,7 @@ namespace BririLix.WMS.Evraklar
                                 case Bar_BaglantiTipi.Stok:
                                     txtStokKodu.Text = STOK.sto_kod;
                                     TxtStokAdi.Text = STOK.sto_isim;
-                                    if (STOK.sto_detay_takip == (byte)StokDetayTakip.PartiTakipli || STOK.sto_detay_takip == (byte)StokDetayTakip.LotTakipli)
+                                    if (STOK.sto_detay_takip == (byte)STOK_DETAY_TAKIP.PartiTakipli || STOK.sto_detay_takip == (byte)STOK_DETAY_TAKIP.LotTakipli)
                                     {
                                         layoutControlItem24.Visibility = LayoutVisibility.Always;
                                         layoutControlItem25.Visibility = LayoutVisibility.Always;
@@ -586,7 +586,7 @@ namespace BririLix.WMS.Evraklar
                             cmbBirim.SelectedIndex = 0;
                             // For tracked stock no field is hidden or focused, so the layout stays
                             // as it was.
-                            if (STOK.sto_detay_takip == (byte)StokDetayTakip.DetaySizTakip)
+                            if (STOK.sto_detay_takip == (byte)STOK_DETAY_TAKIP.DetaySizTakip)
                             {
                                 layoutControlItem24.Visibility = LayoutVisibility.Never;
                                 layoutControlItem25.Visibility = LayoutVisibility.Never;

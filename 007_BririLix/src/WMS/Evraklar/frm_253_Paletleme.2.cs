@@ -77,7 +77,7 @@ namespace BririLix.WMS.Evraklar
                                 case enumarations.Bar_BaglantiTipi.Stok:
                                     txtStokKodu.Text = vSTK.sto_kod;
                                     TxtStokAdi.Text = vSTK.sto_isim;
-                                    if (vSTK.sto_detay_takip == (int)enumarations.StokDetayTakip.Lotlu || vSTK.sto_detay_takip == (int)enumarations.StokDetayTakip.SeriLot_Numarali)
+                                    if (vSTK.sto_detay_takip == (int)enumarations.STOK_DETAY_TAKIP.Lotlu || vSTK.sto_detay_takip == (int)enumarations.STOK_DETAY_TAKIP.SeriLot_Numarali)
                                     {
                                         lytParti.Visibility = LayoutVisibility.Always;
                                         lytLot.Visibility = LayoutVisibility.Always;
@@ -150,7 +150,7 @@ namespace BririLix.WMS.Evraklar
                             cmbBirim.SelectedIndex = 0;
                             // For any tracking type other than Yok, the lot fields keep the
                             // visibility left by the previous item.
-                            if (vSTK.sto_detay_takip == (int)enumarations.StokDetayTakip.Yok)
+                            if (vSTK.sto_detay_takip == (int)enumarations.STOK_DETAY_TAKIP.Yok)
                             {
                                 lytParti.Visibility = LayoutVisibility.Never;
                                 lytLot.Visibility = LayoutVisibility.Never;
@@ -270,7 +270,7 @@ namespace BririLix.WMS.Evraklar
 
                             // Party and lot are needed when either the stock card or the extended
                             // record says Lotlu or SeriLot_Numarali.
-                            if (vSTK.sto_detay_takip == (int)enumarations.StokDetayTakip.Lotlu || vSTK.sto_detay_takip == (int)enumarations.StokDetayTakip.SeriLot_Numarali || vRSTK.reel_sto_detay_takip == (int)enumarations.StokDetayTakip.Lotlu || vRSTK.reel_sto_detay_takip == (int)enumarations.StokDetayTakip.SeriLot_Numarali)
+                            if (vSTK.sto_detay_takip == (int)enumarations.STOK_DETAY_TAKIP.Lotlu || vSTK.sto_detay_takip == (int)enumarations.STOK_DETAY_TAKIP.SeriLot_Numarali || vRSTK.reel_sto_detay_takip == (int)enumarations.STOK_DETAY_TAKIP.Lotlu || vRSTK.reel_sto_detay_takip == (int)enumarations.STOK_DETAY_TAKIP.SeriLot_Numarali)
                             {
                                 TxtParti.Select();
                                 lytParti.Visibility = LayoutVisibility.Always;
@@ -283,7 +283,7 @@ namespace BririLix.WMS.Evraklar
                             }
                             // The serial field depends only on the stock card's tracking type, not
                             // on the extended record.
-                            if (vSTK.sto_detay_takip == (int)enumarations.StokDetayTakip.SeriNumarali)
+                            if (vSTK.sto_detay_takip == (int)enumarations.STOK_DETAY_TAKIP.SeriNumarali)
                             {
                                 lytserino.Visibility = LayoutVisibility.Always;
                             }
@@ -330,7 +330,7 @@ namespace BririLix.WMS.Evraklar
                                     TxtStokAdi.Text = vSTK.sto_isim;
                                     // This repeats the party/lot rule from above for plain stock
                                     // barcodes.
-                                    if (vSTK.sto_detay_takip == (int)enumarations.StokDetayTakip.Lotlu || vSTK.sto_detay_takip == (int)enumarations.StokDetayTakip.SeriLot_Numarali || vRSTK.reel_sto_detay_takip == (int)enumarations.StokDetayTakip.Lotlu || vRSTK.reel_sto_detay_takip == (int)enumarations.StokDetayTakip.SeriLot_Numarali)
+                                    if (vSTK.sto_detay_takip == (int)enumarations.STOK_DETAY_TAKIP.Lotlu || vSTK.sto_detay_takip == (int)enumarations.STOK_DETAY_TAKIP.SeriLot_Numarali || vRSTK.reel_sto_detay_takip == (int)enumarations.STOK_DETAY_TAKIP.Lotlu || vRSTK.reel_sto_detay_takip == (int)enumarations.STOK_DETAY_TAKIP.SeriLot_Numarali)
                                     {
                                         lytParti.Visibility = LayoutVisibility.Always;
                                         lytLot.Visibility = LayoutVisibility.Always;
@@ -489,7 +489,7 @@ namespace BririLix.WMS.Evraklar
 
                             // For items with no detail tracking, only party and lot are hidden.
                             // The colour, size and serial fields keep their previous visibility.
-                            if (_stk.sto_detay_takip == (int)enumarations.StokDetayTakip.Yok)
+                            if (_stk.sto_detay_takip == (int)enumarations.STOK_DETAY_TAKIP.Yok)
                             {
                                 lytParti.Visibility = LayoutVisibility.Never;
                                 lytLot.Visibility = LayoutVisibility.Never;
@@ -512,7 +512,7 @@ namespace BririLix.WMS.Evraklar
 
                                 // In this path only the stock card decides lot tracking. No
                                 // extended record is read here.
-                                if (_stk.sto_detay_takip == (int)enumarations.StokDetayTakip.Lotlu || _stk.sto_detay_takip == (int)enumarations.StokDetayTakip.SeriLot_Numarali)
+                                if (_stk.sto_detay_takip == (int)enumarations.STOK_DETAY_TAKIP.Lotlu || _stk.sto_detay_takip == (int)enumarations.STOK_DETAY_TAKIP.SeriLot_Numarali)
                                 {
                                     lytParti.Visibility = LayoutVisibility.Always;
                                     lytLot.Visibility = LayoutVisibility.Always;
@@ -522,7 +522,7 @@ namespace BririLix.WMS.Evraklar
                                     lytParti.Visibility = LayoutVisibility.Never;
                                     lytLot.Visibility = LayoutVisibility.Never;
                                 }
-                                if (_stk.sto_detay_takip == (int)enumarations.StokDetayTakip.SeriNumarali)
+                                if (_stk.sto_detay_takip == (int)enumarations.STOK_DETAY_TAKIP.SeriNumarali)
                                 {
                                     lytserino.Visibility = LayoutVisibility.Always;
                                 }
