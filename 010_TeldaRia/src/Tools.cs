@@ -1175,7 +1175,7 @@ namespace TeldaRia
             return dynamicDt;
         }
 
-        public static DateTime? ConvertDatetimeNull(object firstValue, DateTime dt)
+        public static DateTime? ConvertDatetimeNull(this object firstValue, DateTime dt)
         {
             return firstValue != null ? (DateTime?)dt : null;
         }

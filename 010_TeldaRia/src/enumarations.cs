@@ -2217,6 +2217,16 @@ namespace TeldaRia
 
             yanimuhasebeyazilsinmi = 20596,
 
+            // The document settings under the names the order screens read them by.
+            SerisiniGetir = EvrakSeriNo,
+            SeriKullanilsin = EvrakSeriNoEnabled,
+            SorumlulukMerkeziKodunuGetir = EvrakSrmMerkezi,
+            SorumlulukMerkeziSecilebilsin = EvrakSrmMerkeziEnabled,
+            ProjeKodunuGetir = EvrakProjeKodu,
+            ProjeSecilebilsin = EvrakProjeKoduEnabled,
+            DepoKodunuGetir = EvrakDepoNo,
+            DepoSecilebilsin = EvrakDepoNoEnabled,
+            IthalatYukleme_Seri = EvrakSeri,
         }
 
         /// <summary>

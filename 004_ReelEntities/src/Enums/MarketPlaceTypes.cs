@@ -77,6 +77,8 @@ namespace Reel.Entities.Enums
         [Description("Koctaş")]
         KocTas = Koctaş,
         [Description("Seçiniz..")]
-        NULL = Undefined
+        NULL = Undefined,
+        [Description("Manuel Siparis")]
+        OrtakBarkod = ManuelSiparis
     }
 }

@@ -41,6 +41,25 @@ namespace Reel.Entities.Enums
         [Description("Evraklar Gönderildi")]
         EvraklarGonderildi = 202,
         [Description("Dış Kapıda")]
-        AtTheOutDoor = 203
+        AtTheOutDoor = 203,
+        // The same members under the names the TMS screens use.
+        [Description("Spot Araç Planlamada")]
+        Converted = Unplanned,
+        [Description("Araç Atandı")]
+        DorseAtandı = Assigned,
+        [Description("Araç Yüklemeye Geldi")]
+        LoadingWaiting = Processed,
+        [Description("Araç Yolda")]
+        Loaded = Intransit,
+        [Description("Teslim Edildi")]
+        DeliveryCompleted = Arrived,
+        [Description("Teslim Edildi")]
+        Ulastildi = Arrived,
+        [Description("Tamamlandı")]
+        TransportationCompleted = Completed,
+        [Description("Filo Araç Planlamada")]
+        FiloyaGonderildi = FleetPlanning,
+        [Description("Komple Yük")]
+        FullLoadFreight = 204
     }
 }

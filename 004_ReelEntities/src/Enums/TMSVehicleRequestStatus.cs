@@ -18,6 +18,13 @@ namespace Reel.Entities.Enums
         [Description("Tamamlandı")]
         Completed = 10,
         [Description("İptal")]
-        Cancelled = 99
+        Cancelled = 99,
+        // The same members under the names the vehicle planning screens use.
+        [Description("Bekliyor")]
+        New = Created,
+        [Description("Filoya Atandı")]
+        Optimized = FleetAssigned,
+        [Description("Filoya Atandı")]
+        Kamyonlaştırıldı = FleetAssigned
     }
 }

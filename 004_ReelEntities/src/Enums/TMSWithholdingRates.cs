@@ -17,6 +17,10 @@ namespace Reel.Entities.Enums
 
         // The same member under the name the vehicle booking screen uses.
         [Description("Seçiniz..")]
-        Select = Undefined
+        Select = Undefined,
+        [Description("7/10")]
+        Rate710 = 3,
+        [Description("7/10")]
+        Withholding_70_Per = Rate710
     }
 }

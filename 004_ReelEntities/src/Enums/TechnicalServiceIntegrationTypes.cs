@@ -12,7 +12,9 @@ namespace Reel.Entities.Enums
         [Description("ERP")]
         ERP = 1,
         [Description("Kargo Entegrasyonu")]
-        KargoEntegrasyonu = 2
+        KargoEntegrasyonu = 2,
+        [Description("Resell")]
+        Resell = 3
         
     }
 }

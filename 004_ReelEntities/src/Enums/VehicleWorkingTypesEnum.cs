@@ -14,6 +14,13 @@ namespace Reel.Entities.Enums
         [Description("Filo")]
         Fleet = 2,
         [Description("Spot")]
-        Market = 3
+        Market = 3,
+        // The names the trip screen lists: a spot vehicle is an individual carrier.
+        [Description("Spot")]
+        IndividualCarrier = Market,
+        [Description("Taşıma Şirketine Tedarikçi")]
+        ProviderToTransportationCompany = 4,
+        [Description("Araca Bağlı")]
+        VehicleDependant = 5
     }
 }

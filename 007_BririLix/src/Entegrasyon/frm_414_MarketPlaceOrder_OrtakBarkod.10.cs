@@ -7,7 +7,6 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraPivotGrid;
-using WelmeVia;
 using BririLix.Entegrasyon;
 using BririLix.Sistem;
 using ZallaNix;

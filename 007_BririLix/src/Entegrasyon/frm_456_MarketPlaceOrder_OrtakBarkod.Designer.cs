@@ -940,7 +940,6 @@ namespace BririLix.Entegrasyon
             this.btnPrintYazdir.ItemClick += this.btnPrintYazdir_ItemClick;
             this.btnSiparisListeleCoklu.ItemClick += this.btnSiparisListeleCoklu_ItemClick;
             this.Load += this.frm_456_MarketPlaceOrder_OrtakBarkod_Load;
-            this.btnGonder.ItemClick += this.btnGonder_ItemClick;
             this.btnPaketBilgisiCoklu.ItemClick += this.btnPaketBilgisiCoklu_ItemClick;
             this.ribbon.Click += this.ribbon_Click;
             this.btnKargoHareketDetay.ItemClick += this.btnKargoHareketDetay_ItemClick;

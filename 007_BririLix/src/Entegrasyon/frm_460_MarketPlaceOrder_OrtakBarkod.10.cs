@@ -2,7 +2,6 @@ using DevExpress.XtraEditors.ViewInfo;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using Reel.Core.Utilities.Results;
 using ReelClassLibrary;
-using WelmeVia;
 using BririLix.Sistem;
 using static ZallaNix.Entegrasyon.mdl_460_MarketPlaceOrder_OrtakBarkod;
 using TeldaRia;

@@ -598,7 +598,6 @@ namespace BririLix.MuhasebeYonetimi.Kartlar
             this.lookuphesap.ButtonClick += this.lookuphesap_ButtonClick;
             this.txtsablonadi.ButtonClick += this.txtsablonadi_ButtonClick;
             this.lookupdtyanahesap.QueryPopUp += this.lookupdtyanahesap_QueryPopUp;
-            this.btnhesapekle.ItemClick += this.btnhesapekle_ItemClick;
             this.dockhesapbilgileri.VisibilityChanged += this.dockhesapbilgileri_VisibilityChanged;
             this.btnhesapkapat.Click += this.btnhesapkapat_Click;
             this.lookUpHesapTipi.EditValueChanged += this.lookUpHesapTipi_EditValueChanged;

@@ -4,6 +4,7 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Views.Grid;
 using Newtonsoft.Json;
 using TeldaRia;
+using Tools = TeldaRia.Tools;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -1,3 +1,4 @@
+using Messages = Reel.Core.Constants.Messages;
 using Utilities = TeldaRia.Utilities;
 using ApiRoutes = Reel.Core.Constants.ApiRoutes;
 namespace BririLix.TMS.Operasyon

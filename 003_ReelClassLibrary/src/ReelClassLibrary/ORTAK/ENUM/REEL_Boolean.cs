@@ -10,6 +10,8 @@ namespace ReelClassLibrary.ORTAK.ENUM
         [Description("Hayır")]
         HAYIR,
         [Description("Evet")]
-        EVET
+        EVET,
+        [Description("Farklı")]
+        _FARKLI
     }
 }

@@ -16,6 +16,11 @@ namespace ReelClassLibrary.ORTAK.ENUM
 
         // The same members under the names the modules use.
         ALIS = ALISFIYATI,
-        SATIS = SATISFIYATI
+        SATIS = SATISFIYATI,
+        ALIS_FIYATLARI = ALISFIYATI,
+        Normal = SATISFIYATI,
+        SATIS1 = SATISFIYATI,
+        [Description("Raf Fiyatı")]
+        RAF_FIYATLARI = 3
     }
 }

@@ -37,7 +37,9 @@ namespace ReelClassLibrary.ORTAK.ENUM
         [Description("Normal Sipariş")]
         Siparis = NormalSiparis,
         [Description("Normal Sipariş")]
-        MAL = NormalSiparis
+        MAL = NormalSiparis,
+        [Description("Proforma Sipariş")]
+        Teklif = ProformaSiparis
     }
 
 }

@@ -26,6 +26,28 @@ namespace ReelClassLibrary.ORTAK.ENUM
         [Description("Masraf")]
         MASRAF = Masraf,
         [Description("Demirbaş")]
-        DEMIRBAS = Demirbas
+        DEMIRBAS = Demirbas,
+        [Description("Stok")]
+        NORMAL = Stok,
+        [Description("Stok")]
+        Satir = Stok,
+        // Grid rows that are not stored lines: a description line, a subtotal, a grand total
+        // and an empty line; numbered after the stored kinds.
+        [Description("Açıklama")]
+        Aciklama = 4,
+        [Description("Ara Toplam")]
+        AltToplam = 5,
+        [Description("Genel Toplam")]
+        GenelToplam = 6,
+        [Description("Boş")]
+        Bos = 7,
+        [Description("Açıklama")]
+        ACIKLAMA = Aciklama,
+        [Description("Açıklama")]
+        AciklamaSatiri = Aciklama,
+        [Description("Ara Toplam")]
+        ALTTOPLAM = AltToplam,
+        [Description("Genel Toplam")]
+        GENELTOPLAM = GenelToplam
     }
 }

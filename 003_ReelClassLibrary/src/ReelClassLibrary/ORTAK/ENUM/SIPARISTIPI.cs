@@ -26,6 +26,8 @@ namespace ReelClassLibrary.ORTAK.ENUM
         [Description("Verilen Sipariş")]
         Alis = VerilenSiparis,
         [Description("Verilen Sipariş")]
-        ALIS = VerilenSiparis
+        ALIS = VerilenSiparis,
+        [Description("Verilen Sipariş")]
+        MalkabulSiparisi = VerilenSiparis
     }
 }

@@ -1,3 +1,4 @@
+using Messages = Reel.Core.Constants.Messages;
 using DevExpress.XtraEditors;
 using Newtonsoft.Json;
 using Reel.Core.Constants;

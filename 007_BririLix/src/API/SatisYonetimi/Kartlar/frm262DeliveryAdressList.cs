@@ -1,3 +1,4 @@
+using Messages = Reel.Core.Constants.Messages;
 using Utilities = TeldaRia.Utilities;
 using Microsoft.Office.Interop.Excel;
 using Reel.Entities.Concrete;

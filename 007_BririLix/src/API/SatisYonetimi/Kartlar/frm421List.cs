@@ -1,3 +1,4 @@
+using Messages = Reel.Core.Constants.Messages;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
 using Newtonsoft.Json;

@@ -1,3 +1,4 @@
+using Messages = Reel.Core.Constants.Messages;
 using DevExpress.Spreadsheet;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;

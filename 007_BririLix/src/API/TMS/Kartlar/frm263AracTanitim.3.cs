@@ -1,3 +1,4 @@
+using Messages = Reel.Core.Constants.Messages;
 using Utilities = TeldaRia.Utilities;
 using DevExpress.XtraEditors;
 using Reel.Core;

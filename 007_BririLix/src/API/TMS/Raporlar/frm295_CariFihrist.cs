@@ -1,3 +1,4 @@
+using Messages = Reel.Core.Constants.Messages;
 using Utilities = TeldaRia.Utilities;
 using DevExpress.Utils.Svg;
 using DevExpress.XtraBars;

@@ -1,3 +1,4 @@
+using Messages = Reel.Core.Constants.Messages;
 using System;
 using System.Collections.Generic;
 using System.Data;
