@@ -4,7 +4,6 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Views.Grid;
 using Newtonsoft.Json;
 using TeldaRia;
-using Tools = TeldaRia.Tools;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -639,7 +638,7 @@ namespace BririLix.Sistem.Operasyonlar
                     // lowered and Turkish characters mapped to English; an empty class name is
                     // stopped earlier in btncreate_Click, because Substring(0, 1) would throw on
                     // it.
-                    varName = Tools.TurkishCharacterToEnglish(className.Substring(0, 1).ToLower()) + Tools.TurkishCharacterToEnglish(className.Substring(1));
+                    varName = TeldaRia.Tools.TurkishCharacterToEnglish(className.Substring(0, 1).ToLower()) + TeldaRia.Tools.TurkishCharacterToEnglish(className.Substring(1));
                     sw.WriteLine("using Newtonsoft.Json;");
                     sw.WriteLine("using Reel.Core.Constants.Messages;");
                     sw.WriteLine("using Reel.Core.Utilities.Results;");
@@ -818,7 +817,7 @@ namespace BririLix.Sistem.Operasyonlar
                     string varName = string.Empty;
                     // Unlike CreateDataConcrete, only the first letter is passed through the
                     // Turkish character mapping here.
-                    varName = Tools.TurkishCharacterToEnglish(className.Substring(0, 1).ToLower()) + className.Substring(1);
+                    varName = TeldaRia.Tools.TurkishCharacterToEnglish(className.Substring(0, 1).ToLower()) + className.Substring(1);
                     sw.WriteLine("using Reel.Core.Utilities.Results;");
                     sw.WriteLine("using Reel.Entities.Concrete;");
                     sw.WriteLine("using Reel.Entities.ViewModels." + className + "ViewModels;");
@@ -854,7 +853,7 @@ namespace BririLix.Sistem.Operasyonlar
                 using (StreamWriter sw = new StreamWriter(filePath))
                 {
                     string varName = string.Empty;
-                    varName = Tools.TurkishCharacterToEnglish(className.Substring(0, 1).ToLower()) + className.Substring(1);
+                    varName = TeldaRia.Tools.TurkishCharacterToEnglish(className.Substring(0, 1).ToLower()) + className.Substring(1);
                     sw.WriteLine("using MideBex.Abstract;");
                     sw.WriteLine("using Reel.Core.Utilities.Results;");
                     sw.WriteLine("using Reel.DataAccess.Abstract;");
@@ -957,7 +956,7 @@ namespace BririLix.Sistem.Operasyonlar
                 using (StreamWriter sw = new StreamWriter(filePath))
                 {
                     string varName = string.Empty;
-                    varName = Tools.TurkishCharacterToEnglish(className.Substring(0, 1).ToLower()) + className.Substring(1);
+                    varName = TeldaRia.Tools.TurkishCharacterToEnglish(className.Substring(0, 1).ToLower()) + className.Substring(1);
                     sw.WriteLine("using MideBex.Abstract;");
                     sw.WriteLine("using Reel.Entities.ViewModels." + className + "ViewModels;");
                     sw.WriteLine("using System;");
@@ -968,7 +967,7 @@ namespace BririLix.Sistem.Operasyonlar
                     sw.Write("    [RoutePrefix(");
                     // The generated route is the lower-case table name with Turkish characters
                     // mapped, for example "Products" gives "api/products".
-                    sw.Write("\"api/" + Tools.TurkishCharacterToEnglish(tableName.ToLower()));
+                    sw.Write("\"api/" + TeldaRia.Tools.TurkishCharacterToEnglish(tableName.ToLower()));
                     sw.WriteLine("\")]");
                     sw.WriteLine("    public class " + tableName + "Controller : ApiController");
                     sw.WriteLine("    {");

@@ -17,6 +17,12 @@ namespace ZallaNix.TMS.Raporlar
         private readonly Oturum o;
         private readonly SessionUser session;
 
+        public mdl_275_CariDetayliSeferler(Oturum o, SessionUser session)
+        {
+            this.o = o;
+            this.session = session;
+        }
+
         public class CariSecimi
         {
             public int CurrentAccountId { get; set; }
