@@ -13,7 +13,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using static BririLix.MikroErpErrorProcess.ErrorProcess;
 
 namespace BririLix.UserControl
 {

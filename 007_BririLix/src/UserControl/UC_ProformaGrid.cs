@@ -11,7 +11,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using ReelClassLibrary.ORTAK.ENUM;
-using static TeldaRia.Exceptions;
 using static TeldaRia.Tools;
 using TeldaRia.Utilities;
 

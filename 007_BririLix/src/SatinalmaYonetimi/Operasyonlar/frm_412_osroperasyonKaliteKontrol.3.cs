@@ -14,7 +14,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using static BririLix.SharedForms.fillData;
 
 namespace BririLix.SatinalmaYonetimi.Operasyonlar
 {

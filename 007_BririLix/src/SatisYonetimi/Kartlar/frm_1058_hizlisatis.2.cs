@@ -13,7 +13,6 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using static ZallaNix.ControlModels.mdl_BarcodeReader;
 
 namespace BririLix.SatisYonetimi.Kartlar
 {

@@ -15,6 +15,13 @@ namespace ReelClassLibrary.ORTAK.ENUM
         HesapNoGoreArama = KOD,
         ACIKLAMAARA = ISIM,
         HESAPISMI = ISIM,
-        HesapUnvaninaGoreArama = ISIM
+        HesapUnvaninaGoreArama = ISIM,
+        kod = KOD,
+        KOD_BASLAMA = KOD,
+        aciklama = ISIM,
+        ACIKLAMA_ICERIR = ISIM,
+        // The warehouses an open order can be taken from: a kind of its own, numbered after the
+        // two above.
+        Açık_Sipariş = 2
     }
 }

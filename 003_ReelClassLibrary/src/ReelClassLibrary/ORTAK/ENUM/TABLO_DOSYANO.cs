@@ -395,5 +395,15 @@ namespace ReelClassLibrary.ORTAK.ENUM
         PLASIYER_TANIMI_TABLOSU = CARI_PERSONEL_TANIMLARI,
         Depolar = DEPOLAR,
         HS20_20_genel_muhasebe_hesap_plani = MUHASEBE_HESAP_PLANI,
+        PLASIYER = CARI_PERSONEL_TANIMLARI,
+        StokAnaGrup = STOK_ANA_GRUPLARI,
+        StokAltGrup = STOK_ALT_GRUPLARI,
+        StokMarkalari = STOK_MARKALARI,
+        cari_saglayici = CARI_HESAPLAR,
+
+        // Tables the screens search that have no number above; numbered after the last one.
+        StokModelleri = 373,
+        us_stokKategorileri = 374,
+        _120_TEMEL_CARI_KARTLARI = 375,
     }
 }

@@ -13,7 +13,6 @@ using System.Windows.Forms;
 using static BririLix.Sistem.Tools;
 using static ZallaNix.SatisYonetimi.Kartlar.mdl_1058_hizlisatis;
 using TeldaRia.Utilities;
-using static TeldaRia.XtraMessageBoxs;
 using Forms = BririLix.SharedForms;
 
 namespace BririLix.API.SatisYonetimi.Evraklar

@@ -26,7 +26,6 @@ using System.Linq;
 using System.Windows.Forms;
 using TeldaRia;
 using static JalmeRia.Params;
-using static JalmeRia.enums.enums;
 using BarButtonItem = DevExpress.XtraBars.BarButtonItem;
 using BarCheckItem = DevExpress.XtraBars.BarCheckItem;
 using BarManager = DevExpress.XtraBars.BarManager;

@@ -395,7 +395,7 @@ namespace BririLix.API.TeknikServisYonetimi.Operasyonlar
         {
             // The menu parameters for this menu number arrive as a JSON list of Parametre.
             List<Parametre> list = JsonConvert.DeserializeObject<List<Parametre>>(_mdlparametreler.MenuParametreleri(_menuNo).Sonuc);
-            Parametre parametre = list.Find((Parametre x) => x.parametreno == 20387u);
+            Parametre parametre = list.Find((Parametre x) => (uint)x.parametreno == 20387u);
             // If the parameter is missing, _KargoMusteriNo keeps its initial empty string.
             if (parametre != null)
             {

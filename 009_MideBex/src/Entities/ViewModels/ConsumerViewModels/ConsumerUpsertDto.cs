@@ -17,6 +17,7 @@ namespace Reel.Entities.ViewModels.ConsumerViewModels
         public int ConsumerAddressId { get; set; }
         public int? CityId { get; set; }
         public int? CountyId { get; set; }
+        public string Code { get; set; }
         public string Description { get; set; }
     }
 }
