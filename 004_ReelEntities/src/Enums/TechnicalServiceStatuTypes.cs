@@ -25,6 +25,9 @@ namespace Reel.Entities.Enums
         [Description("TAMAMLANDI")]
         Tamamlandi = 7,
         [Description("DEPODA")]
-        Depoda = 8
+        Depoda = 8,
+        // The state a new work order starts in, under the name the work order screen uses.
+        [Description("ARIZA KABUL")]
+        Waiting = ArizaKabul
     }
 }

@@ -189,6 +189,7 @@ namespace DevExpress.XtraEditors.Controls
         public ImageComboBoxItem(object value) : this(Convert.ToString(value), value, -1) { }
         public ImageComboBoxItem(string description, object value) : this(description, value, -1) { }
         public ImageComboBoxItem(string description, int imageIndex) : this(description, null, imageIndex) { }
+        public ImageComboBoxItem(object value, int imageIndex) : this(Convert.ToString(value), value, imageIndex) { }
         public ImageComboBoxItem(string description, object value, int imageIndex) { Description = description; Value = value; ImageIndex = imageIndex; }
         public string Description { get; set; }
         public object Value { get; set; }

@@ -540,7 +540,6 @@ namespace BririLix.API.SatisYonetimi.Evraklar
             this.btnFoy.Click += this.btnFoy_Click;
             this.btnCariFoy.Click += this.btnCariFoy_Click;
             this.btnIskonto.Click += this.btnIskonto_Click;
-            this.clcIskonto.ValueChanged += this.clcIskonto_ValueChanged;
             this.btnİskonto.Click += this.btnİskonto_Click;
             this.dockIskonto.Click += this.dockIskonto_Click;
             this.IskontoTipi.EditValueChanged += this.IskontoTipi_EditValueChanged;
