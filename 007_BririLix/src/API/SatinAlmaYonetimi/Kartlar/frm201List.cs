@@ -205,17 +205,17 @@ namespace BririLix.API.SatinAlmaYonetimi.Kartlar
             List<Parametre> parametreler = JsonConvert.DeserializeObject<List<Parametre>>(_mdlparametreler.MenuParametreleri(201).Sonuc);
 
             {
-                _parametre = parametreler.Find(x => x.parametreno == 20323);
+                _parametre = parametreler.Find(x => (int)x.parametreno == 20323);
                 if (_parametre != null)
                     _KaraListe = TeldaRia.Tools.getbool(_parametre.sonuc);
             }
             {
-                _parametre = parametreler.Find(x => x.parametreno == 20324);
+                _parametre = parametreler.Find(x => (int)x.parametreno == 20324);
                 if (_parametre != null)
                     _GriListe = TeldaRia.Tools.getbool(_parametre.sonuc);
             }
             {
-                _parametre = parametreler.Find(x => x.parametreno == 20353);
+                _parametre = parametreler.Find(x => (int)x.parametreno == 20353);
                 if (_parametre != null)
                     _VknEkleme = TeldaRia.Tools.getbool(_parametre.sonuc);
                 // Hidden unless _VknEkleme is set. The visibility is set on every call, so calling
@@ -230,7 +230,7 @@ namespace BririLix.API.SatinAlmaYonetimi.Kartlar
                 }
             }
             {
-                _parametre = parametreler.Find(x => x.parametreno == 20355);
+                _parametre = parametreler.Find(x => (int)x.parametreno == 20355);
                 if (_parametre != null)
                     _Düzenleme = TeldaRia.Tools.getbool(_parametre.sonuc);
                 // The edit button is hidden without _Düzenleme, but the grid's edit click and

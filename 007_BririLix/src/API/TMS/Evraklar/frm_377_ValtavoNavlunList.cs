@@ -250,7 +250,7 @@ namespace BririLix.API.TMS.Evraklar
             List<Parametre> pList = JsonConvert.DeserializeObject<List<Parametre>>(_mdlparametreler.MenuParametreleri(_menuNo).Sonuc);
             // Menu parameter 20350 controls the delete button. If the row is absent, _Silebilirmi
             // stays false and the button stays hidden.
-            Parametre row = pList.Find(x => x.parametreno == 20350);
+            Parametre row = pList.Find(x => (int)x.parametreno == 20350);
             if (row != null)
             {
                 _Silebilirmi = Tools.getbool(row.sonuc);

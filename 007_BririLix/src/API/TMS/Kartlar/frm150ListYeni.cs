@@ -259,16 +259,16 @@ namespace BririLix.API.TMS.Kartlar
             // The menu parameters for screen 150 arrive as a JSON list. Each flag keeps its
             // default of false when its parameter number is missing from that list.
             var parametreler = JsonConvert.DeserializeObject<List<Parametre>>(_mdlparametreler.MenuParametreleri(150).Sonuc);
-            var parmt = parametreler.Find(x => x.parametreno == 20323);
+            var parmt = parametreler.Find(x => (int)x.parametreno == 20323);
             if (parmt != null)
                 _KaraListe = TeldaRia.Tools.getbool(parmt.sonuc);
-            var parmt2 = parametreler.Find(x => x.parametreno == 20324);
+            var parmt2 = parametreler.Find(x => (int)x.parametreno == 20324);
             if (parmt2 != null)
                 _GriListe = TeldaRia.Tools.getbool(parmt2.sonuc);
-            var parmt3 = parametreler.Find(x => x.parametreno == 20354);
+            var parmt3 = parametreler.Find(x => (int)x.parametreno == 20354);
             if (parmt3 != null)
                 _YeniKayit = TeldaRia.Tools.getbool(parmt3.sonuc);
-            var parmt4 = parametreler.Find(x => x.parametreno == 20356);
+            var parmt4 = parametreler.Find(x => (int)x.parametreno == 20356);
             if (parmt4 != null)
                 _KayitSilme = TeldaRia.Tools.getbool(parmt4.sonuc);
 

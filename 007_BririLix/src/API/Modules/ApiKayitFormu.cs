@@ -1,0 +1,180 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using Newtonsoft.Json;
+using Reel.Core.Utilities.Results;
+using TeldaRia;
+using static TeldaRia.Utilities.Oturum;
+
+namespace BririLix.API.Modules
+{
+    /// <summary>
+    /// One record of the program's own API, as the list screens open it: id 0 starts a new record,
+    /// any other id loads the record by its GetById route. Every field of the record's add model
+    /// gets an editor (text, number, date, yes/no or a list of the enum's names); Kaydet posts the
+    /// model to the Add route for a new record and to the Edit route otherwise, and closes the
+    /// screen with OK when the API accepts it.
+    /// </summary>
+    public class ApiKayitFormu : XtraForm
+    {
+        /// <summary>
+        /// Fields the API fills itself: they get no editor.
+        /// </summary>
+        static readonly string[] ApiAlanlari = { "Id", "CreatedBy", "CreatedDate", "LastModifiedBy", "LastModifiedDate", "DeletedBy", "DeletedDate", "IsActive" };
+
+        readonly int _id;
+        readonly Type _modelTipi;
+        readonly string _getById, _add, _edit;
+        object _model;
+        readonly Dictionary<PropertyInfo, Control> _editorler = new Dictionary<PropertyInfo, Control>();
+        readonly Sistem.Tools _tl = new Sistem.Tools();
+        readonly XtraScrollableControl _alan = new XtraScrollableControl { Dock = DockStyle.Fill };
+        readonly SimpleButton _btnKaydet = new SimpleButton { Text = "Kaydet", Dock = DockStyle.Bottom, Height = 32 };
+
+        protected ApiKayitFormu(int id, Type modelTipi, string getById, string add, string edit, string baslik)
+        {
+            _id = id;
+            _modelTipi = modelTipi;
+            _getById = getById;
+            _add = add;
+            _edit = edit;
+            Text = baslik;
+            ClientSize = new Size(560, 480);
+            StartPosition = FormStartPosition.CenterParent;
+            Controls.Add(_alan);
+            Controls.Add(_btnKaydet);
+            _btnKaydet.Click += BtnKaydet_Click;
+            Load += ApiKayitFormu_Load;
+            Editorler();
+        }
+
+        /// <summary>
+        /// The record's id: 0 until a new record is saved.
+        /// </summary>
+        public int Id => _id;
+
+        void Editorler()
+        {
+            int y = 12;
+            foreach (var p in _modelTipi.GetProperties(BindingFlags.Public | BindingFlags.Instance).Where(p => p.CanRead && p.CanWrite && !ApiAlanlari.Contains(p.Name)))
+            {
+                Type t = Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType;
+                Control editor;
+                if (t == typeof(string)) editor = new TextEdit();
+                else if (t == typeof(bool)) editor = new CheckEdit { Text = Baslik(p) };
+                else if (t == typeof(DateTime)) editor = new DateEdit();
+                else if (t.IsEnum)
+                {
+                    var cmb = new ImageComboBoxEdit();
+                    cmb.Properties.Items.AddEnum(t);
+                    editor = cmb;
+                }
+                else if (t == typeof(int) || t == typeof(long) || t == typeof(short) || t == typeof(byte) || t == typeof(decimal) || t == typeof(double) || t == typeof(float)) editor = new CalcEdit();
+                else continue;
+                if (!(editor is CheckEdit))
+                    _alan.Controls.Add(new LabelControl { Text = Baslik(p), Location = new Point(12, y + 3), Size = new Size(170, 16) });
+                editor.Location = new Point(190, y);
+                editor.Size = new Size(330, 22);
+                editor.Name = p.Name;
+                _alan.Controls.Add(editor);
+                _editorler.Add(p, editor);
+                y += 30;
+            }
+        }
+
+        static string Baslik(PropertyInfo p)
+        {
+            var ad = p.GetCustomAttribute<DisplayNameAttribute>();
+            return ad != null ? ad.DisplayName : p.Name;
+        }
+
+        async void ApiKayitFormu_Load(object sender, EventArgs e)
+        {
+            _model = Activator.CreateInstance(_modelTipi);
+            if (_id == 0) { Goster(); return; }
+            try
+            {
+                SharedForms.Loading.Show(o, this);
+                Result response = await ApiHelper.GetByIdAsync(_getById, _id);
+                SharedForms.Loading.Close();
+                if (!response.Success)
+                {
+                    _tl.ShowWarningMessage(this, Text, response.Message);
+                    return;
+                }
+                var sonuc = JsonConvert.DeserializeObject(response.Message, typeof(DataResult<>).MakeGenericType(_modelTipi));
+                _model = sonuc.GetType().GetProperty("Data").GetValue(sonuc) ?? _model;
+                Goster();
+            }
+            catch (Exception ex)
+            {
+                _tl.ShowErrorMessage(this, Text, ex.ToString());
+            }
+        }
+
+        void Goster()
+        {
+            foreach (var kv in _editorler)
+            {
+                object deger = kv.Key.GetValue(_model);
+                if (kv.Value is CheckEdit chk) chk.Checked = deger is bool b && b;
+                else ((BaseEdit)kv.Value).EditValue = deger;
+            }
+        }
+
+        void Oku()
+        {
+            foreach (var kv in _editorler)
+            {
+                Type t = Nullable.GetUnderlyingType(kv.Key.PropertyType) ?? kv.Key.PropertyType;
+                object deger = kv.Value is CheckEdit chk ? chk.Checked : ((BaseEdit)kv.Value).EditValue;
+                if (deger == null || (deger is string s && s.Length == 0 && t != typeof(string)))
+                {
+                    if (kv.Key.PropertyType != t || !t.IsValueType) kv.Key.SetValue(_model, null);
+                    continue;
+                }
+                kv.Key.SetValue(_model, t.IsEnum ? Enum.ToObject(t, deger is Enum ? deger : Convert.ToInt32(deger)) : Convert.ChangeType(deger, t));
+            }
+            Ata("Id", _id);
+            Ata(_id == 0 ? "CreatedBy" : "LastModifiedBy", o.session.userid);
+        }
+
+        void Ata(string ad, int deger)
+        {
+            var p = _modelTipi.GetProperty(ad);
+            if (p == null || !p.CanWrite) return;
+            Type t = Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType;
+            if (t == typeof(int)) p.SetValue(_model, deger);
+        }
+
+        async void BtnKaydet_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                Oku();
+                _btnKaydet.Enabled = false;
+                SharedForms.Loading.Show(o, this);
+                Result response = await ApiHelper.PostAsync(_id == 0 ? _add : _edit, _model);
+                SharedForms.Loading.Close();
+                _btnKaydet.Enabled = true;
+                if (!response.Success)
+                {
+                    _tl.ShowWarningMessage(this, Text, response.Message);
+                    return;
+                }
+                DialogResult = DialogResult.OK;
+                Close();
+            }
+            catch (Exception ex)
+            {
+                _btnKaydet.Enabled = true;
+                _tl.ShowErrorMessage(this, Text, ex.ToString());
+            }
+        }
+    }
+}
