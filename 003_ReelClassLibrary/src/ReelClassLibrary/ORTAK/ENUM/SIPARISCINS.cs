@@ -35,6 +35,16 @@ namespace ReelClassLibrary.ORTAK.ENUM
         [Description("Proforma Sipariş")]
         PROFORMA = ProformaSiparis,
         [Description("Normal Sipariş")]
+        SATIS = NormalSiparis,
+        [Description("Normal Sipariş")]
+        SATISFATURASIGIRIS = NormalSiparis,
+        [Description("Dış Ticaret Siparişi")]
+        IHRACATSATIS = DisTicaretSiparisi,
+        [Description("Dış Ticaret Siparişi")]
+        YurtDisiSiparis = DisTicaretSiparisi,
+        [Description("Dış Ticaret Siparişi")]
+        Ithalat = DisTicaretSiparisi,
+        [Description("Normal Sipariş")]
         Siparis = NormalSiparis,
         [Description("Normal Sipariş")]
         MAL = NormalSiparis,

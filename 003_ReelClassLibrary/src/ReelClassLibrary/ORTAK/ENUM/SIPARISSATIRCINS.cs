@@ -27,20 +27,29 @@ namespace ReelClassLibrary.ORTAK.ENUM
         MASRAF = Masraf,
         [Description("Demirbaş")]
         DEMIRBAS = Demirbas,
+        [Description("Hizmet")]
+        ALINANSATIS = Hizmet,
+        [Description("Masraf")]
+        ALINANHIZMETLER = Masraf,
+
+        // Line kinds the proforma order module names and nothing numbers; they follow the last.
+        CARIHRK = 4,
+        MAMULREC = 5,
+        SERVIS = 6,
         [Description("Stok")]
         NORMAL = Stok,
         [Description("Stok")]
         Satir = Stok,
         // Grid rows that are not stored lines: a description line, a subtotal, a grand total
-        // and an empty line; numbered after the stored kinds.
+        // and an empty line; numbered after the kinds above.
         [Description("Açıklama")]
-        Aciklama = 4,
+        Aciklama = 7,
         [Description("Ara Toplam")]
-        AltToplam = 5,
+        AltToplam = 8,
         [Description("Genel Toplam")]
-        GenelToplam = 6,
+        GenelToplam = 9,
         [Description("Boş")]
-        Bos = 7,
+        Bos = 10,
         [Description("Açıklama")]
         ACIKLAMA = Aciklama,
         [Description("Açıklama")]

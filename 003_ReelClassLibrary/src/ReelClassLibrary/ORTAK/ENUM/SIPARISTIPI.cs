@@ -27,6 +27,10 @@ namespace ReelClassLibrary.ORTAK.ENUM
         Alis = VerilenSiparis,
         [Description("Verilen Sipariş")]
         ALIS = VerilenSiparis,
+        [Description("Alınan Sipariş")]
+        SATIS = AlinanSiparis,
+        [Description("Alınan Sipariş")]
+        SIPARIS = AlinanSiparis,
         [Description("Verilen Sipariş")]
         MalkabulSiparisi = VerilenSiparis
     }
