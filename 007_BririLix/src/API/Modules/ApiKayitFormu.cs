@@ -54,9 +54,10 @@ namespace BririLix.API.Modules
         }
 
         /// <summary>
-        /// The record's id: 0 until a new record is saved.
+        /// The record as loaded, and after a save as the API gave it back (with the ids it filled
+        /// in) where the answer carries it.
         /// </summary>
-        public int Id => _id;
+        protected object Model => _model;
 
         void Editorler()
         {
@@ -167,6 +168,14 @@ namespace BririLix.API.Modules
                     _tl.ShowWarningMessage(this, Text, response.Message);
                     return;
                 }
+                object kaydedilen = null;
+                try
+                {
+                    var sonuc = JsonConvert.DeserializeObject(response.Message, typeof(DataResult<>).MakeGenericType(_modelTipi));
+                    kaydedilen = sonuc?.GetType().GetProperty("Data").GetValue(sonuc);
+                }
+                catch (JsonException) { }
+                if (kaydedilen != null) _model = kaydedilen;
                 DialogResult = DialogResult.OK;
                 Close();
             }

@@ -26,6 +26,7 @@ namespace ReelClassLibrary.ORTAK.ENUM
         HARICKDVDAHIL = Haric,
         DAHILDEGIL = Haric,
         KDVDahilDegil = Haric,
+        HariçKDV = Haric,
         [Description("Standart")]
         STANDART,
         [Description("Temel KDV")]
