@@ -2217,6 +2217,16 @@ namespace TeldaRia
 
             yanimuhasebeyazilsinmi = 20596,
 
+            // The document settings under the names the order screens read them by.
+            SerisiniGetir = EvrakSeriNo,
+            SeriKullanilsin = EvrakSeriNoEnabled,
+            SorumlulukMerkeziKodunuGetir = EvrakSrmMerkezi,
+            SorumlulukMerkeziSecilebilsin = EvrakSrmMerkeziEnabled,
+            ProjeKodunuGetir = EvrakProjeKodu,
+            ProjeSecilebilsin = EvrakProjeKoduEnabled,
+            DepoKodunuGetir = EvrakDepoNo,
+            DepoSecilebilsin = EvrakDepoNoEnabled,
+            IthalatYukleme_Seri = EvrakSeri,
         }
 
         /// <summary>
@@ -2432,6 +2442,13 @@ namespace TeldaRia
             SKT_YADA_LOT_NO = 14,
             HareketliLotlu = 15,
             RafDetayli_TeminTarihli = 16,
+            Yok = YOK,
+            DetaySizTakip = YOK,
+            SeriNumarali = SERINO,
+            LotTakipli = LOT_TAKIBI,
+            PartiTakipli = PARTI_TAKIBI,
+            SeriTakipli = SERI_TAKIBI,
+            SeriLot_Numarali = 17,
         }
 
         /// <summary>

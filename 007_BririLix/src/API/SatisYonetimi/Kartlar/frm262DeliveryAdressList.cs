@@ -1,3 +1,4 @@
+using Messages = Reel.Core.Constants.Messages;
 using Utilities = TeldaRia.Utilities;
 using Microsoft.Office.Interop.Excel;
 using Reel.Entities.Concrete;
@@ -20,6 +21,7 @@ using DevExpress.XtraGrid.Views.Layout;
 using TeldaRia;
 using Reel.Core;
 using Reel.Core.Constants;
+using ApiRoutes = Reel.Core.Constants.ApiRoutes;
 using Reel.Core.Utilities.Results;
 using Newtonsoft.Json;
 using BririLix.SharedForms;

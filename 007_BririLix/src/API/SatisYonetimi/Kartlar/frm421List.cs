@@ -1,7 +1,9 @@
+using Messages = Reel.Core.Constants.Messages;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
 using Newtonsoft.Json;
 using Reel.Core.Constants;
+using ApiRoutes = Reel.Core.Constants.ApiRoutes;
 using Reel.Core.Utilities.Results;
 using Reel.Entities.Concrete;
 using Reel.Entities.Dtos;

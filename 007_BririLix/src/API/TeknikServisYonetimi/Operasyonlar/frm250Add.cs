@@ -6,6 +6,7 @@ using DevExpress.XtraGrid.Columns;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Reel.Core.Constants;
+using ApiRoutes = Reel.Core.Constants.ApiRoutes;
 using Reel.Core.Constants.Messages;
 using static Reel.Core.Utilities.Extensions;
 using Reel.Core.Utilities.Results;
@@ -394,7 +395,7 @@ namespace BririLix.API.TeknikServisYonetimi.Operasyonlar
         {
             // The menu parameters for this menu number arrive as a JSON list of Parametre.
             List<Parametre> list = JsonConvert.DeserializeObject<List<Parametre>>(_mdlparametreler.MenuParametreleri(_menuNo).Sonuc);
-            Parametre parametre = list.Find((Parametre x) => x.parametreno == 20387u);
+            Parametre parametre = list.Find((Parametre x) => (uint)x.parametreno == 20387u);
             // If the parameter is missing, _KargoMusteriNo keeps its initial empty string.
             if (parametre != null)
             {
