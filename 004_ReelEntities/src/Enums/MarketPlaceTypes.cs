@@ -81,6 +81,8 @@ namespace Reel.Entities.Enums
         [Description("Koctaş")]
         Koctas = Koctaş,
         [Description("Seçiniz..")]
-        NULL = Undefined
+        NULL = Undefined,
+        [Description("Manuel Siparis")]
+        OrtakBarkod = ManuelSiparis
     }
 }

@@ -43,7 +43,13 @@ namespace ReelClassLibrary.ORTAK.ENUM
         [Description("Dış Ticaret Siparişi")]
         YurtDisiSiparis = DisTicaretSiparisi,
         [Description("Dış Ticaret Siparişi")]
-        Ithalat = DisTicaretSiparisi
+        Ithalat = DisTicaretSiparisi,
+        [Description("Normal Sipariş")]
+        Siparis = NormalSiparis,
+        [Description("Normal Sipariş")]
+        MAL = NormalSiparis,
+        [Description("Proforma Sipariş")]
+        Teklif = ProformaSiparis
     }
 
 }

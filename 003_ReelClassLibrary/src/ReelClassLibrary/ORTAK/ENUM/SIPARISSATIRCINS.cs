@@ -35,6 +35,28 @@ namespace ReelClassLibrary.ORTAK.ENUM
         // Line kinds the proforma order module names and nothing numbers; they follow the last.
         CARIHRK = 4,
         MAMULREC = 5,
-        SERVIS = 6
+        SERVIS = 6,
+        [Description("Stok")]
+        NORMAL = Stok,
+        [Description("Stok")]
+        Satir = Stok,
+        // Grid rows that are not stored lines: a description line, a subtotal, a grand total
+        // and an empty line; numbered after the kinds above.
+        [Description("Açıklama")]
+        Aciklama = 7,
+        [Description("Ara Toplam")]
+        AltToplam = 8,
+        [Description("Genel Toplam")]
+        GenelToplam = 9,
+        [Description("Boş")]
+        Bos = 10,
+        [Description("Açıklama")]
+        ACIKLAMA = Aciklama,
+        [Description("Açıklama")]
+        AciklamaSatiri = Aciklama,
+        [Description("Ara Toplam")]
+        ALTTOPLAM = AltToplam,
+        [Description("Genel Toplam")]
+        GENELTOPLAM = GenelToplam
     }
 }

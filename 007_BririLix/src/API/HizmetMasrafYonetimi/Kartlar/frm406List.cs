@@ -1,6 +1,8 @@
+using Messages = Reel.Core.Constants.Messages;
 using DevExpress.XtraEditors;
 using Newtonsoft.Json;
 using Reel.Core.Constants;
+using ApiRoutes = Reel.Core.Constants.ApiRoutes;
 using Reel.Entities.ViewModels.SubServiceViewModels;
 using BririLix.Sistem;
 using BririLix.UserControl;

@@ -1,3 +1,4 @@
+using Messages = Reel.Core.Constants.Messages;
 using DevExpress.Spreadsheet;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
@@ -5,6 +6,7 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using Newtonsoft.Json;
 using Reel.Core.Constants;
+using ApiRoutes = Reel.Core.Constants.ApiRoutes;
 using Reel.Entities.Concrete;
 using Reel.Entities.Dtos.FreightPurchasingTerm;
 using Reel.Entities.Interfaces;

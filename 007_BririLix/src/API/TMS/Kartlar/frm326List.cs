@@ -1,3 +1,4 @@
+using Messages = Reel.Core.Constants.Messages;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
@@ -5,6 +6,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using global::BririLix.SharedForms;
 using Reel.Core.Constants;
+using ApiRoutes = Reel.Core.Constants.ApiRoutes;
 using Reel.Entities.ViewModels.FuelDiscountRateViewModels;
 using TeldaRia;
 

@@ -1,3 +1,4 @@
+using Messages = Reel.Core.Constants.Messages;
 using Utilities = TeldaRia.Utilities;
 using DevExpress.Utils.Svg;
 using DevExpress.XtraBars;
@@ -7,6 +8,7 @@ using DevExpress.XtraPrinting;
 using Newtonsoft.Json;
 using Reel.Core;
 using Reel.Core.Constants;
+using ApiRoutes = Reel.Core.Constants.ApiRoutes;
 using Reel.Core.Utilities.Results;
 using Reel.Entities.ViewModels.CurrentAccountViewModels;
 using BririLix.API.SatinAlmaYonetimi.Kartlar;
