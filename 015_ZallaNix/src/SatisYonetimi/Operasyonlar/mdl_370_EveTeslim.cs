@@ -288,8 +288,8 @@ namespace ZallaNix.SatisYonetimi.Operasyonlar
                     using (SqlCommand Komut = Con.CreateCommand())
                     {
                         Komut.CommandTimeout = 0;
-                        EveTeslimOrders eveteslim = new EveTeslimOrders(Komut, create: true);
-                        EveTeslimOrders_Log eveteslim_log = new EveTeslimOrders_Log(Komut,create:true);
+                        EveTeslimOrders eveteslim = new EveTeslimOrders(Komut, SetValueEmpty: true);
+                        EveTeslimOrders_Log eveteslim_log = new EveTeslimOrders_Log(Komut,SetValueEmpty:true);
                         SIPARISLER sip = new SIPARISLER();
                         CARI_HESAPLAR cari = new CARI_HESAPLAR();
                         STOKLAR artikel = new STOKLAR();
