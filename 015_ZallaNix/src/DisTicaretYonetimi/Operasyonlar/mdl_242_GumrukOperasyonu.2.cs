@@ -1,6 +1,4 @@
 using ReelClassLibrary.PririLia.DisTicaret;
-using ReelDal.Concrete;
-using ReelDal.Abstract;
 using WelmeVia.MIKRO.Ortak;
 using ZallaNix.MIKRO.MDL;
 using ZallaNix.OrtakTanimlar;

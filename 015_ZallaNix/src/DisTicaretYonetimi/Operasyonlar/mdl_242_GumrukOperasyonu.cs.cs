@@ -10,8 +10,6 @@ using ZallaNix.OrtakTanimlar;
 using TeldaRia;
 using TeldaRia.Utilities;
 
-using SC = DalleDex.DisTicaretYonetimi.REEL_SIPARIS_EVRAK;
-using BB = MideBex.Cari.CariBilgileri;
 
 using Newtonsoft.Json;
 

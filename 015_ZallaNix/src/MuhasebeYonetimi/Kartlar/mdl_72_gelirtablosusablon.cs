@@ -297,6 +297,9 @@ namespace ZallaNix.MuhasebeYonetimi.Kartlar
             public Guid satirid { get; set; }
             [DisplayName("Sıra No")]
             public int sirano { get; set; }
+            // The income-table report orders the details by this name; it is the row order.
+            [Display(Order = -1)]
+            public int yeni_siramuhasebe { get { return sirano; } }
             [DisplayName("Tip No"), Display(Order = -1), Editable(false)]
             public int tipno { get; set; }
             [DisplayName("Tip"), Editable(false)]

@@ -1,7 +1,4 @@
-using DevExpress.Printing.Preview;
-using DevExpress.XtraPrinting;
 using Newtonsoft.Json;
-using Renci.SshNet.Messages;
 using ReelClassLibrary;
 using ZallaNix.OutSource;
 using ZallaNix.OrtakTanimlar;

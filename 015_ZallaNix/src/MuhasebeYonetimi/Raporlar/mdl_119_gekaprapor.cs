@@ -19,7 +19,6 @@ namespace ZallaNix.MuhasebeYonetimi.Raporlar
 {
     using ReelOutSourceApp;
     using static TeldaRia.Tools;
-    using static ReelEntityClass.prmGenelGirdi;
 using Tools = TeldaRia.Tools;
 
     /// <summary>

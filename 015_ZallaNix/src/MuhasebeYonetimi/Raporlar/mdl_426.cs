@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 using TeldaRia;
 using TeldaRia.Utilities;
+using Reel.Infrastructure.Earchive.Services;
 using Reel.Core.Utilities.Results;
 using Reel.Entities.Dtos.Earchives;
 using System.Data.SqlClient;

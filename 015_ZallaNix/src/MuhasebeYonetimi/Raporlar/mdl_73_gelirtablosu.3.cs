@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Xml.Serialization;
-using Kdv = JalmeRia.Const.KdvHesaplamaTipi;
-using fil = JalmeRia.Const.Filtre;
 using ZallaNix.OrtakTanimlar;
 using TeldaRia;
 

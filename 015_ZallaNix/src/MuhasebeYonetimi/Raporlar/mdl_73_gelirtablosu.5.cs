@@ -578,6 +578,7 @@ namespace ZallaNix.MuhasebeYonetimi.Raporlar
                 }
             }
             public decimal oran { get; set; }
+            public int anahesapbakiye { get; set; }
         }
 
 
@@ -645,6 +646,35 @@ namespace ZallaNix.MuhasebeYonetimi.Raporlar
             public decimal fis_meblag0 { get; set; }
             public decimal fis_meblag1 { get; set; }
             public decimal fis_meblag2 { get; set; }
+            // AnaHesap reads the same rows by these names: the account, the cost centre, and each
+            // month's amount (meblag0 as mebedel, meblag1 as mebedel1) of the row's period.
+            public string hesapkodu { get { return fis_hesap_kod; } }
+            public string srmmerkezi { get { return fis_sorumluluk_kodu; } }
+            private decimal Ay(int ay, decimal meblag) { return donem == ay ? meblag : 0; }
+            public decimal ocakmebedel { get { return Ay(1, fis_meblag0); } }
+            public decimal ocakmebedel1 { get { return Ay(1, fis_meblag1); } }
+            public decimal subatmebedel { get { return Ay(2, fis_meblag0); } }
+            public decimal subatmebedel1 { get { return Ay(2, fis_meblag1); } }
+            public decimal martmebedel { get { return Ay(3, fis_meblag0); } }
+            public decimal martmebedel1 { get { return Ay(3, fis_meblag1); } }
+            public decimal nisanmebedel { get { return Ay(4, fis_meblag0); } }
+            public decimal nisanmebedel1 { get { return Ay(4, fis_meblag1); } }
+            public decimal mayismebedel { get { return Ay(5, fis_meblag0); } }
+            public decimal mayismebedel1 { get { return Ay(5, fis_meblag1); } }
+            public decimal haziranmebedel { get { return Ay(6, fis_meblag0); } }
+            public decimal haziranmebedel1 { get { return Ay(6, fis_meblag1); } }
+            public decimal temmuzmebedel { get { return Ay(7, fis_meblag0); } }
+            public decimal temmuzmebedel1 { get { return Ay(7, fis_meblag1); } }
+            public decimal agustosmebedel { get { return Ay(8, fis_meblag0); } }
+            public decimal agustosmebedel1 { get { return Ay(8, fis_meblag1); } }
+            public decimal eylulmebedel { get { return Ay(9, fis_meblag0); } }
+            public decimal eylulmebedel1 { get { return Ay(9, fis_meblag1); } }
+            public decimal ekimmebedel { get { return Ay(10, fis_meblag0); } }
+            public decimal ekimmebedel1 { get { return Ay(10, fis_meblag1); } }
+            public decimal kasimmebedel { get { return Ay(11, fis_meblag0); } }
+            public decimal kasimmebedel1 { get { return Ay(11, fis_meblag1); } }
+            public decimal aralikmebedel { get { return Ay(12, fis_meblag0); } }
+            public decimal aralikmebedel1 { get { return Ay(12, fis_meblag1); } }
         }
 
         public class TicariSatislar

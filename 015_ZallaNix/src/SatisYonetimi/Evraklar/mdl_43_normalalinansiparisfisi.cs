@@ -6,7 +6,6 @@ using ZallaNix.SatisYonetimi.Yonetim;
 using ZallaNix.Sistem.Ortak;
 using JalmeRia;
 using TeldaRia;
-using TeldaRia.Code;
 using static TeldaRia.enumarations;
 using TeldaRia.Utilities;
 using System;
@@ -430,7 +429,7 @@ namespace ZallaNix.SatisYonetimi.Evraklar
                     cherec.cha_lastup_date = DateTime.Now;
                     cherec.cha_lastup_user = o.session.erp.erpuserno;
                     cherec.cha_evrak_tip = (int)Cha_Evrak_tip.SATISFATURASI;
-                    cherec.cha_tip = (int)Cha_tip.Borc;
+                    cherec.cha_tip = (int)Cha_Tip.Borc;
                     cherec.cha_tarihi = Tools.getdate(bc.evraktarihi).Date;
                     cherec.cha_evrakno_seri = Tools.getstring(bc.evrakseri);
                     cherec.cha_evrakno_sira = Tools.Tamsayi(bc.evraksira);
@@ -493,7 +492,7 @@ namespace ZallaNix.SatisYonetimi.Evraklar
                     shrec.sth_lastup_date = DateTime.Now;
                     shrec.sth_lastup_user = o.session.erp.erpuserno;
                     shrec.sth_fileid = 16;
-                    shrec.sth_tip = (int)Sth_Tip.Cikis;
+                    shrec.sth_tip = (int)Sth_tip.Cikis;
                     shrec.sth_tarih = Tools.getdate(bc.evraktarihi).Date;
                     shrec.sth_malkbl_sevk_tarihi = shrec.sth_tarih;
                     shrec.sth_belge_no = Tools.getstring(bc.belgeno);
@@ -551,7 +550,7 @@ namespace ZallaNix.SatisYonetimi.Evraklar
                         shrec.sth_iskonto1 = shrec.sth_tutar * item.isk1 / 100;
                         shrec.sth_iskonto2 = (shrec.sth_tutar-shrec.sth_iskonto1) * item.isk2 / 100;
                         shrec.sth_iskonto3 = (shrec.sth_tutar - shrec.sth_iskonto1-shrec.sth_iskonto2) * item.isk3 / 100;
-                        shrec.sth_vergi_pntr = (int)srec.sto_toptan_vergi;
+                        shrec.sth_vergi_pntr = (byte)srec.sto_toptan_vergi;
                         // Tax is charged on the net after all three discounts, at the wholesale
                         // rate of the stock's tax pointer. Continuing the example, the net is
                         // 837.90, so 20% tax gives 167.58.

@@ -3,7 +3,6 @@ using Newtonsoft.Json.Serialization;
 using Reel.Core.Utilities.Results;
 using ReelClassLibrary;
 using ZallaNix.OrtakTanimlar;
-using JalmeRia.Functions;
 using RestSharp;
 using TeldaRia;
 using System;

@@ -6,7 +6,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using ZallaNix.OrtakTanimlar;
 using Reel.Core.Utilities.Results;
-using Mikro;
 using System.Data.SqlClient;
 using System.Data;
 using static ZallaNix.Sistem.Operasyonlar.mdlMikroTransfer;

@@ -1,8 +1,5 @@
 using Newtonsoft.Json;
 using ZallaNix.OrtakTanimlar;
-using ReelOutSourceApp.Args.Request;
-using ReelOutSourceApp.Args.Response;
-using DalleDex.MIKRO.MikroDBA_JALTETRO.dbo.Tables;
 using TeldaRia;
 using RestSharp;
 using System;

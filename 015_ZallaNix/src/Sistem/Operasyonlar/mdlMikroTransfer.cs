@@ -5,7 +5,6 @@ using System.Threading.Tasks;
 using Newtonsoft.Json;
 using RestSharp;
 using Reel.Core.Utilities.Results;
-using TeldaRia.Domain.Dtos;
 using TeldaRia;
 using TeldaRia.Utilities;
 

@@ -3,13 +3,13 @@ using System.ComponentModel;
 namespace ReelClassLibrary.Evvavo.ENUM
 {
     /// <summary>
-    /// Ders = 0 is the default heading.
+    /// cevapanahtarındaki_sirayla (Ders) = 0 is the default heading.
     /// </summary>
     public enum OPTIK_FORM_BASLIK
     {
         [Description("Ders")]
-        Ders = 00,
+        cevapanahtarındaki_sirayla = 00,
         [Description("Branş")]
-        Brans = 1
+        brans = 1
     }
 }

@@ -3,15 +3,15 @@ using System.ComponentModel;
 namespace ReelClassLibrary.Evvavo.ENUM
 {
     /// <summary>
-    /// Dogru = 0 is default(SORUANALIZI), so an unset result reads as correct, not blank.
+    /// DOGRU = 0 is default(SORUANALIZI), so an unset result reads as correct, not blank.
     /// </summary>
     public enum SORUANALIZI
     {
         [Description("DOĞRU")]
-        Dogru = 0,
+        DOGRU = 0,
         [Description("YANLIŞ")]
-        Yanlis = 1,
+        YANLIS = 1,
         [Description("BOŞ")]
-        Bos = 2
+        BOS = 2
     }
 }

@@ -3,18 +3,30 @@ using System.ComponentModel;
 namespace ReelClassLibrary.ORTAK.ENUM
 {
     /// <summary>
-    /// The values are not contiguous. EQUALS is 0, DOES_NOT_EQUAL is 1, BEGINS_WITH is 6 and
-    /// DOES_NOT_BEGIN_WITH is 7.
+    /// The values are not contiguous. EQUAL is 0, NOTEQUAL is 1, STARTWITH is 6 and
+    /// NOTSTARTWITH is 7.
     /// </summary>
     public enum FILTER
     {
         [Description("eşittir")]
-        EQUALS,
+        EQUAL,
         [Description("eşit değil")]
-        DOES_NOT_EQUAL,
+        NOTEQUAL,
         [Description("ile başlar")]
-        BEGINS_WITH = 6,
+        STARTWITH = 6,
         [Description("ile başlamaz")]
-        DOES_NOT_BEGIN_WITH
+        NOTSTARTWITH,
+        HESAP_ESIT,
+        HESAP_SIFIR,
+        HESAP_DAHIL,
+        HESAP_HARIC,
+        SRM_ESIT,
+        SRM_SIFIR,
+        SRM_DAHIL,
+        SRM_HARIC,
+        PROJE_ESIT,
+        PROJE_SIFIR,
+        PROJE_DAHIL,
+        PROJE_HARIC
     }
 }

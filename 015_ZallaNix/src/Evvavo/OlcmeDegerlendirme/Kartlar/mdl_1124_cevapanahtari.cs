@@ -19,6 +19,11 @@ using REEL_SINAV_PUANLARI = ReelClassLibrary.Evvavo.OlcmeDegerlendirme.Kartlar.R
 using REEL_MASTER_CEVAP_ANAHTARI_ANALIZ = ReelClassLibrary.Evvavo.Kartlar.REEL_MASTER_CEVAP_ANAHTARI_ANALIZ;
 using Tablolar = DalleDex.Evvavo.OlcmeDegerlendirme;
 using REEL_SINAV_TANIMI = DalleDex.Evvavo.OlcmeDegerlendirme.REEL_SINAV_TANIMI;
+using REEL_SINAV_OTURUMBILGILERI = DalleDex.Evvavo.OlcmeDegerlendirme.REEL_SINAV_OTURUMBILGILERI;
+using REEL_PUAN_TURLERI = DalleDex.Evvavo.OlcmeDegerlendirme.REEL_PUAN_TURLERI;
+using REEL_SINAV_BRANS_LISTESI = DalleDex.Evvavo.OlcmeDegerlendirme.REEL_SINAV_BRANS_LISTESI;
+using REEL_SINAV_KITAPCIKLARI = ReelClassLibrary.Evvavo.Kartlar.REEL_SINAV_KITAPCIKLARI;
+using REEL_ONLINE_SINAV_RESPONSE = ReelClassLibrary.Evvavo.OlcmeDegerlendirme.Kartlar.REEL_ONLINE_SINAV_RESPONSE;
 
 namespace ZallaNix.Evvavo.OlcmeDegerlendirme.Kartlar
 {

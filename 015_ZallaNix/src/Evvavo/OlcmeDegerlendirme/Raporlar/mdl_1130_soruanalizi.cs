@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using ReelClassLibrary.Evvavo;
+using ENUM = ReelClassLibrary.Evvavo.ENUM;
 using ReelClassLibrary.Evvavo.OlcmeDegerlendirme.Kartlar;
 using ZallaNix.OrtakTanimlar;
 using TeldaRia;

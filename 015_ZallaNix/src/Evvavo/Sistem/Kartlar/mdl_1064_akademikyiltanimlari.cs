@@ -12,7 +12,6 @@ using Newtonsoft.Json;
 using ZallaNix.OrtakTanimlar;
 using System.Data;
 using System.ServiceModel;
-using FILOxmlsendajanList = ReelClassLibrary.FILO.FILOxmlsendajanList;
 using static TeldaRia.CommonControls;
 using static TeldaRia.DefaultReturn;
 using DalleDex.Evvavo.Sistem.Kartlar;

@@ -704,7 +704,7 @@ namespace ZallaNix.Evvavo.Sistem.Operasyonlar
                         diskaynaksinif.sinif_period_haftasi = Tools.getstring(haftasayisi);
                         diskaynaksinif.sinif_kodu = Tools.getstring(item.Id);
                         diskaynaksinif.sinif_adi = Tools.getstring(item.Name);
-                        diskaynaksinif.sinif_evvavo_kodu = Tools.getstring(item.Short);
+                        diskaynaksinif.sinif_reelist_kodu = Tools.getstring(item.Short);
                         c = diskaynaksinif.Insert(C);
                         if (!c.Basarili)
                         {
@@ -1476,7 +1476,7 @@ group by snfsube_guid";
                         diskaynaksinif.sinif_period_haftasi = Tools.getstring(haftasayisi);
                         diskaynaksinif.sinif_kodu = Tools.getstring(item.Id);
                         diskaynaksinif.sinif_adi = Tools.getstring(item.Name);
-                        diskaynaksinif.sinif_evvavo_kodu = Tools.getstring(item.Short);
+                        diskaynaksinif.sinif_reelist_kodu = Tools.getstring(item.Short);
                         c = diskaynaksinif.Insert(C);
                         if (!c.Basarili)
                         {
