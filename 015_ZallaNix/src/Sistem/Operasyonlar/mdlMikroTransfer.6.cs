@@ -475,7 +475,7 @@ EXEC dbo.sp_PririLia_GetCurrAcc
                 CariHesaplar.cari_efatura_fl = eFatura;
                 CariHesaplar.cari_kod = order.CurrAccCode;
                 CariHesaplar.cari_Guid = Guid.NewGuid();
-                TeldaRia.DefaultReturn dR = CariHesaplar.Insert(cmd, mdlReel.session);
+                TeldaRia.DefaultReturn dR = CariHesaplar.Insert(cmd, this);
                 if (!dR.Basarili)
                 {
                     throw new Exception("Cari oluşturulamadı. Cari: " + order.CurrAccCode + ". Hata: " + dR.Sonuc);
@@ -603,7 +603,7 @@ EXEC dbo.sp_PririLia_GetCurrAcc
                         CariHesapAdresleri.adr_ilce = TeldaRia.Tools.getstring(faturaIlce);
                         CariHesapAdresleri.adr_il = TeldaRia.Tools.getstring(faturaIl);
                         CariHesapAdresleri.adr_ulke = TeldaRia.Tools.getstring(faturaUlke);
-                        result = CariHesapAdresleri.Update(cmd, mdlReel.session);
+                        result = CariHesapAdresleri.Update(cmd, this);
                         if (!result.Basarili)
                         {
                             throw new Exception("Fatura Adresi güncellenemedi. Cari: " + order.CurrAccCode + ". Hata: " + result.Sonuc);
@@ -642,7 +642,7 @@ EXEC dbo.sp_PririLia_GetCurrAcc
                         // update this row instead of inserting another.
                         CariHesapAdresleri.adr_ozel_not = order.BillingPostalAddressID;
                         CariHesapAdresleri.adr_Guid = Guid.NewGuid();
-                        result = CariHesapAdresleri.Insert(cmd, mdlReel.session);
+                        result = CariHesapAdresleri.Insert(cmd, this);
                         if (!result.Basarili)
                         {
                             throw new Exception("Fatura Adresş oluşturulamadı. Cari: " + order.CurrAccCode + ". Hata: " + result.Sonuc);
@@ -672,7 +672,7 @@ EXEC dbo.sp_PririLia_GetCurrAcc
                         CariHesapAdresleri2.adr_ilce = TeldaRia.Tools.getstring(sevkIlce);
                         CariHesapAdresleri2.adr_il = TeldaRia.Tools.getstring(sevkIl);
                         CariHesapAdresleri2.adr_ulke = TeldaRia.Tools.getstring(sevkUlke);
-                        result = CariHesapAdresleri2.Update(cmd, mdlReel.session);
+                        result = CariHesapAdresleri2.Update(cmd, this);
                         if (!result.Basarili)
                         {
                             throw new Exception("Sevk Adresi güncellenemedi. Cari: " + order.CurrAccCode + ". Hata: " + result.Sonuc);
@@ -708,7 +708,7 @@ EXEC dbo.sp_PririLia_GetCurrAcc
                         CariHesapAdresleri2.adr_ulke = TeldaRia.Tools.getstring(sevkUlke);
                         CariHesapAdresleri2.adr_ozel_not = order.ShippingPostalAddressID;
                         CariHesapAdresleri2.adr_Guid = Guid.NewGuid();
-                        result = CariHesapAdresleri2.Insert(cmd, mdlReel.session);
+                        result = CariHesapAdresleri2.Insert(cmd, this);
                         if (!result.Basarili)
                         {
                             throw new Exception("Sevk Adresi oluşturulamadı. Cari: " + order.CurrAccCode + ". Hata: " + result.Sonuc);
@@ -792,7 +792,7 @@ EXEC dbo.sp_PririLia_GetCurrAcc
                     {
                         headerSipGuid = Siparisler.sip_Guid;
                     }
-                    var result = Siparisler.Insert(cmd, mdlReel.session);
+                    var result = Siparisler.Insert(cmd, this);
                     if (!result.Basarili)
                     {
                         throw new Exception("Sipariş Kayıt HatasıOrderNo: " + order.OrderNumber + ". Hata: " + result.Sonuc);

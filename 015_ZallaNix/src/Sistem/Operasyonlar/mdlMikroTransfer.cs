@@ -7,6 +7,7 @@ using RestSharp;
 using Reel.Core.Utilities.Results;
 using TeldaRia;
 using TeldaRia.Utilities;
+using static TeldaRia.Utilities.Utilities;
 
 namespace ZallaNix.Sistem.Operasyonlar
 {
