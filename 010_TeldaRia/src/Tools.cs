@@ -251,7 +251,7 @@ namespace TeldaRia
 
             return c;
         }
-        public static String TurkishCharacterToEnglish(String text)
+        public static String TurkishCharacterToEnglish(this String text)
         {
             char[] turkishChar = { 'ı', 'ğ', 'İ', 'Ğ', 'ç', 'Ç', 'ş', 'Ş', 'ö', 'Ö', 'ü', 'Ü' };
             char[] englishChar = { 'i', 'g', 'I', 'G', 'c', 'C', 's', 'S', 'o', 'O', 'u', 'U' };

@@ -14,6 +14,9 @@ namespace Reel.Entities.Enums
         [Description("Filo")]
         Fleet = 2,
         [Description("Spot")]
-        Market = 3
+        Market = 3,
+        // The kinds the order transfer names and nothing numbers; they follow the last.
+        Dedicated = 4,
+        Servis = 5
     }
 }

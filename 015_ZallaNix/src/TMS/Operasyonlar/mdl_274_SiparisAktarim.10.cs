@@ -131,7 +131,7 @@ namespace ZallaNix.TMS.Operasyonlar
                 var seri = "ODF";
                 int Islemtipi = (int)MikroTip.Firma_Satis_Siparisi;
 
-                if (Tools.Tamsayi(data.VehicleWorkingTypeId) == (int)VehicleWorkingTypeEnum.Dedicated)
+                if (Tools.Tamsayi(data.VehicleWorkingTypeId) == (int)VehicleWorkingTypesEnum.Dedicated)
                 {
                     seri = "ODS";
                 }

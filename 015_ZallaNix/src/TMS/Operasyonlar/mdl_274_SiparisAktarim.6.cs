@@ -290,7 +290,7 @@ namespace ZallaNix.TMS.Operasyonlar
                 // The series is AFL, or ASP for service-type vehicles, followed by the despatch
                 // date's two-digit year. That gives AFL plus the year digits, for example.
                 string seri = "AFL";
-                if (Tools.Tamsayi(dataSiparis.VehicleWorkingTypeId) == (int)Reel.Entities.Enums.VehicleWorkingTypes.Servis)
+                if (Tools.Tamsayi(dataSiparis.VehicleWorkingTypeId) == (int)Reel.Entities.Enums.VehicleWorkingTypesEnum.Servis)
                 {
                     seri = "ASP";
                 }

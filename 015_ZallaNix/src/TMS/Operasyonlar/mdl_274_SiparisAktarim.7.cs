@@ -1,5 +1,6 @@
 using Newtonsoft.Json;
 using Reel.Entities.Enums;
+using CurrentAccountTypes = Reel.Entities.Enums.CurrentAccountTypes;
 using WelmeVia.MIKRO.Ortak;
 using ZallaNix.OrtakTanimlar;
 using DalleDex;
@@ -16,6 +17,10 @@ namespace ZallaNix.TMS.Operasyonlar
 {
     public partial class mdl_274_SiparisAktarim : BaseModel
     {
+        /// <summary>
+        /// The model itself, under the name these methods read it by.
+        /// </summary>
+        private BaseModel baseModel => this;
         /// <summary>
         /// Creates the ERP ledger account, current account and invoice address for one TMS current
         /// account, and returns the new account code in Sonuc. All reads run against

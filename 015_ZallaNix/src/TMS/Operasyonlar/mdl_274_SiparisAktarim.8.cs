@@ -15,6 +15,10 @@ namespace ZallaNix.TMS.Operasyonlar
     public partial class mdl_274_SiparisAktarim : BaseModel
     {
         /// <summary>
+        /// The session, under the name these methods read it by.
+        /// </summary>
+        private TeldaRia.Utilities.Oturum sess => o;
+        /// <summary>
         /// Turns every open purchase order that matches a transport invoice into a supplier
         /// invoice. It writes the account movements, the withholding extension rows, the accounting
         /// voucher and the tax detail record. All invoices share one transaction, so one failure

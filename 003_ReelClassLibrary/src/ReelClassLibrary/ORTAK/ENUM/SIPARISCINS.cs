@@ -32,6 +32,7 @@ namespace ReelClassLibrary.ORTAK.ENUM
         // The same members under the names the screens and modules use.
         [Description("Normal Sipariş")]
         NORMAL = NormalSiparis,
+        TICARI = NormalSiparis,
         [Description("Proforma Sipariş")]
         PROFORMA = ProformaSiparis
     }
