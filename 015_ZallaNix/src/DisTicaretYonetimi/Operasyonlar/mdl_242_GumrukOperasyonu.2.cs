@@ -10,11 +10,17 @@ using TeldaRia;
 using System;
 using System.Data.SqlClient;
 using System.Linq;
+using REEL_OSR_YUKLEME_EVRAK = DalleDex.SatisYonetimi.Operasyonlar.REEL_OSR_YUKLEME_EVRAK;
+using REEL_OSR_YUKLEME_KONTEYNER = DalleDex.SatisYonetimi.Operasyonlar.REEL_OSR_YUKLEME_KONTEYNER;
 
 namespace ZallaNix.DisTicaretYonetimi.Operasyonlar
 {
     public partial class mdl_242_GumrukOperasyonu : BaseModel
     {
+        /// <summary>
+        /// The model itself, under the name this method reads it by.
+        /// </summary>
+        private BaseModel model => this;
         /// <summary>
         /// Saves one customs document and all its child rows in a single transaction. When
         /// AntreDepo is true and Import is false, the rows go to the REEL_ANTREPO_* tables. In

@@ -13,12 +13,16 @@ using DalleDex.WMS.Kartlar;
 using DalleDex.WMS.Operasyon;
 using TeldaRia;
 using static TeldaRia.enumarations;
+using static ZallaNix.OrtakTanimlar.enumlar;
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Net.Mail;
 using static JalmeRia.Params;
+using REEL_OSR_YUKLEME_EVRAK = DalleDex.SatisYonetimi.Operasyonlar.REEL_OSR_YUKLEME_EVRAK;
+using REEL_OSR_YUKLEME_KONTEYNER = DalleDex.SatisYonetimi.Operasyonlar.REEL_OSR_YUKLEME_KONTEYNER;
+using REEL_ITHALAT_TAKIP_STOK = DalleDex.DisTicaretYonetimi.REEL_ITHALAT_TAKIP_STOK;
 
 namespace ZallaNix.DisTicaretYonetimi.Operasyonlar
 {

@@ -52,7 +52,7 @@ namespace ZallaNix.DisTicaretYonetimi.Operasyonlar
                     var YuklemeDetayEvrak = new REEL_OSR_DETAY(dbCommand);
 
 
-                    var IthalatTakipComm = new REEL_ITHALAT_TAKIP(dbCommand);
+                    var IthalatTakipComm = new DalleDex.DisTicaretYonetimi.REEL_ITHALAT_TAKIP(dbCommand);
                     var IthalatTakipMasrafCom = new REEL_ITHALAT_TAKIP_MASRAF(dbCommand);
                     var IthalatTakipStokCom = new REEL_ITHALAT_TAKIP_STOK(dbCommand);
 
@@ -237,7 +237,7 @@ namespace ZallaNix.DisTicaretYonetimi.Operasyonlar
                     var YuklemeDetayEvrak = new REEL_OSR_DETAY(dbCommand);
 
 
-                    var IthalatTakipComm = new REEL_ITHALAT_TAKIP(dbCommand);
+                    var IthalatTakipComm = new DalleDex.DisTicaretYonetimi.REEL_ITHALAT_TAKIP(dbCommand);
                     var IthalatTakipMasrafCom = new REEL_ITHALAT_TAKIP_MASRAF(dbCommand);
                     var IthalatTakipStokCom = new REEL_ITHALAT_TAKIP_STOK(dbCommand);
 

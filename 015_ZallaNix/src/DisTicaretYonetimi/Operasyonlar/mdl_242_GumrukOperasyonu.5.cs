@@ -143,7 +143,7 @@ namespace ZallaNix.DisTicaretYonetimi.Operasyonlar
                             List<ReelClassLibrary.PririLia.DisTicaret.REEL_ITHALAT_HAREKETLER> items2 = JsonConvert.DeserializeObject<List<REEL_ITHALAT_HAREKETLER>>(Tools.tojson(dt1));
                             evrak.Hareketler = items2;
 
-                            evrak.Trasitler = new List<REEL_ITHALAT_TAKIP_TRANSITLER>();
+                            evrak.Transit = new List<REEL_ITHALAT_TAKIP_TRANSITLER>();
                             #region Transitler
                             // Sirano here is only a display sequence, numbered in guid order
                             // rather than by date.
@@ -170,7 +170,7 @@ where adtt_adt_guid=@Guid
                             System.Data.DataTable trs = new System.Data.DataTable();
                             dr1.Fill(trs);
                             List<REEL_ITHALAT_TAKIP_TRANSITLER> items1trasitler = JsonConvert.DeserializeObject<List<REEL_ITHALAT_TAKIP_TRANSITLER>>(Tools.tojson(trs));
-                            evrak.Trasitler = items1trasitler;
+                            evrak.Transit = items1trasitler;
                             #endregion
 
                             evrak.Masraf = new List<REEL_ITHALAT_TAKIP_MASRAF>();
