@@ -349,7 +349,7 @@ namespace ZallaNix.TMS.Operasyonlar
                 tBlg.sip_vergi = data.VatPrice;
                 tBlg.sip_birim_pntr = 0; // ADET
                 tBlg.sip_depono = 1;
-                tBlg.sip_doviz_cinsi = (byte)DovizTipi.TL;
+                tBlg.sip_doviz_cinsi = (byte)Reel.Entities.Enums.TMSCurrencyTypes.NationalCurrency;
                 tBlg.sip_OnaylayanKulNo = o.session.erp.erpuserno;
                 tBlg.sip_doviz_kuru = Tools.KurBul(sqlCmd, (int)tBlg.sip_doviz_cinsi, tBlg.sip_tarih, Tools.Tamsayi(o.session.erp.kurhesapsekli));
                 tBlg.sip_alt_doviz_kuru = Tools.KurBul(sqlCmd, o.session.erp.alternatifdoviz, tBlg.sip_tarih, Tools.Tamsayi(o.session.erp.kurhesapsekli));
