@@ -15,8 +15,15 @@ namespace Reel.Entities.Enums
         Fleet = 2,
         [Description("Spot")]
         Market = 3,
+        // The names the trip screen lists: a spot vehicle is an individual carrier.
+        [Description("Spot")]
+        IndividualCarrier = Market,
+        [Description("Taşıma Şirketine Tedarikçi")]
+        ProviderToTransportationCompany = 4,
+        [Description("Araca Bağlı")]
+        VehicleDependant = 5,
         // The kinds the order transfer names and nothing numbers; they follow the last.
-        Dedicated = 4,
-        Servis = 5
+        Dedicated = 6,
+        Servis = 7
     }
 }

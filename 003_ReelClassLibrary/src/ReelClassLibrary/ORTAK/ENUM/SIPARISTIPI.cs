@@ -30,6 +30,8 @@ namespace ReelClassLibrary.ORTAK.ENUM
         [Description("Alınan Sipariş")]
         SATIS = AlinanSiparis,
         [Description("Alınan Sipariş")]
-        SIPARIS = AlinanSiparis
+        SIPARIS = AlinanSiparis,
+        [Description("Verilen Sipariş")]
+        MalkabulSiparisi = VerilenSiparis
     }
 }

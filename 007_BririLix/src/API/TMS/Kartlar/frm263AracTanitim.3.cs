@@ -1,7 +1,9 @@
+using Messages = Reel.Core.Constants.Messages;
 using Utilities = TeldaRia.Utilities;
 using DevExpress.XtraEditors;
 using Reel.Core;
 using Reel.Core.Constants;
+using ApiRoutes = Reel.Core.Constants.ApiRoutes;
 using Reel.Core.Utilities;
 using Reel.Core.Utilities.Results;
 using Reel.Entities.Concrete;
