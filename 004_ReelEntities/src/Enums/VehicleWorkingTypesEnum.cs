@@ -21,6 +21,9 @@ namespace Reel.Entities.Enums
         [Description("Taşıma Şirketine Tedarikçi")]
         ProviderToTransportationCompany = 4,
         [Description("Araca Bağlı")]
-        VehicleDependant = 5
+        VehicleDependant = 5,
+        // The kinds the order transfer names and nothing numbers; they follow the last.
+        Dedicated = 6,
+        Servis = 7
     }
 }
