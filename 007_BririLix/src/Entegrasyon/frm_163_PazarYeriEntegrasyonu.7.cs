@@ -9,7 +9,6 @@ using ZallaNix.Entegrasyon;
 using TeldaRia;
 using Oturum = TeldaRia.Utilities.Oturum;
 using static ZallaNix.Entegrasyon.mdl_163_PazaryeriEntegrasyon.Hepsiburadaclas;
-using static ZallaNix.Entegrasyon.mdl_163_PazaryeriEntegrasyon.Hepsiburadaclas.eksidegerlistesi;
 using static ZallaNix.Entegrasyon.mdl_163_PazaryeriEntegrasyon.Hepsiburadaclas.fiyatstok;
 using static ZallaNix.Entegrasyon.mdl_163_PazaryeriEntegrasyon.Hepsiburadaclas.siparisiptal;
 using static ZallaNix.Entegrasyon.mdl_163_PazaryeriEntegrasyon;
