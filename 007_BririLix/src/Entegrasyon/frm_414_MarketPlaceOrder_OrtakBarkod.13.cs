@@ -168,7 +168,7 @@ namespace BririLix.Entegrasyon
             // FirstOrDefault returns null and building the user throws.
             var selected = mrktplc.Data.Where(x => x.Id == 21);
 
-            var CargoPrintListBG = _mdl.PrintCargoGallanix();
+            var CargoPrintListBG = _mdl.PrintCargoBarcano();
             if (!CargoPrintListBG.Success)
             {
                 _tl.ShowWarningMessage(this, Text, CargoPrintListBG.Message);
