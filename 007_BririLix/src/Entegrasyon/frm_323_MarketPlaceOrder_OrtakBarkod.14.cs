@@ -847,7 +847,7 @@ namespace BririLix.Entegrasyon
                         return;
                     }
                     string pttBarkod = pttBarkodVer.Sonuc.ToString();
-                    string barkodEK2 = CalculateCheckDigit(pttBarkod);
+                    string barkodEK2 = CalculateCheckDigit(pttBarkod).ToString();
                     createBarcodeRequest.AdditionalContent2 = pttBarkod + barkodEK2;
 
                     createBarcodeRequest.BillOfLandingId = "TEKLİ-" + Tools.getstring(item.Firma.Substring(0, 1));
@@ -1346,10 +1346,10 @@ namespace BririLix.Entegrasyon
                 else
                 if (item.MarketPlaceType == (int)MarketPlaceTypes.Ikas)
                 {
-                    // Ikas orders are labelled only through a setting of cargo type Cargos.Surat.
+                    // Ikas orders are labelled only through a setting of cargo type CargoCompanyTypes.SURAT.
                     // Any other setting shows a message containing the MarketPlaceSettingId and
                     // ends the run.
-                    if (cargoCompanySetting.CargoCompanyType == (int)Cargos.Surat)
+                    if (cargoCompanySetting.CargoCompanyType == (int)CargoCompanyTypes.SURAT)
                     {
                         siparisDesi = Tools.Tamsayi(item.SiparisDesi);
 

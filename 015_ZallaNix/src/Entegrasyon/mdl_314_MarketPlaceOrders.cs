@@ -2320,6 +2320,9 @@ WHERE docId = @docId";
             public string CargoUserPassword { get; set; }
             public string CargoCustomerCode { get; set; }
             public int MarketPlaceSettingId { get; set; }
+            public string CargoProvidersName { get; set; }
+            public string MarketPlaceSettingName { get; set; }
+            public string CreatedByUserName { get; set; }
         }
         /// <summary>
         /// Property names must match the procedure's column names exactly, including the Turkish
