@@ -1811,6 +1811,11 @@ WHERE
             [Editable(false)]
             public bool IsActive { get; set; }
         }
+        /// <summary>Condition of a promotion; the numbers are the values of the add screen's radio group.</summary>
+        public enum ConditionTypes : byte
+        {
+            AllExcept = 1
+        }
         public enum RewardSelectionTypes : byte
         {
             [Description("Tümü")]

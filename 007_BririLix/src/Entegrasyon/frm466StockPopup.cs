@@ -1,0 +1,40 @@
+using System.Windows.Forms;
+using ZallaNix.Entegrasyon;
+
+namespace BririLix.Entegrasyon
+{
+    /// <summary>
+    /// Popup of frm466Add that gives back one product to leave out of the promotion: the user fills the row's fields
+    /// and confirms; the caller reads SelectedProduct after DialogResult.OK.
+    /// </summary>
+    public class frm466StockPopup : DevExpress.XtraEditors.XtraForm
+    {
+        public mdl466.PromotionExcludedProductViewModel SelectedProduct { get; private set; }
+
+        private readonly PropertyGrid _grid = new PropertyGrid();
+        private readonly Button _btnOk = new Button();
+        private readonly Button _btnCancel = new Button();
+
+        public frm466StockPopup()
+        {
+            SelectedProduct = new mdl466.PromotionExcludedProductViewModel { IsActive = true };
+            Text = "İstisna Ürün";
+            Width = 480;
+            Height = 420;
+            _grid.Dock = DockStyle.Fill;
+            _grid.ToolbarVisible = false;
+            _grid.SelectedObject = SelectedProduct;
+            _btnOk.Text = "Tamam";
+            _btnOk.Dock = DockStyle.Bottom;
+            _btnOk.DialogResult = DialogResult.OK;
+            _btnCancel.Text = "Vazgeç";
+            _btnCancel.Dock = DockStyle.Bottom;
+            _btnCancel.DialogResult = DialogResult.Cancel;
+            Controls.Add(_grid);
+            Controls.Add(_btnOk);
+            Controls.Add(_btnCancel);
+            AcceptButton = _btnOk;
+            CancelButton = _btnCancel;
+        }
+    }
+}
