@@ -2,6 +2,7 @@ using DevExpress.XtraBars;
 using Newtonsoft.Json;
 using ZallaNix.Entegrasyon;
 using static ZallaNix.Entegrasyon.mdl_163_PazaryeriEntegrasyon;
+using static ZallaNix.Entegrasyon.mdl_163_PazaryeriEntegrasyon.trendyol.iadesiparisler;
 using TeldaRia;
 using System;
 using System.Collections.Generic;
@@ -344,7 +345,7 @@ namespace BririLix.Entegrasyon
                 vwsrc.Columns.Clear();
                 // The response is read as a JSON array of product entries. A different shape makes
                 // DeserializeObject throw, and this handler has no catch.
-                List<AmazonProductReponse> l = JsonConvert.DeserializeObject<List<AmazonProductReponse>>(res.Sonuc);
+                List<AmazonProduct> l = JsonConvert.DeserializeObject<List<AmazonProduct>>(res.Sonuc);
                 grdsrc.DataSource = l;
                 vwsrc.RefreshData();
             }

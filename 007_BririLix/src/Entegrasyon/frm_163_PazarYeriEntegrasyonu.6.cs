@@ -23,6 +23,7 @@ using BririLix.SharedForms;
 using Reel.Infrastructure.MarketPlaces.Dtos.Shopify;
 using Reel.Infrastructure.MarketPlaces.Dtos.Koctas;
 using static ZallaNix.Entegrasyon.mdl_163_PazaryeriEntegrasyon;
+using static ZallaNix.Entegrasyon.mdl_163_PazaryeriEntegrasyon.Hepsiburadaclas.fiyatstok;
 
 namespace BririLix.Entegrasyon
 {
