@@ -2323,6 +2323,7 @@ WHERE docId = @docId";
             public string CargoProvidersName { get; set; }
             public string MarketPlaceSettingName { get; set; }
             public string CreatedByUserName { get; set; }
+            public string CargoCompanyCode { get; set; }
         }
         /// <summary>
         /// Property names must match the procedure's column names exactly, including the Turkish
