@@ -10,6 +10,7 @@ using ReelClassLibrary.MIKRO.ORTAK;
 using ReelClassLibrary.ORTAK.ENUM;
 using WelmeVia.MIKRO.Ortak;
 using DalleDex.StokYonetimi.Kartlar;
+using Reel.Core.Utilities.Results;
 using System.Linq;
 
 
@@ -548,6 +549,46 @@ order by sip_evrakno_seri, sip_evrakno_sira";
             }
 
             return dr;
+        }
+        /// <summary>
+        /// Saves an order from the newer (V17) order screen. The row class writes the columns of
+        /// the session's ERP version, so the same save serves it.
+        /// </summary>
+        public DefaultReturn EvrakKaydetV17(Oturum o, SIPARIS_EVRAK evrak)
+        {
+            return EvrakKaydet(o, evrak);
+        }
+
+        /// <summary>
+        /// Lists the dispatch notes written against one order line: number, date, depots and the
+        /// quantity each one delivered.
+        /// </summary>
+        public IDataResult<DataTable> SipariseAitIrsaliyeBilgileri(Oturum o, Guid SipGuid)
+        {
+            try
+            {
+                using (SqlConnection cnn = new SqlConnection(o.connectionstring))
+                {
+                    cnn.Open();
+                    using (SqlCommand cmd = cnn.CreateCommand())
+                    {
+                        cmd.Connection.ChangeDatabase(Tools.getstring(o.session.erp.erpdbname));
+                        cmd.CommandText = @"select sth_evrakno_seri as [Evrak Seri], sth_evrakno_sira as [Evrak Sıra], sth_tarih as [Tarih], sth_belge_no as [Belge No],
+sth_stok_kod as [Stok Kodu], sth_miktar as [Miktar], sth_giris_depo_no as [Giriş Depo], sth_cikis_depo_no as [Çıkış Depo]
+from STOK_HAREKETLERI with(nolock) where sth_sip_uid=@sip_Guid order by sth_tarih, sth_evrakno_seri, sth_evrakno_sira";
+                        cmd.Parameters.AddWithValue("@sip_Guid", SipGuid);
+                        DataTable dt = new DataTable();
+                        new SqlDataAdapter(cmd).Fill(dt);
+                        if (dt.Rows.Count == 0)
+                            return new ErrorDataResult<DataTable>("Siparişe Ait İrsaliye Bulunamadı!");
+                        return new SuccessDataResult<DataTable>(dt);
+                    }
+                }
+            }
+            catch (Exception err)
+            {
+                return new ErrorDataResult<DataTable>(err.ToString());
+            }
         }
     }
 }
