@@ -17,6 +17,11 @@ namespace Reel.Infrastructure.EMikroService {
 
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://tempuri.org/")]
     public class ConstantItem {
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public string Code { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public string Description { get; set; }
     }
 
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://tempuri.org/")]
@@ -29,6 +34,62 @@ namespace Reel.Infrastructure.EMikroService {
 
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://tempuri.org/")]
     public class DespatchAdviceDataInfo {
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public string Id { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public string GIBSerial { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public long GIBSerialId { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        public string UserTaxIdentification { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=4)]
+        public string UserTitle { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=5)]
+        public DocumentHeaderDataInfo DocumentHeader { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=6)]
+        public DocumentSummaryDataInfo Summary { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=7)]
+        public ConstantItem Status { get; set; }
+    }
+
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://tempuri.org/")]
+    public class DocumentSummaryDataInfo {
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public int LineCount { get; set; }
+    }
+
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://tempuri.org/")]
+    public class ResponseDataInfo {
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public string Code { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public string Description { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=2)]
+        public System.Nullable<System.DateTime> Date { get; set; }
+    }
+
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://tempuri.org/")]
+    public class EArchiveDetailDataInfo {
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public System.DateTime SectionFirstDate { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public System.DateTime SectionLastDate { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public ConstantItem Status { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        public ConstantItem CenterStatus { get; set; }
     }
 
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://tempuri.org/")]
@@ -55,6 +116,9 @@ namespace Reel.Infrastructure.EMikroService {
     public class DocumentHeaderDataInfo {
         [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=0)]
         public System.Nullable<System.DateTime> DocumentDate { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=1)]
+        public System.Nullable<System.DateTime> DespatchDate { get; set; }
     }
 
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://tempuri.org/")]
@@ -143,6 +207,24 @@ namespace Reel.Infrastructure.EMikroService {
 
         [System.Xml.Serialization.XmlElementAttribute(Order=9)]
         public InvoiceSummaryDataInfo Summary { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=10)]
+        public ConstantItem Status { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=11)]
+        public ConstantItem EnvelopeStatus { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=12)]
+        public System.Nullable<System.DateTime> EnvelopeCreateDate { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=13)]
+        public System.Nullable<System.DateTime> EnvelopeDate { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=14)]
+        public ResponseDataInfo[] Responses { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=15)]
+        public EArchiveDetailDataInfo EArchiveDetail { get; set; }
     }
 
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://tempuri.org/")]

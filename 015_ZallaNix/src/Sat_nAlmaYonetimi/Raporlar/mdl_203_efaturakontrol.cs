@@ -23,6 +23,7 @@ using System.ServiceModel;
 using System.Text;
 using System.Linq;
 using System.Xml.Serialization;
+using UblTr.MainDoc;
 
 namespace ZallaNix.SatınAlmaYonetimi.Raporlar
 {

@@ -32,6 +32,9 @@ namespace ReelClassLibrary.ORTAK.ENUM
         [Description("Alınan Sipariş")]
         SIPARIS = AlinanSiparis,
         [Description("Verilen Sipariş")]
-        MalkabulSiparisi = VerilenSiparis
+        MalkabulSiparisi = VerilenSiparis,
+        // The goods-receipt module writes its supplier's order lines under this name.
+        [Description("Verilen Sipariş")]
+        ACIK = VerilenSiparis
     }
 }
