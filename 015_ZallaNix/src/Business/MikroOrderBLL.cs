@@ -10,6 +10,7 @@ using ReelClassLibrary.WMS.MikroProformaOrders;
 using ReelClassLibrary.WMS.Pallets;
 using ZallaNix.DataAccess;
 using ZallaNix.MIKRO.MDL;
+using ZallaNix.WMS;
 using DalleDex.WMS.Evraklar;
 using DalleDex.WMS.Operasyon;
 using TeldaRia;

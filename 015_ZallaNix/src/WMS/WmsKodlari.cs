@@ -16,6 +16,13 @@ namespace ZallaNix.WMS
         CIKIS = enumarations.LokasyonHareketleriHarekettipleri.cikis,
     }
 
+    public enum LokasyonEvrakTipi
+    {
+        // A pallet put into its waiting location when it is printed, with no document.
+        KAYITSIZ = enumarations.LokasyonHareketleriEvraktipleri.paletekleme,
+        SATIN_ALMA = enumarations.LokasyonHareketleriEvraktipleri.GirisIrsaliyesi,
+    }
+
     public enum LokasyonHareketleriHareketTipi
     {
         Cikis = enumarations.LokasyonHareketleriHarekettipleri.cikis,

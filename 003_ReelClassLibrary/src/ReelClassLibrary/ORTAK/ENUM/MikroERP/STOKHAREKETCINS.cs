@@ -44,5 +44,9 @@ namespace ReelClassLibrary.ORTAK.ENUM.MikroERP
         HALDENALIS = 16,
         [Description("Gider Pusulası")]
         GIDERPUSULASI = 17,
+
+        // The movement kind of an import order's goods receipt.
+        [Description("İthalat/İhracat")]
+        SIPARIS_ITHALAT = ITHALATIHRACAT,
     }
 }

@@ -50,6 +50,14 @@ namespace ReelClassLibrary.ORTAK.ENUM.MikroERP
         [Description("Depolar Arası Nakliye Fişi")]
         DEPOLARARASINAKLIYEFISI,
         [Description("Stoktan Demirbaşa Virman Dekontu")]
-        STOKTANDEMIRBASAVIRMANDEKONTU
+        STOKTANDEMIRBASAVIRMANDEKONTU,
+
+        // The names the order modules use: an order's goods receipt is written as an incoming
+        // dispatch note, and the order numbers are drawn under type 7 as the other order
+        // modules draw them.
+        [Description("Giriş İrsaliyesi")]
+        SIPARIS = GIRISIRSALIYESI,
+        [Description("Üretim Fişi")]
+        SATISTEKLIF = URETIMFISI
     }
 }
