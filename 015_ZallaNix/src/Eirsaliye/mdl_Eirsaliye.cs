@@ -21,6 +21,7 @@ using TeldaRia;
 using TeldaRia.Utilities;
 using ZallaNix.Sistem.Operasyonlar;
 using static JalmeRia.Params;
+using static TeldaRia.enumarations;
 using Reel.DataAccess.Concrete.Ado;
 using Reel.Infrastructure.UblTrServices;
 using Reel.Entities.Dtos.EDocuments;
