@@ -17,7 +17,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using static ZallaNix.WMS.Evraklar.mdl_356_StokVirman;
-using static ZallaNix.WMS.Evraklar.mdl_356_StokVirman.mdl_zabarkodokuma;
 using StokHareketTipi = ReelClassLibrary.ORTAK.ENUM.STOKHAREKET_CINS;
 namespace BririLix.WMS.Evraklar
 {

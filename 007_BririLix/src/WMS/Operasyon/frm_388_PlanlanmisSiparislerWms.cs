@@ -17,7 +17,6 @@ using DevExpress.XtraReports.UI;
 using BririLix.SharedForms;
 using static ZallaNix.WMS.Operasyon.mdl_388;
 using TeldaRia;
-using Spotpaperitems = ZallaNix.WMS.Operasyon.mdl_388.Spotpaperitems;
 
 namespace BririLix.WMS.Operasyon
 {

@@ -6,7 +6,6 @@ using System.Linq.Expressions;
 using System.Transactions;
 using System.Windows.Forms;
 using static WelmeVia.MIKRO.Ortak.STOKLAR;
-using static ZallaNix.WMS.mdl_001_User;
 using static ZallaNix.WMS.Operasyon.mdl_390_ToplamaEmirleri;
 using DevExpress.XtraLayout.Customization;
 

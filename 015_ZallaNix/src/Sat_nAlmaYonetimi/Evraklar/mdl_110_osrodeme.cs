@@ -260,6 +260,8 @@ namespace ZallaNix.SatınAlmaYonetimi.Evraklar
             USD = 1,
             [Description("3- EUR")]
             EUR = 2,
+            [Description("")]
+            Belirlenmedi = YOK,
         }
 
         public enum CINS : int
@@ -272,6 +274,14 @@ namespace ZallaNix.SatınAlmaYonetimi.Evraklar
             Banka = 1,
             [Description("3- Çek")]
             Cek = 2,
+            [Description("")]
+            Belirlenmedi = Undefined,
+            [Description("1- Kredi")]
+            Avans = Kredi,
+            [Description("2- Banka")]
+            Ödeme = Banka,
+            [Description("3- Çek")]
+            Teminat = Cek,
         }
 
         public enum ODEMETIPLERI : int
@@ -286,6 +296,10 @@ namespace ZallaNix.SatınAlmaYonetimi.Evraklar
             SonOdeme = 2,
             [Description("4- Gümrük Ödeme")]
             GumrukOdeme = 3,
+            [Description("")]
+            Belirlenmedi = Undefined,
+            [Description("1- Ön Ödeme")]
+            Ödeme = OnOdeme,
         }
 
 

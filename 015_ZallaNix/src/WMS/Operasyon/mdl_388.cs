@@ -124,6 +124,8 @@ namespace ZallaNix.WMS.Operasyon
             [DisplayName("Blokaj")]
             [Editable(false)]
             public bool Blokaj { get; set; }
+            [DisplayName("Sevk")]
+            public int Sevk { get; set; }
         }
         public TeldaRia.DefaultReturn SiparisListele(DateTime ilkTarih, DateTime sonTarih, Boolean Bolgesel)
         {
@@ -231,6 +233,10 @@ namespace ZallaNix.WMS.Operasyon
             [Display(Order = -1)]
             public string BolgeUnvan { get; set; }
             public int MikroVehiclePlanningDetailId { get; set; }
+            [Display(Order = -1)]
+            public string IlIlce { get { return Adresililce; } }
+            [Display(Order = -1)]
+            public int Pointer { get { return Detay.Select(x => x.BirimPointer).FirstOrDefault(); } }
         }
         /// <summary>
         /// A regional spot row. Its Detay lines become a picking header of type 1.
@@ -269,6 +275,10 @@ namespace ZallaNix.WMS.Operasyon
             [Display(Order = -1)]
             public string BolgeUnvan { get; set; }
             public int MikroVehiclePlanningDetailId { get; set; }
+            [Display(Order = -1)]
+            public string IlIlce { get { return Adresililce; } }
+            [Display(Order = -1)]
+            public int Pointer { get { return Detay.Select(x => x.BirimPointer).FirstOrDefault(); } }
         }
         /// <summary>
         /// A stock-level row used for shelf-to-pool transfers. Only rows with SpotBolgeselSec set

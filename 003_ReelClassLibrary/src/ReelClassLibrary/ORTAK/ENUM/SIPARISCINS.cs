@@ -50,7 +50,13 @@ namespace ReelClassLibrary.ORTAK.ENUM
         [Description("Normal Sipariş")]
         MAL = NormalSiparis,
         [Description("Proforma Sipariş")]
-        Teklif = ProformaSiparis
+        Teklif = ProformaSiparis,
+        [Description("Normal Sipariş")]
+        MUSTERI_SIPARIS_EMRI = NormalSiparis,
+        [Description("Dış Ticaret Siparişi")]
+        ISINIR = DisTicaretSiparisi,
+        [Description("Normal Sipariş")]
+        ALIS = NormalSiparis
     }
 
 }

@@ -56,6 +56,18 @@ namespace ReelClassLibrary.ORTAK.ENUM
         [Description("Sarf")]
         SARF_CIKIS = Sarf,
         [Description("Toptan")]
-        SIPARISDEN_GIRIS = Toptan
+        SIPARISDEN_GIRIS = Toptan,
+        [Description("Toptan")]
+        CIKIS = Toptan,
+        [Description("Toptan")]
+        STOK_CIKIS_IRSALIYESI = Toptan,
+        [Description("İthalat-İhracat")]
+        ISINIR = IthalaIhracat,
+        [Description("Transfer")]
+        DEPOLAR_ARASI_SEVK_IRSALIYESI = Transfer,
+        [Description("Transfer")]
+        STOKHAREKETCINS_TRANSFER = Transfer,
+        [Description("Stok Virman")]
+        VIRMA = StokVirman
     }
 }

@@ -55,6 +55,16 @@ namespace ReelClassLibrary.ORTAK.ENUM
         [Description("Stok Virman Fişi")]
         VIRMAMAN = StokVirmanFisi,
         [Description("Depolar Arası Nakliye Fişi")]
-        NAKLIYE_HAREKETI = DepolarArasiNakliyeFisi
+        NAKLIYE_HAREKETI = DepolarArasiNakliyeFisi,
+        [Description("Çıkış İrsaliyesi")]
+        IRSALIYE = CikisIrsaliyesi,
+        [Description("Çıkış İrsaliyesi")]
+        STOK_IRSALIYE_EVRAK_TIPI = CikisIrsaliyesi,
+        [Description("Depo Transfer Fişi")]
+        DEPOLAR_ARASI_SEVK_IRSALIYESI = DepoTransferFisi,
+        [Description("Depolar Arası Nakliye Fişi")]
+        SIPARIS = DepolarArasiNakliyeFisi,
+        [Description("Stok Virman Fişi")]
+        Depolar_arasi_Virman_Fisi = StokVirmanFisi
     }
 }
