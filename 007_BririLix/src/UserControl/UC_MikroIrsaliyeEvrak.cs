@@ -7,6 +7,7 @@ using ReelClassLibrary.ORTAK.ENUM.MikroERP;
 using BririLix.SharedForms;
 using ZallaNix.MIKRO.MDL;
 using TeldaRia;
+using TeldaRia.Utilities;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -18,6 +18,10 @@ namespace ReelClassLibrary.ORTAK.ENUM
         [Description("Yurt İçi")]
         YURTICI = Yurtici,
         [Description("İthalat")]
-        ITHALAT = Ithalat
+        ITHALAT = Ithalat,
+        [Description("Yurt İçi")]
+        YURTICI_ALIS_SIPARISI = Yurtici,
+        [Description("İthalat")]
+        SiparisToIrsaliye = Ithalat
     }
 }
