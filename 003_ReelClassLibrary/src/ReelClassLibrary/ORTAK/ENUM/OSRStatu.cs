@@ -31,6 +31,25 @@ namespace ReelClassLibrary.ORTAK.ENUM
         [Description("Otomatik Kapatıldı")]
         Otomatik = 110,
         [Description("99-İptal")]
-        Iptal = 200
+        Iptal = 200,
+        // Statuses the order operation (108) and quality control (412) screens name; nothing gives their numbers,
+        // so they follow Iptal, each its own number (108 keys a dictionary by value).
+        DepodayaGitti,
+        Acik,
+        SiparisGirisiYapildi,
+        SiparisOnaylandi,
+        SoganYildirmaApplied,
+        SoganYildirmaOnaylandi,
+        UretimOnaylandi,
+        UretimPlanlanacak,
+        Kapali,
+        devam,
+        test,
+        kontrol,
+        ambalaj,
+        test_red,
+        yuklendi,
+        red,
+        otomatikkapatildi
     }
 }
