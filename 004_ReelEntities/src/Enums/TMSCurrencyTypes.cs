@@ -8,6 +8,9 @@ namespace Reel.Entities.Enums
     public enum TMSCurrencyTypes
     {
         [Description("TL")]
-        NationalCurrency = 0
+        NationalCurrency = 0,
+        // The same member under the name the TMS screens use.
+        [Description("TL")]
+        TRY = NationalCurrency
     }
 }

@@ -60,6 +60,9 @@ namespace Reel.Entities.Enums
         [Description("Filo Araç Planlamada")]
         FiloyaGonderildi = FleetPlanning,
         [Description("Komple Yük")]
-        FullLoadFreight = 204
+        FullLoadFreight = 204,
+        // Number not given by the code: appended after the last member.
+        [Description("Planlandı")]
+        Planned = 205
     }
 }

@@ -83,7 +83,7 @@ using BririLix.Evvavo.OlcmeDegerlendirme.Raporlar;
 
 namespace BririLix.Sistem
 {
-    public class Tools
+    public partial class Tools
     {
         public DialogResult MesajGoster(string title, string mesaj, MessageBoxButtons btnmessage, MessageBoxIcon iconmessage)
         {

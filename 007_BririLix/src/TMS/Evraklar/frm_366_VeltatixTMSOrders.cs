@@ -19,6 +19,8 @@ using static ZallaNix.TMS.Evraklar.mdl_366_VeltatixTMSOrders;
 using TeldaRia.Utilities;
 using ApiRoutes = Reel.Core.Constants.ApiRoutes;
 using Messages = Reel.Core.Constants.Messages;
+using OrderCurrency = Reel.Entities.Enums.TMSCurrencyTypes;
+using TMSOrderLineStatus = Reel.Entities.Enums.TMSOrderStatus;
 
 namespace BririLix.TMS.Evraklar
 {

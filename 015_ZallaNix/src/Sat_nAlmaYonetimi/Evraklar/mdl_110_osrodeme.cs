@@ -272,6 +272,13 @@ namespace ZallaNix.SatınAlmaYonetimi.Evraklar
             Banka = 1,
             [Description("3- Çek")]
             Cek = 2,
+            // FASON, PROFORMA, PROFORMA_VADELI: numbers not given by the code, appended after the last member.
+            [Description("4- Fason")]
+            FASON = 3,
+            [Description("5- Proforma")]
+            PROFORMA = 4,
+            [Description("6- Proforma Vadeli")]
+            PROFORMA_VADELI = 5,
         }
 
         public enum ODEMETIPLERI : int
@@ -286,6 +293,13 @@ namespace ZallaNix.SatınAlmaYonetimi.Evraklar
             SonOdeme = 2,
             [Description("4- Gümrük Ödeme")]
             GumrukOdeme = 3,
+            // PEŞİN_ÖDEME, PEŞİNAT, VADELİ_ÖDEME: numbers not given by the code, appended after the last member.
+            [Description("5- Peşin Ödeme")]
+            PEŞİN_ÖDEME = 4,
+            [Description("6- Peşinat")]
+            PEŞİNAT = 5,
+            [Description("7- Vadeli Ödeme")]
+            VADELİ_ÖDEME = 6,
         }
 
 

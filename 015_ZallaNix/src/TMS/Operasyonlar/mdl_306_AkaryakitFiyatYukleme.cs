@@ -39,7 +39,12 @@ namespace ZallaNix.TMS.Operasyonlar
 			[Description("Petrol Ofisi")]
 			PetrolOfisi = 1,
 			[Description("Ece Petrol")]
-			EcePetrol = 2
+			EcePetrol = 2,
+			// DFDC and BP: numbers not given by the code, appended after the last member.
+			[Description("DFDC")]
+			DFDC = 3,
+			[Description("BP")]
+			BP = 4
 		}
 
 		/// <summary>

@@ -7,6 +7,7 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using Reel.Core.Constants;
 using ApiRoutes = Reel.Core.Constants.ApiRoutes;
+using CurrencyType = Reel.Entities.Enums.TMSCurrencyTypes;
 using Reel.Core.Constants.Messages;
 using Reel.Entities.Dtos.Products;
 using Reel.Entities.Dtos.TMSDespatchIncomeExpenses;

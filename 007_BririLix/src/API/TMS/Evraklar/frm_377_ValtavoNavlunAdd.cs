@@ -202,7 +202,7 @@ namespace BririLix.API.TMS.Evraklar
         {
             #region Cari
 
-            Result responseCari = await ApiHelper.GetByIdAsync(ApiRoutes.CurrentAccounts.GetGridLookup, (int)CurrentAccountType.Customer);
+            Result responseCari = await ApiHelper.GetByIdAsync(ApiRoutes.CurrentAccounts.GetGridLookup, (int)Reel.Entities.Enums.CurrentAccountTypes.Customer);
             if (!responseCari.Success)
             {
                 _tl.ShowWarningMessage(this, Text, responseCari.Message);

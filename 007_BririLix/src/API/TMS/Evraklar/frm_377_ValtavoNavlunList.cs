@@ -100,7 +100,7 @@ namespace BririLix.API.TMS.Evraklar
             Result resultCities = ApiHelper.Get(ApiRoutes.Cities.GetGridLookup);
             if (!resultCities.Success)
             {
-               _ = _tl.ShowWarningMessage(this, this.Text, resultCities.Message);
+               _tl.ShowWarningMessage(this, this.Text, resultCities.Message);
                 return;
             }
             dataCity = JsonConvert.DeserializeObject<DataResult<List<CityGridLookupViewModel>>>(resultCities.Message).Data;
@@ -108,7 +108,7 @@ namespace BririLix.API.TMS.Evraklar
             Result counties = ApiHelper.GetById(ApiRoutes.Counties.GetGridLookup, 0);
             if (!counties.Success)
             {
-                _ = _tl.ShowWarningMessage(this, this.Text, counties.Message);
+                _tl.ShowWarningMessage(this, this.Text, counties.Message);
                 return;
             }
             this.counties = JsonConvert.DeserializeObject<DataResult<List<CountyGridLookupViewModel>>>(counties.Message).Data;
@@ -281,7 +281,7 @@ namespace BririLix.API.TMS.Evraklar
             Result response = await ApiHelper.PostAsync(ApiRoutes.FreightPurchasingTerms.Get, parameter);
             if (!response.Success)
             {
-                _ = _tl.ShowWarningMessage(this, this.Text, response.Message);
+                _tl.ShowWarningMessage(this, this.Text, response.Message);
                 // On failure the warning is shown and null is returned, so callers end up binding
                 // a null list to the grid.
                 return null;
@@ -434,7 +434,7 @@ namespace BririLix.API.TMS.Evraklar
             var responseCounty = ApiHelper.GetById(ApiRoutes.Counties.GetGridLookup, 0);
             if (!responseCounty.Success)
             {
-                _ = _tl.ShowWarningMessage(this, this.Text, responseCounty.Message);
+                _tl.ShowWarningMessage(this, this.Text, responseCounty.Message);
                 return;
             }
 
@@ -448,7 +448,7 @@ namespace BririLix.API.TMS.Evraklar
             var responseCounty = ApiHelper.GetById(ApiRoutes.Counties.GetGridLookup, 0);
             if (!responseCounty.Success)
             {
-                _ = _tl.ShowWarningMessage(this, this.Text, responseCounty.Message);
+                _tl.ShowWarningMessage(this, this.Text, responseCounty.Message);
                 return;
             }
 
@@ -490,7 +490,7 @@ namespace BririLix.API.TMS.Evraklar
                 string xmlName = Utilities.Oturum.o.session.folderpath.LayOutFolder + "\\" + _menuNo.ToString() + "_" + Utilities.Oturum.o.session.userid.ToString() + "_" + gridViewListAktif.Name + ".xml";
                 // Saving overwrites any earlier layout file for this user, menu and grid.
                 gridViewListAktif.SaveLayoutToXml(xmlName);
-                _ = _tl.ShowInformationMessage(this, this.Text, "Görünüm Kaydedilmiştir.");
+                _tl.ShowInformationMessage(this, this.Text, "Görünüm Kaydedilmiştir.");
             }
             catch (Exception)
             {
@@ -506,7 +506,7 @@ namespace BririLix.API.TMS.Evraklar
                 // The passive grid's layout is saved under its own view name, but it is never
                 // restored when the form loads.
                 gridViewListPasif.SaveLayoutToXml(xmlName);
-                _ = _tl.ShowInformationMessage(this, this.Text, "Görünüm Kaydedilmiştir.");
+                _tl.ShowInformationMessage(this, this.Text, "Görünüm Kaydedilmiştir.");
             }
             catch (Exception)
             {
@@ -678,12 +678,12 @@ namespace BririLix.API.TMS.Evraklar
                     Result response = await ApiHelper.PostAsync(ApiRoutes.FreightPurchasingTerms.DeleteFreightPurchasingTerm, parameter);
                     if (!response.Success)
                     {
-                        _ = _tl.ShowWarningMessage(this, this.Text, response);
+                        _tl.ShowWarningMessage(this, this.Text, response);
                         return;
                     }
                     Loading.Close();
                 }
-                _ = _tl.ShowInformationMessage(this, this.Text, InformationMessage.DeleteCompleted);
+                _tl.ShowInformationMessage(this, this.Text, InformationMessage.DeleteCompleted);
                 // The list handler is called directly with null arguments to reload the active
                 // list after deleting; it does not read sender or e.
                 btnListele_ItemClick(null, null);

@@ -91,7 +91,7 @@ namespace BririLix.API.TMS.Operasyonlar
             List<Parametre> sonuc = JsonConvert.DeserializeObject<List<Parametre>>(_mdlparametreler.MenuParametreleri(_menuNo).Sonuc);
 
             //Sefer durumu degistirebilir
-            Parametre tmp = sonuc.Find(x => x.parametreno == (short)VEHICLETRAKINGPARAMETERS.DurumDegistirebilir);
+            Parametre tmp = sonuc.Find(x => x.parametreno == enumarations.ParametreNo.SeferDurumDeğiştirebilirmi);
             // The value is only read when the parameter exists. Otherwise the flag keeps false and
             // the status-change button is hidden below.
             if (tmp != null)
@@ -108,7 +108,7 @@ namespace BririLix.API.TMS.Operasyonlar
             }
 
             // Teslim status yapabilir
-            tmp = sonuc.Find(x => x.parametreno == (short)VEHICLETRAKINGPARAMETERS.TeslimStatusYapabilir);
+            tmp = sonuc.Find(x => x.parametreno == enumarations.ParametreNo.TeslimStatusuYapabilir);
             if (tmp != null)
             {
                 _teslimStatusYapabilir = Tools.getbool(tmp.sonuc);
@@ -123,7 +123,7 @@ namespace BririLix.API.TMS.Operasyonlar
             }
 
             // Silebilir
-            tmp = sonuc.Find(x => x.parametreno == (short)VEHICLETRAKINGPARAMETERS.Silebilir);
+            tmp = sonuc.Find(x => x.parametreno == enumarations.ParametreNo.SilmeYetkisi);
             if (tmp != null)
             {
                 _silmeyetkisi = Tools.getbool(tmp.sonuc);
@@ -138,7 +138,7 @@ namespace BririLix.API.TMS.Operasyonlar
             }
 
             // Sadece Goruntuleme Hakki
-            tmp = sonuc.Find(x => x.parametreno == (short)VEHICLETRAKINGPARAMETERS.SadeceGörüntülemeHakki);
+            tmp = sonuc.Find(x => x.parametreno == enumarations.ParametreNo.EkrandakiAlanlaraSadeceGörüntülemeHakkı);
             if (tmp != null)
             {
                 _SadeceGörüntülemeHakki = Tools.getbool(tmp.sonuc);
@@ -152,7 +152,7 @@ namespace BririLix.API.TMS.Operasyonlar
             }
 
             // Kullanici Atıyabilirmi?
-            tmp = sonuc.Find(x => x.parametreno == (short)VEHICLETRAKINGPARAMETERS.KullaniciyaAtayabilirmi);
+            tmp = sonuc.Find(x => x.parametreno == enumarations.ParametreNo.KullaniciAtayabilirmi);
             if (tmp != null)
             {
                 _kullaniciAtayabilir = Tools.getbool(tmp.sonuc);
@@ -170,7 +170,7 @@ namespace BririLix.API.TMS.Operasyonlar
             }
 
             // Kullanicilar
-            tmp = sonuc.Find(x => x.parametreno == (short)VEHICLETRAKINGPARAMETERS.Kullanicilar);
+            tmp = sonuc.Find(x => x.parametreno == enumarations.ParametreNo.SecilebilirKullanicilar);
             // _kullanicilar stays null when this parameter is absent. frm347List_Load calls Split
             // and Contains on it, so it must be present whenever the user list loads.
             if (tmp != null)
