@@ -107,7 +107,7 @@ namespace BririLix.API.Modules
         /// With TextEditStyles.Standard, SetGridLookup lets the user type to filter the popup.
         /// showAddButton only has an effect for entity names that EntityForms() maps to a form.
         /// </summary>
-        public void Init(Form form, TextEditStyles textEditStyles, bool showAddButton)
+        public void Init(Form form, TextEditStyles textEditStyles, bool showAddButton = false)
         {
             _tl = new Tools();
             _form = form;
