@@ -17,6 +17,11 @@ namespace Reel.Infrastructure.EMikroService {
 
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://tempuri.org/")]
     public class ConstantItem {
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public string Code { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public string Description { get; set; }
     }
 
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://tempuri.org/")]
@@ -29,6 +34,41 @@ namespace Reel.Infrastructure.EMikroService {
 
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://tempuri.org/")]
     public class DespatchAdviceDataInfo {
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public string Id { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public string GIBSerial { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public long GIBSerialId { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        public string UserTaxIdentification { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=4)]
+        public string UserTitle { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=5)]
+        public DespatchAdviceHeaderDataInfo DocumentHeader { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=6)]
+        public DespatchAdviceSummaryDataInfo Summary { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=7)]
+        public ConstantItem Status { get; set; }
+    }
+
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://tempuri.org/")]
+    public class DespatchAdviceHeaderDataInfo {
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public System.Nullable<System.DateTime> DespatchDate { get; set; }
+    }
+
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://tempuri.org/")]
+    public class DespatchAdviceSummaryDataInfo {
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public int LineCount { get; set; }
     }
 
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://tempuri.org/")]
@@ -143,6 +183,24 @@ namespace Reel.Infrastructure.EMikroService {
 
         [System.Xml.Serialization.XmlElementAttribute(Order=9)]
         public InvoiceSummaryDataInfo Summary { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=10)]
+        public ConstantItem Status { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=11)]
+        public System.Nullable<System.DateTime> EnvelopeCreateDate { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=12)]
+        public System.Nullable<System.DateTime> EnvelopeDate { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=13)]
+        public ConstantItem EnvelopeStatus { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=14)]
+        public ResponseDataInfo[] Responses { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=15)]
+        public EArchiveDetailDataInfo EArchiveDetail { get; set; }
     }
 
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://tempuri.org/")]
@@ -199,6 +257,33 @@ namespace Reel.Infrastructure.EMikroService {
 
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://tempuri.org/")]
     public enum ReferenceContentType {
+    }
+
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://tempuri.org/")]
+    public class ResponseDataInfo {
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public string Code { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public string Description { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public System.DateTime Date { get; set; }
+    }
+
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://tempuri.org/")]
+    public class EArchiveDetailDataInfo {
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public ConstantItem Status { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public ConstantItem CenterStatus { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public System.DateTime SectionFirstDate { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        public System.DateTime SectionLastDate { get; set; }
     }
 
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://tempuri.org/")]

@@ -1,4 +1,5 @@
 using Reel.Infrastructure.EMikroService;
+using UblTr.MainDoc;
 using ZallaNix.OrtakTanimlar;
 using ZallaNix.Sistem.Operasyonlar;
 using static JalmeRia.Params;
