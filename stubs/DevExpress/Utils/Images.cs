@@ -31,6 +31,12 @@ namespace DevExpress.Utils
             if (index < 0 || index > Images.Count) index = Images.Count;
             Images.Insert(index, Blank.Image(ImageSize));
         }
+        public void InsertImage(Image image, string name, Type resourceType, int index)
+        {
+            if (index < 0 || index > Images.Count) index = Images.Count;
+            Images.Insert(index, image ?? Blank.Image(ImageSize));
+            Images.SetKeyName(index, name);
+        }
     }
 
     public class SvgImageCollection : System.ComponentModel.Component
