@@ -50,25 +50,46 @@ namespace Reel.Infrastructure.EMikroService {
         public string UserTitle { get; set; }
 
         [System.Xml.Serialization.XmlElementAttribute(Order=5)]
-        public DespatchAdviceHeaderDataInfo DocumentHeader { get; set; }
+        public DocumentHeaderDataInfo DocumentHeader { get; set; }
 
         [System.Xml.Serialization.XmlElementAttribute(Order=6)]
-        public DespatchAdviceSummaryDataInfo Summary { get; set; }
+        public DocumentSummaryDataInfo Summary { get; set; }
 
         [System.Xml.Serialization.XmlElementAttribute(Order=7)]
         public ConstantItem Status { get; set; }
     }
 
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://tempuri.org/")]
-    public class DespatchAdviceHeaderDataInfo {
+    public class DocumentSummaryDataInfo {
         [System.Xml.Serialization.XmlElementAttribute(Order=0)]
-        public System.Nullable<System.DateTime> DespatchDate { get; set; }
+        public int LineCount { get; set; }
     }
 
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://tempuri.org/")]
-    public class DespatchAdviceSummaryDataInfo {
+    public class ResponseDataInfo {
         [System.Xml.Serialization.XmlElementAttribute(Order=0)]
-        public int LineCount { get; set; }
+        public string Code { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public string Description { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=2)]
+        public System.Nullable<System.DateTime> Date { get; set; }
+    }
+
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://tempuri.org/")]
+    public class EArchiveDetailDataInfo {
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public System.DateTime SectionFirstDate { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public System.DateTime SectionLastDate { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public ConstantItem Status { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        public ConstantItem CenterStatus { get; set; }
     }
 
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://tempuri.org/")]
@@ -95,6 +116,9 @@ namespace Reel.Infrastructure.EMikroService {
     public class DocumentHeaderDataInfo {
         [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=0)]
         public System.Nullable<System.DateTime> DocumentDate { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=1)]
+        public System.Nullable<System.DateTime> DespatchDate { get; set; }
     }
 
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://tempuri.org/")]
@@ -188,13 +212,13 @@ namespace Reel.Infrastructure.EMikroService {
         public ConstantItem Status { get; set; }
 
         [System.Xml.Serialization.XmlElementAttribute(Order=11)]
+        public ConstantItem EnvelopeStatus { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=12)]
         public System.Nullable<System.DateTime> EnvelopeCreateDate { get; set; }
 
-        [System.Xml.Serialization.XmlElementAttribute(Order=12)]
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=13)]
         public System.Nullable<System.DateTime> EnvelopeDate { get; set; }
-
-        [System.Xml.Serialization.XmlElementAttribute(Order=13)]
-        public ConstantItem EnvelopeStatus { get; set; }
 
         [System.Xml.Serialization.XmlElementAttribute(Order=14)]
         public ResponseDataInfo[] Responses { get; set; }
@@ -257,33 +281,6 @@ namespace Reel.Infrastructure.EMikroService {
 
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://tempuri.org/")]
     public enum ReferenceContentType {
-    }
-
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://tempuri.org/")]
-    public class ResponseDataInfo {
-        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
-        public string Code { get; set; }
-
-        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
-        public string Description { get; set; }
-
-        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
-        public System.DateTime Date { get; set; }
-    }
-
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://tempuri.org/")]
-    public class EArchiveDetailDataInfo {
-        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
-        public ConstantItem Status { get; set; }
-
-        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
-        public ConstantItem CenterStatus { get; set; }
-
-        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
-        public System.DateTime SectionFirstDate { get; set; }
-
-        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
-        public System.DateTime SectionLastDate { get; set; }
     }
 
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://tempuri.org/")]

@@ -1,5 +1,4 @@
 using Reel.Infrastructure.EMikroService;
-using UblTr.MainDoc;
 using ZallaNix.OrtakTanimlar;
 using ZallaNix.Sistem.Operasyonlar;
 using static JalmeRia.Params;
@@ -24,6 +23,7 @@ using System.ServiceModel;
 using System.Text;
 using System.Linq;
 using System.Xml.Serialization;
+using UblTr.MainDoc;
 
 namespace ZallaNix.SatınAlmaYonetimi.Raporlar
 {
