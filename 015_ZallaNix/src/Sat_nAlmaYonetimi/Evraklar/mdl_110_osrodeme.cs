@@ -282,6 +282,13 @@ namespace ZallaNix.SatınAlmaYonetimi.Evraklar
             Ödeme = Banka,
             [Description("3- Çek")]
             Teminat = Cek,
+            // FASON, PROFORMA, PROFORMA_VADELI: numbers not given by the code, appended after the last member.
+            [Description("4- Fason")]
+            FASON = 3,
+            [Description("5- Proforma")]
+            PROFORMA = 4,
+            [Description("6- Proforma Vadeli")]
+            PROFORMA_VADELI = 5,
         }
 
         public enum ODEMETIPLERI : int
@@ -300,6 +307,13 @@ namespace ZallaNix.SatınAlmaYonetimi.Evraklar
             Belirlenmedi = Undefined,
             [Description("1- Ön Ödeme")]
             Ödeme = OnOdeme,
+            // PEŞİN_ÖDEME, PEŞİNAT, VADELİ_ÖDEME: numbers not given by the code, appended after the last member.
+            [Description("5- Peşin Ödeme")]
+            PEŞİN_ÖDEME = 4,
+            [Description("6- Peşinat")]
+            PEŞİNAT = 5,
+            [Description("7- Vadeli Ödeme")]
+            VADELİ_ÖDEME = 6,
         }
 
 
