@@ -3,7 +3,6 @@ namespace BririLix.MuhasebeYonetimi.Operasyonlar
     using DevExpress.XtraGrid.Columns;
     using ReelClassLibrary;
     using static ZallaNix.MuhasebeYonetimi.Operasyonlar.mdl_341;
-    using ZallaNix.MuhasebeYonetimi.Operasyonlar.mdl_325;
     using System;
     using System.Data.OleDb;
     using System.Windows.Forms;

@@ -29,7 +29,10 @@ namespace ZallaNix.FinansYonetimi.Evraklar
             [Description("Ödeme")]
             ODEME = 4,
             [Description("Döviz Alım-Satım")]
-            DOVIZ_ALIMSATIM = 5
+            DOVIZ_ALIMSATIM = 5,
+            CEK,
+            SENET,
+            KART
         }
 
         /// <summary>

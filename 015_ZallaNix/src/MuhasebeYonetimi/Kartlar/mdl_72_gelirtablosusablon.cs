@@ -38,6 +38,10 @@ namespace ZallaNix.MuhasebeYonetimi.Kartlar
             TekHesap,
             [System.ComponentModel.Description("Ara Toplam")]
             AraToplam,
+            YEKUN,
+            YARDIMCI,
+            BOSLUK,
+            ARA,
         }
 
         /// <summary>

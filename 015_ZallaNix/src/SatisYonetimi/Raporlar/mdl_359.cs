@@ -35,13 +35,13 @@ namespace ZallaNix.SatisYonetimi.Raporlar
         }
 
         /// <summary>
-        /// FATURA is set to 1, so IRSALIYE is 2. These numeric values must match the codes used
+        /// Fatura is set to 1, so Irsaliye is 2. These numeric values must match the codes used
         /// wherever EvrakTip is read from data.
         /// </summary>
         public enum EvrakTip
         {
-            FATURA = 1,
-            IRSALIYE
+            Fatura = 1,
+            Irsaliye
         }
 
         public class Data

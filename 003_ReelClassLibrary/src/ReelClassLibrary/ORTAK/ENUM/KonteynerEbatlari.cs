@@ -14,6 +14,8 @@ namespace ReelClassLibrary.ORTAK.ENUM
         [Description("40HC")]
         HC40 = 3,
         [Description("LCL")]
-        LCL = 4
+        LCL = 4,
+        OtuzOnbir,
+        Dtr
     }
 }

@@ -12,7 +12,6 @@ using BririLix.SharedForms;
 using DevExpress.XtraGrid.Views.Grid;
 using TeldaRia.Utilities;
 using static TeldaRia.Tools;
-using static ZallaNix.FinansYonetimi.REELFINANS.Kartlar.mdl_13_yetkigruplari;
 using ZallaNix.FinansYonetimi.REELFINANS.Kartlar;
 using ZallaNix.FinansYonetimi.Evraklar;
 using TeldaRia;
