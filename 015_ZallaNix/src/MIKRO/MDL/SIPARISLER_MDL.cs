@@ -16,7 +16,7 @@ using System.Linq;
 
 namespace ZallaNix.MIKRO.MDL
 {
-    public class SIPARISLER_MDL
+    public partial class SIPARISLER_MDL
     {
         public DefaultReturn EvrakSiraAl(Oturum o, string seri, SIPARISTIPI siptip, SIPARISCINS sipcins)
         {
