@@ -1,18 +1,17 @@
 using System.Windows.Forms;
-using DevExpress.XtraEditors;
 
+// The window the e-document lists open to show a document's HTML view in its webBrowser.
 namespace BririLix.SatinalmaYonetimi.Raporlar
 {
-    /// <summary>
-    /// Shows an e-invoice/e-dispatch document's HTML: the callers set webBrowser.DocumentText and open it as a dialog.
-    /// </summary>
-    public class frm_203_webform : XtraForm
+    public class frm_203_webform : DevExpress.XtraEditors.XtraForm
     {
         public WebBrowser webBrowser;
 
         public frm_203_webform()
         {
-            webBrowser = new WebBrowser { Dock = DockStyle.Fill, Name = "webBrowser" };
+            webBrowser = new WebBrowser();
+            webBrowser.Dock = DockStyle.Fill;
+            webBrowser.Name = "webBrowser";
             Controls.Add(webBrowser);
             Name = "frm_203_webform";
         }

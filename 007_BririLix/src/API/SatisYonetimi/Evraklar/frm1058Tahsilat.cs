@@ -1,35 +1,14 @@
-using DevExpress.XtraEditors;
-
+// The collection screen frm1058Add opens, empty or for the current account and total shown; nothing in the first commit says what it shows.
 namespace BririLix.API.SatisYonetimi.Evraklar
 {
-    /// <summary>
-    /// Collection window of the quick sale (1058): opened empty, or after a sale with the customer,
-    /// its address and the sale's grand total.
-    /// </summary>
-    public class frm1058Tahsilat : XtraForm
+    public class frm1058Tahsilat : DevExpress.XtraEditors.XtraForm
     {
-        public string CariKod { get; }
-        public string CariUnvan { get; }
-        public string Il { get; }
-        public string Ilce { get; }
-        public string Adres { get; }
-        public string AdresDetay { get; }
-        public decimal Tutar { get; }
-
         public frm1058Tahsilat()
         {
-            Text = "Tahsilat";
         }
 
-        public frm1058Tahsilat(string cariKod, string cariUnvan, string il, string ilce, string adres, string adresDetay, decimal tutar) : this()
+        public frm1058Tahsilat(string cariKod, string cariUnvan, string il, string ilce, string adres, string adresAciklama, decimal tutar)
         {
-            CariKod = cariKod;
-            CariUnvan = cariUnvan;
-            Il = il;
-            Ilce = ilce;
-            Adres = adres;
-            AdresDetay = adresDetay;
-            Tutar = tutar;
         }
     }
 }
