@@ -33,15 +33,15 @@ namespace BririLix.Valtavo.Kartlar
                     return;
                 }
 
-                // Select is the placeholder entry, so every plan line must have a real payment
+                // Undefined is the placeholder entry, so every plan line must have a real payment
                 // type chosen.
-                if (_dataOdemePlani.Any(x => x.OdemeTipi == ZallaNix.Valtavo.Kartlar.mdl446.TIP.Select))
+                if (_dataOdemePlani.Any(x => x.OdemeTipi == ZallaNix.Valtavo.Kartlar.mdl446.ODEMETIPLERI.Undefined))
                 {
                     _tl.ShowWarningMessage(this, this.Text, "Ödeme Tipini Belirtiniz!");
                     return;
                 }
 
-                if (_dataOdemePlani.Any(x => x.OdemeCinsi == ZallaNix.Valtavo.Kartlar.mdl446.CINS.Select))
+                if (_dataOdemePlani.Any(x => x.OdemeCinsi == ZallaNix.Valtavo.Kartlar.mdl446.CINS.Undefined))
                 {
                     _tl.ShowWarningMessage(this, this.Text, "Ödeme Cinsi Belirtiniz!");
                     return;

@@ -57,14 +57,14 @@ namespace BririLix.Valtavo.Kartlar
             // no purchase rows, Sum gives 0.
             var sum = _dataSatinAlma.Sum(x => x.KdvDahilTutar);
 
-            // New rows start as cash, dated now, with an empty description; the user edits them in
-            // the grid afterwards.
+            // New rows start with no payment type or kind chosen, dated now, with an empty description;
+            // the user picks them in the grid afterwards.
             _dataOdemePlani.Add(new OdemePlani
             {
                 Aciklama = string.Empty,
                 OdemeTarihi = DateTime.Now,
-                OdemeCinsi =  CINS.ISIM,
-                OdemeTipi = ODEMETIPLERI.PESIN,
+                OdemeCinsi =  CINS.Undefined,
+                OdemeTipi = ODEMETIPLERI.Undefined,
                 Doviz =  cmbTedarikciDoviz.Text,
                 DovizNo = cmbTedarikciDoviz.SelectedIndex,
                 ToplamTutar = sum

@@ -1,7 +1,6 @@
 using DevExpress.XtraGrid.Views.Grid;
 using ReelClassLibrary;
 using ReelClassLibrary.MIKRO.ORTAK;
-using WelmeVia;
 using WelmeVia.MIKRO.Ortak;
 using static ZallaNix.Valtavo.Kartlar.mdl446;
 using static ZallaNix.Valtavo.Kartlar.mdl457;

@@ -19,6 +19,8 @@ namespace ZallaNix.UretimYonetimi.Operasyonlar
     /// </summary>
     public class mdl_182_PO_Yazdirma : BaseModel
     {
+        /// <summary>Menu number of this screen, under which its parameters are read.</summary>
+        public enum p182_POYazdirma { Projection = 182 }
         /// <summary>
         /// One serial-number row chosen for quality marking or label printing; only Serino is read
         /// by KaliteKontrolLokal and YazdirLokal.

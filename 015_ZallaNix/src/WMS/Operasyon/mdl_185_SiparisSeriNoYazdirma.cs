@@ -14,6 +14,8 @@ namespace ZallaNix.WMS.Operasyon
 {
 	public class mdl_185_SiparisSeriNoYazdirma : ZallaNix.OrtakTanimlar.BaseModel
 	{
+		/// <summary>Menu number of this screen, as the parameters (ParametreOku(o,185,...)) are read under it.</summary>
+		public enum p185_SiparisSeriNoYazdirma { Projection = 185 }
 		public mdl_185_SiparisSeriNoYazdirma(TeldaRia.Utilities.Oturum o, TeldaRia.Utilities.SessionUser session) : base(o, session)
 		{
 		}

@@ -31,6 +31,47 @@ namespace ReelClassLibrary.ORTAK.ENUM
         [Description("Otomatik Kapatıldı")]
         Otomatik = 110,
         [Description("99-İptal")]
-        Iptal = 200
+        Iptal = 200,
+        // The screens name the members below; nothing in the code gives their stored numbers, so they
+        // follow on from Iptal.
+        OtomatikKapatildi,
+        Silinmis,
+        Yeni,
+        TedarikciTeklifGirildi,
+        KarOraniHesabaGonderildi,
+        KarOraniOnaylandi,
+        KarOraniReddedildi,
+        FiyatOnayiBekleniyor,
+        FiyatOnaylandi,
+        ValtavoOlustu,
+        ValtavoOnaylandi,
+        TedarikciSiparisAcildi,
+        TedarikciTeslimatGirisYapildi,
+        TedarikciTeslimatKontrolEdildi,
+        ProformaTeslimatGirisYapildi,
+        ProformaTeslimatKontroluYapildi,
+        GumrukCikisiYapildi,
+        ValtavoTeslimEdildi,
+        Kapandi,
+        OtomatikKapatma,
+        Kapatildi,
+        IptalEdildi,
+        UretimSiparisiAcildi,
+        FizikiUretimBasladi,
+        PlanlamaYapildi,
+        KismiUretimYapildi,
+        TamamlandiYurtdisiTeslimatUygun,
+        KismiSevk,
+        TamamlandiYurticiTeslimatUygun,
+        SiparisKapatildi,
+        SiparisVerildi,
+        UrunHazir,
+        UrunYuklendi,
+        MalKabulTamamlandi,
+        FaturaBelgeAlindi,
+        MusteriyeUrunTeslimEdildi,
+        MusteriIrsaliyeKesimdeSorunVar,
+        Tamamlandı,
+        SiparisIptal
     }
 }

@@ -36,7 +36,8 @@ namespace ReelClassLibrary.ORTAK.ENUM
 
         // The lists the order modules name and nothing numbers; they follow the last.
         MENUKARTI = 8,
-        OTV = 9
+        OTV = 9,
+        OZELLISTE = 10
 
     }
 }

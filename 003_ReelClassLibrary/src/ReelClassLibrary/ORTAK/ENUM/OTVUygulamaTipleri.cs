@@ -48,7 +48,17 @@ namespace ReelClassLibrary.ORTAK.ENUM
         KarisikTutar = Alisvesatistayuzdeyle,
         Uygulanmiyor = Yok,
         OTVYok = Yok,
-        Otv_Uygulanmaz = Yok
+        Otv_Uygulanmaz = Yok,
+        Islemez = Yok,
+        // The stock card screens name the members below; nothing in the code gives their stored
+        // numbers, so they follow on from the last one.
+        Tutar = 7,
+        Oran = 8,
+        Orana_Göre = 9,
+        ReferansPankurUygulanan = 10,
+        ReferansPankartUygulanan = 11,
+        ReferansPankurDara = 12,
+        ReferansPankartDara = 13
     }
 
 }
