@@ -159,6 +159,8 @@ namespace BririLix.StokYonetimi.Evraklar
                 Obj1.EVRAK_BILGILERI.EvrakSeri = uC_StokVirmanEvrak.EvrakSeri;
                 Obj1.EVRAK_BILGILERI.EvrakSira = uC_StokVirmanEvrak.EvrakSira;
                 Obj1.EVRAK_BILGILERI.EvrakTarihi = uC_StokVirmanEvrak.EvrakTarihi;
+                Obj1.EVRAK_BILGILERI.VirmanCins = virmancins;
+                Obj1.EVRAK_BILGILERI.VirmanEvraktip = virmantip;
                 Obj1.SATIR_BILGILERI = uC_StokVirmanGrid.dsdata;
                 DefaultReturn dr = mdlvirman.EvrakKaydet(Utilities.Oturum.o, Obj1);
                 if (!dr.Basarili)

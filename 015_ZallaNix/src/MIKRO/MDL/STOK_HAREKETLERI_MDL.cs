@@ -10,7 +10,7 @@ namespace ZallaNix.MIKRO.MDL
     /// Data access for stock movement documents (STOK_HAREKETLERI). A document is identified by
     /// series (seri), sequence number (sira), document type and kind.
     /// </summary>
-    public class STOK_HAREKETLERI_MDL
+    public partial class STOK_HAREKETLERI_MDL
     {
         /// <summary>
         /// Proposes the next sequence number of a series for one document type and kind, as the

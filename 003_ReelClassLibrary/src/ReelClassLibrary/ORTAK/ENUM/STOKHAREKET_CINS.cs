@@ -56,6 +56,19 @@ namespace ReelClassLibrary.ORTAK.ENUM
         [Description("Sarf")]
         SARF_CIKIS = Sarf,
         [Description("Toptan")]
-        SIPARISDEN_GIRIS = Toptan
+        SIPARISDEN_GIRIS = Toptan,
+        [Description("Stok Virman")]
+        VIRMA = StokVirman,
+        // A sales invoice is a wholesale one; the sample screen and its header control name the
+        // same kind under two names.
+        [Description("Toptan")]
+        FATURA_SATIS = Toptan,
+        [Description("Toptan")]
+        NUMUNE_ÇIKIŞI = FATURA_SATIS,
+        // Missing/surplus products are a stock count adjustment.
+        [Description("Sayım")]
+        DUZENLEME = Sayım,
+        [Description("Sayım")]
+        ENVANTER_FAZLASI = Sayım
     }
 }

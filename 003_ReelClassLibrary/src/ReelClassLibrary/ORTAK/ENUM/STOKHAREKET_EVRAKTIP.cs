@@ -55,6 +55,15 @@ namespace ReelClassLibrary.ORTAK.ENUM
         [Description("Stok Virman Fişi")]
         VIRMAMAN = StokVirmanFisi,
         [Description("Depolar Arası Nakliye Fişi")]
-        NAKLIYE_HAREKETI = DepolarArasiNakliyeFisi
+        NAKLIYE_HAREKETI = DepolarArasiNakliyeFisi,
+        [Description("Stok Virman Fişi")]
+        Depolar_arasi_Virman_Fisi = StokVirmanFisi,
+        // The sample (numune) and missing/surplus documents: nothing in the code gives their stored
+        // numbers, so they follow the last; each screen and the header control it uses name the
+        // same type under two names.
+        NORMAL = 18,
+        NORMAL_EVRAK = NORMAL,
+        EKSIKFAZLA = 19,
+        ENVANTER = EKSIKFAZLA
     }
 }
