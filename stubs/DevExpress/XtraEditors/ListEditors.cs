@@ -530,7 +530,10 @@ namespace DevExpress.XtraEditors
             if (img == null) return null;
             using (var ms = new System.IO.MemoryStream()) { img.Save(ms, System.Drawing.Imaging.ImageFormat.Png); return ms.ToArray(); }
         }
-        public void LoadImage() { using (var d = new OpenFileDialog()) if (d.ShowDialog(this) == DialogResult.OK) EditValue = Image.FromFile(d.FileName); }
+        private string _loadedImageLocation = string.Empty;
+        public void LoadImage() { using (var d = new OpenFileDialog()) if (d.ShowDialog(this) == DialogResult.OK) { EditValue = Image.FromFile(d.FileName); _loadedImageLocation = d.FileName; } }
+        /// <summary>The file the last LoadImage loaded; empty when the image came another way.</summary>
+        public string GetLoadedImageLocation() { return _loadedImageLocation; }
     }
 
     public class ListBoxControl : ListBox
