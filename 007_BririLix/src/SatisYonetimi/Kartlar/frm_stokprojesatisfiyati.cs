@@ -1,10 +1,17 @@
-// A screen its caller opens and no file of the first commit holds; nothing there says what it shows.
+using System.Collections.Generic;
+using ReelClassLibrary.ORTAK.ENUM;
+using ReelClassLibrary.PririLia.SatisYonetimi.Kartlar;
+
 namespace BririLix.SatisYonetimi.Kartlar
 {
-    public class frm_stokprojesatisfiyati : DevExpress.XtraEditors.XtraForm
+    /// <summary>
+    /// Project sales-price editor opened from UC_StokProjeSatisFiyatListesi with the focused (or new) row, the list and the price type.
+    /// </summary>
+    public partial class frm_stokprojesatisfiyati : DevExpress.XtraEditors.XtraForm
     {
-        public frm_stokprojesatisfiyati(ReelClassLibrary.PririLia.SatisYonetimi.Kartlar.LANVEVIK_SATIS_PROJE_FIYATLARI satis, System.Collections.Generic.List<ReelClassLibrary.PririLia.SatisYonetimi.Kartlar.LANVEVIK_SATIS_PROJE_FIYATLARI> dataSource, ReelClassLibrary.ORTAK.ENUM.SATISFIYATTIPLERI tip)
+        public frm_stokprojesatisfiyati(LANVEVIK_SATIS_PROJE_FIYATLARI satir, List<LANVEVIK_SATIS_PROJE_FIYATLARI> dataSource, SATISFIYATTIPLERI tip)
         {
+            Name = "frm_stokprojesatisfiyati";
         }
     }
 }

@@ -32,6 +32,25 @@ namespace ReelClassLibrary.ORTAK.ENUM
         Otomatik = 110,
         [Description("99-İptal")]
         Iptal = 200,
+        // Statuses the order operation (108) and quality control (412) screens name; nothing gives their numbers,
+        // so they follow Iptal, each its own number (108 keys a dictionary by value).
+        DepodayaGitti,
+        Acik,
+        SiparisGirisiYapildi,
+        SiparisOnaylandi,
+        SoganYildirmaApplied,
+        SoganYildirmaOnaylandi,
+        UretimOnaylandi,
+        UretimPlanlanacak,
+        Kapali,
+        devam,
+        test,
+        kontrol,
+        ambalaj,
+        test_red,
+        yuklendi,
+        red,
+        otomatikkapatildi,
         // The screens name the members below; nothing in the code gives their stored numbers, so they
         // follow on from Iptal.
         OtomatikKapatildi,

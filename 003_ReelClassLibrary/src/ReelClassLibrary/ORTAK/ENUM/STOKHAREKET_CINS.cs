@@ -57,6 +57,16 @@ namespace ReelClassLibrary.ORTAK.ENUM
         SARF_CIKIS = Sarf,
         [Description("Toptan")]
         SIPARISDEN_GIRIS = Toptan,
+        [Description("Toptan")]
+        CIKIS = Toptan,
+        [Description("Toptan")]
+        STOK_CIKIS_IRSALIYESI = Toptan,
+        [Description("İthalat-İhracat")]
+        ISINIR = IthalaIhracat,
+        [Description("Transfer")]
+        DEPOLAR_ARASI_SEVK_IRSALIYESI = Transfer,
+        [Description("Transfer")]
+        STOKHAREKETCINS_TRANSFER = Transfer,
         [Description("Stok Virman")]
         VIRMA = StokVirman,
         // A sales invoice is a wholesale one; the sample screen and its header control name the
