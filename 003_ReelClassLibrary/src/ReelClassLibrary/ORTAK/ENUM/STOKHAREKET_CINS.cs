@@ -68,6 +68,17 @@ namespace ReelClassLibrary.ORTAK.ENUM
         [Description("Transfer")]
         STOKHAREKETCINS_TRANSFER = Transfer,
         [Description("Stok Virman")]
-        VIRMA = StokVirman
+        VIRMA = StokVirman,
+        // A sales invoice is a wholesale one; the sample screen and its header control name the
+        // same kind under two names.
+        [Description("Toptan")]
+        FATURA_SATIS = Toptan,
+        [Description("Toptan")]
+        NUMUNE_ÇIKIŞI = FATURA_SATIS,
+        // Missing/surplus products are a stock count adjustment.
+        [Description("Sayım")]
+        DUZENLEME = Sayım,
+        [Description("Sayım")]
+        ENVANTER_FAZLASI = Sayım
     }
 }
