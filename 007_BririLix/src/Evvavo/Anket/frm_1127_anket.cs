@@ -1,6 +1,7 @@
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using TeldaRia;
+using ZallaNix.Evvavo.Anket;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -4,6 +4,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using Newtonsoft.Json;
 using BririLix.SharedForms;
 using TeldaRia;
+using ZallaNix.Evvavo.Anket;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
