@@ -642,14 +642,14 @@ namespace BririLix.Sistem
                 case 239: return typeof(frm239List);
                 case 240: return typeof(frm_240_SatisAlgoritmaRaporu);
                 case 241: return typeof(frm_241_SeferListesi);   
-                case 242: return typeof(BririLix.API.DisTicaretYonetimi.Operasyonlar.frm242Add);
+                case 242: return typeof(frm_242_GumrukOperasyonu);
                 case 243: return typeof(frm_243_SatisAlgoritmaGerceklesenRaporu);
                 case 244: return typeof(frm244List);
                 case 245: return typeof(frm_245_IthalatMasrafIsimleri);
                 case 246: return typeof(frm246List);
                 case 247: return typeof(frm_247_SatinalmaSiparis);
                 case 248: return typeof(frm_248_POSeriNoDurumRaporu);
-                case 249: return typeof(BririLix.API.DisTicaretYonetimi.Operasyonlar.frm242Add);
+                case 249: return typeof(frm_242_GumrukOperasyonu);
                 case 250: return typeof(frm250List);
                 case 251: return typeof(frm_242_AntreDepo);
                 case 252: return typeof(frm_252_IthalatDetayRapor);
