@@ -109,7 +109,7 @@ namespace BririLix.Entegrasyon
             // The e-archive grid shows only rows whose InvoiceType is EArsivFatura. The
             // null-conditional leaves the grid empty when GetOrders returned null after a failed
             // request.
-            gridControlMarketOrder.DataSource = _dataOrderList?.Where(x => x.InvoiceType == InvoiceTypes.EARSIV);
+            gridControlMarketOrder.DataSource = _dataOrderList?.Where(x => x.InvoiceType == (byte)InvoiceTypes.EARSIV);
             // Columns are best-fitted only while IsAppearanceExist is false, so a stored layout is
             // not overwritten by automatic widths.
             if (!IsAppearanceExist)
@@ -121,7 +121,7 @@ namespace BririLix.Entegrasyon
         {
             gridControlMarketOrderInvoice.DataSource = null;
             // This grid is limited to EFatura rows; the list is dereferenced without a null check.
-            gridControlMarketOrderInvoice.DataSource = _dataOrderListEFatura.Where(x => x.InvoiceType == InvoiceTypes.EFATURA);
+            gridControlMarketOrderInvoice.DataSource = _dataOrderListEFatura.Where(x => x.InvoiceType == (byte)InvoiceTypes.EFATURA);
             if (!IsAppearanceExist)
             {
                 gridViewMarketOrderInvoice.BestFitColumns();

@@ -177,6 +177,7 @@ namespace DevExpress.XtraBars.Ribbon
         public string Text { get; set; }
         public object Tag { get; set; }
         public bool Visible { get { return visible; } set { visible = value; Page?.Ribbon?.Build(); } }
+        public bool Enabled { get; set; } = true;
         public bool AllowTextClipping { get; set; }
         public bool ShowCaptionButton { get; set; }
         public DefaultBoolean CaptionButtonVisible { get; set; }
