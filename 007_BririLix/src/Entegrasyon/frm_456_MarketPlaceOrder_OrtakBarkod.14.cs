@@ -104,9 +104,9 @@ namespace BririLix.Entegrasyon
                 TrackingNumber = string.Empty;
 
                 // Settings are matched by the provider name, upper-cased and passed through
-                // ToTurkishToSpace. DataSetCargo is read below with no null check, so every
+                // TurkishCharacterToEnglish. DataSetCargo is read below with no null check, so every
                 // selected row's provider needs a settings entry with that code.
-                var DataSetCargo = DataSetCargoFirma.Where(x => x.CargoCompanyCode == item.CargoProviderName.ToUpper().ToTurkishToSpace()).FirstOrDefault();
+                var DataSetCargo = DataSetCargoFirma.Where(x => x.CargoCompanyCode == item.CargoProviderName.ToUpper().TurkishCharacterToEnglish()).FirstOrDefault();
 
                 var _mngkargo = new MngKargoService();
                 var _sukargo = new SuratKargoService();
@@ -137,13 +137,13 @@ namespace BririLix.Entegrasyon
                 // whose tracking number starts with "734" and PttAvm rows starting with "624". All
                 // other rows print KARGO_TRN without creating a barcode. CargoTrackingNumber must
                 // not be null here.
-                if (item.CargoTrackingNumber.StartsWith("734") && item.MarketPlaceType == MarketPlaceTypes.Hepsiburada
-                    || item.CargoTrackingNumber.StartsWith("624") && item.MarketPlaceType == MarketPlaceTypes.PTTAvm)
+                if (item.CargoTrackingNumber.StartsWith("734") && item.MarketPlaceType == (byte)MarketPlaceTypes.Hepsiburada
+                    || item.CargoTrackingNumber.StartsWith("624") && item.MarketPlaceType == (byte)MarketPlaceTypes.PTTAvm)
                 {
                     // For HepsiBurada only, the order is re-read from the marketplace before a
                     // barcode is created. The row is skipped if a micro-export invoice is missing,
                     // the tracking number changed, the status is not active, or the SKU differs.
-                    if (item.MarketPlaceType == MarketPlaceTypes.Hepsiburada)
+                    if (item.MarketPlaceType == (byte)MarketPlaceTypes.Hepsiburada)
                     {
                         var _HepsiBuradaService = new HepsiBuradaService();
                         var _TrendyolWService = new TrendyolService();
@@ -260,11 +260,11 @@ namespace BririLix.Entegrasyon
                     request.Recipient.DistrictName = item.DeliveryAddressDistrict;
 
                     // Marketplace types not listed here leave MarketPlaceShortCode unset.
-                    if (item.MarketPlaceType == MarketPlaceTypes.Hepsiburada)
+                    if (item.MarketPlaceType == (byte)MarketPlaceTypes.Hepsiburada)
                         request.Order.MarketPlaceShortCode = "12";
-                    else if (item.MarketPlaceType == MarketPlaceTypes.PTTAvm)
+                    else if (item.MarketPlaceType == (byte)MarketPlaceTypes.PTTAvm)
                         request.Order.MarketPlaceShortCode = "13";
-                    else if (item.MarketPlaceType == MarketPlaceTypes.Shopify)
+                    else if (item.MarketPlaceType == (byte)MarketPlaceTypes.Shopify)
                         request.Order.MarketPlaceShortCode = "14";
 
                     // The marketplace tracking number is sent both as the reference and as the
@@ -492,7 +492,7 @@ namespace BririLix.Entegrasyon
                 {
                     // These rows already carry a usable tracking number. No barcode is created,
                     // and the plain KARGO_TRN layout is printed.
-                    if (item.MarketPlaceType == MarketPlaceTypes.Hepsiburada)
+                    if (item.MarketPlaceType == (byte)MarketPlaceTypes.Hepsiburada)
                     {
                         var _HepsiBuradaService = new HepsiBuradaService();
                         var _TrendyolWService = new TrendyolService();
@@ -709,7 +709,7 @@ namespace BririLix.Entegrasyon
                 // Runs after either branch, for HepsiBurada rows that were not skipped. It sets
                 // the package to Picking with one line for this item. The outcome does not change
                 // the row's Basarili or Sonuc.
-                if (item.MarketPlaceType == MarketPlaceTypes.Hepsiburada)
+                if (item.MarketPlaceType == (byte)MarketPlaceTypes.Hepsiburada)
                 {
                     var _HepsiBuradaService = new HepsiBuradaService();
                     var _TrendyolWService = new TrendyolService();

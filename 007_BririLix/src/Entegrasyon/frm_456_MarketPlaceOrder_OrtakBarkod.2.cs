@@ -22,6 +22,16 @@ namespace BririLix.Entegrasyon
 {
     public partial class frm_456_MarketPlaceOrder_OrtakBarkod : DevExpress.XtraBars.Ribbon.RibbonForm
     {
+        /// <summary>
+        /// The menu parameters SetParameters reads, under the setting numbers the sibling screens read for the same values.
+        /// </summary>
+        private static class Parameters
+        {
+            public const TeldaRia.enumarations.ParametreNo EtiketYazdirma = TeldaRia.enumarations.ParametreNo.Yazdirilsinmi;
+            public const TeldaRia.enumarations.ParametreNo Basta_Miktar = TeldaRia.enumarations.ParametreNo.TasarımdaMiktarOndeYazdırılsınmı;
+            public const TeldaRia.enumarations.ParametreNo StokHareketKontrol = TeldaRia.enumarations.ParametreNo.StokKontrolYapilsin;
+        }
+
         public void SetParameters()
         {
             // Every parameter below keeps its current field value when its entry is missing from

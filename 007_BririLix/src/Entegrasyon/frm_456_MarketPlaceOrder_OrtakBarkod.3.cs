@@ -100,6 +100,34 @@ namespace BririLix.Entegrasyon
             TYazidrma = false;
         }
 
+        /// <summary>
+        /// Prints every group the summary grid shows (TYazidrma batch); a group whose package is
+        /// still to be chosen opens the package panel and stops the batch.
+        /// </summary>
+        private void barButtonItem1_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            FYazidrma = false;
+            TYazidrma = true;
+            for (int i = 0; i < gridViewOzet.RowCount; i++)
+            {
+                var odr = (Ozet)gridViewOzet.GetRow(i);
+                foreach (var h in odr.Detay)
+                {
+                    h.sec = true;
+                }
+                gridViewOzet.FocusedRowHandle = i;
+                gridViewOzet_FocusedRowChanged(null, null);
+                if (odr.Detay.Where(x => x.sec == true && x.PaketMi == true && Tools.getstring(x.Paket) == "").Count() > 0)
+                {
+                    btnPaketBilgisi_ItemClick(null, null);
+                    return;
+                }
+                btnYazdir_ItemClick(null, null);
+            }
+            FYazidrma = false;
+            TYazidrma = false;
+        }
+
         private void btnPaketBöl_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             gridViewCokluSatir.PostEditor();
