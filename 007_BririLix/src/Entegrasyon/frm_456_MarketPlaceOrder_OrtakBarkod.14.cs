@@ -163,7 +163,7 @@ namespace BririLix.Entegrasyon
                         getByOrderNumberParameter.OrderParameter = new OrderParameter { OrderNumber = item.OrderNumber, PaketNumber = item.PackageNumber, OrderId = item.OrderId };
                         getByOrderNumberParameter.User = new UserDto { MerchantId = item.MerchantId, ApiKey = item.ApiKey, ApiSecret = item.ApiSecret };
 
-                        IDataResult<MarketPlaceOrderDto> getMarketPlaceOrderResult = _marketPlaceManagementService.GetByOrderNumber(getByOrderNumberParameter);
+                        IDataResult<MarketPlaceOrder> getMarketPlaceOrderResult = _marketPlaceManagementService.GetByOrderNumber(getByOrderNumberParameter);
                         if (!getMarketPlaceOrderResult.Success)
                         {
                             item.Sonuc = "Siparis  Bilgileri Cekilemedi" + getMarketPlaceOrderResult.Message;
@@ -296,7 +296,7 @@ namespace BririLix.Entegrasyon
                     var barkod = pttBarkod.Sonuc.ToString();
                     // The check digit is appended after the barcode base to form
                     // AdditionalContent2.
-                    string checkDigit = CalculateCheckDigit(barkod);
+                    string checkDigit = CalculateCheckDigit(barkod).ToString();
                     request.AdditionalContent2 = barkod + checkDigit;
 
                     // Takes the first character of Firma, so Firma must be non-empty. For example,
@@ -512,7 +512,7 @@ namespace BririLix.Entegrasyon
                         getByOrderNumberParameter.OrderParameter = new OrderParameter { OrderNumber = item.OrderNumber, PaketNumber = item.PackageNumber, OrderId = item.OrderId };
                         getByOrderNumberParameter.User = new UserDto { MerchantId = item.MerchantId, ApiKey = item.ApiKey, ApiSecret = item.ApiSecret };
 
-                        IDataResult<MarketPlaceOrderDto> getMarketPlaceOrderResult = _marketPlaceManagementService.GetByOrderNumber(getByOrderNumberParameter);
+                        IDataResult<MarketPlaceOrder> getMarketPlaceOrderResult = _marketPlaceManagementService.GetByOrderNumber(getByOrderNumberParameter);
 
                         // A failed fetch skips the row without setting a message, unlike the PTT
                         // branch.
