@@ -8,7 +8,10 @@ packages=$(dotnet nuget locals global-packages -l | sed 's/^global-packages: *//
 runner="$packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe"
 result=$(mktemp)
 status=0
-MONO_IOMAP=all mono "$runner" tests/Reel.Tests/bin/Debug/net48/Reel.Tests.dll -noshadow -xml "$result" "$@" || status=$?
+# The screens' tests open forms, which need a display: a virtual one when there is none.
+display=()
+if [ -z "${DISPLAY:-}" ] && command -v xvfb-run >/dev/null; then display=(xvfb-run -a); fi
+MONO_IOMAP=all "${display[@]}" mono "$runner" tests/Reel.Tests/bin/Debug/net48/Reel.Tests.dll -noshadow -xml "$result" "$@" || status=$?
 python3 - "$result" <<'PY'
 import sys, xml.etree.ElementTree as ET
 a = ET.parse(sys.argv[1]).getroot().find('assembly')

@@ -10,6 +10,7 @@ using Xunit;
 
 namespace Reel.Tests
 {
+    [Collection("Oturum.o")]
     public class BririLixTests
     {
         // An API screen's request made with a run-out token logs in again at <ApiURL>/token with the

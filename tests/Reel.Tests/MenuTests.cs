@@ -7,6 +7,8 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
+using System.Windows.Forms;
 using Newtonsoft.Json;
 using PririLia;
 using TeldaRia;
@@ -18,7 +20,9 @@ using static TeldaRia.enumarations;
 namespace Reel.Tests
 {
     // The main window's menus after the login, against the SQL Server stand-in (stubs/SqlServer) with the
-    // program's own schema: the login dialog's login, then mdl_3_kullanicimenuleri's user-menu call.
+    // program's own schema: the login dialog's login, then mdl_3_kullanicimenuleri's user-menu call,
+    // and a screen opened from the menu. Oturum.o is shared with BririLixTests, so the two don't run side by side.
+    [Collection("Oturum.o")]
     public class MenuTests : IDisposable
     {
         readonly Process server;
@@ -55,13 +59,19 @@ namespace Reel.Tests
             }
         }
 
-        List<mdl_3_kullanicimenuleri.Menus> Menuler(string user, string password)
+        Oturum Giris(string user, string password)
         {
             var ayarlar = new NameValueCollection { { "sunucu", "127.0.0.1," + port }, { "masterdb", "REEL" },
                 { "sqlkullanici", "sa" }, { "sqlsifre", "x" }, { "localdencalis", "true" } };
             DefaultReturn giris = frmlogin.GirisYap(frmlogin.AyarlardanOturum(ayarlar, ApplicationPlatform.PririLiaMasaustu),
                 new ZallaNix.Sistem.mdllogin.BaseClass { dbkod = "DEMO", username = user, password = password }, out Oturum oturum);
             Assert.True(giris.Basarili, giris.Sonuc);
+            return oturum;
+        }
+
+        List<mdl_3_kullanicimenuleri.Menus> Menuler(string user, string password)
+        {
+            Oturum oturum = Giris(user, password);
             DefaultReturn sonuc = new mdl_3_kullanicimenuleri(oturum, oturum.session).KullaniciModulu();
             Assert.True(sonuc.Basarili, sonuc.Sonuc);
             return JsonConvert.DeserializeObject<List<mdl_3_kullanicimenuleri.Menus>>(sonuc.Sonuc);
@@ -86,6 +96,30 @@ namespace Reel.Tests
             var menu = menus.Single(m => m.menuno == 82);
             Assert.Equal("Satış Siparişi Çalışma Ekranı", menu.menuadi);
             Assert.Equal("Evraklar", menus.Single(m => m.id == menu.parentid).menuadi);
+        }
+
+        // Menu 3 opened as the main window opens a menu (Tools.Start, as an MDI child, with the session the
+        // login put in Oturum.o): Enter on a module name lists that module's menus from REEL_MENULER.
+        [Fact]
+        public void The_user_menus_screen_lists_a_modules_menus_from_the_database()
+        {
+            Oturum.o = Giris("ali", "1234");
+            using (var ana = new Form { IsMdiContainer = true })
+            {
+                ana.Show();
+                new BririLix.Sistem.Tools().Start(3, "Kullanıcı Menüleri", ana, true);
+                var ekran = Assert.IsType<BririLix.Sistem.Kartlar.frm_3_kullanicimenuleri>(Assert.Single(ana.MdiChildren));
+                System.Windows.Forms.Application.DoEvents();
+                var modul = ekran.Controls.Find("txtmoduladi", true).Single();
+                modul.Text = "DEPO";
+                // The Enter key in the module box, as the user gives it.
+                typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(modul, new object[] { new KeyEventArgs(Keys.Enter) });
+                var grid = (DevExpress.XtraGrid.Views.Grid.GridView)((DevExpress.XtraGrid.GridControl)ekran.Controls.Find("gridcontrolmenu", true).Single()).MainView;
+                Assert.Equal(2, grid.RowCount);
+                Assert.Equal("Veritabanı Tanıtım", grid.GetRowCellValue(0, "menuadi"));
+                Assert.Equal(7777, grid.GetRowCellValue(1, "menuno"));
+                Assert.Equal("Sistem\\Kartlar", grid.GetRowCellValue(1, "fpath"));
+            }
         }
 
         public void Dispose()

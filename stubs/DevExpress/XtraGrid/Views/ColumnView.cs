@@ -196,6 +196,8 @@ namespace DevExpress.XtraGrid.Views.Base
             PropertyDescriptorCollection props = null;
             if (rows is ITypedList tl) props = tl.GetItemProperties(null);
             else { var first = rows?.Cast<object>().FirstOrDefault(); if (first != null) props = TypeDescriptor.GetProperties(first); }
+            // An empty list still gives the columns of its item type.
+            if (props == null && rows != null) props = ListBindingHelper.GetListItemProperties(rows);
             rebuilding = true;
             try
             {
