@@ -23,39 +23,15 @@ namespace ZallaNix.MIKRO.MDL
         /// </summary>
         public DefaultReturn EvrakSiraAl(Oturum o, string seri, STOKHAREKET_EVRAKTIP sthevraktip, STOKHAREKET_CINS sthcins)
         {
-            DefaultReturn dr = new DefaultReturn();
-            try
-            {
-                using (SqlConnection cnn = new SqlConnection(o.connectionstring))
-                {
-                    cnn.Open();
-                    using (SqlCommand cmd = cnn.CreateCommand())
-                    {
-                        cmd.Connection.ChangeDatabase(Tools.getstring(o.session.erp.erpdbname));
-                        cmd.CommandText = "SELECT ISNULL(max(sth_evrakno_sira),0)+1 FROM STOK_HAREKETLERI with(nolock) where sth_evrakno_seri=@seri and sth_evraktip=@sthevraktip and sth_cins=@sthcins";
-                        cmd.Parameters.Clear();
-                        cmd.Parameters.AddWithValue("@seri", seri);
-                        cmd.Parameters.AddWithValue("@sthevraktip", (int)sthevraktip);
-                        cmd.Parameters.AddWithValue("@sthcins", (int)sthcins);
-
-                        dr.Basarili = true;
-                        dr.Sonuc = Tools.getstring(Tools.Tamsayi(cmd.ExecuteScalar()));
-                    }
-                }
-            }
-            catch (Exception err)
-            {
-                dr.Basarili = false;
-                dr.Sonuc = err.ToString();
-            }
-            return dr;
+            return Skaler(o, "SELECT ISNULL(max(sth_evrakno_sira),0)+1 FROM STOK_HAREKETLERI with(nolock) where sth_evrakno_seri=@seri and sth_evraktip=@sthevraktip and sth_cins=@sthcins",
+                "@seri", seri, "@sthevraktip", (int)sthevraktip, "@sthcins", (int)sthcins);
         }
 
         /// <summary>
         /// Runs one scalar query on the ERP database with the given parameters and returns its
         /// value as the result text.
         /// </summary>
-        private DefaultReturn Skaler(Oturum o, string sql, params object[] prm)
+        internal DefaultReturn Skaler(Oturum o, string sql, params object[] prm)
         {
             DefaultReturn dr = new DefaultReturn();
             try

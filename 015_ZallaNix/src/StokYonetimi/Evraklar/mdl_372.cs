@@ -46,31 +46,8 @@ namespace ZallaNix.StokYonetimi.Evraklar
         /// <summary>Sonuc is the sequence found, "0" when there is none in that direction.</summary>
         private DefaultReturn EvrakNoBul(Oturum o, string secim, STOKHAREKET_EVRAKTIP sthevraktip, STOKHAREKET_CINS sthcins, string seri, int sira, string kosul = "")
         {
-            DefaultReturn dr = new DefaultReturn();
-            try
-            {
-                using (SqlConnection cnn = new SqlConnection(o.connectionstring))
-                {
-                    cnn.Open();
-                    using (SqlCommand cmd = cnn.CreateCommand())
-                    {
-                        cmd.Connection.ChangeDatabase(Tools.getstring(o.session.erp.erpdbname));
-                        cmd.CommandText = secim + " FROM STOK_HAREKETLERI with(nolock) where sth_evrakno_seri=@seri and sth_evraktip=@sthevraktip and sth_cins=@sthcins" + kosul;
-                        cmd.Parameters.AddWithValue("@seri", seri ?? string.Empty);
-                        cmd.Parameters.AddWithValue("@sthevraktip", (int)sthevraktip);
-                        cmd.Parameters.AddWithValue("@sthcins", (int)sthcins);
-                        cmd.Parameters.AddWithValue("@sira", sira);
-                        dr.Basarili = true;
-                        dr.Sonuc = Tools.getstring(Tools.Tamsayi(cmd.ExecuteScalar()));
-                    }
-                }
-            }
-            catch (Exception err)
-            {
-                dr.Basarili = false;
-                dr.Sonuc = err.ToString();
-            }
-            return dr;
+            return new STOK_HAREKETLERI_MDL().Skaler(o, secim + " FROM STOK_HAREKETLERI with(nolock) where sth_evrakno_seri=@seri and sth_evraktip=@sthevraktip and sth_cins=@sthcins" + kosul,
+                "@seri", seri ?? string.Empty, "@sthevraktip", (int)sthevraktip, "@sthcins", (int)sthcins, "@sira", sira);
         }
 
         /// <summary>Reads the document through the stock movement model (see STOK_HAREKETLERI_MDL.EvrakGetir).</summary>
