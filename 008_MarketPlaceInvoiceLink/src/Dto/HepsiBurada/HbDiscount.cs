@@ -1,4 +1,5 @@
 using Newtonsoft.Json;
+using Price = Reel.Infrastructure.MarketPlaces.Dtos.HepsiBurada.Price;
 
 namespace MarketPlaceInvoiceLink.Dto.HepsiBurada
 {
