@@ -2,7 +2,6 @@ using Reel.Core.Constants.Messages;
 using DalleDex.ADO;
 using DalleDex.Structure;
 using TeldaRia;
-using Utilities = TeldaRia.Utilities;
 using System;
 using System.Data.SqlClient;
 using Newtonsoft.Json;

@@ -3,7 +3,6 @@ using Reel.Entities.ViewModels.StockModelViewModels;
 using DalleDex.ADO;
 using DalleDex.Structure;
 using TeldaRia;
-using Utilities = TeldaRia.Utilities;
 using System;
 using System.Collections.Generic;
 using System.Data;

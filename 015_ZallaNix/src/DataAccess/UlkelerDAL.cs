@@ -3,7 +3,6 @@ using Reel.Core.Constants.Messages;
 using ZallaNix.OrtakTanimlar;
 using DalleDex.Structure;
 using TeldaRia;
-using Utilities = TeldaRia.Utilities;
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;

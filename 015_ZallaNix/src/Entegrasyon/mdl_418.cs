@@ -1,6 +1,5 @@
 using ReelClassLibrary;
 using TeldaRia;
-using Utilities = TeldaRia.Utilities;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -1,5 +1,4 @@
 using TeldaRia;
-using Utilities = TeldaRia.Utilities;
 using System;
 using System.Collections.Generic;
 using System.Data;

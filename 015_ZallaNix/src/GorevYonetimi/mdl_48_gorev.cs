@@ -7,7 +7,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Data;
 using TeldaRia;
-using Utilities = TeldaRia.Utilities;
 using System.Data.SqlClient;
 
 namespace ZallaNix.GorevYonetimi

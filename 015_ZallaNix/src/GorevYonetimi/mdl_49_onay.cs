@@ -8,7 +8,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using TeldaRia;
-using Utilities = TeldaRia.Utilities;
 
 namespace ZallaNix.GorevYonetimi
 {

@@ -1,7 +1,6 @@
 using Newtonsoft.Json;
 using DalleDex.ReelBABS;
 using TeldaRia;
-using Utilities = TeldaRia.Utilities;
 using TeldaRia.Utilities;
 using System;
 using System.Collections.Generic;

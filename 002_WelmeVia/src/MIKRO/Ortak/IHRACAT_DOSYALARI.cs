@@ -6,7 +6,6 @@ using Newtonsoft.Json;
 using TeldaRia.Utilities;
 using WelmeVia;
 using TeldaRia;
-using Utilities = TeldaRia.Utilities;
 
 namespace WelmeVia.MIKRO.Ortak
 {

@@ -1,5 +1,4 @@
 using TeldaRia;
-using Utilities = TeldaRia.Utilities;
 using static TeldaRia.enumarations;
 using System;
 using System.Data.SqlClient;

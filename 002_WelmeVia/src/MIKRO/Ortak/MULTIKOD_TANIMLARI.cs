@@ -1,6 +1,5 @@
 using System;
 using TeldaRia;
-using Utilities = TeldaRia.Utilities;
 using System.Data.SqlClient;
 using TeldaRia.Utilities;
 using static TeldaRia.enumarations;

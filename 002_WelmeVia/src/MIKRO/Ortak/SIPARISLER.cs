@@ -2,7 +2,6 @@ using System;
 using System.Data.SqlClient;
 using System.Reflection;
 using TeldaRia;
-using Utilities = TeldaRia.Utilities;
 namespace WelmeVia.MIKRO.Ortak
 {
     /// <summary>

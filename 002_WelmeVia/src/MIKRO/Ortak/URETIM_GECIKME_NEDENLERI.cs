@@ -1,7 +1,6 @@
 using WelmeVia.MIKRO.V16;
 using WelmeVia.MIKRO.V17;
 using TeldaRia;
-using Utilities = TeldaRia.Utilities;
 using TeldaRia.Utilities;
 using System;
 using System.Data.SqlClient;

@@ -4,7 +4,6 @@ using System.Data;
 using TeldaRia.Utilities;
 using System.Data.Common;
 using TeldaRia;
-using Utilities = TeldaRia.Utilities;
 using System.Reflection;
 using WelmeVia.RENVILIN.V16;
 using TeldaRia.Utilities;

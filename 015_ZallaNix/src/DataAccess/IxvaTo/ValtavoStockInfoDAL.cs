@@ -3,7 +3,6 @@ using Reel.Core.Constants.Messages;
 using Reel.Entities.Concrete.IxvaTo;
 using DalleDex.Structure;
 using TeldaRia;
-using Utilities = TeldaRia.Utilities;
 using System;
 using System.Data.SqlClient;
 

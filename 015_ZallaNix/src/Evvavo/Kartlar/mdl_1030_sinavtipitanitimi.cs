@@ -7,7 +7,6 @@ using Reel.DataAccess;
 using MideBex;
 using DalleDex.Evvavo.Kartlar;
 using TeldaRia;
-using Utilities = TeldaRia.Utilities;
 using TeldaRia.Utilities;
 using System.Collections.Generic;
 using System.Data;

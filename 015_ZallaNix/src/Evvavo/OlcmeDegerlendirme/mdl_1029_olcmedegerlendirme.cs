@@ -3,7 +3,6 @@ using ZallaNix.OrtakTanimlar;
 using ZallaNix.OutSource;
 using DalleDex.Evvavo.OlcmeDegerlendirme;
 using TeldaRia;
-using Utilities = TeldaRia.Utilities;
 using static TeldaRia.enumarations;
 using System;
 using System.Collections.Generic;

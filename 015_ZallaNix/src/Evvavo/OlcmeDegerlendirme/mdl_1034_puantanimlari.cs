@@ -7,7 +7,6 @@ using Reel.Core;
 using Reel.Application;
 using DalleDex.Evvavo.Kartlar;
 using TeldaRia;
-using Utilities = TeldaRia.Utilities;
 using DalleDex.Structure;
 using TeldaRia.Utilities;
 

@@ -8,7 +8,6 @@ using Reel.Core;
 using Reel.Application;
 using DalleDex.Evvavo.Kartlar;
 using TeldaRia;
-using Utilities = TeldaRia.Utilities;
 using DalleDex.Structure;
 using TeldaRia.Utilities;
 using DalleDex.Evvavo.OlcmeDegerlendirme;

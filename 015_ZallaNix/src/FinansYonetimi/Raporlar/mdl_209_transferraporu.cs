@@ -4,7 +4,6 @@ using System.Linq;
 using System.Data;
 using System.Data.SqlClient;
 using TeldaRia;
-using Utilities = TeldaRia.Utilities;
 using ZallaNix.OrtakTanimlar;
 
 

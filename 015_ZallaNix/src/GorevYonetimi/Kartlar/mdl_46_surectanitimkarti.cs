@@ -1,6 +1,5 @@
 using DalleDex.GorevYonetim.Kartlar;
 using TeldaRia;
-using Utilities = TeldaRia.Utilities;
 using TeldaRia.Utilities;
 using System;
 using System.Data;

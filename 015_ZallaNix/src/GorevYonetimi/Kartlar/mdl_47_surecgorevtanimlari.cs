@@ -9,7 +9,6 @@ using static TeldaRia.Utilities.Oturum;
 using static TeldaRia.Tools;
 using static DalleDex.Structure.GenerateTables;
 using TeldaRia;
-using Utilities = TeldaRia.Utilities;
 
 namespace ZallaNix.GorevYonetimi.Kartlar
 {

@@ -2,7 +2,6 @@ using ZallaNix.OrtakTanimlar;
 using DalleDex.HizmetVeMasrafYonetimi.Kartlar;
 using DalleDex.Structure;
 using TeldaRia;
-using Utilities = TeldaRia.Utilities;
 using TeldaRia.Utilities;
 using System;
 using System.Collections.Generic;

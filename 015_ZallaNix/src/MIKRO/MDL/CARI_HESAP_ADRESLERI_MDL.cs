@@ -4,7 +4,6 @@ using WelmeVia.MIKRO.Ortak;
 using ZallaNix.MIKRO.MDL;
 using ZallaNix.OrtakTanimlar;
 using TeldaRia;
-using Utilities = TeldaRia.Utilities;
 using static TeldaRia.enumarations;
 using TeldaRia.Utilities;
 using System;

@@ -1,7 +1,6 @@
 using WelmeVia.MIKRO.Ortak;
 using ZallaNix.OrtakTanimlar;
 using TeldaRia;
-using Utilities = TeldaRia.Utilities;
 using TeldaRia.Utilities;
 using System;
 using System.Collections.Generic;

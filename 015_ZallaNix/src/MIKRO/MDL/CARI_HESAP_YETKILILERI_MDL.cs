@@ -1,6 +1,5 @@
 using WelmeVia.MIKRO.Ortak;
 using TeldaRia;
-using Utilities = TeldaRia.Utilities;
 using TeldaRia.Utilities;
 using System;
 using System.Data;

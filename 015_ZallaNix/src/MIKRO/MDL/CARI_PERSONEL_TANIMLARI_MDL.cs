@@ -2,7 +2,6 @@ using Newtonsoft.Json;
 using WelmeVia.MIKRO.Ortak;
 using ZallaNix.OrtakTanimlar;
 using TeldaRia;
-using Utilities = TeldaRia.Utilities;
 using static TeldaRia.enumarations;
 using TeldaRia.Utilities;
 using System;

@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using System.Linq;
 using JalmeRia;
 using TeldaRia;
-using Utilities = TeldaRia.Utilities;
 using ZallaNix.MuhasebeYonetimi.Raporlar;
 using Newtonsoft.Json;
 

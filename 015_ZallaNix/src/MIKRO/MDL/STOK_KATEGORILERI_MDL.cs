@@ -1,7 +1,6 @@
 using Newtonsoft.Json;
 using WelmeVia.MIKRO.Ortak;
 using TeldaRia;
-using Utilities = TeldaRia.Utilities;
 using static TeldaRia.enumarations;
 using System;
 using System.Collections.Generic;

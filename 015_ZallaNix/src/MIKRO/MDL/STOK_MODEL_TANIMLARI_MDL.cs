@@ -6,7 +6,6 @@ using System.Data.SqlClient;
 using ReelClassLibrary;
 using Newtonsoft.Json;
 using TeldaRia;
-using Utilities = TeldaRia.Utilities;
 using WelmeVia.MIKRO.Ortak;
 
 namespace ZallaNix.MIKRO.MDL

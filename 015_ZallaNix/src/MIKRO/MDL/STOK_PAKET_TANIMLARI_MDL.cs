@@ -6,7 +6,6 @@ using ReelClassLibrary;
 using ReelClassLibrary.MIKRO.Tables;
 using Newtonsoft.Json;
 using TeldaRia;
-using Utilities = TeldaRia.Utilities;
 using ZallaNix.OrtakTanimlar;
 
 namespace ZallaNix.MIKRO.MDL

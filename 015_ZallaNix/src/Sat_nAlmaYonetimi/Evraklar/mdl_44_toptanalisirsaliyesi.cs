@@ -6,7 +6,6 @@ using ZallaNix.SatisYonetimi.Yonetim;
 using ZallaNix.Sistem.Ortak;
 using JalmeRia;
 using TeldaRia;
-using Utilities = TeldaRia.Utilities;
 using TeldaRia.Utilities;
 using System;
 using System.Collections.Generic;

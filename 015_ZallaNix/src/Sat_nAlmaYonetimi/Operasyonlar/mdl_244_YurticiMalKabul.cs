@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using ReelClassLibrary;
 using TeldaRia;
-using Utilities = TeldaRia.Utilities;
 using WelmeVia;
 using Tools = TeldaRia.Tools;
 using WelmeVia.MIKRO.Ortak;

@@ -5,7 +5,6 @@ using static JalmeRia.Params;
 using DalleDex;
 using DalleDex.ADO;
 using TeldaRia;
-using Utilities = TeldaRia.Utilities;
 using Newtonsoft.Json;
 using Reel.Core.Utilities.Results;
 using Reel.Entities.Dtos.Earchives;

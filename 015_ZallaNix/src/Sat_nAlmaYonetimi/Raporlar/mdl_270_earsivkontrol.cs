@@ -2,7 +2,6 @@ using Reel.Infrastructure.EMikroService;
 using ZallaNix.OrtakTanimlar;
 using JalmeRia;
 using TeldaRia;
-using Utilities = TeldaRia.Utilities;
 using static TeldaRia.enumarations;
 using System;
 

@@ -5,7 +5,6 @@ using ReelOutSourceApp;
 using JalmeRia;
 using DalleDex.SatisYonetimi.Kartlar;
 using TeldaRia;
-using Utilities = TeldaRia.Utilities;
 using static TeldaRia.enumarations;
 using System;
 using System.Collections.Generic;

@@ -1,5 +1,4 @@
 using TeldaRia;
-using Utilities = TeldaRia.Utilities;
 using ReelClassLibrary;
 using DalleDex;
 using ZallaNix.OrtakTanimlar;

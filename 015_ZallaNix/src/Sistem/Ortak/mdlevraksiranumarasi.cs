@@ -2,7 +2,6 @@ using System;
 using System.Data.SqlClient;
 using System.Linq;
 using TeldaRia;
-using Utilities = TeldaRia.Utilities;
 using ReelClassLibrary;
 using DalleDex;
 using JalmeRia;

@@ -1,7 +1,6 @@
 using ReelClassLibrary.MIKRO.ORTAK;
 using ZallaNix.OrtakTanimlar;
 using TeldaRia;
-using Utilities = TeldaRia.Utilities;
 using System;
 using System.Collections.Generic;
 using System.Data;

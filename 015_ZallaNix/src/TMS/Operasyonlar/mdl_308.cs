@@ -5,7 +5,6 @@ using DalleDex;
 using DalleDex.ADO;
 using DalleDex.Structure;
 using TeldaRia;
-using Utilities = TeldaRia.Utilities;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -2,7 +2,6 @@ using Newtonsoft.Json;
 using ZallaNix.OrtakTanimlar;
 using DalleDex.StokYonetimi.Kartlar;
 using TeldaRia;
-using Utilities = TeldaRia.Utilities;
 using TeldaRia.Utilities;
 using System;
 using System.Collections.Generic;

@@ -1,7 +1,6 @@
 using ZallaNix.OrtakTanimlar;
 using DalleDex.StokYonetimi.Kartlar;
 using TeldaRia;
-using Utilities = TeldaRia.Utilities;
 using TeldaRia.Utilities;
 using System;
 using System.Data.SqlClient;

@@ -2,7 +2,6 @@ using ZallaNix.OrtakTanimlar;
 using DalleDex;
 using DalleDex.StokYonetimi.Kartlar;
 using TeldaRia;
-using Utilities = TeldaRia.Utilities;
 using TeldaRia.Utilities;
 using System;
 using System.Data.SqlClient;

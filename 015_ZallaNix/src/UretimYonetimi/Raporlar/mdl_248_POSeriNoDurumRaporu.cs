@@ -1,6 +1,5 @@
 using ZallaNix.OrtakTanimlar;
 using TeldaRia;
-using Utilities = TeldaRia.Utilities;
 using TeldaRia.Utilities;
 using System;
 using System.Data.SqlClient;

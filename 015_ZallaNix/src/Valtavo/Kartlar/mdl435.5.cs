@@ -21,7 +21,6 @@ using Reel.Entities.Enums;
 using BARKOD_TANIMLARI = WelmeVia.MIKRO.Ortak.BARKOD_TANIMLARI;
 using MULTIKOD_TANIMLARI = ReelClassLibrary.MIKRO.Tables.MULTIKOD_TANIMLARI;
 using STOKLAR = WelmeVia.MIKRO.Ortak.STOKLAR;
-using Utilities = TeldaRia.Utilities;
 
 namespace ZallaNix.Valtavo.Kartlar
 {

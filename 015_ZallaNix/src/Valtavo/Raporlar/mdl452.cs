@@ -3,7 +3,6 @@ using Reel.Core.Utilities.Results;
 using ZallaNix.Valtavo.Kartlar;
 using DalleDex.Structure;
 using TeldaRia;
-using Utilities = TeldaRia.Utilities;
 using TeldaRia.Utilities;
 using System;
 using System.Collections.Generic;

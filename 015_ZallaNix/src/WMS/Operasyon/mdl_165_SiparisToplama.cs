@@ -7,7 +7,6 @@ using DalleDex.WMS.Evraklar;
 using DalleDex.WMS.Kartlar;
 using DalleDex.WMS.Operasyon;
 using TeldaRia;
-using Utilities = TeldaRia.Utilities;
 using static TeldaRia.enumarations;
 using System;
 using System.Collections.Generic;

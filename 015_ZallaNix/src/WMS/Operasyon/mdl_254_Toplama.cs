@@ -2,7 +2,6 @@ using Newtonsoft.Json;
 using JalmeRia;
 using DalleDex.Entegrasyon.Pazaryeri;
 using TeldaRia;
-using Utilities = TeldaRia.Utilities;
 using static TeldaRia.enumarations;
 using System;
 using System.Collections.Generic;

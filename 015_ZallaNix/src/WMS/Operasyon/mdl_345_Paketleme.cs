@@ -4,7 +4,6 @@ using ZallaNix.Entegrasyon;
 using ZallaNix.OrtakTanimlar;
 using DalleDex.ADO;
 using TeldaRia;
-using Utilities = TeldaRia.Utilities;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -7,7 +7,6 @@ using System.Linq;
 using ZallaNix.OrtakTanimlar;
 using TeldaRia.Utilities;
 using TeldaRia;
-using Utilities = TeldaRia.Utilities;
 using WelmeVia;
 using static ZallaNix.WMS.Operasyon.mdl_395;
 using System.Data.SqlClient;

@@ -1,7 +1,6 @@
 using ZallaNix.OrtakTanimlar;
 using DalleDex.Evvavo.OlcmeDegerlendirme;
 using TeldaRia;
-using Utilities = TeldaRia.Utilities;
 using TeldaRia.Utilities;
 using System;
 using System.Collections.Generic;

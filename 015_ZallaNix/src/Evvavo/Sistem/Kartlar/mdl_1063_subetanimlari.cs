@@ -3,7 +3,6 @@ using ReelClassLibrary.Evvavo.Kartlar;
 using ZallaNix.OrtakTanimlar;
 using DalleDex.Evvavo.Sistem.Kartlar;
 using TeldaRia;
-using Utilities = TeldaRia.Utilities;
 using System;
 using System.Collections.Generic;
 using System.Data;

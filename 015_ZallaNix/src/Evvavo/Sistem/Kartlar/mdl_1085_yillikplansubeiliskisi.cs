@@ -2,7 +2,6 @@ using DalleDex.Structure;
 using DalleDex.Evvavo.Sistem.Kartlar;
 using DalleDex.Evvavo.Ogretmen;
 using TeldaRia;
-using Utilities = TeldaRia.Utilities;
 using System;
 using System.Collections.Generic;
 using System.Data;

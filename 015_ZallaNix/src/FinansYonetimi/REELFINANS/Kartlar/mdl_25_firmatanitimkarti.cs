@@ -1,6 +1,5 @@
 using DalleDex.Finans.REELFINANS.Kartlar;
 using TeldaRia;
-using Utilities = TeldaRia.Utilities;
 using static TeldaRia.enumarations;
 using System;
 using System.Collections.Generic;

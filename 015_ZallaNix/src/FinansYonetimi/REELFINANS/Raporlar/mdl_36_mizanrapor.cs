@@ -1,6 +1,5 @@
 using ZallaNix.FinansYonetimi.REELFINANS.Kartlar;
 using TeldaRia;
-using Utilities = TeldaRia.Utilities;
 using System;
 using System.Collections.Generic;
 using System.Data;
