@@ -78,8 +78,6 @@ namespace Reel.Entities.Enums
         IDEASOFT = IdeaSoft,
         [Description("Koctaş")]
         KocTas = Koctaş,
-        [Description("Koctaş")]
-        Koctas = Koctaş,
         [Description("Seçiniz..")]
         NULL = Undefined,
         [Description("Manuel Siparis")]

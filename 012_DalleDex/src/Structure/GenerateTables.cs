@@ -293,25 +293,6 @@ namespace DalleDex.Structure
             }
         }
 
-        /// <summary>
-        /// The given row as an entity of type T: each property of T takes the row's property of the
-        /// same name. A null row gives null.
-        /// </summary>
-        public T ToEntityModel<T>(GenerateTables entity) where T : class, new()
-        {
-            if (entity == null) return null;
-            var sonuc = new T();
-            foreach (var hedef in typeof(T).GetProperties(BindingFlags.Public | BindingFlags.Instance))
-            {
-                if (!hedef.CanWrite || hedef.GetIndexParameters().Length > 0) continue;
-                var kaynak = entity.GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance)
-                    .Where(p => p.Name == hedef.Name).OrderByDescending(p => Derinlik(p.DeclaringType)).FirstOrDefault();
-                if (kaynak == null || !kaynak.CanRead || kaynak.DeclaringType == typeof(GenerateTables)) continue;
-                hedef.SetValue(sonuc, Deger(kaynak.GetValue(entity), hedef.PropertyType));
-            }
-            return sonuc;
-        }
-
         /// <summary>The row's properties as JSON.</summary>
         public string tojson()
         {

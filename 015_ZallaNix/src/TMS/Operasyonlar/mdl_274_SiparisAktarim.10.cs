@@ -179,7 +179,7 @@ namespace ZallaNix.TMS.Operasyonlar
                 kmt.CommandText = $"select ISNULL(max(sip_evrakno_sira),0) + 1 from SIPARISLER with(nolock) where sip_evrakno_seri=@seri and sip_tip=@siptip and sip_cins=@sipcins";
                 kmt.Parameters.Clear();
                 kmt.Parameters.AddWithValue("@seri", seri);
-                kmt.Parameters.AddWithValue("@siptip", (int)MikroOrdersType.SatisSiparisi);
+                kmt.Parameters.AddWithValue("@siptip", (int)ReelClassLibrary.ORTAK.ENUM.SIPARISTIPI.AlinanSiparis);
                 kmt.Parameters.AddWithValue("@sipcins", (int)MikroOrdersKind.Siparis);
                 int SiraNo = Tools.Tamsayi(kmt.ExecuteScalar());
 
@@ -308,11 +308,11 @@ namespace ZallaNix.TMS.Operasyonlar
                 {
                     if (TMSDespatchIncomeExpenses.WithholdingRate == 0.2m) //%20
                     {
-                        siparisekle.sip_Tevkifat_turu = (byte)EInvoiceWithholdingType.WithholdingCode908;
+                        siparisekle.sip_Tevkifat_turu = (byte)TeldaRia.enumarations.TevkifatTurleri.Tevkifat210;
                     }
                     else if (TMSDespatchIncomeExpenses.WithholdingRate == 0.9m) //%90
                     {
-                        siparisekle.sip_Tevkifat_turu = (byte)EInvoiceWithholdingType.WithholdingCode801;
+                        siparisekle.sip_Tevkifat_turu = (byte)TeldaRia.enumarations.TevkifatTurleri.Tevkifat910;
                     }
                     else
                     {

@@ -329,7 +329,7 @@ namespace ZallaNix.TMS.Operasyonlar
                 sql.CommandText = "select ISNULL(max(sip_evrakno_sira),0) + 1 from SIPARISLER with(nolock) where sip_evrakno_seri=@seri and sip_tip=@siptip and sip_cins=@sipcins";
                 sql.Parameters.Clear();
                 sql.Parameters.AddWithValue("@seri", seri);
-                sql.Parameters.AddWithValue("@siptip", (int)SIPTIP.SIPARIS);
+                sql.Parameters.AddWithValue("@siptip", (int)ReelClassLibrary.ORTAK.ENUM.SIPARISTIPI.AlinanSiparis);
                 sql.Parameters.AddWithValue("@sipcins", 0);
                 int sira = Tools.Tamsayi(sql.ExecuteScalar());
 
@@ -375,7 +375,7 @@ namespace ZallaNix.TMS.Operasyonlar
                 tablesip.sip_tarih = dataSiparis.DespatchDate.Date;
 
                 tablesip.sip_teslim_tarih = dataSiparis.DespatchDate.Date;
-                tablesip.sip_tip = (int)SIPTIP.SIPARIS;
+                tablesip.sip_tip = (int)ReelClassLibrary.ORTAK.ENUM.SIPARISTIPI.AlinanSiparis;
                 tablesip.sip_cins = 0;
                 tablesip.sip_evrakno_seri = seri;
                 tablesip.sip_evrakno_sira = sira;
@@ -464,9 +464,9 @@ namespace ZallaNix.TMS.Operasyonlar
                 if (totalData.WithholdingRate > 0)
                 {
                     if (totalData.WithholdingRate == (decimal)0.2)
-                        tablesip.sip_Tevkifat_turu = (int)TevkifatTuru.TwentyPercent;
+                        tablesip.sip_Tevkifat_turu = (int)TeldaRia.enumarations.TevkifatTurleri.Tevkifat210;
                     else if (totalData.WithholdingRate == (decimal)0.9)
-                        tablesip.sip_Tevkifat_turu = (int)TevkifatTuru.NinetyPercent;
+                        tablesip.sip_Tevkifat_turu = (int)TeldaRia.enumarations.TevkifatTurleri.Tevkifat910;
                     else
                     {
                         session.erp.erpversiyon = enumarations.ErpVersions.Mikro15;
