@@ -1,9 +1,5 @@
 using System;
 using System.Data.SqlClient;
-using System.Diagnostics;
-using System.IO;
-using System.Net;
-using System.Net.Sockets;
 using TeldaRia.Utilities;
 using Xunit;
 using ZallaNix.Sistem;
@@ -14,24 +10,11 @@ namespace Reel.Tests
     // (015_ZallaNix/Sql/schema.sql): the refusals that come before the licence check.
     public class LoginTests : IDisposable
     {
-        readonly Process server;
-        readonly string data = Path.Combine(Path.GetTempPath(), "reel-login-" + Guid.NewGuid().ToString("N"));
-        readonly string connectionString;
+        readonly SqlStandIn server = new SqlStandIn("login", schema: true);
 
         public LoginTests()
         {
-            string root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../.."));
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            server = Process.Start(new ProcessStartInfo("dotnet",
-                "\"" + Path.Combine(root, "stubs/SqlServer/bin/Debug/net10.0/SqlServerStandIn.dll") + "\" " + port +
-                " --data \"" + data + "\" --init \"" + Path.Combine(root, "015_ZallaNix/Sql/schema.sql") + "\"")
-            { UseShellExecute = false, RedirectStandardOutput = true });
-            server.StandardOutput.ReadLine();
-            connectionString = "Data Source=127.0.0.1," + port + ";Initial Catalog=REEL;User ID=sa;Password=x";
-            using (var conn = new SqlConnection(connectionString))
+            using (var conn = new SqlConnection(server.ConnectionString))
             {
                 conn.Open();
                 var cmd = conn.CreateCommand();
@@ -46,7 +29,7 @@ namespace Reel.Tests
         TeldaRia.DefaultReturn Giris(string user, string password)
         {
             var session = new SessionUser { localdencalis = true, masterdb = "REEL", program = new MainProgram(), AutoUpdate = new UpdateInfo() };
-            var oturum = new Oturum { connectionstring = connectionString, session = session };
+            var oturum = new Oturum { connectionstring = server.ConnectionString, session = session };
             return new mdllogin(oturum, session).Giris(new mdllogin.BaseClass { dbkod = "DEMO", username = user, password = password });
         }
 
@@ -68,8 +51,7 @@ namespace Reel.Tests
 
         public void Dispose()
         {
-            try { server.Kill(); server.WaitForExit(5000); } catch (InvalidOperationException) { }
-            try { Directory.Delete(data, true); } catch (IOException) { }
+            server.Dispose();
         }
     }
 }

@@ -2,11 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.Data.SqlClient;
-using System.Diagnostics;
-using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
 using System.Windows.Forms;
 using Newtonsoft.Json;
@@ -25,23 +21,11 @@ namespace Reel.Tests
     [Collection("Oturum.o")]
     public class MenuTests : IDisposable
     {
-        readonly Process server;
-        readonly string data = Path.Combine(Path.GetTempPath(), "reel-menu-" + Guid.NewGuid().ToString("N"));
-        readonly int port;
+        readonly SqlStandIn server = new SqlStandIn("menu", schema: true);
 
         public MenuTests()
         {
-            string root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../.."));
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            server = Process.Start(new ProcessStartInfo("dotnet",
-                "\"" + Path.Combine(root, "stubs/SqlServer/bin/Debug/net10.0/SqlServerStandIn.dll") + "\" " + port +
-                " --data \"" + data + "\" --init \"" + Path.Combine(root, "015_ZallaNix/Sql/schema.sql") + "\"")
-            { UseShellExecute = false, RedirectStandardOutput = true });
-            server.StandardOutput.ReadLine();
-            using (var conn = new SqlConnection("Data Source=127.0.0.1," + port + ";Initial Catalog=REEL;User ID=sa;Password=x"))
+            using (var conn = new SqlConnection(server.ConnectionString))
             {
                 conn.Open();
                 var cmd = conn.CreateCommand();
@@ -61,7 +45,7 @@ namespace Reel.Tests
 
         Oturum Giris(string user, string password)
         {
-            var ayarlar = new NameValueCollection { { "sunucu", "127.0.0.1," + port }, { "masterdb", "REEL" },
+            var ayarlar = new NameValueCollection { { "sunucu", "127.0.0.1," + server.Port }, { "masterdb", "REEL" },
                 { "sqlkullanici", "sa" }, { "sqlsifre", "x" }, { "localdencalis", "true" } };
             DefaultReturn giris = frmlogin.GirisYap(frmlogin.AyarlardanOturum(ayarlar, ApplicationPlatform.PririLiaMasaustu),
                 new ZallaNix.Sistem.mdllogin.BaseClass { dbkod = "DEMO", username = user, password = password }, out Oturum oturum);
@@ -124,8 +108,7 @@ namespace Reel.Tests
 
         public void Dispose()
         {
-            try { server.Kill(); server.WaitForExit(5000); } catch (InvalidOperationException) { }
-            try { Directory.Delete(data, true); } catch (IOException) { }
+            server.Dispose();
         }
     }
 }

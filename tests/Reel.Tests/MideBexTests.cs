@@ -1,7 +1,5 @@
 using System;
 using System.Data.SqlClient;
-using System.Diagnostics;
-using System.IO;
 using System.Reflection;
 using Autofac;
 using Castle.DynamicProxy;
@@ -68,16 +66,10 @@ namespace Reel.Tests
     // over the SQL Server stand-in (the port and database the test's App.config names).
     public class MideBexStandInTests : IDisposable
     {
-        readonly Process server;
-        readonly string data = Path.Combine(Path.GetTempPath(), "reel-tms-" + Guid.NewGuid().ToString("N"));
+        readonly SqlStandIn server = new SqlStandIn("tms", port: 47814);
 
         public MideBexStandInTests()
         {
-            string root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../.."));
-            server = Process.Start(new ProcessStartInfo("dotnet",
-                "\"" + Path.Combine(root, "stubs/SqlServer/bin/Debug/net10.0/SqlServerStandIn.dll") + "\" 47814 --data \"" + data + "\"")
-            { UseShellExecute = false, RedirectStandardOutput = true });
-            server.StandardOutput.ReadLine();
             using (var conn = new SqlConnection(Reel.DataAccess.Concrete.SqlDataAccess.GetConnectionString()))
             {
                 conn.Open();
@@ -107,8 +99,7 @@ namespace Reel.Tests
 
         public void Dispose()
         {
-            try { server.Kill(); server.WaitForExit(5000); } catch (InvalidOperationException) { }
-            try { Directory.Delete(data, true); } catch (IOException) { }
+            server.Dispose();
         }
     }
 }

@@ -1,9 +1,5 @@
 using System;
 using System.Data.SqlClient;
-using System.Diagnostics;
-using System.IO;
-using System.Net;
-using System.Net.Sockets;
 using ReelClassLibrary.MIKRO.ORTAK;
 using ReelClassLibrary.ORTAK.ENUM.MikroERP;
 using TeldaRia.Utilities;
@@ -16,23 +12,12 @@ namespace Reel.Tests
     // the SQL Server stand-in (stubs/SqlServer), as WmsTests starts it.
     public class StokHareketleriMdlTests : IDisposable
     {
-        readonly Process server;
-        readonly string data = Path.Combine(Path.GetTempPath(), "reel-sth-" + Guid.NewGuid().ToString("N"));
+        readonly SqlStandIn server = new SqlStandIn("sth");
         readonly Oturum o;
 
         public StokHareketleriMdlTests()
         {
-            string root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../.."));
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            server = Process.Start(new ProcessStartInfo("dotnet",
-                "\"" + Path.Combine(root, "stubs/SqlServer/bin/Debug/net10.0/SqlServerStandIn.dll") + "\" " + port + " --data \"" + data + "\"")
-            { UseShellExecute = false, RedirectStandardOutput = true });
-            server.StandardOutput.ReadLine();
-            string connectionString = "Data Source=127.0.0.1," + port + ";Initial Catalog=REEL;User ID=sa;Password=x";
-            using (var conn = new SqlConnection(connectionString))
+            using (var conn = new SqlConnection(server.ConnectionString))
             {
                 conn.Open();
                 conn.ChangeDatabase("ERP");
@@ -48,7 +33,7 @@ namespace Reel.Tests
                 cmd.ExecuteNonQuery();
             }
             var session = new SessionUser { localdencalis = true, erp = new ErpBilgileri { erpdbname = "ERP" } };
-            o = new Oturum { connectionstring = connectionString, session = session };
+            o = new Oturum { connectionstring = server.ConnectionString, session = session };
         }
 
         [Fact]
@@ -86,8 +71,7 @@ namespace Reel.Tests
 
         public void Dispose()
         {
-            try { server.Kill(); server.WaitForExit(5000); } catch (InvalidOperationException) { }
-            try { Directory.Delete(data, true); } catch (IOException) { }
+            server.Dispose();
         }
     }
 }

@@ -1,9 +1,5 @@
 using System;
 using System.Data.SqlClient;
-using System.Diagnostics;
-using System.IO;
-using System.Net;
-using System.Net.Sockets;
 using ReelClassLibrary.ORTAK.ENUM;
 using TeldaRia.Utilities;
 using Xunit;
@@ -15,28 +11,12 @@ namespace Reel.Tests
     // stand-in (stubs/SqlServer), as LoginTests starts it.
     public class WmsTests : IDisposable
     {
-        readonly Process server;
-        readonly string data = Path.Combine(Path.GetTempPath(), "reel-wms-" + Guid.NewGuid().ToString("N"));
-        readonly string connectionString;
-
-        public WmsTests()
-        {
-            string root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../.."));
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            server = Process.Start(new ProcessStartInfo("dotnet",
-                "\"" + Path.Combine(root, "stubs/SqlServer/bin/Debug/net10.0/SqlServerStandIn.dll") + "\" " + port + " --data \"" + data + "\"")
-            { UseShellExecute = false, RedirectStandardOutput = true });
-            server.StandardOutput.ReadLine();
-            connectionString = "Data Source=127.0.0.1," + port + ";Initial Catalog=REEL;User ID=sa;Password=x";
-        }
+        readonly SqlStandIn server = new SqlStandIn("wms");
 
         [Fact]
         public void The_next_note_number_counts_only_the_series_own_type_and_kind()
         {
-            using (var conn = new SqlConnection(connectionString))
+            using (var conn = new SqlConnection(server.ConnectionString))
             {
                 conn.Open();
                 conn.ChangeDatabase("ERP");
@@ -50,7 +30,7 @@ namespace Reel.Tests
                 cmd.ExecuteNonQuery();
             }
             var session = new SessionUser { localdencalis = true, erp = new ErpBilgileri { erpdbname = "ERP" } };
-            var mdl = new mdl_153_GirisIrsaliyesi(new Oturum { connectionstring = connectionString, session = session }, session);
+            var mdl = new mdl_153_GirisIrsaliyesi(new Oturum { connectionstring = server.ConnectionString, session = session }, session);
 
             var sonuc = mdl.EvrakSiraAl("A", STOKHAREKET_EVRAKTIP.GirisIrsaliyesi, STOKHAREKET_CINS.Toptan);
             Assert.True(sonuc.Basarili, sonuc.Sonuc);
@@ -61,8 +41,7 @@ namespace Reel.Tests
 
         public void Dispose()
         {
-            try { server.Kill(); server.WaitForExit(5000); } catch (InvalidOperationException) { }
-            try { Directory.Delete(data, true); } catch (IOException) { }
+            server.Dispose();
         }
     }
 }

@@ -1,9 +1,5 @@
 using System;
 using System.Data.SqlClient;
-using System.Diagnostics;
-using System.IO;
-using System.Net;
-using System.Net.Sockets;
 using TeldaRia;
 using TeldaRia.Utilities;
 using Xunit;
@@ -16,22 +12,12 @@ namespace Reel.Tests
     // Also the order module's next document number (ZallaNix.MIKRO.MDL.SIPARISLER_MDL.EvrakSiraAl).
     public class ZallaNixModulesTests : IDisposable
     {
-        readonly Process server;
-        readonly string data = Path.Combine(Path.GetTempPath(), "reel-depo-" + Guid.NewGuid().ToString("N"));
+        readonly SqlStandIn server = new SqlStandIn("depo");
         readonly Oturum oturum;
 
         public ZallaNixModulesTests()
         {
-            string root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../.."));
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            server = Process.Start(new ProcessStartInfo("dotnet",
-                "\"" + Path.Combine(root, "stubs/SqlServer/bin/Debug/net10.0/SqlServerStandIn.dll") + "\" " + port + " --data \"" + data + "\"")
-            { UseShellExecute = false, RedirectStandardOutput = true });
-            server.StandardOutput.ReadLine();
-            string connectionString = "Data Source=127.0.0.1," + port + ";Initial Catalog=ERP;User ID=sa;Password=x";
+            string connectionString = server.ConnectionStringTo("ERP");
             using (var conn = new SqlConnection(connectionString))
             {
                 conn.Open();
@@ -77,8 +63,7 @@ namespace Reel.Tests
 
         public void Dispose()
         {
-            try { server.Kill(); server.WaitForExit(5000); } catch (InvalidOperationException) { }
-            try { Directory.Delete(data, true); } catch (IOException) { }
+            server.Dispose();
         }
     }
 }
