@@ -970,5 +970,23 @@ select @s";
             }
             return sonuc;
         }
+
+        /// <summary>Same as ReadData(km); the ERP version V is not used.</summary>
+        public DefaultReturn ReadData(SqlCommand km, ErpVersions V)
+        {
+            return ReadData(km);
+        }
+
+        /// <summary>Same as ReadData(km, recno); the ERP version V is not used.</summary>
+        public DefaultReturn ReadData(SqlCommand km, ErpVersions V, object recno)
+        {
+            return ReadData(km, recno);
+        }
+
+        /// <summary>Same as ReadData(km, deger, okumaTipi); the ERP version V is not used.</summary>
+        public DefaultReturn ReadData(SqlCommand km, object deger, ErpVersions V, okumaTipi okumaTipi)
+        {
+            return ReadData(km, deger, okumaTipi);
+        }
     }
 }

@@ -215,28 +215,10 @@ namespace WelmeVia.MIKRO.Ortak
         [Description("datetime")]
         public DateTime ban_online_son_guncelleme { get; set; }
 
-        /// <summary>Runs the query the caller prepared and fills the row from it.</summary>
-        public DefaultReturn ReadData(SqlCommand km, ErpVersions V)
-        {
-            return ReadData(km);
-        }
-
-        /// <summary>Reads the row whose key (the "*" column) is recno.</summary>
-        public DefaultReturn ReadData(SqlCommand km, ErpVersions V, object recno)
-        {
-            return ReadData(km, recno);
-        }
-
         /// <summary>Reads the bank whose code (ban_kod) is kod.</summary>
         public DefaultReturn ReadData(SqlCommand km, object kod, ErpVersions V)
         {
             return ReadData(km, kod, V, okumaTipi.Kodla);
-        }
-
-        /// <summary>Reads the row by the value and reading kind given.</summary>
-        public DefaultReturn ReadData(SqlCommand km, object deger, ErpVersions V, okumaTipi okumaTipi)
-        {
-            return ReadData(km, deger, okumaTipi);
         }
     }
 }

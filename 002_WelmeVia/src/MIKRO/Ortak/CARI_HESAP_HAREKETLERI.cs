@@ -394,23 +394,5 @@ namespace WelmeVia.MIKRO.Ortak
         public int cha_RECid_RECno { get; set; }
         [Description("nvarchar-25")]
         public string cha_disyazilimid { get; set; }
-
-        /// <summary>Runs the query the caller prepared and fills the row from it.</summary>
-        public DefaultReturn ReadData(SqlCommand km, ErpVersions V)
-        {
-            return ReadData(km);
-        }
-
-        /// <summary>Reads the row whose key (the "*" column) is recno.</summary>
-        public DefaultReturn ReadData(SqlCommand km, ErpVersions V, object recno)
-        {
-            return ReadData(km, recno);
-        }
-
-        /// <summary>Reads the row by the value and reading kind given.</summary>
-        public DefaultReturn ReadData(SqlCommand km, object deger, ErpVersions V, okumaTipi okumaTipi)
-        {
-            return ReadData(km, deger, okumaTipi);
-        }
     }
 }

@@ -120,23 +120,5 @@ namespace WelmeVia.MIKRO.Ortak
         public string mye_KEP_adresi { get; set; }
         [Description("bit")]
         public bool mye_mutabakat_yetkilisi_fl { get; set; }
-
-        /// <summary>Runs the query the caller prepared and fills the row from it.</summary>
-        public DefaultReturn ReadData(SqlCommand km, ErpVersions V)
-        {
-            return ReadData(km);
-        }
-
-        /// <summary>Reads the row whose key (the "*" column) is recno.</summary>
-        public DefaultReturn ReadData(SqlCommand km, ErpVersions V, object recno)
-        {
-            return ReadData(km, recno);
-        }
-
-        /// <summary>Reads the row by the value and reading kind given.</summary>
-        public DefaultReturn ReadData(SqlCommand km, object deger, ErpVersions V, okumaTipi okumaTipi)
-        {
-            return ReadData(km, deger, okumaTipi);
-        }
     }
 }

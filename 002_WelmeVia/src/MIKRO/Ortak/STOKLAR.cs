@@ -404,28 +404,10 @@ namespace WelmeVia.MIKRO.Ortak
         [Description("int")]
         public int sto_sip_stok_belirleme_gun { get; set; }
 
-        /// <summary>Runs the query the caller prepared and fills the row from it.</summary>
-        public DefaultReturn ReadData(SqlCommand km, ErpVersions V)
-        {
-            return ReadData(km);
-        }
-
-        /// <summary>Reads the stock card whose key (sto_Guid) is recno.</summary>
-        public DefaultReturn ReadData(SqlCommand km, ErpVersions V, object recno)
-        {
-            return ReadData(km, recno);
-        }
-
         /// <summary>Reads the stock card whose code (sto_kod) is kod.</summary>
         public DefaultReturn ReadData(SqlCommand km, object kod, ErpVersions V)
         {
             return ReadData(km, kod, okumaTipi.Kodla);
-        }
-
-        /// <summary>Reads the stock card by the value and reading kind given.</summary>
-        public DefaultReturn ReadData(SqlCommand km, object deger, ErpVersions V, okumaTipi okumaTipi)
-        {
-            return ReadData(km, deger, okumaTipi);
         }
 
         public string tojson()
