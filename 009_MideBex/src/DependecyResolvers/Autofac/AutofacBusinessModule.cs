@@ -8,6 +8,7 @@ using MideBex.Mappers.AutoMapper;
 using Reel.Core.Utilities.Interceptors;
 using Reel.DataAccess.Abstract;
 using Reel.DataAccess.Concrete.Ado;
+using System.Linq;
 using System.Reflection;
 
 namespace MideBex.DependecyResolvers.Autofac
@@ -29,6 +30,11 @@ namespace MideBex.DependecyResolvers.Autofac
             // the scan of this assembly below does not reach.
             builder.RegisterAssemblyTypes(typeof(AdoPermissionTypeDal).Assembly)
                 .Where(t => t.Namespace == "Reel.DataAccess.Concrete.Ado").AsImplementedInterfaces();
+
+            // So are the outside-service clients that managers take (ITaxPayerService, IUblTRService,
+            // the cargo and marketplace services), in the ReelInfrastructure assembly.
+            builder.RegisterAssemblyTypes(typeof(Reel.Infrastructure.TaxPayers.Services.TaxPayerService).Assembly)
+                .Where(t => t.GetInterfaces().Any(i => i.Namespace == "Reel.Application.Interfaces")).AsImplementedInterfaces();
 
             // Managers that map with AutoMapper (TechnicalServiceWorkOrderManager) take an IMapper
             // built from this assembly's profile.
