@@ -15,8 +15,10 @@ namespace BririLix.API.Modules
 {
     /// <summary>
     /// One record of the program's own API, as the list screens open it: id 0 starts a new record,
-    /// any other id loads the record by its GetById route. Every field of the record's add model
-    /// gets an editor (text, number, date, yes/no or a list of the enum's names); Kaydet posts the
+    /// any other id loads the record by its GetById route. Every field of the record's add model, and
+    /// of the records it holds, gets an editor (text, number, date, yes/no or a list of the enum's
+    /// names); an add model that only wraps the record ({Vehicle}) reads and takes back the record
+    /// that the API answers with. Kaydet posts the
     /// model to the Add route for a new record and to the Edit route otherwise, and closes the
     /// screen with OK when the API accepts it.
     /// </summary>
@@ -31,7 +33,8 @@ namespace BririLix.API.Modules
         readonly Type _modelTipi;
         readonly string _getById, _add, _edit;
         object _model;
-        readonly Dictionary<PropertyInfo, Control> _editorler = new Dictionary<PropertyInfo, Control>();
+        readonly PropertyInfo _sarili;
+        readonly List<(PropertyInfo Sahip, PropertyInfo Alan, Control Editor)> _editorler = new List<(PropertyInfo, PropertyInfo, Control)>();
         readonly Sistem.Tools _tl = new Sistem.Tools();
         readonly XtraScrollableControl _alan = new XtraScrollableControl { Dock = DockStyle.Fill };
         readonly SimpleButton _btnKaydet = new SimpleButton { Text = "Kaydet", Dock = DockStyle.Bottom, Height = 32 };
@@ -40,6 +43,8 @@ namespace BririLix.API.Modules
         {
             _id = id;
             _modelTipi = modelTipi;
+            var uyeler = modelTipi.GetProperties(BindingFlags.Public | BindingFlags.Instance);
+            if (uyeler.Length == 1 && Kayit(uyeler[0].PropertyType)) _sarili = uyeler[0];
             _getById = getById;
             _add = add;
             _edit = edit;
@@ -59,10 +64,39 @@ namespace BririLix.API.Modules
         /// </summary>
         protected object Model => _model;
 
+        static bool Kayit(Type t) => t.IsClass && t != typeof(string) && !typeof(System.Collections.IEnumerable).IsAssignableFrom(t) && t.GetConstructor(Type.EmptyTypes) != null;
+
+        static IEnumerable<PropertyInfo> Alanlar(Type t) => t.GetProperties(BindingFlags.Public | BindingFlags.Instance).Where(p => p.CanRead && p.CanWrite && !ApiAlanlari.Contains(p.Name));
+
+        /// <summary>
+        /// The object that holds the field: the add model, or its member that holds it.
+        /// </summary>
+        object Hedef(PropertyInfo sahip)
+        {
+            if (sahip == null) return _model;
+            object deger = sahip.GetValue(_model);
+            if (deger == null) sahip.SetValue(_model, deger = Activator.CreateInstance(sahip.PropertyType));
+            return deger;
+        }
+
+        /// <summary>
+        /// The API's answer holds the record itself; an add model that wraps it takes it as its member.
+        /// </summary>
+        Type Okunan => _sarili?.PropertyType ?? _modelTipi;
+
+        void Koy(object kayit)
+        {
+            if (_sarili != null) _sarili.SetValue(_model, kayit);
+            else _model = kayit;
+        }
+
         void Editorler()
         {
             int y = 12;
-            foreach (var p in _modelTipi.GetProperties(BindingFlags.Public | BindingFlags.Instance).Where(p => p.CanRead && p.CanWrite && !ApiAlanlari.Contains(p.Name)))
+            var alanlar = Alanlar(_modelTipi).SelectMany(p => Kayit(p.PropertyType)
+                ? Alanlar(p.PropertyType).Select(q => (Sahip: p, Alan: q))
+                : new[] { (Sahip: (PropertyInfo)null, Alan: p) });
+            foreach (var (sahip, p) in alanlar)
             {
                 Type t = Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType;
                 Control editor;
@@ -83,7 +117,7 @@ namespace BririLix.API.Modules
                 editor.Size = new Size(330, 22);
                 editor.Name = p.Name;
                 _alan.Controls.Add(editor);
-                _editorler.Add(p, editor);
+                _editorler.Add((sahip, p, editor));
                 y += 30;
             }
         }
@@ -108,8 +142,9 @@ namespace BririLix.API.Modules
                     _tl.ShowWarningMessage(this, Text, response.Message);
                     return;
                 }
-                var sonuc = JsonConvert.DeserializeObject(response.Message, typeof(DataResult<>).MakeGenericType(_modelTipi));
-                _model = sonuc.GetType().GetProperty("Data").GetValue(sonuc) ?? _model;
+                var sonuc = JsonConvert.DeserializeObject(response.Message, typeof(DataResult<>).MakeGenericType(Okunan));
+                object kayit = sonuc.GetType().GetProperty("Data").GetValue(sonuc);
+                if (kayit != null) Koy(kayit);
                 Goster();
             }
             catch (Exception ex)
@@ -120,26 +155,27 @@ namespace BririLix.API.Modules
 
         void Goster()
         {
-            foreach (var kv in _editorler)
+            foreach (var (sahip, alan, editor) in _editorler)
             {
-                object deger = kv.Key.GetValue(_model);
-                if (kv.Value is CheckEdit chk) chk.Checked = deger is bool b && b;
-                else ((BaseEdit)kv.Value).EditValue = deger;
+                object deger = alan.GetValue(Hedef(sahip));
+                if (editor is CheckEdit chk) chk.Checked = deger is bool b && b;
+                else ((BaseEdit)editor).EditValue = deger;
             }
         }
 
         void Oku()
         {
-            foreach (var kv in _editorler)
+            foreach (var (sahip, alan, editor) in _editorler)
             {
-                Type t = Nullable.GetUnderlyingType(kv.Key.PropertyType) ?? kv.Key.PropertyType;
-                object deger = kv.Value is CheckEdit chk ? chk.Checked : ((BaseEdit)kv.Value).EditValue;
+                object hedef = Hedef(sahip);
+                Type t = Nullable.GetUnderlyingType(alan.PropertyType) ?? alan.PropertyType;
+                object deger = editor is CheckEdit chk ? chk.Checked : ((BaseEdit)editor).EditValue;
                 if (deger == null || (deger is string s && s.Length == 0 && t != typeof(string)))
                 {
-                    if (kv.Key.PropertyType != t || !t.IsValueType) kv.Key.SetValue(_model, null);
+                    if (alan.PropertyType != t || !t.IsValueType) alan.SetValue(hedef, null);
                     continue;
                 }
-                kv.Key.SetValue(_model, t.IsEnum ? Enum.ToObject(t, deger is Enum ? deger : Convert.ToInt32(deger)) : Convert.ChangeType(deger, t));
+                alan.SetValue(hedef, t.IsEnum ? Enum.ToObject(t, deger is Enum ? deger : Convert.ToInt32(deger)) : Convert.ChangeType(deger, t));
             }
             Ata("Id", _id);
             Ata(_id == 0 ? "CreatedBy" : "LastModifiedBy", o.session.userid);
@@ -147,10 +183,11 @@ namespace BririLix.API.Modules
 
         void Ata(string ad, int deger)
         {
-            var p = _modelTipi.GetProperty(ad);
+            object hedef = Hedef(_sarili);
+            var p = hedef.GetType().GetProperty(ad);
             if (p == null || !p.CanWrite) return;
             Type t = Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType;
-            if (t == typeof(int)) p.SetValue(_model, deger);
+            if (t == typeof(int)) p.SetValue(hedef, deger);
         }
 
         async void BtnKaydet_Click(object sender, EventArgs e)
@@ -171,11 +208,11 @@ namespace BririLix.API.Modules
                 object kaydedilen = null;
                 try
                 {
-                    var sonuc = JsonConvert.DeserializeObject(response.Message, typeof(DataResult<>).MakeGenericType(_modelTipi));
+                    var sonuc = JsonConvert.DeserializeObject(response.Message, typeof(DataResult<>).MakeGenericType(Okunan));
                     kaydedilen = sonuc?.GetType().GetProperty("Data").GetValue(sonuc);
                 }
                 catch (JsonException) { }
-                if (kaydedilen != null) _model = kaydedilen;
+                if (kaydedilen != null) Koy(kaydedilen);
                 DialogResult = DialogResult.OK;
                 Close();
             }
