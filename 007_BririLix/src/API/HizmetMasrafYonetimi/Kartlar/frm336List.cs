@@ -126,7 +126,7 @@ namespace BririLix.API.HizmetMasrafYonetimi.Kartlar
                 return null;
             }
             // The JSON body arrives in response.Message and is unwrapped from DataResult.Data.
-            var dataResult = JsonConvert.DeserializeObject<Reel.Core.Utilities.Results.DataResult<List<TMSBlackListGroupViewModel>>>(response.Message);
+            var dataResult = JsonConvert.DeserializeObject<DataResult<List<TMSBlackListGroupViewModel>>>(response.Message);
             data = dataResult.Data;
             return data;
         }

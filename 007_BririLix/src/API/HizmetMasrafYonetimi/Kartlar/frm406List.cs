@@ -147,7 +147,7 @@ namespace BririLix.API.HizmetMasrafYonetimi.Kartlar
             }
             // On success the response message carries the JSON body, wrapped in a DataResult whose
             // Data is the list.
-            var dataResult = JsonConvert.DeserializeObject<Reel.Core.Utilities.Results.DataResult<List<SubServiceViewModel>>>(response.Message);
+            var dataResult = JsonConvert.DeserializeObject<DataResult<List<SubServiceViewModel>>>(response.Message);
             data = dataResult.Data;
             return data;
         }
