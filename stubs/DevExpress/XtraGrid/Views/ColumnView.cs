@@ -56,6 +56,8 @@ namespace DevExpress.XtraGrid.Views.Base
     {
         private int lastFocused = GridControl.InvalidRowHandle;
         private bool rebuilding, wired;
+        // Columns the grid generated, which the next bind drops: the view's columns get their own before it.
+        private readonly HashSet<DataGridViewColumn> generated = new HashSet<DataGridViewColumn>();
         private GridInplaceEdit inplace;
         private string activeFilter = "";
 
@@ -113,6 +115,7 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             if (GridControl == null) return;
             GridControl.AutoGenerateColumns = Columns.Count == 0;
+            foreach (var col in Columns) if (col.GridColumnRef != null && generated.Remove(col.GridColumnRef)) col.GridColumnRef = null;
             if (Columns.Count > 0) RebuildGridColumns();
         }
         internal void AfterBind() { Apply(); CheckFocusedRow(); UpdateSummaries(); }
@@ -177,6 +180,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 {
                     var c = new GridColumn { FieldName = string.IsNullOrEmpty(dc.DataPropertyName) ? dc.Name : dc.DataPropertyName, Caption = dc.HeaderText, Name = "col" + dc.Name, Visible = dc.Visible, VisibleIndex = dc.Visible ? dc.DisplayIndex : -1 };
                     c.GridColumnRef = dc;
+                    generated.Add(dc);
                     Columns.Add(c);
                 }
             }
