@@ -159,7 +159,7 @@ namespace BririLix.API.Modules
             {
                 object deger = alan.GetValue(Hedef(sahip));
                 if (editor is CheckEdit chk) chk.Checked = deger is bool b && b;
-                else ((BaseEdit)editor).EditValue = deger;
+                else ((dynamic)editor).EditValue = deger;
             }
         }
 
@@ -169,7 +169,7 @@ namespace BririLix.API.Modules
             {
                 object hedef = Hedef(sahip);
                 Type t = Nullable.GetUnderlyingType(alan.PropertyType) ?? alan.PropertyType;
-                object deger = editor is CheckEdit chk ? chk.Checked : ((BaseEdit)editor).EditValue;
+                object deger = editor is CheckEdit chk ? chk.Checked : (object)((dynamic)editor).EditValue;
                 if (deger == null || (deger is string s && s.Length == 0 && t != typeof(string)))
                 {
                     if (alan.PropertyType != t || !t.IsValueType) alan.SetValue(hedef, null);
