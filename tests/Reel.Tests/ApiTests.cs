@@ -1,0 +1,70 @@
+using System;
+using System.Configuration;
+using System.Data.SqlClient;
+using System.Diagnostics;
+using System.IO;
+using System.Threading.Tasks;
+using BririLix;
+using Newtonsoft.Json;
+using ApiRoutes = Reel.Core.Constants.ApiRoutes;
+using Reel.Entities.Concrete;
+using Reel.Entities.ViewModels.ServiceViewModels;
+using TeldaRia.Utilities;
+using Xunit;
+
+namespace Reel.Tests
+{
+    // The API screens' record, as the service screen (menu 143) saves and reads it: ApiHelper, the Web
+    // API stand-in (stubs/ReelWebApi) on the test's ApiURL, 009's ServiceManager from the program's
+    // container, and the SQL Server stand-in on the address of the Web API's own config.
+    [Collection("Oturum.o")]
+    public class ApiTests : IDisposable
+    {
+        readonly SqlStandIn sql;
+        readonly Process api;
+
+        public ApiTests()
+        {
+            string root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../.."));
+            string exe = Path.Combine(root, "stubs/ReelWebApi/bin/Debug/net48/ReelWebApi.exe");
+            var config = ConfigurationManager.OpenExeConfiguration(exe);
+            string connection = config.ConnectionStrings.ConnectionStrings["ApplicationDbContext"].ConnectionString;
+            sql = new SqlStandIn("api", port: int.Parse(new SqlConnectionStringBuilder(connection).DataSource.Split(',')[1]));
+            using (var conn = new SqlConnection(connection))
+            {
+                conn.Open();
+                conn.ChangeDatabase(config.AppSettings.Settings["ApplicationDb"].Value);
+                new DalleDex.ADO.Services(conn.CreateCommand(), true);
+            }
+            api = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" " + new Uri(ConfigurationManager.AppSettings["ApiURL"]).Port)
+            { UseShellExecute = false, RedirectStandardOutput = true });
+            api.StandardOutput.ReadLine();
+        }
+
+        [Fact]
+        public async Task A_service_saved_by_its_add_route_is_read_back_by_its_id()
+        {
+            Oturum.o = new Oturum { session = new SessionUser { userid = 7 } };
+
+            var saved = await ApiHelper.PostAsync("/" + ApiRoutes.Services.Add, new ServiceAddViewModel { Service = new Service { Code = "H1", Name = "Nakliye", CreatedBy = 7 } });
+            Assert.True(saved.Success, saved.Message);
+            int id = JsonConvert.DeserializeObject<DataResult<Service>>(saved.Message).Data.Id;
+
+            var read = await ApiHelper.GetByIdAsync("/" + ApiRoutes.Services.GetById, id);
+            Assert.True(read.Success, read.Message);
+            var service = JsonConvert.DeserializeObject<DataResult<Service>>(read.Message);
+            Assert.True(service.Success);
+            Assert.Equal(new object[] { id, "H1", "Nakliye", 7, true }, new object[] { service.Data.Id, service.Data.Code, service.Data.Name, service.Data.CreatedBy, service.Data.IsActive });
+
+            // An id that no row has: the manager's failure comes back as the API's error.
+            var missing = await ApiHelper.GetByIdAsync("/" + ApiRoutes.Services.GetById, id + 1);
+            Assert.False(missing.Success);
+        }
+
+        public void Dispose()
+        {
+            try { api.Kill(); api.WaitForExit(5000); } catch (InvalidOperationException) { }
+            sql.Dispose();
+        }
+    }
+}
