@@ -28,6 +28,10 @@ namespace BririLix.MuhasebeYonetimi.Operasyonlar
             public String ResponsibilityCenterCode { get; set; }
             public String ResponsibilityCenterGroupCode { get; set; }
             /// <summary>
+            /// Work order the amount belongs to; the 2A report, which fills these rows, sets none.
+            /// </summary>
+            public int IsEmriId { get; set; }
+            /// <summary>
             /// Decimal keeps money amounts exact, so split shares add back to the source total
             /// without binary rounding drift.
             /// </summary>

@@ -28,10 +28,9 @@ namespace BririLix.MuhasebeYonetimi.Operasyonlar
                 gridViewDagitimAnahtari.PostEditor();
                 Loading.Show(Utilities.Oturum.o, this);
 
-                // Stop before distributing if any user-selected account has no key chosen; key 0
-                // means "not chosen", and going on would quietly leave that account out of the
-                // distribution.
-                if (_dataDagitimAnahtari.Any(x => x.DagitimAnahtari == 0 && FlagsHelper.Set(x.DagitimOzellik, DagitimOzellik.UserSelect)))
+                // Stop before distributing if any account to be distributed by key has no key
+                // chosen; going on would quietly leave that account out of the distribution.
+                if (_dataDagitimAnahtari.Any(x => (x.DistributionKeyId ?? 0) == 0 && x.DistributionOption == DistributionOptions.Oranla))
                 {
                     _tl.ShowWarningMessage(this, this.Text, "Dğıtım Anahtarını Seçmediğiniz Satırlar Bulunmaktadır!");
                     return;
@@ -39,26 +38,25 @@ namespace BririLix.MuhasebeYonetimi.Operasyonlar
 
                 _dataMizanDagitim = new List<MizanDagitim>();
 
-                // Key-based distribution: each user-selected account with a key gets one row per
-                // matching responsibility entry, so its foreign-currency expense is split in
-                // proportion to the entry values.
-                foreach (var item in _dataDagitimAnahtari.Where(x => x.DagitimAnahtari > 0 && FlagsHelper.Set(x.DagitimOzellik, DagitimOzellik.UserSelect)))
+                // Key-based distribution: each account distributed by a key gets one row per
+                // responsibility centre value of that key, so its foreign-currency expense is split
+                // in proportion to the values.
+                foreach (var item in _dataDagitimAnahtari.Where(x => x.DistributionKeyId > 0 && x.DistributionOption == DistributionOptions.Oranla))
                 {
-                    var filteredDist = _dataDistributionResponsibilities.Where(x => x.HesapKodu == item.HesapKodu && x.DagitimKodu == item.DagitimAnahtari);
+                    var filteredDist = _dataDistributionResponsibilities.Where(x => x.DistributionKeyId == item.DistributionKeyId);
                     var totalDist = filteredDist.Sum(x => x.Value);
 
                     // An account whose matching values sum to zero or less gets no rows at all;
                     // this also keeps the share calculation from dividing by zero.
                     if (totalDist > 0)
                     {
-                        foreach (var dist in _dataDistributionResponsibilities.Where(x => x.HesapKodu == item.HesapKodu && x.DagitimKodu == item.DagitimAnahtari))
+                        foreach (var dist in filteredDist)
                         {
-                            var uniformChart = _dataUniformChartOfAccounts.Find(y => y.HesapKodu == item.HesapKodu);
+                            var uniformChart = _dataUniformChartOfAccounts.Find(y => y.UniformChartOfAccountCode == item.HesapKodu);
                             var serviceOrCostCenter = _dataResponsibilityCenters.Find(x => x.ResponsibilityCenterCode == dist.ResponsibilityCenterCode);
-                            // This lookup is keyed by the row's DagitimKodu, while the filter
-                            // above uses DagitimAnahtari; if nothing matches, the row keeps no
-                            // method or key name.
-                            var distributionKey = _dataDistributionKeys.Find(x => x.Code == item.DagitimKodu);
+                            // If the key is not in the key list, the row keeps no method or key
+                            // name.
+                            var distributionKey = _dataDistributionKeys.Find(x => x.Id == item.DistributionKeyId);
                             // The share is the entry value over the total, times the account's
                             // expense. For example, values 30 and 70 on an expense of 1,000 give
                             // 300 and 700, so the parts add back up to the expense.
@@ -92,18 +90,16 @@ namespace BririLix.MuhasebeYonetimi.Operasyonlar
                     }
                 }
 
-                // Accounts flagged with both UserSelect and RiskTables also get one row for every
-                // responsibility centre, using that centre's balance as it stands. They can also
-                // get key-based rows from the loop above, and both sets are added together in the
-                // grid.
-                foreach (var item in _dataDagitimAnahtari.Where(x => x.DagitimAnahtari > 0 && FlagsHelper.These(x.DagitimOzellik, DagitimOzellik.UserSelect, DagitimOzellik.RiskTables)))
+                // Accounts distributed by responsibility centre (SM) get one row for every
+                // responsibility centre, using that centre's balance as it stands.
+                foreach (var item in _dataDagitimAnahtari.Where(x => x.DistributionOption == DistributionOptions.Esittir))
                 {
                     foreach (var sm in _dataResponsibilityCenters)
                     {
-                        var uniformChart = _dataUniformChartOfAccounts.Find(x => x.HesapKodu == item.HesapKodu);
+                        var uniformChart = _dataUniformChartOfAccounts.Find(x => x.UniformChartOfAccountCode == item.HesapKodu);
                         // A centre with no balance rows sums to 0, so it still gets a row with a
                         // zero amount.
-                        decimal tutar = _dataSMMizan.Where(x => x.HesapKodu == item.HesapKodu && x.SorumlulukMerkeziKodu == sm.ResponsibilityCenterCode)?.Sum(x => x.Tutar) ?? 0;
+                        decimal tutar = _dataSMMizan.Where(x => x.HesapKodu == item.HesapKodu && x.SorumlulukMerkeziKodu == sm.ResponsibilityCenterCode)?.Sum(x => x.BorcBakiyeDoviz) ?? 0;
                         var newRow = new MizanDagitim
                         {
                             HesapKodu = item.HesapKodu,
@@ -127,36 +123,6 @@ namespace BririLix.MuhasebeYonetimi.Operasyonlar
                         _dataMizanDagitim.Add(newRow);
                     }
                 }
-                // Entries without an account code are carried over directly, linked only to a
-                // centre and an account group. The grid leaves out rows with an empty account
-                // code, so these never appear in it.
-                foreach (var item in _dataDistributionResponsibilities.Where(x => string.IsNullOrEmpty(x.HesapKodu)))
-                {
-                    var sm = _dataResponsibilityCenters.Find(x => x.ResponsibilityCenterCode == item.ResponsibilityCenterCode);
-                    var accountGrou = _dataAccountGroups.Find(x => x.Code == item.DistributionGroupKey);
-                    var newRow = new MizanDagitim
-                    {
-                        HesapKodu = string.Empty,
-                        HesapAdi = string.Empty,
-                        Tutar = item.Value,
-                    };
-
-                    if (sm != null)
-                    {
-                        newRow.ResponsibilityCenter = sm;
-                    }
-                    if (accountGrou != null)
-                    {
-                        newRow.UniformChartOfAccountGroup = new UniformChartOfAccountGroup
-                        {
-                            Code = accountGrou.Code,
-                            Name = accountGrou.Name,
-                            Description = accountGrou.Description
-                        };
-                    }
-                    _dataMizanDagitim.Add(newRow);
-                }
-
 
                 // Clear the summary boxes first, so stale figures from a previous run are not left
                 // on screen if the report step fails.
@@ -165,10 +131,10 @@ namespace BririLix.MuhasebeYonetimi.Operasyonlar
                 txtDagitilanSatirSayisi.Text = string.Empty;
                 txtDagitilanTutar.Text = string.Empty;
 
-                txtSeciliSatirSayisi.Text = _dataDagitimAnahtari.Where(x => FlagsHelper.Set(x.DagitimOzellik, DagitimOzellik.UserSelect)).Count().ToString("N0");
-                // This shows the sum of HarcamaOrani for the selected rows, not the sum of the
+                txtSeciliSatirSayisi.Text = _dataDagitimAnahtari.Where(x => x.DistributionOption == DistributionOptions.Oranla || x.DistributionOption == DistributionOptions.Esittir).Count().ToString("N0");
+                // This shows the foreign-currency expense of the selected rows, not the sum of the
                 // distributed amounts.
-                txtSeciliSatirToplamTutar.Text = _dataDagitimAnahtari.Where(x => FlagsHelper.Set(x.DagitimOzellik, DagitimOzellik.UserSelect)).Sum(x => x.HarcamaOrani).ToString("N2");
+                txtSeciliSatirToplamTutar.Text = _dataDagitimAnahtari.Where(x => x.DistributionOption == DistributionOptions.Oranla || x.DistributionOption == DistributionOptions.Esittir).Sum(x => x.GiderDoviz).ToString("N2");
                 // The grid has to be rebuilt after _dataMizanDagitim is filled, because it reads
                 // that list.
                 MizandagitimReport();

@@ -32,7 +32,7 @@ namespace BririLix.MuhasebeYonetimi.Operasyonlar
                 // A prefix match means a criterion such as "7" also picks up every sub-account
                 // under it. The balances are summed signed, so debit and credit rows offset each
                 // other.
-                var totalHesap = _dataMizanDagitim.Where(w => w.MizanAltId.StartsWith(kolon.AltHesapKriteri)).Sum(r => r.HareketTutarBakiye);
+                var totalHesap = _dataMizanDagitim.Where(w => w.HesapKodu.StartsWith(kolon.AltHesapKriteri)).Sum(r => r.Tutar);
 
                 // A zero or negative balance is not allocated at all. The column then gets no
                 // entries and shows 0 for every work order.
@@ -325,7 +325,7 @@ namespace BririLix.MuhasebeYonetimi.Operasyonlar
                     // SorumlulukMerkeziToplam pools every detail amount under the cost-centre
                     // prefix into one figure. That figure is spread over all work orders,
                     // regardless of the work orders' own cost centres.
-                    var totalHesap = _dataReport2BDetail.Where(w => w.SorMerKodu.StartsWith(kolon.SorumlulukMerkeziKriteri)).Sum(s => s.Tutar);
+                    var totalHesap = _dataReport2BDetail.Where(w => w.ResponsibilityCenterCode.StartsWith(kolon.SorumlulukMerkeziKriteri)).Sum(s => s.Tutar);
 
                     // As in the first pass, a pooled amount of zero or less leaves the column
                     // empty.
@@ -595,7 +595,7 @@ namespace BririLix.MuhasebeYonetimi.Operasyonlar
                     // The outer loop runs once for each distinct work order found in the matching
                     // detail rows. Its own total only decides whether the inner allocation runs
                     // for that pass.
-                    foreach (var item in _dataReport2BDetail.Where(w => w.SorMerKodu.StartsWith(kolon.SorumlulukMerkeziKriteri)).GroupBy(g => new { g.IsEmriId }))
+                    foreach (var item in _dataReport2BDetail.Where(w => w.ResponsibilityCenterCode.StartsWith(kolon.SorumlulukMerkeziKriteri)).GroupBy(g => new { g.IsEmriId }))
                     {
                         // This sum is taken over all detail rows of the work order, whatever their
                         // cost centre, not just the rows under the prefix.
@@ -605,7 +605,7 @@ namespace BririLix.MuhasebeYonetimi.Operasyonlar
                         {
                             // The detail rows are grouped by their full cost-centre code. A prefix
                             // such as "A" therefore yields separate groups for "A1" and "A2".
-                            foreach (var sr in _dataReport2BDetail.Where(w => w.SorMerKodu.StartsWith(kolon.SorumlulukMerkeziKriteri)).GroupBy(g => g.SorMerKodu))
+                            foreach (var sr in _dataReport2BDetail.Where(w => w.ResponsibilityCenterCode.StartsWith(kolon.SorumlulukMerkeziKriteri)).GroupBy(g => g.ResponsibilityCenterCode))
                             {
                                 // totalSr can be zero or negative. Unlike totalHesap, it is not
                                 // checked, so a negative amount is allocated as a negative share.
@@ -1099,10 +1099,10 @@ namespace BririLix.MuhasebeYonetimi.Operasyonlar
             // in step.
             foreach (var item in _data2BKolonlar.GroupBy(g => new { g.AccountGroupCode, g.AccountGroupDescription, g.AccountGroupName }).OrderBy(o => o.Key.AccountGroupCode))
             {
-                // Columns inside a group follow SiniflandirmaDagitimSira. Two rows with the same
+                // Columns inside a group follow RowNumber. Two rows with the same
                 // description and code produce the same ColumnName, and DataTable rejects a
                 // duplicate column name.
-                foreach (var sub1 in _data2BKolonlar.Where(w => w.AccountGroupDescription == item.Key.AccountGroupDescription && w.AccountGroupCode == item.Key.AccountGroupCode).OrderBy(o => o.SiniflandirmaDagitimSira))
+                foreach (var sub1 in _data2BKolonlar.Where(w => w.AccountGroupDescription == item.Key.AccountGroupDescription && w.AccountGroupCode == item.Key.AccountGroupCode).OrderBy(o => o.RowNumber))
                 {
 
                     col = new DataColumn();
@@ -1201,7 +1201,7 @@ namespace BririLix.MuhasebeYonetimi.Operasyonlar
                     // k collects the allocated amounts of this account group for the current work
                     // order. It restarts at zero for each group.
                     decimal k = 0;
-                    foreach (var item3 in _data2BKolonlar.Where(w => w.AccountGroupDescription == item2.Key.AccountGroupDescription && w.AccountGroupCode == item2.Key.AccountGroupCode).OrderBy(o => o.SiniflandirmaDagitimSira))
+                    foreach (var item3 in _data2BKolonlar.Where(w => w.AccountGroupDescription == item2.Key.AccountGroupDescription && w.AccountGroupCode == item2.Key.AccountGroupCode).OrderBy(o => o.RowNumber))
                     {
                         // All entries for the same group, code and work order are summed. Repeated
                         // allocations from the group loop in the first pass therefore add up here.

@@ -716,7 +716,19 @@ namespace ZallaNix.MuhasebeYonetimi.Operasyonlar
             Dagit,
 
             [Description("SM")]
-            SM
+            SM,
+
+            // The same members under the names the 341 screen uses.
+            [Description("Seçiniz..")]
+            None = Undefined,
+            [Description("Seçiniz..")]
+            Belirtilmedi = Undefined,
+            [Description("Dağıt")]
+            Oranla = Dagit,
+            [Description("Dağıt")]
+            Karma = Dagit,
+            [Description("SM")]
+            Esittir = SM
         }
 
         /// <summary>
@@ -1133,6 +1145,20 @@ namespace ZallaNix.MuhasebeYonetimi.Operasyonlar
             [DisplayName("Dağıtım Anahtarı")]
             public SiniflandirmaDagitimAnahtari SiniflandirmaDagitimAnahtari { get; set; }
 
+            /// <summary>
+            /// Account code prefix whose trial-balance amounts a KapsamAltHesaplar row distributes;
+            /// typed in the grid.
+            /// </summary>
+            [DisplayName("Alt Hesap Kriteri")]
+            public string AltHesapKriteri { get; set; }
+
+            /// <summary>
+            /// Responsibility centre code prefix whose 2A amounts a SorumlulukMerkeziToplam or
+            /// GrupHesaplar row distributes; typed in the grid.
+            /// </summary>
+            [DisplayName("Sorumluluk Merkezi Kriteri")]
+            public string SorumlulukMerkeziKriteri { get; set; }
+
             [DisplayName("#")]
             [Editable(false)]
             [Display(Order = -1)]
@@ -1141,7 +1167,7 @@ namespace ZallaNix.MuhasebeYonetimi.Operasyonlar
         }
 
         /// <summary>
-        /// Values 0 to 3 in declaration order. Undefined (0) means no choice was made.
+        /// Values 0 to 7 in declaration order. Undefined (0) means no choice was made.
         /// </summary>
         public enum SiniflandirmaDagitimOptions
         {
@@ -1156,8 +1182,24 @@ namespace ZallaNix.MuhasebeYonetimi.Operasyonlar
             SM,
 
             [Description("Dikey Toplam")]
-            DikeyToplam
+            DikeyToplam,
 
+            // Options of the 341 screen's 2B distribution that no member held; nothing gives their
+            // stored numbers, so they follow the last member.
+            [Description("Mizan Dağıtımı")]
+            MizanDagitimi,
+            [Description("Kapsam Alt Hesaplar")]
+            KapsamAltHesaplar,
+            [Description("Sorumluluk Merkezi Toplam")]
+            SorumlulukMerkeziToplam,
+            [Description("Grup Hesaplar")]
+            GrupHesaplar,
+
+            // The same member under the names the 341 screen uses.
+            [Description("Seçiniz..")]
+            None = Undefined,
+            [Description("Seçiniz..")]
+            Belirtilmedi = Undefined
         }
 
         /// <summary>
@@ -1197,7 +1239,39 @@ namespace ZallaNix.MuhasebeYonetimi.Operasyonlar
             [Description("İşçilik Blok Saat")]
             IscilikBlokSaat,  
             [Description("Blok Süre (Fiili)")]
-            BlokSureFiili
+            BlokSureFiili,
+
+            // The same members under the names the 341 screen's 2B report uses.
+            [Description("Seçiniz..")]
+            None = Undefined,
+            [Description("Üretim Miktarı")]
+            IsEmriMiktari = UretimMiktari,
+            [Description("Değişken Operasyon Süresi")]
+            IsEmriSuresi = DegiskenOperasyonSuresi,
+            [Description("Boya KG")]
+            IsEmriBoyaKG = BoyaKG,
+            [Description("Tiner KG")]
+            IsEmriTinerKG = TinerKG,
+            [Description("Boya Maliyet")]
+            IsEmriBoyaMaliyeti = BoyaMaliyet,
+            [Description("Tiner Maliyet")]
+            IsEmriTinerMaliyeti = TinerMaliyet,
+            [Description("Toplam Malzeme Maliyeti")]
+            IsEmriMalzemeMaliyeti = ToplamMalzemeMaliyeti,
+            [Description("Genel Toplam Malzeme Maliyeti")]
+            IsEmriGenelToplam = GenelToplamMalzemeMaliyeti,
+            [Description("Blok Süre Planlanan")]
+            IsEmriBlokSurePlanlanan = BlokSurePlanlanan,
+            [Description("Blok Süre Gerçekleşen")]
+            IsEmriBlokSureGerceklesen = BlokSureGerceklesen,
+            [Description("Miktar")]
+            IsEmriMiktariMiktar = Miktar,
+            [Description("YS Anahtar")]
+            IsEmriYanSanayi = YSAnahtar,
+            [Description("İşçilik Blok Saat")]
+            IsEmriIscilikBlokSaatTotalSeconds = IscilikBlokSaat,
+            [Description("Blok Süre (Fiili)")]
+            IsEmriBlokSureFiili = BlokSureFiili
         }
         #endregion
 
