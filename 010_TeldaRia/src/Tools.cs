@@ -874,7 +874,7 @@ namespace TeldaRia
             return vl;
         }
 
-        public static int DovizSemboluToDovizno(string dovizsembolu)
+        public static int DovizSemboluToDovizno(this string dovizsembolu)
         {
             int ret = 0;
             switch (dovizsembolu)

@@ -14,8 +14,19 @@ namespace ReelClassLibrary.ORTAK.ENUM
         [Description("İthalat")]
         ithalat,
 
+        // Kinds the customs operation screen (frm242Add) names and no member held; nothing gives
+        // their stored numbers, so they follow the last member.
+        [Description("Depo Sevk")]
+        DEPO_SEVK,
+        [Description("Seçimli Antrepoya Transit")]
+        SECIMLI_ANTREPOYA_TRANSIT,
+        [Description("Ülke İçi Transit")]
+        ULKE_ICI_TRANSIT,
+
         // The same members under the names the screens and modules use.
         [Description("İthalat")]
-        IMPORT = ithalat
+        IMPORT = ithalat,
+        [Description("Antrepo")]
+        DOGRUDAN_ANTREPOYA = Antrepo
     }
 }

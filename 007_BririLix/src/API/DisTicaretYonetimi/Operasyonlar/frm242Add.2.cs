@@ -17,6 +17,7 @@ using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using static ZallaNix.DisTicaretYonetimi.Operasyonlar.mdl_242_GumrukOperasyonu;
+using Tools = BririLix.Sistem.Tools;
 
 namespace BririLix.API.DisTicaretYonetimi.Operasyonlar
 {

@@ -9,7 +9,6 @@ using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
 using DevExpress.XtraSpreadsheet.Utils;
 using Newtonsoft.Json;
-using CECTransfer;
 using DevExpress.XtraNavBar;
 using DevExpress.XtraSpreadsheet;
 using Reel.Entities;

@@ -13,11 +13,10 @@ using Reel.Core.Utilities.Results;
 using ReelClassLibrary.PririLia.DisTicaret;
 using Newtonsoft.Json;
 using static ZallaNix.SatınAlmaYonetimi.Operasyonlar.mdl_244_YurticiMalKabul;
-using static ZallaNix.Interfaces.IR242;
 using static ZallaNix.DisTicaretYonetimi.Operasyonlar.mdl_242_GumrukOperasyonu;
 using static ZallaNix.IthalatYonetimi.Kartlar.mdl_245_IthalatMasrafIsimleri;
-using static ZallaNix.Interfaces.IR245;
 using static JalmeRia.Params;
+using REEL_OSR_YUKLEME = ZallaNix.SatınAlmaYonetimi.Operasyonlar.mdl_244_YurticiMalKabul.REEL_OSR_YUKLEME;
 
 namespace BririLix.API.DisTicaretYonetimi.Operasyonlar
 {

@@ -9,7 +9,6 @@ using DevExpress.XtraTab;
 using Newtonsoft.Json;
 using ReelClassLibrary.ORTAK.ENUM;
 using ReelClassLibrary.PririLia.DisTicaret;
-using ReelFonksiyon;
 using BririLix.API.DisTicaretYonetimi;
 using BririLix.SharedForms;
 using static ZallaNix.DisTicaretYonetimi.Operasyonlar.mdl_242_GumrukOperasyonu;

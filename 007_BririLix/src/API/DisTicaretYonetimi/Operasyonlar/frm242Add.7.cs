@@ -32,7 +32,6 @@ using ReelClassLibrary.PririLia;
 using ReelClassLibrary.PririLia.DisTicaret;
 using ReelClassLibrary.Sistem;
 using ReelClassLibrary.Sistem.Ortak;
-using PririLia.Event;
 using WelmeVia;
 using BririLix;
 using BririLix.SharedForms;
@@ -48,6 +47,8 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using Tools = TeldaRia.Tools;
+using REEL_ITHALAT_TAKIP = ZallaNix.DisTicaretYonetimi.Operasyonlar.mdl_242_GumrukOperasyonu.REEL_ITHALAT_TAKIP;
 
 namespace BririLix.API.DisTicaretYonetimi.Operasyonlar
 {
@@ -155,7 +156,7 @@ namespace BririLix.API.DisTicaretYonetimi.Operasyonlar
                     lblTutar.ForeColor = Color.White;
                 }
                 _dataVergi.AddRange(data.Vergi);
-                _dataTransit.AddRange(data.Trasitler);
+                _dataTransit.AddRange(data.Transit);
                 _dataHareketler.AddRange(data.Hareketler);
 
                 RefreshStokMasraf();

@@ -13,15 +13,7 @@ using ReelClassLibrary.ORTAK.ENUM;
 using ReelClassLibrary.PririLia.DisTicaret;
 using BririLix;
 using BririLix.UserControl;
-using ReelGALibrary;
-using ReelErp.Structures;
 using TeldaRia;
-using SAS.Core.Structs;
-using SAS.MIKRO.Classes;
-using SAS.MIKRO.Core;
-using SAS.MIKRO.Models;
-using SAS.MIKRO.Repositories.Table;
-using SAS.MIKRO.Structs;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -30,6 +22,7 @@ using System.Windows.Forms;
 using static ZallaNix.DisTicaretYonetimi.Operasyonlar.mdl_242_GumrukOperasyonu;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.ComponentModel.DataAnnotations;
+using REEL_ITHALAT_TAKIP = ZallaNix.DisTicaretYonetimi.Operasyonlar.mdl_242_GumrukOperasyonu.REEL_ITHALAT_TAKIP;
 
 namespace BririLix.API.DisTicaretYonetimi.Operasyonlar
 {
