@@ -44,4 +44,66 @@ namespace Reel.Tests
             Assert.Equal(50m, net.subatmeblag0);
         }
     }
+    // The 341 screen's Mizan load window: the period's trial balance read from an Excel sheet whose
+    // first row names the columns, saved through mdl_341 against the SQL Server stand-in; a period
+    // already loaded is replaced only when the user agrees.
+    [Collection("Oturum.o")]
+    public class MizanAktarimTests : IDisposable
+    {
+        readonly SqlStandIn server = new SqlStandIn("mizan");
+
+        object Sorgu(string sql)
+        {
+            using (var conn = new System.Data.SqlClient.SqlConnection(server.ConnectionString))
+            {
+                conn.Open();
+                var cmd = conn.CreateCommand();
+                cmd.CommandText = sql;
+                return cmd.ExecuteScalar();
+            }
+        }
+
+        static string Sayfa(params object[][] satirlar)
+        {
+            string yol = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid() + ".xlsx");
+            using (var kitap = new DevExpress.Spreadsheet.Workbook())
+            {
+                var sayfa = kitap.Worksheets[0];
+                string[] basliklar = { "Hesap Kodu", "Hesap Adı", "Bilinmeyen", "Borç Bakiye" };
+                for (int c = 0; c < basliklar.Length; c++) sayfa[0, c].Value = basliklar[c];
+                for (int r = 0; r < satirlar.Length; r++)
+                    for (int c = 0; c < satirlar[r].Length; c++) sayfa[r + 1, c].Value = DevExpress.Spreadsheet.CellValue.FromObject(satirlar[r][c]);
+                kitap.SaveDocument(yol);
+            }
+            return yol;
+        }
+
+        [Fact]
+        public void The_Mizan_window_saves_the_sheet_for_the_period_and_replaces_an_earlier_load_only_when_agreed()
+        {
+            TeldaRia.Utilities.Oturum.o = new TeldaRia.Utilities.Oturum { connectionstring = server.ConnectionString,
+                session = new TeldaRia.Utilities.SessionUser { localdencalis = true, masterdb = "REEL", userid = 7 } };
+            using (var pencere = new BririLix.MuhasebeYonetimi.Operasyonlar.frm341AddMizan())
+            {
+                pencere.Controls.Find("txtYear", true).Single().Text = "2024";
+                ((DevExpress.XtraEditors.ImageComboBoxEdit)pencere.Controls.Find("cmbMonth", true).Single()).EditValue = Reel.Entities.Enums.Months.Mart;
+                pencere.ExceldenOku(Sayfa(new object[] { "770.01", "Genel", "x", 1000.0 }, new object[] { "770.02", "Kira", "y", 500.5 }));
+                Assert.Equal(2, pencere.Data.Count);
+                Assert.True(pencere.Kaydet(soru => throw new Xunit.Sdk.XunitException(soru)).Basarili);
+
+                pencere.ExceldenOku(Sayfa(new object[] { "770.03", "Aidat", "z", 40.0 }));
+                Assert.False(pencere.Kaydet(soru => false).Basarili);
+                Assert.Equal(1500.5m, Convert.ToDecimal(Sorgu("select sum(BorcBakiye) from REEL_MIZAN where IsActive=1 and SelectedYear=2024 and SelectedMonth=3")));
+
+                Assert.True(pencere.Kaydet(soru => true).Basarili);
+                Assert.Equal("770.03", Sorgu("select HesapKodu from REEL_MIZAN where IsActive=1 and SelectedYear=2024 and SelectedMonth=3"));
+                Assert.Equal(2L, Convert.ToInt64(Sorgu("select count(*) from REEL_MIZAN where IsActive=0")));
+            }
+        }
+
+        public void Dispose()
+        {
+            server.Dispose();
+        }
+    }
 }

@@ -34,6 +34,7 @@ namespace BririLix.MuhasebeYonetimi.Operasyonlar
         {
             _mdl = new mdl_341(Oturum.o, Oturum.o.session);
             Text = title;
+            Size = new System.Drawing.Size(1000, 600);
             var btnExcel = new BarButtonItem { Caption = "Excel'den Yükle", Name = "btnExcel" };
             var btnKaydet = new BarButtonItem { Caption = "Kaydet", Name = "btnKaydet" };
             btnExcel.ItemClick += btnExcel_ItemClick;
