@@ -546,10 +546,12 @@ namespace TeldaRia
             CalcEdit = 6,
             DateEdit = 7,
             INT = 8,
-            SipList = 9,
             TextBox = 10,
-            TxtComboList = 11,
-            TxtInt = 12,
+            // The settings screen shows a whole-number setting by these three kinds and saves it
+            // by the three names after them, so each pair is one member.
+            SipList = Buttonedit,
+            TxtComboList = Combobox,
+            TxtInt = CalcEdit,
         }
 
         /// <summary>
@@ -2218,14 +2220,23 @@ namespace TeldaRia
             yanimuhasebeyazilsinmi = 20596,
 
             // The document settings under the names the order screens read them by.
+            [System.ComponentModel.Description("Evrak Seri No")]
             SerisiniGetir = EvrakSeriNo,
+            [System.ComponentModel.Description("Evrak Seri No Değiştirebilir")]
             SeriKullanilsin = EvrakSeriNoEnabled,
+            [System.ComponentModel.Description("Sorumluluk Merkezi")]
             SorumlulukMerkeziKodunuGetir = EvrakSrmMerkezi,
+            [System.ComponentModel.Description("Sorumluluk Merkezi Değiştirebilir")]
             SorumlulukMerkeziSecilebilsin = EvrakSrmMerkeziEnabled,
+            [System.ComponentModel.Description("Proje Kodu")]
             ProjeKodunuGetir = EvrakProjeKodu,
+            [System.ComponentModel.Description("Proje Kodu Değiştirebilir")]
             ProjeSecilebilsin = EvrakProjeKoduEnabled,
+            [System.ComponentModel.Description("Depo No")]
             DepoKodunuGetir = EvrakDepoNo,
+            [System.ComponentModel.Description("Depo No Değiştirebilir")]
             DepoSecilebilsin = EvrakDepoNoEnabled,
+            [System.ComponentModel.Description("Evrak Seri No")]
             IthalatYukleme_Seri = EvrakSeri,
         }
 
