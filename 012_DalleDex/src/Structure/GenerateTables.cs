@@ -283,13 +283,17 @@ namespace DalleDex.Structure
             return Convert.ChangeType(deger, t, CultureInfo.InvariantCulture);
         }
 
-        /// <summary>Puts every property of the row back to its default, so the object can take the next row.</summary>
+        /// <summary>
+        /// Puts every property of the row back to its default, so the object can take the next row. A
+        /// date takes the ERP's empty date (Tools.bostarih), as the program's other Temizle methods
+        /// give it, so a row written without it still fits a datetime column.
+        /// </summary>
         public void Temizle()
         {
             foreach (var p in GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance))
             {
                 if (!p.CanWrite || p.DeclaringType == typeof(GenerateTables) || p.GetIndexParameters().Length > 0) continue;
-                p.SetValue(this, p.PropertyType.IsValueType && Nullable.GetUnderlyingType(p.PropertyType) == null ? Activator.CreateInstance(p.PropertyType) : null);
+                p.SetValue(this, p.PropertyType == typeof(DateTime) ? Tools.bostarih(DateTime.Now) : p.PropertyType.IsValueType && Nullable.GetUnderlyingType(p.PropertyType) == null ? Activator.CreateInstance(p.PropertyType) : null);
             }
         }
 
