@@ -1,0 +1,69 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Reflection;
+using DalleDex.Structure;
+using DalleDex.SystemTables;
+using JalmeRia;
+using Newtonsoft.Json;
+using TeldaRia;
+using TeldaRia.Utilities;
+using Xunit;
+using ZallaNix.Sistem.Kartlar;
+
+namespace Reel.Tests
+{
+    // Settings read through Params.ParametreOku against the SQL Server stand-in (stubs/SqlServer).
+    // The stand-in's ERP database has no REEL_PARAMETRELER until the schema holds it, so the table is
+    // made here from its row class, as GenerateTables makes a table for a class built with create.
+    public class ParametreTests : IDisposable
+    {
+        readonly SqlStandIn server = new SqlStandIn("parametre");
+        readonly Oturum o;
+
+        public ParametreTests()
+        {
+            using (var conn = new SqlConnection(server.ConnectionString))
+            {
+                conn.Open();
+                conn.ChangeDatabase("ERP");
+                var cmd = conn.CreateCommand();
+                typeof(GenerateTables).GetMethod("TabloOlustur", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(new REEL_PARAMETRELER(cmd), new object[] { cmd });
+            }
+            var session = new SessionUser { localdencalis = true, masterdb = "REEL", userid = 1, erp = new ErpBilgileri { erpdbname = "ERP" } };
+            o = new Oturum { connectionstring = server.ConnectionString, session = session };
+        }
+
+        [Fact]
+        public void A_setting_with_no_stored_row_reads_as_its_built_in_default()
+        {
+            var prm = new Params().ParametreOku(o, 0, 1, 0, enumarations.ParametreNo.Reel_Web_siziT_ekran_acilsin_mi);
+
+            Assert.Equal("https://www.pririlia.com/", prm.sonuc);
+        }
+
+        [Fact]
+        public void A_number_saved_on_the_settings_screen_is_read_back_and_a_users_own_row_comes_first()
+        {
+            var mdl = new mdl_9_parametreler(o, o.session);
+            var listed = mdl.ParametreleriGetir(182);
+            Assert.True(listed.Basarili, listed.Sonuc);
+            var ayar = JsonConvert.DeserializeObject<List<mdl_9_parametreler.PARAMETRELER>>(listed.Sonuc)
+                .Single(x => x.no == (int)enumarations.ParametreNo.GonderilecekSeriSiniri);
+
+            var kayit = mdl.VarsayilanKaydet(ayar, new List<mdl_9_parametreler.ParametreDegerleri> { new mdl_9_parametreler.ParametreDegerleri { intvalue = 25 } }, 182);
+            Assert.True(kayit.Basarili, kayit.Sonuc);
+            kayit = mdl.KullaniciParametreleriniKaydet(ayar, new List<mdl_9_parametreler.ParametreDegerleri> { new mdl_9_parametreler.ParametreDegerleri { id = 1, intvalue = 30 } }, 182);
+            Assert.True(kayit.Basarili, kayit.Sonuc);
+
+            Assert.Equal(30, new Params().ParametreOku(o, 182, 1, 0, enumarations.ParametreNo.GonderilecekSeriSiniri).sonuc);
+            Assert.Equal(25, new Params().ParametreOku(o, 182, 2, 0, enumarations.ParametreNo.GonderilecekSeriSiniri).sonuc);
+        }
+
+        public void Dispose()
+        {
+            server.Dispose();
+        }
+    }
+}
