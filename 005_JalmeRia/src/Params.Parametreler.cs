@@ -22,7 +22,10 @@ namespace JalmeRia
             parametrelistesi.Add(new Parametre { menuno = 1, parametreno = ParametreNo.DosyaEkiLokaldenCalissin, parametretipi = Paramtypes.Bit, edittype = EditTypes.CheckBox, ipucu = "Dosya Eki Lokal 'den Calissin", boolvalue = false });
             parametrelistesi.Add(new Parametre { menuno = 1, parametreno = ParametreNo.HDF_SantizAlimDepartmanKodlari, parametretipi = Paramtypes.String, edittype = EditTypes.TextBox, ipucu = "HDF_SantizAlimDepartmanKodlari", stringvalue = "" });
 
-            // 6: mdl_20_konsinyesevkirsaliyesi, mdl_23_depolararasisevkfisi, mdl_24_depolararasinakliyefisi, mdl_43_normalalinansiparisfisi, mdl_44_toptanalisirsaliyesi, mdl_53_depolararasikonsinyenakliyefisi, mdl_6_cikisirsaliyesi
+            // 6: mdl_20_konsinyesevkirsaliyesi, mdl_23_depolararasisevkfisi,
+            // mdl_24_depolararasinakliyefisi, mdl_43_normalalinansiparisfisi,
+            // mdl_44_toptanalisirsaliyesi, mdl_53_depolararasikonsinyenakliyefisi,
+            // mdl_6_cikisirsaliyesi
             parametrelistesi.Add(new Parametre { menuno = 6, parametreno = ParametreNo.P0016_2_04_SipMikarindanFazlaSevkYapilabilir, parametretipi = Paramtypes.Int, edittype = EditTypes.CalcEdit, ipucu = "P0016_2_04_SipMikarindanFazlaSevkYapilabilir", intvalue = 0 });
             parametrelistesi.Add(new Parametre { menuno = 6, parametreno = ParametreNo.SiparistenFazlaEkleyebilirmi, parametretipi = Paramtypes.Int, edittype = EditTypes.CalcEdit, ipucu = "Siparişten Fazla Ekleyebilir mi", intvalue = 0 });
             parametrelistesi.Add(new Parametre { menuno = 6, parametreno = ParametreNo.EksiyeDusebilirmi, parametretipi = Paramtypes.Int, edittype = EditTypes.CalcEdit, ipucu = "Eksiye Düşebilir mi", intvalue = 0 });
@@ -32,7 +35,8 @@ namespace JalmeRia
             parametrelistesi.Add(new Parametre { menuno = 6, parametreno = ParametreNo.SiparisMiktarKontrolu, parametretipi = Paramtypes.Int, edittype = EditTypes.CalcEdit, ipucu = "SiparisMiktarKontrolu", intvalue = 0 });
             parametrelistesi.Add(new Parametre { menuno = 6, parametreno = ParametreNo.sipmiktarfazlagirilemez, parametretipi = Paramtypes.Int, edittype = EditTypes.CalcEdit, ipucu = "sipmiktarfazlagirilemez", intvalue = 0 });
 
-            // 7: mdl_23_depolararasisevkfisi, mdl_24_depolararasinakliyefisi, mdl_43_normalalinansiparisfisi, mdl_44_toptanalisirsaliyesi, mdl_6_cikisirsaliyesi
+            // 7: mdl_23_depolararasisevkfisi, mdl_24_depolararasinakliyefisi,
+            // mdl_43_normalalinansiparisfisi, mdl_44_toptanalisirsaliyesi, mdl_6_cikisirsaliyesi
             parametrelistesi.Add(new Parametre { menuno = 7, parametreno = ParametreNo.P0016_4_78_FaturaBelgeselMuhasebelestir, parametretipi = Paramtypes.Int, edittype = EditTypes.CalcEdit, ipucu = "P0016_4_78_FaturaBelgeselMuhasebelestir", intvalue = 0 });
             parametrelistesi.Add(new Parametre { menuno = 7, parametreno = ParametreNo.MuhasebeFisiOlustur, parametretipi = Paramtypes.Int, edittype = EditTypes.CalcEdit, ipucu = "Muhasebe Fişini Oluştur", intvalue = 0 });
             parametrelistesi.Add(new Parametre { menuno = 7, parametreno = ParametreNo.yanimuhasebeyazilsinmi, parametretipi = Paramtypes.Int, edittype = EditTypes.CalcEdit, ipucu = "yanimuhasebeyazilsinmi", intvalue = 0 });
@@ -49,14 +53,16 @@ namespace JalmeRia
             // 16: mdl_16_depolararasisiparis
             parametrelistesi.Add(new Parametre { menuno = 16, parametreno = ParametreNo.DepotSiparis_TeslimGunSayisi, parametretipi = Paramtypes.Int, edittype = EditTypes.CalcEdit, ipucu = "DepotSiparis_TeslimGunSayisi", intvalue = 0 });
 
-            // 20: mdl_20_konsinyesevkirsaliyesi, mdl_23_depolararasisevkfisi, mdl_24_depolararasinakliyefisi, mdl_43_normalalinansiparisfisi, mdl_44_toptanalisirsaliyesi, mdl_53_depolararasikonsinyenakliyefisi
+            // 20: mdl_20_konsinyesevkirsaliyesi, mdl_23_depolararasisevkfisi,
+            // mdl_24_depolararasinakliyefisi, mdl_43_normalalinansiparisfisi,
+            // mdl_44_toptanalisirsaliyesi, mdl_53_depolararasikonsinyenakliyefisi
             parametrelistesi.Add(new Parametre { menuno = 20, parametreno = ParametreNo.P0018_01_20_Fiyattanbakiyekadarstokgir, parametretipi = Paramtypes.Int, edittype = EditTypes.CalcEdit, ipucu = "P0018_01_20_Fiyattanbakiyekadarstokgir", intvalue = 0 });
             parametrelistesi.Add(new Parametre { menuno = 20, parametreno = ParametreNo.EksiyeDusebilirmi, parametretipi = Paramtypes.Int, edittype = EditTypes.CalcEdit, ipucu = "Eksiye Düşebilir mi", intvalue = 0 });
             parametrelistesi.Add(new Parametre { menuno = 20, parametreno = ParametreNo.IrsaliyeDepoMiktarKontrol, parametretipi = Paramtypes.Int, edittype = EditTypes.CalcEdit, ipucu = "IrsaliyeDepoMiktarKontrol", intvalue = 0 });
             parametrelistesi.Add(new Parametre { menuno = 20, parametreno = ParametreNo.KonsinyeDepoMiktarKontrolu, parametretipi = Paramtypes.Int, edittype = EditTypes.CalcEdit, ipucu = "KonsinyeDepoMiktarKontrolu", intvalue = 0 });
             parametrelistesi.Add(new Parametre { menuno = 20, parametreno = ParametreNo.miktarkonmamali, parametretipi = Paramtypes.Int, edittype = EditTypes.CalcEdit, ipucu = "miktarkonmamali", intvalue = 0 });
 
-            // 64: frm_64
+            // 64: frm_64_aracyukleme
             parametrelistesi.Add(new Parametre { menuno = 64, parametreno = ParametreNo.VarsayilanDepoNo, parametretipi = Paramtypes.Int, edittype = EditTypes.CalcEdit, ipucu = "Varsayılan Depo No", intvalue = 0 });
             parametrelistesi.Add(new Parametre { menuno = 64, parametreno = ParametreNo.KaynakDepoDegistirebilirMi, parametretipi = Paramtypes.Int, edittype = EditTypes.CalcEdit, ipucu = "Kaynak Depo Değiştirebilir Mi", intvalue = 1 });
 
@@ -94,7 +100,7 @@ namespace JalmeRia
             parametrelistesi.Add(new Parametre { menuno = 107, parametreno = ParametreNo.ParametreAnaSRMMerkezi, parametretipi = Paramtypes.String, edittype = EditTypes.TextBox, ipucu = "ParametreAnaSRMMerkezi", stringvalue = "" });
             parametrelistesi.Add(new Parametre { menuno = 107, parametreno = ParametreNo.ParametreSRMDegistirilsinmi, parametretipi = Paramtypes.Int, edittype = EditTypes.CalcEdit, ipucu = "ParametreSRMDegistirilsinmi", intvalue = 0 });
 
-            // 108: frm446List, frm453List, frm_108, frm_412
+            // 108: frm446List, frm453List, frm_108_osroperasyon, frm_412_osroperasyonKaliteKontrol
             parametrelistesi.Add(new Parametre { menuno = 108, parametreno = ParametreNo.TamamlandıStatuDegistirebilir, parametretipi = Paramtypes.Bit, edittype = EditTypes.CheckBox, ipucu = "Tamamlandı Statu Değiştirebilir", boolvalue = false });
             parametrelistesi.Add(new Parametre { menuno = 108, parametreno = ParametreNo.IptalStatuDegistirebilir, parametretipi = Paramtypes.Bit, edittype = EditTypes.CheckBox, ipucu = "İptal Statu Değiştirebilir", boolvalue = false });
             parametrelistesi.Add(new Parametre { menuno = 108, parametreno = ParametreNo.YeniSiparisOluşturabilirmi, parametretipi = Paramtypes.Bit, edittype = EditTypes.CheckBox, ipucu = "Yeni Siparis Oluşturabilir mi?", boolvalue = false });
@@ -102,7 +108,8 @@ namespace JalmeRia
             parametrelistesi.Add(new Parametre { menuno = 108, parametreno = ParametreNo.JKSatınalmaEvrakKartindakiBelgeNumarasiniDegistir, parametretipi = Paramtypes.Bit, edittype = EditTypes.CheckBox, ipucu = "JKSatınalmaEvrakKartindakiBelgeNumarasiniDegistir", boolvalue = false });
             parametrelistesi.Add(new Parametre { menuno = 108, parametreno = ParametreNo.JKSatınalmaEvrakKartindakiBelgeTarihiniDegistir, parametretipi = Paramtypes.Bit, edittype = EditTypes.CheckBox, ipucu = "JKSatınalmaEvrakKartindakiBelgeTarihiniDegistir", boolvalue = false });
 
-            // 110: frm446List, frm453List, frm_108, frm_110, frm_412
+            // 110: frm446List, frm453List, frm_108_osroperasyon, frm_110_osrodeme,
+            // frm_412_osroperasyonKaliteKontrol
             parametrelistesi.Add(new Parametre { menuno = 110, parametreno = ParametreNo.YeniKayit, parametretipi = Paramtypes.Bit, edittype = EditTypes.CheckBox, ipucu = "Yeni Kayıt Ekleyebilir Mi?", boolvalue = false });
             parametrelistesi.Add(new Parametre { menuno = 110, parametreno = ParametreNo.KayitDüzenleme, parametretipi = Paramtypes.Bit, edittype = EditTypes.CheckBox, ipucu = "Kayıt Düzenleyebilir Mi?", boolvalue = false });
             parametrelistesi.Add(new Parametre { menuno = 110, parametreno = ParametreNo.KayitSilme, parametretipi = Paramtypes.Bit, edittype = EditTypes.CheckBox, ipucu = "Kayıt Silebilir Mi?", boolvalue = false });
@@ -188,7 +195,7 @@ namespace JalmeRia
             parametrelistesi.Add(new Parametre { menuno = 154, parametreno = ParametreNo.VarsayilanDepoNo, parametretipi = Paramtypes.String, edittype = EditTypes.TextBox, ipucu = "Varsayılan Depo No", stringvalue = "" });
             parametrelistesi.Add(new Parametre { menuno = 154, parametreno = ParametreNo.FazlaMiktariIskontrol, parametretipi = Paramtypes.Bit, edittype = EditTypes.CheckBox, ipucu = "FazlaMiktariIskontrol", boolvalue = false });
 
-            // 155: frm_155, mdl_155_DepolarArasiSevkFisi
+            // 155: frm_155_DepolarArasiSevkFisi, mdl_155_DepolarArasiSevkFisi
             parametrelistesi.Add(new Parametre { menuno = 155, parametreno = ParametreNo.KaynakDepoNo, parametretipi = Paramtypes.Int, edittype = EditTypes.CalcEdit, ipucu = "Kaynak Depo No", intvalue = 0 });
             parametrelistesi.Add(new Parametre { menuno = 155, parametreno = ParametreNo.ValtavoDepoNo, parametretipi = Paramtypes.Int, edittype = EditTypes.CalcEdit, ipucu = "Valtavo Depo No", intvalue = 0 });
             parametrelistesi.Add(new Parametre { menuno = 155, parametreno = ParametreNo.KaynakDepoDegistirebilirMi, parametretipi = Paramtypes.Int, edittype = EditTypes.CalcEdit, ipucu = "Kaynak Depo Değiştirebilir Mi", intvalue = 0 });
@@ -202,7 +209,7 @@ namespace JalmeRia
             parametrelistesi.Add(new Parametre { menuno = 155, parametreno = ParametreNo.ValtavoLokasyon, parametretipi = Paramtypes.String, edittype = EditTypes.TextBox, ipucu = "ValtavoLokasyon", stringvalue = "" });
             parametrelistesi.Add(new Parametre { menuno = 155, parametreno = ParametreNo.FP_DEPOYAFAZLASEVKEDİLEMESİN, parametretipi = Paramtypes.Int, edittype = EditTypes.CalcEdit, ipucu = "FP_DEPOYAFAZLASEVKEDİLEMESİN", intvalue = 0 });
 
-            // 157: frm_157, mdl_157_Cikis_rsaliyesi
+            // 157: frm_157_Cikis_rsaliyesi, mdl_157_Cikis_rsaliyesi
             parametrelistesi.Add(new Parametre { menuno = 157, parametreno = ParametreNo.SiparistenFazlaEkleyebilirmi, parametretipi = Paramtypes.Int, edittype = EditTypes.CalcEdit, ipucu = "Siparişten Fazla Ekleyebilir mi", intvalue = 0 });
             parametrelistesi.Add(new Parametre { menuno = 157, parametreno = ParametreNo.EksiyeDusebilirmi, parametretipi = Paramtypes.Int, edittype = EditTypes.CalcEdit, ipucu = "Eksiye Düşebilir mi", intvalue = 0 });
             parametrelistesi.Add(new Parametre { menuno = 157, parametreno = ParametreNo.EvrakSeriNo, parametretipi = Paramtypes.String, edittype = EditTypes.TextBox, ipucu = "Evrak Seri No", stringvalue = "" });
@@ -254,7 +261,7 @@ namespace JalmeRia
             parametrelistesi.Add(new Parametre { menuno = 201, parametreno = ParametreNo.VKNEkleme, parametretipi = Paramtypes.Bit, edittype = EditTypes.CheckBox, ipucu = "VKN Ekle Hakkı Var  Mı ?", boolvalue = false });
             parametrelistesi.Add(new Parametre { menuno = 201, parametreno = ParametreNo.KayitDüzenleme, parametretipi = Paramtypes.Bit, edittype = EditTypes.CheckBox, ipucu = "Kayıt Düzenleyebilir Mi?", boolvalue = false });
 
-            // 203: mdl_203, mdl_270_earsivkontrol
+            // 203: mdl_203_efaturakontrol, mdl_270_earsivkontrol
             parametrelistesi.Add(new Parametre { menuno = 203, parametreno = ParametreNo.TaxNumber, parametretipi = Paramtypes.String, edittype = EditTypes.TextBox, ipucu = "Vergi Numarası", stringvalue = "" });
             parametrelistesi.Add(new Parametre { menuno = 203, parametreno = ParametreNo.Password, parametretipi = Paramtypes.String, edittype = EditTypes.TextBox, ipucu = "Hesap Şifresi", stringvalue = "" });
             parametrelistesi.Add(new Parametre { menuno = 203, parametreno = ParametreNo.ApplicationKey, parametretipi = Paramtypes.String, edittype = EditTypes.TextBox, ipucu = "Uygulama Anahtarı", stringvalue = "" });
@@ -279,7 +286,7 @@ namespace JalmeRia
             parametrelistesi.Add(new Parametre { menuno = 226, parametreno = ParametreNo.Parametre_6, parametretipi = Paramtypes.Int, edittype = EditTypes.CalcEdit, ipucu = "Parametre_6", intvalue = 0 });
             parametrelistesi.Add(new Parametre { menuno = 226, parametreno = ParametreNo.Parametre_7, parametretipi = Paramtypes.Int, edittype = EditTypes.CalcEdit, ipucu = "Parametre_7", intvalue = 0 });
 
-            // 234: frm_234_AracPlanlama, frm_234_AracRezerveEtYeni, frm_269, mdl_368
+            // 234: frm_234_AracPlanlama, frm_234_AracRezerveEtYeni, frm_269_FiloAracPlanlama, mdl_368
             parametrelistesi.Add(new Parametre { menuno = 234, parametreno = ParametreNo.ListelenebilirMusteriler, parametretipi = Paramtypes.String, edittype = EditTypes.TextBox, ipucu = "Listelenebilir Müşteriler", stringvalue = "" });
             parametrelistesi.Add(new Parametre { menuno = 234, parametreno = ParametreNo.ListelenebilirProjeler, parametretipi = Paramtypes.String, edittype = EditTypes.TextBox, ipucu = "Listelenebilir Projeler", stringvalue = "" });
             parametrelistesi.Add(new Parametre { menuno = 234, parametreno = ParametreNo.KamyonlastirmayaGeriGonderebilir, parametretipi = Paramtypes.Bit, edittype = EditTypes.CheckBox, ipucu = "Kamyonlastirma Geri Gonderebilir", boolvalue = false });
@@ -311,7 +318,8 @@ namespace JalmeRia
             parametrelistesi.Add(new Parametre { menuno = 242, parametreno = ParametreNo.AntrepoDamgaVergisi, parametretipi = Paramtypes.Decimal, edittype = EditTypes.CalcEdit, ipucu = "AntrepoDamgaVergisi", decimalvalue = 0 });
             parametrelistesi.Add(new Parametre { menuno = 242, parametreno = ParametreNo.CikisUretimDepo, parametretipi = Paramtypes.Int, edittype = EditTypes.CalcEdit, ipucu = "CikisUretimDepo", intvalue = 0 });
 
-            // 244: frm244MalKabul, frm244OnMalKabulOperasyon, frm244YurticiMalKabulList, frm_244_Add, frm_244_YurticiMalKabul
+            // 244: frm244MalKabul, frm244OnMalKabulOperasyon, frm244YurticiMalKabulList, frm_244_Add,
+            // frm_244_YurticiMalKabul
             parametrelistesi.Add(new Parametre { menuno = 244, parametreno = ParametreNo.VarsayilanDepoNo, parametretipi = Paramtypes.Int, edittype = EditTypes.CalcEdit, ipucu = "Varsayılan Depo No", intvalue = 0 });
             parametrelistesi.Add(new Parametre { menuno = 244, parametreno = ParametreNo.BarkodOluşturmadaBaslangıcDegeri, parametretipi = Paramtypes.String, edittype = EditTypes.TextBox, ipucu = "Barkod Oluşturmada Başlangıç Degeri", stringvalue = "" });
             parametrelistesi.Add(new Parametre { menuno = 244, parametreno = ParametreNo.SartliKabul, parametretipi = Paramtypes.Bit, edittype = EditTypes.CheckBox, ipucu = "Sartli Kabul", boolvalue = false });
@@ -336,7 +344,8 @@ namespace JalmeRia
             // 251: mdl_242_GumrukOperasyonu
             parametrelistesi.Add(new Parametre { menuno = 251, parametreno = ParametreNo.formula_depotransfer_giriskabuldepono, parametretipi = Paramtypes.Int, edittype = EditTypes.CalcEdit, ipucu = "formula_depotransfer_giriskabuldepono", intvalue = 0 });
 
-            // 253: BARKOD_TANIMLARI_MDL, frm_253, mdl_253_Paletleme, mdl_254_Toplama, mdl_357, mdl_411
+            // 253: BARKOD_TANIMLARI_MDL, frm_253_Paletleme, mdl_253_Paletleme, mdl_254_Toplama,
+            // mdl_357, mdl_411
             parametrelistesi.Add(new Parametre { menuno = 253, parametreno = ParametreNo.VarsayilanDepoNo, parametretipi = Paramtypes.Int, edittype = EditTypes.CalcEdit, ipucu = "Varsayılan Depo No", intvalue = 0 });
             parametrelistesi.Add(new Parametre { menuno = 253, parametreno = ParametreNo.KarakterSayisi, parametretipi = Paramtypes.Int, edittype = EditTypes.CalcEdit, ipucu = "KarakterSayisi", intvalue = 0 });
             parametrelistesi.Add(new Parametre { menuno = 253, parametreno = ParametreNo.AntrepoTakip, parametretipi = Paramtypes.Bit, edittype = EditTypes.CheckBox, ipucu = "Antrepo Takip", boolvalue = false });
@@ -367,13 +376,13 @@ namespace JalmeRia
             parametrelistesi.Add(new Parametre { menuno = 261, parametreno = ParametreNo.ListelenebilirMusteriler, parametretipi = Paramtypes.String, edittype = EditTypes.TextBox, ipucu = "Listelenebilir Müşteriler", stringvalue = "" });
             parametrelistesi.Add(new Parametre { menuno = 261, parametreno = ParametreNo.ListelenebilirProjeler, parametretipi = Paramtypes.String, edittype = EditTypes.TextBox, ipucu = "Listelenebilir Projeler", stringvalue = "" });
 
-            // 277: frm_274, frm_277
+            // 277: frm_274_SeferMutabakat, frm_277_OdemeListesi
             parametrelistesi.Add(new Parametre { menuno = 277, parametreno = ParametreNo.SatinalmaVarsayilanDepoNo, parametretipi = Paramtypes.Int, edittype = EditTypes.CalcEdit, ipucu = "Satinalma Varsayılan Depo No", intvalue = 0 });
             parametrelistesi.Add(new Parametre { menuno = 277, parametreno = ParametreNo.SatinAlmaEvrakSeri, parametretipi = Paramtypes.String, edittype = EditTypes.TextBox, ipucu = "Satinalma Evrak Seri No", stringvalue = "" });
             parametrelistesi.Add(new Parametre { menuno = 277, parametreno = ParametreNo.KaynakVeriTabanı, parametretipi = Paramtypes.String, edittype = EditTypes.TextBox, ipucu = "Kaynak Veri Tabanı", stringvalue = "" });
             parametrelistesi.Add(new Parametre { menuno = 277, parametreno = ParametreNo.ValtavoVeriTabanı, parametretipi = Paramtypes.String, edittype = EditTypes.TextBox, ipucu = "Valtavo Veri Tabanı", stringvalue = "" });
 
-            // 282: frm_155, mdl_155_DepolarArasiSevkFisi
+            // 282: frm_155_DepolarArasiSevkFisi, mdl_155_DepolarArasiSevkFisi
             parametrelistesi.Add(new Parametre { menuno = 282, parametreno = ParametreNo.KaynakDepoNo, parametretipi = Paramtypes.Int, edittype = EditTypes.CalcEdit, ipucu = "Kaynak Depo No", intvalue = 0 });
             parametrelistesi.Add(new Parametre { menuno = 282, parametreno = ParametreNo.ValtavoDepoNo, parametretipi = Paramtypes.Int, edittype = EditTypes.CalcEdit, ipucu = "Valtavo Depo No", intvalue = 0 });
             parametrelistesi.Add(new Parametre { menuno = 282, parametreno = ParametreNo.KaynakDepoDegistirebilirMi, parametretipi = Paramtypes.Int, edittype = EditTypes.CalcEdit, ipucu = "Kaynak Depo Değiştirebilir Mi", intvalue = 0 });
@@ -387,7 +396,7 @@ namespace JalmeRia
             parametrelistesi.Add(new Parametre { menuno = 282, parametreno = ParametreNo.ValtavoLokasyon, parametretipi = Paramtypes.String, edittype = EditTypes.TextBox, ipucu = "ValtavoLokasyon", stringvalue = "" });
             parametrelistesi.Add(new Parametre { menuno = 282, parametreno = ParametreNo.NAKLIYE_ALMDAN_DEPO_TRANSFERI, parametretipi = Paramtypes.Bit, edittype = EditTypes.CheckBox, ipucu = "NAKLIYE_ALMDAN_DEPO_TRANSFERI", boolvalue = false });
 
-            // 283: frm_283, mdl_283_DepolarArasiNakliye
+            // 283: frm_283_DepolarArasiNakliyeKabul, mdl_283_DepolarArasiNakliye
             parametrelistesi.Add(new Parametre { menuno = 283, parametreno = ParametreNo.NakliyeDepoNo, parametretipi = Paramtypes.Int, edittype = EditTypes.CalcEdit, ipucu = "Nakliye Depo No", intvalue = 0 });
             parametrelistesi.Add(new Parametre { menuno = 283, parametreno = ParametreNo.ProjeZorunlu, parametretipi = Paramtypes.Int, edittype = EditTypes.CalcEdit, ipucu = "Proje Zorunlu", intvalue = 0 });
             parametrelistesi.Add(new Parametre { menuno = 283, parametreno = ParametreNo.depoArasiMalKabul, parametretipi = Paramtypes.Bit, edittype = EditTypes.CheckBox, ipucu = "depoArasiMalKabul", boolvalue = false });
@@ -418,7 +427,7 @@ namespace JalmeRia
             parametrelistesi.Add(new Parametre { menuno = 322, parametreno = ParametreNo.i_KaynakXmlUrl, parametretipi = Paramtypes.String, edittype = EditTypes.TextBox, ipucu = "i_KaynakXmlUrl", stringvalue = "" });
             parametrelistesi.Add(new Parametre { menuno = 322, parametreno = ParametreNo.i_MikroihracatEvraklarindaEvrakSeriFarklı, parametretipi = Paramtypes.Bit, edittype = EditTypes.CheckBox, ipucu = "i_MikroihracatEvraklarindaEvrakSeriFarklı", boolvalue = false });
 
-            // 323: frm_323, frm_460
+            // 323: frm_323_MarketPlaceOrder_OrtakBarkod, frm_460_MarketPlaceOrder_OrtakBarkod
             parametrelistesi.Add(new Parametre { menuno = 323, parametreno = ParametreNo.Yazdirilsinmi, parametretipi = Paramtypes.Bit, edittype = EditTypes.CheckBox, ipucu = "Yazdirilsın mı", boolvalue = false });
             parametrelistesi.Add(new Parametre { menuno = 323, parametreno = ParametreNo.KargoMusteriNo, parametretipi = Paramtypes.String, edittype = EditTypes.TextBox, ipucu = "Kargo Müşteri No", stringvalue = "" });
             parametrelistesi.Add(new Parametre { menuno = 323, parametreno = ParametreNo.KargoMusteriSifre, parametretipi = Paramtypes.String, edittype = EditTypes.TextBox, ipucu = "Kargo Müşteri Sifre", stringvalue = "" });
@@ -434,7 +443,7 @@ namespace JalmeRia
             parametrelistesi.Add(new Parametre { menuno = 347, parametreno = ParametreNo.SilmeYetkisi, parametretipi = Paramtypes.Bit, edittype = EditTypes.CheckBox, ipucu = "Silme Yetkisi Var Mı", boolvalue = false });
             parametrelistesi.Add(new Parametre { menuno = 347, parametreno = ParametreNo.TeslimStatusuYapabilir, parametretipi = Paramtypes.Bit, edittype = EditTypes.CheckBox, ipucu = "Teslim Status Yapabilirmi", boolvalue = false });
 
-            // 356: frm_356, mdl_356_StokVirman
+            // 356: frm_356_StokVirman, mdl_356_StokVirman
             parametrelistesi.Add(new Parametre { menuno = 356, parametreno = ParametreNo.EvrakSeri, parametretipi = Paramtypes.String, edittype = EditTypes.TextBox, ipucu = "Evrak Seri No", stringvalue = "" });
             parametrelistesi.Add(new Parametre { menuno = 356, parametreno = ParametreNo.EksiyeDusebilirmi, parametretipi = Paramtypes.Int, edittype = EditTypes.CalcEdit, ipucu = "Eksiye Düşebilir mi", intvalue = 0 });
             parametrelistesi.Add(new Parametre { menuno = 356, parametreno = ParametreNo.EvrakDepoNo, parametretipi = Paramtypes.String, edittype = EditTypes.TextBox, ipucu = "Depo No", stringvalue = "" });
@@ -473,7 +482,7 @@ namespace JalmeRia
             parametrelistesi.Add(new Parametre { menuno = 375, parametreno = ParametreNo.OPERASYONDEPSAS, parametretipi = Paramtypes.Int, edittype = EditTypes.CalcEdit, ipucu = "OPERASYONDEPSAS", intvalue = 0 });
             parametrelistesi.Add(new Parametre { menuno = 375, parametreno = ParametreNo.TRENDYOLPAZAYERIENTEGRASYONU, parametretipi = Paramtypes.Int, edittype = EditTypes.CalcEdit, ipucu = "TRENDYOLPAZAYERIENTEGRASYONU", intvalue = 0 });
 
-            // 377: frm_377
+            // 377: frm_377_ValtavoNavlunList
             parametrelistesi.Add(new Parametre { menuno = 377, parametreno = ParametreNo.SilmeYetkisi, parametretipi = Paramtypes.Bit, edittype = EditTypes.CheckBox, ipucu = "Silme Yetkisi Var Mı", boolvalue = false });
 
             // 386: frm_386_SiparisPlanlamaWMS
@@ -513,7 +522,7 @@ namespace JalmeRia
             parametrelistesi.Add(new Parametre { menuno = 408, parametreno = ParametreNo.VarsayilanDepoNo, parametretipi = Paramtypes.Int, edittype = EditTypes.CalcEdit, ipucu = "Varsayılan Depo No", intvalue = 0 });
             parametrelistesi.Add(new Parametre { menuno = 408, parametreno = ParametreNo.RT_DepoKodu, parametretipi = Paramtypes.Int, edittype = EditTypes.CalcEdit, ipucu = "RT_DepoKodu", intvalue = 0 });
 
-            // 414: frm_414
+            // 414: frm_414_MarketPlaceOrder_OrtakBarkod
             parametrelistesi.Add(new Parametre { menuno = 414, parametreno = ParametreNo.Yazdirilsinmi, parametretipi = Paramtypes.Bit, edittype = EditTypes.CheckBox, ipucu = "Yazdirilsın mı", boolvalue = false });
             parametrelistesi.Add(new Parametre { menuno = 414, parametreno = ParametreNo.InteraktifKullaniciKodu, parametretipi = Paramtypes.String, edittype = EditTypes.TextBox, ipucu = "Interaktif Kullanici Kodu", stringvalue = "" });
             parametrelistesi.Add(new Parametre { menuno = 414, parametreno = ParametreNo.InteraktifKullaniciPassword, parametretipi = Paramtypes.String, edittype = EditTypes.TextBox, ipucu = "Interaktif Kullanici Password", stringvalue = "" });
@@ -534,7 +543,8 @@ namespace JalmeRia
             parametrelistesi.Add(new Parametre { menuno = 433, parametreno = ParametreNo.DepoNo, parametretipi = Paramtypes.Int, edittype = EditTypes.CalcEdit, ipucu = "DepoNo", intvalue = 0 });
             parametrelistesi.Add(new Parametre { menuno = 433, parametreno = ParametreNo.IrsaliyeSeri, parametretipi = Paramtypes.String, edittype = EditTypes.TextBox, ipucu = "IrsaliyeSeri", stringvalue = "" });
 
-            // 434: frm435Add, frm435List, frm438Add, frm439List, frm446List, frm449List, frm450List, frm453List
+            // 434: frm435Add, frm435List, frm438Add, frm439List, frm446List, frm449List, frm450List,
+            // frm453List
             parametrelistesi.Add(new Parametre { menuno = 434, parametreno = ParametreNo.YetkiliOlduguDepartmanlar, parametretipi = Paramtypes.String, edittype = EditTypes.TextBox, ipucu = "Yetkili Olduğu Departmanlar.", stringvalue = "" });
             parametrelistesi.Add(new Parametre { menuno = 434, parametreno = ParametreNo.AllowDepartmentCodes, parametretipi = Paramtypes.String, edittype = EditTypes.TextBox, ipucu = "AllowDepartmentCodes", stringvalue = "" });
             parametrelistesi.Add(new Parametre { menuno = 434, parametreno = ParametreNo.BelirliDepartmanKodlariPrefix, parametretipi = Paramtypes.String, edittype = EditTypes.TextBox, ipucu = "BelirliDepartmanKodlariPrefix", stringvalue = "" });
@@ -582,7 +592,7 @@ namespace JalmeRia
             parametrelistesi.Add(new Parametre { menuno = 455, parametreno = ParametreNo.ZENTARADashboardKaynakYoluGenel, parametretipi = Paramtypes.String, edittype = EditTypes.TextBox, ipucu = "ZENTARA Dashboard Dosya Kaynak Yolu Genel", stringvalue = "" });
             parametrelistesi.Add(new Parametre { menuno = 455, parametreno = ParametreNo.ZENTARADashboardKaynakYoluDetay, parametretipi = Paramtypes.String, edittype = EditTypes.TextBox, ipucu = "ZENTARA Dashboard Dosya Kaynak Yolu Detay", stringvalue = "" });
 
-            // 456: frm_456
+            // 456: frm_456_MarketPlaceOrder_OrtakBarkod
             parametrelistesi.Add(new Parametre { menuno = 456, parametreno = ParametreNo.Yazdirilsinmi, parametretipi = Paramtypes.Bit, edittype = EditTypes.CheckBox, ipucu = "Yazdirilsın mı", boolvalue = false });
             parametrelistesi.Add(new Parametre { menuno = 456, parametreno = ParametreNo.TasarımdaMiktarOndeYazdırılsınmı, parametretipi = Paramtypes.Bit, edittype = EditTypes.CheckBox, ipucu = "Tasarımda Miktar Önde Yazdirilsın mı", boolvalue = true });
             parametrelistesi.Add(new Parametre { menuno = 456, parametreno = ParametreNo.StokKontrolYapilsin, parametretipi = Paramtypes.Bit, edittype = EditTypes.CheckBox, ipucu = "Stok Kontrolü Yapılsın", boolvalue = false });
