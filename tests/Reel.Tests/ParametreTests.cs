@@ -1,10 +1,6 @@
 using System;
 using System.Collections.Generic;
-using System.Data.SqlClient;
 using System.Linq;
-using System.Reflection;
-using DalleDex.Structure;
-using DalleDex.SystemTables;
 using JalmeRia;
 using Newtonsoft.Json;
 using TeldaRia;
@@ -14,23 +10,15 @@ using ZallaNix.Sistem.Kartlar;
 
 namespace Reel.Tests
 {
-    // Settings read through Params.ParametreOku against the SQL Server stand-in (stubs/SqlServer).
-    // The stand-in's ERP database has no REEL_PARAMETRELER until the schema holds it, so the table is
-    // made here from its row class, as GenerateTables makes a table for a class built with create.
+    // Settings read through Params.ParametreOku against the SQL Server stand-in (stubs/SqlServer) with
+    // the program's schema, which every database it makes, the ERP's too, gets.
     public class ParametreTests : IDisposable
     {
-        readonly SqlStandIn server = new SqlStandIn("parametre");
+        readonly SqlStandIn server = new SqlStandIn("parametre", schema: true);
         readonly Oturum o;
 
         public ParametreTests()
         {
-            using (var conn = new SqlConnection(server.ConnectionString))
-            {
-                conn.Open();
-                conn.ChangeDatabase("ERP");
-                var cmd = conn.CreateCommand();
-                typeof(GenerateTables).GetMethod("TabloOlustur", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(new REEL_PARAMETRELER(cmd), new object[] { cmd });
-            }
             var session = new SessionUser { localdencalis = true, masterdb = "REEL", userid = 1, erp = new ErpBilgileri { erpdbname = "ERP" } };
             o = new Oturum { connectionstring = server.ConnectionString, session = session };
         }
