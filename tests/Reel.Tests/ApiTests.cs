@@ -16,7 +16,7 @@ namespace Reel.Tests
 {
     // The API screens' record, as the service screen (menu 143) saves and reads it: ApiHelper, the Web
     // API stand-in (stubs/ReelWebApi) on the test's ApiURL, 009's ServiceManager from the program's
-    // container, and the SQL Server stand-in on the address of the Web API's own config.
+    // container, and the SQL Server stand-in, with the program's schema, on the address of the Web API's own config.
     [Collection("Oturum.o")]
     public class ApiTests : IDisposable
     {
@@ -29,13 +29,7 @@ namespace Reel.Tests
             string exe = Path.Combine(root, "stubs/ReelWebApi/bin/Debug/net48/ReelWebApi.exe");
             var config = ConfigurationManager.OpenExeConfiguration(exe);
             string connection = config.ConnectionStrings.ConnectionStrings["ApplicationDbContext"].ConnectionString;
-            sql = new SqlStandIn("api", port: int.Parse(new SqlConnectionStringBuilder(connection).DataSource.Split(',')[1]));
-            using (var conn = new SqlConnection(connection))
-            {
-                conn.Open();
-                conn.ChangeDatabase(config.AppSettings.Settings["ApplicationDb"].Value);
-                new DalleDex.ADO.Services(conn.CreateCommand(), true);
-            }
+            sql = new SqlStandIn("api", schema: true, port: int.Parse(new SqlConnectionStringBuilder(connection).DataSource.Split(',')[1]));
             api = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" " + new Uri(ConfigurationManager.AppSettings["ApiURL"]).Port)
             { UseShellExecute = false, RedirectStandardOutput = true });
             api.StandardOutput.ReadLine();
