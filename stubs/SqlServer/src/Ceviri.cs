@@ -96,6 +96,39 @@ namespace SqlServerStandIn
             }
         }
 
+        public static readonly Regex Declare = new Regex(@"^DECLARE\s+@(?<ad>\w+)\s+(?<tip>\w+)(\s*\(\s*(\d+|max)\s*\))?(\s*=\s*(?<deger>.+))?$", IC | RegexOptions.Singleline);
+        public static readonly Regex Atama = new Regex(@"^(?<ne>SET|SELECT)\s+@(?<ad>\w+)\s*=\s*(?<deger>.+)$", IC | RegexOptions.Singleline);
+        static readonly Regex KomutBasi = new Regex(@"\G[ \t]*(DECLARE|SET|SELECT)\b", IC);
+
+        /// <summary>A batch of statements without semicolons, cut where a line starts with DECLARE, SET or SELECT.</summary>
+        public static IEnumerable<string> Komutlar(string ifade)
+        {
+            var korunan = new List<string>();
+            var kod = Koru(ifade, korunan);
+            int derinlik = 0, bas = 0;
+            for (int i = 0; i < kod.Length; i++)
+            {
+                if (kod[i] == '(') derinlik++;
+                else if (kod[i] == ')') derinlik--;
+                else if (kod[i] == '\n' && derinlik == 0 && KomutBasi.IsMatch(kod, i + 1))
+                {
+                    var parca = Ac(kod.Substring(bas, i - bas), korunan).Trim();
+                    if (parca.Length > 0) yield return parca;
+                    bas = i + 1;
+                }
+            }
+            var son = Ac(kod.Substring(bas), korunan).Trim();
+            if (son.Length > 0) yield return son;
+        }
+
+        /// <summary>For a text variable's value, T-SQL's + joins text: SQLite's ||.</summary>
+        public static string Birlestir(string deger, bool metin)
+        {
+            if (!metin) return deger;
+            var korunan = new List<string>();
+            return Ac(Koru(deger, korunan).Replace("+", "||"), korunan);
+        }
+
         static readonly Regex IfBasi = new Regex(@"^IF\s", IC);
         static readonly Regex Anahtar = new Regex(@"\b(CREATE|ALTER|INSERT|UPDATE|DELETE|SELECT|DROP|EXEC|EXECUTE|PRINT|SET|RETURN)\b", IC);
 
@@ -127,6 +160,8 @@ namespace SqlServerStandIn
         static readonly Regex ObjectId = new Regex(@"\bOBJECT_ID\s*\(\s*N?'(?<ad>[^']*)'\s*(,\s*N?'[^']*'\s*)?\)", IC);
         static readonly Regex ColLength = new Regex(@"\bCOL_LENGTH\s*\(\s*N?'(?<ad>[^']*)'\s*,\s*N?'(?<kolon>[^']*)'\s*\)", IC);
         static readonly Regex SysDosyalar = new Regex(@"\bsys\s*\.\s*database_files\b", IC);
+        static readonly Regex SysTablolar = new Regex(@"\bsys\s*\.\s*tables\b", IC);
+        static readonly Regex SysKolonlar = new Regex(@"\bsys\s*\.\s*columns\b", IC);
         static readonly Regex Ipucu = new Regex(@"\bWITH\s*\(\s*(NOLOCK|READUNCOMMITTED|READCOMMITTED|ROWLOCK|UPDLOCK|HOLDLOCK|READPAST|TABLOCKX?|XLOCK|PAGLOCK|NOWAIT|INDEX\s*\(\s*\w+\s*\))(\s*,\s*(NOLOCK|READUNCOMMITTED|READCOMMITTED|ROWLOCK|UPDLOCK|HOLDLOCK|READPAST|TABLOCKX?|XLOCK|PAGLOCK|NOWAIT|INDEX\s*\(\s*\w+\s*\)))*\s*\)|\(\s*NOLOCK\s*\)", IC);
         static readonly Regex IsNull = new Regex(@"\bISNULL\s*\(", IC);
         static readonly Regex TarihParcasi = new Regex(@"\b(DATEADD|DATEDIFF|DATEPART)\s*\(\s*([A-Za-z]+)\s*,", IC);
@@ -134,7 +169,7 @@ namespace SqlServerStandIn
         static readonly Regex Identity = new Regex(@"\b(big|small|tiny)?int\s+IDENTITY\s*(\(\s*\d+\s*,\s*\d+\s*\))?", IC);
         static readonly Regex KimlikAnahtar = new Regex(@"INTEGER\u0002((?:\s+(?:NOT\s+)?NULL)?\s+PRIMARY\s+KEY)", IC);
         static readonly Regex Maks = new Regex(@"\(\s*max\s*\)", IC);
-        static readonly Regex MetinTipi = new Regex(@"\b(n?varchar|n?char|ntext|text|uniqueidentifier|sysname)\b(\s*\(\s*\d+\s*\))?", IC);
+        public static readonly Regex MetinTipi = new Regex(@"\b(n?varchar|n?char|ntext|text|uniqueidentifier|sysname)\b(\s*\(\s*\d+\s*\))?", IC);
         static readonly Regex TabloTanimi = new Regex(@"^\s*(CREATE|ALTER)\s+TABLE\b", IC);
         static readonly Regex UcParca = new Regex(@"(?<![\w"".\u0001])(?<db>\u0001\d+\u0001|[A-Za-z_][\w]*)\s*\.\s*(?<sema>\u0001\d+\u0001|dbo)?\s*\.\s*(?<tablo>\u0001\d+\u0001|[A-Za-z_#][\w]*)", IC);
         static readonly Regex Dbo = new Regex(@"(?<![\w"".])(dbo|\u0001\d+\u0001)\s*\.\s*(?=[\w\u0001#])", IC);
@@ -150,6 +185,11 @@ namespace SqlServerStandIn
             var korunan = new List<string>();
             var kod = Koru(ifade, korunan);
             kod = SysDosyalar.Replace(kod, "sys_database_files");
+            // The catalogue views over SQLite's own: a table's object_id is its name; an INTEGER PRIMARY KEY
+            // AUTOINCREMENT (what int IDENTITY becomes) is the identity column.
+            kod = SysTablolar.Replace(kod, "(SELECT name AS object_id, name FROM sqlite_master WHERE type = 'table')");
+            kod = SysKolonlar.Replace(kod, "(SELECT m.name AS object_id, p.name AS name, p.cid + 1 AS column_id, p.pk > 0 AND m.sql LIKE '%AUTOINCREMENT%' AS is_identity, 0 AS is_computed"
+                + " FROM sqlite_master m JOIN pragma_table_info(m.name) p WHERE m.type = 'table')");
             kod = Ipucu.Replace(kod, "");
             kod = IsNull.Replace(kod, "IFNULL(");
             kod = TarihParcasi.Replace(kod, "$1('$2',");

@@ -175,13 +175,52 @@ namespace SqlServerStandIn
 
         public IEnumerable<Sonuc> Yurut(string sql, IDictionary<string, object> parametreler)
         {
+            Dictionary<string, object> degiskenler = null;
+            var metinler = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
             foreach (var ham in Ceviri.Bol(sql))
             {
                 var ifade = ham.Trim();
                 if (ifade.Length == 0) continue;
-                var sonuc = Ifade(ifade, parametreler);
-                if (sonuc != null) yield return sonuc;
+                bool betik = Ceviri.Declare.IsMatch(ifade);
+                if (betik && degiskenler == null)
+                    degiskenler = parametreler == null ? new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase)
+                        : new Dictionary<string, object>(parametreler, StringComparer.OrdinalIgnoreCase);
+                foreach (var parca in betik ? Ceviri.Komutlar(ifade) : new[] { ifade })
+                {
+                    if (degiskenler != null && Degisken(parca, degiskenler, metinler)) continue;
+                    var sonuc = Ifade(parca, degiskenler ?? parametreler);
+                    if (sonuc != null) yield return sonuc;
+                }
             }
+        }
+
+        /// <summary>
+        /// DECLARE @v type [= value], SET @v = value and SELECT @v = value [FROM ...]: the value is worked out
+        /// by SQLite. A text variable joins with +; SELECT @v = @v + x FROM ... appends x of every row, in order.
+        /// </summary>
+        bool Degisken(string ifade, Dictionary<string, object> degiskenler, HashSet<string> metinler)
+        {
+            var m = Ceviri.Declare.Match(ifade);
+            if (m.Success)
+            {
+                var ad = m.Groups["ad"].Value;
+                if (Ceviri.MetinTipi.IsMatch(m.Groups["tip"].Value)) metinler.Add(ad);
+                degiskenler[ad] = m.Groups["deger"].Success ? Calis("SELECT " + Ceviri.Birlestir(m.Groups["deger"].Value, metinler.Contains(ad)), degiskenler, true).Satirlar[0][0] : null;
+                return true;
+            }
+            if (!(m = Ceviri.Atama.Match(ifade)).Success) return false;
+            var degisken = m.Groups["ad"].Value;
+            var deger = Ceviri.Birlestir(m.Groups["deger"].Value, metinler.Contains(degisken));
+            var ekle = new Regex(@"^@" + degisken + @"\s*\|\|", RegexOptions.IgnoreCase).Match(deger);
+            if (m.Groups["ne"].Value.Equals("SET", StringComparison.OrdinalIgnoreCase) || !ekle.Success)
+            {
+                var sonuc = Calis("SELECT " + deger, degiskenler, true);
+                if (sonuc.Satirlar.Count > 0) degiskenler[degisken] = sonuc.Satirlar[sonuc.Satirlar.Count - 1][0];
+            }
+            else
+                foreach (var satir in Calis("SELECT " + deger.Substring(ekle.Length), degiskenler, true).Satirlar)
+                    degiskenler[degisken] = degiskenler[degisken] == null || satir[0] == null ? null : Convert.ToString(degiskenler[degisken], CultureInfo.InvariantCulture) + Convert.ToString(satir[0], CultureInfo.InvariantCulture);
+            return true;
         }
 
         Sonuc Ifade(string ifade, IDictionary<string, object> parametreler)
