@@ -225,8 +225,8 @@ namespace DevExpress.XtraEditors.Repository
         {
             Columns.Clear();
             var first = System.Linq.Enumerable.FirstOrDefault(System.Linq.Enumerable.Cast<object>(ListRows()));
-            if (first == null) return;
-            foreach (PropertyDescriptor p in TypeDescriptor.GetProperties(first)) Columns.Add(new LookUpColumnInfo(p.Name, p.Name));
+            // An empty list still gives the columns of its item type, as the grid's PopulateColumns does.
+            foreach (PropertyDescriptor p in first != null ? TypeDescriptor.GetProperties(first) : ListBindingHelper.GetListItemProperties(ListRows())) Columns.Add(new LookUpColumnInfo(p.Name, p.Name));
         }
     }
 
