@@ -25,7 +25,9 @@ namespace SqlServerStandIn
             lock (kilit)
             {
                 var dosya = Dosya(veritabani);
-                bool yeni = !File.Exists(dosya);
+                // An existing database is only opened: a write here would wait on another session's
+                // open transaction (MIKROBASE reads the catalogue on a second connection inside one).
+                if (File.Exists(dosya)) return;
                 using (var c = new SqliteConnection("Data Source=" + dosya + ";Pooling=False"))
                 {
                     c.Open();
@@ -39,7 +41,7 @@ namespace SqlServerStandIn
                         cmd.ExecuteNonQuery();
                     }
                 }
-                if (yeni && initScript != null)
+                if (initScript != null)
                 {
                     using (var b = new Baglanti(this, veritabani))
                         foreach (var _ in b.Yurut(initScript, null)) { }
