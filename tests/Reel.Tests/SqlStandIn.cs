@@ -7,7 +7,8 @@ using System.Net.Sockets;
 namespace Reel.Tests
 {
     // The SQL Server stand-in (stubs/SqlServer) on a free port (or the one given), over a data folder
-    // of its own, optionally started with the program's schema (015_ZallaNix/Sql/schema.sql).
+    // of its own, optionally started with the program's schema (015_ZallaNix/Sql/schema.sql) and the ERP's
+    // tables (stubs/SqlServer/mikro-v16.sql).
     // Dispose stops it and deletes the folder.
     sealed class SqlStandIn : IDisposable
     {
@@ -17,7 +18,7 @@ namespace Reel.Tests
         public int Port { get; }
         public string ConnectionString => ConnectionStringTo("REEL");
 
-        public SqlStandIn(string name, bool schema = false, int port = 0)
+        public SqlStandIn(string name, bool schema = false, int port = 0, bool erp = false)
         {
             string root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../.."));
             data = Path.Combine(Path.GetTempPath(), "reel-" + name + "-" + Guid.NewGuid().ToString("N"));
@@ -31,7 +32,8 @@ namespace Reel.Tests
             Port = port;
             server = Process.Start(new ProcessStartInfo("dotnet",
                 "\"" + Path.Combine(root, "stubs/SqlServer/bin/Debug/net10.0/SqlServerStandIn.dll") + "\" " + port + " --data \"" + data + "\"" +
-                (schema ? " --init \"" + Path.Combine(root, "015_ZallaNix/Sql/schema.sql") + "\"" : ""))
+                (schema ? " --init \"" + Path.Combine(root, "015_ZallaNix/Sql/schema.sql") + "\"" : "") +
+                (erp ? " --init \"" + Path.Combine(root, "stubs/SqlServer/mikro-v16.sql") + "\"" : ""))
             { UseShellExecute = false, RedirectStandardOutput = true });
             server.StandardOutput.ReadLine();
         }
