@@ -10,10 +10,10 @@ using ZallaNix.MIKRO.MDL;
 namespace Reel.Tests
 {
     // The order screens' (82, 462) paste of customer codes against the SQL Server stand-in
-    // (stubs/SqlServer), as LoginTests starts it.
+    // (stubs/SqlServer) with the ERP's tables.
     public class SiparisTests : IDisposable
     {
-        readonly SqlStandIn server = new SqlStandIn("siparis");
+        readonly SqlStandIn server = new SqlStandIn("siparis", erp: true);
 
         [Fact]
         public void The_paste_check_lists_only_the_codes_the_customer_has_no_multi_code_for()
@@ -23,9 +23,8 @@ namespace Reel.Tests
                 conn.Open();
                 conn.ChangeDatabase("ERP");
                 var cmd = conn.CreateCommand();
-                cmd.CommandText = "create table MULTIKOD_TANIMLARI (mcod_carikodu nvarchar(25), mcod_stokkod nvarchar(25), mcod_caristok_kod nvarchar(25));" +
-                    "insert into MULTIKOD_TANIMLARI values ('C1', 'S1', 'M1');" +
-                    "insert into MULTIKOD_TANIMLARI values ('C2', 'S2', 'M2')";
+                cmd.CommandText = "insert into MULTIKOD_TANIMLARI (mcod_Guid, mcod_carikodu, mcod_stokkod, mcod_caristok_kod) values (NEWID(), 'C1', 'S1', 'M1');" +
+                    "insert into MULTIKOD_TANIMLARI (mcod_Guid, mcod_carikodu, mcod_stokkod, mcod_caristok_kod) values (NEWID(), 'C2', 'S2', 'M2')";
                 cmd.ExecuteNonQuery();
             }
             var session = new SessionUser { localdencalis = true, erp = new ErpBilgileri { erpdbname = "ERP" } };

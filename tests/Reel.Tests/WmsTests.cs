@@ -8,10 +8,10 @@ using ZallaNix.WMS.Evraklar;
 namespace Reel.Tests
 {
     // The WMS goods-in note (mdl_153, the main window's quick action) against the SQL Server
-    // stand-in (stubs/SqlServer), as LoginTests starts it.
+    // stand-in (stubs/SqlServer) with the ERP's tables.
     public class WmsTests : IDisposable
     {
-        readonly SqlStandIn server = new SqlStandIn("wms");
+        readonly SqlStandIn server = new SqlStandIn("wms", erp: true);
 
         [Fact]
         public void The_next_note_number_counts_only_the_series_own_type_and_kind()
@@ -21,12 +21,11 @@ namespace Reel.Tests
                 conn.Open();
                 conn.ChangeDatabase("ERP");
                 var cmd = conn.CreateCommand();
-                cmd.CommandText = "create table STOK_HAREKETLERI (sth_evrakno_seri nvarchar(20), sth_evrakno_sira int, sth_evraktip tinyint, sth_cins tinyint);" +
-                    "insert into STOK_HAREKETLERI values ('A', 1, 13, 0);" +
-                    "insert into STOK_HAREKETLERI values ('A', 5, 13, 0);" +
-                    "insert into STOK_HAREKETLERI values ('A', 9, 1, 0);" +
-                    "insert into STOK_HAREKETLERI values ('A', 8, 13, 6);" +
-                    "insert into STOK_HAREKETLERI values ('B', 7, 13, 0)";
+                cmd.CommandText = "insert into STOK_HAREKETLERI (sth_Guid, sth_evrakno_seri, sth_evrakno_sira, sth_evraktip, sth_cins) values (NEWID(), 'A', 1, 13, 0);" +
+                    "insert into STOK_HAREKETLERI (sth_Guid, sth_evrakno_seri, sth_evrakno_sira, sth_evraktip, sth_cins) values (NEWID(), 'A', 5, 13, 0);" +
+                    "insert into STOK_HAREKETLERI (sth_Guid, sth_evrakno_seri, sth_evrakno_sira, sth_evraktip, sth_cins) values (NEWID(), 'A', 9, 1, 0);" +
+                    "insert into STOK_HAREKETLERI (sth_Guid, sth_evrakno_seri, sth_evrakno_sira, sth_evraktip, sth_cins) values (NEWID(), 'A', 8, 13, 6);" +
+                    "insert into STOK_HAREKETLERI (sth_Guid, sth_evrakno_seri, sth_evrakno_sira, sth_evraktip, sth_cins) values (NEWID(), 'B', 7, 13, 0)";
                 cmd.ExecuteNonQuery();
             }
             var session = new SessionUser { localdencalis = true, erp = new ErpBilgileri { erpdbname = "ERP" } };

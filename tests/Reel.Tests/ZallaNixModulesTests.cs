@@ -12,7 +12,7 @@ namespace Reel.Tests
     // Also the order module's next document number (ZallaNix.MIKRO.MDL.SIPARISLER_MDL.EvrakSiraAl).
     public class ZallaNixModulesTests : IDisposable
     {
-        readonly SqlStandIn server = new SqlStandIn("depo");
+        readonly SqlStandIn server = new SqlStandIn("depo", erp: true);
         readonly Oturum oturum;
 
         public ZallaNixModulesTests()
@@ -22,14 +22,14 @@ namespace Reel.Tests
             {
                 conn.Open();
                 var cmd = conn.CreateCommand();
-                cmd.CommandText = "create table DEPOLAR (dep_Guid uniqueidentifier, dep_no int, dep_adi nvarchar(50));" +
-                    "insert into DEPOLAR (dep_Guid, dep_no, dep_adi) values (@g1, 1, 'Merkez');" +
+                cmd.CommandText = "insert into DEPOLAR (dep_Guid, dep_no, dep_adi) values (@g1, 1, 'Merkez');" +
                     "insert into DEPOLAR (dep_Guid, dep_no, dep_adi) values (@g2, 3, 'Sevkiyat')";
                 cmd.Parameters.AddWithValue("@g1", Guid.NewGuid());
                 cmd.Parameters.AddWithValue("@g2", Guid.NewGuid());
                 cmd.ExecuteNonQuery();
-                cmd.CommandText = "create table SIPARISLER (sip_evrakno_seri nvarchar(20), sip_evrakno_sira int, sip_tip tinyint, sip_cins tinyint);" +
-                    "insert into SIPARISLER values ('A', 4, 0, 0); insert into SIPARISLER values ('A', 9, 1, 0); insert into SIPARISLER values ('B', 20, 0, 0)";
+                cmd.CommandText = "insert into SIPARISLER (sip_Guid, sip_evrakno_seri, sip_evrakno_sira, sip_tip, sip_cins) values (NEWID(), 'A', 4, 0, 0);" +
+                    "insert into SIPARISLER (sip_Guid, sip_evrakno_seri, sip_evrakno_sira, sip_tip, sip_cins) values (NEWID(), 'A', 9, 1, 0);" +
+                    "insert into SIPARISLER (sip_Guid, sip_evrakno_seri, sip_evrakno_sira, sip_tip, sip_cins) values (NEWID(), 'B', 20, 0, 0)";
                 cmd.ExecuteNonQuery();
             }
             var session = new SessionUser { localdencalis = true, erp = new ErpBilgileri { erpdbname = "ERP", erpversiyon = enumarations.ErpVersions.V16 } };
