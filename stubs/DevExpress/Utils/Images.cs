@@ -18,9 +18,11 @@ namespace DevExpress.Utils
 {
     public class ImageCollectionStreamer { }
 
-    public class ImageCollection : System.ComponentModel.Component
+    public class ImageCollection : System.ComponentModel.Component, System.ComponentModel.ISupportInitialize
     {
         public ImageCollection() { }
+        public void BeginInit() { }
+        public void EndInit() { }
         public ImageCollection(System.ComponentModel.IContainer container) { container?.Add(this); }
         public ImageCollectionImages Images { get; } = new ImageCollectionImages();
         public ImageCollectionStreamer ImageStream { get; set; }

@@ -201,7 +201,7 @@ namespace DevExpress.XtraEditors.Controls
     {
         internal event EventHandler Changed;
         public void AddRange(ImageComboBoxItem[] items) { foreach (var i in items) Items.Add(i); Raise(); }
-        public void Add(object value) { Add(value as ImageComboBoxItem ?? new ImageComboBoxItem(value)); }
+        public void Add(object value) { base.Add(value as ImageComboBoxItem ?? new ImageComboBoxItem(value)); }
         /// <summary>One item per value of the enum: its name shown, the member as value; other names of a value add no item.</summary>
         public void AddEnum(Type enumType) { AddEnum(enumType, false); }
         public void AddEnum(Type enumType, bool addEnumeratorIntegerValues)

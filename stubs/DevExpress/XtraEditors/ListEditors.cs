@@ -321,6 +321,8 @@ namespace DevExpress.XtraEditors
             }
         }
         protected void Raise() { EditValueChanged?.Invoke(this, EventArgs.Empty); PropertiesBase.RaiseEditValueChanged(this); }
+        /// <summary>An index past the items selects nothing.</summary>
+        public override int SelectedIndex { get { return base.SelectedIndex; } set { base.SelectedIndex = value < Items.Count ? value : -1; } }
         protected override void OnSelectedIndexChanged(EventArgs e) { base.OnSelectedIndexChanged(e); if (!filling) Raise(); }
         protected override void OnTextChanged(EventArgs e) { base.OnTextChanged(e); if (!filling && SelectedIndex < 0) Raise(); }
         protected override void OnKeyDown(KeyEventArgs e)

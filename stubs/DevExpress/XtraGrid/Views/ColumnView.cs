@@ -142,7 +142,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 foreach (var col in wanted)
                 {
                     var dc = col.GridColumnRef;
-                    if (dc == null || dc.DataGridView != g)
+                    if (dc == null || !g.Columns.Contains(dc))
                     {
                         dc = col.ColumnEdit is RepositoryItemCheckEdit ? new DataGridViewCheckBoxColumn() :
                              col.ColumnEdit is RepositoryItemButtonEdit be && be.TextEditStyle != XtraEditors.Controls.TextEditStyles.Standard ? (DataGridViewColumn)new DataGridViewButtonColumn { UseColumnTextForButtonValue = true, Text = be.Buttons.Count > 0 ? be.Buttons[0].Face : "..." } :
