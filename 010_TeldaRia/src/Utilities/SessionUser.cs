@@ -33,7 +33,8 @@ namespace TeldaRia.Utilities
         public MainProgram program { get; set; }
         public UpdateInfo AutoUpdate { get; set; }
         public Reelist reelist { get; set; }
-        public Reelist evvavo { get; set; }
+        /// <summary>The school settings (reelist), under the name some modules read them by.</summary>
+        [Newtonsoft.Json.JsonIgnore] public Reelist evvavo { get { return reelist; } set { reelist = value; } }
         public DosyaBilgileri folderpath { get; set; }
         public TokenInfo TokenInfo { get; set; }
     }
