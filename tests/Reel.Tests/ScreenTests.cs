@@ -1,0 +1,103 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.Specialized;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
+using PririLia;
+using TeldaRia;
+using TeldaRia.Utilities;
+using Xunit;
+using static TeldaRia.enumarations;
+
+namespace Reel.Tests
+{
+    // Screens opened as the main window opens a menu (Tools.Start, after the login, against the SQL Server
+    // stand-in with the program's schema), where the DevExpress stand-in once failed as they opened.
+    // Faults raised while a screen shows itself reach System.Windows.Forms.Application.ThreadException, which is recorded.
+    [Collection("Oturum.o")]
+    public class ScreenTests : IDisposable
+    {
+        readonly SqlStandIn server = new SqlStandIn("screens", schema: true);
+        readonly List<Exception> faults = new List<Exception>();
+        readonly Form ana = new Form { IsMdiContainer = true };
+
+        public ScreenTests()
+        {
+            using (var conn = new SqlConnection(server.ConnectionString))
+            {
+                conn.Open();
+                var cmd = conn.CreateCommand();
+                cmd.CommandText = "insert into REEL_VERITABANLARI (db_guid, db_kod, db_isim, db_master, db_erpversiyon, db_erpmasterdbname, db_erpdbname) values (@g, 'DEMO', 'Demo', 'REEL', 4, 'MikroDB_V16', 'MikroDB_V16_DEMO');" +
+                    "insert into REEL_KULLANICILAR (user_kod, user_adi, user_sifre, user_pasif) values ('ADMIN', 'Yönetici', '1', 0)";
+                cmd.Parameters.AddWithValue("@g", Guid.NewGuid());
+                cmd.ExecuteNonQuery();
+            }
+            var ayarlar = new NameValueCollection { { "sunucu", "127.0.0.1," + server.Port }, { "masterdb", "REEL" },
+                { "sqlkullanici", "sa" }, { "sqlsifre", "x" }, { "localdencalis", "true" } };
+            DefaultReturn giris = frmlogin.GirisYap(frmlogin.AyarlardanOturum(ayarlar, ApplicationPlatform.PririLiaMasaustu),
+                new ZallaNix.Sistem.mdllogin.BaseClass { dbkod = "DEMO", username = "ADMIN", password = "1" }, out Oturum oturum);
+            Assert.True(giris.Basarili, giris.Sonuc);
+            Oturum.o = oturum;
+            System.Windows.Forms.Application.ThreadException += Fault;
+            ana.Show();
+        }
+
+        void Fault(object sender, ThreadExceptionEventArgs e) { faults.Add(e.Exception); }
+
+        Form Open(int menu)
+        {
+            new BririLix.Sistem.Tools().Start(menu, "", ana, true);
+            System.Windows.Forms.Application.DoEvents();
+            Assert.Empty(faults);
+            return Assert.Single(ana.MdiChildren);
+        }
+
+        T Control<T>(Form ekran, string name) where T : Control { return (T)ekran.Controls.Find(name, true).Single(); }
+
+        // Menu 110, made as Tools.Start makes it: the payment kinds go into the grid's kind editor one by one
+        // through Items.Add. (Shown, it reads its document number from a table the schema lacks.)
+        [Fact]
+        public void The_order_payments_screen_lists_the_payment_kinds_in_its_grid()
+        {
+            var ekran = (Form)Activator.CreateInstance(new BririLix.Sistem.Tools().Setforms(110));
+            var view = (GridView)Control<GridControl>(ekran, "gridControl").MainView;
+            var cins = (RepositoryItemImageComboBox)view.Columns["cins"].ColumnEdit;
+            Assert.Equal(4, cins.Items.Count);
+            Assert.Equal(2, Convert.ToInt32(cins.Items[3].Value));
+        }
+
+        // Menu 9: the value grids take their columns from their empty lists; the grid rebinds as it shows
+        // and the columns it made itself are dropped, yet the view's columns stay on the grid.
+        [Fact]
+        public void The_parameters_screen_keeps_its_value_grids_columns_when_it_shows()
+        {
+            var ekran = Open(9);
+            var grid = Control<GridControl>(ekran, "gckullanicilar");
+            var view = (GridView)grid.MainView;
+            Assert.NotEmpty(view.Columns);
+            Assert.Equal(view.Columns.Select(c => c.FieldName), grid.Columns.Cast<DataGridViewColumn>().OrderBy(c => c.DisplayIndex).Select(c => c.DataPropertyName));
+        }
+
+        // Menu 25: the card clears itself as it loads, setting its combo boxes, which have no items, to
+        // their first item.
+        [Fact]
+        public void The_company_card_opens_cleared()
+        {
+            var ekran = Open(25);
+            Assert.Equal(-1, Control<DevExpress.XtraEditors.ComboBoxEdit>(ekran, "cmbfirmatipi").SelectedIndex);
+            Assert.True(Control<Control>(ekran, "txtfirmakodu").Enabled);
+        }
+
+        public void Dispose()
+        {
+            System.Windows.Forms.Application.ThreadException -= Fault;
+            ana.Dispose();
+            server.Dispose();
+        }
+    }
+}
