@@ -15,6 +15,7 @@ namespace MideBex.Abstract
         IDataResult<Vehicle> GetById(int vehicleId);
         IDataResult<Vehicle> GetByPlateNumber(string vehiclePlateNumber);
         IDataResult<Vehicle> Add(Vehicle vehicle);
+        IDataResult<Vehicle> VehicleDetailAdd(VehicleCurrentAccountDto vehicleCurrentAccountDto);
         /// <summary>
         /// Takes a view model instead of an entity and returns the resulting Vehicle, so one call
         /// covers both create and update.

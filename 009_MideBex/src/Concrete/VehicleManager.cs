@@ -39,6 +39,21 @@ namespace MideBex.Concrete
             }
         }
         /// <summary>
+        /// The vehicle card's save (menu 263): the vehicle of the DTO is added. The card fills
+        /// neither its current account nor its driver, so only the vehicle is saved.
+        /// </summary>
+        public IDataResult<Vehicle> VehicleDetailAdd(VehicleCurrentAccountDto vehicleCurrentAccountDto)
+        {
+            try
+            {
+                return new SuccessDataResult<Vehicle>(_vehicleDal.Add(vehicleCurrentAccountDto.Vehicle));
+            }
+            catch (Exception ex)
+            {
+                return new ErrorDataResult<Vehicle>(ex.ToString());
+            }
+        }
+        /// <summary>
         /// For a new vehicle (Id 0) the row is added first, then a trailer given by TrailerId is
         /// pointed at the new vehicle. An update does not touch the trailer link.
         /// </summary>
