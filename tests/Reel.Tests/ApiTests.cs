@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Configuration;
 using System.Data.SqlClient;
 using System.Diagnostics;
@@ -8,14 +9,16 @@ using BririLix;
 using Newtonsoft.Json;
 using ApiRoutes = Reel.Core.Constants.ApiRoutes;
 using Reel.Entities.Concrete;
+using Reel.Entities.Dtos.Vehicles;
+using Reel.Entities.ViewModels.VehicleViewModels;
 using Reel.Entities.ViewModels.ServiceViewModels;
 using TeldaRia.Utilities;
 using Xunit;
 
 namespace Reel.Tests
 {
-    // The API screens' record, as the service screen (menu 143) saves and reads it: ApiHelper, the Web
-    // API stand-in (stubs/ReelWebApi) on the test's ApiURL, 009's ServiceManager from the program's
+    // The API screens' record, as the service screen (menu 143) and the vehicle card (menu 263) save it: ApiHelper, the Web
+    // API stand-in (stubs/ReelWebApi) on the test's ApiURL, 009's ServiceManager and VehicleManager from the program's
     // container, and the SQL Server stand-in, with the program's schema, on the address of the Web API's own config.
     [Collection("Oturum.o")]
     public class ApiTests : IDisposable
@@ -53,6 +56,25 @@ namespace Reel.Tests
             // An id that no row has: the manager's failure comes back as the API's error.
             var missing = await ApiHelper.GetByIdAsync("/" + ApiRoutes.Services.GetById, id + 1);
             Assert.False(missing.Success);
+        }
+
+        [Fact]
+        public async Task A_vehicle_saved_as_the_vehicle_card_saves_it_comes_back_in_the_vehicle_list()
+        {
+            Oturum.o = new Oturum { session = new SessionUser { userid = 7 } };
+            // The list shows a vehicle with its type (Type 1) and body type (Type 2).
+            Assert.True((await ApiHelper.PostAsync("/" + ApiRoutes.VehicleTypes.Add, new VehicleType { Type = 1, Name = "KAMYONET", CreatedBy = 7 })).Success);
+            Assert.True((await ApiHelper.PostAsync("/" + ApiRoutes.VehicleTypes.Add, new VehicleType { Type = 2, Name = "KAPALI-TENTELİ", CreatedBy = 7 })).Success);
+
+            var model = new VehicleCurrentAccountDto();
+            model.Vehicle = new Vehicle { CreatedBy = 7, PlateNumber = "34RZ263", VehicleTypeId = 1, VehicleCaseTypeId = 2, PlateRegistration = DateTime.Today };
+            var saved = await ApiHelper.PostAsync("/" + ApiRoutes.Vehicles.VehicleDetailAdd, model);
+            Assert.True(saved.Success, saved.Message);
+
+            var list = await ApiHelper.GetAsync("/" + ApiRoutes.Vehicles.Get);
+            Assert.True(list.Success, list.Message);
+            var vehicle = Assert.Single(JsonConvert.DeserializeObject<DataResult<List<VehicleViewModel>>>(list.Message).Data);
+            Assert.Equal(new object[] { "34RZ263", "KAMYONET", "KAPALI-TENTELİ", true }, new object[] { vehicle.PlateNumber, vehicle.AracTipi, vehicle.KasaTipi, vehicle.IsActive });
         }
 
         public void Dispose()
