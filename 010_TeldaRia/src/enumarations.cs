@@ -2889,7 +2889,8 @@ namespace TeldaRia
             MASRAF_KODU = 25,
             NONE = 26,
             No = 27,
-            NoLock = 28,
+            // A read by the table's code, WITH(NOLOCK) as Kodla reads (the depot and import file reads).
+            NoLock = kod,
             Nolock = NoLock,
             OKU = 29,
             Okuma = 30,
