@@ -6838,3 +6838,10 @@ IF OBJECT_ID(N'[dbo].[mye_LANGUAGE_RESOURCES_A]', N'U') IS NULL CREATE TABLE [db
     [ResID] int NOT NULL PRIMARY KEY,
     [Resource] nvarchar(max)
 );
+
+-- The ERP's VAT rates by VAT number (the *_vergi_pntr columns), which it keeps in settings that no code
+-- here names: the stand-in's own table, which its fn_VergiYuzde reads (stubs/SqlServer/src/ErpFonksiyonlari.cs).
+IF OBJECT_ID(N'[dbo].[VERGI_YUZDELERI]', N'U') IS NULL CREATE TABLE [dbo].[VERGI_YUZDELERI] (
+    [vy_no] tinyint NOT NULL PRIMARY KEY,
+    [vy_yuzde] float
+);

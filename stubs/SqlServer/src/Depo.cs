@@ -96,6 +96,7 @@ namespace SqlServerStandIn
             yeni.CreateFunction("YEAR", (string t) => Ceviri.TarihParcasiAl("year", t));
             yeni.CreateFunction("MONTH", (string t) => Ceviri.TarihParcasiAl("month", t));
             yeni.CreateFunction("DAY", (string t) => Ceviri.TarihParcasiAl("day", t));
+            ErpFonksiyonlari.Kaydet(yeni);
             c?.Dispose();
             c = yeni;
             ekliler.Clear();
