@@ -9,8 +9,8 @@ using ZallaNix.MIKRO.MDL;
 
 namespace Reel.Tests
 {
-    // The order screens' (82, 462) paste of customer codes against the SQL Server stand-in
-    // (stubs/SqlServer) with the ERP's tables.
+    // The order screens' (82, 462) paste of customer codes and depot number against the SQL Server
+    // stand-in (stubs/SqlServer) with the ERP's tables.
     public class SiparisTests : IDisposable
     {
         readonly SqlStandIn server = new SqlStandIn("siparis", erp: true);
@@ -35,6 +35,25 @@ namespace Reel.Tests
             Assert.True(sonuc.Basarili, sonuc.Sonuc);
             var bulunamayanlar = JsonConvert.DeserializeObject<List<SIPARIS_AKTARIM_SONUC>>(sonuc.Sonuc);
             Assert.Equal("M2", Assert.Single(bulunamayanlar).MultiKod);
+        }
+
+        [Fact]
+        public void A_depot_number_gives_its_name()
+        {
+            using (var conn = new SqlConnection(server.ConnectionString))
+            {
+                conn.Open();
+                conn.ChangeDatabase("ERP");
+                var cmd = conn.CreateCommand();
+                cmd.CommandText = "insert into DEPOLAR (dep_Guid, dep_no, dep_adi) values (NEWID(), 3, 'Merkez')";
+                cmd.ExecuteNonQuery();
+            }
+            var o = new Oturum { connectionstring = server.ConnectionString, session = new SessionUser { localdencalis = true, erp = new ErpBilgileri { erpdbname = "ERP", erpversiyon = TeldaRia.enumarations.ErpVersions.MikroV16 } } };
+
+            var sonuc = new DEPOLAR_MDL().DepoAdi(o, 3);
+            Assert.True(sonuc.Basarili, sonuc.Sonuc);
+            Assert.Equal("Merkez", sonuc.Sonuc);
+            Assert.False(new DEPOLAR_MDL().DepoAdi(o, 4).Basarili);
         }
 
         public void Dispose()

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data.SqlClient;
 using ReelClassLibrary.ORTAK.ENUM;
 using TeldaRia.Utilities;
@@ -7,11 +8,11 @@ using ZallaNix.WMS.Evraklar;
 
 namespace Reel.Tests
 {
-    // The WMS goods-in note (mdl_153, the main window's quick action) against the SQL Server
-    // stand-in (stubs/SqlServer) with the ERP's tables.
+    // The WMS goods-in note (mdl_153, the main window's quick action) and the stock transfer's line
+    // check (mdl_155) against the SQL Server stand-in (stubs/SqlServer) with the shipped schemas.
     public class WmsTests : IDisposable
     {
-        readonly SqlStandIn server = new SqlStandIn("wms", erp: true);
+        readonly SqlStandIn server = new SqlStandIn("wms", schema: true, erp: true);
 
         [Fact]
         public void The_next_note_number_counts_only_the_series_own_type_and_kind()
@@ -36,6 +37,43 @@ namespace Reel.Tests
             Assert.Equal("6", sonuc.Sonuc);
 
             Assert.Equal("1", mdl.EvrakSiraAl("C", STOKHAREKET_EVRAKTIP.GirisIrsaliyesi, STOKHAREKET_CINS.Toptan).Sonuc);
+        }
+
+        [Fact]
+        public void A_transfer_line_beyond_what_the_source_depot_holds_is_refused()
+        {
+            using (var conn = new SqlConnection(server.ConnectionString))
+            {
+                conn.Open();
+                conn.ChangeDatabase("ERP");
+                var cmd = conn.CreateCommand();
+                // S1 in depot 1: 8 in, 3 out, 2 sent to depot 2, so 3 left; depot 2's and S2's
+                // movements and a movement after today do not count.
+                cmd.CommandText = "insert into STOKLAR (sto_Guid, sto_kod, sto_isim, sto_birim1_ad, sto_toptan_vergi) values (NEWID(), 'S1', 'Vida', 'ADET', 4);" +
+                    "insert into VERGI_YUZDELERI (vy_no, vy_yuzde) values (4, 20);" +
+                    "insert into REEL_DEPOLAR (depo_no, depo_lokasyontakibi) values (1, 0);" +
+                    "insert into REEL_DEPOLAR (depo_no, depo_lokasyontakibi) values (2, 0);" +
+                    "insert into STOK_HAREKETLERI (sth_Guid, sth_stok_kod, sth_tip, sth_giris_depo_no, sth_cikis_depo_no, sth_miktar, sth_tarih) values (NEWID(), 'S1', 0, 1, 1, 8, '2024-01-02');" +
+                    "insert into STOK_HAREKETLERI (sth_Guid, sth_stok_kod, sth_tip, sth_giris_depo_no, sth_cikis_depo_no, sth_miktar, sth_tarih) values (NEWID(), 'S1', 1, 1, 1, 3, '2024-01-03');" +
+                    "insert into STOK_HAREKETLERI (sth_Guid, sth_stok_kod, sth_tip, sth_giris_depo_no, sth_cikis_depo_no, sth_miktar, sth_tarih) values (NEWID(), 'S1', 2, 2, 1, 2, '2024-01-04');" +
+                    "insert into STOK_HAREKETLERI (sth_Guid, sth_stok_kod, sth_tip, sth_giris_depo_no, sth_cikis_depo_no, sth_miktar, sth_tarih) values (NEWID(), 'S1', 0, 2, 2, 100, '2024-01-04');" +
+                    "insert into STOK_HAREKETLERI (sth_Guid, sth_stok_kod, sth_tip, sth_giris_depo_no, sth_cikis_depo_no, sth_miktar, sth_tarih) values (NEWID(), 'S2', 0, 1, 1, 50, '2024-01-04');" +
+                    "insert into STOK_HAREKETLERI (sth_Guid, sth_stok_kod, sth_tip, sth_giris_depo_no, sth_cikis_depo_no, sth_miktar, sth_tarih) values (NEWID(), 'S1', 0, 1, 1, 40, '2999-01-01')";
+                cmd.ExecuteNonQuery();
+            }
+            var session = new SessionUser { localdencalis = true, erp = new ErpBilgileri { erpdbname = "ERP" } };
+            var mdl = new mdl_155_DepolarArasiSevkFisi(new Oturum { connectionstring = server.ConnectionString, session = session }, session);
+            var evrak = new mdl_155_DepolarArasiSevkFisi.Evrak { KaynakDepo = 1, ValtavoDepo = 2 };
+            var bos = new List<mdl_155_DepolarArasiSevkFisi.SrcEvrak>();
+            var siparissiz = new List<mdl_155_DepolarArasiSevkFisi.Srcsiparis>();
+
+            var fazla = mdl.EkleLokal(evrak, new mdl_155_DepolarArasiSevkFisi.StokBase { stokkodu = "S1", birim = "ADET", miktar = 4 }, bos, siparissiz);
+            Assert.False(fazla.Basarili);
+            Assert.Contains("S1 Kodundan 3 Miktar Mevcuttur", fazla.Sonuc);
+
+            var sonuc = mdl.EkleLokal(evrak, new mdl_155_DepolarArasiSevkFisi.StokBase { stokkodu = "S1", birim = "ADET", miktar = 3 }, bos, siparissiz);
+            Assert.True(sonuc.Basarili, sonuc.Sonuc);
+            Assert.Equal(20m, Newtonsoft.Json.JsonConvert.DeserializeObject<mdl_155_DepolarArasiSevkFisi.SrcEvrak>(sonuc.Sonuc).vergiyuzde);
         }
 
         public void Dispose()
