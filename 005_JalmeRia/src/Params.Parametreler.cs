@@ -19,7 +19,7 @@ namespace JalmeRia
             parametrelistesi.Add(new Parametre { menuno = 0, parametreno = ParametreNo.Reel_Web_siziT_ekran_acilsin_mi, parametretipi = Paramtypes.String, edittype = EditTypes.TextBox, ipucu = "Reel_Web_siziT_ekran_acilsin_mi", stringvalue = "https://www.pririlia.com/" });
 
             // 1: DosyaEkleriDAL, frm435AddSet
-            parametrelistesi.Add(new Parametre { menuno = 1, parametreno = ParametreNo.DosyaEkiLokaldenCalissin, parametretipi = Paramtypes.Bit, edittype = EditTypes.CheckBox, ipucu = "Dosya Eki Lokal 'den Calissin", boolvalue = false });
+            parametrelistesi.Add(new Parametre { menuno = 1, parametreno = ParametreNo.DosyaEkiLokaldenCalissin, parametretipi = Paramtypes.Bit, edittype = EditTypes.CheckBox, ipucu = "Dosya Eki Lokal 'den Calissin", boolvalue = true });
             parametrelistesi.Add(new Parametre { menuno = 1, parametreno = ParametreNo.HDF_SantizAlimDepartmanKodlari, parametretipi = Paramtypes.String, edittype = EditTypes.TextBox, ipucu = "HDF_SantizAlimDepartmanKodlari", stringvalue = "" });
 
             // 6: mdl_20_konsinyesevkirsaliyesi, mdl_23_depolararasisevkfisi,

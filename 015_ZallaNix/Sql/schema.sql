@@ -10961,6 +10961,12 @@ IF OBJECT_ID(N'[dbo].[KONUMLAR]', N'U') IS NULL CREATE TABLE [dbo].[KONUMLAR] (
     [SubThoroughfare] nvarchar(max) NULL
 );
 
+IF OBJECT_ID(N'[dbo].[Limanlar]', N'U') IS NULL CREATE TABLE [dbo].[Limanlar] (
+    [LimanID] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [LimanAdi] nvarchar(max) NULL,
+    [LimanTipi] int NULL
+);
+
 IF OBJECT_ID(N'[dbo].[MV4_HEDEFBILANCOAYARLAR]', N'U') IS NULL CREATE TABLE [dbo].[MV4_HEDEFBILANCOAYARLAR] (
     [Id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [grup] nvarchar(max) NULL,
