@@ -22,7 +22,7 @@ namespace Reel.Tests
     [Collection("Oturum.o")]
     public class ScreenTests : IDisposable
     {
-        readonly SqlStandIn server = new SqlStandIn("screens", schema: true);
+        readonly SqlStandIn server = new SqlStandIn("screens", schema: true, erp: true);
         readonly List<Exception> faults = new List<Exception>();
         readonly Form ana = new Form { IsMdiContainer = true };
 
@@ -91,6 +91,24 @@ namespace Reel.Tests
             var ekran = Open(25);
             Assert.Equal(-1, Control<DevExpress.XtraEditors.ComboBoxEdit>(ekran, "cmbfirmatipi").SelectedIndex);
             Assert.True(Control<Control>(ekran, "txtfirmakodu").Enabled);
+        }
+
+        // Menu 82: Enter in a line's cell editor reaches the grid's key handling, which on the last column of
+        // the last line that has a code adds the next line.
+        [Fact]
+        public void Enter_on_the_last_cell_of_an_order_line_adds_the_next_line()
+        {
+            var ekran = Open(82);
+            var satirlar = Control<BririLix.UserControl.UC_SiparisGrid>(ekran, "UC_SiparisGridView");
+            var grid = Control<GridControl>(ekran, "gridcontrolsiparis");
+            var view = (GridView)grid.MainView;
+            satirlar.SatirEkle();
+            satirlar.dsData[0].kod = "S1";
+            view.FocusedColumn = view.GetVisibleColumn(view.VisibleColumns.Count - 1);
+            view.ShowEditor();
+            var enter = Message.Create(grid.EditingControl.Handle, 0x100, (IntPtr)Keys.Enter, IntPtr.Zero);
+            grid.EditingControl.PreProcessMessage(ref enter);
+            Assert.Equal(2, satirlar.dsData.Count);
         }
 
         public void Dispose()

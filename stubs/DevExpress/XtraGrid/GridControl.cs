@@ -83,6 +83,19 @@ namespace DevExpress.XtraGrid
             ProcessGridKey?.Invoke(this, e);
             if (!e.Handled) base.OnKeyDown(e);
         }
+        /// <summary>Enter and Tab in a cell's editor go to the column editor's KeyDown, then to ProcessGridKey, before the DataGridView moves on.</summary>
+        protected override bool ProcessDialogKey(Keys keyData)
+        {
+            var k = keyData & Keys.KeyCode;
+            if ((k == Keys.Enter || k == Keys.Tab) && IsCurrentCellInEditMode)
+            {
+                var e = new KeyEventArgs(keyData);
+                (mainView as ColumnView)?.EditorKeyDown(e);
+                if (!e.Handled) ProcessGridKey?.Invoke(this, e);
+                if (e.Handled) return true;
+            }
+            return base.ProcessDialogKey(keyData);
+        }
         protected override void OnHandleCreated(EventArgs e)
         {
             base.OnHandleCreated(e);

@@ -110,6 +110,8 @@ namespace DevExpress.XtraGrid.Views.Base
             c.TextChanged += (s, e) => { if (GridControl.IsCurrentCellInEditMode) fire("EditValueChanged", s, e); };
         }
 
+        internal void EditorKeyDown(KeyEventArgs e) { FocusedColumn?.ColumnEdit?.Fire("KeyDown", ActiveEditor, e); }
+
         // ---------- binding and columns ----------
         internal void BeforeBind()
         {
@@ -681,7 +683,7 @@ namespace DevExpress.XtraGrid.Views.Base
     }
 
     /// <summary>The in-place editor of the cell being edited, as a TextEdit over the grid's editing control.</summary>
-    internal class GridInplaceEdit : TextEdit
+    internal class GridInplaceEdit : ButtonEdit
     {
         private readonly ColumnView view;
         public GridInplaceEdit(ColumnView view) { this.view = view; }
