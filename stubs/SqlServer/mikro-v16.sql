@@ -6845,3 +6845,16 @@ IF OBJECT_ID(N'[dbo].[VERGI_YUZDELERI]', N'U') IS NULL CREATE TABLE [dbo].[VERGI
     [vy_no] tinyint NOT NULL PRIMARY KEY,
     [vy_yuzde] float
 );
+
+-- The ERP's exchange rates (its table DOVIZ_KURLARI, file number 307 in TABLO_DOSYANO), whose columns no
+-- code here names: a currency's rates by date, one column a rate kind (1 to 4), which the stand-in's
+-- fn_KurBul reads.
+IF OBJECT_ID(N'[dbo].[DOVIZ_KURLARI]', N'U') IS NULL CREATE TABLE [dbo].[DOVIZ_KURLARI] (
+    [dov_no] tinyint NOT NULL,
+    [dov_tarih] datetime NOT NULL,
+    [dov_fiyat1] float,
+    [dov_fiyat2] float,
+    [dov_fiyat3] float,
+    [dov_fiyat4] float,
+    PRIMARY KEY ([dov_no], [dov_tarih])
+);

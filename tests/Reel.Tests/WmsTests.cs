@@ -9,7 +9,7 @@ using ZallaNix.WMS.Evraklar;
 namespace Reel.Tests
 {
     // The WMS goods-in note (mdl_153, the main window's quick action) and the stock transfer's line
-    // check (mdl_155) against the SQL Server stand-in (stubs/SqlServer) with the shipped schemas.
+    // check and save (mdl_155) against the SQL Server stand-in (stubs/SqlServer) with the shipped schemas.
     public class WmsTests : IDisposable
     {
         readonly SqlStandIn server = new SqlStandIn("wms", schema: true, erp: true);
@@ -74,6 +74,49 @@ namespace Reel.Tests
             var sonuc = mdl.EkleLokal(evrak, new mdl_155_DepolarArasiSevkFisi.StokBase { stokkodu = "S1", birim = "ADET", miktar = 3 }, bos, siparissiz);
             Assert.True(sonuc.Basarili, sonuc.Sonuc);
             Assert.Equal(20m, Newtonsoft.Json.JsonConvert.DeserializeObject<mdl_155_DepolarArasiSevkFisi.SrcEvrak>(sonuc.Sonuc).vergiyuzde);
+        }
+
+        [Fact]
+        public void A_saved_transfer_moves_the_line_from_the_source_depot_at_the_alternative_currencys_rate()
+        {
+            using (var conn = new SqlConnection(server.ConnectionString))
+            {
+                conn.Open();
+                conn.ChangeDatabase("ERP");
+                var cmd = conn.CreateCommand();
+                // The alternative currency's rates: the latest one on or before today, of the kind the company reckons by (1), is the one taken.
+                cmd.CommandText = "insert into STOKLAR (sto_Guid, sto_kod, sto_isim, sto_birim1_ad, sto_toptan_vergi) values (NEWID(), 'S1', 'Vida', 'ADET', 4);" +
+                    "insert into DEPOLAR (dep_Guid, dep_no, dep_adi) values (NEWID(), 1, 'Merkez');" +
+                    "insert into DEPOLAR (dep_Guid, dep_no, dep_adi) values (NEWID(), 2, 'Sube');" +
+                    "insert into REEL_DEPOLAR (depo_no, depo_lokasyontakibi, depo_createdate, depo_lastupdate) values (1, 0, GETDATE(), GETDATE());" +
+                    "insert into REEL_DEPOLAR (depo_no, depo_lokasyontakibi, depo_createdate, depo_lastupdate) values (2, 0, GETDATE(), GETDATE());" +
+                    "insert into DOVIZ_KURLARI (dov_no, dov_tarih, dov_fiyat1, dov_fiyat2) values (1, '2024-01-02', 30, 31);" +
+                    "insert into DOVIZ_KURLARI (dov_no, dov_tarih, dov_fiyat1, dov_fiyat2) values (1, '2024-02-02', 32, 33);" +
+                    "insert into DOVIZ_KURLARI (dov_no, dov_tarih, dov_fiyat1, dov_fiyat2) values (1, '2999-01-01', 99, 99)";
+                cmd.ExecuteNonQuery();
+            }
+            var session = new SessionUser { localdencalis = true, userid = 1, erp = new ErpBilgileri { erpdbname = "ERP", erpversiyon = TeldaRia.enumarations.ErpVersions.MikroV16, alternatifdoviz = 1, kurhesapsekli = 1 } };
+            var mdl = new mdl_155_DepolarArasiSevkFisi(new Oturum { connectionstring = server.ConnectionString, session = session }, session);
+            var evrak = new mdl_155_DepolarArasiSevkFisi.Evrak { KaynakDepo = 1, ValtavoDepo = 2, EvrakNo = "A", EvrakSira = 1, Tarih = DateTime.Today, BelgeTarihi = DateTime.Today };
+            var satir = new mdl_155_DepolarArasiSevkFisi.SrcEvrak { stokkodu = "S1", stokismi = "Vida", birim = "ADET", birimpointer = 1, miktar = 5 };
+
+            var sonuc = mdl.KaydetLokal(evrak, new List<mdl_155_DepolarArasiSevkFisi.SrcEvrak> { satir }, new List<mdl_155_DepolarArasiSevkFisi.Srcsiparis>(),
+                new mdl_155_DepolarArasiSevkFisi.EvrakAciklamalari(), STOKHAREKET_EVRAKTIP.DEPOLAR_ARASI_SEVK_IRSALIYESI, STOKHAREKET_CINS.DEPOLAR_ARASI_SEVK_IRSALIYESI);
+            Assert.True(sonuc.Basarili, sonuc.Sonuc);
+
+            using (var conn = new SqlConnection(server.ConnectionString))
+            {
+                conn.Open();
+                conn.ChangeDatabase("ERP");
+                var cmd = conn.CreateCommand();
+                cmd.CommandText = "select sth_stok_kod, sth_tip, sth_cikis_depo_no, sth_giris_depo_no, sth_miktar, sth_alt_doviz_kuru from STOK_HAREKETLERI";
+                using (var r = cmd.ExecuteReader())
+                {
+                    Assert.True(r.Read());
+                    Assert.Equal(new object[] { "S1", 2, 1, 2, 5.0, 32.0 }, new object[] { r.GetString(0), Convert.ToInt32(r[1]), Convert.ToInt32(r[2]), Convert.ToInt32(r[3]), Convert.ToDouble(r[4]), Convert.ToDouble(r[5]) });
+                    Assert.False(r.Read());
+                }
+            }
         }
 
         public void Dispose()

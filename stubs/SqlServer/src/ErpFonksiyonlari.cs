@@ -1,5 +1,5 @@
 // Stand-in for SQL Server: the ERP database's scalar functions that the order (82) and stock transfer
-// (155) screens' SQL calls, as SQLite functions over the stand-in's ERP tables (mikro-v16.sql). They
+// (155) screens' SQL calls (fn_KurBul also on the other documents' saves), as SQLite functions over the stand-in's ERP tables (mikro-v16.sql). They
 // stand in for the ERP's own functions, whose bodies no file holds; the rewrite drops "dbo.", so
 // dbo.fn_X(...) reaches them.
 using System;
@@ -39,6 +39,16 @@ namespace SqlServerStandIn
             // with no rate.
             c.CreateFunction("fn_VergiYuzde", (long? no) =>
                 Sayi(c, "SELECT TOTAL(vy_yuzde) FROM VERGI_YUZDELERI WHERE vy_no = @no", ("@no", no ?? 0)));
+
+            // A currency's rate of a kind (1 to 4) on a date: its latest rate on or before that day in
+            // DOVIZ_KURLARI; 1 for currency 0, the local one; 0 where it has none.
+            c.CreateFunction("fn_KurBul", (string tarih, long? doviz, long? fiyat) =>
+            {
+                if (doviz == null || fiyat == null || fiyat < 1 || fiyat > 4) return null;
+                if (doviz == 0) return (double?)1;
+                return Sayi(c, "SELECT dov_fiyat" + fiyat + " FROM DOVIZ_KURLARI WHERE dov_no = @doviz AND date(dov_tarih) <= date(@tarih)"
+                    + " ORDER BY dov_tarih DESC LIMIT 1", ("@doviz", doviz), ("@tarih", tarih)) ?? 0;
+            });
         }
 
         static double? Sayi(SqliteConnection c, string sql, params (string Ad, object Deger)[] parametreler)
