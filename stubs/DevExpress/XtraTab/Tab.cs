@@ -118,6 +118,8 @@ namespace DevExpress.XtraTab
                     base.TabPages.Insert(i, want[i]);
                 }
                 if (sel != null && base.TabPages.Contains(sel)) SelectedTab = sel;
+                // Mono keeps the index of a removed selected page but never shows the page that takes it.
+                else if (sel != null && SelectedIndex >= 0) { var i = SelectedIndex; SelectedIndex = -1; SelectedIndex = i; }
             }
             finally { syncing = false; }
             RaiseChanged();
