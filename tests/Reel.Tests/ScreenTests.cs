@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraTab;
 using PririLia;
 using TeldaRia;
 using TeldaRia.Utilities;
@@ -109,6 +110,23 @@ namespace Reel.Tests
             var enter = Message.Create(grid.EditingControl.Handle, 0x100, (IntPtr)Keys.Enter, IntPtr.Zero);
             grid.EditingControl.PreProcessMessage(ref enter);
             Assert.Equal(2, satirlar.dsData.Count);
+        }
+
+        // Menu 263's first page: İleri hides that page and leaves the supplier page selected, with its fields shown.
+        // (Its lookups fail as it loads, with no Web API at the test's address; their message box is closed.)
+        [Fact]
+        public void The_vehicle_cards_next_button_shows_the_supplier_page_with_its_fields()
+        {
+            using (var kapat = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                kapat.Tick += (s, e) => { foreach (var f in System.Windows.Forms.Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList()) f.Close(); };
+                kapat.Start();
+                var ekran = Open(263);
+                Control<Control>(ekran, "txtTcVkn").Text = "11111111111";
+                Control<Button>(ekran, "btnCariIleri").PerformClick();
+                Assert.Equal("pageTedarikciBilgileri", Control<XtraTabControl>(ekran, "xtraTabControl1").SelectedTabPage.Name);
+                Assert.True(Control<Control>(ekran, "txtTaxNumber").Visible);
+            }
         }
 
         public void Dispose()
