@@ -33,6 +33,9 @@ namespace Reel.Tests
             var config = ConfigurationManager.OpenExeConfiguration(exe);
             string connection = config.ConnectionStrings.ConnectionStrings["ApplicationDbContext"].ConnectionString;
             sql = new SqlStandIn("api", schema: true, port: int.Parse(new SqlConnectionStringBuilder(connection).DataSource.Split(',')[1]));
+            // The stand-in makes the database, schema and all, on its first use: here, within the
+            // default timeout, rather than within the Web API's five seconds.
+            using (var conn = new SqlConnection(sql.ConnectionString)) conn.Open();
             api = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" " + new Uri(ConfigurationManager.AppSettings["ApiURL"]).Port)
             { UseShellExecute = false, RedirectStandardOutput = true });
             api.StandardOutput.ReadLine();
