@@ -43,8 +43,13 @@ namespace SqlServerStandIn
                 }
                 if (initScript != null)
                 {
+                    // One transaction: a commit a statement would sync the file some three thousand times.
                     using (var b = new Baglanti(this, veritabani))
+                    {
+                        b.Calistir("BEGIN");
                         foreach (var _ in b.Yurut(initScript, null)) { }
+                        b.Calistir("COMMIT");
+                    }
                 }
             }
         }
