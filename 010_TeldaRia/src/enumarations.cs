@@ -2915,7 +2915,9 @@ namespace TeldaRia
             direkt = 47,
             full = 48,
             getir = 49,
-            habersiz = 50,
+            // A read by code whose failure the caller reports in its own words (mdl_76's stock, project,
+            // depot and cost-centre reads).
+            habersiz = kod,
             hepsi = 51,
             indexli = 52,
             indexsiz = 53,

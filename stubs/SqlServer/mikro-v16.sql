@@ -6843,7 +6843,8 @@ IF OBJECT_ID(N'[dbo].[mye_LANGUAGE_RESOURCES_A]', N'U') IS NULL CREATE TABLE [db
 -- here names: the stand-in's own table, which its fn_VergiYuzde reads (stubs/SqlServer/src/ErpFonksiyonlari.cs).
 IF OBJECT_ID(N'[dbo].[VERGI_YUZDELERI]', N'U') IS NULL CREATE TABLE [dbo].[VERGI_YUZDELERI] (
     [vy_no] tinyint NOT NULL PRIMARY KEY,
-    [vy_yuzde] float
+    [vy_yuzde] float,
+    [vy_isim] nvarchar(50)
 );
 
 -- The ERP's exchange rates (its table DOVIZ_KURLARI, file number 307 in TABLO_DOSYANO), whose columns no

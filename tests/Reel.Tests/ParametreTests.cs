@@ -49,6 +49,31 @@ namespace Reel.Tests
             Assert.Equal(25, new Params().ParametreOku(o, 182, 2, 0, enumarations.ParametreNo.GonderilecekSeriSiniri).sonuc);
         }
 
+        [Fact]
+        public void A_settings_user_values_list_the_masters_users_again_after_the_change_to_the_erp_database()
+        {
+            var mdl = new mdl_9_parametreler(o, o.session);
+            var ayar = JsonConvert.DeserializeObject<List<mdl_9_parametreler.PARAMETRELER>>(mdl.ParametreleriGetir(182).Sonuc)
+                .Single(x => x.no == (int)enumarations.ParametreNo.GonderilecekSeriSiniri);
+            using (var c = new System.Data.SqlClient.SqlConnection(server.ConnectionString))
+            {
+                c.Open();
+                var cmd = c.CreateCommand();
+                cmd.CommandText = "insert into REEL_KULLANICILAR (user_kod, user_adi) values ('ADMIN', 'Yonetici')";
+                cmd.ExecuteNonQuery();
+            }
+            Assert.True(mdl.KullaniciParametreleriniKaydet(ayar, new List<mdl_9_parametreler.ParametreDegerleri> { new mdl_9_parametreler.ParametreDegerleri { id = 1, intvalue = 30 } }, 182).Basarili);
+
+            // Each list opens the master, changes to the ERP's database and joins the master's users;
+            // the second one runs on a pooled connection that the first one left.
+            for (int i = 0; i < 2; i++)
+            {
+                var liste = mdl.KullaniciParametreDegerleri(182, (int)enumarations.ParametreNo.GonderilecekSeriSiniri);
+                Assert.True(liste.Basarili, liste.Sonuc);
+                Assert.Contains("ADMIN", liste.Sonuc);
+            }
+        }
+
         public void Dispose()
         {
             server.Dispose();

@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 
@@ -8,7 +9,8 @@ namespace Reel.Tests
 {
     // The SQL Server stand-in (stubs/SqlServer) on a free port (or the one given), over a data folder
     // of its own, optionally started with the program's schema (015_ZallaNix/Sql/schema.sql) and the ERP's
-    // tables (stubs/SqlServer/mikro-v16.sql).
+    // tables (stubs/SqlServer/mikro-v16.sql); with either, the program's procedures and functions
+    // (015_ZallaNix/Sql/Procedures/*.sql).
     // Dispose stops it and deletes the folder.
     sealed class SqlStandIn : IDisposable
     {
@@ -33,7 +35,8 @@ namespace Reel.Tests
             server = Process.Start(new ProcessStartInfo("dotnet",
                 "\"" + Path.Combine(root, "stubs/SqlServer/bin/Debug/net10.0/SqlServerStandIn.dll") + "\" " + port + " --data \"" + data + "\"" +
                 (schema ? " --init \"" + Path.Combine(root, "015_ZallaNix/Sql/schema.sql") + "\"" : "") +
-                (erp ? " --init \"" + Path.Combine(root, "stubs/SqlServer/mikro-v16.sql") + "\"" : ""))
+                (erp ? " --init \"" + Path.Combine(root, "stubs/SqlServer/mikro-v16.sql") + "\"" : "") +
+                (schema || erp ? string.Concat(Directory.GetFiles(Path.Combine(root, "015_ZallaNix/Sql/Procedures"), "*.sql").OrderBy(f => f, StringComparer.Ordinal).Select(f => " --init \"" + f + "\"")) : ""))
             { UseShellExecute = false, RedirectStandardOutput = true });
             server.StandardOutput.ReadLine();
         }

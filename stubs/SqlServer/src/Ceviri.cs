@@ -74,52 +74,8 @@ namespace SqlServerStandIn
 
         static readonly Regex GoSatiri = new Regex(@"^\s*GO\s*$", RegexOptions.Multiline | IC);
 
-        /// <summary>Splits a batch into statements at GO lines and semicolons.</summary>
-        public static IEnumerable<string> Bol(string sql)
-        {
-            foreach (var parti in GoSatiri.Split(sql))
-            {
-                var korunan = new List<string>();
-                var kod = Koru(parti, korunan);
-                int derinlik = 0, bas = 0;
-                for (int i = 0; i < kod.Length; i++)
-                {
-                    if (kod[i] == '(') derinlik++;
-                    else if (kod[i] == ')') derinlik--;
-                    else if (kod[i] == ';' && derinlik <= 0)
-                    {
-                        yield return Ac(kod.Substring(bas, i - bas), korunan);
-                        bas = i + 1;
-                    }
-                }
-                if (bas < kod.Length) yield return Ac(kod.Substring(bas), korunan);
-            }
-        }
-
-        public static readonly Regex Declare = new Regex(@"^DECLARE\s+@(?<ad>\w+)\s+(?<tip>\w+)(\s*\(\s*(\d+|max)\s*\))?(\s*=\s*(?<deger>.+))?$", IC | RegexOptions.Singleline);
-        public static readonly Regex Atama = new Regex(@"^(?<ne>SET|SELECT)\s+@(?<ad>\w+)\s*=\s*(?<deger>.+)$", IC | RegexOptions.Singleline);
-        static readonly Regex KomutBasi = new Regex(@"\G[ \t]*(DECLARE|SET|SELECT)\b", IC);
-
-        /// <summary>A batch of statements without semicolons, cut where a line starts with DECLARE, SET or SELECT.</summary>
-        public static IEnumerable<string> Komutlar(string ifade)
-        {
-            var korunan = new List<string>();
-            var kod = Koru(ifade, korunan);
-            int derinlik = 0, bas = 0;
-            for (int i = 0; i < kod.Length; i++)
-            {
-                if (kod[i] == '(') derinlik++;
-                else if (kod[i] == ')') derinlik--;
-                else if (kod[i] == '\n' && derinlik == 0 && KomutBasi.IsMatch(kod, i + 1))
-                {
-                    var parca = Ac(kod.Substring(bas, i - bas), korunan).Trim();
-                    if (parca.Length > 0) yield return parca;
-                    bas = i + 1;
-                }
-            }
-            var son = Ac(kod.Substring(bas), korunan).Trim();
-            if (son.Length > 0) yield return son;
-        }
+        /// <summary>A script's batches, cut at GO lines.</summary>
+        public static IEnumerable<string> Partiler(string sql) => GoSatiri.Split(sql).Where(p => p.Trim().Length > 0);
 
         /// <summary>For a text variable's value, T-SQL's + joins text: SQLite's ||.</summary>
         public static string Birlestir(string deger, bool metin)
@@ -127,34 +83,6 @@ namespace SqlServerStandIn
             if (!metin) return deger;
             var korunan = new List<string>();
             return Ac(Koru(deger, korunan).Replace("+", "||"), korunan);
-        }
-
-        static readonly Regex IfBasi = new Regex(@"^IF\s", IC);
-        static readonly Regex Anahtar = new Regex(@"\b(CREATE|ALTER|INSERT|UPDATE|DELETE|SELECT|DROP|EXEC|EXECUTE|PRINT|SET|RETURN)\b", IC);
-
-        /// <summary>For "IF condition statement", the condition (rewritten for SQLite is left to the caller) and the statement.</summary>
-        public static string IfAyir(string ifade, out string govde)
-        {
-            govde = null;
-            if (!IfBasi.IsMatch(ifade)) return null;
-            var korunan = new List<string>();
-            var kod = Koru(ifade, korunan);
-            int derinlik = 0;
-            for (int i = 2; i < kod.Length; i++)
-            {
-                if (kod[i] == '(') derinlik++;
-                else if (kod[i] == ')') derinlik--;
-                else if (derinlik == 0 && (i == 0 || !char.IsLetterOrDigit(kod[i - 1])))
-                {
-                    var m = Anahtar.Match(kod, i);
-                    if (m.Success && m.Index == i)
-                    {
-                        govde = Ac(kod.Substring(i), korunan);
-                        return Ac(kod.Substring(2, i - 2), korunan);
-                    }
-                }
-            }
-            return null;
         }
 
         static readonly Regex ObjectId = new Regex(@"\bOBJECT_ID\s*\(\s*N?'(?<ad>[^']*)'\s*(,\s*N?'[^']*'\s*)?\)", IC);
@@ -175,6 +103,9 @@ namespace SqlServerStandIn
         static readonly Regex Dbo = new Regex(@"(?<![\w"".])(dbo|\u0001\d+\u0001)\s*\.\s*(?=[\w\u0001#])", IC);
         static readonly Regex DeleteFrom = new Regex(@"^\s*DELETE\s+(?!FROM\b)", IC);
         static readonly Regex InsertInto = new Regex(@"^\s*INSERT\s+(?!INTO\b)", IC);
+        static readonly Regex SelectInto = new Regex(@"^(?<bas>\s*SELECT\b.*?)\bINTO\s+(?<t>#[\w#$]+)\s+(?=FROM\b)", IC | RegexOptions.Singleline);
+        static readonly Regex GeciciTablo = new Regex(@"(?<![\w""\u0001#@])#(?=[A-Za-z_])[\w#$]+", IC);
+        static readonly Regex GeciciOlustur = new Regex(@"^\s*CREATE\s+TABLE\s+(?=""#)", IC);
         static readonly Regex Top = new Regex(@"\bSELECT\s+(DISTINCT\s+)?TOP\s*(\(\s*(?<n>@?\w+)\s*\)|(?<n>@?\w+))", IC);
 
         /// <summary>Rewrites one T-SQL statement into SQLite's dialect.</summary>
@@ -185,6 +116,11 @@ namespace SqlServerStandIn
             var korunan = new List<string>();
             var kod = Koru(ifade, korunan);
             kod = SysDosyalar.Replace(kod, "sys_database_files");
+            // #temp tables are SQLite's temporary tables; SELECT ... INTO #t FROM ... makes one.
+            kod = SelectInto.Replace(kod, m => "CREATE TABLE " + m.Groups["t"].Value + " AS " + m.Groups["bas"].Value.TrimStart() + " ");
+            kod = Regex.Replace(kod, @"\btempdb\s*\.\s*(dbo)?\s*\.\s*(?=#)", "", IC);
+            kod = GeciciTablo.Replace(kod, m => "\"" + m.Value + "\"");
+            kod = GeciciOlustur.Replace(kod, "CREATE TEMP TABLE ");
             // The catalogue views over SQLite's own: a table's object_id is its name; an INTEGER PRIMARY KEY
             // AUTOINCREMENT (what int IDENTITY becomes) is the identity column.
             kod = SysTablolar.Replace(kod, "(SELECT name AS object_id, name FROM sqlite_master WHERE type = 'table')");
@@ -202,6 +138,10 @@ namespace SqlServerStandIn
             kod = InsertInto.Replace(kod, "INSERT INTO ");
             kod = UcParca.Replace(kod, m =>
             {
+                // db.dbo.fn(...): a function of this program's, which every database holds.
+                int sonra = m.Index + m.Length;
+                while (sonra < kod.Length && char.IsWhiteSpace(kod[sonra])) sonra++;
+                if (sonra < kod.Length && kod[sonra] == '(') return m.Groups["tablo"].Value;
                 var sema = m.Groups["sema"].Value;
                 if (sema.StartsWith("\u0001", StringComparison.Ordinal)) sema = Ac(sema, korunan).Trim('"');
                 if (sema != "" && !sema.Equals("dbo", StringComparison.OrdinalIgnoreCase)) return m.Value;
@@ -347,6 +287,7 @@ namespace SqlServerStandIn
                         k.Tip = degerler.All(v => (long)v >= int.MinValue && (long)v <= int.MaxValue) ? SqlServerStandIn.KolonTipi.Int : SqlServerStandIn.KolonTipi.BigInt;
                     else if (degerler.Count > 0 && degerler.All(v => v is long || v is double)) k.Tip = SqlServerStandIn.KolonTipi.Float;
                     else if (degerler.Count > 0 && degerler.All(v => v is byte[])) k.Tip = SqlServerStandIn.KolonTipi.VarBinary;
+                    else if (degerler.Count > 0 && degerler.All(v => v is string s && TarihMetni.IsMatch(s))) k.Tip = SqlServerStandIn.KolonTipi.DateTime;
                     else k.Tip = SqlServerStandIn.KolonTipi.NVarChar;
                     break;
             }
@@ -354,6 +295,9 @@ namespace SqlServerStandIn
             if (k.Tip == SqlServerStandIn.KolonTipi.VarBinary && satirlar.Any(s => s[i] is byte[] b && b.Length > 8000)) k.Tip = SqlServerStandIn.KolonTipi.VarBinaryMax;
             return k;
         }
+
+        /// <summary>A date as the stand-in writes it (GETDATE(), a date variable): an expression column of such values is a datetime.</summary>
+        static readonly Regex TarihMetni = new Regex(@"^\d{4}-\d{2}-\d{2} \d{2}:\d{2}:\d{2}\.\d{3}$");
 
         static string Metin(object v)
         {

@@ -68,7 +68,7 @@ namespace SqlServerStandIn
     }
 
     /// <summary>A session's link to its current database, the others ATTACHed by name.</summary>
-    public sealed class Baglanti : IDisposable
+    public sealed partial class Baglanti : IDisposable
     {
         readonly Depo depo;
         SqliteConnection c;
@@ -81,11 +81,11 @@ namespace SqlServerStandIn
             Baglan(veritabani);
         }
 
-        bool islemAcik;
+        int islemDerinligi;
 
         void Baglan(string veritabani)
         {
-            if (islemAcik) throw new SqlHatasi("The stand-in does not change the database inside a transaction.", 3902);
+            if (islemDerinligi > 0) throw new SqlHatasi("The stand-in does not change the database inside a transaction.", 3902);
             depo.Hazirla(veritabani);
             var yeni = new SqliteConnection("Data Source=" + depo.Dosya(veritabani) + ";Default Timeout=30");
             yeni.Open();
@@ -102,6 +102,16 @@ namespace SqlServerStandIn
             yeni.CreateFunction("MONTH", (string t) => Ceviri.TarihParcasiAl("month", t));
             yeni.CreateFunction("DAY", (string t) => Ceviri.TarihParcasiAl("day", t));
             ErpFonksiyonlari.Kaydet(yeni);
+            // A pooled SQLite connection may still hold the databases that its last user attached.
+            var eskiEkler = new List<string>();
+            using (var cmd = yeni.CreateCommand())
+            {
+                cmd.CommandText = "SELECT name FROM pragma_database_list WHERE name NOT IN ('main', 'temp')";
+                using (var r = cmd.ExecuteReader()) while (r.Read()) eskiEkler.Add(r.GetString(0));
+            }
+            foreach (var ek in eskiEkler)
+                using (var cmd = yeni.CreateCommand()) { cmd.CommandText = "DETACH DATABASE \"" + ek.Replace("\"", "\"\"") + "\""; cmd.ExecuteNonQuery(); }
+            ModulleriYukle(yeni);
             c?.Dispose();
             c = yeni;
             ekliler.Clear();
@@ -110,15 +120,17 @@ namespace SqlServerStandIn
 
         public void Dispose() => c?.Dispose();
 
+        /// <summary>BEGIN, COMMIT or ROLLBACK; a BEGIN inside a transaction only nests it, as @@TRANCOUNT counts.</summary>
         public void Calistir(string sql)
         {
-            if (sql != "BEGIN") islemAcik = false;
+            if (sql == "BEGIN" && islemDerinligi++ > 0) return;
+            if (sql == "COMMIT" && islemDerinligi > 1) { islemDerinligi--; return; }
+            if (sql != "BEGIN") islemDerinligi = 0;
             try
             {
                 using (var cmd = c.CreateCommand()) { cmd.CommandText = sql; cmd.ExecuteNonQuery(); }
-                if (sql == "BEGIN") islemAcik = true;
             }
-            catch (SqliteException ex) { throw new SqlHatasi(ex.Message, 3902); }
+            catch (SqliteException ex) { if (sql == "BEGIN") islemDerinligi = 0; throw new SqlHatasi(ex.Message, 3902); }
         }
 
         /// <summary>The name by which a statement reaches database <paramref name="veritabani"/>: null for the current one.</summary>
@@ -147,7 +159,9 @@ namespace SqlServerStandIn
         public bool TabloVar(string ad)
         {
             var (db, tablo) = Ceviri.AdParcala(ad);
-            var on = db == null ? "main" : Ekle(db) ?? "main";
+            if (tablo.StartsWith("#")) db = null;
+            if (db == null && moduller.ContainsKey(tablo)) return true;
+            var on = tablo.StartsWith("#") ? "temp" : db == null ? "main" : Ekle(db) ?? "main";
             using (var cmd = c.CreateCommand())
             {
                 cmd.CommandText = "SELECT 1 FROM \"" + on + "\".sqlite_master WHERE type IN ('table','view') AND name = @t COLLATE NOCASE";
@@ -178,57 +192,17 @@ namespace SqlServerStandIn
         static readonly Regex Use = new Regex(@"^USE\s+(?<ad>\[[^\]]+\]|""[^""]+""|\S+)\s*$", RegexOptions.IgnoreCase | RegexOptions.Singleline);
         static readonly Regex Islem = new Regex(@"^(?<ne>BEGIN|COMMIT|ROLLBACK)(\s+(TRAN|TRANSACTION|WORK)\b.*)?$", RegexOptions.IgnoreCase | RegexOptions.Singleline);
         static readonly Regex Yoksay = new Regex(@"^(SET|PRINT)\b", RegexOptions.IgnoreCase);
-        static readonly Regex Exec = new Regex(@"^EXEC(UTE)?\s+(?<ad>[^\s(]+)", RegexOptions.IgnoreCase);
+        static readonly Regex ExecBasi = new Regex(@"^EXEC(UTE)?\s+(?<ad>[^\s(]+)", RegexOptions.IgnoreCase);
         static readonly Regex Sayan = new Regex(@"^(INSERT|UPDATE|DELETE|REPLACE)\b", RegexOptions.IgnoreCase);
 
+        /// <summary>Runs a script: each batch (between GO lines) a CREATE PROCEDURE / FUNCTION, or statements with their variables.</summary>
         public IEnumerable<Sonuc> Yurut(string sql, IDictionary<string, object> parametreler)
         {
-            Dictionary<string, object> degiskenler = null;
-            var metinler = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
-            foreach (var ham in Ceviri.Bol(sql))
+            foreach (var parti in Ceviri.Partiler(sql))
             {
-                var ifade = ham.Trim();
-                if (ifade.Length == 0) continue;
-                bool betik = Ceviri.Declare.IsMatch(ifade);
-                if (betik && degiskenler == null)
-                    degiskenler = parametreler == null ? new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase)
-                        : new Dictionary<string, object>(parametreler, StringComparer.OrdinalIgnoreCase);
-                foreach (var parca in betik ? Ceviri.Komutlar(ifade) : new[] { ifade })
-                {
-                    if (degiskenler != null && Degisken(parca, degiskenler, metinler)) continue;
-                    var sonuc = Ifade(parca, degiskenler ?? parametreler);
-                    if (sonuc != null) yield return sonuc;
-                }
+                if (Modul.TanimMi(parti)) { yield return ModulTanimla(parti); continue; }
+                foreach (var s in BlokluYurut(parti, parametreler)) yield return s;
             }
-        }
-
-        /// <summary>
-        /// DECLARE @v type [= value], SET @v = value and SELECT @v = value [FROM ...]: the value is worked out
-        /// by SQLite. A text variable joins with +; SELECT @v = @v + x FROM ... appends x of every row, in order.
-        /// </summary>
-        bool Degisken(string ifade, Dictionary<string, object> degiskenler, HashSet<string> metinler)
-        {
-            var m = Ceviri.Declare.Match(ifade);
-            if (m.Success)
-            {
-                var ad = m.Groups["ad"].Value;
-                if (Ceviri.MetinTipi.IsMatch(m.Groups["tip"].Value)) metinler.Add(ad);
-                degiskenler[ad] = m.Groups["deger"].Success ? Calis("SELECT " + Ceviri.Birlestir(m.Groups["deger"].Value, metinler.Contains(ad)), degiskenler, true).Satirlar[0][0] : null;
-                return true;
-            }
-            if (!(m = Ceviri.Atama.Match(ifade)).Success) return false;
-            var degisken = m.Groups["ad"].Value;
-            var deger = Ceviri.Birlestir(m.Groups["deger"].Value, metinler.Contains(degisken));
-            var ekle = new Regex(@"^@" + degisken + @"\s*\|\|", RegexOptions.IgnoreCase).Match(deger);
-            if (m.Groups["ne"].Value.Equals("SET", StringComparison.OrdinalIgnoreCase) || !ekle.Success)
-            {
-                var sonuc = Calis("SELECT " + deger, degiskenler, true);
-                if (sonuc.Satirlar.Count > 0) degiskenler[degisken] = sonuc.Satirlar[sonuc.Satirlar.Count - 1][0];
-            }
-            else
-                foreach (var satir in Calis("SELECT " + deger.Substring(ekle.Length), degiskenler, true).Satirlar)
-                    degiskenler[degisken] = degiskenler[degisken] == null || satir[0] == null ? null : Convert.ToString(degiskenler[degisken], CultureInfo.InvariantCulture) + Convert.ToString(satir[0], CultureInfo.InvariantCulture);
-            return true;
         }
 
         Sonuc Ifade(string ifade, IDictionary<string, object> parametreler)
@@ -248,33 +222,38 @@ namespace SqlServerStandIn
                 return new Sonuc();
             }
             if (Yoksay.IsMatch(ifade)) return new Sonuc();
-            if ((m = Exec.Match(ifade)).Success)
-                throw new SqlHatasi("Could not find stored procedure '" + m.Groups["ad"].Value.Trim('[', ']') + "'.", 2812);
-            string govde;
-            var kosul = Ceviri.IfAyir(ifade, out govde);
-            if (kosul != null)
-            {
-                var deger = Calis("SELECT CASE WHEN " + kosul + " THEN 1 ELSE 0 END", parametreler, false);
-                if (Convert.ToInt64(deger.Satirlar[0][0]) == 0) return new Sonuc();
-                return Ifade(govde.Trim(), parametreler);
-            }
+            if (Modul.TanimMi(ifade)) return ModulTanimla(ifade);
+            if ((m = ModulSil.Match(ifade)).Success) return ModulKaldir(m.Groups["ad"].Value);
+            if (ExecBasi.IsMatch(ifade))
+                return Exec(ifade, Jetonlar.Ayir(ifade), new Kapsam(parametreler)).LastOrDefault(s => s.Kolonlar != null) ?? new Sonuc();
             return Calis(ifade, parametreler, true);
+        }
+
+        /// <summary>A statement rewritten for SQLite, with its @names bound.</summary>
+        SqliteCommand KomutHazirla(string ifade, IDictionary<string, object> parametreler)
+        {
+            var metin = Ceviri.Donustur(TabloFonksiyonlari(ifade, parametreler), this);
+            if (Environment.GetEnvironmentVariable("SQLSTANDIN_TRACE") == "1") Console.Error.WriteLine("SQL> " + metin);
+            var cmd = c.CreateCommand();
+            cmd.CommandText = metin;
+            foreach (var ad in Ceviri.Parametreler(metin))
+            {
+                object v = null;
+                if (parametreler == null || !parametreler.TryGetValue(ad, out v))
+                {
+                    cmd.Dispose();
+                    throw new SqlHatasi("Must declare the scalar variable \"@" + ad + "\".", 137);
+                }
+                cmd.Parameters.AddWithValue("@" + ad, Ceviri.SqliteDegeri(v));
+            }
+            return cmd;
         }
 
         Sonuc Calis(string ifade, IDictionary<string, object> parametreler, bool tipleri)
         {
-            var metin = Ceviri.Donustur(ifade, this);
-            if (Environment.GetEnvironmentVariable("SQLSTANDIN_TRACE") == "1") Console.Error.WriteLine("SQL> " + metin);
-            using (var cmd = c.CreateCommand())
+            using (var cmd = KomutHazirla(ifade, parametreler))
             {
-                cmd.CommandText = metin;
-                foreach (var ad in Ceviri.Parametreler(metin))
-                {
-                    object v = null;
-                    if (parametreler == null || !parametreler.TryGetValue(ad, out v))
-                        throw new SqlHatasi("Must declare the scalar variable \"@" + ad + "\".", 137);
-                    cmd.Parameters.AddWithValue("@" + ad, Ceviri.SqliteDegeri(v));
-                }
+                var metin = cmd.CommandText;
                 try
                 {
                     using (var r = cmd.ExecuteReader())

@@ -2,6 +2,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Net.Sockets;
 using System.Text;
 
@@ -188,29 +189,67 @@ namespace SqlServerStandIn
                 else ad = o.Ucs2(n);
                 o.UShort(); // option flags
                 var liste = new List<(string Ad, object Deger)>();
+                var ciktiMi = new List<bool>();
                 while (!o.Bitti && o.B[o.Konum] != 0xFF && o.B[o.Konum] != 0x80)
                 {
                     var pad = o.BVarchar();
-                    o.Byte(); // status
+                    ciktiMi.Add((o.Byte() & 0x01) != 0); // status: by-reference (OUTPUT)
                     liste.Add((pad, Parametre.Oku(o)));
                 }
+
                 bool basarili;
                 if (string.Equals(ad, "sp_executesql", StringComparison.OrdinalIgnoreCase) && liste.Count > 0)
                 {
                     var p = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
                     for (int i = 2; i < liste.Count; i++) p[liste[i].Ad.TrimStart('@')] = liste[i].Deger;
                     basarili = Yurut(liste[0].Deger as string ?? "", p, y, true);
+                    y.ReturnStatus(basarili ? 0 : -6);
                 }
-                else
-                {
-                    y.Hata(2812, "Could not find stored procedure '" + ad + "'.", SunucuAdi);
-                    basarili = false;
-                }
-                y.ReturnStatus(basarili ? 0 : -6);
+                else basarili = Yordam(ad, liste, ciktiMi, y);
                 bool dahaVar = !o.Bitti;
                 if (dahaVar) o.Byte();
                 y.Done(0xFE, (dahaVar ? TdsYazici.DoneMore : 0) | (basarili ? 0 : TdsYazici.DoneError), 0);
             }
+        }
+
+        /// <summary>A stored procedure called by RPC (CommandType.StoredProcedure): its result sets, its return status, then its OUTPUT parameters.</summary>
+        bool Yordam(string ad, List<(string Ad, object Deger)> liste, List<bool> ciktiMi, TdsYazici y)
+        {
+            int durum;
+            List<Sonuc> sonuclar;
+            Dictionary<string, object> ciktilar;
+            try
+            {
+                var args = liste.Select(p => (string.IsNullOrEmpty(p.Ad) ? null : p.Ad.TrimStart('@'), p.Deger)).ToList();
+                sonuclar = baglanti.Cagir(Ceviri.AdParcala(ad).Tablo, args, out ciktilar, out durum);
+            }
+            catch (Exception ex) when (!(ex is IOException))
+            {
+                y.Hata(ex is SqlHatasi h ? h.Numara : 50000, ex.Message, SunucuAdi);
+                y.ReturnStatus(-6);
+                return false;
+            }
+            foreach (var sonuc in sonuclar)
+            {
+                if (sonuc.Kolonlar != null)
+                {
+                    y.KolonBilgisi(sonuc.Kolonlar);
+                    foreach (var s in sonuc.Satirlar) y.Satir(sonuc.Kolonlar, s);
+                }
+                y.Done(0xFF, TdsYazici.DoneMore | (sonuc.Sayi >= 0 ? TdsYazici.DoneCount : 0), Math.Max(0, sonuc.Sayi), sonuc.Komut);
+            }
+            y.ReturnStatus(durum);
+            var tipler = baglanti.ModulTipleri(Ceviri.AdParcala(ad).Tablo);
+            for (int i = 0; i < liste.Count; i++)
+            {
+                if (!ciktiMi[i]) continue;
+                var pad = (liste[i].Ad ?? "").TrimStart('@');
+                if (!ciktilar.TryGetValue(pad, out var v) && !ciktilar.TryGetValue("#" + i, out v)) v = null;
+                tipler.TryGetValue(pad, out var tip);
+                var k = Ceviri.KolonTipi(pad, Modul.TemelTip(tip ?? "nvarchar", out _), new List<object[]> { new[] { v } }, 0);
+                y.ReturnValue(i, liste[i].Ad, k, Ceviri.Cevir(v, k));
+            }
+            return true;
         }
 
         void IslemYoneticisi(byte[] veri, TdsYazici y)

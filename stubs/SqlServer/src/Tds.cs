@@ -186,31 +186,45 @@ namespace SqlServerStandIn
 
         public void ReturnStatus(int v) { Byte(0x79); Int(v); }
 
+        /// <summary>An OUTPUT parameter's value after a procedure's call.</summary>
+        public void ReturnValue(int sira, string ad, Kolon k, object v)
+        {
+            Byte(0xAC); UShort(sira); BVarchar(ad); Byte(0x01); Int(0); UShort(0x0001);
+            TipBilgisi(k);
+            Deger(k, v);
+        }
+
         public void KolonBilgisi(IList<Kolon> kolonlar)
         {
             Byte(0x81); UShort(kolonlar.Count);
             foreach (var k in kolonlar)
             {
                 Int(0); UShort(0x0001 | 0x0008);
-                switch (k.Tip)
-                {
-                    case KolonTipi.Int: Byte(0x26); Byte(4); break;
-                    case KolonTipi.BigInt: Byte(0x26); Byte(8); break;
-                    case KolonTipi.SmallInt: Byte(0x26); Byte(2); break;
-                    case KolonTipi.TinyInt: Byte(0x26); Byte(1); break;
-                    case KolonTipi.Bit: Byte(0x68); Byte(1); break;
-                    case KolonTipi.Float: Byte(0x6D); Byte(8); break;
-                    case KolonTipi.Decimal: Byte(0x6A); Byte(17); Byte(k.Duyarlik); Byte(k.Olcek); break;
-                    case KolonTipi.DateTime: Byte(0x6F); Byte(8); break;
-                    case KolonTipi.DateTime2: Byte(0x2A); Byte(7); break;
-                    case KolonTipi.Date: Byte(0x28); break;
-                    case KolonTipi.Guid: Byte(0x24); Byte(16); break;
-                    case KolonTipi.NVarChar: Byte(0xE7); UShort(8000); Bytes(Harmanlama); break;
-                    case KolonTipi.NVarCharMax: Byte(0xE7); UShort(0xFFFF); Bytes(Harmanlama); break;
-                    case KolonTipi.VarBinary: Byte(0xA5); UShort(8000); break;
-                    case KolonTipi.VarBinaryMax: Byte(0xA5); UShort(0xFFFF); break;
-                }
+                TipBilgisi(k);
                 BVarchar(k.Ad);
+            }
+        }
+
+        /// <summary>A column's or a parameter's TYPE_INFO.</summary>
+        public void TipBilgisi(Kolon k)
+        {
+            switch (k.Tip)
+            {
+                case KolonTipi.Int: Byte(0x26); Byte(4); break;
+                case KolonTipi.BigInt: Byte(0x26); Byte(8); break;
+                case KolonTipi.SmallInt: Byte(0x26); Byte(2); break;
+                case KolonTipi.TinyInt: Byte(0x26); Byte(1); break;
+                case KolonTipi.Bit: Byte(0x68); Byte(1); break;
+                case KolonTipi.Float: Byte(0x6D); Byte(8); break;
+                case KolonTipi.Decimal: Byte(0x6A); Byte(17); Byte(k.Duyarlik); Byte(k.Olcek); break;
+                case KolonTipi.DateTime: Byte(0x6F); Byte(8); break;
+                case KolonTipi.DateTime2: Byte(0x2A); Byte(7); break;
+                case KolonTipi.Date: Byte(0x28); break;
+                case KolonTipi.Guid: Byte(0x24); Byte(16); break;
+                case KolonTipi.NVarChar: Byte(0xE7); UShort(8000); Bytes(Harmanlama); break;
+                case KolonTipi.NVarCharMax: Byte(0xE7); UShort(0xFFFF); Bytes(Harmanlama); break;
+                case KolonTipi.VarBinary: Byte(0xA5); UShort(8000); break;
+                case KolonTipi.VarBinaryMax: Byte(0xA5); UShort(0xFFFF); break;
             }
         }
 
@@ -221,10 +235,13 @@ namespace SqlServerStandIn
         public void Satir(IList<Kolon> kolonlar, object[] degerler)
         {
             Byte(0xD1);
-            for (int i = 0; i < kolonlar.Count; i++)
+            for (int i = 0; i < kolonlar.Count; i++) Deger(kolonlar[i], degerler[i]);
+        }
+
+        /// <summary>One value of a row or of a RETURNVALUE, as its column's type is sent.</summary>
+        public void Deger(Kolon k, object v)
+        {
             {
-                var v = degerler[i];
-                var k = kolonlar[i];
                 switch (k.Tip)
                 {
                     case KolonTipi.Int: if (v == null) Byte(0); else { Byte(4); Int((int)v); } break;
