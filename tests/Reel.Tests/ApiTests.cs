@@ -34,7 +34,9 @@ namespace Reel.Tests
             string connection = config.ConnectionStrings.ConnectionStrings["ApplicationDbContext"].ConnectionString;
             sql = new SqlStandIn("api", schema: true, port: int.Parse(new SqlConnectionStringBuilder(connection).DataSource.Split(',')[1]));
             // The stand-in makes the database, schema and all, on its first use: here, within the
-            // default timeout, rather than within the Web API's five seconds.
+            // default timeout, rather than within the Web API's five seconds. The pool may still hold
+            // connections to the last test's stand-in on the same port.
+            SqlConnection.ClearAllPools();
             using (var conn = new SqlConnection(sql.ConnectionString)) conn.Open();
             api = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" " + new Uri(ConfigurationManager.AppSettings["ApiURL"]).Port)
             { UseShellExecute = false, RedirectStandardOutput = true });
@@ -78,6 +80,25 @@ namespace Reel.Tests
             Assert.True(list.Success, list.Message);
             var vehicle = Assert.Single(JsonConvert.DeserializeObject<DataResult<List<VehicleViewModel>>>(list.Message).Data);
             Assert.Equal(new object[] { "34RZ263", "KAMYONET", "KAPALI-TENTELİ", true }, new object[] { vehicle.PlateNumber, vehicle.AracTipi, vehicle.KasaTipi, vehicle.IsActive });
+        }
+
+        [Fact]
+        public async Task A_work_order_line_deleted_as_the_work_order_screen_deletes_it_is_gone()
+        {
+            Oturum.o = new Oturum { session = new SessionUser { userid = 7 } };
+            using (var conn = new SqlConnection(sql.ConnectionString))
+            {
+                conn.Open();
+                var cmd = conn.CreateCommand();
+                cmd.CommandText = "insert into TechnicalServiceWorkOrderDetails (IsActive, TechnicalServiceWorkOrderId) values (1, 1)";
+                cmd.ExecuteNonQuery();
+            }
+            var request = new Reel.Entities.Dtos.TechnicalServiceWorkOrders.TechnicalServiceWorkOrderDeleteRequest { TechnicalServiceWorkOrderDetailId = 1 };
+
+            var deleted = await ApiHelper.PostAsync("/" + ApiRoutes.TechnicalServiceWorkOrders.DeleteDetail, request);
+            Assert.True(deleted.Success, deleted.Message);
+            // The line is gone, so deleting it again finds nothing.
+            Assert.False((await ApiHelper.PostAsync("/" + ApiRoutes.TechnicalServiceWorkOrders.DeleteDetail, request)).Success);
         }
 
         public void Dispose()

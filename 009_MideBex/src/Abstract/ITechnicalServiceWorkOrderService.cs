@@ -17,6 +17,10 @@ namespace MideBex.Abstract
         IDataResult<Reel.Entities.Concrete.TechnicalServiceWorkOrder> Add(Reel.Entities.Concrete.TechnicalServiceWorkOrder technicalServiceWorkOrder);
         IDataResult<Reel.Entities.Concrete.TechnicalServiceWorkOrder> Edit(Reel.Entities.Concrete.TechnicalServiceWorkOrder technicalServiceWorkOrder);
         IResult Delete(int technicalServiceWorkOrderId);
+        /// <summary>
+        /// Deletes one line of a work order (frm250Add's line delete).
+        /// </summary>
+        IResult DeleteDetail(TechnicalServiceWorkOrderDeleteRequest request);
         IDataResult<List<TechnicalServiceWorkOrderListDto>> GetAll(TechnicalServiceWorkOrderParameterDto parameter);
         IDataResult<List<SelectStockCodeDto>> GetAllStocks(string filter);
         /// <summary>

@@ -69,6 +69,18 @@ namespace MideBex.Concrete
 
         }
 
+        public IResult DeleteDetail(TechnicalServiceWorkOrderDeleteRequest request)
+        {
+            try
+            {
+                return _technicalServiceWorkOrderDetailDal.Delete(request.TechnicalServiceWorkOrderDetailId);
+            }
+            catch (Exception)
+            {
+                return new ErrorResult("Internal Server Error!");
+            }
+        }
+
         public IDataResult<TechnicalServiceWorkOrder> Edit(TechnicalServiceWorkOrder technicalServiceWorkOrder)
         {
             try

@@ -5,8 +5,9 @@
 // I<Name>Service of MideBex.Abstract (the class name less its plural ending), resolved from the
 // container MideBex.DependecyResolvers.Autofac.AutofacBusinessModule. The action is the service's
 // method of that name, else of the route field's name (CurrentAccounts.GetCurrentAccountsByType for
-// .../getcurrentcccountsbytype), else for add and edit the service's Upsert. Simple parameters take
-// the query string's values (by name, else in order), a complex one the JSON body; a body that wraps
+// .../getcurrentcccountsbytype), else the one the controller calls under another name (actions), else
+// for add and edit the service's Upsert. Simple parameters take the query string's values (by name,
+// else in order; a body of one member gives its value), a complex one the JSON body; a body that wraps
 // the entity as an add view model ({"Vehicle": {...}}) gives the entity, as the controllers pass the
 // view model's entity on. The answer is Ok(response) as JSON, or BadRequest(response.Message) when
 // the call fails; a route whose service or method no file holds answers 404, a service that throws
@@ -40,6 +41,15 @@ namespace ReelWebApi
         // "controller/action" to the names of the route fields that give it (CurrentAccounts.GetCurrentAccountsByType
         // for "currentaccounts/getcurrentcccountsbytype").
         static readonly Dictionary<string, List<string>> fields = new Dictionary<string, List<string>>(StringComparer.OrdinalIgnoreCase);
+        // Routes whose controller action calls the service's method under another name.
+        static readonly Dictionary<string, string> actions = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase)
+        {
+            ["currentaccounts/getgridlookup"] = "GetByCurrentAccountTypeGridLookup",
+            ["edocumentsettings/getgridlookup"] = "GetAll",
+            ["tmsorders/addaktulorder"] = "VeltatixUpsert",
+            ["tmsvehicletrackings/updatestatu"] = "UpdateTMSOrderLineStatu",
+            ["tmsvehicletrackings/deletevehicletracking"] = "Delete",
+        };
 
         public static int Main(string[] args)
         {
@@ -111,6 +121,7 @@ namespace ReelWebApi
                     // or edit the service's Upsert, which takes the model those screens send.
                     var names = new List<string> { path[2] };
                     if (fields.TryGetValue(path[1] + "/" + path[2], out var named)) names.AddRange(named);
+                    if (actions.TryGetValue(path[1] + "/" + path[2], out var action)) names.Add(action);
                     if (path[2].Equals("add", StringComparison.OrdinalIgnoreCase) || path[2].Equals("edit", StringComparison.OrdinalIgnoreCase)) names.Add("Upsert");
                     foreach (var name in names)
                         if ((method = Bind(service, name, context.Request.QueryString, body, out values)) != null) break;
@@ -186,6 +197,9 @@ namespace ReelWebApi
                 {
                     string text = query[p.Name];
                     if (text == null && unused.Count > 0) { text = query[unused[0]]; unused.RemoveAt(0); }
+                    // A body of one member (a delete's {"TMSDespatchId": 5}) gives that member to the id.
+                    if (text == null && !string.IsNullOrWhiteSpace(body) && JToken.Parse(body) is JObject one && one.Count == 1 && one.First is JProperty only && only.Value is JValue)
+                        text = Convert.ToString(only.Value.ToObject<object>(), System.Globalization.CultureInfo.InvariantCulture);
                     if (text != null) values[i] = TypeDescriptor.GetConverter(p.ParameterType).ConvertFromInvariantString(text);
                     else if (p.HasDefaultValue) values[i] = p.DefaultValue;
                     else if (strict) return null;
