@@ -129,6 +129,50 @@ namespace Reel.Tests
             }
         }
 
+        T Field<T>(Form ekran, string name) { return (T)ekran.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(ekran); }
+
+        // Menu 3's SATIR EKLE shows the floating "Kullanıcı Modülü" panel, in a window of its own over the
+        // screen, which the screen disables so that the panel works as a dialog.
+        [Fact]
+        public void The_user_menus_add_row_shows_its_floating_panel_in_a_window_that_takes_input()
+        {
+            var ekran = Open(3);
+            Field<DevExpress.XtraBars.BarItem>(ekran, "btnsatirekle").PerformClick(null);
+            System.Windows.Forms.Application.DoEvents();
+            var pencere = Field<DevExpress.XtraBars.Docking.DockPanel>(ekran, "dockmodul").FindForm();
+            Assert.NotSame(ekran, pencere);
+            Assert.True(pencere.Visible);
+            Assert.False(ekran.Enabled);
+            Assert.True(pencere.Enabled);
+            Assert.True(Screen.PrimaryScreen.Bounds.IntersectsWith(pencere.Bounds));
+        }
+
+        // Menu 87, a report on UC_RaporSablon: the Tools bar's Yenile shows where its bar stands, no dock area
+        // of the bars lying over it.
+        [Fact]
+        public void A_report_screens_bar_shows_its_refresh_button()
+        {
+            var ekran = Open(87);
+            var bar = Descendants(ekran).OfType<ToolStrip>()
+                .First(t => t.Items.Cast<ToolStripItem>().Any(i => i.Text == "Yenile") && !(t is MenuStrip));
+            var merkez = new System.Drawing.Point(bar.Left + bar.Width / 2, bar.Top + bar.Height / 2);
+            Assert.Same(bar, bar.Parent.GetChildAtPoint(merkez));
+        }
+
+        // Menu 54: its layouts in table layout give the left panel and the grid a column each.
+        [Fact]
+        public void The_bank_statement_screen_lays_its_fields_and_grid_side_by_side()
+        {
+            var ekran = Open(54);
+            var sol = Control<Control>(ekran, "layoutControlSol");
+            var grid = Control<GridControl>(ekran, "gridControlbankamenzuc");
+            Assert.True(sol.Width > 0 && grid.Width > 0);
+            Assert.True(grid.Left >= sol.Right);
+            Assert.True(Control<Control>(ekran, "txtfirmakodu").Visible);
+        }
+
+        static IEnumerable<Control> Descendants(Control c) { foreach (Control k in c.Controls) { yield return k; foreach (var d in Descendants(k)) yield return d; } }
+
         public void Dispose()
         {
             System.Windows.Forms.Application.ThreadException -= Fault;

@@ -106,12 +106,13 @@ namespace DevExpress.XtraBars
         public bool DrawBorder { get; set; }
     }
 
-    /// <summary>Where the designer reserved room for bars; the strips dock themselves.</summary>
+    /// <summary>Where the designer reserved room for bars; the strips dock themselves, so it takes no room and covers none of them.</summary>
     public class BarDockControl : Control
     {
         public BarDockControl() { Size = Size.Empty; }
         public BarManager Manager { get; set; }
         public new DockStyle Dock { get { return base.Dock; } set { } }
+        protected override void SetBoundsCore(int x, int y, int width, int height, BoundsSpecified specified) { base.SetBoundsCore(x, y, 0, 0, specified); }
     }
 
     public class StandaloneBarDockControl : Panel

@@ -61,12 +61,66 @@ namespace DevExpress.XtraLayout
         }
 
         protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); ShowItems(); }
+        protected override void OnLayout(LayoutEventArgs e) { base.OnLayout(e); if (Tablolu(root)) ShowItems(); }
 
-        /// <summary>Puts each item's caption beside its control and hides what is hidden.</summary>
+        /// <summary>Lays out the groups in table layout, then puts each item's caption beside its control and hides what is hidden.</summary>
         internal void ShowItems()
         {
             if (!IsHandleCreated || root == null) return;
+            if (Tablolu(root)) Yerlestir(root, ClientRectangle);
             foreach (var it in AllItems(root)) it.Refresh();
+        }
+
+        static bool Tablolu(LayoutGroup g) => g != null && (g.LayoutMode == LayoutMode.Table || AllItems(g).OfType<LayoutGroup>().Any(x => x.LayoutMode == LayoutMode.Table));
+
+        /// <summary>
+        /// A group in table layout gives each item the cell of its OptionsTableLayoutItem (row, column and
+        /// spans): absolute rows and columns take their size, percent ones share the rest. Other groups keep
+        /// the designer's positions, and their groups within are placed where the designer put them.
+        /// </summary>
+        static void Yerlestir(LayoutGroup g, Rectangle r)
+        {
+            if (g.LayoutMode != LayoutMode.Table)
+            {
+                foreach (var alt in g.Items.OfType<LayoutGroup>())
+                    Yerlestir(alt, new Rectangle(r.X + alt.Location.X, r.Y + alt.Location.Y, alt.Size.Width, alt.Size.Height));
+                return;
+            }
+            var t = g.OptionsTableLayoutGroup;
+            int[] x = Paylar(t.ColumnDefinitions.Select(c => (c.Width, c.SizeType)).ToList(), r.Width);
+            int[] y = Paylar(t.RowDefinitions.Select(c => (c.Height, c.SizeType)).ToList(), r.Height);
+            foreach (var it in g.Items)
+            {
+                var o = it.OptionsTableLayoutItem;
+                int c0 = Math.Min(o.ColumnIndex, x.Length - 2), r0 = Math.Min(o.RowIndex, y.Length - 2);
+                int c1 = Math.Min(c0 + Math.Max(1, o.ColumnSpan), x.Length - 1), r1 = Math.Min(r0 + Math.Max(1, o.RowSpan), y.Length - 1);
+                if (c0 < 0 || r0 < 0) continue;
+                var hucre = new Rectangle(r.X + x[c0], r.Y + y[r0], x[c1] - x[c0], y[r1] - y[r0]);
+                it.Location = new Point(hucre.X - r.X, hucre.Y - r.Y);
+                it.Size = hucre.Size;
+                if (it is LayoutGroup alt) Yerlestir(alt, hucre);
+                else if (it is LayoutControlItem li && li.Control != null)
+                {
+                    int yazi = li.TextVisible && !string.IsNullOrEmpty(li.Text) && li.TextLocation != Locations.Top ? (li.TextSize.Width > 0 ? li.TextSize.Width : TextRenderer.MeasureText(li.Text, li.Control.Font).Width + 4) + 5 : 0;
+                    li.Control.Bounds = new Rectangle(hucre.X + yazi + 2, hucre.Y + 2, Math.Max(0, hucre.Width - yazi - 4), Math.Max(0, hucre.Height - 4));
+                }
+            }
+        }
+
+        /// <summary>The edges of rows or columns over a length: absolute sizes first, percent ones share what is left.</summary>
+        static int[] Paylar(List<(double Boy, SizeType Tur)> tanim, int uzunluk)
+        {
+            if (tanim.Count == 0) tanim.Add((100, SizeType.Percent));
+            double sabit = tanim.Where(d => d.Tur == SizeType.Absolute).Sum(d => d.Boy);
+            double yuzde = tanim.Where(d => d.Tur != SizeType.Absolute).Sum(d => d.Boy);
+            var kenar = new int[tanim.Count + 1];
+            double at = 0;
+            for (int i = 0; i < tanim.Count; i++)
+            {
+                at += tanim[i].Tur == SizeType.Absolute ? tanim[i].Boy : yuzde <= 0 ? 0 : Math.Max(0, uzunluk - sabit) * tanim[i].Boy / yuzde;
+                kenar[i + 1] = (int)Math.Round(at);
+            }
+            return kenar;
         }
     }
 
