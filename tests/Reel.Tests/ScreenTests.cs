@@ -171,6 +171,26 @@ namespace Reel.Tests
             Assert.True(Control<Control>(ekran, "txtfirmakodu").Visible);
         }
 
+        // Menu 46, whose own screen no file holds: the module screen over mdl_46_surectanitimkarti saves a
+        // process from the editors of its Kaydet's record and lists it back into its grid.
+        [Fact]
+        public void The_process_card_saves_through_its_module_and_lists_the_process_back()
+        {
+            // The save's answer shows in a message box, which is closed.
+            using (var kapat = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                kapat.Tick += (s, e) => { foreach (var f in System.Windows.Forms.Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList()) f.Close(); };
+                kapat.Start();
+                var ekran = Open(46);
+                Control<DevExpress.XtraEditors.TextEdit>(ekran, "surec_kodu").EditValue = "S1";
+                Control<DevExpress.XtraEditors.TextEdit>(ekran, "surec_adi").EditValue = "Satın alma";
+                Control<Button>(ekran, "btnKaydet").PerformClick();
+                Control<Button>(ekran, "btnListele").PerformClick();
+                var satir = Assert.Single(Newtonsoft.Json.Linq.JArray.FromObject(Control<GridControl>(ekran, "gridSonuc").DataSource));
+                Assert.Equal(new[] { "S1", "Satın alma" }, new[] { (string)satir["surec_kodu"], (string)satir["surec_adi"] });
+            }
+        }
+
         static IEnumerable<Control> Descendants(Control c) { foreach (Control k in c.Controls) { yield return k; foreach (var d in Descendants(k)) yield return d; } }
 
         public void Dispose()

@@ -1,9 +1,9 @@
-// The screen Tools maps menu 197 to; nothing in the first commit says what it shows.
+// The screen Tools maps menu 197 to: the module screen (API/Modules/ModulFormu) over mdlBluetoothPrintDesigner, the module of the same name.
 namespace BririLix.SharedForms
 {
-    public class BluetoothPrintDesigner : DevExpress.XtraEditors.XtraForm
+    public class BluetoothPrintDesigner : BririLix.API.Modules.ModulFormu
     {
-        public BluetoothPrintDesigner()
+        public BluetoothPrintDesigner() : base(new ZallaNix.Sistem.PrintOptions.mdlBluetoothPrintDesigner(TeldaRia.Utilities.Oturum.o, TeldaRia.Utilities.Oturum.o.session), "BluetoothPrintDesigner")
         {
         }
     }

@@ -1,9 +1,9 @@
-// The screen Tools maps menu 409 to; nothing in the first commit says what it shows.
+// The screen Tools maps menu 409 to: the module screen (API/Modules/ModulFormu) over mdl_409, which holds its logic.
 namespace BririLix.FinansYonetimi.Raporlar
 {
-    public class frm_409_OdemeTalepleri : DevExpress.XtraEditors.XtraForm
+    public class frm_409_OdemeTalepleri : BririLix.API.Modules.ModulFormu
     {
-        public frm_409_OdemeTalepleri()
+        public frm_409_OdemeTalepleri() : base(new ZallaNix.FinansYonetimi.Raporlar.mdl_409(TeldaRia.Utilities.Oturum.o, TeldaRia.Utilities.Oturum.o.session), "Odeme Talepleri")
         {
         }
     }

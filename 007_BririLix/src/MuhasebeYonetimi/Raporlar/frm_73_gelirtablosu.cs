@@ -1,9 +1,9 @@
-// The screen Tools maps menu 73 to; nothing in the first commit says what it shows.
+// The screen Tools maps menu 73 to: the module screen (API/Modules/ModulFormu) over mdl_73_gelirtablosu, which holds its logic.
 namespace BririLix.MuhasebeYonetimi.Raporlar
 {
-    public class frm_73_gelirtablosu : DevExpress.XtraEditors.XtraForm
+    public class frm_73_gelirtablosu : BririLix.API.Modules.ModulFormu
     {
-        public frm_73_gelirtablosu()
+        public frm_73_gelirtablosu() : base(new ZallaNix.MuhasebeYonetimi.Raporlar.mdl_73_gelirtablosu(TeldaRia.Utilities.Oturum.o, TeldaRia.Utilities.Oturum.o.session), "Gelirtablosu")
         {
         }
     }

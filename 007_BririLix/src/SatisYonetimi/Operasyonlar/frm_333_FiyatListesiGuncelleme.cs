@@ -1,9 +1,9 @@
-// The screen Tools maps menu 333 to; nothing in the first commit says what it shows.
+// The screen Tools maps menu 333 to: the module screen (API/Modules/ModulFormu) over mdl_333_StokFiyatListeGüncelleme, which holds its logic.
 namespace BririLix.SatisYonetimi.Operasyonlar
 {
-    public class frm_333_FiyatListesiGuncelleme : DevExpress.XtraEditors.XtraForm
+    public class frm_333_FiyatListesiGuncelleme : BririLix.API.Modules.ModulFormu
     {
-        public frm_333_FiyatListesiGuncelleme()
+        public frm_333_FiyatListesiGuncelleme() : base(new ZallaNix.SatisYonetimi.Operasyonlar.mdl_333_StokFiyatListeGüncelleme(TeldaRia.Utilities.Oturum.o, TeldaRia.Utilities.Oturum.o.session), "Fiyat Listesi Guncelleme")
         {
         }
     }

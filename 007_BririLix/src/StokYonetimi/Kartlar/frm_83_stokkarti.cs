@@ -1,9 +1,9 @@
-// The screen Tools maps menu 83 to; nothing in the first commit says what it shows.
+// The screen Tools maps menu 83 to: the module screen (API/Modules/ModulFormu) over mdl_137_stokkarti, the module of the stock card of the same name (menu 137).
 namespace BririLix.StokYonetimi.Kartlar
 {
-    public class frm_83_stokkarti : DevExpress.XtraEditors.XtraForm
+    public class frm_83_stokkarti : BririLix.API.Modules.ModulFormu
     {
-        public frm_83_stokkarti()
+        public frm_83_stokkarti() : base(new ZallaNix.StokYonetimi.Kartlar.mdl_137_stokkarti(TeldaRia.Utilities.Oturum.o, TeldaRia.Utilities.Oturum.o.session), "Stokkarti")
         {
         }
     }

@@ -1,9 +1,9 @@
-// The screen Tools maps menu 287 to; nothing in the first commit says what it shows.
+// The screen Tools maps menu 287 to: the module screen (API/Modules/ModulFormu) over mdl_287_TopluSeferMutabakatGeliriAktarma, which holds its logic.
 namespace BririLix.TMS.Operasyon
 {
-    public class frm_287_TopluSeferMutabakatGeliriAktarma : DevExpress.XtraEditors.XtraForm
+    public class frm_287_TopluSeferMutabakatGeliriAktarma : BririLix.API.Modules.ModulFormu
     {
-        public frm_287_TopluSeferMutabakatGeliriAktarma()
+        public frm_287_TopluSeferMutabakatGeliriAktarma() : base(new ZallaNix.TMS.Operasyonlar.mdl_287_TopluSeferMutabakatGeliriAktarma(TeldaRia.Utilities.Oturum.o, TeldaRia.Utilities.Oturum.o.session), "Toplu Sefer Mutabakat Geliri Aktarma")
         {
         }
     }

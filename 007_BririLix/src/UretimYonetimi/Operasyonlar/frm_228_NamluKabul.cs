@@ -1,9 +1,9 @@
-// The screen Tools maps menu 228 to; nothing in the first commit says what it shows.
+// The screen Tools maps menu 228 to: the module screen (API/Modules/ModulFormu) over mdl_228_NamluKabul, which holds its logic.
 namespace BririLix.UretimYonetimi.Operasyonlar
 {
-    public class frm_228_NamluKabul : DevExpress.XtraEditors.XtraForm
+    public class frm_228_NamluKabul : BririLix.API.Modules.ModulFormu
     {
-        public frm_228_NamluKabul()
+        public frm_228_NamluKabul() : base(new ZallaNix.UretimYonetimi.Operasyonlar.mdl_228_NamluKabul(TeldaRia.Utilities.Oturum.o, TeldaRia.Utilities.Oturum.o.session), "Namlu Kabul")
         {
         }
     }

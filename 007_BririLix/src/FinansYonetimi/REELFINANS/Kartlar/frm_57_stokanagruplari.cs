@@ -1,9 +1,9 @@
-// The screen Tools maps menu 57 to; nothing in the first commit says what it shows.
+// The screen Tools maps menu 57 to: the module screen (API/Modules/ModulFormu) over mdl_57_stokanagruplari, which holds its logic.
 namespace BririLix.FinansYonetimi.REELFINANS.Kartlar
 {
-    public class frm_57_stokanagruplari : DevExpress.XtraEditors.XtraForm
+    public class frm_57_stokanagruplari : BririLix.API.Modules.ModulFormu
     {
-        public frm_57_stokanagruplari()
+        public frm_57_stokanagruplari() : base(new ZallaNix.FinansYonetimi.REELFINANS.Kartlar.mdl_57_stokanagruplari(TeldaRia.Utilities.Oturum.o, TeldaRia.Utilities.Oturum.o.session), "Stokanagruplari")
         {
         }
     }

@@ -1,0 +1,243 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+using TeldaRia;
+using TeldaRia.Utilities;
+
+namespace BririLix.API.Modules
+{
+    /// <summary>
+    /// A menu's screen over its module (015's mdl_N), as ApiKayitFormu is the API records' one screen: a
+    /// button for each public method of the module that answers a DefaultReturn (its ...Lokal twin left to
+    /// the module, which picks local or API itself), editors for the methods' parameters, and the answer's
+    /// rows in an editable grid that takes new rows (Satır Ekle). A parameter of a simple type (text, number, date,
+    /// yes/no, an enum) gets an editor, one for each name and type; one of a class gets editors for the
+    /// class's fields, or the grid's focused row where the grid holds rows of that class; a List&lt;T&gt;
+    /// takes the grid's rows; Oturum and SessionUser are the session's. The rows take the module's row
+    /// class whose fields the answer names (an empty answer the rows of the module's first list
+    /// parameter); a failed call shows its message.
+    /// </summary>
+    public class ModulFormu : XtraForm
+    {
+        readonly object _modul;
+        readonly Sistem.Tools _tl = new Sistem.Tools();
+        readonly FlowLayoutPanel _dugmeler = new FlowLayoutPanel { Dock = DockStyle.Top, AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink };
+        readonly XtraScrollableControl _alan = new XtraScrollableControl { Dock = DockStyle.Left, Width = 380 };
+        GridControl _grid;
+        GridView _view;
+        readonly Dictionary<string, Control> _editorler = new Dictionary<string, Control>();
+        readonly List<Type> _satirTipleri = new List<Type>();
+        Type _satirTipi;
+        int _y = 12;
+
+        protected ModulFormu(object modul, string baslik)
+        {
+            _modul = modul;
+            Text = baslik;
+            ClientSize = new Size(1100, 640);
+            YeniGrid(null);
+            Controls.Add(_alan);
+            Controls.Add(_dugmeler);
+            var satirEkle = new SimpleButton { Text = "Satır Ekle", AutoSize = true, Name = "btnSatirEkle" };
+            satirEkle.Click += (s, e) => SatirEkle();
+            _dugmeler.Controls.Add(satirEkle);
+            var metodlar = Metodlar(modul.GetType()).ToList();
+            foreach (var m in metodlar)
+            {
+                var metod = m;
+                var dugme = new SimpleButton { Text = m.Name, AutoSize = true, Name = "btn" + m.Name };
+                dugme.Click += (s, e) => Calistir(metod);
+                _dugmeler.Controls.Add(dugme);
+                foreach (var p in m.GetParameters()) Editor(p);
+            }
+            // The rows of the saves' lists first: an empty answer takes the first of them.
+            foreach (var t in metodlar.SelectMany(m => m.GetParameters()).Select(p => Liste(p.ParameterType))
+                .Concat(metodlar.SelectMany(m => m.GetParameters()).Select(p => Kayit(p.ParameterType) ? p.ParameterType : null))
+                .Concat(modul.GetType().GetNestedTypes().Where(Kayit)))
+                if (t != null && !_satirTipleri.Contains(t)) _satirTipleri.Add(t);
+        }
+
+        /// <summary>An editable grid that takes new rows, over the rows given, in place of the last one.</summary>
+        void YeniGrid(object satirlar)
+        {
+            var eski = _grid;
+            _grid = new GridControl { Dock = DockStyle.Fill, Name = "gridSonuc" };
+            _view = new GridView();
+            _grid.MainView = _view;
+            _view.OptionsBehavior.Editable = true;
+            _grid.DataSource = satirlar;
+            Controls.Add(_grid);
+            _grid.BringToFront();
+            if (eski != null) { Controls.Remove(eski); eski.Dispose(); }
+            _view.BestFitColumns();
+        }
+
+        /// <summary>A new row at the end of the grid's rows, of the rows' class (or the module's first row class).</summary>
+        void SatirEkle()
+        {
+            _view.PostEditor();
+            if (_grid.DataSource is DataTable dt) { dt.Rows.Add(dt.NewRow()); YeniGrid(dt); return; }
+            var tip = _satirTipi ?? _satirTipleri.FirstOrDefault();
+            if (tip == null) return;
+            var liste = _grid.DataSource is IList l && _satirTipi == tip ? l : (IList)Activator.CreateInstance(typeof(BindingList<>).MakeGenericType(tip));
+            liste.Add(Yeni(tip));
+            _satirTipi = tip;
+            YeniGrid(liste);
+        }
+
+        /// <summary>The module's public methods that answer a DefaultReturn, without the local twins of those that have one.</summary>
+        static IEnumerable<MethodInfo> Metodlar(Type t)
+        {
+            var hepsi = t.GetMethods(BindingFlags.Public | BindingFlags.Instance).Where(m => m.ReturnType == typeof(DefaultReturn) && !m.IsGenericMethod
+                && m.GetParameters().All(p => !p.ParameterType.IsByRef)).ToList();
+            return hepsi.Where(m => !hepsi.Any(x => x != m && (m.Name.EndsWith("Lokal", StringComparison.OrdinalIgnoreCase) || m.Name.EndsWith("Local", StringComparison.OrdinalIgnoreCase))
+                && string.Equals(x.Name, m.Name.Substring(0, m.Name.Length - 5), StringComparison.OrdinalIgnoreCase)));
+        }
+
+        static bool Basit(Type t)
+        {
+            t = Nullable.GetUnderlyingType(t) ?? t;
+            return t.IsPrimitive || t.IsEnum || t == typeof(string) || t == typeof(decimal) || t == typeof(DateTime) || t == typeof(Guid);
+        }
+
+        static bool Kayit(Type t) => t.IsClass && !t.IsAbstract && !typeof(IEnumerable).IsAssignableFrom(t) && t.GetConstructors().Length > 0
+            && !(t.Namespace ?? "").StartsWith("System") && t != typeof(Oturum) && t != typeof(SessionUser);
+
+        /// <summary>A new record of a class, as its JSON reader makes it (a table row class takes no command).</summary>
+        static object Yeni(Type t) => new JObject().ToObject(t);
+
+        static Type Liste(Type t) => t.IsGenericType && typeof(IEnumerable).IsAssignableFrom(t) && t.GetGenericArguments().Length == 1 && Kayit(t.GetGenericArguments()[0]) ? t.GetGenericArguments()[0] : null;
+
+        static IEnumerable<PropertyInfo> Alanlar(Type t) => t.GetProperties(BindingFlags.Public | BindingFlags.Instance).Where(p => p.CanRead && p.CanWrite && Basit(p.PropertyType) && p.GetIndexParameters().Length == 0);
+
+        void Editor(ParameterInfo p)
+        {
+            var t = p.ParameterType;
+            if (t == typeof(Oturum) || t == typeof(SessionUser) || Liste(t) != null) return;
+            if (Basit(t)) Editor(p.Name + ":" + t.FullName, p.Name, t);
+            else if (Kayit(t))
+            {
+                if (_editorler.ContainsKey(t.FullName)) return;
+                var baslik = new LabelControl { Text = t.Name, Location = new Point(12, _y + 3), Size = new Size(340, 16), Name = t.FullName };
+                baslik.Font = new Font(baslik.Font, FontStyle.Bold);
+                _alan.Controls.Add(baslik);
+                _editorler[t.FullName] = baslik;
+                _y += 26;
+                foreach (var alan in Alanlar(t)) Editor(t.FullName + "." + alan.Name, alan.Name, alan.PropertyType);
+            }
+        }
+
+        void Editor(string anahtar, string ad, Type tip)
+        {
+            if (_editorler.ContainsKey(anahtar)) return;
+            var t = Nullable.GetUnderlyingType(tip) ?? tip;
+            Control editor;
+            if (t == typeof(bool)) editor = new CheckEdit { Text = ad };
+            else if (t == typeof(DateTime)) editor = new DateEdit { EditValue = DateTime.Today };
+            else if (t.IsEnum)
+            {
+                var cmb = new ImageComboBoxEdit();
+                cmb.Properties.Items.AddEnum(t);
+                editor = cmb;
+            }
+            else if (t == typeof(string) || t == typeof(Guid)) editor = new TextEdit();
+            else editor = new CalcEdit();
+            if (!(editor is CheckEdit))
+                _alan.Controls.Add(new LabelControl { Text = ad, Location = new Point(12, _y + 3), Size = new Size(150, 16) });
+            editor.Location = new Point(170, _y);
+            editor.Size = new Size(190, 22);
+            editor.Name = ad;
+            _alan.Controls.Add(editor);
+            _editorler[anahtar] = editor;
+            _y += 30;
+        }
+
+        object EditorDegeri(string anahtar, Type tip)
+        {
+            var t = Nullable.GetUnderlyingType(tip) ?? tip;
+            var editor = _editorler[anahtar];
+            object deger = editor is CheckEdit chk ? chk.Checked : (object)((dynamic)editor).EditValue;
+            if (deger == null || (deger is string s && s.Length == 0 && t != typeof(string)))
+                return tip.IsValueType && Nullable.GetUnderlyingType(tip) == null ? Activator.CreateInstance(tip) : t == typeof(string) ? "" : null;
+            if (t.IsEnum) return Enum.ToObject(t, deger is Enum ? deger : Convert.ToInt32(deger));
+            if (t == typeof(Guid)) return Guid.Parse(Convert.ToString(deger));
+            return Convert.ChangeType(deger, t);
+        }
+
+        /// <summary>A parameter's value: the session, the grid's rows or focused row, or its editors.</summary>
+        object Deger(ParameterInfo p)
+        {
+            var t = p.ParameterType;
+            if (t == typeof(Oturum)) return Oturum.o;
+            if (t == typeof(SessionUser)) return Oturum.o.session;
+            _view.PostEditor();
+            if (Liste(t) != null)
+                return JsonConvert.DeserializeObject(JsonConvert.SerializeObject(Satirlar()), t);
+            if (Basit(t)) return EditorDegeri(p.Name + ":" + t.FullName, t);
+            if (_satirTipi == t && _view.FocusedRowHandle >= 0 && _view.GetFocusedRow() != null) return _view.GetFocusedRow();
+            var kayit = Yeni(t);
+            foreach (var alan in Alanlar(t)) alan.SetValue(kayit, EditorDegeri(t.FullName + "." + alan.Name, alan.PropertyType));
+            return kayit;
+        }
+
+        IEnumerable Satirlar()
+        {
+            if (_grid.DataSource is DataTable dt) return dt.Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Deleted).Select(r => dt.Columns.Cast<DataColumn>().ToDictionary(c => c.ColumnName, c => r[c] is DBNull ? null : r[c]));
+            return _grid.DataSource as IEnumerable ?? new object[0];
+        }
+
+        void Calistir(MethodInfo m)
+        {
+            try
+            {
+                var sonuc = (DefaultReturn)m.Invoke(_modul, m.GetParameters().Select(Deger).ToArray());
+                if (sonuc == null) return;
+                if (!sonuc.Basarili)
+                {
+                    _tl.MesajGoster(Text, sonuc.Sonuc, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
+                Goster(sonuc.Sonuc);
+            }
+            catch (Exception ex)
+            {
+                _tl.MesajGoster(Text, (ex is TargetInvocationException && ex.InnerException != null ? ex.InnerException : ex).ToString(), MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        /// <summary>
+        /// Rows (a JSON list, or one record) go to the grid, typed by the module's row class that holds the
+        /// most of their fields, else as a table; any other answer is shown as a message.
+        /// </summary>
+        void Goster(string sonuc)
+        {
+            JToken json = null;
+            try { if (!string.IsNullOrWhiteSpace(sonuc) && (sonuc.TrimStart()[0] == '[' || sonuc.TrimStart()[0] == '{')) json = JToken.Parse(sonuc); }
+            catch (JsonException) { }
+            if (json is JObject tek) json = new JArray(tek);
+            if (!(json is JArray dizi) || (dizi.Count > 0 && !(dizi[0] is JObject)))
+            {
+                if (!string.IsNullOrWhiteSpace(sonuc)) _tl.MesajGoster(Text, sonuc, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
+            var adlar = dizi.Count > 0 ? ((JObject)dizi[0]).Properties().Select(x => x.Name).ToList() : new List<string>();
+            _satirTipi = adlar.Count == 0 ? _satirTipleri.FirstOrDefault()
+                : _satirTipleri.Select(t => (Tip: t, Ortak: adlar.Count(a => t.GetProperty(a, BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase) != null)))
+                .Where(x => x.Ortak > 0 && x.Ortak * 2 >= adlar.Count).OrderByDescending(x => x.Ortak).Select(x => x.Tip).FirstOrDefault();
+            YeniGrid(_satirTipi != null
+                ? Activator.CreateInstance(typeof(BindingList<>).MakeGenericType(_satirTipi), dizi.ToObject(typeof(List<>).MakeGenericType(_satirTipi)))
+                : (object)dizi.ToObject<DataTable>());
+        }
+    }
+}
