@@ -11179,3 +11179,26 @@ IF OBJECT_ID(N'[dbo].[REEL_OSR_ALICI_DETAY_YEDEK]', N'U') IS NULL CREATE TABLE [
     [alsdty_miktar] float NULL,
     [alsdty_proformaguid] uniqueidentifier NULL
 );
+
+-- Tables that the program's stored procedures (Procedures/*.sql) read and no file of the code names
+-- otherwise: the columns that the procedures' callers read.
+IF OBJECT_ID(N'[dbo].[ApplicationUpdates]', N'U') IS NULL CREATE TABLE [dbo].[ApplicationUpdates] (
+    [Id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [IsActive] bit NULL,
+    [XmlUrl] nvarchar(250) NULL,
+    [UpdateFrequency] int NULL,
+    [ReminderCounter] int NULL
+);
+
+IF OBJECT_ID(N'[dbo].[REEL_OTOMATIK_RAPOR_MAIL]', N'U') IS NULL CREATE TABLE [dbo].[REEL_OTOMATIK_RAPOR_MAIL] (
+    [Id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [Rapor] nvarchar(250) NULL,
+    [port] int NULL,
+    [host] nvarchar(250) NULL,
+    [clientUserName] nvarchar(250) NULL,
+    [fromMail] nvarchar(250) NULL,
+    [clientUserPassword] nvarchar(250) NULL,
+    [MailTo] nvarchar(max) NULL,
+    [Subject] nvarchar(500) NULL
+);
+

@@ -6859,3 +6859,18 @@ IF OBJECT_ID(N'[dbo].[DOVIZ_KURLARI]', N'U') IS NULL CREATE TABLE [dbo].[DOVIZ_K
     [dov_fiyat4] float,
     PRIMARY KEY ([dov_no], [dov_tarih])
 );
+
+-- SQL Server Agent's job tables (msdb), which the SQL job screen (menu 80) lists and edits.
+IF OBJECT_ID(N'[dbo].[sysjobs]', N'U') IS NULL CREATE TABLE [dbo].[sysjobs] (
+    [job_id] uniqueidentifier NOT NULL PRIMARY KEY,
+    [name] nvarchar(128),
+    [enabled] tinyint
+);
+
+IF OBJECT_ID(N'[dbo].[sysjobsteps]', N'U') IS NULL CREATE TABLE [dbo].[sysjobsteps] (
+    [job_id] uniqueidentifier,
+    [step_id] int,
+    [step_name] nvarchar(128),
+    [command] nvarchar(max)
+);
+

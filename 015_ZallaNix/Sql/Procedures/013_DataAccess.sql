@@ -1,5 +1,7 @@
 -- The program's stored procedures and functions that the data access of 013_Reel/src/DataAccess calls
--- (the Web API's services), each worked out from its callers. They run on the program's tables (../schema.sql).
+-- (the Web API's services), each worked out from its callers: the parameters the calls pass, the columns
+-- their DTOs read, from the program's tables (../schema.sql) that the names and DTOs point at, joined to
+-- the tables their ...Id columns name for the names they show.
 
 -- A user's name (REEL_KULLANICILAR of the database the statement runs in).
 create function [dbo].[reelfn_0_KullaniciAdi](@userid int)
@@ -9,3 +11,782 @@ begin
 return (select user_adi from REEL_KULLANICILAR where user_id = @userid);
 end
 GO
+
+-- reelsp_246_GetAll (P) main=TMSVehicleTrackings reads=10 matched=4
+create procedure [dbo].[reelsp_246_GetAll]
+as
+begin
+set nocount on;
+select m.Id, null as Title, null as MobileNumber, null as PhoneNumber, null as ConsumerAddressId, m.CityId, j2.Name as CityName, m.CountyId, j3.Name as CountyName, m.Description from TMSVehicleTrackings m left join Cities j2 on j2.Id = m.CityId left join Counties j3 on j3.Id = m.CountyId where m.IsActive = 1;
+end
+GO
+
+-- reelsp_0_GetAllCurrentAccountByCurrentAccountType (P) main=CurrentAccounts reads=30 matched=22
+create procedure [dbo].[reelsp_0_GetAllCurrentAccountByCurrentAccountType](@currentAccountType int = null)
+as
+begin
+set nocount on;
+select m.Id, m.CreatedBy, m.CreatedDate, m.LastModifiedBy, m.LastModifiedDate, m.DeletedBy, m.DeletedDate, m.IsActive, m.TaxOfficeId as TaxOfficeID, m.TaxNumber, m.CitizenNumber, m.Title, m.Title2, null as Unvan, null as IsBlackList, m.PhoneNumber, m.Email, m.KepEmail, m.ConsensusEmail, m.Iban, m.PaymentPlanId, m.IsEInvoice, m.EInvoiceStartDate, null as CityId, null as CountyId, m.RegionId, null as Adres, null as PostaKodu, null as AddressId, null as TMSBlackListId from CurrentAccounts m where m.IsActive = 1;
+end
+GO
+
+-- reelsp_0_GetCurrentAccountsByType (P) main=Counties reads=0 matched=0
+create procedure [dbo].[reelsp_0_GetCurrentAccountsByType](@typeId int = null, @search nvarchar(max) = null)
+as
+begin
+set nocount on;
+select 1 as Sonuc from Counties m where m.IsActive = 1;
+end
+GO
+
+create procedure [dbo].[reelsp_0_GetAllCurrentAccountMaturityByService]
+as
+begin
+set nocount on;
+select m.Id, m.CreatedBy, m.CreatedDate, m.LastModifiedBy, m.LastModifiedDate, m.DeletedBy, m.DeletedDate, m.IsActive, m.CurrentAccountId, m.ServiceId, j1.Title as Title, j1.Title2 as Title2, j2.Code as ServiceCode, j2.Name as ServiceName, m.Maturity from CurrentAccountMaturityByServices m left join CurrentAccounts j1 on j1.Id = m.CurrentAccountId left join Services j2 on j2.Id = m.ServiceId where m.IsActive = 1;
+end
+GO
+
+-- reelsp_0_CurrentAccountMaturityByServiceCurrentAccountId (P) main=CurrentAccountMaturityByServices reads=15 matched=11
+create procedure [dbo].[reelsp_0_CurrentAccountMaturityByServiceCurrentAccountId](@currentAccountId int = null)
+as
+begin
+set nocount on;
+select m.Id, m.CreatedBy, m.CreatedDate, m.LastModifiedBy, m.LastModifiedDate, m.DeletedBy, m.DeletedDate, m.IsActive, m.CurrentAccountId, m.ServiceId, j1.Title as Title, j1.Title2 as Title2, j2.Code as ServiceCode, j2.Name as ServiceName, m.Maturity from CurrentAccountMaturityByServices m left join CurrentAccounts j1 on j1.Id = m.CurrentAccountId left join Services j2 on j2.Id = m.ServiceId where (@currentAccountId is null or m.CurrentAccountId = @currentAccountId) and m.IsActive = 1;
+end
+GO
+
+create procedure [dbo].[reelsp_0_GetAllDeliveryAdresses]
+as
+begin
+set nocount on;
+select m.Id, m.CreatedBy, m.CreatedDate, m.LastModifiedBy, m.LastModifiedDate, m.DeletedBy, m.DeletedDate, m.IsActive, m.Id as AddressId, null as CurrentAccountId, null as TaxNumber, null as Title, null as Title2, null as Unvan, null as Code, m.CityId, j1.Name as CityName, m.CountyId, j2.Name as CountyName, null as AdresIlIlce, m.Description, m.PostCode, null as DeliveryDescription, m.InteriorDoorNumber from Addresses m left join Cities j1 on j1.Id = m.CityId left join Counties j2 on j2.Id = m.CountyId where m.IsActive = 1;
+end
+GO
+
+-- reelsp_0_DeliveryAddressesByCurrentAccountId (P) main=Addresses reads=24 matched=13
+create procedure [dbo].[reelsp_0_DeliveryAddressesByCurrentAccountId](@currentAccountId int = null)
+as
+begin
+set nocount on;
+select m.Id, m.CreatedBy, m.CreatedDate, m.LastModifiedBy, m.LastModifiedDate, m.DeletedBy, m.DeletedDate, m.IsActive, m.Id as AddressId, null as CurrentAccountId, null as TaxNumber, null as Title, null as Title2, null as Unvan, null as Code, m.CityId, j1.Name as CityName, m.CountyId, j2.Name as CountyName, null as AdresIlIlce, m.Description, m.PostCode, null as DeliveryDescription, m.InteriorDoorNumber from Addresses m left join Cities j1 on j1.Id = m.CityId left join Counties j2 on j2.Id = m.CountyId where m.IsActive = 1;
+end
+GO
+
+-- reelsp_0_GetDrivers (P) main=Drivers reads=9 matched=2
+create procedure [dbo].[reelsp_0_GetDrivers]
+as
+begin
+set nocount on;
+select m.Id as DriverId, j1.CitizenNumber as CitizenNumber, j1.FirstName as FirstName, j1.LastName as LastName, null as FullName, j1.PhoneNumber as PhoneNumber, j1.EmailAdress as EmailAdress, m.ReferenceTitle, m.ReferenceNumber from Drivers m left join Persons j1 on j1.Id = m.PersonId where m.IsActive = 1;
+end
+GO
+
+-- reelsp_264_GetAll (P) main=ExpenseAccounts reads=7 matched=4
+create procedure [dbo].[reelsp_264_GetAll]
+as
+begin
+set nocount on;
+select m.Id, m.Code, m.Name, j1.Name as UnitName, m.VatRate, null as ErpGiderKodu, null as ErpGelirKodu from ExpenseAccounts m left join Units j1 on j1.Id = m.UnitId where m.IsActive = 1;
+end
+GO
+
+-- reelsp_0_GetAllExpenseAccountsByPlateNumber (P) main=ExpenseAccounts reads=5 matched=3
+create procedure [dbo].[reelsp_0_GetAllExpenseAccountsByPlateNumber](@PlateNumber nvarchar(max) = null)
+as
+begin
+set nocount on;
+select m.Id, null as MovementType, m.Code, m.Name, j1.Name as UnitName from ExpenseAccounts m left join Units j1 on j1.Id = m.UnitId where m.IsActive = 1;
+end
+GO
+
+-- reelsp_265_GetAll (P) main=ExpenseAccountVehicleWorkingTypes reads=6 matched=5
+create procedure [dbo].[reelsp_265_GetAll]
+as
+begin
+set nocount on;
+select m.Id, m.ExpenseAccountId, j1.Name as ExpenseAccountName, m.IsSelfOwned, m.IsFleet, m.IsMarket from ExpenseAccountVehicleWorkingTypes m left join ExpenseAccounts j1 on j1.Id = m.ExpenseAccountId where m.IsActive = 1;
+end
+GO
+
+-- reelsp_377_GetAll (P) main=FreightPurchasingTerms reads=17 matched=12
+create procedure [dbo].[reelsp_377_GetAll](@Aktif bit = null)
+as
+begin
+set nocount on;
+select null as Sec, m.StartDate, m.EndDate, j1.Title as CurrentAccountTitle, null as CurrentAccountTitleId, m.PickupCityId, m.PickupCountyId, m.DeliveryCityId, m.DeliveryCountyId, m.Towtruck, m.Tenwheels, m.Fouraxletruck, m.CreatedDate, null as CreatedByName, m.LastModifiedDate, null as LastModifiedByName, m.Id from FreightPurchasingTerms m left join CurrentAccounts j1 on j1.Id = m.CurrentAccountId where m.IsActive = 1;
+end
+GO
+
+-- reelsp_GetEinvoiceUserIntegratorCompany (P) main=Companies reads=3 matched=0
+create procedure [dbo].[reelsp_GetEinvoiceUserIntegratorCompany]
+as
+begin
+set nocount on;
+select null as EDocumentConnectorType, null as FirmaKodu, null as JwtToken from Companies m where m.IsActive = 1;
+end
+GO
+
+-- reelsp_GetAllEInvoiceIntegratorCompanySettings (P) main=IntegratorCompanySettings reads=9 matched=5
+create procedure [dbo].[reelsp_GetAllEInvoiceIntegratorCompanySettings]
+as
+begin
+set nocount on;
+select null as CompanyId, null as CompanyName, null as BranchId, null as EDocumentConnectorType, m.Apikey, m.Username, m.BranchCode, m.Password, m.VirtualBranchCode from IntegratorCompanySettings m where m.IsActive = 1;
+end
+GO
+
+-- reelsp_MarketPlaceOrder_322_GetInvoiceOrders (P) main=MarketPlaceOrders reads=118 matched=52
+create procedure [dbo].[reelsp_MarketPlaceOrder_322_GetInvoiceOrders](@IlkTarih datetime = null, @SonTarih datetime = null, @MikroExport nvarchar(max) = null, @InvoiceType nvarchar(max) = null)
+as
+begin
+set nocount on;
+select m.OrderDate, m.OrderCreatedDate, m.AgreedDeliveryDate, m.OrderNumber, m.PackageNumber, null as StokKisaIsmi, null as MerchantSku, null as SKU, null as ProductName, null as Quantity, null as ProductColor, null as ProductSize, m.CustomerName, m.DeliveryAddress, m.DeliveryAddressCity, m.DeliveryAddressCountry, m.DeliveryAddressDistrict, m.DeliveryAddressCounty, null as Pazaryeri, m.DeliveryAddressPostalCode, m.DeliveryAddressPhoneNumber, m.DeliveryAddressName, m.Id, m.CreatedBy, m.CreatedDate, m.LastModifiedBy, m.LastModifiedDate, m.DeletedBy, m.DeletedDate, m.IsActive, m.MarketPlaceSettingId, null as CargoCompanySettingId, null as Magaza, m.MarketPlaceType, m.OrderId, m.OrderLastModifiedDate, m.PaymentStatus, m.CustomerId, m.CustomerEmail, m.InvoiceTurkishIdentityNumber, m.InvoiceTaxNumber, m.InvoiceTaxOffice, m.InvoiceAddressId, m.InvoiceAddress, m.InvoiceEmail, m.InvoiceFullName, m.InvoiceCountry, m.InvoicePhoneNumber, m.InvoiceCity, m.InvoiceCounty, m.InvoiceDistrict, m.InvoicePostalCode, m.DeliveryAddressId, m.DeliveryAddressEmail, m.CargoTrackingNumber, m.CargoProviderName, m.CurrencyCode, m.Statu, null as ItemTotalPrice, m.TotalVatPrice, m.TotalDiscount, null as InvoiceLink, m.InvoiceType, null as InvoiceNumber, null as ItemId, null as ProductCode, null as UnitPrice, null as Discount, null as MarketPlaceDiscount, null as VatRate, null as VatPrice, null as Barcode, j1.Title as Title, null as FirstName, null as FamilyName, null as Iban, j1.ApiKey as ApiKey, j1.ApiSecret as ApiSecret, null as MerchantId, j1.TaxNumber as TaxNumber, j1.TaxOffice as TaxOffice, j1.MersisNumber as MersisNumber, j1.CommercialNumber as CommercialNumber, j1.Country as Country, j1.City as City, j1.County as County, j1.Address as Address, j1.PostalCode as PostalCode, j1.Email as Email, null as sto_yer_kod, null as CompanyId, null as BranchId, m.MicroExport, null as NesApiKey, null as SenderAlias, null as Username, null as Password, null as EASerialNumber, null as EFSerialNumber, null as EAMICROSerialNumber, null as Desi, null as KG, null as Paket, null as Bölme, null as Bölünmez, null as BölünmeDesi, null as BölünmeTipi, null as EDocumentId, null as InvoiceDate, null as IntegratorCompanyType, null as ETTN, null as InvoicesIsSend, null as InvoicesIsSuccess, null as MNG, null as IdeaSoftAccessToken, null as IdeaSoftRefreshToken, null as XlstDosyaYolu, null as Mensei from MarketPlaceOrders m left join MarketPlaceSettings j1 on j1.Id = m.MarketPlaceSettingId where (@IlkTarih is null or m.OrderDate >= @IlkTarih) and (@SonTarih is null or m.OrderDate < dateadd(day, 1, @SonTarih)) and (@InvoiceType is null or m.InvoiceType = @InvoiceType) and m.IsActive = 1;
+end
+GO
+
+-- reelsp_MarketPlaceOrder_322_GetInvoiceOrdersCancel (P) main=MarketPlaceOrders reads=118 matched=52
+create procedure [dbo].[reelsp_MarketPlaceOrder_322_GetInvoiceOrdersCancel](@IlkTarih datetime = null, @SonTarih datetime = null)
+as
+begin
+set nocount on;
+select m.OrderDate, m.OrderCreatedDate, m.AgreedDeliveryDate, m.OrderNumber, m.PackageNumber, null as StokKisaIsmi, null as MerchantSku, null as SKU, null as ProductName, null as Quantity, null as ProductColor, null as ProductSize, m.CustomerName, m.DeliveryAddress, m.DeliveryAddressCity, m.DeliveryAddressCountry, m.DeliveryAddressDistrict, m.DeliveryAddressCounty, null as Pazaryeri, m.DeliveryAddressPostalCode, m.DeliveryAddressPhoneNumber, m.DeliveryAddressName, m.Id, m.CreatedBy, m.CreatedDate, m.LastModifiedBy, m.LastModifiedDate, m.DeletedBy, m.DeletedDate, m.IsActive, m.MarketPlaceSettingId, null as CargoCompanySettingId, null as Magaza, m.MarketPlaceType, m.OrderId, m.OrderLastModifiedDate, m.PaymentStatus, m.CustomerId, m.CustomerEmail, m.InvoiceTurkishIdentityNumber, m.InvoiceTaxNumber, m.InvoiceTaxOffice, m.InvoiceAddressId, m.InvoiceAddress, m.InvoiceEmail, m.InvoiceFullName, m.InvoiceCountry, m.InvoicePhoneNumber, m.InvoiceCity, m.InvoiceCounty, m.InvoiceDistrict, m.InvoicePostalCode, m.DeliveryAddressId, m.DeliveryAddressEmail, m.CargoTrackingNumber, m.CargoProviderName, m.CurrencyCode, m.Statu, null as ItemTotalPrice, m.TotalVatPrice, m.TotalDiscount, null as InvoiceLink, m.InvoiceType, null as InvoiceNumber, null as ItemId, null as ProductCode, null as UnitPrice, null as Discount, null as MarketPlaceDiscount, null as VatRate, null as VatPrice, null as Barcode, j1.Title as Title, null as FirstName, null as FamilyName, null as Iban, j1.ApiKey as ApiKey, j1.ApiSecret as ApiSecret, null as MerchantId, j1.TaxNumber as TaxNumber, j1.TaxOffice as TaxOffice, j1.MersisNumber as MersisNumber, j1.CommercialNumber as CommercialNumber, j1.Country as Country, j1.City as City, j1.County as County, j1.Address as Address, j1.PostalCode as PostalCode, j1.Email as Email, null as sto_yer_kod, null as CompanyId, null as BranchId, m.MicroExport, null as NesApiKey, null as SenderAlias, null as Username, null as Password, null as EASerialNumber, null as EFSerialNumber, null as EAMICROSerialNumber, null as Desi, null as KG, null as Paket, null as Bölme, null as Bölünmez, null as BölünmeDesi, null as BölünmeTipi, null as EDocumentId, null as InvoiceDate, null as IntegratorCompanyType, null as ETTN, null as InvoicesIsSend, null as InvoicesIsSuccess, null as MNG, null as IdeaSoftAccessToken, null as IdeaSoftRefreshToken, null as XlstDosyaYolu, null as Mensei from MarketPlaceOrders m left join MarketPlaceSettings j1 on j1.Id = m.MarketPlaceSettingId where (@IlkTarih is null or m.OrderDate >= @IlkTarih) and (@SonTarih is null or m.OrderDate < dateadd(day, 1, @SonTarih)) and m.IsActive = 1;
+end
+GO
+
+-- reelsp_MarketPlaceOrder_322_DepoOrders (P) main=MarketPlaceOrders reads=118 matched=52
+create procedure [dbo].[reelsp_MarketPlaceOrder_322_DepoOrders]
+as
+begin
+set nocount on;
+select m.OrderDate, m.OrderCreatedDate, m.AgreedDeliveryDate, m.OrderNumber, m.PackageNumber, null as StokKisaIsmi, null as MerchantSku, null as SKU, null as ProductName, null as Quantity, null as ProductColor, null as ProductSize, m.CustomerName, m.DeliveryAddress, m.DeliveryAddressCity, m.DeliveryAddressCountry, m.DeliveryAddressDistrict, m.DeliveryAddressCounty, null as Pazaryeri, m.DeliveryAddressPostalCode, m.DeliveryAddressPhoneNumber, m.DeliveryAddressName, m.Id, m.CreatedBy, m.CreatedDate, m.LastModifiedBy, m.LastModifiedDate, m.DeletedBy, m.DeletedDate, m.IsActive, m.MarketPlaceSettingId, null as CargoCompanySettingId, null as Magaza, m.MarketPlaceType, m.OrderId, m.OrderLastModifiedDate, m.PaymentStatus, m.CustomerId, m.CustomerEmail, m.InvoiceTurkishIdentityNumber, m.InvoiceTaxNumber, m.InvoiceTaxOffice, m.InvoiceAddressId, m.InvoiceAddress, m.InvoiceEmail, m.InvoiceFullName, m.InvoiceCountry, m.InvoicePhoneNumber, m.InvoiceCity, m.InvoiceCounty, m.InvoiceDistrict, m.InvoicePostalCode, m.DeliveryAddressId, m.DeliveryAddressEmail, m.CargoTrackingNumber, m.CargoProviderName, m.CurrencyCode, m.Statu, null as ItemTotalPrice, m.TotalVatPrice, m.TotalDiscount, null as InvoiceLink, m.InvoiceType, null as InvoiceNumber, null as ItemId, null as ProductCode, null as UnitPrice, null as Discount, null as MarketPlaceDiscount, null as VatRate, null as VatPrice, null as Barcode, j1.Title as Title, null as FirstName, null as FamilyName, null as Iban, j1.ApiKey as ApiKey, j1.ApiSecret as ApiSecret, null as MerchantId, j1.TaxNumber as TaxNumber, j1.TaxOffice as TaxOffice, j1.MersisNumber as MersisNumber, j1.CommercialNumber as CommercialNumber, j1.Country as Country, j1.City as City, j1.County as County, j1.Address as Address, j1.PostalCode as PostalCode, j1.Email as Email, null as sto_yer_kod, null as CompanyId, null as BranchId, m.MicroExport, null as NesApiKey, null as SenderAlias, null as Username, null as Password, null as EASerialNumber, null as EFSerialNumber, null as EAMICROSerialNumber, null as Desi, null as KG, null as Paket, null as Bölme, null as Bölünmez, null as BölünmeDesi, null as BölünmeTipi, null as EDocumentId, null as InvoiceDate, null as IntegratorCompanyType, null as ETTN, null as InvoicesIsSend, null as InvoicesIsSuccess, null as MNG, null as IdeaSoftAccessToken, null as IdeaSoftRefreshToken, null as XlstDosyaYolu, null as Mensei from MarketPlaceOrders m left join MarketPlaceSettings j1 on j1.Id = m.MarketPlaceSettingId where m.IsActive = 1;
+end
+GO
+
+-- A marketplace integration's log entry.
+create procedure [dbo].[reelsp_EntegrasyonKayit](@Metod nvarchar(250), @Icerik nvarchar(max), @Basarili bit, @Sonuc nvarchar(max))
+as
+begin
+set nocount on;
+insert into REEL_ENTEGRASYON (CreatedDate, ent_metot, ent_icerik, ent_Basarili, ent_sonuc) values (getdate(), @Metod, @Icerik, @Basarili, @Sonuc);
+end
+GO
+
+-- A marketplace package line picked with a barcode: a stock movement out of the order's depot for the
+-- package, numbered in the document series.
+create procedure [dbo].[reelsp_MarketPlaceOrder_323_StokHareketIsle](@Paket nvarchar(100), @Stok nvarchar(25), @Miktar float, @Barkod nvarchar(50), @Cargo nvarchar(100), @Order nvarchar(100), @PaketNumber nvarchar(100), @EvrakSeri nvarchar(20), @UserId int)
+as
+begin
+set nocount on;
+declare @sira int = isnull((select max(sth_evrakno_sira) from STOK_HAREKETLERI where sth_evrakno_seri = @EvrakSeri and sth_evraktip = 1), 0) + 1;
+insert into STOK_HAREKETLERI (sth_Guid, sth_create_user, sth_create_date, sth_tarih, sth_tip, sth_cins, sth_evraktip, sth_evrakno_seri, sth_evrakno_sira, sth_satirno, sth_belge_no, sth_stok_kod, sth_miktar, sth_aciklama)
+values (newid(), @UserId, getdate(), getdate(), 1, 0, 1, @EvrakSeri, @sira, 0, @Order, @Stok, @Miktar, concat(@Cargo, ' ', @PaketNumber));
+end
+GO
+
+-- reelsp_GetSTHDocumentInfo (P) main=REEL_NAMLU_TAKIP reads=23 matched=3
+create procedure [dbo].[reelsp_GetSTHDocumentInfo](@FirmaNo nvarchar(max) = null, @SubeNo nvarchar(max) = null, @EvrakTipi nvarchar(max) = null, @EvrakSeri nvarchar(max) = null, @EvrakSira nvarchar(max) = null)
+as
+begin
+set nocount on;
+select null as ProfileID, null as CopyIndicator, null as UUID, m.Id as ID, null as IssueDatetime, null as ActualDespatchDatetime, null as DespatchAdviceTypeCode, null as EvrakTarihi, m.GirisDepoNo, m.CikisDepoNo, null as CariKod, null as SevkAdresNo, null as DespatchAdviceParameterDto, null as LicensePlateID, null as Person1FirstName, null as Person1LastName, null as Person1NationalityID, null as CarrierPartyTaxNumber, null as CarrierPartyPartyName1, null as CarrierPartyPartyName2, null as CarrierPartyCityName, null as CarrierPartyCitySubdivisionName, null as CarrierPartyCountryName from REEL_NAMLU_TAKIP m where m.IsActive = 1;
+end
+GO
+
+-- The e-despatch id of a dispatch note (its stock movements' e-despatch record).
+create procedure [dbo].[reelsp_GetSTHDespatchAdviceID](@FirmaNo int = 0, @SubeNo int = 0, @EvrakTipi int, @EvrakSeri nvarchar(20), @EvrakSira int, @EvrakTarihi datetime = null)
+as
+begin
+set nocount on;
+select top 1 cast(sth_Guid as nvarchar(50)) from STOK_HAREKETLERI where sth_evraktip = @EvrakTipi and sth_evrakno_seri = @EvrakSeri and sth_evrakno_sira = @EvrakSira order by sth_satirno;
+end
+GO
+
+-- reelsp_GetDespatchSupplierParty (P) main=Companies reads=25 matched=4
+create procedure [dbo].[reelsp_GetDespatchSupplierParty](@TableName nvarchar(max) = null, @FirmaNo nvarchar(max) = null, @SubeNo nvarchar(max) = null, @EvrakTipi nvarchar(max) = null, @EvrakSeri nvarchar(max) = null, @EvrakSira nvarchar(max) = null, @CikisDepoNo nvarchar(max) = null, @GirisDepoNo nvarchar(max) = null)
+as
+begin
+set nocount on;
+select null as SchemeID, m.TaxNumber, null as WebsiteURI, null as PartyName1, null as PartyName2, null as PartyName, m.FirstName, m.FamilyName, null as TaxSchemeName, null as IndustryClassificationCode, null as PostalAddress, null as PhysicalLocation, null as Contact, null as Person, m.Id as ID, null as IDType, null as SchemeIDType, null as StreetName, null as BuildingNumber, null as CitySubdivisionName, null as CityName, null as Postbox, null as Country, null as ElectronicMail, null as NationalityID from Companies m where m.IsActive = 1;
+end
+GO
+
+-- reelsp_GetDeliveryCustomerParty (P) main=Customers reads=25 matched=2
+create procedure [dbo].[reelsp_GetDeliveryCustomerParty](@TableName nvarchar(max) = null, @FirmaNo nvarchar(max) = null, @SubeNo nvarchar(max) = null, @EvrakTipi nvarchar(max) = null, @EvrakSeri nvarchar(max) = null, @EvrakSira nvarchar(max) = null, @CikisDepoNo nvarchar(max) = null, @GirisDepoNo nvarchar(max) = null, @CariKod nvarchar(max) = null, @SevkAdresNo nvarchar(max) = null)
+as
+begin
+set nocount on;
+select null as SchemeID, m.TaxNumber, null as WebsiteURI, null as PartyName1, null as PartyName2, null as PartyName, null as FirstName, null as FamilyName, null as TaxSchemeName, null as IndustryClassificationCode, null as PostalAddress, null as PhysicalLocation, null as Contact, null as Person, m.Id as ID, null as IDType, null as SchemeIDType, null as StreetName, null as BuildingNumber, null as CitySubdivisionName, null as CityName, null as Postbox, null as Country, null as ElectronicMail, null as NationalityID from Customers m where m.IsActive = 1;
+end
+GO
+
+-- reelsp_GetSTHDespatchLines (P) main=ScheduledVehiclesDetails reads=6 matched=1
+create procedure [dbo].[reelsp_GetSTHDespatchLines](@FirmaNo nvarchar(max) = null, @SubeNo nvarchar(max) = null, @EvrakTipi nvarchar(max) = null, @EvrakSeri nvarchar(max) = null, @EvrakSira nvarchar(max) = null, @CariKod nvarchar(max) = null)
+as
+begin
+set nocount on;
+select m.Id as ID, null as ItemName, null as SellersItemIdentification, null as DeliveredQuantity, null as DeliveredQuantityUnitCode, null as OrderLineID from ScheduledVehiclesDetails m;
+end
+GO
+
+-- reelsp_GetAdditionalDocumentReferences (P) main=ScheduledVehiclesDetails reads=3 matched=1
+create procedure [dbo].[reelsp_GetAdditionalDocumentReferences](@TableName nvarchar(max) = null, @FirmaNo nvarchar(max) = null, @SubeNo nvarchar(max) = null, @EvrakTipi nvarchar(max) = null, @EvrakSeri nvarchar(max) = null, @EvrakSira nvarchar(max) = null)
+as
+begin
+set nocount on;
+select m.Id as ID, null as IssueDate, null as DocumentTypeCode from ScheduledVehiclesDetails m;
+end
+GO
+
+-- reelsp_0_GetProjectsByCurrentAccountId (P) main=Projects reads=24 matched=16
+create procedure [dbo].[reelsp_0_GetProjectsByCurrentAccountId](@currentAccountId int = null)
+as
+begin
+set nocount on;
+select m.Id, m.CreatedBy, m.CreatedDate, m.LastModifiedBy, m.LastModifiedDate, m.DeletedBy, m.DeletedDate, m.IsActive, m.CurrentAccountId, m.InvoiceCurrentAccountId, m.MainProjectId, m.Code, m.Name, m.Description, j1.Title as CurrentAccountTitle, null as InvoiceCurrentAccountTitle, null as ProjectServiceId, null as ServiceId, null as ServiceCode, null as ServiceName, null as SubServiceId, null as SubServiceName, m.Maturity, m.ErpProjectId from Projects m left join CurrentAccounts j1 on j1.Id = m.CurrentAccountId where (@currentAccountId is null or m.CurrentAccountId = @currentAccountId) and m.IsActive = 1;
+end
+GO
+
+-- reelsp_311_GetAll (P) main=TMSDespachDateChanges reads=24 matched=5
+create procedure [dbo].[reelsp_311_GetAll](@startDate datetime = null, @endDate datetime = null)
+as
+begin
+set nocount on;
+select m.TMSDespatchId, null as TMSDespachDateChangesId, null as TalepEden, m.CreatedDate, m.Reason, m.Description, null as TMSDespatchStatu, m.TransactionDate, null as TMSDespatchDate, null as TMSDespatchCreateDate, null as GunFarki, null as StatuType, j1.DocumentNo as TMSDespatchDocumentNo, null as VehicleWorkingTypeId, null as VehiclePlateNumber, null as FaturaSeriSira, null as FaturaTarihi, null as TrailerPlateNumber, null as DriverTitle, null as DriverTitle2, null as DriverFullTitle, null as SupplierTitle, null as SupplierTitle2, null as SupplierFullTitle from TMSDespachDateChanges m left join TMSDespatches j1 on j1.Id = m.TMSDespatchId where (@startDate is null or m.TransactionDate >= @startDate) and (@endDate is null or m.TransactionDate < dateadd(day, 1, @endDate)) and m.IsActive = 1;
+end
+GO
+
+-- reelsp_311_GetAllReport (P) main=TMSDespachDateChanges reads=24 matched=5
+create procedure [dbo].[reelsp_311_GetAllReport](@startDate datetime = null, @endDate datetime = null)
+as
+begin
+set nocount on;
+select m.TMSDespatchId, null as TMSDespachDateChangesId, null as TalepEden, m.CreatedDate, m.Reason, m.Description, null as TMSDespatchStatu, m.TransactionDate, null as TMSDespatchDate, null as TMSDespatchCreateDate, null as GunFarki, null as StatuType, j1.DocumentNo as TMSDespatchDocumentNo, null as VehicleWorkingTypeId, null as VehiclePlateNumber, null as FaturaSeriSira, null as FaturaTarihi, null as TrailerPlateNumber, null as DriverTitle, null as DriverTitle2, null as DriverFullTitle, null as SupplierTitle, null as SupplierTitle2, null as SupplierFullTitle from TMSDespachDateChanges m left join TMSDespatches j1 on j1.Id = m.TMSDespatchId where (@startDate is null or m.TransactionDate >= @startDate) and (@endDate is null or m.TransactionDate < dateadd(day, 1, @endDate)) and m.IsActive = 1;
+end
+GO
+
+-- reelsp_241_GetById (P) main=TMSDespatches reads=86 matched=27
+create procedure [dbo].[reelsp_241_GetById](@TMSDespatchId int = null)
+as
+begin
+set nocount on;
+select m.Id as TMSDespatchId, m.TMSVehicleRequestId, m.DespatchDate, m.DocumentNo, m.DocumentSerial, m.DocumentNumber, m.DespatchStatu, m.CurrentAccountId, j2.TaxNumber as TaxNumber, j2.Title as Title, j2.Title2 as Title2, m.VehicleId, null as VehicleTaxNumber, m.VehicleWorkingTypeId, null as SpecialGroupsId, j3.PlateNumber as PlateNumber, m.DriverId, j2.CitizenNumber as CitizenNumber, null as FirstName, null as LastName, j2.PhoneNumber as PhoneNumber, j5.ReferenceTitle as ReferenceTitle, j5.ReferenceNumber as ReferenceNumber, m.TrailerId, j6.PlateNumber as TrailerPlateNumber, null as TrailerTaxNumber, m.StartingKM, m.FinishKM, m.InterruptingKM, m.FreeTimeKM, m.FreeTimeStartingKM, m.FreeTimeFinishKM, m.FreeTimeInterruptingKM, m.PrintNumber, m.ProcessedDate, m.IntransitDate, m.ArrivedDate, m.CompletedDate, m.LoadingDocumentPrintedDate, null as PaymentAmount, m.IsLocked, m.EstimatedArrivalTime, m.Id, null as RowId, null as FullTitle, null as LineType, null as LineMovementType, null as LineMovementId, null as LineMovementName, null as UnitPrice, null as Quantity, null as VatRate, null as VatPrice, null as WithholdingRate, null as WithholdingPrice, null as NetPrice, j3.Description as Description, null as IsReflected, null as ReflectedPrice, null as TMSOrderId, null as TMSOrderLineId, null as PickupCurrentAccountName, null as PickupAddressCode, null as PickupCityName, null as PickupCountyName, null as ReceivingCurrentAccountName, null as DeliveryCurrentAccountName, null as DeliveryAddressCode, null as DeliveryCityName, null as DeliveryCountyName, null as CustomerOrderNumber, null as CustomerDocumentNumber, null as WaybillNumbers, null as RowNo, null as LoadingWeight, null as LoadingVolume, null as LoadingDesi, null as TMSOrderLineWaybillNumberId, null as WaybillNumber, null as WaybillWeight, null as WaybillReferenceNumber, null as PickupCityId, null as PickupCountyId, null as DeliveryCityId, null as DeliveryCountyId, null as WaybillTaxNumber from TMSDespatches m left join CurrentAccounts j2 on j2.Id = m.CurrentAccountId left join Vehicles j3 on j3.Id = m.VehicleId left join Drivers j5 on j5.Id = m.DriverId left join Trailers j6 on j6.Id = m.TrailerId where m.Id = @TMSDespatchId and m.IsActive = 1;
+end
+GO
+
+-- A document number for a date: the serial is the date's two-digit year, the number one more than the
+-- highest of that serial among the despatches (TMSDespatches), six digits long.
+create procedure [dbo].[reelsp_241_GetDocumentNumber](@orderDate datetime = null)
+as
+begin
+set nocount on;
+declare @seri nvarchar(25) = right(cast(year(isnull(@orderDate, getdate())) as nvarchar(4)), 2);
+select isnull((select max(DocumentNumber) from TMSDespatches where DocumentSerial = @seri), 0) + 1 as DocumentNumber, 6 as DocumentNumberLength, '' as DocumentNumberMask, @seri as DocumentSerial;
+end
+GO
+
+-- reelsp_241_GetAll (P) main=TMSDespatches reads=93 matched=24
+create procedure [dbo].[reelsp_241_GetAll](@StartDate datetime = null, @EndDate datetime = null, @UserId int = null, @CustomerId int = null, @SupplierId int = null, @DriverId int = null, @TMSDespatchId int = null, @WorkingTypesId int = null, @VehicleId int = null, @DocumentPrint nvarchar(max) = null)
+as
+begin
+set nocount on;
+select m.Id as TMSDespatchId, m.TMSVehicleRequestId, null as SupplierCurrentAccountId, null as SupplierCurrentAccountTitle, null as SupplierCurrentAccountTitle2, m.VehicleWorkingTypeId, null as VehicleMasterGroupName, null as SpecialGroupName, j4.Name as VehicleWorkingTypeName, j3.PlateNumber as PlateNumber, null as DesiredVehicleTypeName, null as RequestedVehicleTypeName, null as GivenVehicleTypeName, null as VehicleCurrentAccountTitle, j2.CitizenNumber as CitizenNumber, null as FirstName, null as LastName, j2.PhoneNumber as PhoneNumber, j5.ReferenceTitle as ReferenceTitle, j5.ReferenceNumber as ReferenceNumber, null as ReferenceCompanyName, j6.PlateNumber as TrailerPlateNumber, m.DespatchDate, m.DocumentNo, m.DespatchStatu, null as DespatchStartingKM, null as DespatchFinishKM, m.FreeTimeKM, m.InterruptingKM, m.FreeTimeInterruptingKM, null as IsPrint, null as PrintedDate, m.PrintedBy, m.LastPrintedDate, m.LastPrintedBy, m.IsDocumentCheck, m.DocumentCheckedDate, m.DocumentCheckedBy, m.LastDocumentCheckedDate, m.LastDocumentCheckedBy, m.IsLocked, m.LockedDate, m.LockedBy, null as TMSDespatchProcessedDate, null as TMSDespatchIntransitDate, null as TMSDespatchArrivedDate, null as TMSDespatchCompletedDate, null as TMSDespatchCreatedDate, null as TMSOrdersCreatedDate, null as TMSDespatchCreatedBy, null as TMSDespatchLastModifiedDate, null as TMSDespatchLastModifiedBy, null as TMSDespatchInvoiceDocumentDate, null as TMSDespatchInvoiceDocumentNo, null as TMSDespatchInvoiceTotalPrice, null as TMSDespatchDocumentStatu, null as TMSOrderId, null as TMSOrderLineId, null as ServiceName, null as SubServiceName, null as ProjectName, null as CustomerTitle, null as CustomerTitle2, null as PickupAddressCode, null as PickupCityName, null as PickupCountyName, null as ReceivingCurrentAccountTitle, null as ReceivingCurrentAccountTitle2, null as DeliveryCurrentAccountName, null as DeliveryAddressCode, null as DeliveryCityName, null as DeliveryCountyName, null as CustomerOrderNumber, null as CustomerDocumentNumber, null as ReceivingOrderNumber, null as TMSDespatchWaybillNumber, null as TMSDespatchWaybillTotalWeight, null as DeliveryType, null as DropbyNumber, null as FreightAmount, null as OrderDocumentNo, null as KasaTipi, null as CreateEmptyDespatch, m.VehicleId, m.TrailerId, m.DriverId, null as TMSDespatchDocumentId, null as WithoutPapers, null as TMSLoadingDocumentPrintedDate, null as TMSLoadingDocumentPrintedBy, m.TrailerPlateChangeOfNumber, m.EstimatedArrivalTime, null as TMSOrderLineDescription from TMSDespatches m left join CurrentAccounts j2 on j2.Id = m.CurrentAccountId left join Vehicles j3 on j3.Id = m.VehicleId left join VehicleWorkingTypes j4 on j4.Id = m.VehicleWorkingTypeId left join Drivers j5 on j5.Id = m.DriverId left join Trailers j6 on j6.Id = m.TrailerId where (@StartDate is null or m.DespatchDate >= @StartDate) and (@EndDate is null or m.DespatchDate < dateadd(day, 1, @EndDate)) and (@DriverId is null or m.DriverId = @DriverId) and m.Id = @TMSDespatchId and (@VehicleId is null or m.VehicleId = @VehicleId) and m.IsActive = 1;
+end
+GO
+
+-- reelsp_241_GetAllServices (P) main=TMSDespatchIncomeExpenses reads=5 matched=5
+create procedure [dbo].[reelsp_241_GetAllServices](@StartDate datetime = null, @EndDate datetime = null)
+as
+begin
+set nocount on;
+select m.TMSDespatchId, m.OrderId, m.NetPrice, m.LineType, m.TotalPrice from TMSDespatchIncomeExpenses m where (@StartDate is null or m.CreatedDate >= @StartDate) and (@EndDate is null or m.CreatedDate < dateadd(day, 1, @EndDate)) and m.IsActive = 1;
+end
+GO
+
+-- reelsp_241_GetTMSOrderLineWaybillNumbers (P) main=TMSOrderLineWaybillNumbers reads=19 matched=12
+create procedure [dbo].[reelsp_241_GetTMSOrderLineWaybillNumbers]
+as
+begin
+set nocount on;
+select m.Id, m.CreatedBy, m.CreatedDate, m.LastModifiedBy, m.LastModifiedDate, m.DeletedBy, m.DeletedDate, m.IsActive, m.TMSOrderId, m.TMSOrderLineId, null as MovementType, null as WaybillNo, m.WaybillNumber, m.Weight, null as WaybillDate, j1.Description as Description, null as IsSentToIntegration, null as IntegrationResultId, null as IntegrationErrorId from TMSOrderLineWaybillNumbers m left join TMSOrders j1 on j1.Id = m.TMSOrderId where m.IsActive = 1;
+end
+GO
+
+-- reelsp_241_TMSDespatchInvoicesByDespatchDate (P) main=TMSDespatchInvoices reads=4 matched=0
+create procedure [dbo].[reelsp_241_TMSDespatchInvoicesByDespatchDate](@StartDate datetime = null, @EndDate datetime = null)
+as
+begin
+set nocount on;
+select null as TMSDespatchId, null as TMSDespatchInvoiceDocumentDate, null as TMSDespatchInvoiceDocumentNo, null as TMSDespatchInvoiceTotalPrice from TMSDespatchInvoices m where (@StartDate is null or m.DocumentDate >= @StartDate) and (@EndDate is null or m.DocumentDate < dateadd(day, 1, @EndDate)) and m.IsActive = 1;
+end
+GO
+
+-- A despatch for printing: its header, then its income and expense lines.
+create procedure [dbo].[reelsp_241_PrintDocument](@TMSDespatchId int)
+as
+begin
+set nocount on;
+select d.*, v.PlateNumber, c.Title as CurrentAccountTitle from TMSDespatches d
+    left join Vehicles v on v.Id = d.VehicleId left join CurrentAccounts c on c.Id = d.CurrentAccountId
+where d.Id = @TMSDespatchId;
+select * from TMSDespatchIncomeExpenses where TMSDespatchId = @TMSDespatchId and IsActive = 1;
+end
+GO
+
+-- reelsp_241_GetVehicleKMInfos (P) main=TMSDespatches reads=12 matched=8
+create procedure [dbo].[reelsp_241_GetVehicleKMInfos](@VehicleId int = null, @DespatchDate datetime = null)
+as
+begin
+set nocount on;
+select m.Id as TMSDespatchId, m.DespatchDate, m.DocumentNo, m.StartingKM, m.FinishKM, m.InterruptingKM, m.FreeTimeStartingKM, m.FreeTimeFinishKM, m.FreeTimeInterruptingKM, null as EmptyKMExist, null as DespatchKMError, null as InterrputingKMError from TMSDespatches m where (@VehicleId is null or m.VehicleId = @VehicleId) and (@DespatchDate is null or m.DespatchDate = @DespatchDate) and m.IsActive = 1;
+end
+GO
+
+-- reelsp_347_GetAll (P) main=TMSDespatches reads=79 matched=22
+create procedure [dbo].[reelsp_347_GetAll](@StartDate datetime = null, @EndDate datetime = null, @Completed nvarchar(max) = null, @UserId int = null)
+as
+begin
+set nocount on;
+select m.Id as TMSDespatchId, null as TMSVehicleRequestDetailId, m.VehicleWorkingTypeId, null as VehicleMasterGroupName, null as SpecialGroupName, j4.Name as VehicleWorkingTypeName, j3.PlateNumber as PlateNumber, null as DriverFirstName, null as DriverLastName, null as DriverFullName, null as DriverPhoneNumber, m.DespatchDate, m.DocumentNo, m.DespatchStatu, null as TMSDespatchCreatedDate, null as TMSOrderId, null as TMSOrderLineId, null as OrderDocumentNo, null as OrderDate, null as OrderStatu, null as ServiceName, null as ProjectName, null as CustomerTitle, null as CustomerTitle2, null as CustomerFullTitle, null as SupplierCurrentAccountTitle, null as SupplierCurrentAccountTitle2, null as SupplierCurrentAccountFullTitle, null as PickupAddressCode, null as PickupCityName, null as PickupCountyName, null as PickupCityCountyName, null as ReceivingCurrentAccountTitle, null as ReceivingCurrentAccountTitle2, null as ReceivingCurrentAccountFullTitle, null as DeliveryCurrentAccountName, null as DeliveryAddressCode, null as DeliveryCityName, null as DeliveryCountyName, null as DeliveryCityCountyName, null as CustomerOrderNumber, null as CustomerDocumentNumber, null as ReceivingOrderNumber, j6.PlateNumber as TrailerPlateNumber, null as OrderLineStatu, null as OrderLineDescription, null as VehicleUnloadStartDate, null as VehicleUnloadEndDate, null as TMSDespatchCreatedBy, m.DriverId, m.VehicleId, null as DeliveryAddressId, null as DeliveryCityId, null as DeliveryCountyId, null as IsTMSVehicleStatuTracking, null as IsPrint, null as TMSDespatchDocumentId, m.AppointBy, m.AppointedBy, m.AppointedDate, null as PrintedDate, m.PrintedBy, m.LastPrintedDate, m.LastPrintedBy, m.IsDocumentCheck, m.DocumentCheckedDate, m.DocumentCheckedBy, m.LastDocumentCheckedDate, m.LastDocumentCheckedBy, m.ArrivedBy, m.ArrivedDate, m.CompletedBy, m.CompletedDate, null as VehicleLoadStartDate, null as VehicleLoadEndDate, null as SubServiceName, null as PickupAddressEntryTime, null as DeliveryAddressEntryTime, m.EstimatedArrivalTime from TMSDespatches m left join Vehicles j3 on j3.Id = m.VehicleId left join VehicleWorkingTypes j4 on j4.Id = m.VehicleWorkingTypeId left join Trailers j6 on j6.Id = m.TrailerId where (@StartDate is null or m.DespatchDate >= @StartDate) and (@EndDate is null or m.DespatchDate < dateadd(day, 1, @EndDate)) and m.IsActive = 1;
+end
+GO
+
+-- reelsp_347_TMSVehicleTrackings (P) main=TMSVehicleTrackings reads=8 matched=3
+create procedure [dbo].[reelsp_347_TMSVehicleTrackings]
+as
+begin
+set nocount on;
+select m.Id as TMSVehicleTrackingId, m.TMSDespatchId, m.CityId, j2.Name as CityName, m.CountyId, j3.Name as CountyName, null as TMSVehicleTrackingDescription, null as TMSVehicleTrackingCreatedDate from TMSVehicleTrackings m left join Cities j2 on j2.Id = m.CityId left join Counties j3 on j3.Id = m.CountyId where m.IsActive = 1;
+end
+GO
+
+-- reelsp_347_GetAllTMSOrderLines (P) main=TMSOrderLineDetails reads=13 matched=10
+create procedure [dbo].[reelsp_347_GetAllTMSOrderLines](@StartDate datetime = null, @EndDate datetime = null)
+as
+begin
+set nocount on;
+select m.TMSOrderLineId, null as CategoryName, m.ProductId, j4.Name as ProductName, m.Length, m.Width, m.Height, m.Quantity, m.PackingTypeId, j6.Name as PackingTypeName, m.Weight, m.Volume, m.Desi from TMSOrderLineDetails m left join Products j4 on j4.Id = m.ProductId left join PackingTypes j6 on j6.Id = m.PackingTypeId where (@StartDate is null or m.CreatedDate >= @StartDate) and (@EndDate is null or m.CreatedDate < dateadd(day, 1, @EndDate)) and m.IsActive = 1;
+end
+GO
+
+-- reelsp_347_GetAllReport (P) main=TMSDespatches reads=79 matched=22
+create procedure [dbo].[reelsp_347_GetAllReport](@StartDate datetime = null, @EndDate datetime = null, @UserId int = null)
+as
+begin
+set nocount on;
+select m.Id as TMSDespatchId, null as TMSVehicleRequestDetailId, m.VehicleWorkingTypeId, null as VehicleMasterGroupName, null as SpecialGroupName, j4.Name as VehicleWorkingTypeName, j3.PlateNumber as PlateNumber, null as DriverFirstName, null as DriverLastName, null as DriverFullName, null as DriverPhoneNumber, m.DespatchDate, m.DocumentNo, m.DespatchStatu, null as TMSDespatchCreatedDate, null as TMSOrderId, null as TMSOrderLineId, null as OrderDocumentNo, null as OrderDate, null as OrderStatu, null as ServiceName, null as ProjectName, null as CustomerTitle, null as CustomerTitle2, null as CustomerFullTitle, null as SupplierCurrentAccountTitle, null as SupplierCurrentAccountTitle2, null as SupplierCurrentAccountFullTitle, null as PickupAddressCode, null as PickupCityName, null as PickupCountyName, null as PickupCityCountyName, null as ReceivingCurrentAccountTitle, null as ReceivingCurrentAccountTitle2, null as ReceivingCurrentAccountFullTitle, null as DeliveryCurrentAccountName, null as DeliveryAddressCode, null as DeliveryCityName, null as DeliveryCountyName, null as DeliveryCityCountyName, null as CustomerOrderNumber, null as CustomerDocumentNumber, null as ReceivingOrderNumber, j6.PlateNumber as TrailerPlateNumber, null as OrderLineStatu, null as OrderLineDescription, null as VehicleUnloadStartDate, null as VehicleUnloadEndDate, null as TMSDespatchCreatedBy, m.DriverId, m.VehicleId, null as DeliveryAddressId, null as DeliveryCityId, null as DeliveryCountyId, null as IsTMSVehicleStatuTracking, null as IsPrint, null as TMSDespatchDocumentId, m.AppointBy, m.AppointedBy, m.AppointedDate, null as PrintedDate, m.PrintedBy, m.LastPrintedDate, m.LastPrintedBy, m.IsDocumentCheck, m.DocumentCheckedDate, m.DocumentCheckedBy, m.LastDocumentCheckedDate, m.LastDocumentCheckedBy, m.ArrivedBy, m.ArrivedDate, m.CompletedBy, m.CompletedDate, null as VehicleLoadStartDate, null as VehicleLoadEndDate, null as SubServiceName, null as PickupAddressEntryTime, null as DeliveryAddressEntryTime, m.EstimatedArrivalTime from TMSDespatches m left join Vehicles j3 on j3.Id = m.VehicleId left join VehicleWorkingTypes j4 on j4.Id = m.VehicleWorkingTypeId left join Trailers j6 on j6.Id = m.TrailerId where (@StartDate is null or m.DespatchDate >= @StartDate) and (@EndDate is null or m.DespatchDate < dateadd(day, 1, @EndDate)) and m.IsActive = 1;
+end
+GO
+
+-- reelsp_241_GetDespatchesByVehicleId (P) main=Vehicles reads=4 matched=1
+create procedure [dbo].[reelsp_241_GetDespatchesByVehicleId](@VehicleId int = null)
+as
+begin
+set nocount on;
+select null as TMSDespatchId, null as DespatchDate, m.CreatedDate, null as DocumentNo from Vehicles m where m.Id = @VehicleId and m.IsActive = 1;
+end
+GO
+
+-- reelsp_241_AcikSeferler (P) main=TMSDespatchIncomeExpenses reads=21 matched=6
+create procedure [dbo].[reelsp_241_AcikSeferler](@StartDate datetime = null, @EndDate datetime = null)
+as
+begin
+set nocount on;
+select null as TMSDespatchesId, null as TMSDespatchIncomeExpensesId, m.OrderId, j2.TaxNumber as TaxNumber, null as SupplierCurrentAccountFullTitle, null as CustomerFullTitle, j1.DespatchDate as DespatchDate, j1.DocumentNo as DocumentNo, null as PlateNumber, null as ProjectName, null as VehicleWorkingTypeName, null as ServiceName, null as FullTitle, null as LineMovementName, m.Description, m.TotalPrice, m.VatPrice, m.WithholdingPrice, m.NetPrice, j1.CreatedDate as TMSDespatchCreatedDate, j1.CreatedBy as TMSDespatchCreatedBy from TMSDespatchIncomeExpenses m left join TMSDespatches j1 on j1.Id = m.TMSDespatchId left join CurrentAccounts j2 on j2.Id = m.CurrentAccountId where (@StartDate is null or m.CreatedDate >= @StartDate) and (@EndDate is null or m.CreatedDate < dateadd(day, 1, @EndDate)) and m.IsActive = 1;
+end
+GO
+
+-- reelsp_GetLastDespatchInfoByPlateNumber (P) main=Vehicles reads=18 matched=3
+create procedure [dbo].[reelsp_GetLastDespatchInfoByPlateNumber](@PlateNumber nvarchar(max) = null)
+as
+begin
+set nocount on;
+select m.CurrentAccountId, j1.TaxNumber as CurrentAccountTaxNumber, j1.CitizenNumber as CurrentAccountCitizenNumber, j1.Title as CurrentAccountTitle, j1.Title2 as CurrentAccountTitle2, j1.TaxOfficeId as CurrentAccountTaxOfficeId, j1.PhoneNumber as CurrentAccountPhoneNumber, j1.Email as CurrentAccountEmail, m.DriverId, null as PersonCitizenNumber, null as PersonFirstName, null as PersonLastName, null as PersonPhoneNumber, m.TrailerId, j4.PlateNumber as TrailerPlateNumber, null as TrailerCurrentAccountTaxNumber, null as TrailerCurrentAccountTitle, null as TrailerCurrentAccountTitle2 from Vehicles m left join CurrentAccounts j1 on j1.Id = m.CurrentAccountId left join Trailers j4 on j4.Id = m.TrailerId where (@PlateNumber is null or m.PlateNumber = @PlateNumber) and m.IsActive = 1;
+end
+GO
+
+-- reelsp_0_GetTMSDespatch (P) main=TMSDespatches reads=2 matched=1
+create procedure [dbo].[reelsp_0_GetTMSDespatch]
+as
+begin
+set nocount on;
+select m.Id as TMSDespatchId, m.DocumentNo from TMSDespatches m where m.IsActive = 1;
+end
+GO
+
+-- reelsp_281_GetById (P) main=TMSDespatchLoadingDocumentDetails reads=9 matched=7
+create procedure [dbo].[reelsp_281_GetById](@id int = null)
+as
+begin
+set nocount on;
+select m.Id, m.TMSOrderLineWaybillNumberId, m.DocumentType, m.DocumentReferenceNumber, m.TransactionDate, m.DetailDescription, null as FileContent, null as Extension, m.RowNo from TMSDespatchLoadingDocumentDetails m where (@id is null or m.Id = @id) and m.IsActive = 1;
+end
+GO
+
+-- reelsp_281_GetWaybillNumbersByTMSDespatchId (P) main=TMSDespatchLoadingDocumentDetails reads=9 matched=7
+create procedure [dbo].[reelsp_281_GetWaybillNumbersByTMSDespatchId](@tmsDespatchId int = null)
+as
+begin
+set nocount on;
+select m.Id, m.TMSOrderLineWaybillNumberId, m.DocumentType, m.DocumentReferenceNumber, m.TransactionDate, m.DetailDescription, null as FileContent, null as Extension, m.RowNo from TMSDespatchLoadingDocumentDetails m where m.Id = @tmsDespatchId and m.IsActive = 1;
+end
+GO
+
+-- reelsp_281_GetAll (P) main=TMSDespatches reads=93 matched=24
+create procedure [dbo].[reelsp_281_GetAll](@startDate datetime = null, @endDate datetime = null, @UserId int = null, @CustomerId int = null, @SupplierId int = null, @DriverId int = null, @TMSDespatchId int = null, @WorkingTypesId int = null, @VehicleId int = null, @DocumentPrint nvarchar(max) = null)
+as
+begin
+set nocount on;
+select m.Id as TMSDespatchId, m.TMSVehicleRequestId, null as SupplierCurrentAccountId, null as SupplierCurrentAccountTitle, null as SupplierCurrentAccountTitle2, m.VehicleWorkingTypeId, null as VehicleMasterGroupName, null as SpecialGroupName, j4.Name as VehicleWorkingTypeName, j3.PlateNumber as PlateNumber, null as DesiredVehicleTypeName, null as RequestedVehicleTypeName, null as GivenVehicleTypeName, null as VehicleCurrentAccountTitle, j2.CitizenNumber as CitizenNumber, null as FirstName, null as LastName, j2.PhoneNumber as PhoneNumber, j5.ReferenceTitle as ReferenceTitle, j5.ReferenceNumber as ReferenceNumber, null as ReferenceCompanyName, j6.PlateNumber as TrailerPlateNumber, m.DespatchDate, m.DocumentNo, m.DespatchStatu, null as DespatchStartingKM, null as DespatchFinishKM, m.FreeTimeKM, m.InterruptingKM, m.FreeTimeInterruptingKM, null as IsPrint, null as PrintedDate, m.PrintedBy, m.LastPrintedDate, m.LastPrintedBy, m.IsDocumentCheck, m.DocumentCheckedDate, m.DocumentCheckedBy, m.LastDocumentCheckedDate, m.LastDocumentCheckedBy, m.IsLocked, m.LockedDate, m.LockedBy, null as TMSDespatchProcessedDate, null as TMSDespatchIntransitDate, null as TMSDespatchArrivedDate, null as TMSDespatchCompletedDate, null as TMSDespatchCreatedDate, null as TMSOrdersCreatedDate, null as TMSDespatchCreatedBy, null as TMSDespatchLastModifiedDate, null as TMSDespatchLastModifiedBy, null as TMSDespatchInvoiceDocumentDate, null as TMSDespatchInvoiceDocumentNo, null as TMSDespatchInvoiceTotalPrice, null as TMSDespatchDocumentStatu, null as TMSOrderId, null as TMSOrderLineId, null as ServiceName, null as SubServiceName, null as ProjectName, null as CustomerTitle, null as CustomerTitle2, null as PickupAddressCode, null as PickupCityName, null as PickupCountyName, null as ReceivingCurrentAccountTitle, null as ReceivingCurrentAccountTitle2, null as DeliveryCurrentAccountName, null as DeliveryAddressCode, null as DeliveryCityName, null as DeliveryCountyName, null as CustomerOrderNumber, null as CustomerDocumentNumber, null as ReceivingOrderNumber, null as TMSDespatchWaybillNumber, null as TMSDespatchWaybillTotalWeight, null as DeliveryType, null as DropbyNumber, null as FreightAmount, null as OrderDocumentNo, null as KasaTipi, null as CreateEmptyDespatch, m.VehicleId, m.TrailerId, m.DriverId, null as TMSDespatchDocumentId, null as WithoutPapers, null as TMSLoadingDocumentPrintedDate, null as TMSLoadingDocumentPrintedBy, m.TrailerPlateChangeOfNumber, m.EstimatedArrivalTime, null as TMSOrderLineDescription from TMSDespatches m left join CurrentAccounts j2 on j2.Id = m.CurrentAccountId left join Vehicles j3 on j3.Id = m.VehicleId left join VehicleWorkingTypes j4 on j4.Id = m.VehicleWorkingTypeId left join Drivers j5 on j5.Id = m.DriverId left join Trailers j6 on j6.Id = m.TrailerId where (@startDate is null or m.DespatchDate >= @startDate) and (@endDate is null or m.DespatchDate < dateadd(day, 1, @endDate)) and (@DriverId is null or m.DriverId = @DriverId) and m.Id = @TMSDespatchId and (@VehicleId is null or m.VehicleId = @VehicleId) and m.IsActive = 1;
+end
+GO
+
+-- reelsp_281_GetWaybillNumbers (P) main=TMSDespatchDocumentDetails reads=3 matched=2
+create procedure [dbo].[reelsp_281_GetWaybillNumbers](@startDate datetime = null, @endDate datetime = null)
+as
+begin
+set nocount on;
+select m.Id as TMSDespatchDocumentDetailId, m.TMSDespatchDocumentId, m.DocumentReferenceNumber from TMSDespatchDocumentDetails m where (@startDate is null or m.TransactionDate >= @startDate) and (@endDate is null or m.TransactionDate < dateadd(day, 1, @endDate)) and m.IsActive = 1;
+end
+GO
+
+-- reelsp_270_GetAll (P) main=TMSDespatchIncomeExpenses reads=21 matched=13
+create procedure [dbo].[reelsp_270_GetAll](@expenseType nvarchar(max) = null, @currentAccountId int = null)
+as
+begin
+set nocount on;
+select m.Id, m.TMSDespatchId, null as IsSelect, null as DespatcthDate, null as TMSDespatcthDocumentNo, null as DespatchCreatUser, null as Proje, null as VehiclePlateNumber, null as TrailerPlateNumber, m.LineMovementType, m.LineMovementId, null as LineMovementName, m.UnitPrice, m.Quantity, m.TotalPrice, m.VatRate, m.VatPrice, m.WithholdingRate, m.WithholdingPrice, m.NetPrice, m.Description from TMSDespatchIncomeExpenses m where (@currentAccountId is null or m.CurrentAccountId = @currentAccountId) and m.IsActive = 1;
+end
+GO
+
+-- The current account of a despatch's first income line.
+create procedure [dbo].[reelsp_241_GetIncomeCurrentAccountId](@TMSDespatchId int)
+as
+begin
+set nocount on;
+select top 1 CurrentAccountId from TMSDespatchIncomeExpenses where TMSDespatchId = @TMSDespatchId and LineType = 0 and IsActive = 1 order by Id;
+end
+GO
+
+-- reelsp_354_Getall (P) main=TMSOrders reads=48 matched=5
+create procedure [dbo].[reelsp_354_Getall](@StartDate datetime = null, @EndDate datetime = null)
+as
+begin
+set nocount on;
+select null as IsSelected, null as Tipi, null as TMSDespatchesId, null as TMSDespatchIncomeExpenseId, null as TMSDespatchesDocumentNo, null as TMSDespatchesDespatchDate, null as SalesInvoceTmsDespatches, null as SalesInvoceTmsDespatchesCreateDate, null as ErpSalesInvoceCreateDate, null as ErpSalesInvoceCreateBy, null as SupplierName, null as CurrentAccountsName, null as ServiceExpense, null as ServiceExpenseName, null as PlateNumber, null as SubServiceName, j2.Name as ProjectName, null as GivenVehicleTypeName, null as Quantity, null as UnitName, null as VehicleWorkingTypeId, null as VehicleMasterGroupName, null as SpecialGroupName, null as VehicleWorkingTypeName, null as DesiredVehicleTypeName, null as TotalTonnage, m.CustomerOrderNumber, m.CustomerDocumentNumber, null as ServiceIncome, null as CostIncome, null as InvoiceSaleDate, null as SalesInvoceIncome, null as SalesInvoceNo, null as SalesOrderDate, null as SalesOrderIncome, null as ServiceExpenses, null as CostExpenses, null as PurchaseInvoiceDate, null as PurchaseInvoiceIncome, null as PurchaseInvoicNo, null as PurchaseOrderDate, null as PurchaseOrderRevenue, null as CreatedByName, m.CreatedDate, null as LastModifiedByName, m.LastModifiedDate, m.Description, null as VatRate from TMSOrders m left join Projects j2 on j2.Id = m.ProjectId where (@StartDate is null or m.OrderDate >= @StartDate) and (@EndDate is null or m.OrderDate < dateadd(day, 1, @EndDate)) and m.IsActive = 1;
+end
+GO
+
+-- reelsp_337_GetById (P) main=TMSDespatchLoadingDocumentDetails reads=9 matched=7
+create procedure [dbo].[reelsp_337_GetById](@id int = null)
+as
+begin
+set nocount on;
+select m.Id, m.TMSOrderLineWaybillNumberId, m.DocumentType, m.DocumentReferenceNumber, m.TransactionDate, m.DetailDescription, null as FileContent, null as Extension, m.RowNo from TMSDespatchLoadingDocumentDetails m where (@id is null or m.Id = @id) and m.IsActive = 1;
+end
+GO
+
+-- reelsp_337_GetWaybillNumbersByTMSDespatchId (P) main=TMSDespatchLoadingDocumentDetails reads=9 matched=7
+create procedure [dbo].[reelsp_337_GetWaybillNumbersByTMSDespatchId](@tmsDespatchId int = null)
+as
+begin
+set nocount on;
+select m.Id, m.TMSOrderLineWaybillNumberId, m.DocumentType, m.DocumentReferenceNumber, m.TransactionDate, m.DetailDescription, null as FileContent, null as Extension, m.RowNo from TMSDespatchLoadingDocumentDetails m where m.Id = @tmsDespatchId and m.IsActive = 1;
+end
+GO
+
+-- reelsp_337_GetAll (P) main=TMSDespatchDocumentStatus reads=16 matched=1
+create procedure [dbo].[reelsp_337_GetAll](@startDate datetime = null, @endDate datetime = null)
+as
+begin
+set nocount on;
+select m.TMSDespatchDocumentId, j1.Statu as TMSDespatchDocumentStatu, null as TMSDespatchId, null as TMSDespatchStatu, null as TMSDespatchDate, null as TMSDespatchDocumentNo, null as VehicleWorkingTypeId, null as VehiclePlateNumber, null as TrailerPlateNumber, null as DriverTitle, null as DriverTitle2, null as SupplierTitle, null as SupplierTitle2, null as SupplierFullTitle, null as CustomerTitle, null as CustomerTitle2 from TMSDespatchDocumentStatus m left join TMSDespatchDocuments j1 on j1.Id = m.TMSDespatchDocumentId where (@startDate is null or m.CreatedDate >= @startDate) and (@endDate is null or m.CreatedDate < dateadd(day, 1, @endDate));
+end
+GO
+
+-- The TMS orders' document number for a date, as the despatches' (TMSOrders).
+create procedure [dbo].[reelsp_168_GetDocumentNumber](@orderDate datetime = null)
+as
+begin
+set nocount on;
+declare @seri nvarchar(25) = right(cast(year(isnull(@orderDate, getdate())) as nvarchar(4)), 2);
+select isnull((select max(DocumentNumber) from TMSOrders where DocumentSerial = @seri), 0) + 1 as DocumentNumber, 6 as DocumentNumberLength, '' as DocumentNumberMask, @seri as DocumentSerial;
+end
+GO
+
+-- reelsp_168_GetTMSOrdersByStatu (P) main=TMSOrders reads=47 matched=15
+create procedure [dbo].[reelsp_168_GetTMSOrdersByStatu](@statu nvarchar(max) = null, @UserId int = null)
+as
+begin
+set nocount on;
+select null as IsSelect, m.Id as TMSOrderId, m.CurrentAccountId, j1.Title as CurrentAccountTitle, m.ProjectId, j2.Name as ProjectName, m.ServiceId, null as FleetService, j3.Name as ServiceName, null as SubServiceName, m.VehicleTypeId, j4.Name as VehicleTypeName, null as VehicleWorkingName, m.OrderDate, m.DocumentNo, m.PickupDate, m.DeliveryDate, null as NoktaSayisi, null as PickupAddressCode, null as PickupCityName, null as PickupCountyName, null as PickupCityCountyName, m.OrderStatu, null as DeliveryAddressCode, null as DeliveryCityName, null as DeliveryCountyName, null as DeliveryCityCountyName, m.CustomerOrderNumber, m.CustomerDocumentNumber, m.PolicyValue, m.Description, null as TMSDespatchDocumentNo, null as TMSDespatchDate, null as TMSDespatchVehicleDate, null as TMSDespatchPrintedBy, null as TMSDespatchArrivalTime, null as TMSDespatchDeliveryTime, null as OrderCreatedBy, null as OrderCreatedDate, null as TMSDespatchCreatedBy, null as TMSDespatchCreatedDate, null as IsPrint, j5.Name as OrderClosingReasonName, m.OrderClosedBy, m.OrderClosedDate, null as TMSVehicleRequestDocumentNo, null as TotalWeight from TMSOrders m left join CurrentAccounts j1 on j1.Id = m.CurrentAccountId left join Projects j2 on j2.Id = m.ProjectId left join Services j3 on j3.Id = m.ServiceId left join VehicleTypes j4 on j4.Id = m.VehicleTypeId left join OrderClosingReasons j5 on j5.Id = m.OrderClosingReasonId where m.IsActive = 1;
+end
+GO
+
+-- reelsp_168_GetTMSOrderLinesByTmsOrderId (P) main=TMSOrderLines reads=28 matched=12
+create procedure [dbo].[reelsp_168_GetTMSOrderLinesByTmsOrderId](@TMSOrderId int = null)
+as
+begin
+set nocount on;
+select null as TMSOrderLineId, m.PickupCurrentAccountId, null as PickupCurrentAccountName, m.PickupAddressId, null as PickupAddressCode, m.PickupCityId, null as PickupCityName, m.PickupCountyId, null as PickupCountyName, null as PickupCityCountyName, m.ReceivingCurrentAccountId, null as ReceivingCurrentAccountName, m.DeliveryCurrentAccountId, null as DeliveryCurrentAccountName, m.DeliveryAddressId, null as DeliveryAddressCode, m.DeliveryCityId, null as DeliveryCityName, m.DeliveryCountyId, null as DeliveryCountyName, null as DeliveryCityCountyName, null as TotalQuantityPackingType, null as TotalWeight, null as TotalVolume, null as TotalDesi, m.ReceivingOrderNumber, m.PolicyValue, m.Description from TMSOrderLines m where (@TMSOrderId is null or m.TMSOrderId = @TMSOrderId) and m.IsActive = 1;
+end
+GO
+
+-- reelsp_168_GetTMSOrderLineDetailsByTMSOrderLineId (P) main=TMSOrderLineDetails reads=13 matched=10
+create procedure [dbo].[reelsp_168_GetTMSOrderLineDetailsByTMSOrderLineId](@TMSOrderLineId int = null)
+as
+begin
+set nocount on;
+select m.TMSOrderLineId, null as CategoryName, m.ProductId, j4.Name as ProductName, m.Length, m.Width, m.Height, m.Quantity, m.PackingTypeId, j6.Name as PackingTypeName, m.Weight, m.Volume, m.Desi from TMSOrderLineDetails m left join Products j4 on j4.Id = m.ProductId left join PackingTypes j6 on j6.Id = m.PackingTypeId where (@TMSOrderLineId is null or m.TMSOrderLineId = @TMSOrderLineId) and m.IsActive = 1;
+end
+GO
+
+-- reelsp_168_GetTMSOrdersByIdList (P) main=TMSOrders reads=47 matched=15
+create procedure [dbo].[reelsp_168_GetTMSOrdersByIdList](@IDList nvarchar(max) = null)
+as
+begin
+set nocount on;
+select null as IsSelect, m.Id as TMSOrderId, m.CurrentAccountId, j1.Title as CurrentAccountTitle, m.ProjectId, j2.Name as ProjectName, m.ServiceId, null as FleetService, j3.Name as ServiceName, null as SubServiceName, m.VehicleTypeId, j4.Name as VehicleTypeName, null as VehicleWorkingName, m.OrderDate, m.DocumentNo, m.PickupDate, m.DeliveryDate, null as NoktaSayisi, null as PickupAddressCode, null as PickupCityName, null as PickupCountyName, null as PickupCityCountyName, m.OrderStatu, null as DeliveryAddressCode, null as DeliveryCityName, null as DeliveryCountyName, null as DeliveryCityCountyName, m.CustomerOrderNumber, m.CustomerDocumentNumber, m.PolicyValue, m.Description, null as TMSDespatchDocumentNo, null as TMSDespatchDate, null as TMSDespatchVehicleDate, null as TMSDespatchPrintedBy, null as TMSDespatchArrivalTime, null as TMSDespatchDeliveryTime, null as OrderCreatedBy, null as OrderCreatedDate, null as TMSDespatchCreatedBy, null as TMSDespatchCreatedDate, null as IsPrint, j5.Name as OrderClosingReasonName, m.OrderClosedBy, m.OrderClosedDate, null as TMSVehicleRequestDocumentNo, null as TotalWeight from TMSOrders m left join CurrentAccounts j1 on j1.Id = m.CurrentAccountId left join Projects j2 on j2.Id = m.ProjectId left join Services j3 on j3.Id = m.ServiceId left join VehicleTypes j4 on j4.Id = m.VehicleTypeId left join OrderClosingReasons j5 on j5.Id = m.OrderClosingReasonId where m.IsActive = 1;
+end
+GO
+
+-- reelsp_168_GetAllListView (P) main=TMSOrders reads=70 matched=14
+create procedure [dbo].[reelsp_168_GetAllListView](@startDate datetime = null, @endDate datetime = null, @UserId int = null)
+as
+begin
+set nocount on;
+select m.Id as TMSOrderId, m.CurrentAccountId, j1.Title as CurrentAccountTitle, m.ProjectId, j2.Name as ProjectName, m.ServiceId, j3.Name as ServiceName, m.VehicleTypeId, j4.Name as VehicleTypeName, null as VehicleWorkingName, m.OrderDate, m.PickupDate, m.DeliveryDate, m.DocumentNo, m.OrderStatu, null as OrderDescription, m.CustomerOrderNumber, m.CustomerDocumentNumber, null as TMSDespatchDocumentNo, null as TMSDespatchDate, null as OrderCreatedBy, null as OrderCreatedDate, null as TMSDespatchCreatedBy, null as TMSDespatchCreatedDate, null as IsPrint, j5.Name as OrderClosingReasonName, m.OrderClosedBy, m.OrderClosedDate, null as TMSVehicleRequestDocumentNo, null as TMSOrderLineId, null as PickupCurrentAccountId, null as PickupCurrentAccountName, null as PickupAddressId, null as PickupAddressCode, null as PickupCityId, null as PickupCityName, null as PickupCountyId, null as PickupCountyName, null as ReceivingCurrentAccountId, null as ReceivingCurrentAccountName, null as DeliveryCurrentAccountId, null as DeliveryCurrentAccountName, null as DeliveryAddressId, null as DeliveryAddressCode, null as DeliveryCityId, null as DeliveryCityName, null as DeliveryCountyId, null as DeliveryCountyName, null as ReceivingOrderNumber, m.PolicyValue, null as OrderLineDescription, null as OrderLineRowNo, null as TMSOrderLineDetailId, null as ProductId, null as ProductName, null as PackingTypeId, null as PackingTypeName, null as CategoryName, null as Length, null as Width, null as Height, null as Quantity, null as Weight, null as Desi, null as Volume, null as SubServiceName, null as PrintedDate, null as TMSDespatchPrintedBy, null as TMSDespatchArrivalTime, null as TMSDespatchDeliveryTime from TMSOrders m left join CurrentAccounts j1 on j1.Id = m.CurrentAccountId left join Projects j2 on j2.Id = m.ProjectId left join Services j3 on j3.Id = m.ServiceId left join VehicleTypes j4 on j4.Id = m.VehicleTypeId left join OrderClosingReasons j5 on j5.Id = m.OrderClosingReasonId where (@startDate is null or m.OrderDate >= @startDate) and (@endDate is null or m.OrderDate < dateadd(day, 1, @endDate)) and m.IsActive = 1;
+end
+GO
+
+-- reelsp_168_GetById (P) main=TMSOrderLineDetails reads=71 matched=19
+create procedure [dbo].[reelsp_168_GetById](@TMSOrderId int = null)
+as
+begin
+set nocount on;
+select m.Id, m.CreatedBy, m.LastModifiedBy, m.CurrentAccountId, j3.Title as CurrentAccountTitle, null as ProjectId, null as ProjectName, null as ServiceId, null as ServiceName, null as VehicleTypeId, null as VehicleTypeName, j1.DocumentSerial as DocumentSerial, j1.DocumentNumber as DocumentNumber, j1.DocumentNo as DocumentNo, j1.OrderDate as OrderDate, j1.PickupDate as PickupDate, j1.DeliveryDate as DeliveryDate, j1.PolicyValue as PolicyValue, j1.Currency as Currency, j1.Description as Description, j1.CustomerOrderNumber as CustomerOrderNumber, j1.CustomerDocumentNumber as CustomerDocumentNumber, j1.OrderStatu as OrderStatu, null as InvoiceCurrentAccountId, null as InvoiceCurrentAccountTitle, null as RowId, null as PickupCurrentAccountId, null as PickupCurrentAccountName, null as PickupAddressId, null as PickupAddressCode, null as PickupCityId, null as PickupCityName, null as PickupCountyId, null as PickupCountyName, null as PickupCityCountyName, null as ReceivingCurrentAccountId, null as ReceivingCurrentAccountName, null as DeliveryCurrentAccountId, null as DeliveryCurrentAccountName, null as DeliveryAddressId, null as DeliveryAddressCode, null as DeliveryCityId, null as DeliveryCityName, null as DeliveryCountyId, null as DeliveryCountyName, null as DeliveryCityCountyName, j2.ReceivingOrderNumber as ReceivingOrderNumber, j2.WaybillNumbers as WaybillNumbers, j2.OrderLineStatu as OrderLineStatu, m.RowNo, m.TMSOrderLineId, m.ProductId, j4.Name as ProductName, null as CategoryName, m.UnitId, j5.Name as UnitName, m.Length, m.Width, m.Height, m.Quantity, m.PackingTypeId, m.Weight, m.Volume, m.Desi, m.LineWeight, m.LineVolume, m.LineDesi, null as Vkn, null as WaybillNumber, null as ReferenceNumber, null as WaybillWeight from TMSOrderLineDetails m left join TMSOrders j1 on j1.Id = m.TMSOrderId left join TMSOrderLines j2 on j2.Id = m.TMSOrderLineId left join CurrentAccounts j3 on j3.Id = m.CurrentAccountId left join Products j4 on j4.Id = m.ProductId left join Units j5 on j5.Id = m.UnitId where (@TMSOrderId is null or m.TMSOrderId = @TMSOrderId) and m.IsActive = 1;
+end
+GO
+
+-- reelsp_GetVeltatixTMSOrdersV2 (P) main=VeltatixTMSOrders reads=48 matched=6
+create procedure [dbo].[reelsp_GetVeltatixTMSOrdersV2](@startDate datetime = null, @endDate datetime = null)
+as
+begin
+set nocount on;
+select m.Id as VeltatixTMSOrderId, null as CreatedDate, j2.OrderDate as OrderDate, null as ProjectCode, null as DocDate, m.ReferenceNo, null as OrderVersion, null as CustomerLentityCode, null as LoadLocationCode, null as ULoadLocationCode, null as ULoadLocationDesc, null as ULoadAddress, null as ULoadPhone1, null as CustomerDesc, null as TalepArac, null as Modified, null as Approved, null as ApprovedDate, m.Transferred, m.TransferredDate, null as LineQty, m.ErrorMessage, null as VeltatixTMSOrderLineId, null as VeltatixTMSOrderLineCreatedDate, null as TransportRouteType, null as LineNumber, null as TMSOrderLineLocationCode, null as TMSOrderLineLocationDesc, null as KM, null as VeltatixTMSOrderLineCustomerOrderNo, null as CityName, null as TownName, null as TMSOrderLineNakliyeBolge, null as TMSOrderLineAddress, null as TMSOrderLinePhone1, null as TMSOrderLinePhone2, null as TMSOrderLineMalKabulTarihi, null as TMSOrderLineQty, null as VeltatixTMSOrderLineDetailId, null as GoodsCategoryCode, null as PackageTypeCode, null as PieceQty, null as TotalQty, null as VeltatixTMSOrderLineDetailCustomerNo, null as GrossWeight, null as NetWeight, m.TMSOrderId, m.Id from VeltatixTMSOrders m left join TMSOrders j2 on j2.Id = m.TMSOrderId where (@startDate is null or m.OperationDate >= @startDate) and (@endDate is null or m.OperationDate < dateadd(day, 1, @endDate));
+end
+GO
+
+-- reelsp_233_GetTMSOrdersByStatu (P) main=TMSOrders reads=25 matched=8
+create procedure [dbo].[reelsp_233_GetTMSOrdersByStatu](@statu nvarchar(max) = null)
+as
+begin
+set nocount on;
+select null as Sec, null as TMSOrderLineId, m.Id as TMSOrderId, m.CurrentAccountId, j1.Title as CurrentAccountTitle, m.ProjectId, j2.Name as ProjectName, m.ServiceId, j3.Name as ServiceName, null as PickupAddressId, null as PickupAddressCode, null as PickupCityCountyName, null as DeliveryAddressId, null as DeliveryAddressCode, null as DeliveryCityCountyName, m.DocumentNo, m.VehicleTypeId, j4.Name as VehicleTypeName, m.OrderDate, m.PickupDate, m.DeliveryDate, null as ToplamKapAdet, null as TotalWeight, null as TotalDesi, null as TotalVolume from TMSOrders m left join CurrentAccounts j1 on j1.Id = m.CurrentAccountId left join Projects j2 on j2.Id = m.ProjectId left join Services j3 on j3.Id = m.ServiceId left join VehicleTypes j4 on j4.Id = m.VehicleTypeId where m.IsActive = 1;
+end
+GO
+
+-- reelsp_233_GetTMSOrderLinesById (P) main=TMSOrderLineDetails reads=9 matched=7
+create procedure [dbo].[reelsp_233_GetTMSOrderLinesById](@TMSOrderLineId int = null)
+as
+begin
+set nocount on;
+select m.TMSOrderLineId, m.ProductId, j4.Name as ProductName, m.PackingTypeId, j6.Name as PackingTypeName, m.Quantity, m.Weight, m.Desi, m.Volume from TMSOrderLineDetails m left join Products j4 on j4.Id = m.ProductId left join PackingTypes j6 on j6.Id = m.PackingTypeId where (@TMSOrderLineId is null or m.TMSOrderLineId = @TMSOrderLineId) and m.IsActive = 1;
+end
+GO
+
+-- The vehicle requests' document number for a date (TMSVehicleRequests).
+create procedure [dbo].[reelsp_234_GetDocumentNumber](@date datetime = null)
+as
+begin
+set nocount on;
+declare @seri nvarchar(25) = right(cast(year(isnull(@date, getdate())) as nvarchar(4)), 2);
+select isnull((select max(DocumentNumber) from TMSVehicleRequests where DocumentSerial = @seri), 0) + 1 as DocumentNumber, 6 as DocumentNumberLength, '' as DocumentNumberMask, @seri as DocumentSerial;
+end
+GO
+
+-- reelsp_234_Parameters (P) main=None reads=8 matched=0
+create procedure [dbo].[reelsp_234_Parameters]
+as
+begin
+set nocount on;
+select null as FreightId, null as FreightTypeId, null as CommissionId, null as CommissionTypeId, null as CargoId, null as CargoTypeId, null as RotaFarkiId, null as UgramaId;
+end
+GO
+
+-- The customer of a vehicle request: the current account of its despatch's income line.
+create procedure [dbo].[reelsp_234_GetCurrentAccountByVehicleRequestId](@TMSVehicleRequestId int)
+as
+begin
+set nocount on;
+select top 1 e.CurrentAccountId from TMSVehicleRequests r join TMSDespatchIncomeExpenses e on e.TMSDespatchId = r.TMSDespatchId
+where r.Id = @TMSVehicleRequestId and e.LineType = 0 and e.IsActive = 1 order by e.Id;
+end
+GO
+
+-- reelsp_234_GetAll (P) main=TMSOrders reads=40 matched=7
+create procedure [dbo].[reelsp_234_GetAll](@statu int = null, @UserId int = null)
+as
+begin
+set nocount on;
+select null as TMSVehicleRequestId, m.VehicleTypeId, j4.Name as VehicleTypeName, null as VehicleRequestStatu, m.DocumentNo, null as Priority, null as TMSVehicleRequestDetailRowNo, m.Id as TMSOrderId, null as TMSOrderLineId, null as FleetService, j3.Name as ServiceName, j2.Name as ProjectName, null as CustomerTitle, null as CustomerTitle2, null as CustomerFullTitle, null as PickupAddressCode, null as PickupCityName, null as PickupCountyName, null as PickupCityCountyName, null as ReceivingCurrentAccountTitle, null as ReceivingCurrentAccountTitle2, null as ReceivingCurrentAccountFullTitle, null as DeliveryCurrentAccountName, null as DeliveryAddressCode, null as DeliveryCityName, null as DeliveryCountyName, null as DeliveryCityCountyName, m.CustomerOrderNumber, m.CustomerDocumentNumber, null as ReceivingOrderNumber, m.OrderDate, null as OrderDocumentNo, m.PickupDate, m.DeliveryDate, null as PickupCityId, null as PickupCountyId, null as DeliveryCityId, null as DeliveryCountyId, null as SubServiceName, null as TotalWeight from TMSOrders m left join Projects j2 on j2.Id = m.ProjectId left join Services j3 on j3.Id = m.ServiceId left join VehicleTypes j4 on j4.Id = m.VehicleTypeId where m.IsActive = 1;
+end
+GO
+
+-- reelsp_349_GetAll (P) main=TMSVehicleStatuTrackingDetails reads=21 matched=13
+create procedure [dbo].[reelsp_349_GetAll]
+as
+begin
+set nocount on;
+select m.Id, m.TMSDespatchId, m.VehicleId, m.DriverId, m.DeliveryAddressId, m.DeliveryCityId, m.DeliveryCountyId, j2.PlateNumber as PlateNumber, null as DeliveryAddressCode, null as CityName, null as CountyName, null as SupplierCurrentAccountName, null as DriverFirstName, null as DriverLastName, m.Statu, m.StartDate, m.EndDate, null as TotalTime, m.Reserve, m.Description, m.LastModifiedDate from TMSVehicleStatuTrackingDetails m left join Vehicles j2 on j2.Id = m.VehicleId where m.IsActive = 1;
+end
+GO
+
+-- reelsp_350_GetAll (P) main=TMSVehicleStatuTrackingDetails reads=21 matched=13
+create procedure [dbo].[reelsp_350_GetAll]
+as
+begin
+set nocount on;
+select m.Id, m.TMSDespatchId, m.VehicleId, m.DriverId, m.DeliveryAddressId, m.DeliveryCityId, m.DeliveryCountyId, j2.PlateNumber as PlateNumber, null as DeliveryAddressCode, null as CityName, null as CountyName, null as SupplierCurrentAccountName, null as DriverFirstName, null as DriverLastName, m.Statu, m.StartDate, m.EndDate, null as TotalTime, m.Reserve, m.Description, m.LastModifiedDate from TMSVehicleStatuTrackingDetails m left join Vehicles j2 on j2.Id = m.VehicleId where m.IsActive = 1;
+end
+GO
+
+-- reelsp_347_History (P) main=VehicleBrands reads=5 matched=2
+create procedure [dbo].[reelsp_347_History](@tmsDespatchId int = null)
+as
+begin
+set nocount on;
+select null as CityName, null as CountyName, m.Description, null as TMSDespatchCreatedBy, m.CreatedDate from VehicleBrands m where m.IsActive = 1;
+end
+GO
+
+-- reelsp_250_GetAll (P) main=TechnicalServiceWorkOrders reads=27 matched=17
+create procedure [dbo].[reelsp_250_GetAll](@startDate datetime = null, @endDate datetime = null)
+as
+begin
+set nocount on;
+select m.Id, m.CreatedBy, m.CreatedDate, m.LastModifiedBy, m.LastModifiedDate, m.WorkOrderNo, m.WorkOrderStatuType, m.WorkOrderDate, null as SenderConsumerTitle, null as SenderConsumerMobileNumber, null as SenderConsumerAddress, null as SenderConsumerCityName, null as SenderConsumerCountyName, null as DeliveryConsumerTitle, null as DeliveryConsumerMobileNumber, null as DeliveryConsumerAddress, null as DeliveryConsumerCityName, null as DeliveryConsumerCountyName, m.DeliveryDateTime, m.Description, m.IncomingCargoCompanyType, m.IncomingCargoTrackingNumber, m.IncomingCargoPaymentType, m.OutgoingCargoCompanyType, m.OutgoingCargoTrackingNumber, m.OutgoingCargoPaymentType, m.IntegrationType from TechnicalServiceWorkOrders m where (@startDate is null or m.WorkOrderDate >= @startDate) and (@endDate is null or m.WorkOrderDate < dateadd(day, 1, @endDate)) and m.IsActive = 1;
+end
+GO
+
+-- reelsp_250_GetById (P) main=TechnicalServiceWorkOrders reads=36 matched=26
+create procedure [dbo].[reelsp_250_GetById](@id int = null)
+as
+begin
+set nocount on;
+select m.Id, m.CreatedBy, m.CreatedDate, m.LastModifiedBy, m.LastModifiedDate, m.WorkOrderNo, m.WorkOrderDate, m.WorkOrderStatuType, m.SenderConsumerId, null as SenderConsumerTitle, m.SenderConsumerAddressId, null as SenderConsumerAddress, m.SenderConsumerCityId, null as SenderConsumerCityName, m.SenderConsumerCountyId, null as SenderConsumerCountyName, null as SenderConsumerMobileNumber, m.DeliveryConsumerId, m.DeliveryConsumerAddressId, m.DeliveryConsumerCityId, m.DeliveryConsumerCountyId, null as DeliveryConsumerTitle, null as DeliveryConsumerMobileNumber, null as DeliveryConsumerAddress, null as DeliveryConsumerCityName, null as DeliveryConsumerCountyName, m.DeliveryDateTime, m.DocumentNumber, m.Description, m.IncomingCargoCompanyType, m.IncomingCargoTrackingNumber, m.IncomingCargoPaymentType, m.OutgoingCargoCompanyType, m.OutgoingCargoTrackingNumber, m.OutgoingCargoPaymentType, m.IntegrationType from TechnicalServiceWorkOrders m where (@id is null or m.Id = @id) and m.IsActive = 1;
+end
+GO
+
+-- reelsp_250_GetDetails (P) main=TechnicalServiceWorkOrderDetails reads=14 matched=9
+create procedure [dbo].[reelsp_250_GetDetails](@id int = null)
+as
+begin
+set nocount on;
+select m.Id as TechnicalServiceWorkOrderDetailId, null as RowGuid, m.StockCode, null as StockName, null as StockBrand, m.Quantity, m.ServiceTypeId, m.GuaranteeType, m.SerialNumber, m.BreakNote, m.RepairPersonel, null as RepairPersonelName, m.RepairNote, m.ChangeStockCode from TechnicalServiceWorkOrderDetails m where (@id is null or m.Id = @id) and m.IsActive = 1;
+end
+GO
+
+-- The technical service work orders' document number for a date: one more than the work orders made that year.
+create procedure [dbo].[reelsp_250_GetDocumentNumber](@date datetime = null)
+as
+begin
+set nocount on;
+declare @seri nvarchar(25) = right(cast(year(isnull(@date, getdate())) as nvarchar(4)), 2);
+select (select count(*) from TechnicalServiceWorkOrders where year(CreatedDate) = year(isnull(@date, getdate()))) + 1 as DocumentNumber, 6 as DocumentNumberLength, '' as DocumentNumberMask, @seri as DocumentSerial;
+end
+GO
+
+-- A technical service work order for printing: its header, then its lines.
+create procedure [dbo].[reelsp_250_PrintDocument](@id int)
+as
+begin
+set nocount on;
+select * from TechnicalServiceWorkOrders where Id = @id;
+select * from TechnicalServiceWorkOrderDetails where TechnicalServiceWorkOrderId = @id and IsActive = 1 order by RowNumber;
+end
+GO
+
+-- reelsp_280_GetAll (P) main=TechnicalServiceWorkOrders reads=39 matched=17
+create procedure [dbo].[reelsp_280_GetAll](@startDate datetime = null, @endDate datetime = null)
+as
+begin
+set nocount on;
+select m.Id, m.CreatedBy, m.CreatedDate, m.LastModifiedBy, m.LastModifiedDate, m.WorkOrderNo, m.WorkOrderStatuType, m.WorkOrderDate, null as SenderConsumerTitle, null as SenderConsumerMobileNumber, null as SenderConsumerAddress, null as SenderConsumerCityName, null as SenderConsumerCountyName, null as DeliveryConsumerTitle, null as DeliveryConsumerMobileNumber, null as DeliveryConsumerAddress, null as DeliveryConsumerCityName, null as DeliveryConsumerCountyName, m.DeliveryDateTime, m.Description, m.IncomingCargoCompanyType, m.IncomingCargoPaymentType, m.IncomingCargoTrackingNumber, m.OutgoingCargoCompanyType, m.OutgoingCargoPaymentType, m.OutgoingCargoTrackingNumber, m.IntegrationType, null as StockCode, null as StockName, null as StockBrand, null as Quantity, null as ServiceTypeId, null as GuaranteeType, null as SerialNumber, null as BreakNote, null as RepairPersonel, null as RepairPersonelName, null as RepairNote, null as ChangeStockCode from TechnicalServiceWorkOrders m where (@startDate is null or m.WorkOrderDate >= @startDate) and (@endDate is null or m.WorkOrderDate < dateadd(day, 1, @endDate)) and m.IsActive = 1;
+end
+GO
+
+-- reelsp_250_GetAllStocks (P) main=Stocks reads=4 matched=0
+create procedure [dbo].[reelsp_250_GetAllStocks](@filter nvarchar(max) = null)
+as
+begin
+set nocount on;
+select null as StockCode, null as StockName, null as StockBrand, null as DepoMiktarı from Stocks m where m.IsActive = 1;
+end
+GO
+
+-- reelsp_250_GetAllPersonel (P) main=Persons reads=2 matched=0
+create procedure [dbo].[reelsp_250_GetAllPersonel]
+as
+begin
+set nocount on;
+select null as Kod, null as AdSoyad from Persons m where m.IsActive = 1;
+end
+GO
+
+-- Whether a work order line's stock is enough: what the stock has (all depots, today) less the quantity,
+-- less what the other lines of open work orders take of it; negative when it is short.
+create function [dbo].[reelfn_250_StokMiktarKontrol](@TechnicalServiceWorkOrderDetailId int, @StockCode nvarchar(50), @Quantity float)
+returns float
+as
+begin
+return dbo.fn_DepodakiMiktar(@StockCode, 0, getdate()) - @Quantity
+    - isnull((select sum(Quantity) from TechnicalServiceWorkOrderDetails where StockCode = @StockCode and IsActive = 1 and Id <> @TechnicalServiceWorkOrderDetailId), 0);
+end
+GO
+
+-- reelsp_0_GetTrailers (P) main=Trailers reads=2 matched=1
+create procedure [dbo].[reelsp_0_GetTrailers]
+as
+begin
+set nocount on;
+select m.Id as TrailerId, m.PlateNumber from Trailers m where m.IsActive = 1;
+end
+GO
+
+-- reelsp_0_GetVehicleByWorkingType (P) main=Vehicles reads=4 matched=1
+create procedure [dbo].[reelsp_0_GetVehicleByWorkingType](@WorkingTypeList nvarchar(max) = null)
+as
+begin
+set nocount on;
+select null as VehicleId, m.PlateNumber, j2.Name as VehicleTypeName, j2.TrailerIsRequired as TrailerIsRequired from Vehicles m left join VehicleTypes j2 on j2.Id = m.VehicleTypeId where m.IsActive = 1;
+end
+GO
+
+-- reelsp_0_GetVehicles (P) main=Vehicles reads=4 matched=1
+create procedure [dbo].[reelsp_0_GetVehicles]
+as
+begin
+set nocount on;
+select null as VehicleId, m.PlateNumber, j2.Name as VehicleTypeName, j2.TrailerIsRequired as TrailerIsRequired from Vehicles m left join VehicleTypes j2 on j2.Id = m.VehicleTypeId where m.IsActive = 1;
+end
+GO
+
+-- reelsp_324_GetByVehicleId (P) main=Vehicles reads=10 matched=5
+create procedure [dbo].[reelsp_324_GetByVehicleId](@vehicleId int = null)
+as
+begin
+set nocount on;
+select m.Id, m.CreatedBy, m.CreatedDate, m.LastModifiedDate, m.LastModifiedBy, null as VehicleMasterGroupName, null as SpecialGroupName, j5.Name as VehicleWorkingTypeName, null as StartDate, null as EndDate from Vehicles m left join VehicleWorkingTypes j5 on j5.Id = m.VehicleWorkingTypeId where m.Id = @vehicleId and m.IsActive = 1;
+end
+GO
+
+-- reelsp_GetAllInvoices (P) main=REEL_SIPARISKAYDET_299 reads=4 matched=2
+create procedure [dbo].[reelsp_GetAllInvoices]
+as
+begin
+set nocount on;
+select null as UUID, m.chaGuid as CHAGUID, m.sipGuid as SIPGUID, null as CHABELGENO from REEL_SIPARISKAYDET_299 m;
+end
+GO
+
