@@ -49,6 +49,14 @@ namespace SqlServerStandIn
             yeni.CreateFunction("RIGHT", (string s, long? n) => s == null || n == null ? null : s.Substring(s.Length - (int)Math.Max(0, Math.Min(n.Value, s.Length))));
             yeni.CreateFunction("CHARINDEX", (string a, string s) => a == null || s == null ? (long?)null : s.IndexOf(a, StringComparison.OrdinalIgnoreCase) + 1);
             yeni.CreateFunction("ISNUMERIC", (string s) => s != null && double.TryParse(s, NumberStyles.Float, CultureInfo.InvariantCulture, out _) ? 1L : 0L);
+            yeni.CreateFunction("REPLICATE", (string s, long? n) => s == null || n == null ? null : string.Concat(Enumerable.Repeat(s, (int)Math.Max(0, n.Value))));
+            yeni.CreateFunction("SPACE", (long? n) => n == null ? null : new string(' ', (int)Math.Max(0, n.Value)));
+            yeni.CreateFunction("REVERSE", (string s) => s == null ? null : new string(s.Reverse().ToArray()));
+            yeni.CreateFunction("STUFF", (string s, long? bas, long? uzunluk, string yeni2) => s == null || bas == null || uzunluk == null || bas < 1 || bas > s.Length ? null
+                : s.Substring(0, (int)bas - 1) + (yeni2 ?? "") + s.Substring((int)Math.Min(s.Length, bas.Value - 1 + Math.Max(0, uzunluk.Value))));
+            yeni.CreateFunction("DATEFROMPARTS", (long? y, long? a, long? g) => y == null || a == null || g == null ? null : new DateTime((int)y, (int)a, (int)g).ToString(Ceviri.TarihBicimi, CultureInfo.InvariantCulture));
+            yeni.CreateFunction("EOMONTH", (string t) => { if (t == null) return null; var d = Ceviri.Tarih(t); return new DateTime(d.Year, d.Month, DateTime.DaysInMonth(d.Year, d.Month)).ToString(Ceviri.TarihBicimi, CultureInfo.InvariantCulture); });
+            yeni.CreateFunction("ISDATE", (string t) => { try { Ceviri.Tarih(t ?? ""); return 1L; } catch (FormatException) { return 0L; } });
             using (var cmd = yeni.CreateCommand())
             {
                 cmd.CommandText = "SELECT name, type FROM sys_sql_modules";
