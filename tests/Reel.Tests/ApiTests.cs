@@ -82,6 +82,28 @@ namespace Reel.Tests
             Assert.Equal(new object[] { "34RZ263", "KAMYONET", "KAPALI-TENTELİ", true }, new object[] { vehicle.PlateNumber, vehicle.AracTipi, vehicle.KasaTipi, vehicle.IsActive });
         }
 
+        // The expense accounts list (menu 264) comes from the procedure reelsp_264_GetAll, which names each
+        // account's unit.
+        [Fact]
+        public async Task The_expense_accounts_list_names_each_accounts_unit()
+        {
+            Oturum.o = new Oturum { session = new SessionUser { userid = 7 } };
+            using (var conn = new SqlConnection(sql.ConnectionString))
+            {
+                conn.Open();
+                var cmd = conn.CreateCommand();
+                cmd.CommandText = "insert into Units (IsActive, Name) values (1, 'KG');" +
+                    "insert into ExpenseAccounts (IsActive, Code, Name, UnitId, VatRate) values (1, 'M1', 'Yakıt', 1, 20), (0, 'M2', 'Eski', 1, 20)";
+                cmd.ExecuteNonQuery();
+            }
+
+            var list = await ApiHelper.GetAsync("/" + ApiRoutes.ExpenseAccounts.GetAll);
+
+            Assert.True(list.Success, list.Message);
+            var account = Assert.Single(JsonConvert.DeserializeObject<DataResult<List<Reel.Entities.Dtos.ExpenseAccounts.ExpenseAccountListDto>>>(list.Message).Data);
+            Assert.Equal(new object[] { "M1", "Yakıt", "KG" }, new object[] { account.Code, account.Name, account.UnitName });
+        }
+
         [Fact]
         public async Task A_work_order_line_deleted_as_the_work_order_screen_deletes_it_is_gone()
         {

@@ -103,6 +103,18 @@ namespace Reel.Tests
             Assert.Equal(10m, (decimal)Newtonsoft.Json.Linq.JObject.Parse(sonuc.Sonuc)["BirimFiyati"]);
         }
 
+        [Fact]
+        public void The_stock_search_finds_the_stocks_whose_name_holds_the_text()
+        {
+            Erp("insert into STOKLAR (sto_Guid, sto_kod, sto_isim) values (NEWID(), 'S1', 'Vida'), (NEWID(), 'S2', 'Somun')");
+
+            var sonuc = new STOKLAR_MDL().StokIsmiArama(ErpOturum(), 82, TeldaRia.Tools.mysearch("vid"));
+
+            Assert.True(sonuc.Basarili, sonuc.Sonuc);
+            var bulunan = Assert.Single(Newtonsoft.Json.Linq.JArray.Parse(sonuc.Sonuc));
+            Assert.Equal("S1", (string)bulunan["sto_kod"]);
+        }
+
         void Erp(string sql)
         {
             using (var conn = new SqlConnection(server.ConnectionString))
