@@ -2878,7 +2878,7 @@ namespace TeldaRia
             EnAzKolon = 15,
             GORSELISMIYLE = 16,
             GUID = Guid,
-            GUNCELLE = 17,
+            GUNCELLE = Guvenli,
             Guidiledata = 18,
             Guvenli = 19,
             HescikKod = 20,
@@ -2892,7 +2892,7 @@ namespace TeldaRia
             // A read by the table's code, WITH(NOLOCK) as Kodla reads (the depot and import file reads).
             NoLock = kod,
             Nolock = NoLock,
-            OKU = 29,
+            OKU = kod,
             Okuma = 30,
             OnlyCari = 31,
             Primary_Id = 32,

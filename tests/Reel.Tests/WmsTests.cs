@@ -119,6 +119,45 @@ namespace Reel.Tests
             }
         }
 
+        [Fact]
+        public void Order_picking_offers_the_next_open_order_and_a_picked_order_is_not_offered_again()
+        {
+            using (var conn = new SqlConnection(server.ConnectionString))
+            {
+                conn.Open();
+                conn.ChangeDatabase("ERP");
+                var cmd = conn.CreateCommand();
+                // Order A-1 (5 of S1 from depot 1) is due first; B-1 belongs to another depot. Location A01
+                // of depot 1 holds 10 of S1.
+                cmd.CommandText = "insert into STOKLAR (sto_Guid, sto_kod, sto_isim, sto_birim1_ad, sto_birim1_katsayi) values (NEWID(), 'S1', 'Vida', 'ADET', 1);" +
+                    "insert into BARKOD_TANIMLARI (bar_Guid, bar_kodu, bar_stokkodu, bar_birimpntr) values (NEWID(), '111', 'S1', 1);" +
+                    "insert into CARI_HESAPLAR (cari_Guid, cari_kod, cari_unvan1) values (NEWID(), 'C1', 'Acme');" +
+                    "insert into REEL_DEPOLAR (depo_no, depo_lokasyontakibi) values (1, 0);" +
+                    "insert into REEL_LOKASYON (ls_lokasyon, ls_barkod, ls_depo, ls_aktif) values ('A01', 'A01', 1, 1);" +
+                    "insert into REEL_LOKASYONHAREKETLERI (lsh_lokasyonid, lsh_stokkodu, lsh_miktar, lsh_tarih, lsh_depono, lsh_renk, lsh_beden) values (1, 'S1', 10, '2024-01-02', 1, 0, 0);" +
+                    "insert into SIPARISLER (sip_Guid, sip_tip, sip_cins, sip_evrakno_seri, sip_evrakno_sira, sip_satirno, sip_musteri_kod, sip_stok_kod, sip_miktar, sip_teslim_miktar, sip_birim_pntr, sip_depono, sip_kapat_fl, sip_tarih, sip_teslim_tarih) " +
+                    "values (NEWID(), 0, 0, 'A', 1, 0, 'C1', 'S1', 5, 0, 1, 1, 0, '2024-01-02', '2024-01-05'), (NEWID(), 0, 0, 'B', 1, 0, 'C1', 'S1', 3, 0, 1, 2, 0, '2024-01-01', '2024-01-03')";
+                cmd.ExecuteNonQuery();
+            }
+            var session = new SessionUser { localdencalis = true, userid = 1, erp = new ErpBilgileri { erpdbname = "ERP", erpversiyon = TeldaRia.enumarations.ErpVersions.MikroV16 } };
+            var mdl = new ZallaNix.WMS.Operasyon.mdl_165_SiparisToplama(new Oturum { connectionstring = server.ConnectionString, session = session }, session);
+
+            var siradaki = mdl.SiradakiSiparisLokal(1);
+            Assert.True(siradaki.Basarili, siradaki.Sonuc);
+            var evrak = Newtonsoft.Json.JsonConvert.DeserializeObject<ZallaNix.WMS.Operasyon.mdl_165_SiparisToplama.Evrak>(siradaki.Sonuc);
+            Assert.Equal("A", evrak.Seri);
+            var detay = mdl.SiradakiSiparisDetayLokal(evrak.Seri, evrak.Sira, 1);
+            Assert.True(detay.Basarili, detay.Sonuc);
+            var satir = Assert.Single(Newtonsoft.Json.JsonConvert.DeserializeObject<List<ZallaNix.WMS.Operasyon.mdl_165_SiparisToplama.Srcsiparis>>(detay.Sonuc));
+            Assert.Equal(new object[] { "S1", 5m, "A01", "Acme" }, new object[] { satir.stokkodu, satir.kalan, satir.lokasyon, satir.cariunvan });
+
+            var takipNo = int.Parse(mdl.TakipNoLokal().Sonuc);
+            var toplama = mdl.EkleLokal(new ZallaNix.WMS.Operasyon.mdl_165_SiparisToplama.Evrak { Seri = "A", Sira = 1, Takipno = takipNo, Carikod = "C1", Depo = 1, Barkod = "111", Stokkodu = "S1", Lokasyon = "A01", Sepet = "", SeriNo = "", ProjeKodu = "", Miktar = 5, SiparisGuid = Guid.Parse(satir.sipguid) });
+            Assert.True(toplama.Basarili, toplama.Sonuc);
+
+            Assert.False(mdl.SiradakiSiparisLokal(1).Basarili);
+        }
+
         public void Dispose()
         {
             server.Dispose();

@@ -377,11 +377,11 @@ as
 begin
 set nocount on;
 select l.ls_lokasyon as Lokasyon, h.lsh_stokkodu as StokKodu, dbo.fn_StokIsmi(h.lsh_stokkodu) as StokIsmi, h.lsh_parti as Parti, h.lsh_lot as Lot,
-    sum(case when h.lsh_harekettipi = 0 then h.lsh_miktar else -h.lsh_miktar end) as Miktar
+    sum(h.lsh_miktar) as Miktar
 from REEL_LOKASYONHAREKETLERI h join REEL_LOKASYON l on l.ls_id = h.lsh_lokasyonid
 where (isnull(@Depo, 0) = 0 or h.lsh_depono = @Depo) and (isnull(@Lokasyon, '') = '' or l.ls_lokasyon = @Lokasyon) and (isnull(@Stok, '') = '' or h.lsh_stokkodu = @Stok)
 group by l.ls_lokasyon, h.lsh_stokkodu, h.lsh_parti, h.lsh_lot
-having sum(case when h.lsh_harekettipi = 0 then h.lsh_miktar else -h.lsh_miktar end) <> 0
+having sum(h.lsh_miktar) <> 0
 order by l.ls_lokasyon, h.lsh_stokkodu;
 end
 GO
@@ -415,7 +415,7 @@ create function [dbo].[reelfn_0_DepodakiLokasyonMiktarı](@Lokasyon nvarchar(50)
 returns float
 as
 begin
-return isnull((select sum(case when h.lsh_harekettipi = 0 then h.lsh_miktar else -h.lsh_miktar end)
+return isnull((select sum(h.lsh_miktar)
 from REEL_LOKASYONHAREKETLERI h join REEL_LOKASYON l on l.ls_id = h.lsh_lokasyonid
 where l.ls_lokasyon = @Lokasyon and h.lsh_stokkodu = @StokKodu and h.lsh_depono = @Depo and h.lsh_tarih <= isnull(@Tarih, getdate())
     and (isnull(@Parti, '') = '' or h.lsh_parti = @Parti) and (isnull(@Lot, 0) = 0 or h.lsh_lot = @Lot) and (isnull(@Serino, '') = '' or h.lsh_serino = @Serino)

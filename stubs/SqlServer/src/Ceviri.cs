@@ -116,6 +116,7 @@ namespace SqlServerStandIn
             var korunan = new List<string>();
             var kod = Koru(ifade, korunan);
             kod = SysDosyalar.Replace(kod, "sys_database_files");
+            kod = Regex.Replace(kod, @"\bsys\s*\.\s*sequences\b", "sys_sequences", IC);
             // #temp tables are SQLite's temporary tables; SELECT ... INTO #t FROM ... makes one.
             kod = SelectInto.Replace(kod, m => "CREATE TABLE " + m.Groups["t"].Value + " AS " + m.Groups["bas"].Value.TrimStart() + " ");
             kod = Regex.Replace(kod, @"\btempdb\s*\.\s*(dbo)?\s*\.\s*(?=#)", "", IC);

@@ -194,6 +194,15 @@ namespace SqlServerStandIn
         static readonly Regex Yoksay = new Regex(@"^(SET|PRINT)\b", RegexOptions.IgnoreCase);
         static readonly Regex ExecBasi = new Regex(@"^EXEC(UTE)?\s+(?<ad>[^\s(]+)", RegexOptions.IgnoreCase);
         static readonly Regex Sayan = new Regex(@"^(INSERT|UPDATE|DELETE|REPLACE)\b", RegexOptions.IgnoreCase);
+        static readonly Regex DiziOlustur = new Regex(@"^CREATE\s+SEQUENCE\s+(?<ad>\[[^\]]+\]|\S+)(\s+AS\s+\w+)?(\s+START\s+WITH\s+(?<bas>-?\d+))?(\s+INCREMENT\s+BY\s+(?<artis>-?\d+))?", RegexOptions.IgnoreCase);
+        static readonly Regex DiziSil = new Regex(@"^DROP\s+SEQUENCE\s+(?<ad>\[[^\]]+\]|\S+)\s*$", RegexOptions.IgnoreCase);
+        static readonly Regex SiradakiDeger = new Regex(@"\bNEXT\s+VALUE\s+FOR\s+(?<ad>\[[^\]]+\]|[\w.]+)", RegexOptions.IgnoreCase);
+
+        /// <summary>A database's sequences (CREATE SEQUENCE, NEXT VALUE FOR, sys.sequences) are rows of its sys_sequences.</summary>
+        void Diziler()
+        {
+            using (var cmd = c.CreateCommand()) { cmd.CommandText = "CREATE TABLE IF NOT EXISTS sys_sequences (name TEXT PRIMARY KEY COLLATE NOCASE, current_value INTEGER, increment INTEGER)"; cmd.ExecuteNonQuery(); }
+        }
 
         /// <summary>Runs a script: each batch (between GO lines) a CREATE PROCEDURE / FUNCTION, or statements with their variables.</summary>
         public IEnumerable<Sonuc> Yurut(string sql, IDictionary<string, object> parametreler)
@@ -222,6 +231,25 @@ namespace SqlServerStandIn
                 return new Sonuc();
             }
             if (Yoksay.IsMatch(ifade)) return new Sonuc();
+            if (Regex.IsMatch(ifade, @"\bSEQUENCES?\b|\bNEXT\s+VALUE\s+FOR\b", RegexOptions.IgnoreCase)) Diziler();
+            if ((m = DiziOlustur.Match(ifade)).Success)
+            {
+                var artis = m.Groups["artis"].Success ? long.Parse(m.Groups["artis"].Value) : 1;
+                var bas = m.Groups["bas"].Success ? long.Parse(m.Groups["bas"].Value) : 1;
+                return Calis("INSERT INTO sys_sequences (name, current_value, increment) VALUES (@n, @d, @a)",
+                    new Dictionary<string, object> { ["n"] = m.Groups["ad"].Value.Trim('[', ']'), ["d"] = bas - artis, ["a"] = artis }, true);
+            }
+            if ((m = DiziSil.Match(ifade)).Success)
+                return Calis("DELETE FROM sys_sequences WHERE name = @n", new Dictionary<string, object> { ["n"] = m.Groups["ad"].Value.Trim('[', ']') }, true);
+            ifade = SiradakiDeger.Replace(ifade, d =>
+            {
+                var ad = d.Groups["ad"].Value.Split('.').Last().Trim('[', ']');
+                var p = new Dictionary<string, object> { ["n"] = ad };
+                Calis("UPDATE sys_sequences SET current_value = current_value + increment WHERE name = @n", p, true);
+                if (Degisen() == 0) throw new SqlHatasi("Invalid object name '" + ad + "'.", 208);
+                using (var cmd = KomutHazirla("SELECT current_value FROM sys_sequences WHERE name = @n", p))
+                    return Convert.ToString(cmd.ExecuteScalar(), System.Globalization.CultureInfo.InvariantCulture);
+            });
             if (Modul.TanimMi(ifade)) return ModulTanimla(ifade);
             if ((m = ModulSil.Match(ifade)).Success) return ModulKaldir(m.Groups["ad"].Value);
             if (ExecBasi.IsMatch(ifade))
