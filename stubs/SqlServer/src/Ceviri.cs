@@ -129,6 +129,7 @@ namespace SqlServerStandIn
                 + " FROM sqlite_master m JOIN pragma_table_info(m.name) p WHERE m.type = 'table')");
             kod = Ipucu.Replace(kod, "");
             kod = IsNull.Replace(kod, "IFNULL(");
+            kod = Regex.Replace(kod, @"\bSTRING_AGG\s*\(", "group_concat(", IC);
             kod = TarihParcasi.Replace(kod, "$1('$2',");
             kod = Kimlik.Replace(kod, "last_insert_rowid()");
             kod = Identity.Replace(kod, "INTEGER\u0002");
