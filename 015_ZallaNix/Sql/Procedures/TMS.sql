@@ -266,7 +266,7 @@ set nocount on;
 select u.user_id as UserId, u.user_kod as UserKod, u.user_adi as UserName, m.prm_stringvalue as MusteriId,
     (select string_agg(c.Title, ', ') from CurrentAccounts c where concat(',', replace(m.prm_stringvalue, ' ', ''), ',') like concat('%,', c.Id, ',%')) as Musteri,
     (select string_agg(p.Name, ', ') from Projects p where concat(',', replace(pr.prm_stringvalue, ' ', ''), ',') like concat('%,', p.Id, ',%')) as MusteriProje, pr.prm_stringvalue as MusteriProjeId,
-    isnull(g.prm_intvalue, 0) as GiderGörüntüleme, isnull(e.prm_intvalue, 0) as GiderEkleme
+    cast(isnull(g.prm_boolvalue, 0) as int) as GiderGörüntüleme, cast(isnull(e.prm_boolvalue, 0) as int) as GiderEkleme
 from REEL.dbo.REEL_KULLANICILAR u
     left join REEL_PARAMETRELER m on m.prm_menuno = 241 and m.prm_parametreno = 10036 and m.prm_grupmu = 0 and m.prm_userorgrupid = u.user_id
     left join REEL_PARAMETRELER pr on pr.prm_menuno = 241 and pr.prm_parametreno = 10037 and pr.prm_grupmu = 0 and pr.prm_userorgrupid = u.user_id

@@ -273,6 +273,7 @@ namespace ZallaNix.TMS.Operasyonlar
                         // insert below stores it with the same metadata it had.
                         parametre = prm.ParametreOku(o, ProgramAdi, item.UserId, 0, enumarations.ParametreNo.r20352);
                         parametre.intvalue = Tools.getbyte(item.GiderEkleme);
+                        parametre.boolvalue = item.GiderEkleme == enumarations.EvetHayir.Evet;
                         parametre.stringvalue = Tools.getstring(item.GiderEkleme);
                         kayit = ParametreKaydet(ProgramAdi, parametre, item.UserId);
                         if (!kayit.Basarili)
@@ -285,6 +286,7 @@ namespace ZallaNix.TMS.Operasyonlar
         
                         parametre = prm.ParametreOku(o, ProgramAdi, item.UserId, 0, enumarations.ParametreNo.r20351);
                         parametre.intvalue = Tools.getbyte(item.GiderGörüntüleme);
+                        parametre.boolvalue = item.GiderGörüntüleme == enumarations.EvetHayir.Evet;
                         parametre.stringvalue = Tools.getstring(item.GiderGörüntüleme);
                         kayit = ParametreKaydet(ProgramAdi, parametre, item.UserId);
                         if (!kayit.Basarili)
