@@ -2914,7 +2914,8 @@ namespace TeldaRia
             depono = DepoNo,
             direkt = 47,
             full = 48,
-            getir = 49,
+            // A read by the code (the outside order loading's stock read).
+            getir = kod,
             // A read by code whose failure the caller reports in its own words (mdl_76's stock, project,
             // depot and cost-centre reads).
             habersiz = kod,

@@ -122,7 +122,9 @@ namespace DalleDex.Structure
         {
             var p = new SqlParameter("@" + k.Ad, k.DbTipi);
             if (k.Boyut != 0) p.Size = k.Boyut;
-            p.Value = deger ?? DBNull.Value;
+            // A date left unset (a row whose date the caller does not fill, as the mail queue's sent time)
+            // is written as the ERP's empty date, as Temizle gives it.
+            p.Value = deger is DateTime t && t == DateTime.MinValue ? Tools.bostarih(t) : deger ?? DBNull.Value;
             cmd.Parameters.Add(p);
         }
 

@@ -65,21 +65,58 @@ from ISEMIRLERI i where i.is_Kod in (select sip_parti_kodu from SIPARISLER where
 end
 GO
 
--- reelsp_244_GetAllMikroOrders (P) main=MikroOrders reads=53 matched=27
+-- Menu 244's goods receipts between two dates: one row per receipt line (MikroOrderDetails), with its receipt's header, customer, stock,
+-- pallet unit and whether its pallets were made; the users by name.
 create procedure [dbo].[reelsp_244_GetAllMikroOrders](@StartDate datetime = null, @EndDate datetime = null)
 as
 begin
 set nocount on;
-select m.Id, null as IsSelected, m.CreatedBy, m.CreatedDate, m.SiparisCinsi, m.EvrakSeri, m.EvrakSira, m.EvrakTarihi, m.BelgeNumarasi, m.BelgeTarihi, m.CariKod, null as CariUnvan, m.DepoNo, m.ETTN, m.RampaNo, m.YukTipi, m.RampaGiris, m.RampaCikis, m.IslemYapanSorumlu, m.TeslimAlanSorumlu, m.SurucuTCNo, m.SurucuAdi, m.SurucuSoyadi, m.SurucuCep, m.AracPlaka, m.AracTipi, m.IsEirsaliye, null as MikroOrderDetailId, null as MikroOrderDetailCreatedDate, null as MikroOrderDetailCreatedBy, null as MikroOrderDetailLastModifiedDate, null as MikroOrderDetailLastModifiedBy, null as MikroProformaOrderDetailId, null as SorumlulukMerkezi, null as SorumlulukMerkeziIsmi, null as ProjeKodu, null as StokKodu, null as StokIsmi, null as Miktar, null as PaletBirimPointer, null as PaletBirimi, null as PaletKatSayisi, null as PaletSayisi, null as IsPalletCreated, null as PaletlenenMiktar, null as EksikMiktar, null as FazlaMiktar, null as UygunOlmayanMiktar, null as DegerlendirmeSonucu, null as UygunOlmamaNedeni, m.OnayDurumu, m.OnaylamaTarihi, null as OnaylayanUserName from MikroOrders m where (@StartDate is null or m.EvrakTarihi >= @StartDate) and (@EndDate is null or m.EvrakTarihi < dateadd(day, 1, @EndDate)) and m.IsActive = 1;
+select m.Id, cast(0 as bit) as IsSelected, isnull(u.user_adi, '') as CreatedBy, m.CreatedDate, isnull(m.SiparisCinsi, 0) as SiparisCinsi, m.EvrakSeri, isnull(m.EvrakSira, 0) as EvrakSira, m.EvrakTarihi,
+    m.BelgeNumarasi, m.BelgeTarihi, m.CariKod, c.cari_unvan1 as CariUnvan, isnull(m.DepoNo, 0) as DepoNo, m.ETTN, isnull(m.RampaNo, 0) as RampaNo, m.YukTipi,
+    isnull(m.RampaGiris, m.CreatedDate) as RampaGiris, isnull(m.RampaCikis, m.CreatedDate) as RampaCikis, m.IslemYapanSorumlu, m.TeslimAlanSorumlu, m.SurucuTCNo, m.SurucuAdi,
+    m.SurucuSoyadi, m.SurucuCep, m.AracPlaka, m.AracTipi, isnull(m.IsEirsaliye, 0) as IsEirsaliye, d.Id as MikroOrderDetailId, d.CreatedDate as MikroOrderDetailCreatedDate,
+    isnull(du.user_adi, '') as MikroOrderDetailCreatedBy, d.LastModifiedDate as MikroOrderDetailLastModifiedDate, lu.user_adi as MikroOrderDetailLastModifiedBy,
+    isnull(d.MikroProformaOrderDetailId, 0) as MikroProformaOrderDetailId, d.SorumlulukMerkezi, dbo.fn_SorumlulukMerkeziIsmi(d.SorumlulukMerkezi) as SorumlulukMerkeziIsmi, d.ProjeKodu,
+    d.StokKodu, s.sto_isim as StokIsmi, isnull(d.Miktar, 0) as Miktar, d.PaletBirimPointer, dbo.fn_StokBirimi(d.StokKodu, d.PaletBirimPointer) as PaletBirimi, d.PaletKatSayisi, d.PaletSayisi,
+    case when exists (select 1 from PalletMikroOrderDetails p where p.MikroOrderDetailId = d.Id) then 1 else 0 end as IsPalletCreated, d.EksikMiktar, d.FazlaMiktar,
+    null as UygunOlmayanMiktar, 0 as DegerlendirmeSonucu, null as UygunOlmamaNedeni, isnull(m.OnayDurumu, 0) as OnayDurumu, m.OnaylamaTarihi, ou.user_adi as OnaylayanUserName
+from MikroOrders m
+inner join MikroOrderDetails d on d.MikroOrderId = m.Id and d.IsActive = 1
+left join CARI_HESAPLAR c on c.cari_kod = m.CariKod
+left join STOKLAR s on s.sto_kod = d.StokKodu
+left join REEL.dbo.REEL_KULLANICILAR u on u.user_id = m.CreatedBy
+left join REEL.dbo.REEL_KULLANICILAR du on du.user_id = d.CreatedBy
+left join REEL.dbo.REEL_KULLANICILAR lu on lu.user_id = d.LastModifiedBy
+left join REEL.dbo.REEL_KULLANICILAR ou on ou.user_id = m.OnaylayanUserId
+where m.IsActive = 1 and m.EvrakTarihi >= @StartDate and m.EvrakTarihi < dateadd(day, 1, @EndDate)
+order by m.Id, d.Id;
 end
 GO
 
--- reelsp_244_GetMikroOrderById (P) main=MikroOrders reads=53 matched=27
-create procedure [dbo].[reelsp_244_GetMikroOrderById](@id int = null)
+-- A goods receipt's lines, each with its header, as reelsp_244_GetAllMikroOrders.
+create procedure [dbo].[reelsp_244_GetMikroOrderById](@id int)
 as
 begin
 set nocount on;
-select m.Id, null as IsSelected, m.CreatedBy, m.CreatedDate, m.SiparisCinsi, m.EvrakSeri, m.EvrakSira, m.EvrakTarihi, m.BelgeNumarasi, m.BelgeTarihi, m.CariKod, null as CariUnvan, m.DepoNo, m.ETTN, m.RampaNo, m.YukTipi, m.RampaGiris, m.RampaCikis, m.IslemYapanSorumlu, m.TeslimAlanSorumlu, m.SurucuTCNo, m.SurucuAdi, m.SurucuSoyadi, m.SurucuCep, m.AracPlaka, m.AracTipi, m.IsEirsaliye, null as MikroOrderDetailId, null as MikroOrderDetailCreatedDate, null as MikroOrderDetailCreatedBy, null as MikroOrderDetailLastModifiedDate, null as MikroOrderDetailLastModifiedBy, null as MikroProformaOrderDetailId, null as SorumlulukMerkezi, null as SorumlulukMerkeziIsmi, null as ProjeKodu, null as StokKodu, null as StokIsmi, null as Miktar, null as PaletBirimPointer, null as PaletBirimi, null as PaletKatSayisi, null as PaletSayisi, null as IsPalletCreated, null as PaletlenenMiktar, null as EksikMiktar, null as FazlaMiktar, null as UygunOlmayanMiktar, null as DegerlendirmeSonucu, null as UygunOlmamaNedeni, m.OnayDurumu, m.OnaylamaTarihi, null as OnaylayanUserName from MikroOrders m where (@id is null or m.Id = @id) and m.IsActive = 1;
+select m.Id, cast(0 as bit) as IsSelected, isnull(u.user_adi, '') as CreatedBy, m.CreatedDate, isnull(m.SiparisCinsi, 0) as SiparisCinsi, m.EvrakSeri, isnull(m.EvrakSira, 0) as EvrakSira, m.EvrakTarihi,
+    m.BelgeNumarasi, m.BelgeTarihi, m.CariKod, c.cari_unvan1 as CariUnvan, isnull(m.DepoNo, 0) as DepoNo, m.ETTN, isnull(m.RampaNo, 0) as RampaNo, m.YukTipi,
+    isnull(m.RampaGiris, m.CreatedDate) as RampaGiris, isnull(m.RampaCikis, m.CreatedDate) as RampaCikis, m.IslemYapanSorumlu, m.TeslimAlanSorumlu, m.SurucuTCNo, m.SurucuAdi,
+    m.SurucuSoyadi, m.SurucuCep, m.AracPlaka, m.AracTipi, isnull(m.IsEirsaliye, 0) as IsEirsaliye, d.Id as MikroOrderDetailId, d.CreatedDate as MikroOrderDetailCreatedDate,
+    isnull(du.user_adi, '') as MikroOrderDetailCreatedBy, d.LastModifiedDate as MikroOrderDetailLastModifiedDate, lu.user_adi as MikroOrderDetailLastModifiedBy,
+    isnull(d.MikroProformaOrderDetailId, 0) as MikroProformaOrderDetailId, d.SorumlulukMerkezi, dbo.fn_SorumlulukMerkeziIsmi(d.SorumlulukMerkezi) as SorumlulukMerkeziIsmi, d.ProjeKodu,
+    d.StokKodu, s.sto_isim as StokIsmi, isnull(d.Miktar, 0) as Miktar, d.PaletBirimPointer, dbo.fn_StokBirimi(d.StokKodu, d.PaletBirimPointer) as PaletBirimi, d.PaletKatSayisi, d.PaletSayisi,
+    case when exists (select 1 from PalletMikroOrderDetails p where p.MikroOrderDetailId = d.Id) then 1 else 0 end as IsPalletCreated, d.EksikMiktar, d.FazlaMiktar,
+    null as UygunOlmayanMiktar, 0 as DegerlendirmeSonucu, null as UygunOlmamaNedeni, isnull(m.OnayDurumu, 0) as OnayDurumu, m.OnaylamaTarihi, ou.user_adi as OnaylayanUserName
+from MikroOrders m
+inner join MikroOrderDetails d on d.MikroOrderId = m.Id and d.IsActive = 1
+left join CARI_HESAPLAR c on c.cari_kod = m.CariKod
+left join STOKLAR s on s.sto_kod = d.StokKodu
+left join REEL.dbo.REEL_KULLANICILAR u on u.user_id = m.CreatedBy
+left join REEL.dbo.REEL_KULLANICILAR du on du.user_id = d.CreatedBy
+left join REEL.dbo.REEL_KULLANICILAR lu on lu.user_id = d.LastModifiedBy
+left join REEL.dbo.REEL_KULLANICILAR ou on ou.user_id = m.OnaylayanUserId
+where m.Id = @id and m.IsActive = 1
+order by d.Id;
 end
 GO
 
@@ -108,12 +145,24 @@ else
 end
 GO
 
--- reelsp_244_GetAll (P) main=MikroProformaOrders reads=27 matched=16
-create procedure [dbo].[reelsp_244_GetAll](@StartDate datetime = null, @EndDate datetime = null)
+-- Menu 244's pre-receipts (proforma orders) between two dates: one row per proforma line, with its header, customer, stock, what was
+-- received of it and whether it is closed; the users by name.
+create procedure [dbo].[reelsp_244_GetAll](@StartDate datetime, @EndDate datetime)
 as
 begin
 set nocount on;
-select m.Id, m.CreatedBy, m.CreatedDate, m.SiparisCinsi, m.EvrakSeri, m.EvrakSira, m.EvrakTarihi, m.BelgeNumarasi, m.BelgeTarihi, m.BeyannameTarihi, m.CariKod, null as CariUnvan, m.ETTN, null as SorumlulukMerkezi, null as SorumlulukMerkeziAdi, null as ProjeKodu, null as StokKodu, null as StokIsmi, null as Miktar, m.OnayDurumu, m.OnaylamaTarihi, null as OnaylayanUserName, m.FileUrl, null as MikroProformaOrderDetailId, null as TeslimMiktari, null as SiparisDurum, m.IsEirsaliye from MikroProformaOrders m where (@StartDate is null or m.EvrakTarihi >= @StartDate) and (@EndDate is null or m.EvrakTarihi < dateadd(day, 1, @EndDate)) and m.IsActive = 1;
+select m.Id, isnull(u.user_adi, '') as CreatedBy, m.CreatedDate, isnull(m.SiparisCinsi, 0) as SiparisCinsi, m.EvrakSeri, isnull(m.EvrakSira, 0) as EvrakSira, m.EvrakTarihi, m.BelgeNumarasi,
+    m.BelgeTarihi, m.BeyannameTarihi, m.CariKod, c.cari_unvan1 as CariUnvan, m.ETTN, d.SorumlulukMerkezi, dbo.fn_SorumlulukMerkeziIsmi(d.SorumlulukMerkezi) as SorumlulukMerkeziAdi,
+    d.ProjeKodu, d.StokKodu, s.sto_isim as StokIsmi, isnull(d.Miktar, 0) as Miktar, isnull(m.OnayDurumu, 0) as OnayDurumu, m.OnaylamaTarihi, ou.user_adi as OnaylayanUserName, m.FileUrl,
+    d.Id as MikroProformaOrderDetailId, isnull(d.TeslimMiktari, 0) as TeslimMiktari, isnull(d.Kapatildi, 0) as SiparisDurum, isnull(m.IsEirsaliye, 0) as IsEirsaliye
+from MikroProformaOrders m
+inner join MikroProformaOrderDetails d on d.MikroProformaOrderId = m.Id and d.IsActive = 1
+left join CARI_HESAPLAR c on c.cari_kod = m.CariKod
+left join STOKLAR s on s.sto_kod = d.StokKodu
+left join REEL.dbo.REEL_KULLANICILAR u on u.user_id = m.CreatedBy
+left join REEL.dbo.REEL_KULLANICILAR ou on ou.user_id = m.OnaylayanUserId
+where m.IsActive = 1 and m.EvrakTarihi >= @StartDate and m.EvrakTarihi < dateadd(day, 1, @EndDate)
+order by m.Id, d.Id;
 end
 GO
 

@@ -364,14 +364,19 @@ select top 1 cari_kod, cari_unvan1 from CARI_HESAPLAR where cari_vdaire_no = @Ve
 end
 GO
 
--- A supplier's open purchase order lines.
+-- A supplier's open outside order lines (REEL_OSR_DETAY of its REEL_OSR_EVRAK) to receive goods against, with their proformas.
 create procedure [dbo].[reelsp_244_AcikSiparisListesi](@CariKod nvarchar(25))
 as
 begin
 set nocount on;
-select sip_Guid as ID, concat(sip_evrakno_seri, '-', sip_evrakno_sira) as SiparisNo, sip_tarih as Tarih, sip_stok_kod as StokKodu, dbo.fn_StokIsmi(sip_stok_kod) as StokIsmi,
-    sip_miktar - sip_teslim_miktar as KalanMiktar, sip_b_fiyat as BirimFiyat
-from SIPARISLER where sip_tip = 1 and sip_kapat_fl = 0 and sip_miktar > sip_teslim_miktar and sip_musteri_kod = @CariKod order by sip_tarih, sip_satirno;
+select cast(0 as bit) as IsSelected, e.osr_guid as OSRID, d.dty_guid as OSRDetayID, e.osr_srmmerkezi as SorumlulukMerkezi, dbo.fn_SorumlulukMerkeziIsmi(e.osr_srmmerkezi) as SorumlulukMerkeziAdi,
+    e.osr_projekodu as ProjeKodu, dbo.fn_ProjeIsmi(e.osr_projekodu) as ProjeAdi, e.osr_tarih as SiparisTarihi, coalesce(d.dty_teslimtarihi, e.osr_teslimtarihi, e.osr_tarih) as TeslimTarihi, d.dty_stokkodu as StokKodu,
+    dbo.fn_StokIsmi(d.dty_stokkodu) as StokIsmi, isnull(d.dty_miktar, 0) as SiparisMiktari, isnull(d.dty_teslimmiktari, 0) as TeslimMiktari, null as Miktar,
+    isnull(d.dty_proformaguid, '00000000-0000-0000-0000-000000000000') as MikroProformaGuid, isnull(d.dty_birimfiyat, 0) as BirimFiyat, '' as PaketKodu
+from REEL_OSR_EVRAK e
+inner join REEL_OSR_DETAY d on d.dty_osrguid = e.osr_guid
+where e.osr_carikod = @CariKod and isnull(d.dty_kapatildi, 0) = 0 and isnull(d.dty_miktar, 0) > isnull(d.dty_teslimmiktari, 0)
+order by e.osr_tarih, e.osr_projekodu, d.dty_satirno;
 end
 GO
 

@@ -85,6 +85,8 @@ namespace SqlServerStandIn
             return Ac(Koru(deger, korunan).Replace("+", "||"), korunan);
         }
 
+        static readonly Regex KimlikEsit = new Regex(@"\bobject_id\s*=\s*OBJECT_ID\s*\(\s*N?'(?<ad>[^']*)'\s*(,\s*N?'[^']*'\s*)?\)", IC);
+        static readonly Regex SysNesneler = new Regex(@"\bsys\s*\.\s*objects\b", IC);
         static readonly Regex ObjectId = new Regex(@"\bOBJECT_ID\s*\(\s*N?'(?<ad>[^']*)'\s*(,\s*N?'[^']*'\s*)?\)", IC);
         static readonly Regex ColLength = new Regex(@"\bCOL_LENGTH\s*\(\s*N?'(?<ad>[^']*)'\s*,\s*N?'(?<kolon>[^']*)'\s*\)", IC);
         static readonly Regex SysDosyalar = new Regex(@"\bsys\s*\.\s*database_files\b", IC);
@@ -111,6 +113,8 @@ namespace SqlServerStandIn
         /// <summary>Rewrites one T-SQL statement into SQLite's dialect.</summary>
         public static string Donustur(string ifade, Baglanti b)
         {
+            // In the catalogue views below an object's object_id is its name, so object_id = OBJECT_ID('x') asks for that name.
+            ifade = KimlikEsit.Replace(ifade, m => "object_id = '" + AdParcala(m.Groups["ad"].Value).Tablo + "'");
             ifade = ObjectId.Replace(ifade, m => b.TabloVar(m.Groups["ad"].Value) ? "1" : "NULL");
             ifade = ColLength.Replace(ifade, m => b.KolonVar(m.Groups["ad"].Value, m.Groups["kolon"].Value) ? "1" : "NULL");
             var korunan = new List<string>();
@@ -122,8 +126,11 @@ namespace SqlServerStandIn
             kod = Regex.Replace(kod, @"\btempdb\s*\.\s*(dbo)?\s*\.\s*(?=#)", "", IC);
             kod = GeciciTablo.Replace(kod, m => "\"" + m.Value + "\"");
             kod = GeciciOlustur.Replace(kod, "CREATE TEMP TABLE ");
-            // The catalogue views over SQLite's own: a table's object_id is its name; an INTEGER PRIMARY KEY
+            // The catalogue views over SQLite's own: a table's (a view's, a sequence's) object_id is its name; an INTEGER PRIMARY KEY
             // AUTOINCREMENT (what int IDENTITY becomes) is the identity column.
+            if (SysNesneler.IsMatch(kod)) b.Diziler();
+            kod = SysNesneler.Replace(kod, "(SELECT name AS object_id, name, CASE type WHEN 'view' THEN 'V' ELSE 'U' END AS type FROM sqlite_master WHERE type IN ('table', 'view')"
+                + " UNION ALL SELECT name, name, 'SO' FROM sys_sequences)");
             kod = SysTablolar.Replace(kod, "(SELECT name AS object_id, name FROM sqlite_master WHERE type = 'table')");
             kod = SysKolonlar.Replace(kod, "(SELECT m.name AS object_id, p.name AS name, p.cid + 1 AS column_id, p.pk > 0 AND m.sql LIKE '%AUTOINCREMENT%' AS is_identity, 0 AS is_computed"
                 + " FROM sqlite_master m JOIN pragma_table_info(m.name) p WHERE m.type = 'table')");

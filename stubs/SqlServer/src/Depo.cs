@@ -82,10 +82,13 @@ namespace SqlServerStandIn
         }
 
         int islemDerinligi;
+        bool islemdeYazildi;
 
         void Baglan(string veritabani)
         {
-            if (islemDerinligi > 0) throw new SqlHatasi("The stand-in does not change the database inside a transaction.", 3902);
+            // A transaction that has written nothing yet (a TransactionScope's connection changing to its database)
+            // moves to the new database; one that has written stays in its own.
+            if (islemDerinligi > 0 && islemdeYazildi) throw new SqlHatasi("The stand-in does not change the database inside a transaction that has written.", 3902);
             depo.Hazirla(veritabani);
             var yeni = new SqliteConnection("Data Source=" + depo.Dosya(veritabani) + ";Default Timeout=30");
             yeni.Open();
@@ -114,6 +117,7 @@ namespace SqlServerStandIn
             ModulleriYukle(yeni);
             c?.Dispose();
             c = yeni;
+            if (islemDerinligi > 0) using (var cmd = c.CreateCommand()) { cmd.CommandText = "BEGIN"; cmd.ExecuteNonQuery(); }
             ekliler.Clear();
             Veritabani = veritabani;
         }
@@ -124,6 +128,7 @@ namespace SqlServerStandIn
         public void Calistir(string sql)
         {
             if (sql == "BEGIN" && islemDerinligi++ > 0) return;
+            islemdeYazildi = false;
             if (sql == "COMMIT" && islemDerinligi > 1) { islemDerinligi--; return; }
             if (sql != "BEGIN") islemDerinligi = 0;
             try
@@ -194,12 +199,12 @@ namespace SqlServerStandIn
         static readonly Regex Yoksay = new Regex(@"^(SET|PRINT)\b", RegexOptions.IgnoreCase);
         static readonly Regex ExecBasi = new Regex(@"^EXEC(UTE)?\s+(?<ad>[^\s(]+)", RegexOptions.IgnoreCase);
         static readonly Regex Sayan = new Regex(@"^(INSERT|UPDATE|DELETE|REPLACE)\b", RegexOptions.IgnoreCase);
-        static readonly Regex DiziOlustur = new Regex(@"^CREATE\s+SEQUENCE\s+(?<ad>\[[^\]]+\]|\S+)(\s+AS\s+\w+)?(\s+START\s+WITH\s+(?<bas>-?\d+))?(\s+INCREMENT\s+BY\s+(?<artis>-?\d+))?", RegexOptions.IgnoreCase);
-        static readonly Regex DiziSil = new Regex(@"^DROP\s+SEQUENCE\s+(?<ad>\[[^\]]+\]|\S+)\s*$", RegexOptions.IgnoreCase);
-        static readonly Regex SiradakiDeger = new Regex(@"\bNEXT\s+VALUE\s+FOR\s+(?<ad>\[[^\]]+\]|[\w.]+)", RegexOptions.IgnoreCase);
+        static readonly Regex DiziOlustur = new Regex(@"^CREATE\s+SEQUENCE\s+(?<ad>(\[[^\]]+\]|\w+)(\s*\.\s*(\[[^\]]+\]|\w+))*)(\s+AS\s*\[?\w+\]?)?(\s+START\s+WITH\s+(?<bas>-?\d+))?(\s+INCREMENT\s+BY\s+(?<artis>-?\d+))?", RegexOptions.IgnoreCase);
+        static readonly Regex DiziSil = new Regex(@"^DROP\s+SEQUENCE\s+(?<ad>(\[[^\]]+\]|\w+)(\s*\.\s*(\[[^\]]+\]|\w+))*)\s*$", RegexOptions.IgnoreCase);
+        static readonly Regex SiradakiDeger = new Regex(@"\bNEXT\s+VALUE\s+FOR\s+(?<ad>(\[[^\]]+\]|\w+)(\s*\.\s*(\[[^\]]+\]|\w+))*)", RegexOptions.IgnoreCase);
 
         /// <summary>A database's sequences (CREATE SEQUENCE, NEXT VALUE FOR, sys.sequences) are rows of its sys_sequences.</summary>
-        void Diziler()
+        internal void Diziler()
         {
             using (var cmd = c.CreateCommand()) { cmd.CommandText = "CREATE TABLE IF NOT EXISTS sys_sequences (name TEXT PRIMARY KEY COLLATE NOCASE, current_value INTEGER, increment INTEGER)"; cmd.ExecuteNonQuery(); }
         }
@@ -237,13 +242,13 @@ namespace SqlServerStandIn
                 var artis = m.Groups["artis"].Success ? long.Parse(m.Groups["artis"].Value) : 1;
                 var bas = m.Groups["bas"].Success ? long.Parse(m.Groups["bas"].Value) : 1;
                 return Calis("INSERT INTO sys_sequences (name, current_value, increment) VALUES (@n, @d, @a)",
-                    new Dictionary<string, object> { ["n"] = m.Groups["ad"].Value.Trim('[', ']'), ["d"] = bas - artis, ["a"] = artis }, true);
+                    new Dictionary<string, object> { ["n"] = Ceviri.AdParcala(m.Groups["ad"].Value).Tablo, ["d"] = bas - artis, ["a"] = artis }, true);
             }
             if ((m = DiziSil.Match(ifade)).Success)
-                return Calis("DELETE FROM sys_sequences WHERE name = @n", new Dictionary<string, object> { ["n"] = m.Groups["ad"].Value.Trim('[', ']') }, true);
+                return Calis("DELETE FROM sys_sequences WHERE name = @n", new Dictionary<string, object> { ["n"] = Ceviri.AdParcala(m.Groups["ad"].Value).Tablo }, true);
             ifade = SiradakiDeger.Replace(ifade, d =>
             {
-                var ad = d.Groups["ad"].Value.Split('.').Last().Trim('[', ']');
+                var ad = Ceviri.AdParcala(d.Groups["ad"].Value).Tablo;
                 var p = new Dictionary<string, object> { ["n"] = ad };
                 Calis("UPDATE sys_sequences SET current_value = current_value + increment WHERE name = @n", p, true);
                 if (Degisen() == 0) throw new SqlHatasi("Invalid object name '" + ad + "'.", 208);
@@ -261,6 +266,7 @@ namespace SqlServerStandIn
         SqliteCommand KomutHazirla(string ifade, IDictionary<string, object> parametreler)
         {
             var metin = Ceviri.Donustur(TabloFonksiyonlari(ifade, parametreler), this);
+            if (islemDerinligi > 0 && !Regex.IsMatch(metin, @"^\s*SELECT\b", RegexOptions.IgnoreCase)) islemdeYazildi = true;
             if (Environment.GetEnvironmentVariable("SQLSTANDIN_TRACE") == "1") Console.Error.WriteLine("SQL> " + metin);
             var cmd = c.CreateCommand();
             cmd.CommandText = metin;
