@@ -210,7 +210,7 @@ from CARI_HESAP_HAREKETLERI where cha_kod = @cari and cha_tarihi >= @ilktarih an
 end
 GO
 
--- Menu 90's customer order ledger: a customer's sales orders between two dates, open, closed or all (Durum 0, 1, else).
+-- Menu 90's customer order ledger: a customer's sales orders between two dates, open, closed or all (Durum 1, 2, else, as the ledger's state list gives them).
 create procedure [dbo].[reelsp_90_cari_siparisfoyListele](@userid int = 0, @cari nvarchar(25), @durum int = -1, @ilktarih datetime, @sontarih datetime)
 as
 begin
@@ -219,12 +219,12 @@ select sip_tarih as Tarih, sip_evrakno_seri as Seri, sip_evrakno_sira as Sira, s
     sip_teslim_miktar as TeslimMiktar, sip_miktar - sip_teslim_miktar as Kalan, sip_b_fiyat as BirimFiyat, sip_tutar as Tutar, sip_teslim_tarih as TeslimTarihi,
     dbo.fn_SiparisAcikKapali(sip_kapat_fl, sip_miktar, sip_teslim_miktar) as Durum
 from SIPARISLER where sip_musteri_kod = @cari and sip_tarih >= @ilktarih and sip_tarih < dateadd(day, 1, @sontarih)
-    and (@durum not in (0, 1) or (@durum = 0 and sip_kapat_fl = 0 and sip_miktar > sip_teslim_miktar) or (@durum = 1 and (sip_kapat_fl = 1 or sip_miktar <= sip_teslim_miktar)))
+    and (@durum not in (1, 2) or (@durum = 1 and sip_kapat_fl = 0 and sip_miktar > sip_teslim_miktar) or (@durum = 2 and (sip_kapat_fl = 1 or sip_miktar <= sip_teslim_miktar)))
 order by sip_tarih, sip_evrakno_seri, sip_evrakno_sira, sip_satirno;
 end
 GO
 
--- Menu 91's customer proforma ledger: a customer's proforma orders between two dates, open, closed or all (Durum 0, 1, else).
+-- Menu 91's customer proforma ledger: a customer's proforma orders between two dates, open, closed or all (Durum 1, 2, else, as the ledger's state list gives them).
 create procedure [dbo].[reelsp_91_cari_proforma_siparisFoyListele](@userid int = 0, @cari nvarchar(25), @durum int = -1, @ilktarih datetime, @sontarih datetime)
 as
 begin
@@ -233,7 +233,7 @@ select pro_tarihi as Tarih, pro_evrakno_seri as Seri, pro_evrakno_sira as Sira, 
     pro_tesmiktari as TeslimMiktar, pro_miktar - pro_tesmiktari as Kalan, pro_bfiyati as BirimFiyat, pro_tutari as Tutar, pro_testarihi as TeslimTarihi,
     case when pro_kapat = 1 or pro_miktar <= pro_tesmiktari then 'Kapalı' else 'Açık' end as Durum
 from PROFORMA_SIPARISLER where pro_mustkodu = @cari and pro_tarihi >= @ilktarih and pro_tarihi < dateadd(day, 1, @sontarih)
-    and (@durum not in (0, 1) or (@durum = 0 and pro_kapat = 0 and pro_miktar > pro_tesmiktari) or (@durum = 1 and (pro_kapat = 1 or pro_miktar <= pro_tesmiktari)))
+    and (@durum not in (1, 2) or (@durum = 1 and pro_kapat = 0 and pro_miktar > pro_tesmiktari) or (@durum = 2 and (pro_kapat = 1 or pro_miktar <= pro_tesmiktari)))
 order by pro_tarihi, pro_evrakno_seri, pro_evrakno_sira, pro_satirno;
 end
 GO
