@@ -205,7 +205,7 @@ union all
 select cha_tarihi, dbo.fn_CariHarEvrTipKisa(cha_evrak_tip), cha_evrakno_seri, cha_evrakno_sira, cha_belge_no, cha_aciklama, case when cha_tip = 0 then cha_meblag else 0 end,
     case when cha_tip = 1 then cha_meblag else 0 end,
     @devir + sum(case when cha_tip = 0 then cha_meblag else -cha_meblag end) over (order by cha_tarihi, cha_evrakno_seri, cha_evrakno_sira, cha_satir_no rows unbounded preceding),
-    dbo.fn_OpVadeTarih(cha_tarihi, cha_vade)
+    dbo.fn_OpVadeTarih(cha_vade, cha_tarihi)
 from CARI_HESAP_HAREKETLERI where cha_kod = @cari and cha_tarihi >= @ilktarih and cha_tarihi < dateadd(day, 1, @sontarih) and (isnull(@srmmerkezi, '') = '' or cha_srmrkkodu = @srmmerkezi);
 end
 GO
@@ -372,7 +372,7 @@ as
 begin
 set nocount on;
 select c.cha_kod as CariKod, dbo.fn_CarininIsminiBul(0, c.cha_kod) as CariUnvan, (select top 1 cari_bolge_kodu from CARI_HESAPLAR where cari_kod = c.cha_kod) as BolgeKodu, c.cha_belge_no as BelgeNo,
-    c.cha_belge_tarih as BelgeTarihi, c.cha_vade as VadeGun, dbo.fn_OpVadeTarih(c.cha_tarihi, c.cha_vade) as VadeTarihi, c.cha_evrakno_seri as EvrakSeri, c.cha_evrakno_sira as EvrakSira,
+    c.cha_belge_tarih as BelgeTarihi, c.cha_vade as VadeGun, dbo.fn_OpVadeTarih(c.cha_vade, c.cha_tarihi) as VadeTarihi, c.cha_evrakno_seri as EvrakSeri, c.cha_evrakno_sira as EvrakSira,
     cast(s.sth_evraktip as nvarchar(10)) as SthEvrakTip, cast(s.sth_normal_iade as nvarchar(10)) as SthNormalIade, s.sth_evrakno_seri as SthEvrakSeri, s.sth_evrakno_sira as SthEvrakSira, s.sth_belge_no as SthBelgeNo,
     s.sth_proje_kodu as ProjeKodu, dbo.fn_ProjeIsmi(s.sth_proje_kodu) as SthProjeIsmi, s.sth_stok_kod as StokKodu, dbo.fn_StokIsmi(s.sth_stok_kod) as StokIsmi, 0 as SthVadeGunu, s.sth_stok_srm_merkezi as SthSrmMerkezi,
     0 as ProjeAvansTutari, s.sth_satirno as SthSatirNo, s.sth_tutar as Tutar, s.sth_Guid as SthGuid, c.cha_Guid as ChaGuid, cast(0 as bit) as Hatali, '' as HataMesaji

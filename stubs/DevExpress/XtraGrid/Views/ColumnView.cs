@@ -497,7 +497,8 @@ namespace DevExpress.XtraGrid.Views.Base
             }
             if (RowCellStyle != null || RowStyle != null)
             {
-                var app = new AppearanceObject();
+                // The handlers see the cell's font, as they do in the grid (one that bolds it builds on it).
+                var app = new AppearanceObject { Font = e.CellStyle.Font ?? GridControl.Font };
                 RowStyle?.Invoke(this, new Grid.RowStyleEventArgs(e.RowIndex, app));
                 RowCellStyle?.Invoke(this, new Grid.RowCellStyleEventArgs(e.RowIndex, col, app, GetRowCellValue(e.RowIndex, col)));
                 if (app.BackColor != Color.Empty) e.CellStyle.BackColor = app.BackColor;
