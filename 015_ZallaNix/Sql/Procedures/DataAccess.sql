@@ -49,7 +49,7 @@ from DosyaEkTipleri where TableName = @tableName and isnull(FileUploadFolderPath
 end
 GO
 
--- The open work orders of a stock for a customer (ISEMIRLERI of the customer's orders of the stock): what
+-- The work orders made for a customer's orders of a stock (ISEMIRLERI of is_SiparisNo_Seri, is_SiparisNo_Sira): what
 -- was planned, produced, shipped to the customer and what is left.
 create procedure [dbo].[reelsp_IsemriCariBilgileri](@StokKodu nvarchar(25), @CariKod nvarchar(25))
 as
@@ -61,7 +61,8 @@ select i.is_Kod as IsemriKodu, i.is_BaslangicTarihi as AktiflesmeTarihi,
     isnull((select sum(sth_miktar) from STOK_HAREKETLERI where sth_stok_kod = @StokKodu and sth_cari_kodu = @CariKod and sth_tip = 1), 0) as CariSevkMiktari,
     isnull((select sum(sth_miktar) from STOK_HAREKETLERI where sth_stok_kod = @StokKodu and sth_cari_kodu = @CariKod and sth_isemri_gider_kodu = i.is_Kod and sth_tip = 0), 0) as CariUretilenMiktar,
     isnull((select sum(sip_miktar - sip_teslim_miktar) from SIPARISLER where sip_stok_kod = @StokKodu and sip_musteri_kod = @CariKod and sip_kapat_fl = 0), 0) as KalanMiktar
-from ISEMIRLERI i where i.is_Kod in (select sip_parti_kodu from SIPARISLER where sip_stok_kod = @StokKodu and sip_musteri_kod = @CariKod) or i.is_Kod like concat(@StokKodu, '%');
+from ISEMIRLERI i where exists (select 1 from SIPARISLER s where s.sip_stok_kod = @StokKodu and s.sip_musteri_kod = @CariKod and s.sip_evrakno_seri = i.is_SiparisNo_Seri
+    and s.sip_evrakno_sira = i.is_SiparisNo_Sira and s.sip_satirno = i.is_SipSatirno);
 end
 GO
 

@@ -538,15 +538,18 @@ return (select top 1 e.HttpPath from DosyaEkleri e join CARI_HESAPLAR c on c.car
 end
 GO
 
--- Menu 66's order production report: the sales order lines between two dates, with what their work orders (sip_parti_kodu) produced.
+-- Menu 66's order production report: the sales order lines between two dates, with what the work orders made for them (is_SiparisNo_Seri,
+-- is_SiparisNo_Sira, is_SipSatirno) produced.
 create procedure [dbo].[reelsp_66_listele](@ns nvarchar(max) = null, @ctrl nvarchar(max) = null, @userid int = 0, @ilktarih datetime, @sontarih datetime)
 as
 begin
 set nocount on;
 select s.sip_tarih as Tarih, s.sip_evrakno_seri as Seri, s.sip_evrakno_sira as Sira, s.sip_musteri_kod as CariKod, dbo.fn_CarininIsminiBul(0, s.sip_musteri_kod) as CariUnvan,
-    s.sip_stok_kod as StokKodu, dbo.fn_StokIsmi(s.sip_stok_kod) as StokIsmi, s.sip_parti_kodu as IsEmri, s.sip_miktar as SiparisMiktari,
-    isnull((select sum(h.sth_miktar) from STOK_HAREKETLERI h where h.sth_stok_kod = s.sip_stok_kod and h.sth_tip = 0 and isnull(s.sip_parti_kodu, '') <> ''
-        and h.sth_isemri_gider_kodu = s.sip_parti_kodu), 0) as UretilenMiktar,
+    s.sip_stok_kod as StokKodu, dbo.fn_StokIsmi(s.sip_stok_kod) as StokIsmi,
+    (select top 1 i.is_Kod from ISEMIRLERI i where i.is_SiparisNo_Seri = s.sip_evrakno_seri and i.is_SiparisNo_Sira = s.sip_evrakno_sira and i.is_SipSatirno = s.sip_satirno) as IsEmri,
+    s.sip_miktar as SiparisMiktari,
+    isnull((select sum(h.sth_miktar) from STOK_HAREKETLERI h join ISEMIRLERI i on i.is_Kod = h.sth_isemri_gider_kodu where h.sth_stok_kod = s.sip_stok_kod and h.sth_tip = 0
+        and i.is_SiparisNo_Seri = s.sip_evrakno_seri and i.is_SiparisNo_Sira = s.sip_evrakno_sira and i.is_SipSatirno = s.sip_satirno), 0) as UretilenMiktar,
     s.sip_teslim_miktar as TeslimMiktari, s.sip_miktar - s.sip_teslim_miktar as Kalan, s.sip_teslim_tarih as TeslimTarihi
 from SIPARISLER s where s.sip_tip = 0 and s.sip_tarih >= @ilktarih and s.sip_tarih < dateadd(day, 1, @sontarih)
 order by s.sip_tarih, s.sip_evrakno_seri, s.sip_evrakno_sira, s.sip_satirno;
