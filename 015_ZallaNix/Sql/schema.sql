@@ -8904,7 +8904,8 @@ IF OBJECT_ID(N'[dbo].[Stocks]', N'U') IS NULL CREATE TABLE [dbo].[Stocks] (
     [ForeignName] nvarchar(250) NULL,
     [ShortName] nvarchar(250) NULL,
     [LogoThumb] nvarchar(4003) NULL,
-    [IsVariantProduct] bit NULL
+    [IsVariantProduct] bit NULL,
+    [ErpStockId] nvarchar(50) NULL
 );
 
 IF OBJECT_ID(N'[dbo].[SubServices]', N'U') IS NULL CREATE TABLE [dbo].[SubServices] (
@@ -9916,7 +9917,9 @@ IF OBJECT_ID(N'[dbo].[ValtavoDepartmentInfos]', N'U') IS NULL CREATE TABLE [dbo]
     [DeletedDate] datetime2 NULL,
     [IsActive] bit NULL,
     [DepartmentId] int NULL,
-    [MuhasebeGrupKodu] nvarchar(50) NULL
+    [MuhasebeGrupKodu] nvarchar(50) NULL,
+    [MusteriKodu] nvarchar(25) NULL,
+    [VergiPointer] nvarchar(50) NULL
 );
 
 IF OBJECT_ID(N'[dbo].[ValtavoOnKabulTaseronBosaltmalari]', N'U') IS NULL CREATE TABLE [dbo].[ValtavoOnKabulTaseronBosaltmalari] (

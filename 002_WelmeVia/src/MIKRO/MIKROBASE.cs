@@ -362,6 +362,7 @@ select @s";
                         sonuc.Sonuc = Tools.getstring(GetType().GetProperty(mvarkolon).GetValue(this, null));
                         break;
                     default:
+                        sonuc.Basarili = true;
                         break;
                 }
             }

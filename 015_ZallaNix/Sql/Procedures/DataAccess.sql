@@ -167,21 +167,50 @@ order by m.Id, d.Id;
 end
 GO
 
--- reelsp_ProjectsGetAllIxvaTo (P) main=Projects reads=43 matched=13
-create procedure [dbo].[reelsp_ProjectsGetAllIxvaTo](@Statu nvarchar(max) = null)
+-- Each project's stock links (REEL_PROJE_STOKLARI, a Set's CIKIS and GIRIS rows apiece; active projects for Statu 1), with
+-- the project's ERP card, department, supplier, the ERP stock's VAT, excise, units and barcodes, and whether an order uses it.
+create procedure [dbo].[reelsp_ProjectsGetAllIxvaTo](@Statu tinyint = 0)
 as
 begin
 set nocount on;
-select m.Id, null as SiparisTipi, null as KimlikTuru, m.CreatedDate, m.CreatedBy, m.LastModifiedDate, m.LastModifiedBy, null as DepartmentCode, null as DepartmentName, m.ErpProjectId, m.Code, m.Name, m.Description, null as TedarikciCariUnvan, null as TedarikciCariKod, null as VergiIsim, null as OtvUygulama, null as OtvTutarOran, null as OtvListeNo, null as BirimAdi1, null as BarkodNo1, null as BirimAdi2, null as Katsayi2, null as BarkodNo2, null as BirimAdi3, null as Katsayi3, null as BarkodNo3, null as BirimAdi4, null as Katsayi4, null as BirimAdi5, null as Katsayi5, null as BirimAdi6, null as Katsayi6, null as SiparisDurumu, null as GTIPKodu, null as GumrukVergiOrani, null as GumrukOnayDurumu, m.CurrentAccountId, m.InvoiceCurrentAccountId, m.MainProjectId, m.Maturity, null as sto_Guid, null as StokTipi from Projects m where m.IsActive = 1;
+select m.Id, case when ps.SiparisTipi = 1 then 'Yurtdışı' else 'Yurtiçi' end as SiparisTipi, ps.KimlikTuru, m.CreatedDate, u.user_adi as CreatedBy, m.LastModifiedDate, lu.user_adi as LastModifiedBy,
+    pr.pro_bolgekodu as DepartmentCode, dp.Name as DepartmentName, m.ErpProjectId, m.Code, m.Name, m.Description, dbo.fn_CarininIsminiBul(0, pr.pro_musterikodu) as TedarikciCariUnvan,
+    pr.pro_musterikodu as TedarikciCariKod, dbo.fn_VergiIsim(s.sto_toptan_vergi) as VergiIsim, isnull(s.sto_otvuygulama, 0) as OtvUygulama, isnull(s.sto_otvtutar, 0) as OtvTutarOran,
+    isnull(s.sto_otvliste, 0) as OtvListeNo, b1.br_birimadi as BirimAdi1, b1.BarkodNumarasi as BarkodNo1, b2.br_birimadi as BirimAdi2, isnull(b2.br_katsayi, 0) as Katsayi2, b2.BarkodNumarasi as BarkodNo2,
+    b3.br_birimadi as BirimAdi3, isnull(b3.br_katsayi, 0) as Katsayi3, b3.BarkodNumarasi as BarkodNo3, b4.br_birimadi as BirimAdi4, isnull(b4.br_katsayi, 0) as Katsayi4, b5.br_birimadi as BirimAdi5,
+    isnull(b5.br_katsayi, 0) as Katsayi5, b6.br_birimadi as BirimAdi6, isnull(b6.br_katsayi, 0) as Katsayi6,
+    case when exists (select 1 from REEL_OSR_EVRAK e where e.osr_projekodu = m.ErpProjectId) then 1 else 0 end as SiparisDurumu, ps.GTIPKodu, null as GumrukVergiOrani,
+    case when isnull(s.sto_GtipNo, '') <> '' then 1 else 0 end as GumrukOnayDurumu, isnull(m.CurrentAccountId, 0) as CurrentAccountId, isnull(m.InvoiceCurrentAccountId, 0) as InvoiceCurrentAccountId,
+    isnull(m.MainProjectId, 0) as MainProjectId, isnull(m.Maturity, 0) as Maturity, s.sto_Guid, ps.StokTipi
+from Projects m join REEL_PROJE_STOKLARI ps on ps.ProjectId = m.Id left join PROJELER pr on pr.pro_kodu = m.ErpProjectId left join Departments dp on dp.Code = pr.pro_bolgekodu
+left join STOKLAR s on s.sto_kod = ps.ps_stokkodu
+left join LANVEVIK_BIRIMLERI b1 on b1.br_stokkodu = ps.ps_stokkodu and b1.br_birimno = 1 left join LANVEVIK_BIRIMLERI b2 on b2.br_stokkodu = ps.ps_stokkodu and b2.br_birimno = 2
+left join LANVEVIK_BIRIMLERI b3 on b3.br_stokkodu = ps.ps_stokkodu and b3.br_birimno = 3 left join LANVEVIK_BIRIMLERI b4 on b4.br_stokkodu = ps.ps_stokkodu and b4.br_birimno = 4
+left join LANVEVIK_BIRIMLERI b5 on b5.br_stokkodu = ps.ps_stokkodu and b5.br_birimno = 5 left join LANVEVIK_BIRIMLERI b6 on b6.br_stokkodu = ps.ps_stokkodu and b6.br_birimno = 6
+left join REEL.dbo.REEL_KULLANICILAR u on u.user_id = m.CreatedBy left join REEL.dbo.REEL_KULLANICILAR lu on lu.user_id = m.LastModifiedBy
+where isnull(@Statu, 0) <> 1 or m.IsActive = 1 order by m.Id, ps.ps_id;
 end
 GO
 
--- reelsp_GetProjectByIdIxvaTo (P) main=Projects reads=28 matched=3
-create procedure [dbo].[reelsp_GetProjectByIdIxvaTo](@Id int = null)
+-- A project for editing: its sold stock (a Set's CIKIS row), the ERP project's department, supplier and customer, the
+-- supplier's and customer's codes of the stock (MULTIKOD_TANIMLARI), its VAT and excise, and whether an order uses it.
+create procedure [dbo].[reelsp_GetProjectByIdIxvaTo](@Id int)
 as
 begin
 set nocount on;
-select m.Id, m.ErpProjectId, null as ProjectCode, null as ProjectName, null as KimlikBarkodu, null as StockCode, null as ErpStockId, null as StockName, m.Description, null as DepartmentCode, null as DepartmentName, null as SiparisTipi, null as MusteriCariUnvan, null as MusteriCariKodu, null as TedarikciCariKod, null as DovizNo, null as OrderExist, null as SupplierStockGuid, null as SupplierModelNo, null as SupplierStockName, null as CustomerStockGuid, null as CustomerStockCode, null as CustomerStockName, null as VergiPointer, null as OtvUygulama, null as OtvTutarOran, null as OtvListeNo, null as GTIPKodu from Projects m where (@Id is null or m.Id = @Id) and m.IsActive = 1;
+select m.Id, m.ErpProjectId, m.Code as ProjectCode, m.Name as ProjectName, vi.KimlikBarkodu, st.Code as StockCode, ps.ps_stokkodu as ErpStockId, st.Name as StockName, m.Description,
+    pr.pro_bolgekodu as DepartmentCode, dp.Name as DepartmentName, isnull(ps.SiparisTipi, 0) as SiparisTipi, dbo.fn_CarininIsminiBul(0, pr.pro_bitis_gecikmesebep) as MusteriCariUnvan,
+    pr.pro_bitis_gecikmesebep as MusteriCariKodu, pr.pro_musterikodu as TedarikciCariKod, isnull(ps.DovizNo, 0) as DovizNo,
+    case when exists (select 1 from REEL_OSR_EVRAK e where e.osr_projekodu = m.ErpProjectId) then 1 else 0 end as OrderExist,
+    sk.mcod_Guid as SupplierStockGuid, sk.mcod_caristok_kod as SupplierModelNo, sk.mcod_caristok_ismi as SupplierStockName,
+    ck.mcod_Guid as CustomerStockGuid, ck.mcod_caristok_kod as CustomerStockCode, ck.mcod_caristok_ismi as CustomerStockName,
+    isnull(s.sto_toptan_vergi, 0) as VergiPointer, isnull(s.sto_otvuygulama, 0) as OtvUygulama, isnull(s.sto_otvtutar, 0) as OtvTutarOran, isnull(s.sto_otvliste, 0) as OtvListeNo, ps.GTIPKodu
+from Projects m left join REEL_PROJE_STOKLARI ps on ps.ps_id = (select min(x.ps_id) from REEL_PROJE_STOKLARI x where x.ProjectId = m.Id and isnull(x.StokTipi, '') <> 'GIRIS')
+left join Stocks st on st.Id = ps.StockId left join ValtavoStockInfos vi on vi.StockId = ps.StockId left join STOKLAR s on s.sto_kod = ps.ps_stokkodu
+left join PROJELER pr on pr.pro_kodu = m.ErpProjectId left join Departments dp on dp.Code = pr.pro_bolgekodu
+left join MULTIKOD_TANIMLARI sk on sk.mcod_carikodu = pr.pro_musterikodu and sk.mcod_stokkod = ps.ps_stokkodu
+left join MULTIKOD_TANIMLARI ck on ck.mcod_carikodu = pr.pro_bitis_gecikmesebep and ck.mcod_stokkod = ps.ps_stokkodu
+where m.Id = @Id;
 end
 GO
 
@@ -203,21 +232,37 @@ select m.Id, m.CreatedBy, m.CreatedDate, m.LogoThumb, m.StockBrandCompanyId, j1.
 end
 GO
 
--- reelsp_StocksIxvaToGetAll (P) main=Stocks reads=21 matched=9
-create procedure [dbo].[reelsp_StocksIxvaToGetAll](@Statu nvarchar(max) = null)
+-- The stocks (active ones for Statu 1) with their kind and identity barcode (ValtavoStockInfos), category, its parent and
+-- their parent, brand and its company, model, ERP code and number of projects.
+create procedure [dbo].[reelsp_StocksIxvaToGetAll](@Statu tinyint = 0)
 as
 begin
 set nocount on;
-select m.Id, m.LogoThumb, null as KimlikTuru, m.CreatedDate, m.CreatedBy, m.Code, m.Name, null as MainParentCategoryName, null as ParentCategoryName, j1.Name as CategoryName, null as StockBrandCompanyDisplayName, j2.Name as StockBrandName, j3.Name as StockModelName, null as KimlikBarkodu, null as ProjeSayisi, m.StockBrandId, m.StockModelId, null as MainParentCategoryId, null as ParentCategoryId, m.CategoryId, null as ErpStockId from Stocks m left join Categories j1 on j1.Id = m.CategoryId left join StockBrands j2 on j2.Id = m.StockBrandId left join StockModels j3 on j3.Id = m.StockModelId where m.IsActive = 1;
+select m.Id, m.LogoThumb, vi.KimlikTuru, m.CreatedDate, u.user_adi as CreatedBy, m.Code, m.Name, mpc.Name as MainParentCategoryName, pc.Name as ParentCategoryName, c.Name as CategoryName,
+    bc.DisplayName as StockBrandCompanyDisplayName, sb.Name as StockBrandName, sm.Name as StockModelName, vi.KimlikBarkodu,
+    (select count(distinct ps.ProjectId) from REEL_PROJE_STOKLARI ps where ps.StockId = m.Id) as ProjeSayisi, m.StockBrandId, m.StockModelId, mpc.Id as MainParentCategoryId, pc.Id as ParentCategoryId,
+    m.CategoryId, m.ErpStockId
+from Stocks m left join ValtavoStockInfos vi on vi.StockId = m.Id left join Categories c on c.Id = m.CategoryId left join Categories pc on pc.Id = c.ParentId left join Categories mpc on mpc.Id = pc.ParentId
+left join StockBrands sb on sb.Id = m.StockBrandId left join StockBrandCompanies bc on bc.Id = sb.StockBrandCompanyId left join StockModels sm on sm.Id = m.StockModelId
+left join REEL.dbo.REEL_KULLANICILAR u on u.user_id = m.CreatedBy
+where isnull(@Statu, 0) <> 1 or m.IsActive = 1 order by m.Id;
 end
 GO
 
--- reelsp_GetStockIxvaToById (P) main=Stocks reads=22 matched=8
-create procedure [dbo].[reelsp_GetStockIxvaToById](@Id int = null)
+-- A stock for editing: its categories, brand and its company, model, main image, material text (StockHtmlContents of
+-- kind Material), ValtavoStockInfos row and ERP code.
+create procedure [dbo].[reelsp_GetStockIxvaToById](@Id int)
 as
 begin
 set nocount on;
-select m.Id, m.CreatedBy, null as MainParentCategoryId, null as ParentCategoryId, m.CategoryId, null as StockBrandCompanyId, m.StockBrandId, j2.Name as StockBrandName, m.StockModelId, j3.Name as StockModelName, m.Code, m.Name, null as StockImageId, null as StockImage, null as ImageExtension, j2.ImageUrl as ImageURL, m.LogoThumb, null as StockHtmlContentId, null as MaterialInfo, null as ValtavoStockInfoId, null as KimlikBarkodu, null as ErpStockId from Stocks m left join StockBrands j2 on j2.Id = m.StockBrandId left join StockModels j3 on j3.Id = m.StockModelId where (@Id is null or m.Id = @Id) and m.IsActive = 1;
+select m.Id, m.CreatedBy, mpc.Id as MainParentCategoryId, pc.Id as ParentCategoryId, m.CategoryId, isnull(sb.StockBrandCompanyId, 0) as StockBrandCompanyId, m.StockBrandId, sb.Name as StockBrandName,
+    m.StockModelId, sm.Name as StockModelName, m.Code, m.Name, im.Id as StockImageId, null as StockImage, null as ImageExtension, im.ImageUrl as ImageURL, m.LogoThumb, hc.Id as StockHtmlContentId,
+    hc.HtmlContent as MaterialInfo, isnull(vi.Id, 0) as ValtavoStockInfoId, vi.KimlikBarkodu, m.ErpStockId
+from Stocks m left join Categories c on c.Id = m.CategoryId left join Categories pc on pc.Id = c.ParentId left join Categories mpc on mpc.Id = pc.ParentId
+left join StockBrands sb on sb.Id = m.StockBrandId left join StockModels sm on sm.Id = m.StockModelId left join ValtavoStockInfos vi on vi.StockId = m.Id
+left join StockImages im on im.Id = (select min(x.Id) from StockImages x where x.StockId = m.Id and isnull(x.IsActive, 1) = 1)
+left join StockHtmlContents hc on hc.Id = (select min(x.Id) from StockHtmlContents x where x.StockId = m.Id and x.ContentType = 'Material')
+where m.Id = @Id;
 end
 GO
 

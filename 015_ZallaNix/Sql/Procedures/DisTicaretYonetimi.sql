@@ -29,12 +29,15 @@ from REEL_ITHALAT_TAKIP where itt_guid = @AntrepoGuid or itt_adt_guid = @Antrepo
 end
 GO
 
--- A quantity of a stock in one unit, in another (the ERP's fn_StokBirimHesapla).
+-- A quantity of a stock in one unit, in another (the ERP's fn_StokBirimHesapla); a unit past the ERP's four is the
+-- program's own (LANVEVIK_BIRIMLERI), its factor the units 1 that it holds.
 create function [dbo].[reelfn_0_StokBirimHesapla](@StokKodu nvarchar(50), @GirisBirimi int, @GirisMiktari float, @CikisBirimi int)
 returns float
 as
 begin
-return dbo.fn_StokBirimHesapla(@StokKodu, @GirisBirimi, @GirisMiktari, @CikisBirimi);
+return case when @CikisBirimi > 4 then dbo.fn_StokBirimHesapla(@StokKodu, @GirisBirimi, @GirisMiktari, 1)
+        / nullif((select top 1 br_katsayi from LANVEVIK_BIRIMLERI where br_stokkodu = @StokKodu and br_birimno = @CikisBirimi), 0)
+    else dbo.fn_StokBirimHesapla(@StokKodu, @GirisBirimi, @GirisMiktari, @CikisBirimi) end;
 end
 GO
 

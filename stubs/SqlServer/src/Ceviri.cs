@@ -105,6 +105,8 @@ namespace SqlServerStandIn
         static readonly Regex Dbo = new Regex(@"(?<![\w"".])(dbo|\u0001\d+\u0001)\s*\.\s*(?=[\w\u0001#])", IC);
         static readonly Regex DeleteFrom = new Regex(@"^\s*DELETE\s+(?!FROM\b)", IC);
         static readonly Regex InsertInto = new Regex(@"^\s*INSERT\s+(?!INTO\b)", IC);
+        static readonly Regex UpdateFromAyni = new Regex(@"^(?<bas>\s*UPDATE\s+(?<t>[A-Za-z_]\w*)\s+SET\b.*?\bFROM\s+)\k<t>\s*,\s*", IC | RegexOptions.Singleline);
+        static readonly Regex UpdateJoinAyni = new Regex(@"^(?<bas>\s*UPDATE\s+(?<t>[A-Za-z_]\w*)\s+SET\b.*?\bFROM\s+)\k<t>\s+(INNER\s+)?JOIN\s+(?<u>[A-Za-z_][\w.]*(\s+(AS\s+)?(?!ON\b)\w+)?)\s+ON\s+(?<on>.*?)\s+WHERE\s+(?<w>.*)$", IC | RegexOptions.Singleline);
         static readonly Regex SelectInto = new Regex(@"^(?<bas>\s*SELECT\b.*?)\bINTO\s+(?<t>#[\w#$]+)\s+(?=FROM\b)", IC | RegexOptions.Singleline);
         static readonly Regex GeciciTablo = new Regex(@"(?<![\w""\u0001#@])#(?=[A-Za-z_])[\w#$]+", IC);
         static readonly Regex GeciciOlustur = new Regex(@"^\s*CREATE\s+TABLE\s+(?=""#)", IC);
@@ -159,6 +161,10 @@ namespace SqlServerStandIn
                 return on == null ? m.Groups["tablo"].Value : "\"" + on.Replace("\"", "\"\"") + "\"." + m.Groups["tablo"].Value;
             });
             kod = Dbo.Replace(kod, m => m.Groups[1].Value.StartsWith("\u0001", StringComparison.Ordinal) && !Ac(m.Groups[1].Value, korunan).Trim('"').Equals("dbo", StringComparison.OrdinalIgnoreCase) ? m.Value : "");
+            // UPDATE t SET ... FROM t, u WHERE ...: T-SQL's FROM names the target again, SQLite's takes only the others.
+            kod = UpdateFromAyni.Replace(kod, "${bas}");
+            // UPDATE t SET ... FROM t JOIN u ON c WHERE w: the join's condition joins the WHERE.
+            kod = UpdateJoinAyni.Replace(kod, "${bas}${u} WHERE (${on}) AND (${w})");
             kod = TopDonustur(kod);
             kod = CastDonustur(kod, korunan);
             return Ac(kod, korunan);

@@ -193,6 +193,7 @@ namespace BririLix.StokYonetimi.Kartlar
             this.layoutControlItem2.Text = "Tedarikci Cari Kod";
             this.dataLayoutControlKategoriler.Root.Items.Add(this.layoutControlItem2);
             this.cmbOrderType.Name = "cmbOrderType";
+            this.cmbOrderType.Properties.Items.AddRange(new object[] { "Yurtiçi Sipariş", "Yurtdışı Sipariş" });
             this.cmbOrderType.Location = new System.Drawing.Point(490, 72);
             this.cmbOrderType.Size = new System.Drawing.Size(220, 22);
             this.dataLayoutControlKategoriler.Controls.Add(this.cmbOrderType);
@@ -200,6 +201,7 @@ namespace BririLix.StokYonetimi.Kartlar
             this.layoutControlItem10.Text = "Order Type";
             this.dataLayoutControlKategoriler.Root.Items.Add(this.layoutControlItem10);
             this.cmbDoviz.Name = "cmbDoviz";
+            this.cmbDoviz.Properties.Items.AddRange(new object[] { "TL Türk Lirası", "USD Dolar", "EUR Euro" });
             this.cmbDoviz.Location = new System.Drawing.Point(130, 102);
             this.cmbDoviz.Size = new System.Drawing.Size(220, 22);
             this.dataLayoutControlKategoriler.Controls.Add(this.cmbDoviz);

@@ -511,6 +511,7 @@ namespace BririLix.Valtavo.Kartlar
             this.layoutControlItem16.Text = "Tedarikci Cari Kod";
             this.dataLayoutControl7.Root.Items.Add(this.layoutControlItem16);
             this.cmbOrderType.Name = "cmbOrderType";
+            this.cmbOrderType.Properties.Items.AddRange(new object[] { "Yurtiçi Sipariş", "Yurtdışı Sipariş" });
             this.cmbOrderType.Location = new System.Drawing.Point(490, 12);
             this.cmbOrderType.Size = new System.Drawing.Size(220, 22);
             this.dataLayoutControl7.Controls.Add(this.cmbOrderType);
@@ -518,6 +519,7 @@ namespace BririLix.Valtavo.Kartlar
             this.layoutControlItem39.Text = "Order Type";
             this.dataLayoutControl7.Root.Items.Add(this.layoutControlItem39);
             this.cmbDoviz.Name = "cmbDoviz";
+            this.cmbDoviz.Properties.Items.AddRange(new object[] { "TL Türk Lirası", "USD Dolar", "EUR Euro" });
             this.cmbDoviz.Location = new System.Drawing.Point(130, 42);
             this.cmbDoviz.Size = new System.Drawing.Size(220, 22);
             this.dataLayoutControl7.Controls.Add(this.cmbDoviz);
