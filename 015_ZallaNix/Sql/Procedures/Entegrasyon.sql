@@ -1,0 +1,207 @@
+-- The procedures of the marketplace integration modules (015_ZallaNix/src/Entegrasyon): the orders that the marketplaces
+-- send (MarketPlaceOrders, a line each in MarketPlaceOrderLines, whose MerchantSku is the ERP's stock code or a package
+-- code of STOK_PAKET_TANIMLARI), the store each came from (MarketPlaceSettings, its Title the store's name), the cargo
+-- labels printed for them (MarketPlaceOrdersCargoResults) and the cargo numbers kept for them
+-- (MarketPlaceOrderCargoPackets). Each is worked out from its callers (../shared/PROCEDURES.md).
+
+-- The open order lines of the marketplaces, created in the dates, whose package has no label printed yet: the order,
+-- its store, the line, and the line's stock (short name, shelf, desi of its first unit) or package.
+create procedure [dbo].[reelsp_MarketPlaceOrder_323](@IlkTarih datetime, @SonTarih datetime, @UserId int = 0)
+as
+begin
+set nocount on;
+select o.Id, o.OrderId, o.OrderNumber, o.PackageNumber, o.OrderDate, o.OrderCreatedDate, o.AgreedDeliveryDate, o.CargoProviderName, o.CargoTrackingNumber,
+    o.CurrencyCode, o.CustomerEmail, o.CustomerId, o.CustomerName, o.DeliveryAddress, o.DeliveryAddressCity, o.DeliveryAddressCountry, o.DeliveryAddressCounty,
+    o.DeliveryAddressDistrict, o.DeliveryAddressEmail, o.DeliveryAddressId, o.DeliveryAddressName, o.DeliveryAddressPhoneNumber, o.DeliveryAddressPostalCode,
+    o.InvoiceAddress, o.InvoiceAddressId, o.InvoiceCity, o.InvoiceCountry, o.InvoiceCounty, o.InvoiceDistrict, o.InvoiceEmail, o.InvoiceFullName,
+    o.InvoicePhoneNumber, o.InvoicePostalCode, o.MarketPlaceType, o.MarketPlaceSettingId, isnull(o.MicroExport, 0) as MicroExport, o.Statu,
+    isnull(s.CargoCompanySettingId, 0) as CargoCompanySettingId, s.Title as Magaza, s.Title, s.ApiKey, s.ApiSecret, s.MerchantId, l.ItemId, l.MerchantSku, l.Barcode,
+    isnull(l.Discount, 0) as Discount, isnull(l.MarketPlaceDiscount, 0) as MarketPlaceDiscount, l.ProductCode, l.ProductName, isnull(l.UnitPrice, 0) as UnitPrice,
+    l.ProductColor, l.SKU, isnull(l.VatRate, 0) as VatRate, l.Quantity, l.ProductSize, st.sto_kisa_ismi as StokKisaIsmi, st.sto_yer_kod,
+    case when exists (select 1 from STOK_PAKET_TANIMLARI p where p.pak_kod = l.MerchantSku) then 1 else 0 end as Paket, 0 as Bölme, 0 as Bölünmez,
+    isnull((select br_en * br_boy * br_yukseklik / 3000 from LANVEVIK_BIRIMLERI where br_stokkodu = l.MerchantSku and br_birimno = 1), 0) as Desi
+from MarketPlaceOrders o join MarketPlaceOrderLines l on l.MarketPlaceOrderId = o.Id and isnull(l.IsActive, 1) = 1
+left join MarketPlaceSettings s on s.Id = o.MarketPlaceSettingId left join STOKLAR st on st.sto_kod = l.MerchantSku
+where o.IsActive = 1 and o.OrderDate >= @IlkTarih and o.OrderDate < dateadd(day, 1, @SonTarih) and o.CancelDate is null
+    and not exists (select 1 from MarketPlaceOrdersCargoResults r where r.OrderNumber = o.OrderNumber and r.PackageNumber = o.PackageNumber and r.MarketPlaceSettingId = o.MarketPlaceSettingId)
+order by o.OrderDate, o.OrderNumber, l.Id;
+end
+GO
+
+-- The open order lines of one store whose package has no label printed yet, to split into packages.
+create procedure [dbo].[reelsp_MarketPlaceOrder_323_Bolme](@itemSettingId int)
+as
+begin
+set nocount on;
+select o.Id, o.OrderId, o.OrderNumber, o.PackageNumber, o.OrderDate, o.OrderCreatedDate, o.AgreedDeliveryDate, o.CargoProviderName, o.CargoTrackingNumber,
+    o.CustomerName, o.DeliveryAddress, o.DeliveryAddressCity, o.DeliveryAddressCounty, o.DeliveryAddressName, o.DeliveryAddressPhoneNumber, o.MarketPlaceType,
+    o.MarketPlaceSettingId, o.Statu, isnull(s.CargoCompanySettingId, 0) as CargoCompanySettingId, s.Title as Magaza, s.Title, s.ApiKey, s.ApiSecret, s.MerchantId,
+    l.ItemId, l.MerchantSku, l.Barcode, l.ProductName, isnull(l.UnitPrice, 0) as UnitPrice, l.Quantity, l.SKU, st.sto_kisa_ismi as StokKisaIsmi, st.sto_yer_kod,
+    isnull((select br_en * br_boy * br_yukseklik / 3000 from LANVEVIK_BIRIMLERI where br_stokkodu = l.MerchantSku and br_birimno = 1), 0) as Desi
+from MarketPlaceOrders o join MarketPlaceOrderLines l on l.MarketPlaceOrderId = o.Id and isnull(l.IsActive, 1) = 1
+left join MarketPlaceSettings s on s.Id = o.MarketPlaceSettingId left join STOKLAR st on st.sto_kod = l.MerchantSku
+where o.IsActive = 1 and o.MarketPlaceSettingId = @itemSettingId and o.CancelDate is null
+    and not exists (select 1 from MarketPlaceOrdersCargoResults r where r.OrderNumber = o.OrderNumber and r.PackageNumber = o.PackageNumber and r.MarketPlaceSettingId = o.MarketPlaceSettingId)
+order by o.OrderDate, o.OrderNumber, l.Id;
+end
+GO
+
+-- The cargo labels printed in the dates, with their order, store, who printed them and whether the order has one line.
+create procedure [dbo].[reelsp_MarketPlaceOrder_323_Cargo](@IlkTarih datetime, @SonTarih datetime)
+as
+begin
+set nocount on;
+select cast(0 as bit) as sec, r.OrderNumber, r.PackageNumber, r.ReferenceId, r.InvoiceId, r.ShipmentId, r.Message, r.BarcodesValue, r.MarketPlaceSettingId,
+    r.MarketPlaceType, s.Title as Magaza, s.Title as Pazaryeri, o.CargoProviderName as Kargo, u.user_adi as Yazdiran, isnull(r.AracTeslim, 0) as AracTeslim,
+    convert(nvarchar(20), r.AracTeslimTarihi, 120) as AracTeslimTarih, r.AracTeslimEdenKullanici, r.AracTeslimAciklamasi, r.Statu,
+    convert(nvarchar(20), r.LastModifiedDate, 120) as StatuGuncellemeSaati, convert(nvarchar(20), r.CreatedDate, 120) as YazdirilmaSaati, o.OrderId,
+    o.DeliveryAddress, o.DeliveryAddressCity, o.DeliveryAddressCounty, o.DeliveryAddressPhoneNumber, o.DeliveryAddressName, o.CustomerName, o.InvoiceFullName,
+    case when (select count(*) from MarketPlaceOrderLines l where l.MarketPlaceOrderId = o.Id) = 1 then 1 else 0 end as TekliSiparis
+from MarketPlaceOrdersCargoResults r left join MarketPlaceOrders o on o.OrderNumber = r.OrderNumber and o.PackageNumber = r.PackageNumber and o.MarketPlaceSettingId = r.MarketPlaceSettingId
+left join MarketPlaceSettings s on s.Id = r.MarketPlaceSettingId left join REEL.dbo.REEL_KULLANICILAR u on u.user_id = r.CreatedBy
+where r.CreatedDate >= @IlkTarih and r.CreatedDate < dateadd(day, 1, @SonTarih)
+order by r.CreatedDate;
+end
+GO
+
+-- The stocks of a package (its code or barcode), what each depot holds and what the quantity of packages takes.
+create procedure [dbo].[reelsp_MarketPlaceOrder_323_PaketList](@Barkod nvarchar(50), @Miktar float)
+as
+begin
+set nocount on;
+select p.pak_kod as PaketKodu, p.pak_ismi as PaketAdi, p.pak_stokkod as Stokkodu, @Barkod as PaketBarkodu, dbo.fn_DepodakiMiktar(p.pak_stokkod, 0, getdate()) as DepodakiMiktar,
+    p.pak_miktar * @Miktar as VerilecekMiktar, 0 as VerilenMiktar
+from STOK_PAKET_TANIMLARI p
+where p.pak_kod = @Barkod or p.pak_kod in (select b.bar_stokkodu from BARKOD_TANIMLARI b where b.bar_kodu = @Barkod)
+order by p.pak_satirno;
+end
+GO
+
+-- The stocks that went out for marketplace orders in the dates (the movements written on an order's number), with a barcode each.
+create procedure [dbo].[reelsp_MarketPlaceOrder_323_CikisYapilanStoklar](@IlkTarih datetime, @SonTarih datetime)
+as
+begin
+set nocount on;
+select h.sth_stok_kod as StokKodu, st.sto_isim as Stok, (select top 1 b.bar_kodu from BARKOD_TANIMLARI b where b.bar_stokkodu = h.sth_stok_kod) as Barkodu,
+    dbo.fn_KategoriIsmi(st.sto_kategori_kodu) as Kategori, dbo.fn_ModelIsmi(st.sto_model_kodu) as Model, sum(h.sth_miktar) as Miktar
+from STOK_HAREKETLERI h left join STOKLAR st on st.sto_kod = h.sth_stok_kod
+where h.sth_tip = 1 and h.sth_tarih >= @IlkTarih and h.sth_tarih < dateadd(day, 1, @SonTarih) and exists (select 1 from MarketPlaceOrders o where o.OrderNumber = h.sth_belge_no)
+group by h.sth_stok_kod, st.sto_isim, st.sto_kategori_kodu, st.sto_model_kodu
+order by h.sth_stok_kod;
+end
+GO
+
+-- The stocks that the open, unprinted orders of each store need, against what the depots hold.
+create procedure [dbo].[reelsp_MarketPlaceOrder_323_CikisYapacakStoklar]
+as
+begin
+set nocount on;
+select s.Title as Firma, l.MerchantSku as StokKodu, st.sto_isim as Stok, dbo.fn_KategoriIsmi(st.sto_kategori_kodu) as Kategori, dbo.fn_ModelIsmi(st.sto_model_kodu) as Model,
+    sum(l.Quantity) as IhtiyacMiktar, dbo.fn_DepodakiMiktar(l.MerchantSku, 0, getdate()) as DepodakiMiktar,
+    dbo.fn_DepodakiMiktar(l.MerchantSku, 0, getdate()) - sum(l.Quantity) as KalanMiktar
+from MarketPlaceOrders o join MarketPlaceOrderLines l on l.MarketPlaceOrderId = o.Id and isnull(l.IsActive, 1) = 1
+left join MarketPlaceSettings s on s.Id = o.MarketPlaceSettingId left join STOKLAR st on st.sto_kod = l.MerchantSku
+where o.IsActive = 1 and o.CancelDate is null
+    and not exists (select 1 from MarketPlaceOrdersCargoResults r where r.OrderNumber = o.OrderNumber and r.PackageNumber = o.PackageNumber and r.MarketPlaceSettingId = o.MarketPlaceSettingId)
+group by s.Title, l.MerchantSku, st.sto_isim, st.sto_kategori_kodu, st.sto_model_kodu
+order by s.Title, l.MerchantSku;
+end
+GO
+
+-- A package's cargo label: the order and its store, its label's barcode, then its lines.
+create procedure [dbo].[reelsp_323_yazdirBarkod](@userid int, @OrderNumber nvarchar(250), @PaketNumber nvarchar(250), @MarketPlaceSettingId int)
+as
+begin
+set nocount on;
+select o.OrderNumber, o.PackageNumber, o.OrderDate, o.CustomerName, o.DeliveryAddressName, o.DeliveryAddress, o.DeliveryAddressCounty, o.DeliveryAddressCity,
+    o.DeliveryAddressPhoneNumber, o.CargoProviderName, o.CargoTrackingNumber, s.Title as Magaza, s.Address as MagazaAdres, r.ReferenceId, r.BarcodesValue, r.KargoDesi
+from MarketPlaceOrders o left join MarketPlaceSettings s on s.Id = o.MarketPlaceSettingId
+left join MarketPlaceOrdersCargoResults r on r.OrderNumber = o.OrderNumber and r.PackageNumber = o.PackageNumber and r.MarketPlaceSettingId = o.MarketPlaceSettingId
+where o.OrderNumber = @OrderNumber and o.PackageNumber = @PaketNumber and o.MarketPlaceSettingId = @MarketPlaceSettingId;
+select l.MerchantSku, l.Barcode, l.ProductName, l.Quantity, l.UnitPrice
+from MarketPlaceOrders o join MarketPlaceOrderLines l on l.MarketPlaceOrderId = o.Id
+where o.OrderNumber = @OrderNumber and o.PackageNumber = @PaketNumber and o.MarketPlaceSettingId = @MarketPlaceSettingId
+order by l.Id;
+end
+GO
+
+-- The lines of one printed package, with its label's reference, to print it again.
+create procedure [dbo].[reelsp_323_CargoBarkodDetay](@userid int, @OrderNumber nvarchar(250), @PaketNumber nvarchar(250), @MarketPlaceSettingId int, @Barkod nvarchar(250))
+as
+begin
+set nocount on;
+select o.Id, o.OrderId, o.OrderNumber, o.PackageNumber, o.OrderDate, o.CargoProviderName, o.CargoTrackingNumber, o.CustomerName, o.DeliveryAddress,
+    o.DeliveryAddressCity, o.DeliveryAddressCounty, o.DeliveryAddressName, o.DeliveryAddressPhoneNumber, o.MarketPlaceType, o.MarketPlaceSettingId,
+    isnull(s.CargoCompanySettingId, 0) as CargoCompanySettingId, s.Title as Magaza, l.MerchantSku, l.Barcode, l.ProductName, l.Quantity, st.sto_kisa_ismi as StokKisaIsmi, st.sto_yer_kod
+from MarketPlaceOrders o join MarketPlaceOrderLines l on l.MarketPlaceOrderId = o.Id left join MarketPlaceSettings s on s.Id = o.MarketPlaceSettingId
+left join STOKLAR st on st.sto_kod = l.MerchantSku
+where o.OrderNumber = @OrderNumber and o.PackageNumber = @PaketNumber and o.MarketPlaceSettingId = @MarketPlaceSettingId
+    and (isnull(@Barkod, '') = '' or exists (select 1 from MarketPlaceOrdersCargoResults r where r.OrderNumber = o.OrderNumber and r.PackageNumber = o.PackageNumber and r.ReferenceId = @Barkod))
+order by l.Id;
+end
+GO
+
+-- What a depot (0 for all) holds on the date of a barcode's stock, or, for a package, of the package's stock that runs out first.
+create function [dbo].[reelfn_323_DepodakiMiktar](@Barkod nvarchar(50), @Paket nvarchar(50), @Paketmi bit, @Depo int, @Tarih datetime)
+returns float
+as
+begin
+if @Paketmi = 1
+    return (select min(dbo.fn_DepodakiMiktar(p.pak_stokkod, @Depo, @Tarih) / p.pak_miktar) from STOK_PAKET_TANIMLARI p where p.pak_kod = @Paket and p.pak_miktar > 0);
+return dbo.fn_DepodakiMiktar((select top 1 b.bar_stokkodu from BARKOD_TANIMLARI b where b.bar_kodu = @Barkod), @Depo, @Tarih);
+end
+GO
+
+-- The desi of a quantity of a stock: its first unit's width, length and height over 3000, times the quantity.
+create function [dbo].[reelfn_323_Desi](@OrderNumber nvarchar(250), @PackageNumber nvarchar(250), @CargoTrackingNumber nvarchar(250), @Stok nvarchar(50), @Miktar float, @Barkod nvarchar(50))
+returns float
+as
+begin
+return isnull((select br_en * br_boy * br_yukseklik / 3000 from LANVEVIK_BIRIMLERI where br_stokkodu = @Stok and br_birimno = 1), 0) * @Miktar;
+end
+GO
+
+-- A PTT cargo number for a package: the one it was given, else the first free one of its store's cargo company, which is
+-- then given to it.
+create procedure [dbo].[reelsp_323_PttBarkodVer](@OrderNumber nvarchar(250), @PackageNumber nvarchar(250), @CargoTrackingNumber nvarchar(250), @MarketPlaceSettingId int)
+as
+begin
+set nocount on;
+declare @orderId int = (select top 1 Id from MarketPlaceOrders where OrderNumber = @OrderNumber and PackageNumber = @PackageNumber and MarketPlaceSettingId = @MarketPlaceSettingId);
+declare @Barkod nvarchar(250) = (select top 1 CargoTrackingNumber from MarketPlaceOrderCargoPackets where MarketPlaceOrderId = @orderId);
+if @Barkod is null
+begin
+    declare @paketId int = (select top 1 p.Id from MarketPlaceOrderCargoPackets p where isnull(p.MarketPlaceOrderId, 0) = 0 and isnull(p.IsActive, 1) = 1
+        and p.CargoCompanySettingsId = (select CargoCompanySettingId from MarketPlaceSettings where Id = @MarketPlaceSettingId) order by p.Id);
+    update MarketPlaceOrderCargoPackets set MarketPlaceOrderId = @orderId, LastModifiedDate = getdate() where Id = @paketId;
+    set @Barkod = (select CargoTrackingNumber from MarketPlaceOrderCargoPackets where Id = @paketId);
+end
+select isnull(@Barkod, '') as Barkod;
+end
+GO
+
+-- Whether a package's label (or its cargo number's) was printed before.
+create procedure [dbo].[reelsp_323_yazdirKontolBarkod](@userid int, @CargoNumber nvarchar(250), @OrderNumber nvarchar(250), @PaketNumber nvarchar(250), @MarketPlaceSettingId int)
+as
+begin
+set nocount on;
+select case when exists (select 1 from MarketPlaceOrdersCargoResults r where (r.OrderNumber = @OrderNumber and r.PackageNumber = @PaketNumber and r.MarketPlaceSettingId = @MarketPlaceSettingId)
+    or (isnull(@CargoNumber, '') <> '' and r.ReferenceId = @CargoNumber)) then 1 else 0 end as Sonuc;
+end
+GO
+
+-- A stock's product label, a row per copy: its code, name and barcode.
+create procedure [dbo].[reelsp_323_UrunYazdir](@userid int, @Stok nvarchar(50), @Miktar int)
+as
+begin
+set nocount on;
+declare @i int = 0;
+declare @t table (StokKodu nvarchar(50), StokIsmi nvarchar(250), Barkod nvarchar(50));
+while @i < @Miktar
+begin
+    insert into @t select st.sto_kod, st.sto_isim, (select top 1 b.bar_kodu from BARKOD_TANIMLARI b where b.bar_stokkodu = st.sto_kod) from STOKLAR st where st.sto_kod = @Stok;
+    set @i = @i + 1;
+end
+select StokKodu, StokIsmi, Barkod from @t;
+end
+GO
