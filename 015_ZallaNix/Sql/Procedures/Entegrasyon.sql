@@ -205,3 +205,391 @@ end
 select StokKodu, StokIsmi, Barkod from @t;
 end
 GO
+
+-- The open, unprinted order lines of the dates as reelsp_MarketPlaceOrder_323 lists them, those whose order number, customer or stock holds the search text.
+create procedure [dbo].[reelsp_MarketPlaceOrder_414](@IlkTarih datetime, @SonTarih datetime, @UserId int = 0, @Arama nvarchar(250) = '')
+as
+begin
+set nocount on;
+select o.Id, o.OrderId, o.OrderNumber, o.PackageNumber, o.OrderDate, o.OrderCreatedDate, o.AgreedDeliveryDate, o.CargoProviderName, o.CargoTrackingNumber,
+    o.CurrencyCode, o.CustomerEmail, o.CustomerId, o.CustomerName, o.DeliveryAddress, o.DeliveryAddressCity, o.DeliveryAddressCountry, o.DeliveryAddressCounty,
+    o.DeliveryAddressDistrict, o.DeliveryAddressEmail, o.DeliveryAddressId, o.DeliveryAddressName, o.DeliveryAddressPhoneNumber, o.DeliveryAddressPostalCode,
+    o.InvoiceAddress, o.InvoiceAddressId, o.InvoiceCity, o.InvoiceCountry, o.InvoiceCounty, o.InvoiceDistrict, o.InvoiceEmail, o.InvoiceFullName,
+    o.InvoicePhoneNumber, o.InvoicePostalCode, o.MarketPlaceType, o.MarketPlaceSettingId, isnull(o.MicroExport, 0) as MicroExport, o.Statu,
+    isnull(s.CargoCompanySettingId, 0) as CargoCompanySettingId, s.Title as Magaza, s.Title, s.ApiKey, s.ApiSecret, s.MerchantId, l.ItemId, l.MerchantSku, l.Barcode,
+    isnull(l.Discount, 0) as Discount, isnull(l.MarketPlaceDiscount, 0) as MarketPlaceDiscount, l.ProductCode, l.ProductName, isnull(l.UnitPrice, 0) as UnitPrice,
+    l.ProductColor, l.SKU, isnull(l.VatRate, 0) as VatRate, l.Quantity, l.ProductSize, st.sto_kisa_ismi as StokKisaIsmi, st.sto_yer_kod,
+    case when exists (select 1 from STOK_PAKET_TANIMLARI p where p.pak_kod = l.MerchantSku) then 1 else 0 end as Paket, 0 as Bölme, 0 as Bölünmez,
+    isnull((select br_en * br_boy * br_yukseklik / 3000 from LANVEVIK_BIRIMLERI where br_stokkodu = l.MerchantSku and br_birimno = 1), 0) as Desi
+from MarketPlaceOrders o join MarketPlaceOrderLines l on l.MarketPlaceOrderId = o.Id and isnull(l.IsActive, 1) = 1
+left join MarketPlaceSettings s on s.Id = o.MarketPlaceSettingId left join STOKLAR st on st.sto_kod = l.MerchantSku
+where o.IsActive = 1 and o.OrderDate >= @IlkTarih and o.OrderDate < dateadd(day, 1, @SonTarih) and o.CancelDate is null
+    and not exists (select 1 from MarketPlaceOrdersCargoResults r where r.OrderNumber = o.OrderNumber and r.PackageNumber = o.PackageNumber and r.MarketPlaceSettingId = o.MarketPlaceSettingId)
+    and (isnull(@Arama, '') = '' or o.OrderNumber like concat('%', @Arama, '%') or o.CustomerName like concat('%', @Arama, '%') or l.MerchantSku like concat('%', @Arama, '%'))
+order by o.OrderDate, o.OrderNumber, l.Id;
+end
+GO
+
+-- The open, unprinted order lines of the dates as reelsp_MarketPlaceOrder_323 lists them, those whose order number, customer or stock holds the search text.
+create procedure [dbo].[reelsp_MarketPlaceOrder_456](@IlkTarih datetime, @SonTarih datetime, @UserId int = 0, @Arama nvarchar(250) = '')
+as
+begin
+set nocount on;
+select o.Id, o.OrderId, o.OrderNumber, o.PackageNumber, o.OrderDate, o.OrderCreatedDate, o.AgreedDeliveryDate, o.CargoProviderName, o.CargoTrackingNumber,
+    o.CurrencyCode, o.CustomerEmail, o.CustomerId, o.CustomerName, o.DeliveryAddress, o.DeliveryAddressCity, o.DeliveryAddressCountry, o.DeliveryAddressCounty,
+    o.DeliveryAddressDistrict, o.DeliveryAddressEmail, o.DeliveryAddressId, o.DeliveryAddressName, o.DeliveryAddressPhoneNumber, o.DeliveryAddressPostalCode,
+    o.InvoiceAddress, o.InvoiceAddressId, o.InvoiceCity, o.InvoiceCountry, o.InvoiceCounty, o.InvoiceDistrict, o.InvoiceEmail, o.InvoiceFullName,
+    o.InvoicePhoneNumber, o.InvoicePostalCode, o.MarketPlaceType, o.MarketPlaceSettingId, isnull(o.MicroExport, 0) as MicroExport, o.Statu,
+    isnull(s.CargoCompanySettingId, 0) as CargoCompanySettingId, s.Title as Magaza, s.Title, s.ApiKey, s.ApiSecret, s.MerchantId, l.ItemId, l.MerchantSku, l.Barcode,
+    isnull(l.Discount, 0) as Discount, isnull(l.MarketPlaceDiscount, 0) as MarketPlaceDiscount, l.ProductCode, l.ProductName, isnull(l.UnitPrice, 0) as UnitPrice,
+    l.ProductColor, l.SKU, isnull(l.VatRate, 0) as VatRate, l.Quantity, l.ProductSize, st.sto_kisa_ismi as StokKisaIsmi, st.sto_yer_kod,
+    case when exists (select 1 from STOK_PAKET_TANIMLARI p where p.pak_kod = l.MerchantSku) then 1 else 0 end as Paket, 0 as Bölme, 0 as Bölünmez,
+    isnull((select br_en * br_boy * br_yukseklik / 3000 from LANVEVIK_BIRIMLERI where br_stokkodu = l.MerchantSku and br_birimno = 1), 0) as Desi
+from MarketPlaceOrders o join MarketPlaceOrderLines l on l.MarketPlaceOrderId = o.Id and isnull(l.IsActive, 1) = 1
+left join MarketPlaceSettings s on s.Id = o.MarketPlaceSettingId left join STOKLAR st on st.sto_kod = l.MerchantSku
+where o.IsActive = 1 and o.OrderDate >= @IlkTarih and o.OrderDate < dateadd(day, 1, @SonTarih) and o.CancelDate is null
+    and not exists (select 1 from MarketPlaceOrdersCargoResults r where r.OrderNumber = o.OrderNumber and r.PackageNumber = o.PackageNumber and r.MarketPlaceSettingId = o.MarketPlaceSettingId)
+    and (isnull(@Arama, '') = '' or o.OrderNumber like concat('%', @Arama, '%') or o.CustomerName like concat('%', @Arama, '%') or l.MerchantSku like concat('%', @Arama, '%'))
+order by o.OrderDate, o.OrderNumber, l.Id;
+end
+GO
+
+-- The open, unprinted order lines of the dates as reelsp_MarketPlaceOrder_323 lists them; with @Termin, only those due by today.
+create procedure [dbo].[reelsp_MarketPlaceOrder_460](@IlkTarih datetime, @SonTarih datetime, @UserId int = 0, @Termin bit = 0)
+as
+begin
+set nocount on;
+select o.Id, o.OrderId, o.OrderNumber, o.PackageNumber, o.OrderDate, o.OrderCreatedDate, o.AgreedDeliveryDate, o.CargoProviderName, o.CargoTrackingNumber,
+    o.CurrencyCode, o.CustomerEmail, o.CustomerId, o.CustomerName, o.DeliveryAddress, o.DeliveryAddressCity, o.DeliveryAddressCountry, o.DeliveryAddressCounty,
+    o.DeliveryAddressDistrict, o.DeliveryAddressEmail, o.DeliveryAddressId, o.DeliveryAddressName, o.DeliveryAddressPhoneNumber, o.DeliveryAddressPostalCode,
+    o.InvoiceAddress, o.InvoiceAddressId, o.InvoiceCity, o.InvoiceCountry, o.InvoiceCounty, o.InvoiceDistrict, o.InvoiceEmail, o.InvoiceFullName,
+    o.InvoicePhoneNumber, o.InvoicePostalCode, o.MarketPlaceType, o.MarketPlaceSettingId, isnull(o.MicroExport, 0) as MicroExport, o.Statu,
+    isnull(s.CargoCompanySettingId, 0) as CargoCompanySettingId, s.Title as Magaza, s.Title, s.ApiKey, s.ApiSecret, s.MerchantId, l.ItemId, l.MerchantSku, l.Barcode,
+    isnull(l.Discount, 0) as Discount, isnull(l.MarketPlaceDiscount, 0) as MarketPlaceDiscount, l.ProductCode, l.ProductName, isnull(l.UnitPrice, 0) as UnitPrice,
+    l.ProductColor, l.SKU, isnull(l.VatRate, 0) as VatRate, l.Quantity, l.ProductSize, st.sto_kisa_ismi as StokKisaIsmi, st.sto_yer_kod,
+    case when exists (select 1 from STOK_PAKET_TANIMLARI p where p.pak_kod = l.MerchantSku) then 1 else 0 end as Paket, 0 as Bölme, 0 as Bölünmez,
+    isnull((select br_en * br_boy * br_yukseklik / 3000 from LANVEVIK_BIRIMLERI where br_stokkodu = l.MerchantSku and br_birimno = 1), 0) as Desi
+from MarketPlaceOrders o join MarketPlaceOrderLines l on l.MarketPlaceOrderId = o.Id and isnull(l.IsActive, 1) = 1
+left join MarketPlaceSettings s on s.Id = o.MarketPlaceSettingId left join STOKLAR st on st.sto_kod = l.MerchantSku
+where o.IsActive = 1 and o.OrderDate >= @IlkTarih and o.OrderDate < dateadd(day, 1, @SonTarih) and o.CancelDate is null
+    and not exists (select 1 from MarketPlaceOrdersCargoResults r where r.OrderNumber = o.OrderNumber and r.PackageNumber = o.PackageNumber and r.MarketPlaceSettingId = o.MarketPlaceSettingId)
+    and (isnull(@Termin, 0) = 0 or o.AgreedDeliveryDate < dateadd(day, 1, cast(getdate() as date)))
+order by o.OrderDate, o.OrderNumber, l.Id;
+end
+GO
+
+-- Every order line of the dates, printed or not, for the order analysis.
+create procedure [dbo].[reelsp_MarketPlaceOrder_442](@IlkTarih datetime, @SonTarih datetime)
+as
+begin
+set nocount on;
+select o.Id, o.OrderId, o.OrderNumber, o.PackageNumber, o.OrderDate, o.OrderCreatedDate, o.AgreedDeliveryDate, o.CargoProviderName, o.CargoTrackingNumber,
+    o.CurrencyCode, o.CustomerEmail, o.CustomerId, o.CustomerName, o.DeliveryAddress, o.DeliveryAddressCity, o.DeliveryAddressCountry, o.DeliveryAddressCounty,
+    o.DeliveryAddressDistrict, o.DeliveryAddressEmail, o.DeliveryAddressId, o.DeliveryAddressName, o.DeliveryAddressPhoneNumber, o.DeliveryAddressPostalCode,
+    o.InvoiceAddress, o.InvoiceAddressId, o.InvoiceCity, o.InvoiceCountry, o.InvoiceCounty, o.InvoiceDistrict, o.InvoiceEmail, o.InvoiceFullName,
+    o.InvoicePhoneNumber, o.InvoicePostalCode, o.MarketPlaceType, o.MarketPlaceSettingId, isnull(o.MicroExport, 0) as MicroExport, o.Statu,
+    isnull(s.CargoCompanySettingId, 0) as CargoCompanySettingId, s.Title as Magaza, s.Title, s.ApiKey, s.ApiSecret, s.MerchantId, l.ItemId, l.MerchantSku, l.Barcode,
+    isnull(l.Discount, 0) as Discount, isnull(l.MarketPlaceDiscount, 0) as MarketPlaceDiscount, l.ProductCode, l.ProductName, isnull(l.UnitPrice, 0) as UnitPrice,
+    l.ProductColor, l.SKU, isnull(l.VatRate, 0) as VatRate, l.Quantity, l.ProductSize, st.sto_kisa_ismi as StokKisaIsmi, st.sto_yer_kod,
+    case when exists (select 1 from STOK_PAKET_TANIMLARI p where p.pak_kod = l.MerchantSku) then 1 else 0 end as Paket, 0 as Bölme, 0 as Bölünmez,
+    isnull((select br_en * br_boy * br_yukseklik / 3000 from LANVEVIK_BIRIMLERI where br_stokkodu = l.MerchantSku and br_birimno = 1), 0) as Desi
+from MarketPlaceOrders o join MarketPlaceOrderLines l on l.MarketPlaceOrderId = o.Id and isnull(l.IsActive, 1) = 1
+left join MarketPlaceSettings s on s.Id = o.MarketPlaceSettingId left join STOKLAR st on st.sto_kod = l.MerchantSku
+where o.IsActive = 1 and o.OrderDate >= @IlkTarih and o.OrderDate < dateadd(day, 1, @SonTarih) and o.CancelDate is null
+order by o.OrderDate, o.OrderNumber, l.Id;
+end
+GO
+
+-- One store's open, unprinted order lines to split, as reelsp_MarketPlaceOrder_323_Bolme.
+create procedure [dbo].[reelsp_MarketPlaceOrder_414_Bolme](@itemSettingId int)
+as
+begin
+set nocount on;
+exec reelsp_MarketPlaceOrder_323_Bolme @itemSettingId;
+end
+GO
+
+-- The cargo labels printed in the dates, as reelsp_MarketPlaceOrder_323_Cargo.
+create procedure [dbo].[reelsp_MarketPlaceOrder_414_Cargo](@IlkTarih datetime, @SonTarih datetime)
+as
+begin
+set nocount on;
+exec reelsp_MarketPlaceOrder_323_Cargo @IlkTarih, @SonTarih;
+end
+GO
+
+-- Every cargo label printed, as reelsp_MarketPlaceOrder_323_Cargo.
+create procedure [dbo].[reelsp_MarketPlaceOrder_414_CargoBarcona]
+as
+begin
+set nocount on;
+exec reelsp_MarketPlaceOrder_323_Cargo '1900-01-01', '2999-12-31';
+end
+GO
+
+-- A package's stocks, as reelsp_MarketPlaceOrder_323_PaketList.
+create procedure [dbo].[reelsp_MarketPlaceOrder_414_PaketList](@Barkod nvarchar(50), @Miktar float)
+as
+begin
+set nocount on;
+exec reelsp_MarketPlaceOrder_323_PaketList @Barkod, @Miktar;
+end
+GO
+
+-- The stocks gone out for orders in the dates, as reelsp_MarketPlaceOrder_323_CikisYapilanStoklar.
+create procedure [dbo].[reelsp_MarketPlaceOrder_414_CikisYapilanStoklar](@IlkTarih datetime, @SonTarih datetime)
+as
+begin
+set nocount on;
+exec reelsp_MarketPlaceOrder_323_CikisYapilanStoklar @IlkTarih, @SonTarih;
+end
+GO
+
+-- The stocks the open orders need, as reelsp_MarketPlaceOrder_323_CikisYapacakStoklar.
+create procedure [dbo].[reelsp_MarketPlaceOrder_414_CikisYapacakStoklar]
+as
+begin
+set nocount on;
+exec reelsp_MarketPlaceOrder_323_CikisYapacakStoklar;
+end
+GO
+
+-- A package line picked with a barcode, as reelsp_MarketPlaceOrder_323_StokHareketIsle.
+create procedure [dbo].[reelsp_MarketPlaceOrder_414_StokHareketIsle](@Paket nvarchar(100), @Stok nvarchar(25), @Miktar float, @Barkod nvarchar(50), @Cargo nvarchar(100), @Order nvarchar(100), @PaketNumber nvarchar(100), @EvrakSeri nvarchar(20), @UserId int)
+as
+begin
+set nocount on;
+exec reelsp_MarketPlaceOrder_323_StokHareketIsle @Paket, @Stok, @Miktar, @Barkod, @Cargo, @Order, @PaketNumber, @EvrakSeri, @UserId;
+end
+GO
+
+-- A package's cargo label, as reelsp_323_yazdirBarkod.
+create procedure [dbo].[reelsp_414_yazdirBarkod](@userid int, @OrderNumber nvarchar(250), @PaketNumber nvarchar(250), @MarketPlaceSettingId int)
+as
+begin
+set nocount on;
+exec reelsp_323_yazdirBarkod @userid, @OrderNumber, @PaketNumber, @MarketPlaceSettingId;
+end
+GO
+
+-- A printed package's lines, as reelsp_323_CargoBarkodDetay.
+create procedure [dbo].[reelsp_414_CargoBarkodDetay](@userid int, @OrderNumber nvarchar(250), @PaketNumber nvarchar(250), @MarketPlaceSettingId int, @Barkod nvarchar(250))
+as
+begin
+set nocount on;
+exec reelsp_323_CargoBarkodDetay @userid, @OrderNumber, @PaketNumber, @MarketPlaceSettingId, @Barkod;
+end
+GO
+
+-- A package's PTT cargo number, as reelsp_323_PttBarkodVer.
+create procedure [dbo].[reelsp_414_PttBarkodVer](@OrderNumber nvarchar(250), @PackageNumber nvarchar(250), @CargoTrackingNumber nvarchar(250), @MarketPlaceSettingId int)
+as
+begin
+set nocount on;
+exec reelsp_323_PttBarkodVer @OrderNumber, @PackageNumber, @CargoTrackingNumber, @MarketPlaceSettingId;
+end
+GO
+
+-- Whether a package's label was printed before, as reelsp_323_yazdirKontolBarkod.
+create procedure [dbo].[reelsp_414_yazdirKontolBarkod](@userid int, @CargoNumber nvarchar(250), @OrderNumber nvarchar(250), @PaketNumber nvarchar(250), @MarketPlaceSettingId int)
+as
+begin
+set nocount on;
+exec reelsp_323_yazdirKontolBarkod @userid, @CargoNumber, @OrderNumber, @PaketNumber, @MarketPlaceSettingId;
+end
+GO
+
+-- A stock's product labels, as reelsp_323_UrunYazdir.
+create procedure [dbo].[reelsp_414_UrunYazdir](@userid int, @Stok nvarchar(50), @Miktar int)
+as
+begin
+set nocount on;
+exec reelsp_323_UrunYazdir @userid, @Stok, @Miktar;
+end
+GO
+
+-- A package's label: the order's label, then the package's stocks (reelsp_323_yazdirBarkod, reelsp_MarketPlaceOrder_323_PaketList).
+create procedure [dbo].[reelsp_414_yazdirPaket](@userid int, @OrderNumber nvarchar(250), @PaketNumber nvarchar(250), @MarketPlaceSettingId int, @Barkod nvarchar(50), @Paket nvarchar(50))
+as
+begin
+set nocount on;
+exec reelsp_323_yazdirBarkod @userid, @OrderNumber, @PaketNumber, @MarketPlaceSettingId;
+exec reelsp_MarketPlaceOrder_323_PaketList @Paket, 1;
+end
+GO
+
+-- What a depot holds of a barcode's stock or a package, as reelfn_323_DepodakiMiktar.
+create function [dbo].[reelfn_414_DepodakiMiktar](@Barkod nvarchar(50), @Paket nvarchar(50), @Paketmi bit, @Depo int, @Tarih datetime)
+returns float
+as
+begin
+return dbo.reelfn_323_DepodakiMiktar(@Barkod, @Paket, @Paketmi, @Depo, @Tarih);
+end
+GO
+
+-- The desi of a quantity of a stock, as reelfn_323_Desi.
+create function [dbo].[reelfn_414_Desi](@OrderNumber nvarchar(250), @PackageNumber nvarchar(250), @CargoTrackingNumber nvarchar(250), @Stok nvarchar(50), @Miktar float, @Barkod nvarchar(50))
+returns float
+as
+begin
+return dbo.reelfn_323_Desi(@OrderNumber, @PackageNumber, @CargoTrackingNumber, @Stok, @Miktar, @Barkod);
+end
+GO
+
+-- One store's open, unprinted order lines to split, as reelsp_MarketPlaceOrder_323_Bolme.
+create procedure [dbo].[reelsp_MarketPlaceOrder_456_Bolme](@itemSettingId int)
+as
+begin
+set nocount on;
+exec reelsp_MarketPlaceOrder_323_Bolme @itemSettingId;
+end
+GO
+
+-- The cargo labels printed in the dates, as reelsp_MarketPlaceOrder_323_Cargo.
+create procedure [dbo].[reelsp_MarketPlaceOrder_456_Cargo](@IlkTarih datetime, @SonTarih datetime)
+as
+begin
+set nocount on;
+exec reelsp_MarketPlaceOrder_323_Cargo @IlkTarih, @SonTarih;
+end
+GO
+
+-- Every cargo label printed, as reelsp_MarketPlaceOrder_323_Cargo.
+create procedure [dbo].[reelsp_MarketPlaceOrder_456_CargoBarcona]
+as
+begin
+set nocount on;
+exec reelsp_MarketPlaceOrder_323_Cargo '1900-01-01', '2999-12-31';
+end
+GO
+
+-- A package's stocks, as reelsp_MarketPlaceOrder_323_PaketList.
+create procedure [dbo].[reelsp_MarketPlaceOrder_456_PaketList](@Barkod nvarchar(50), @Miktar float)
+as
+begin
+set nocount on;
+exec reelsp_MarketPlaceOrder_323_PaketList @Barkod, @Miktar;
+end
+GO
+
+-- The stocks gone out for orders in the dates, as reelsp_MarketPlaceOrder_323_CikisYapilanStoklar.
+create procedure [dbo].[reelsp_MarketPlaceOrder_456_CikisYapilanStoklar](@IlkTarih datetime, @SonTarih datetime)
+as
+begin
+set nocount on;
+exec reelsp_MarketPlaceOrder_323_CikisYapilanStoklar @IlkTarih, @SonTarih;
+end
+GO
+
+-- The stocks the open orders need, as reelsp_MarketPlaceOrder_323_CikisYapacakStoklar.
+create procedure [dbo].[reelsp_MarketPlaceOrder_456_CikisYapacakStoklar]
+as
+begin
+set nocount on;
+exec reelsp_MarketPlaceOrder_323_CikisYapacakStoklar;
+end
+GO
+
+-- A package line picked with a barcode, as reelsp_MarketPlaceOrder_323_StokHareketIsle.
+create procedure [dbo].[reelsp_MarketPlaceOrder_456_StokHareketIsle](@Paket nvarchar(100), @Stok nvarchar(25), @Miktar float, @Barkod nvarchar(50), @Cargo nvarchar(100), @Order nvarchar(100), @PaketNumber nvarchar(100), @EvrakSeri nvarchar(20), @UserId int)
+as
+begin
+set nocount on;
+exec reelsp_MarketPlaceOrder_323_StokHareketIsle @Paket, @Stok, @Miktar, @Barkod, @Cargo, @Order, @PaketNumber, @EvrakSeri, @UserId;
+end
+GO
+
+-- A package's cargo label, as reelsp_323_yazdirBarkod.
+create procedure [dbo].[reelsp_456_yazdirBarkod](@userid int, @OrderNumber nvarchar(250), @PaketNumber nvarchar(250), @MarketPlaceSettingId int)
+as
+begin
+set nocount on;
+exec reelsp_323_yazdirBarkod @userid, @OrderNumber, @PaketNumber, @MarketPlaceSettingId;
+end
+GO
+
+-- A printed package's lines, as reelsp_323_CargoBarkodDetay.
+create procedure [dbo].[reelsp_456_CargoBarkodDetay](@userid int, @OrderNumber nvarchar(250), @PaketNumber nvarchar(250), @MarketPlaceSettingId int, @Barkod nvarchar(250))
+as
+begin
+set nocount on;
+exec reelsp_323_CargoBarkodDetay @userid, @OrderNumber, @PaketNumber, @MarketPlaceSettingId, @Barkod;
+end
+GO
+
+-- A package's PTT cargo number, as reelsp_323_PttBarkodVer.
+create procedure [dbo].[reelsp_456_PttBarkodVer](@OrderNumber nvarchar(250), @PackageNumber nvarchar(250), @CargoTrackingNumber nvarchar(250), @MarketPlaceSettingId int)
+as
+begin
+set nocount on;
+exec reelsp_323_PttBarkodVer @OrderNumber, @PackageNumber, @CargoTrackingNumber, @MarketPlaceSettingId;
+end
+GO
+
+-- Whether a package's label was printed before, as reelsp_323_yazdirKontolBarkod.
+create procedure [dbo].[reelsp_456_yazdirKontolBarkod](@userid int, @CargoNumber nvarchar(250), @OrderNumber nvarchar(250), @PaketNumber nvarchar(250), @MarketPlaceSettingId int)
+as
+begin
+set nocount on;
+exec reelsp_323_yazdirKontolBarkod @userid, @CargoNumber, @OrderNumber, @PaketNumber, @MarketPlaceSettingId;
+end
+GO
+
+-- A stock's product labels, as reelsp_323_UrunYazdir.
+create procedure [dbo].[reelsp_456_UrunYazdir](@userid int, @Stok nvarchar(50), @Miktar int)
+as
+begin
+set nocount on;
+exec reelsp_323_UrunYazdir @userid, @Stok, @Miktar;
+end
+GO
+
+-- A package's label: the order's label, then the package's stocks (reelsp_323_yazdirBarkod, reelsp_MarketPlaceOrder_323_PaketList).
+create procedure [dbo].[reelsp_456_yazdirPaket](@userid int, @OrderNumber nvarchar(250), @PaketNumber nvarchar(250), @MarketPlaceSettingId int, @Barkod nvarchar(50), @Paket nvarchar(50))
+as
+begin
+set nocount on;
+exec reelsp_323_yazdirBarkod @userid, @OrderNumber, @PaketNumber, @MarketPlaceSettingId;
+exec reelsp_MarketPlaceOrder_323_PaketList @Paket, 1;
+end
+GO
+
+-- What a depot holds of a barcode's stock or a package, as reelfn_323_DepodakiMiktar.
+create function [dbo].[reelfn_456_DepodakiMiktar](@Barkod nvarchar(50), @Paket nvarchar(50), @Paketmi bit, @Depo int, @Tarih datetime)
+returns float
+as
+begin
+return dbo.reelfn_323_DepodakiMiktar(@Barkod, @Paket, @Paketmi, @Depo, @Tarih);
+end
+GO
+
+-- The desi of a quantity of a stock, as reelfn_323_Desi.
+create function [dbo].[reelfn_456_Desi](@OrderNumber nvarchar(250), @PackageNumber nvarchar(250), @CargoTrackingNumber nvarchar(250), @Stok nvarchar(50), @Miktar float, @Barkod nvarchar(50))
+returns float
+as
+begin
+return dbo.reelfn_323_Desi(@OrderNumber, @PackageNumber, @CargoTrackingNumber, @Stok, @Miktar, @Barkod);
+end
+GO
+
+-- A cargo number's label and its state, by the cargo's reference or tracking number.
+create procedure [dbo].[reelsp_456_KargoHareketDetay](@userid int, @CargoNumber nvarchar(250), @CargoTracking nvarchar(250))
+as
+begin
+set nocount on;
+select r.OrderNumber, r.PackageNumber, r.ReferenceId, r.ShipmentId, r.KargoDesi, r.Statu, r.Message, r.AracTeslim, r.AracTeslimTarihi, r.AracTeslimEdenKullanici, r.CreatedDate
+from MarketPlaceOrdersCargoResults r where r.ReferenceId = @CargoNumber or r.ReferenceId = @CargoTracking or r.ShipmentId = @CargoTracking
+order by r.CreatedDate;
+end
+GO
+
+-- A cargo number's label and its state, by the cargo's reference or tracking number.
+create procedure [dbo].[reelsp_460_KargoHareketDetay](@userid int, @CargoNumber nvarchar(250), @CargoTracking nvarchar(250))
+as
+begin
+set nocount on;
+select r.OrderNumber, r.PackageNumber, r.ReferenceId, r.ShipmentId, r.KargoDesi, r.Statu, r.Message, r.AracTeslim, r.AracTeslimTarihi, r.AracTeslimEdenKullanici, r.CreatedDate
+from MarketPlaceOrdersCargoResults r where r.ReferenceId = @CargoNumber or r.ReferenceId = @CargoTracking or r.ShipmentId = @CargoTracking
+order by r.CreatedDate;
+end
+GO
