@@ -593,3 +593,26 @@ from MarketPlaceOrdersCargoResults r where r.ReferenceId = @CargoNumber or r.Ref
 order by r.CreatedDate;
 end
 GO
+
+-- How many other packages an order was split into.
+create function [dbo].[reelfn_323_BolmeKontrol](@OrderNumber nvarchar(250), @PackageNumber nvarchar(250))
+returns int
+as
+begin
+return (select count(*) from MarketPlaceOrders where OrderNumber = @OrderNumber and PackageNumber <> @PackageNumber);
+end
+GO
+
+-- An order's print: the order with its store, then its lines.
+create procedure [dbo].[reelsp_MarketPlaceOrderPrint](@MarketPlaceOrderId int)
+as
+begin
+set nocount on;
+select o.Id, o.OrderNumber, o.PackageNumber, o.OrderDate, o.CustomerName, o.InvoiceFullName, o.InvoiceAddress, o.InvoiceCity, o.InvoiceCounty, o.DeliveryAddressName,
+    o.DeliveryAddress, o.DeliveryAddressCity, o.DeliveryAddressCounty, o.DeliveryAddressPhoneNumber, o.CargoProviderName, o.CargoTrackingNumber, o.TotalPrice,
+    o.TotalVatPrice, o.TotalDiscount, o.CurrencyCode, s.Title as Magaza
+from MarketPlaceOrders o left join MarketPlaceSettings s on s.Id = o.MarketPlaceSettingId where o.Id = @MarketPlaceOrderId;
+select l.MerchantSku, l.Barcode, l.ProductName, l.Quantity, l.UnitPrice, l.Discount, l.VatRate, l.VatPrice, l.TotalPrice
+from MarketPlaceOrderLines l where l.MarketPlaceOrderId = @MarketPlaceOrderId order by l.Id;
+end
+GO
