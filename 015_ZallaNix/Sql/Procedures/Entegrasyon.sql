@@ -616,3 +616,30 @@ select l.MerchantSku, l.Barcode, l.ProductName, l.Quantity, l.UnitPrice, l.Disco
 from MarketPlaceOrderLines l where l.MarketPlaceOrderId = @MarketPlaceOrderId order by l.Id;
 end
 GO
+
+-- The promotion campaigns, the active ones for @Statu 1, the most urgent first.
+create procedure [dbo].[reelsp_466_GetAll](@Statu tinyint = 0)
+as
+begin
+set nocount on;
+select Id, Code, Name, Marketplace, StartDate, EndDate, isnull(Priority, 0) as Priority, isnull(IsActive, 0) as IsActive
+from PromotionCampaigns where isnull(@Statu, 0) <> 1 or IsActive = 1 order by Priority, StartDate;
+end
+GO
+
+-- A promotion campaign, its excluded stocks (with their name, barcode and category) and its gift stocks with their quotas.
+create procedure [dbo].[reelsp_466_GetById](@Id int)
+as
+begin
+set nocount on;
+select Id, Code, Name, Description, Marketplace, StartDate, EndDate, isnull(ExcludedProductBehavior, 0) as ExcludedProductBehavior,
+    isnull(RewardSelectionType, 0) as RewardSelectionType, isnull(Priority, 0) as Priority, isnull(IsCombinable, 0) as IsCombinable, isnull(IsActive, 0) as IsActive
+from PromotionCampaigns where Id = @Id;
+select x.Id, x.StockCode, st.sto_isim as StockName, (select top 1 b.bar_kodu from BARKOD_TANIMLARI b where b.bar_stokkodu = x.StockCode) as Barcode,
+    dbo.fn_KategoriIsmi(st.sto_kategori_kodu) as CategoryName, isnull(x.IsActive, 0) as IsActive
+from PromotionExcludedProducts x left join STOKLAR st on st.sto_kod = x.StockCode where x.CampaignId = @Id order by x.Id;
+select r.Id, r.StockCode, st.sto_isim as StockName, isnull(r.GiftQuantityPerOrder, 0) as GiftQuantityPerOrder, isnull(r.Priority, 0) as Priority,
+    isnull(q.TotalQuantity, 0) as TotalQuantity, isnull(q.UsedQuantity, 0) as UsedQuantity, isnull(q.ReservedQuantity, 0) as ReservedQuantity, isnull(r.IsActive, 0) as IsActive
+from PromotionRewards r left join PromotionRewardQuotas q on q.PromotionRewardId = r.Id left join STOKLAR st on st.sto_kod = r.StockCode where r.CampaignId = @Id order by r.Priority, r.Id;
+end
+GO
