@@ -5,8 +5,10 @@
 -- (MarketPlaceOrderCargoPackets). Each is worked out from its callers (../shared/PROCEDURES.md).
 
 -- The open order lines of the marketplaces, created in the dates, whose package has no label printed yet: the order,
--- its store, the line, and the line's stock (short name, shelf, desi of its first unit) or package.
-create procedure [dbo].[reelsp_MarketPlaceOrder_323](@IlkTarih datetime, @SonTarih datetime, @UserId int = 0)
+-- its store, the line, and the line's stock (short name, shelf, desi of its first unit) or package. The other common
+-- barcode screens narrow it to a search text (an order number, customer or stock that holds it) or to the orders due
+-- by today; the order analysis takes the printed ones too.
+create procedure [dbo].[reelsp_MarketPlaceOrder_323](@IlkTarih datetime, @SonTarih datetime, @UserId int = 0, @Arama nvarchar(250) = '', @Termin bit = 0, @Yazdirilanlar bit = 0)
 as
 begin
 set nocount on;
@@ -23,7 +25,9 @@ select o.Id, o.OrderId, o.OrderNumber, o.PackageNumber, o.OrderDate, o.OrderCrea
 from MarketPlaceOrders o join MarketPlaceOrderLines l on l.MarketPlaceOrderId = o.Id and isnull(l.IsActive, 1) = 1
 left join MarketPlaceSettings s on s.Id = o.MarketPlaceSettingId left join STOKLAR st on st.sto_kod = l.MerchantSku
 where o.IsActive = 1 and o.OrderDate >= @IlkTarih and o.OrderDate < dateadd(day, 1, @SonTarih) and o.CancelDate is null
-    and not exists (select 1 from MarketPlaceOrdersCargoResults r where r.OrderNumber = o.OrderNumber and r.PackageNumber = o.PackageNumber and r.MarketPlaceSettingId = o.MarketPlaceSettingId)
+    and (isnull(@Yazdirilanlar, 0) = 1 or not exists (select 1 from MarketPlaceOrdersCargoResults r where r.OrderNumber = o.OrderNumber and r.PackageNumber = o.PackageNumber and r.MarketPlaceSettingId = o.MarketPlaceSettingId))
+    and (isnull(@Arama, '') = '' or o.OrderNumber like concat('%', @Arama, '%') or o.CustomerName like concat('%', @Arama, '%') or l.MerchantSku like concat('%', @Arama, '%'))
+    and (isnull(@Termin, 0) = 0 or o.AgreedDeliveryDate < dateadd(day, 1, cast(getdate() as date)))
 order by o.OrderDate, o.OrderNumber, l.Id;
 end
 GO
@@ -203,100 +207,6 @@ begin
     set @i = @i + 1;
 end
 select StokKodu, StokIsmi, Barkod from @t;
-end
-GO
-
--- The open, unprinted order lines of the dates as reelsp_MarketPlaceOrder_323 lists them, those whose order number, customer or stock holds the search text.
-create procedure [dbo].[reelsp_MarketPlaceOrder_414](@IlkTarih datetime, @SonTarih datetime, @UserId int = 0, @Arama nvarchar(250) = '')
-as
-begin
-set nocount on;
-select o.Id, o.OrderId, o.OrderNumber, o.PackageNumber, o.OrderDate, o.OrderCreatedDate, o.AgreedDeliveryDate, o.CargoProviderName, o.CargoTrackingNumber,
-    o.CurrencyCode, o.CustomerEmail, o.CustomerId, o.CustomerName, o.DeliveryAddress, o.DeliveryAddressCity, o.DeliveryAddressCountry, o.DeliveryAddressCounty,
-    o.DeliveryAddressDistrict, o.DeliveryAddressEmail, o.DeliveryAddressId, o.DeliveryAddressName, o.DeliveryAddressPhoneNumber, o.DeliveryAddressPostalCode,
-    o.InvoiceAddress, o.InvoiceAddressId, o.InvoiceCity, o.InvoiceCountry, o.InvoiceCounty, o.InvoiceDistrict, o.InvoiceEmail, o.InvoiceFullName,
-    o.InvoicePhoneNumber, o.InvoicePostalCode, o.MarketPlaceType, o.MarketPlaceSettingId, isnull(o.MicroExport, 0) as MicroExport, o.Statu,
-    isnull(s.CargoCompanySettingId, 0) as CargoCompanySettingId, s.Title as Magaza, s.Title, s.ApiKey, s.ApiSecret, s.MerchantId, l.ItemId, l.MerchantSku, l.Barcode,
-    isnull(l.Discount, 0) as Discount, isnull(l.MarketPlaceDiscount, 0) as MarketPlaceDiscount, l.ProductCode, l.ProductName, isnull(l.UnitPrice, 0) as UnitPrice,
-    l.ProductColor, l.SKU, isnull(l.VatRate, 0) as VatRate, l.Quantity, l.ProductSize, st.sto_kisa_ismi as StokKisaIsmi, st.sto_yer_kod,
-    case when exists (select 1 from STOK_PAKET_TANIMLARI p where p.pak_kod = l.MerchantSku) then 1 else 0 end as Paket, 0 as Bölme, 0 as Bölünmez,
-    isnull((select br_en * br_boy * br_yukseklik / 3000 from LANVEVIK_BIRIMLERI where br_stokkodu = l.MerchantSku and br_birimno = 1), 0) as Desi
-from MarketPlaceOrders o join MarketPlaceOrderLines l on l.MarketPlaceOrderId = o.Id and isnull(l.IsActive, 1) = 1
-left join MarketPlaceSettings s on s.Id = o.MarketPlaceSettingId left join STOKLAR st on st.sto_kod = l.MerchantSku
-where o.IsActive = 1 and o.OrderDate >= @IlkTarih and o.OrderDate < dateadd(day, 1, @SonTarih) and o.CancelDate is null
-    and not exists (select 1 from MarketPlaceOrdersCargoResults r where r.OrderNumber = o.OrderNumber and r.PackageNumber = o.PackageNumber and r.MarketPlaceSettingId = o.MarketPlaceSettingId)
-    and (isnull(@Arama, '') = '' or o.OrderNumber like concat('%', @Arama, '%') or o.CustomerName like concat('%', @Arama, '%') or l.MerchantSku like concat('%', @Arama, '%'))
-order by o.OrderDate, o.OrderNumber, l.Id;
-end
-GO
-
--- The open, unprinted order lines of the dates as reelsp_MarketPlaceOrder_323 lists them, those whose order number, customer or stock holds the search text.
-create procedure [dbo].[reelsp_MarketPlaceOrder_456](@IlkTarih datetime, @SonTarih datetime, @UserId int = 0, @Arama nvarchar(250) = '')
-as
-begin
-set nocount on;
-select o.Id, o.OrderId, o.OrderNumber, o.PackageNumber, o.OrderDate, o.OrderCreatedDate, o.AgreedDeliveryDate, o.CargoProviderName, o.CargoTrackingNumber,
-    o.CurrencyCode, o.CustomerEmail, o.CustomerId, o.CustomerName, o.DeliveryAddress, o.DeliveryAddressCity, o.DeliveryAddressCountry, o.DeliveryAddressCounty,
-    o.DeliveryAddressDistrict, o.DeliveryAddressEmail, o.DeliveryAddressId, o.DeliveryAddressName, o.DeliveryAddressPhoneNumber, o.DeliveryAddressPostalCode,
-    o.InvoiceAddress, o.InvoiceAddressId, o.InvoiceCity, o.InvoiceCountry, o.InvoiceCounty, o.InvoiceDistrict, o.InvoiceEmail, o.InvoiceFullName,
-    o.InvoicePhoneNumber, o.InvoicePostalCode, o.MarketPlaceType, o.MarketPlaceSettingId, isnull(o.MicroExport, 0) as MicroExport, o.Statu,
-    isnull(s.CargoCompanySettingId, 0) as CargoCompanySettingId, s.Title as Magaza, s.Title, s.ApiKey, s.ApiSecret, s.MerchantId, l.ItemId, l.MerchantSku, l.Barcode,
-    isnull(l.Discount, 0) as Discount, isnull(l.MarketPlaceDiscount, 0) as MarketPlaceDiscount, l.ProductCode, l.ProductName, isnull(l.UnitPrice, 0) as UnitPrice,
-    l.ProductColor, l.SKU, isnull(l.VatRate, 0) as VatRate, l.Quantity, l.ProductSize, st.sto_kisa_ismi as StokKisaIsmi, st.sto_yer_kod,
-    case when exists (select 1 from STOK_PAKET_TANIMLARI p where p.pak_kod = l.MerchantSku) then 1 else 0 end as Paket, 0 as Bölme, 0 as Bölünmez,
-    isnull((select br_en * br_boy * br_yukseklik / 3000 from LANVEVIK_BIRIMLERI where br_stokkodu = l.MerchantSku and br_birimno = 1), 0) as Desi
-from MarketPlaceOrders o join MarketPlaceOrderLines l on l.MarketPlaceOrderId = o.Id and isnull(l.IsActive, 1) = 1
-left join MarketPlaceSettings s on s.Id = o.MarketPlaceSettingId left join STOKLAR st on st.sto_kod = l.MerchantSku
-where o.IsActive = 1 and o.OrderDate >= @IlkTarih and o.OrderDate < dateadd(day, 1, @SonTarih) and o.CancelDate is null
-    and not exists (select 1 from MarketPlaceOrdersCargoResults r where r.OrderNumber = o.OrderNumber and r.PackageNumber = o.PackageNumber and r.MarketPlaceSettingId = o.MarketPlaceSettingId)
-    and (isnull(@Arama, '') = '' or o.OrderNumber like concat('%', @Arama, '%') or o.CustomerName like concat('%', @Arama, '%') or l.MerchantSku like concat('%', @Arama, '%'))
-order by o.OrderDate, o.OrderNumber, l.Id;
-end
-GO
-
--- The open, unprinted order lines of the dates as reelsp_MarketPlaceOrder_323 lists them; with @Termin, only those due by today.
-create procedure [dbo].[reelsp_MarketPlaceOrder_460](@IlkTarih datetime, @SonTarih datetime, @UserId int = 0, @Termin bit = 0)
-as
-begin
-set nocount on;
-select o.Id, o.OrderId, o.OrderNumber, o.PackageNumber, o.OrderDate, o.OrderCreatedDate, o.AgreedDeliveryDate, o.CargoProviderName, o.CargoTrackingNumber,
-    o.CurrencyCode, o.CustomerEmail, o.CustomerId, o.CustomerName, o.DeliveryAddress, o.DeliveryAddressCity, o.DeliveryAddressCountry, o.DeliveryAddressCounty,
-    o.DeliveryAddressDistrict, o.DeliveryAddressEmail, o.DeliveryAddressId, o.DeliveryAddressName, o.DeliveryAddressPhoneNumber, o.DeliveryAddressPostalCode,
-    o.InvoiceAddress, o.InvoiceAddressId, o.InvoiceCity, o.InvoiceCountry, o.InvoiceCounty, o.InvoiceDistrict, o.InvoiceEmail, o.InvoiceFullName,
-    o.InvoicePhoneNumber, o.InvoicePostalCode, o.MarketPlaceType, o.MarketPlaceSettingId, isnull(o.MicroExport, 0) as MicroExport, o.Statu,
-    isnull(s.CargoCompanySettingId, 0) as CargoCompanySettingId, s.Title as Magaza, s.Title, s.ApiKey, s.ApiSecret, s.MerchantId, l.ItemId, l.MerchantSku, l.Barcode,
-    isnull(l.Discount, 0) as Discount, isnull(l.MarketPlaceDiscount, 0) as MarketPlaceDiscount, l.ProductCode, l.ProductName, isnull(l.UnitPrice, 0) as UnitPrice,
-    l.ProductColor, l.SKU, isnull(l.VatRate, 0) as VatRate, l.Quantity, l.ProductSize, st.sto_kisa_ismi as StokKisaIsmi, st.sto_yer_kod,
-    case when exists (select 1 from STOK_PAKET_TANIMLARI p where p.pak_kod = l.MerchantSku) then 1 else 0 end as Paket, 0 as Bölme, 0 as Bölünmez,
-    isnull((select br_en * br_boy * br_yukseklik / 3000 from LANVEVIK_BIRIMLERI where br_stokkodu = l.MerchantSku and br_birimno = 1), 0) as Desi
-from MarketPlaceOrders o join MarketPlaceOrderLines l on l.MarketPlaceOrderId = o.Id and isnull(l.IsActive, 1) = 1
-left join MarketPlaceSettings s on s.Id = o.MarketPlaceSettingId left join STOKLAR st on st.sto_kod = l.MerchantSku
-where o.IsActive = 1 and o.OrderDate >= @IlkTarih and o.OrderDate < dateadd(day, 1, @SonTarih) and o.CancelDate is null
-    and not exists (select 1 from MarketPlaceOrdersCargoResults r where r.OrderNumber = o.OrderNumber and r.PackageNumber = o.PackageNumber and r.MarketPlaceSettingId = o.MarketPlaceSettingId)
-    and (isnull(@Termin, 0) = 0 or o.AgreedDeliveryDate < dateadd(day, 1, cast(getdate() as date)))
-order by o.OrderDate, o.OrderNumber, l.Id;
-end
-GO
-
--- Every order line of the dates, printed or not, for the order analysis.
-create procedure [dbo].[reelsp_MarketPlaceOrder_442](@IlkTarih datetime, @SonTarih datetime)
-as
-begin
-set nocount on;
-select o.Id, o.OrderId, o.OrderNumber, o.PackageNumber, o.OrderDate, o.OrderCreatedDate, o.AgreedDeliveryDate, o.CargoProviderName, o.CargoTrackingNumber,
-    o.CurrencyCode, o.CustomerEmail, o.CustomerId, o.CustomerName, o.DeliveryAddress, o.DeliveryAddressCity, o.DeliveryAddressCountry, o.DeliveryAddressCounty,
-    o.DeliveryAddressDistrict, o.DeliveryAddressEmail, o.DeliveryAddressId, o.DeliveryAddressName, o.DeliveryAddressPhoneNumber, o.DeliveryAddressPostalCode,
-    o.InvoiceAddress, o.InvoiceAddressId, o.InvoiceCity, o.InvoiceCountry, o.InvoiceCounty, o.InvoiceDistrict, o.InvoiceEmail, o.InvoiceFullName,
-    o.InvoicePhoneNumber, o.InvoicePostalCode, o.MarketPlaceType, o.MarketPlaceSettingId, isnull(o.MicroExport, 0) as MicroExport, o.Statu,
-    isnull(s.CargoCompanySettingId, 0) as CargoCompanySettingId, s.Title as Magaza, s.Title, s.ApiKey, s.ApiSecret, s.MerchantId, l.ItemId, l.MerchantSku, l.Barcode,
-    isnull(l.Discount, 0) as Discount, isnull(l.MarketPlaceDiscount, 0) as MarketPlaceDiscount, l.ProductCode, l.ProductName, isnull(l.UnitPrice, 0) as UnitPrice,
-    l.ProductColor, l.SKU, isnull(l.VatRate, 0) as VatRate, l.Quantity, l.ProductSize, st.sto_kisa_ismi as StokKisaIsmi, st.sto_yer_kod,
-    case when exists (select 1 from STOK_PAKET_TANIMLARI p where p.pak_kod = l.MerchantSku) then 1 else 0 end as Paket, 0 as Bölme, 0 as Bölünmez,
-    isnull((select br_en * br_boy * br_yukseklik / 3000 from LANVEVIK_BIRIMLERI where br_stokkodu = l.MerchantSku and br_birimno = 1), 0) as Desi
-from MarketPlaceOrders o join MarketPlaceOrderLines l on l.MarketPlaceOrderId = o.Id and isnull(l.IsActive, 1) = 1
-left join MarketPlaceSettings s on s.Id = o.MarketPlaceSettingId left join STOKLAR st on st.sto_kod = l.MerchantSku
-where o.IsActive = 1 and o.OrderDate >= @IlkTarih and o.OrderDate < dateadd(day, 1, @SonTarih) and o.CancelDate is null
-order by o.OrderDate, o.OrderNumber, l.Id;
 end
 GO
 
@@ -641,5 +551,41 @@ from PromotionExcludedProducts x left join STOKLAR st on st.sto_kod = x.StockCod
 select r.Id, r.StockCode, st.sto_isim as StockName, isnull(r.GiftQuantityPerOrder, 0) as GiftQuantityPerOrder, isnull(r.Priority, 0) as Priority,
     isnull(q.TotalQuantity, 0) as TotalQuantity, isnull(q.UsedQuantity, 0) as UsedQuantity, isnull(q.ReservedQuantity, 0) as ReservedQuantity, isnull(r.IsActive, 0) as IsActive
 from PromotionRewards r left join PromotionRewardQuotas q on q.PromotionRewardId = r.Id left join STOKLAR st on st.sto_kod = r.StockCode where r.CampaignId = @Id order by r.Priority, r.Id;
+end
+GO
+
+-- The open, unprinted order lines of the dates (reelsp_MarketPlaceOrder_323) whose order number, customer or stock holds the search text.
+create procedure [dbo].[reelsp_MarketPlaceOrder_414](@IlkTarih datetime, @SonTarih datetime, @UserId int = 0, @Arama nvarchar(250) = '')
+as
+begin
+set nocount on;
+exec reelsp_MarketPlaceOrder_323 @IlkTarih, @SonTarih, @UserId, @Arama;
+end
+GO
+
+-- The same as reelsp_MarketPlaceOrder_414.
+create procedure [dbo].[reelsp_MarketPlaceOrder_456](@IlkTarih datetime, @SonTarih datetime, @UserId int = 0, @Arama nvarchar(250) = '')
+as
+begin
+set nocount on;
+exec reelsp_MarketPlaceOrder_323 @IlkTarih, @SonTarih, @UserId, @Arama;
+end
+GO
+
+-- The open, unprinted order lines of the dates (reelsp_MarketPlaceOrder_323); with @Termin, only those due by today.
+create procedure [dbo].[reelsp_MarketPlaceOrder_460](@IlkTarih datetime, @SonTarih datetime, @UserId int = 0, @Termin bit = 0)
+as
+begin
+set nocount on;
+exec reelsp_MarketPlaceOrder_323 @IlkTarih, @SonTarih, @UserId, '', @Termin;
+end
+GO
+
+-- Every order line of the dates, printed or not (reelsp_MarketPlaceOrder_323), for the order analysis.
+create procedure [dbo].[reelsp_MarketPlaceOrder_442](@IlkTarih datetime, @SonTarih datetime)
+as
+begin
+set nocount on;
+exec reelsp_MarketPlaceOrder_323 @IlkTarih, @SonTarih, 0, '', 0, 1;
 end
 GO
