@@ -21,21 +21,34 @@ select m.Id, null as Title, null as MobileNumber, null as PhoneNumber, null as C
 end
 GO
 
--- reelsp_0_GetAllCurrentAccountByCurrentAccountType (P) main=CurrentAccounts reads=30 matched=22
+-- The active accounts of a type (CurrentAccountTypes), with their full title, whether a black list holds them, and their first
+-- delivery address.
 create procedure [dbo].[reelsp_0_GetAllCurrentAccountByCurrentAccountType](@currentAccountType int = null)
 as
 begin
 set nocount on;
-select m.Id, m.CreatedBy, m.CreatedDate, m.LastModifiedBy, m.LastModifiedDate, m.DeletedBy, m.DeletedDate, m.IsActive, m.TaxOfficeId as TaxOfficeID, m.TaxNumber, m.CitizenNumber, m.Title, m.Title2, null as Unvan, null as IsBlackList, m.PhoneNumber, m.Email, m.KepEmail, m.ConsensusEmail, m.Iban, m.PaymentPlanId, m.IsEInvoice, m.EInvoiceStartDate, null as CityId, null as CountyId, m.RegionId, null as Adres, null as PostaKodu, null as AddressId, null as TMSBlackListId from CurrentAccounts m where m.IsActive = 1;
+select m.Id, m.CreatedBy, m.CreatedDate, m.LastModifiedBy, m.LastModifiedDate, m.DeletedBy, m.DeletedDate, m.IsActive, m.TaxOfficeId as TaxOfficeID, m.TaxNumber,
+    m.CitizenNumber, m.Title, m.Title2, concat(m.Title, ' ', m.Title2) as Unvan, case when b.TMSBlackListId is null then 0 else 1 end as IsBlackList, m.PhoneNumber,
+    m.Email, m.KepEmail, m.ConsensusEmail, m.Iban, m.PaymentPlanId, m.IsEInvoice, m.EInvoiceStartDate, a.CityId, a.CountyId, m.RegionId, a.Description as Adres,
+    a.PostCode as PostaKodu, a.Id as AddressId, b.TMSBlackListId
+from CurrentAccounts m
+left join Addresses a on a.Id = (select top 1 d.AddressId from DeliveryAdresses d where d.CurrentAccountId = m.Id and isnull(d.IsActive, 1) = 1 order by d.Id)
+left join TMSBlackListCurrentAccounts b on b.Id = (select top 1 x.Id from TMSBlackListCurrentAccounts x where x.CurrentAccountId = m.Id and isnull(x.IsActive, 1) = 1)
+where m.IsActive = 1 and (@currentAccountType is null or exists (select 1 from CurrentAccountTypes t where t.CurrentAccountId = m.Id and t.TypeId = @currentAccountType and isnull(t.IsActive, 1) = 1))
+order by m.Title;
 end
 GO
 
--- reelsp_0_GetCurrentAccountsByType (P) main=Counties reads=0 matched=0
+-- The accounts of a type (CurrentAccountTypes) whose title or tax number matches the search pattern, for a grid search.
 create procedure [dbo].[reelsp_0_GetCurrentAccountsByType](@typeId int = null, @search nvarchar(max) = null)
 as
 begin
 set nocount on;
-select 1 as Sonuc from Counties m where m.IsActive = 1;
+select m.Id, concat(m.Title, ' ', m.Title2) as Unvan, m.TaxNumber, m.CitizenNumber, m.PhoneNumber, m.Email
+from CurrentAccounts m
+where m.IsActive = 1 and exists (select 1 from CurrentAccountTypes t where t.CurrentAccountId = m.Id and t.TypeId = @typeId and isnull(t.IsActive, 1) = 1)
+    and (isnull(@search, '') = '' or m.Title like @search or m.TaxNumber like @search or m.CitizenNumber like @search)
+order by m.Title;
 end
 GO
 
@@ -64,21 +77,29 @@ select m.Id, m.CreatedBy, m.CreatedDate, m.LastModifiedBy, m.LastModifiedDate, m
 end
 GO
 
--- reelsp_0_DeliveryAddressesByCurrentAccountId (P) main=Addresses reads=24 matched=13
+-- An account's delivery addresses (DeliveryAdresses over Addresses), with the account and the address's city and county.
 create procedure [dbo].[reelsp_0_DeliveryAddressesByCurrentAccountId](@currentAccountId int = null)
 as
 begin
 set nocount on;
-select m.Id, m.CreatedBy, m.CreatedDate, m.LastModifiedBy, m.LastModifiedDate, m.DeletedBy, m.DeletedDate, m.IsActive, m.Id as AddressId, null as CurrentAccountId, null as TaxNumber, null as Title, null as Title2, null as Unvan, null as Code, m.CityId, j1.Name as CityName, m.CountyId, j2.Name as CountyName, null as AdresIlIlce, m.Description, m.PostCode, null as DeliveryDescription, m.InteriorDoorNumber from Addresses m left join Cities j1 on j1.Id = m.CityId left join Counties j2 on j2.Id = m.CountyId where m.IsActive = 1;
+select d.Id, d.CreatedBy, d.CreatedDate, d.LastModifiedBy, d.LastModifiedDate, d.DeletedBy, d.DeletedDate, d.IsActive, d.AddressId, d.CurrentAccountId, c.TaxNumber, c.Title,
+    c.Title2, concat(c.Title, ' ', c.Title2) as Unvan, d.Code, a.CityId, j1.Name as CityName, a.CountyId, j2.Name as CountyName, concat(j1.Name, ' / ', j2.Name) as AdresIlIlce,
+    a.Description, a.PostCode, d.Description as DeliveryDescription, a.InteriorDoorNumber
+from DeliveryAdresses d join Addresses a on a.Id = d.AddressId left join CurrentAccounts c on c.Id = d.CurrentAccountId
+left join Cities j1 on j1.Id = a.CityId left join Counties j2 on j2.Id = a.CountyId
+where d.CurrentAccountId = @currentAccountId and isnull(d.IsActive, 1) = 1
+order by d.Id;
 end
 GO
 
--- reelsp_0_GetDrivers (P) main=Drivers reads=9 matched=2
+-- The active drivers with their person's identity, full name and contacts.
 create procedure [dbo].[reelsp_0_GetDrivers]
 as
 begin
 set nocount on;
-select m.Id as DriverId, j1.CitizenNumber as CitizenNumber, j1.FirstName as FirstName, j1.LastName as LastName, null as FullName, j1.PhoneNumber as PhoneNumber, j1.EmailAdress as EmailAdress, m.ReferenceTitle, m.ReferenceNumber from Drivers m left join Persons j1 on j1.Id = m.PersonId where m.IsActive = 1;
+select m.Id as DriverId, j1.CitizenNumber, j1.FirstName, j1.LastName, concat(j1.FirstName, ' ', j1.LastName) as FullName, j1.PhoneNumber, j1.EmailAdress, m.ReferenceTitle,
+    m.ReferenceNumber
+from Drivers m left join Persons j1 on j1.Id = m.PersonId where m.IsActive = 1 order by j1.FirstName, j1.LastName;
 end
 GO
 
@@ -109,12 +130,17 @@ select m.Id, m.ExpenseAccountId, j1.Name as ExpenseAccountName, m.IsSelfOwned, m
 end
 GO
 
--- reelsp_377_GetAll (P) main=FreightPurchasingTerms reads=17 matched=12
+-- The freight purchasing terms, the active or passive ones as @Aktif asks (all when null), with the supplier and who wrote them.
 create procedure [dbo].[reelsp_377_GetAll](@Aktif bit = null)
 as
 begin
 set nocount on;
-select null as Sec, m.StartDate, m.EndDate, j1.Title as CurrentAccountTitle, null as CurrentAccountTitleId, m.PickupCityId, m.PickupCountyId, m.DeliveryCityId, m.DeliveryCountyId, m.Towtruck, m.Tenwheels, m.Fouraxletruck, m.CreatedDate, null as CreatedByName, m.LastModifiedDate, null as LastModifiedByName, m.Id from FreightPurchasingTerms m left join CurrentAccounts j1 on j1.Id = m.CurrentAccountId where m.IsActive = 1;
+select cast(0 as bit) as Sec, m.StartDate, m.EndDate, j1.Title as CurrentAccountTitle, m.CurrentAccountId as CurrentAccountTitleId, m.PickupCityId, m.PickupCountyId,
+    m.DeliveryCityId, m.DeliveryCountyId, m.Towtruck, m.Tenwheels, m.Fouraxletruck, m.CreatedDate, dbo.reelfn_0_KullaniciAdi(m.CreatedBy) as CreatedByName,
+    m.LastModifiedDate, dbo.reelfn_0_KullaniciAdi(m.LastModifiedBy) as LastModifiedByName, m.Id
+from FreightPurchasingTerms m left join CurrentAccounts j1 on j1.Id = m.CurrentAccountId
+where @Aktif is null or isnull(m.IsActive, 0) = @Aktif
+order by m.StartDate desc;
 end
 GO
 
@@ -184,60 +210,6 @@ values (newid(), @UserId, getdate(), getdate(), 1, 0, 1, @EvrakSeri, @sira, 0, @
 end
 GO
 
--- reelsp_GetSTHDocumentInfo (P) main=REEL_NAMLU_TAKIP reads=23 matched=3
-create procedure [dbo].[reelsp_GetSTHDocumentInfo](@FirmaNo nvarchar(max) = null, @SubeNo nvarchar(max) = null, @EvrakTipi nvarchar(max) = null, @EvrakSeri nvarchar(max) = null, @EvrakSira nvarchar(max) = null)
-as
-begin
-set nocount on;
-select null as ProfileID, null as CopyIndicator, null as UUID, m.Id as ID, null as IssueDatetime, null as ActualDespatchDatetime, null as DespatchAdviceTypeCode, null as EvrakTarihi, m.GirisDepoNo, m.CikisDepoNo, null as CariKod, null as SevkAdresNo, null as DespatchAdviceParameterDto, null as LicensePlateID, null as Person1FirstName, null as Person1LastName, null as Person1NationalityID, null as CarrierPartyTaxNumber, null as CarrierPartyPartyName1, null as CarrierPartyPartyName2, null as CarrierPartyCityName, null as CarrierPartyCitySubdivisionName, null as CarrierPartyCountryName from REEL_NAMLU_TAKIP m where m.IsActive = 1;
-end
-GO
-
--- The e-despatch id of a dispatch note (its stock movements' e-despatch record).
-create procedure [dbo].[reelsp_GetSTHDespatchAdviceID](@FirmaNo int = 0, @SubeNo int = 0, @EvrakTipi int, @EvrakSeri nvarchar(20), @EvrakSira int, @EvrakTarihi datetime = null)
-as
-begin
-set nocount on;
-select top 1 cast(sth_Guid as nvarchar(50)) from STOK_HAREKETLERI where sth_evraktip = @EvrakTipi and sth_evrakno_seri = @EvrakSeri and sth_evrakno_sira = @EvrakSira order by sth_satirno;
-end
-GO
-
--- reelsp_GetDespatchSupplierParty (P) main=Companies reads=25 matched=4
-create procedure [dbo].[reelsp_GetDespatchSupplierParty](@TableName nvarchar(max) = null, @FirmaNo nvarchar(max) = null, @SubeNo nvarchar(max) = null, @EvrakTipi nvarchar(max) = null, @EvrakSeri nvarchar(max) = null, @EvrakSira nvarchar(max) = null, @CikisDepoNo nvarchar(max) = null, @GirisDepoNo nvarchar(max) = null)
-as
-begin
-set nocount on;
-select null as SchemeID, m.TaxNumber, null as WebsiteURI, null as PartyName1, null as PartyName2, null as PartyName, m.FirstName, m.FamilyName, null as TaxSchemeName, null as IndustryClassificationCode, null as PostalAddress, null as PhysicalLocation, null as Contact, null as Person, m.Id as ID, null as IDType, null as SchemeIDType, null as StreetName, null as BuildingNumber, null as CitySubdivisionName, null as CityName, null as Postbox, null as Country, null as ElectronicMail, null as NationalityID from Companies m where m.IsActive = 1;
-end
-GO
-
--- reelsp_GetDeliveryCustomerParty (P) main=Customers reads=25 matched=2
-create procedure [dbo].[reelsp_GetDeliveryCustomerParty](@TableName nvarchar(max) = null, @FirmaNo nvarchar(max) = null, @SubeNo nvarchar(max) = null, @EvrakTipi nvarchar(max) = null, @EvrakSeri nvarchar(max) = null, @EvrakSira nvarchar(max) = null, @CikisDepoNo nvarchar(max) = null, @GirisDepoNo nvarchar(max) = null, @CariKod nvarchar(max) = null, @SevkAdresNo nvarchar(max) = null)
-as
-begin
-set nocount on;
-select null as SchemeID, m.TaxNumber, null as WebsiteURI, null as PartyName1, null as PartyName2, null as PartyName, null as FirstName, null as FamilyName, null as TaxSchemeName, null as IndustryClassificationCode, null as PostalAddress, null as PhysicalLocation, null as Contact, null as Person, m.Id as ID, null as IDType, null as SchemeIDType, null as StreetName, null as BuildingNumber, null as CitySubdivisionName, null as CityName, null as Postbox, null as Country, null as ElectronicMail, null as NationalityID from Customers m where m.IsActive = 1;
-end
-GO
-
--- reelsp_GetSTHDespatchLines (P) main=ScheduledVehiclesDetails reads=6 matched=1
-create procedure [dbo].[reelsp_GetSTHDespatchLines](@FirmaNo nvarchar(max) = null, @SubeNo nvarchar(max) = null, @EvrakTipi nvarchar(max) = null, @EvrakSeri nvarchar(max) = null, @EvrakSira nvarchar(max) = null, @CariKod nvarchar(max) = null)
-as
-begin
-set nocount on;
-select m.Id as ID, null as ItemName, null as SellersItemIdentification, null as DeliveredQuantity, null as DeliveredQuantityUnitCode, null as OrderLineID from ScheduledVehiclesDetails m;
-end
-GO
-
--- reelsp_GetAdditionalDocumentReferences (P) main=ScheduledVehiclesDetails reads=3 matched=1
-create procedure [dbo].[reelsp_GetAdditionalDocumentReferences](@TableName nvarchar(max) = null, @FirmaNo nvarchar(max) = null, @SubeNo nvarchar(max) = null, @EvrakTipi nvarchar(max) = null, @EvrakSeri nvarchar(max) = null, @EvrakSira nvarchar(max) = null)
-as
-begin
-set nocount on;
-select m.Id as ID, null as IssueDate, null as DocumentTypeCode from ScheduledVehiclesDetails m;
-end
-GO
-
 -- reelsp_0_GetProjectsByCurrentAccountId (P) main=Projects reads=24 matched=16
 create procedure [dbo].[reelsp_0_GetProjectsByCurrentAccountId](@currentAccountId int = null)
 as
@@ -285,12 +257,58 @@ select isnull((select max(DocumentNumber) from TMSDespatches where DocumentSeria
 end
 GO
 
--- reelsp_241_GetAll (P) main=TMSDespatches reads=93 matched=24
-create procedure [dbo].[reelsp_241_GetAll](@StartDate datetime = null, @EndDate datetime = null, @UserId int = null, @CustomerId int = null, @SupplierId int = null, @DriverId int = null, @TMSDespatchId int = null, @WorkingTypesId int = null, @VehicleId int = null, @DocumentPrint nvarchar(max) = null)
+-- The trips of the dates, a row per order line that each carries (a trip without orders gives one row): the trip, its supplier,
+-- vehicle, working type, driver, trailer, prints, checks and states, who wrote it, its document's state, and each order line's
+-- service, project, customer, pickup and delivery. A 0 (or empty) filter takes all; @WorkingTypesId is a comma list of working
+-- types; @DocumentPrint '1' takes the trips whose account summary was printed, '0' the others.
+create procedure [dbo].[reelsp_241_GetAll](@StartDate datetime = null, @EndDate datetime = null, @UserId int = null, @CustomerId int = null, @SupplierId int = null, @DriverId int = null, @TMSDespatchId int = null, @WorkingTypesId nvarchar(max) = null, @VehicleId int = null, @DocumentPrint nvarchar(max) = null)
 as
 begin
 set nocount on;
-select m.Id as TMSDespatchId, m.TMSVehicleRequestId, null as SupplierCurrentAccountId, null as SupplierCurrentAccountTitle, null as SupplierCurrentAccountTitle2, m.VehicleWorkingTypeId, null as VehicleMasterGroupName, null as SpecialGroupName, j4.Name as VehicleWorkingTypeName, j3.PlateNumber as PlateNumber, null as DesiredVehicleTypeName, null as RequestedVehicleTypeName, null as GivenVehicleTypeName, null as VehicleCurrentAccountTitle, j2.CitizenNumber as CitizenNumber, null as FirstName, null as LastName, j2.PhoneNumber as PhoneNumber, j5.ReferenceTitle as ReferenceTitle, j5.ReferenceNumber as ReferenceNumber, null as ReferenceCompanyName, j6.PlateNumber as TrailerPlateNumber, m.DespatchDate, m.DocumentNo, m.DespatchStatu, null as DespatchStartingKM, null as DespatchFinishKM, m.FreeTimeKM, m.InterruptingKM, m.FreeTimeInterruptingKM, null as IsPrint, null as PrintedDate, m.PrintedBy, m.LastPrintedDate, m.LastPrintedBy, m.IsDocumentCheck, m.DocumentCheckedDate, m.DocumentCheckedBy, m.LastDocumentCheckedDate, m.LastDocumentCheckedBy, m.IsLocked, m.LockedDate, m.LockedBy, null as TMSDespatchProcessedDate, null as TMSDespatchIntransitDate, null as TMSDespatchArrivedDate, null as TMSDespatchCompletedDate, null as TMSDespatchCreatedDate, null as TMSOrdersCreatedDate, null as TMSDespatchCreatedBy, null as TMSDespatchLastModifiedDate, null as TMSDespatchLastModifiedBy, null as TMSDespatchInvoiceDocumentDate, null as TMSDespatchInvoiceDocumentNo, null as TMSDespatchInvoiceTotalPrice, null as TMSDespatchDocumentStatu, null as TMSOrderId, null as TMSOrderLineId, null as ServiceName, null as SubServiceName, null as ProjectName, null as CustomerTitle, null as CustomerTitle2, null as PickupAddressCode, null as PickupCityName, null as PickupCountyName, null as ReceivingCurrentAccountTitle, null as ReceivingCurrentAccountTitle2, null as DeliveryCurrentAccountName, null as DeliveryAddressCode, null as DeliveryCityName, null as DeliveryCountyName, null as CustomerOrderNumber, null as CustomerDocumentNumber, null as ReceivingOrderNumber, null as TMSDespatchWaybillNumber, null as TMSDespatchWaybillTotalWeight, null as DeliveryType, null as DropbyNumber, null as FreightAmount, null as OrderDocumentNo, null as KasaTipi, null as CreateEmptyDespatch, m.VehicleId, m.TrailerId, m.DriverId, null as TMSDespatchDocumentId, null as WithoutPapers, null as TMSLoadingDocumentPrintedDate, null as TMSLoadingDocumentPrintedBy, m.TrailerPlateChangeOfNumber, m.EstimatedArrivalTime, null as TMSOrderLineDescription from TMSDespatches m left join CurrentAccounts j2 on j2.Id = m.CurrentAccountId left join Vehicles j3 on j3.Id = m.VehicleId left join VehicleWorkingTypes j4 on j4.Id = m.VehicleWorkingTypeId left join Drivers j5 on j5.Id = m.DriverId left join Trailers j6 on j6.Id = m.TrailerId where (@StartDate is null or m.DespatchDate >= @StartDate) and (@EndDate is null or m.DespatchDate < dateadd(day, 1, @EndDate)) and (@DriverId is null or m.DriverId = @DriverId) and m.Id = @TMSDespatchId and (@VehicleId is null or m.VehicleId = @VehicleId) and m.IsActive = 1;
+select m.Id as TMSDespatchId, isnull(m.TMSVehicleRequestId, 0) as TMSVehicleRequestId, isnull(m.CurrentAccountId, 0) as SupplierCurrentAccountId, sup.Title as SupplierCurrentAccountTitle,
+    sup.Title2 as SupplierCurrentAccountTitle2, m.VehicleWorkingTypeId, vmg.Name as VehicleMasterGroupName, sg.Name as SpecialGroupName, wt.Name as VehicleWorkingTypeName,
+    v.PlateNumber, dvt.Name as DesiredVehicleTypeName, rvt.Name as RequestedVehicleTypeName, gvt.Name as GivenVehicleTypeName, vca.Title as VehicleCurrentAccountTitle,
+    p.CitizenNumber, p.FirstName, p.LastName, p.PhoneNumber, d.ReferenceTitle, d.ReferenceNumber, dca.Title as ReferenceCompanyName, t.PlateNumber as TrailerPlateNumber,
+    m.DespatchDate, m.DocumentNo, m.DespatchStatu, isnull(m.StartingKM, 0) as DespatchStartingKM, isnull(m.FinishKM, 0) as DespatchFinishKM, isnull(m.FreeTimeKM, 0) as FreeTimeKM,
+    isnull(m.InterruptingKM, 0) as InterruptingKM, isnull(m.FreeTimeInterruptingKM, 0) as FreeTimeInterruptingKM, case when isnull(m.PrintNumber, 0) > 0 then 1 else 0 end as IsPrint,
+    m.PrindtedDate as PrintedDate, dbo.reelfn_0_KullaniciAdi(m.PrintedBy) as PrintedBy, m.LastPrintedDate, dbo.reelfn_0_KullaniciAdi(m.LastPrintedBy) as LastPrintedBy,
+    isnull(m.IsDocumentCheck, 0) as IsDocumentCheck, m.DocumentCheckedDate, dbo.reelfn_0_KullaniciAdi(m.DocumentCheckedBy) as DocumentCheckedBy, m.LastDocumentCheckedDate,
+    dbo.reelfn_0_KullaniciAdi(m.LastDocumentCheckedBy) as LastDocumentCheckedBy, isnull(m.IsLocked, 0) as IsLocked, m.LockedDate, dbo.reelfn_0_KullaniciAdi(m.LockedBy) as LockedBy,
+    m.ProcessedDate as TMSDespatchProcessedDate, m.IntransitDate as TMSDespatchIntransitDate, m.ArrivedDate as TMSDespatchArrivedDate, m.CompletedDate as TMSDespatchCompletedDate,
+    m.CreatedDate as TMSDespatchCreatedDate, isnull(o.CreatedDate, m.CreatedDate) as TMSOrdersCreatedDate, dbo.reelfn_0_KullaniciAdi(m.CreatedBy) as TMSDespatchCreatedBy,
+    m.LastModifiedDate as TMSDespatchLastModifiedDate, dbo.reelfn_0_KullaniciAdi(m.LastModifiedBy) as TMSDespatchLastModifiedBy, isnull(doc.Statu, 0) as TMSDespatchDocumentStatu,
+    isnull(o.Id, 0) as TMSOrderId, isnull(ol.Id, 0) as TMSOrderLineId, srv.Name as ServiceName, prj.Name as ProjectName, cus.Title as CustomerTitle, cus.Title2 as CustomerTitle2,
+    pa.Code as PickupAddressCode, pc.Name as PickupCityName, pco.Name as PickupCountyName, rca.Title as ReceivingCurrentAccountTitle, rca.Title2 as ReceivingCurrentAccountTitle2,
+    dlc.Title as DeliveryCurrentAccountName, da.Code as DeliveryAddressCode, dc.Name as DeliveryCityName, dco.Name as DeliveryCountyName, o.CustomerOrderNumber,
+    o.CustomerDocumentNumber, ol.ReceivingOrderNumber, 0 as DropbyNumber, o.DocumentNo as OrderDocumentNo, isnull(wt.IsCreateEmptyDespatch, 0) as CreateEmptyDespatch,
+    isnull(m.VehicleId, 0) as VehicleId, isnull(m.TrailerId, 0) as TrailerId, isnull(m.DriverId, 0) as DriverId, doc.Id as TMSDespatchDocumentId,
+    isnull(doc.WithoutPapers, 0) as WithoutPapers, m.LoadingDocumentPrintedDate as TMSLoadingDocumentPrintedDate,
+    dbo.reelfn_0_KullaniciAdi(m.LoadingDocumentPrintedBy) as TMSLoadingDocumentPrintedBy, isnull(m.TrailerPlateChangeOfNumber, 0) as TrailerPlateChangeOfNumber,
+    m.EstimatedArrivalTime, ol.Description as TMSOrderLineDescription
+from TMSDespatches m
+left join CurrentAccounts sup on sup.Id = m.CurrentAccountId left join VehicleWorkingTypes wt on wt.Id = m.VehicleWorkingTypeId
+left join VehicleMasterGroups vmg on vmg.Id = wt.VehicleMasterGroupId left join SpecialGroups sg on sg.Id = wt.SpecialGroupId
+left join Vehicles v on v.Id = m.VehicleId left join VehicleTypes gvt on gvt.Id = v.VehicleTypeId left join CurrentAccounts vca on vca.Id = v.CurrentAccountId
+left join Drivers d on d.Id = m.DriverId left join Persons p on p.Id = d.PersonId left join CurrentAccounts dca on dca.Id = d.CurrentAccountId
+left join Trailers t on t.Id = m.TrailerId
+left join TMSVehicleRequests r on r.Id = m.TMSVehicleRequestId left join VehicleTypes rvt on rvt.Id = r.VehicleTypeId
+left join TMSDespatchDocuments doc on doc.Id = (select top 1 x.Id from TMSDespatchDocuments x where x.TMSDespatchId = m.Id and isnull(x.IsActive, 1) = 1 order by x.Id desc)
+left join TMSVehicleRequestDetails rd on rd.TMSVehicleRequestId = m.TMSVehicleRequestId and isnull(rd.IsActive, 1) = 1
+left join TMSOrders o on o.Id = rd.TMSOrderId left join TMSOrderLines ol on ol.TMSOrderId = o.Id and isnull(ol.IsActive, 1) = 1
+left join VehicleTypes dvt on dvt.Id = o.VehicleTypeId left join Services srv on srv.Id = o.ServiceId left join Projects prj on prj.Id = o.ProjectId
+left join CurrentAccounts cus on cus.Id = o.CurrentAccountId left join CurrentAccounts rca on rca.Id = ol.ReceivingCurrentAccountId
+left join CurrentAccounts dlc on dlc.Id = ol.DeliveryCurrentAccountId
+left join DeliveryAdresses pa on pa.Id = (select top 1 x.Id from DeliveryAdresses x where x.AddressId = ol.PickupAddressId)
+left join DeliveryAdresses da on da.Id = (select top 1 x.Id from DeliveryAdresses x where x.AddressId = ol.DeliveryAddressId)
+left join Cities pc on pc.Id = ol.PickupCityId left join Counties pco on pco.Id = ol.PickupCountyId
+left join Cities dc on dc.Id = ol.DeliveryCityId left join Counties dco on dco.Id = ol.DeliveryCountyId
+where m.IsActive = 1 and (@StartDate is null or m.DespatchDate >= @StartDate) and (@EndDate is null or m.DespatchDate < dateadd(day, 1, @EndDate))
+    and (isnull(@CustomerId, 0) = 0 or exists (select 1 from TMSVehicleRequestDetails x join TMSOrders y on y.Id = x.TMSOrderId where x.TMSVehicleRequestId = m.TMSVehicleRequestId and y.CurrentAccountId = @CustomerId))
+    and (isnull(@SupplierId, 0) = 0 or m.CurrentAccountId = @SupplierId) and (isnull(@DriverId, 0) = 0 or m.DriverId = @DriverId)
+    and (isnull(@TMSDespatchId, 0) = 0 or m.Id = @TMSDespatchId) and (isnull(@VehicleId, 0) = 0 or m.VehicleId = @VehicleId)
+    and (isnull(@WorkingTypesId, '') = '' or concat(',', @WorkingTypesId, ',') like concat('%,', m.VehicleWorkingTypeId, ',%'))
+    and (isnull(@DocumentPrint, '') = '' or (@DocumentPrint = '1' and isnull(m.PrintNumber, 0) > 0) or (@DocumentPrint = '0' and isnull(m.PrintNumber, 0) = 0))
+order by m.Id, o.Id, ol.Id;
 end
 GO
 
@@ -303,21 +321,25 @@ select m.TMSDespatchId, m.OrderId, m.NetPrice, m.LineType, m.TotalPrice from TMS
 end
 GO
 
--- reelsp_241_GetTMSOrderLineWaybillNumbers (P) main=TMSOrderLineWaybillNumbers reads=19 matched=12
+-- The orders' waybill numbers, a row each.
 create procedure [dbo].[reelsp_241_GetTMSOrderLineWaybillNumbers]
 as
 begin
 set nocount on;
-select m.Id, m.CreatedBy, m.CreatedDate, m.LastModifiedBy, m.LastModifiedDate, m.DeletedBy, m.DeletedDate, m.IsActive, m.TMSOrderId, m.TMSOrderLineId, null as MovementType, null as WaybillNo, m.WaybillNumber, m.Weight, null as WaybillDate, j1.Description as Description, null as IsSentToIntegration, null as IntegrationResultId, null as IntegrationErrorId from TMSOrderLineWaybillNumbers m left join TMSOrders j1 on j1.Id = m.TMSOrderId where m.IsActive = 1;
+select m.Id, m.CreatedBy, m.CreatedDate, m.LastModifiedBy, m.LastModifiedDate, m.DeletedBy, m.DeletedDate, m.IsActive, m.TMSOrderId, m.TMSOrderLineId, 0 as MovementType,
+    m.WaybillNumber, isnull(m.Weight, 0) as Weight, j1.Description, cast(0 as bit) as IsSentToIntegration
+from TMSOrderLineWaybillNumbers m left join TMSOrders j1 on j1.Id = m.TMSOrderId where m.IsActive = 1;
 end
 GO
 
--- reelsp_241_TMSDespatchInvoicesByDespatchDate (P) main=TMSDespatchInvoices reads=4 matched=0
+-- The invoices written on the trips of the dates (TMSDespatchInvoiceDetails links them), a row per trip and invoice.
 create procedure [dbo].[reelsp_241_TMSDespatchInvoicesByDespatchDate](@StartDate datetime = null, @EndDate datetime = null)
 as
 begin
 set nocount on;
-select null as TMSDespatchId, null as TMSDespatchInvoiceDocumentDate, null as TMSDespatchInvoiceDocumentNo, null as TMSDespatchInvoiceTotalPrice from TMSDespatchInvoices m where (@StartDate is null or m.DocumentDate >= @StartDate) and (@EndDate is null or m.DocumentDate < dateadd(day, 1, @EndDate)) and m.IsActive = 1;
+select distinct d.TMSDespatchId, i.DocumentDate as TMSDespatchInvoiceDocumentDate, i.DocumentNo as TMSDespatchInvoiceDocumentNo, i.TotalPrice as TMSDespatchInvoiceTotalPrice
+from TMSDespatchInvoiceDetails d join TMSDespatchInvoices i on i.Id = d.TMSDespatchInvoiceId join TMSDespatches t on t.Id = d.TMSDespatchId
+where isnull(d.IsActive, 1) = 1 and isnull(i.IsActive, 1) = 1 and (@StartDate is null or t.DespatchDate >= @StartDate) and (@EndDate is null or t.DespatchDate < dateadd(day, 1, @EndDate));
 end
 GO
 
@@ -333,12 +355,21 @@ select * from TMSDespatchIncomeExpenses where TMSDespatchId = @TMSDespatchId and
 end
 GO
 
--- reelsp_241_GetVehicleKMInfos (P) main=TMSDespatches reads=12 matched=8
+-- A vehicle's trips of the month up to a date, the oldest first, with whether their kilometres were left out (EmptyKMExist) or
+-- end below where they start, loaded (DespatchKMError) or empty (InterrputingKMError).
 create procedure [dbo].[reelsp_241_GetVehicleKMInfos](@VehicleId int = null, @DespatchDate datetime = null)
 as
 begin
 set nocount on;
-select m.Id as TMSDespatchId, m.DespatchDate, m.DocumentNo, m.StartingKM, m.FinishKM, m.InterruptingKM, m.FreeTimeStartingKM, m.FreeTimeFinishKM, m.FreeTimeInterruptingKM, null as EmptyKMExist, null as DespatchKMError, null as InterrputingKMError from TMSDespatches m where (@VehicleId is null or m.VehicleId = @VehicleId) and (@DespatchDate is null or m.DespatchDate = @DespatchDate) and m.IsActive = 1;
+select m.Id as TMSDespatchId, m.DespatchDate, m.DocumentNo, isnull(m.StartingKM, 0) as StartingKM, isnull(m.FinishKM, 0) as FinishKM, isnull(m.InterruptingKM, 0) as InterruptingKM,
+    isnull(m.FreeTimeStartingKM, 0) as FreeTimeStartingKM, isnull(m.FreeTimeFinishKM, 0) as FreeTimeFinishKM, isnull(m.FreeTimeInterruptingKM, 0) as FreeTimeInterruptingKM,
+    case when isnull(m.StartingKM, 0) = 0 or isnull(m.FinishKM, 0) = 0 then 1 else 0 end as EmptyKMExist,
+    case when isnull(m.FinishKM, 0) < isnull(m.StartingKM, 0) then 1 else 0 end as DespatchKMError,
+    case when isnull(m.FreeTimeFinishKM, 0) < isnull(m.FreeTimeStartingKM, 0) then 1 else 0 end as InterrputingKMError
+from TMSDespatches m
+where m.VehicleId = @VehicleId and m.IsActive = 1 and m.DespatchDate < dateadd(day, 1, @DespatchDate)
+    and year(m.DespatchDate) = year(@DespatchDate) and month(m.DespatchDate) = month(@DespatchDate)
+order by m.DespatchDate, m.Id;
 end
 GO
 
@@ -378,21 +409,34 @@ select m.Id as TMSDespatchId, null as TMSVehicleRequestDetailId, m.VehicleWorkin
 end
 GO
 
--- reelsp_241_GetDespatchesByVehicleId (P) main=Vehicles reads=4 matched=1
+-- A vehicle's trips, the latest first.
 create procedure [dbo].[reelsp_241_GetDespatchesByVehicleId](@VehicleId int = null)
 as
 begin
 set nocount on;
-select null as TMSDespatchId, null as DespatchDate, m.CreatedDate, null as DocumentNo from Vehicles m where m.Id = @VehicleId and m.IsActive = 1;
+select m.Id as TMSDespatchId, m.DespatchDate, m.CreatedDate, m.DocumentNo from TMSDespatches m where m.VehicleId = @VehicleId and m.IsActive = 1 order by m.DespatchDate desc, m.Id desc;
 end
 GO
 
--- reelsp_241_AcikSeferler (P) main=TMSDespatchIncomeExpenses reads=21 matched=6
+-- The trips' income and expense lines of the dates that no invoice holds yet (TMSDespatchInvoiceDetails), with the trip, its supplier,
+-- vehicle, working type, the first order's customer, project and service, the line's account and expense account.
 create procedure [dbo].[reelsp_241_AcikSeferler](@StartDate datetime = null, @EndDate datetime = null)
 as
 begin
 set nocount on;
-select null as TMSDespatchesId, null as TMSDespatchIncomeExpensesId, m.OrderId, j2.TaxNumber as TaxNumber, null as SupplierCurrentAccountFullTitle, null as CustomerFullTitle, j1.DespatchDate as DespatchDate, j1.DocumentNo as DocumentNo, null as PlateNumber, null as ProjectName, null as VehicleWorkingTypeName, null as ServiceName, null as FullTitle, null as LineMovementName, m.Description, m.TotalPrice, m.VatPrice, m.WithholdingPrice, m.NetPrice, j1.CreatedDate as TMSDespatchCreatedDate, j1.CreatedBy as TMSDespatchCreatedBy from TMSDespatchIncomeExpenses m left join TMSDespatches j1 on j1.Id = m.TMSDespatchId left join CurrentAccounts j2 on j2.Id = m.CurrentAccountId where (@StartDate is null or m.CreatedDate >= @StartDate) and (@EndDate is null or m.CreatedDate < dateadd(day, 1, @EndDate)) and m.IsActive = 1;
+select j1.Id as TMSDespatchesId, m.Id as TMSDespatchIncomeExpensesId, cast(isnull(m.OrderId, 0) as int) as OrderId, j2.TaxNumber, concat(sup.Title, ' ', sup.Title2) as SupplierCurrentAccountFullTitle,
+    concat(cus.Title, ' ', cus.Title2) as CustomerFullTitle, j1.DespatchDate, j1.DocumentNo, v.PlateNumber, prj.Name as ProjectName, wt.Name as VehicleWorkingTypeName,
+    srv.Name as ServiceName, concat(j2.Title, ' ', j2.Title2) as FullTitle, ea.Name as LineMovementName, m.Description, isnull(m.TotalPrice, 0) as TotalPrice,
+    isnull(m.VatPrice, 0) as VatPrice, isnull(m.WithholdingPrice, 0) as WithholdingPrice, isnull(m.NetPrice, 0) as NetPrice, j1.CreatedDate as TMSDespatchCreatedDate,
+    dbo.reelfn_0_KullaniciAdi(j1.CreatedBy) as TMSDespatchCreatedBy
+from TMSDespatchIncomeExpenses m join TMSDespatches j1 on j1.Id = m.TMSDespatchId left join CurrentAccounts j2 on j2.Id = m.CurrentAccountId
+left join CurrentAccounts sup on sup.Id = j1.CurrentAccountId left join Vehicles v on v.Id = j1.VehicleId left join VehicleWorkingTypes wt on wt.Id = j1.VehicleWorkingTypeId
+left join ExpenseAccounts ea on ea.Id = m.LineMovementId
+left join TMSOrders o on o.Id = (select top 1 x.TMSOrderId from TMSVehicleRequestDetails x where x.TMSVehicleRequestId = j1.TMSVehicleRequestId and isnull(x.IsActive, 1) = 1 order by x.Id)
+left join CurrentAccounts cus on cus.Id = o.CurrentAccountId left join Projects prj on prj.Id = o.ProjectId left join Services srv on srv.Id = o.ServiceId
+where m.IsActive = 1 and j1.IsActive = 1 and (@StartDate is null or j1.DespatchDate >= @StartDate) and (@EndDate is null or j1.DespatchDate < dateadd(day, 1, @EndDate))
+    and not exists (select 1 from TMSDespatchInvoiceDetails d where d.TMSDespatchIncomeExpenseId = m.Id and isnull(d.IsActive, 1) = 1)
+order by j1.DespatchDate, j1.Id, m.Id;
 end
 GO
 
@@ -514,57 +558,157 @@ select isnull((select max(DocumentNumber) from TMSOrders where DocumentSerial = 
 end
 GO
 
--- reelsp_168_GetTMSOrdersByStatu (P) main=TMSOrders reads=47 matched=15
-create procedure [dbo].[reelsp_168_GetTMSOrdersByStatu](@statu nvarchar(max) = null, @UserId int = null)
+-- The orders of a state (or, with @IDList, the orders of a ';' list): the customer, project, service, vehicle type, the first line's
+-- pickup and delivery, how many lines (points) it has, its weight, who wrote and closed it, and the trip that carries it.
+create procedure [dbo].[reelsp_168_GetTMSOrdersByStatu](@statu nvarchar(max) = null, @UserId int = null, @IDList nvarchar(max) = null)
 as
 begin
 set nocount on;
-select null as IsSelect, m.Id as TMSOrderId, m.CurrentAccountId, j1.Title as CurrentAccountTitle, m.ProjectId, j2.Name as ProjectName, m.ServiceId, null as FleetService, j3.Name as ServiceName, null as SubServiceName, m.VehicleTypeId, j4.Name as VehicleTypeName, null as VehicleWorkingName, m.OrderDate, m.DocumentNo, m.PickupDate, m.DeliveryDate, null as NoktaSayisi, null as PickupAddressCode, null as PickupCityName, null as PickupCountyName, null as PickupCityCountyName, m.OrderStatu, null as DeliveryAddressCode, null as DeliveryCityName, null as DeliveryCountyName, null as DeliveryCityCountyName, m.CustomerOrderNumber, m.CustomerDocumentNumber, m.PolicyValue, m.Description, null as TMSDespatchDocumentNo, null as TMSDespatchDate, null as TMSDespatchVehicleDate, null as TMSDespatchPrintedBy, null as TMSDespatchArrivalTime, null as TMSDespatchDeliveryTime, null as OrderCreatedBy, null as OrderCreatedDate, null as TMSDespatchCreatedBy, null as TMSDespatchCreatedDate, null as IsPrint, j5.Name as OrderClosingReasonName, m.OrderClosedBy, m.OrderClosedDate, null as TMSVehicleRequestDocumentNo, null as TotalWeight from TMSOrders m left join CurrentAccounts j1 on j1.Id = m.CurrentAccountId left join Projects j2 on j2.Id = m.ProjectId left join Services j3 on j3.Id = m.ServiceId left join VehicleTypes j4 on j4.Id = m.VehicleTypeId left join OrderClosingReasons j5 on j5.Id = m.OrderClosingReasonId where m.IsActive = 1;
+select cast(0 as bit) as IsSelect, m.Id as TMSOrderId, isnull(m.CurrentAccountId, 0) as CurrentAccountId, concat(j1.Title, ' ', j1.Title2) as CurrentAccountTitle,
+    isnull(m.ProjectId, 0) as ProjectId, j2.Name as ProjectName, isnull(m.ServiceId, 0) as ServiceId, cast(0 as bit) as FleetService, j3.Name as ServiceName,
+    isnull(m.VehicleTypeId, 0) as VehicleTypeId, j4.Name as VehicleTypeName, wt.Name as VehicleWorkingName, m.OrderDate, m.DocumentNo, isnull(m.PickupDate, m.OrderDate) as PickupDate,
+    isnull(m.DeliveryDate, m.OrderDate) as DeliveryDate, (select count(*) from TMSOrderLines x where x.TMSOrderId = m.Id and isnull(x.IsActive, 1) = 1) as NoktaSayisi,
+    pa.Code as PickupAddressCode, pc.Name as PickupCityName, pco.Name as PickupCountyName, concat(pc.Name, ' / ', pco.Name) as PickupCityCountyName, isnull(m.OrderStatu, 0) as OrderStatu,
+    da.Code as DeliveryAddressCode, dc.Name as DeliveryCityName, dco.Name as DeliveryCountyName, concat(dc.Name, ' / ', dco.Name) as DeliveryCityCountyName, m.CustomerOrderNumber,
+    m.CustomerDocumentNumber, isnull(m.PolicyValue, 0) as PolicyValue, m.Description, d.DocumentNo as TMSDespatchDocumentNo, d.DespatchDate as TMSDespatchDate,
+    d.AppointedDate as TMSDespatchVehicleDate, dbo.reelfn_0_KullaniciAdi(d.PrintedBy) as TMSDespatchPrintedBy, d.ArrivedDate as TMSDespatchArrivalTime,
+    d.CompletedDate as TMSDespatchDeliveryTime, dbo.reelfn_0_KullaniciAdi(m.CreatedBy) as OrderCreatedBy, isnull(m.CreatedDate, m.OrderDate) as OrderCreatedDate,
+    dbo.reelfn_0_KullaniciAdi(d.CreatedBy) as TMSDespatchCreatedBy, d.CreatedDate as TMSDespatchCreatedDate, case when isnull(d.PrintNumber, 0) > 0 then 1 else 0 end as IsPrint,
+    j5.Name as OrderClosingReasonName, dbo.reelfn_0_KullaniciAdi(m.OrderClosedBy) as OrderClosedBy, m.OrderClosedDate, r.DocumentNo as TMSVehicleRequestDocumentNo,
+    isnull((select sum(x.LineWeight) from TMSOrderLineDetails x where x.TMSOrderId = m.Id and isnull(x.IsActive, 1) = 1), 0) as TotalWeight
+from TMSOrders m left join CurrentAccounts j1 on j1.Id = m.CurrentAccountId left join Projects j2 on j2.Id = m.ProjectId left join Services j3 on j3.Id = m.ServiceId
+left join VehicleTypes j4 on j4.Id = m.VehicleTypeId left join OrderClosingReasons j5 on j5.Id = m.OrderClosingReasonId
+left join TMSOrderLines ol on ol.Id = (select top 1 x.Id from TMSOrderLines x where x.TMSOrderId = m.Id and isnull(x.IsActive, 1) = 1 order by x.RowNo, x.Id)
+left join DeliveryAdresses pa on pa.Id = (select top 1 x.Id from DeliveryAdresses x where x.AddressId = ol.PickupAddressId)
+left join DeliveryAdresses da on da.Id = (select top 1 x.Id from DeliveryAdresses x where x.AddressId = ol.DeliveryAddressId)
+left join Cities pc on pc.Id = ol.PickupCityId left join Counties pco on pco.Id = ol.PickupCountyId left join Cities dc on dc.Id = ol.DeliveryCityId left join Counties dco on dco.Id = ol.DeliveryCountyId
+left join TMSVehicleRequests r on r.Id = (select top 1 x.TMSVehicleRequestId from TMSVehicleRequestDetails x where x.TMSOrderId = m.Id and isnull(x.IsActive, 1) = 1 order by x.Id desc)
+left join TMSDespatches d on d.Id = (select top 1 x.Id from TMSDespatches x where x.TMSVehicleRequestId = r.Id and x.IsActive = 1 order by x.Id desc)
+left join VehicleWorkingTypes wt on wt.Id = d.VehicleWorkingTypeId
+where m.IsActive = 1 and (case when @IDList is null then case when m.OrderStatu = @statu then 1 else 0 end
+    else case when concat(';', @IDList, ';') like concat('%;', m.Id, ';%') then 1 else 0 end end) = 1
+order by m.OrderDate, m.Id;
 end
 GO
 
--- reelsp_168_GetTMSOrderLinesByTmsOrderId (P) main=TMSOrderLines reads=28 matched=12
+-- An order's lines: pickup, receiver and delivery with their addresses, cities and counties, and the totals of their goods.
 create procedure [dbo].[reelsp_168_GetTMSOrderLinesByTmsOrderId](@TMSOrderId int = null)
 as
 begin
 set nocount on;
-select null as TMSOrderLineId, m.PickupCurrentAccountId, null as PickupCurrentAccountName, m.PickupAddressId, null as PickupAddressCode, m.PickupCityId, null as PickupCityName, m.PickupCountyId, null as PickupCountyName, null as PickupCityCountyName, m.ReceivingCurrentAccountId, null as ReceivingCurrentAccountName, m.DeliveryCurrentAccountId, null as DeliveryCurrentAccountName, m.DeliveryAddressId, null as DeliveryAddressCode, m.DeliveryCityId, null as DeliveryCityName, m.DeliveryCountyId, null as DeliveryCountyName, null as DeliveryCityCountyName, null as TotalQuantityPackingType, null as TotalWeight, null as TotalVolume, null as TotalDesi, m.ReceivingOrderNumber, m.PolicyValue, m.Description from TMSOrderLines m where (@TMSOrderId is null or m.TMSOrderId = @TMSOrderId) and m.IsActive = 1;
+select m.Id as TMSOrderLineId, isnull(m.PickupCurrentAccountId, 0) as PickupCurrentAccountId, pca.Title as PickupCurrentAccountName, isnull(m.PickupAddressId, 0) as PickupAddressId,
+    pa.Code as PickupAddressCode, isnull(m.PickupCityId, 0) as PickupCityId, pc.Name as PickupCityName, isnull(m.PickupCountyId, 0) as PickupCountyId, pco.Name as PickupCountyName,
+    concat(pc.Name, ' / ', pco.Name) as PickupCityCountyName, isnull(m.ReceivingCurrentAccountId, 0) as ReceivingCurrentAccountId, rca.Title as ReceivingCurrentAccountName,
+    isnull(m.DeliveryCurrentAccountId, 0) as DeliveryCurrentAccountId, dca.Title as DeliveryCurrentAccountName, isnull(m.DeliveryAddressId, 0) as DeliveryAddressId, da.Code as DeliveryAddressCode,
+    isnull(m.DeliveryCityId, 0) as DeliveryCityId, dc.Name as DeliveryCityName, isnull(m.DeliveryCountyId, 0) as DeliveryCountyId, dco.Name as DeliveryCountyName,
+    concat(dc.Name, ' / ', dco.Name) as DeliveryCityCountyName,
+    isnull((select sum(x.LineWeight) from TMSOrderLineDetails x where x.TMSOrderLineId = m.Id and isnull(x.IsActive, 1) = 1), 0) as TotalWeight,
+    isnull((select sum(x.LineVolume) from TMSOrderLineDetails x where x.TMSOrderLineId = m.Id and isnull(x.IsActive, 1) = 1), 0) as TotalVolume,
+    isnull((select sum(x.LineDesi) from TMSOrderLineDetails x where x.TMSOrderLineId = m.Id and isnull(x.IsActive, 1) = 1), 0) as TotalDesi, m.ReceivingOrderNumber, m.PolicyValue, m.Description
+from TMSOrderLines m left join CurrentAccounts pca on pca.Id = m.PickupCurrentAccountId left join CurrentAccounts rca on rca.Id = m.ReceivingCurrentAccountId
+left join CurrentAccounts dca on dca.Id = m.DeliveryCurrentAccountId
+left join DeliveryAdresses pa on pa.Id = (select top 1 x.Id from DeliveryAdresses x where x.AddressId = m.PickupAddressId)
+left join DeliveryAdresses da on da.Id = (select top 1 x.Id from DeliveryAdresses x where x.AddressId = m.DeliveryAddressId)
+left join Cities pc on pc.Id = m.PickupCityId left join Counties pco on pco.Id = m.PickupCountyId left join Cities dc on dc.Id = m.DeliveryCityId left join Counties dco on dco.Id = m.DeliveryCountyId
+where m.TMSOrderId = @TMSOrderId and isnull(m.IsActive, 1) = 1
+order by m.RowNo, m.Id;
 end
 GO
 
--- reelsp_168_GetTMSOrderLineDetailsByTMSOrderLineId (P) main=TMSOrderLineDetails reads=13 matched=10
+-- An order line's goods: product and its category, packing, sizes, quantity, weight, volume and desi.
 create procedure [dbo].[reelsp_168_GetTMSOrderLineDetailsByTMSOrderLineId](@TMSOrderLineId int = null)
 as
 begin
 set nocount on;
-select m.TMSOrderLineId, null as CategoryName, m.ProductId, j4.Name as ProductName, m.Length, m.Width, m.Height, m.Quantity, m.PackingTypeId, j6.Name as PackingTypeName, m.Weight, m.Volume, m.Desi from TMSOrderLineDetails m left join Products j4 on j4.Id = m.ProductId left join PackingTypes j6 on j6.Id = m.PackingTypeId where (@TMSOrderLineId is null or m.TMSOrderLineId = @TMSOrderLineId) and m.IsActive = 1;
+select m.TMSOrderLineId, c.Name as CategoryName, m.ProductId, j4.Name as ProductName, isnull(m.Length, 0) as Length, isnull(m.Width, 0) as Width, isnull(m.Height, 0) as Height,
+    isnull(m.Quantity, 0) as Quantity, m.PackingTypeId, j6.Name as PackingTypeName, isnull(m.Weight, 0) as Weight, isnull(m.Volume, 0) as Volume, isnull(m.Desi, 0) as Desi
+from TMSOrderLineDetails m left join Products j4 on j4.Id = m.ProductId left join Categories c on c.Id = j4.CategoryId left join PackingTypes j6 on j6.Id = m.PackingTypeId
+where m.TMSOrderLineId = @TMSOrderLineId and isnull(m.IsActive, 1) = 1
+order by m.RowNo, m.Id;
 end
 GO
 
--- reelsp_168_GetTMSOrdersByIdList (P) main=TMSOrders reads=47 matched=15
+-- The orders of a ';' list of ids, as reelsp_168_GetTMSOrdersByStatu gives them.
 create procedure [dbo].[reelsp_168_GetTMSOrdersByIdList](@IDList nvarchar(max) = null)
 as
 begin
 set nocount on;
-select null as IsSelect, m.Id as TMSOrderId, m.CurrentAccountId, j1.Title as CurrentAccountTitle, m.ProjectId, j2.Name as ProjectName, m.ServiceId, null as FleetService, j3.Name as ServiceName, null as SubServiceName, m.VehicleTypeId, j4.Name as VehicleTypeName, null as VehicleWorkingName, m.OrderDate, m.DocumentNo, m.PickupDate, m.DeliveryDate, null as NoktaSayisi, null as PickupAddressCode, null as PickupCityName, null as PickupCountyName, null as PickupCityCountyName, m.OrderStatu, null as DeliveryAddressCode, null as DeliveryCityName, null as DeliveryCountyName, null as DeliveryCityCountyName, m.CustomerOrderNumber, m.CustomerDocumentNumber, m.PolicyValue, m.Description, null as TMSDespatchDocumentNo, null as TMSDespatchDate, null as TMSDespatchVehicleDate, null as TMSDespatchPrintedBy, null as TMSDespatchArrivalTime, null as TMSDespatchDeliveryTime, null as OrderCreatedBy, null as OrderCreatedDate, null as TMSDespatchCreatedBy, null as TMSDespatchCreatedDate, null as IsPrint, j5.Name as OrderClosingReasonName, m.OrderClosedBy, m.OrderClosedDate, null as TMSVehicleRequestDocumentNo, null as TotalWeight from TMSOrders m left join CurrentAccounts j1 on j1.Id = m.CurrentAccountId left join Projects j2 on j2.Id = m.ProjectId left join Services j3 on j3.Id = m.ServiceId left join VehicleTypes j4 on j4.Id = m.VehicleTypeId left join OrderClosingReasons j5 on j5.Id = m.OrderClosingReasonId where m.IsActive = 1;
+exec reelsp_168_GetTMSOrdersByStatu null, 0, @IDList;
 end
 GO
 
--- reelsp_168_GetAllListView (P) main=TMSOrders reads=70 matched=14
+-- The orders of the dates, a row per order line and its goods (an order without lines gives one row), with the trip that carries it.
 create procedure [dbo].[reelsp_168_GetAllListView](@startDate datetime = null, @endDate datetime = null, @UserId int = null)
 as
 begin
 set nocount on;
-select m.Id as TMSOrderId, m.CurrentAccountId, j1.Title as CurrentAccountTitle, m.ProjectId, j2.Name as ProjectName, m.ServiceId, j3.Name as ServiceName, m.VehicleTypeId, j4.Name as VehicleTypeName, null as VehicleWorkingName, m.OrderDate, m.PickupDate, m.DeliveryDate, m.DocumentNo, m.OrderStatu, null as OrderDescription, m.CustomerOrderNumber, m.CustomerDocumentNumber, null as TMSDespatchDocumentNo, null as TMSDespatchDate, null as OrderCreatedBy, null as OrderCreatedDate, null as TMSDespatchCreatedBy, null as TMSDespatchCreatedDate, null as IsPrint, j5.Name as OrderClosingReasonName, m.OrderClosedBy, m.OrderClosedDate, null as TMSVehicleRequestDocumentNo, null as TMSOrderLineId, null as PickupCurrentAccountId, null as PickupCurrentAccountName, null as PickupAddressId, null as PickupAddressCode, null as PickupCityId, null as PickupCityName, null as PickupCountyId, null as PickupCountyName, null as ReceivingCurrentAccountId, null as ReceivingCurrentAccountName, null as DeliveryCurrentAccountId, null as DeliveryCurrentAccountName, null as DeliveryAddressId, null as DeliveryAddressCode, null as DeliveryCityId, null as DeliveryCityName, null as DeliveryCountyId, null as DeliveryCountyName, null as ReceivingOrderNumber, m.PolicyValue, null as OrderLineDescription, null as OrderLineRowNo, null as TMSOrderLineDetailId, null as ProductId, null as ProductName, null as PackingTypeId, null as PackingTypeName, null as CategoryName, null as Length, null as Width, null as Height, null as Quantity, null as Weight, null as Desi, null as Volume, null as SubServiceName, null as PrintedDate, null as TMSDespatchPrintedBy, null as TMSDespatchArrivalTime, null as TMSDespatchDeliveryTime from TMSOrders m left join CurrentAccounts j1 on j1.Id = m.CurrentAccountId left join Projects j2 on j2.Id = m.ProjectId left join Services j3 on j3.Id = m.ServiceId left join VehicleTypes j4 on j4.Id = m.VehicleTypeId left join OrderClosingReasons j5 on j5.Id = m.OrderClosingReasonId where (@startDate is null or m.OrderDate >= @startDate) and (@endDate is null or m.OrderDate < dateadd(day, 1, @endDate)) and m.IsActive = 1;
+select m.Id as TMSOrderId, isnull(m.CurrentAccountId, 0) as CurrentAccountId, concat(j1.Title, ' ', j1.Title2) as CurrentAccountTitle, isnull(m.ProjectId, 0) as ProjectId,
+    j2.Name as ProjectName, isnull(m.ServiceId, 0) as ServiceId, j3.Name as ServiceName, isnull(m.VehicleTypeId, 0) as VehicleTypeId, j4.Name as VehicleTypeName,
+    wt.Name as VehicleWorkingName, m.OrderDate, isnull(m.PickupDate, m.OrderDate) as PickupDate, isnull(m.DeliveryDate, m.OrderDate) as DeliveryDate, m.DocumentNo,
+    isnull(m.OrderStatu, 0) as OrderStatu, m.Description as OrderDescription, m.CustomerOrderNumber, m.CustomerDocumentNumber, d.DocumentNo as TMSDespatchDocumentNo,
+    d.DespatchDate as TMSDespatchDate, dbo.reelfn_0_KullaniciAdi(m.CreatedBy) as OrderCreatedBy, isnull(m.CreatedDate, m.OrderDate) as OrderCreatedDate,
+    dbo.reelfn_0_KullaniciAdi(d.CreatedBy) as TMSDespatchCreatedBy, d.CreatedDate as TMSDespatchCreatedDate, case when isnull(d.PrintNumber, 0) > 0 then 1 else 0 end as IsPrint,
+    j5.Name as OrderClosingReasonName, dbo.reelfn_0_KullaniciAdi(m.OrderClosedBy) as OrderClosedBy, m.OrderClosedDate, r.DocumentNo as TMSVehicleRequestDocumentNo,
+    isnull(ol.Id, 0) as TMSOrderLineId, isnull(ol.PickupCurrentAccountId, 0) as PickupCurrentAccountId, pca.Title as PickupCurrentAccountName, isnull(ol.PickupAddressId, 0) as PickupAddressId,
+    pa.Code as PickupAddressCode, isnull(ol.PickupCityId, 0) as PickupCityId, pc.Name as PickupCityName, isnull(ol.PickupCountyId, 0) as PickupCountyId, pco.Name as PickupCountyName,
+    isnull(ol.ReceivingCurrentAccountId, 0) as ReceivingCurrentAccountId, rca.Title as ReceivingCurrentAccountName, isnull(ol.DeliveryCurrentAccountId, 0) as DeliveryCurrentAccountId,
+    dca.Title as DeliveryCurrentAccountName, isnull(ol.DeliveryAddressId, 0) as DeliveryAddressId, da.Code as DeliveryAddressCode, isnull(ol.DeliveryCityId, 0) as DeliveryCityId,
+    dc.Name as DeliveryCityName, isnull(ol.DeliveryCountyId, 0) as DeliveryCountyId, dco.Name as DeliveryCountyName, ol.ReceivingOrderNumber, isnull(m.PolicyValue, 0) as PolicyValue,
+    ol.Description as OrderLineDescription, isnull(ol.RowNo, 0) as OrderLineRowNo, isnull(ld.Id, 0) as TMSOrderLineDetailId, ld.ProductId, p.Name as ProductName, ld.PackingTypeId,
+    pt.Name as PackingTypeName, c.Name as CategoryName, ld.Length, ld.Width, ld.Height, ld.Quantity, ld.Weight, ld.Desi, ld.Volume, d.PrindtedDate as PrintedDate,
+    dbo.reelfn_0_KullaniciAdi(d.PrintedBy) as TMSDespatchPrintedBy, d.ArrivedDate as TMSDespatchArrivalTime, d.CompletedDate as TMSDespatchDeliveryTime
+from TMSOrders m left join CurrentAccounts j1 on j1.Id = m.CurrentAccountId left join Projects j2 on j2.Id = m.ProjectId left join Services j3 on j3.Id = m.ServiceId
+left join VehicleTypes j4 on j4.Id = m.VehicleTypeId left join OrderClosingReasons j5 on j5.Id = m.OrderClosingReasonId
+left join TMSOrderLines ol on ol.TMSOrderId = m.Id and isnull(ol.IsActive, 1) = 1 left join TMSOrderLineDetails ld on ld.TMSOrderLineId = ol.Id and isnull(ld.IsActive, 1) = 1
+left join Products p on p.Id = ld.ProductId left join Categories c on c.Id = p.CategoryId left join PackingTypes pt on pt.Id = ld.PackingTypeId
+left join CurrentAccounts pca on pca.Id = ol.PickupCurrentAccountId left join CurrentAccounts rca on rca.Id = ol.ReceivingCurrentAccountId left join CurrentAccounts dca on dca.Id = ol.DeliveryCurrentAccountId
+left join DeliveryAdresses pa on pa.Id = (select top 1 x.Id from DeliveryAdresses x where x.AddressId = ol.PickupAddressId)
+left join DeliveryAdresses da on da.Id = (select top 1 x.Id from DeliveryAdresses x where x.AddressId = ol.DeliveryAddressId)
+left join Cities pc on pc.Id = ol.PickupCityId left join Counties pco on pco.Id = ol.PickupCountyId left join Cities dc on dc.Id = ol.DeliveryCityId left join Counties dco on dco.Id = ol.DeliveryCountyId
+left join TMSVehicleRequests r on r.Id = (select top 1 x.TMSVehicleRequestId from TMSVehicleRequestDetails x where x.TMSOrderId = m.Id and isnull(x.IsActive, 1) = 1 order by x.Id desc)
+left join TMSDespatches d on d.Id = (select top 1 x.Id from TMSDespatches x where x.TMSVehicleRequestId = r.Id and x.IsActive = 1 order by x.Id desc)
+left join VehicleWorkingTypes wt on wt.Id = d.VehicleWorkingTypeId
+where m.IsActive = 1 and (@startDate is null or m.OrderDate >= @startDate) and (@endDate is null or m.OrderDate < dateadd(day, 1, @endDate))
+order by m.Id, ol.RowNo, ol.Id, ld.RowNo, ld.Id;
 end
 GO
 
--- reelsp_168_GetById (P) main=TMSOrderLineDetails reads=71 matched=19
+-- An order for its record screen: the order with its project's invoice account, its lines, their goods and their waybills.
 create procedure [dbo].[reelsp_168_GetById](@TMSOrderId int = null)
 as
 begin
 set nocount on;
-select m.Id, m.CreatedBy, m.LastModifiedBy, m.CurrentAccountId, j3.Title as CurrentAccountTitle, null as ProjectId, null as ProjectName, null as ServiceId, null as ServiceName, null as VehicleTypeId, null as VehicleTypeName, j1.DocumentSerial as DocumentSerial, j1.DocumentNumber as DocumentNumber, j1.DocumentNo as DocumentNo, j1.OrderDate as OrderDate, j1.PickupDate as PickupDate, j1.DeliveryDate as DeliveryDate, j1.PolicyValue as PolicyValue, j1.Currency as Currency, j1.Description as Description, j1.CustomerOrderNumber as CustomerOrderNumber, j1.CustomerDocumentNumber as CustomerDocumentNumber, j1.OrderStatu as OrderStatu, null as InvoiceCurrentAccountId, null as InvoiceCurrentAccountTitle, null as RowId, null as PickupCurrentAccountId, null as PickupCurrentAccountName, null as PickupAddressId, null as PickupAddressCode, null as PickupCityId, null as PickupCityName, null as PickupCountyId, null as PickupCountyName, null as PickupCityCountyName, null as ReceivingCurrentAccountId, null as ReceivingCurrentAccountName, null as DeliveryCurrentAccountId, null as DeliveryCurrentAccountName, null as DeliveryAddressId, null as DeliveryAddressCode, null as DeliveryCityId, null as DeliveryCityName, null as DeliveryCountyId, null as DeliveryCountyName, null as DeliveryCityCountyName, j2.ReceivingOrderNumber as ReceivingOrderNumber, j2.WaybillNumbers as WaybillNumbers, j2.OrderLineStatu as OrderLineStatu, m.RowNo, m.TMSOrderLineId, m.ProductId, j4.Name as ProductName, null as CategoryName, m.UnitId, j5.Name as UnitName, m.Length, m.Width, m.Height, m.Quantity, m.PackingTypeId, m.Weight, m.Volume, m.Desi, m.LineWeight, m.LineVolume, m.LineDesi, null as Vkn, null as WaybillNumber, null as ReferenceNumber, null as WaybillWeight from TMSOrderLineDetails m left join TMSOrders j1 on j1.Id = m.TMSOrderId left join TMSOrderLines j2 on j2.Id = m.TMSOrderLineId left join CurrentAccounts j3 on j3.Id = m.CurrentAccountId left join Products j4 on j4.Id = m.ProductId left join Units j5 on j5.Id = m.UnitId where (@TMSOrderId is null or m.TMSOrderId = @TMSOrderId) and m.IsActive = 1;
+select m.Id, m.CreatedBy, m.LastModifiedBy, isnull(m.CurrentAccountId, 0) as CurrentAccountId, concat(j1.Title, ' ', j1.Title2) as CurrentAccountTitle, isnull(m.ProjectId, 0) as ProjectId,
+    j2.Name as ProjectName, isnull(m.ServiceId, 0) as ServiceId, j3.Name as ServiceName, m.VehicleTypeId, j4.Name as VehicleTypeName, m.DocumentSerial, isnull(m.DocumentNumber, 0) as DocumentNumber,
+    m.DocumentNo, m.OrderDate, isnull(m.PickupDate, m.OrderDate) as PickupDate, isnull(m.DeliveryDate, m.OrderDate) as DeliveryDate, isnull(m.PolicyValue, 0) as PolicyValue,
+    isnull(m.Currency, 0) as Currency, m.Description, m.CustomerOrderNumber, m.CustomerDocumentNumber, isnull(m.OrderStatu, 0) as OrderStatu,
+    isnull(j2.InvoiceCurrentAccountId, 0) as InvoiceCurrentAccountId, concat(ic.Title, ' ', ic.Title2) as InvoiceCurrentAccountTitle
+from TMSOrders m left join CurrentAccounts j1 on j1.Id = m.CurrentAccountId left join Projects j2 on j2.Id = m.ProjectId left join Services j3 on j3.Id = m.ServiceId
+left join VehicleTypes j4 on j4.Id = m.VehicleTypeId left join CurrentAccounts ic on ic.Id = j2.InvoiceCurrentAccountId
+where m.Id = @TMSOrderId;
+select m.Id, newid() as RowId, isnull(m.PickupCurrentAccountId, 0) as PickupCurrentAccountId, pca.Title as PickupCurrentAccountName, isnull(m.PickupAddressId, 0) as PickupAddressId,
+    pa.Code as PickupAddressCode, isnull(m.PickupCityId, 0) as PickupCityId, pc.Name as PickupCityName, isnull(m.PickupCountyId, 0) as PickupCountyId, pco.Name as PickupCountyName,
+    concat(pc.Name, ' / ', pco.Name) as PickupCityCountyName, isnull(m.ReceivingCurrentAccountId, 0) as ReceivingCurrentAccountId, rca.Title as ReceivingCurrentAccountName,
+    isnull(m.DeliveryCurrentAccountId, 0) as DeliveryCurrentAccountId, dca.Title as DeliveryCurrentAccountName, isnull(m.DeliveryAddressId, 0) as DeliveryAddressId, da.Code as DeliveryAddressCode,
+    isnull(m.DeliveryCityId, 0) as DeliveryCityId, dc.Name as DeliveryCityName, isnull(m.DeliveryCountyId, 0) as DeliveryCountyId, dco.Name as DeliveryCountyName,
+    concat(dc.Name, ' / ', dco.Name) as DeliveryCityCountyName, m.ReceivingOrderNumber, m.WaybillNumbers, isnull(m.PolicyValue, 0) as PolicyValue, isnull(m.Currency, 0) as Currency,
+    m.Description, isnull(m.OrderLineStatu, 0) as OrderLineStatu, isnull(m.RowNo, 0) as RowNo
+from TMSOrderLines m left join CurrentAccounts pca on pca.Id = m.PickupCurrentAccountId left join CurrentAccounts rca on rca.Id = m.ReceivingCurrentAccountId
+left join CurrentAccounts dca on dca.Id = m.DeliveryCurrentAccountId
+left join DeliveryAdresses pa on pa.Id = (select top 1 x.Id from DeliveryAdresses x where x.AddressId = m.PickupAddressId)
+left join DeliveryAdresses da on da.Id = (select top 1 x.Id from DeliveryAdresses x where x.AddressId = m.DeliveryAddressId)
+left join Cities pc on pc.Id = m.PickupCityId left join Counties pco on pco.Id = m.PickupCountyId left join Cities dc on dc.Id = m.DeliveryCityId left join Counties dco on dco.Id = m.DeliveryCountyId
+where m.TMSOrderId = @TMSOrderId and isnull(m.IsActive, 1) = 1
+order by m.RowNo, m.Id;
+select m.Id, m.TMSOrderLineId, isnull(m.CurrentAccountId, 0) as CurrentAccountId, isnull(m.ProductId, 0) as ProductId, p.Name as ProductName, c.Name as CategoryName,
+    isnull(m.UnitId, 0) as UnitId, u.Name as UnitName, isnull(m.Length, 0) as Length, isnull(m.Width, 0) as Width, isnull(m.Height, 0) as Height, isnull(m.Quantity, 0) as Quantity,
+    m.PackingTypeId, isnull(m.Weight, 0) as Weight, isnull(m.Volume, 0) as Volume, isnull(m.Desi, 0) as Desi, isnull(m.LineWeight, 0) as LineWeight, isnull(m.LineVolume, 0) as LineVolume,
+    isnull(m.LineDesi, 0) as LineDesi, isnull(m.RowNo, 0) as RowNo
+from TMSOrderLineDetails m left join Products p on p.Id = m.ProductId left join Categories c on c.Id = p.CategoryId left join Units u on u.Id = m.UnitId
+where m.TMSOrderId = @TMSOrderId and isnull(m.IsActive, 1) = 1
+order by m.RowNo, m.Id;
+select m.Id, m.TMSOrderLineId, m.TaxNumber as Vkn, m.WaybillNumber, m.ReferenceNumber, isnull(m.Weight, 0) as WaybillWeight
+from TMSOrderLineWaybillNumbers m where m.TMSOrderId = @TMSOrderId and isnull(m.IsActive, 1) = 1 order by m.Id;
 end
 GO
 
@@ -651,12 +795,15 @@ select m.Id, m.TMSDespatchId, m.VehicleId, m.DriverId, m.DeliveryAddressId, m.De
 end
 GO
 
--- reelsp_347_History (P) main=VehicleBrands reads=5 matched=2
+-- A trip's tracking history: where the vehicle was reported (city, county), the note, who wrote it and when.
 create procedure [dbo].[reelsp_347_History](@tmsDespatchId int = null)
 as
 begin
 set nocount on;
-select null as CityName, null as CountyName, m.Description, null as TMSDespatchCreatedBy, m.CreatedDate from VehicleBrands m where m.IsActive = 1;
+select j1.Name as CityName, j2.Name as CountyName, m.Description, dbo.reelfn_0_KullaniciAdi(m.CreatedBy) as TMSDespatchCreatedBy, m.CreatedDate
+from TMSVehicleTrackings m left join Cities j1 on j1.Id = m.CityId left join Counties j2 on j2.Id = m.CountyId
+where m.TMSDespatchId = @tmsDespatchId and isnull(m.IsActive, 1) = 1
+order by m.CreatedDate;
 end
 GO
 
@@ -716,21 +863,24 @@ select m.Id, m.CreatedBy, m.CreatedDate, m.LastModifiedBy, m.LastModifiedDate, m
 end
 GO
 
--- reelsp_250_GetAllStocks (P) main=Stocks reads=4 matched=0
+-- The stocks whose code or name matches the search pattern, with their brand and what the depots hold, to put on a work order.
 create procedure [dbo].[reelsp_250_GetAllStocks](@filter nvarchar(max) = null)
 as
 begin
 set nocount on;
-select null as StockCode, null as StockName, null as StockBrand, null as DepoMiktarı from Stocks m where m.IsActive = 1;
+select m.Code as StockCode, m.Name as StockName, b.Name as StockBrand, dbo.fn_DepodakiMiktar(m.Code, 0, getdate()) as DepoMiktarı
+from Stocks m left join StockBrands b on b.Id = m.StockBrandId
+where isnull(m.IsActive, 1) = 1 and (isnull(@filter, '') = '' or m.Code like @filter or m.Name like @filter)
+order by m.Code;
 end
 GO
 
--- reelsp_250_GetAllPersonel (P) main=Persons reads=2 matched=0
+-- The staff who may repair on a work order: each person's id and full name.
 create procedure [dbo].[reelsp_250_GetAllPersonel]
 as
 begin
 set nocount on;
-select null as Kod, null as AdSoyad from Persons m where m.IsActive = 1;
+select cast(m.Id as nvarchar(50)) as Kod, concat(m.FirstName, ' ', m.LastName) as AdSoyad from Persons m where isnull(m.IsActive, 1) = 1 order by m.FirstName, m.LastName;
 end
 GO
 
@@ -745,30 +895,34 @@ return dbo.fn_DepodakiMiktar(@StockCode, 0, getdate()) - @Quantity
 end
 GO
 
--- reelsp_0_GetTrailers (P) main=Trailers reads=2 matched=1
+-- The active trailers' plates.
 create procedure [dbo].[reelsp_0_GetTrailers]
 as
 begin
 set nocount on;
-select m.Id as TrailerId, m.PlateNumber from Trailers m where m.IsActive = 1;
+select m.Id as TrailerId, m.PlateNumber from Trailers m where m.IsActive = 1 order by m.PlateNumber;
 end
 GO
 
--- reelsp_0_GetVehicleByWorkingType (P) main=Vehicles reads=4 matched=1
+-- The active vehicles of the working types of a ';' list, with their type and whether it needs a trailer.
 create procedure [dbo].[reelsp_0_GetVehicleByWorkingType](@WorkingTypeList nvarchar(max) = null)
 as
 begin
 set nocount on;
-select null as VehicleId, m.PlateNumber, j2.Name as VehicleTypeName, j2.TrailerIsRequired as TrailerIsRequired from Vehicles m left join VehicleTypes j2 on j2.Id = m.VehicleTypeId where m.IsActive = 1;
+select m.Id as VehicleId, m.PlateNumber, j2.Name as VehicleTypeName, isnull(j2.TrailerIsRequired, 0) as TrailerIsRequired
+from Vehicles m left join VehicleTypes j2 on j2.Id = m.VehicleTypeId
+where m.IsActive = 1 and concat(';', @WorkingTypeList, ';') like concat('%;', m.VehicleWorkingTypeId, ';%')
+order by m.PlateNumber;
 end
 GO
 
--- reelsp_0_GetVehicles (P) main=Vehicles reads=4 matched=1
+-- The active vehicles, with their type and whether it needs a trailer.
 create procedure [dbo].[reelsp_0_GetVehicles]
 as
 begin
 set nocount on;
-select null as VehicleId, m.PlateNumber, j2.Name as VehicleTypeName, j2.TrailerIsRequired as TrailerIsRequired from Vehicles m left join VehicleTypes j2 on j2.Id = m.VehicleTypeId where m.IsActive = 1;
+select m.Id as VehicleId, m.PlateNumber, j2.Name as VehicleTypeName, isnull(j2.TrailerIsRequired, 0) as TrailerIsRequired
+from Vehicles m left join VehicleTypes j2 on j2.Id = m.VehicleTypeId where m.IsActive = 1 order by m.PlateNumber;
 end
 GO
 
