@@ -373,39 +373,80 @@ order by m.DespatchDate, m.Id;
 end
 GO
 
--- reelsp_347_GetAll (P) main=TMSDespatches reads=79 matched=22
-create procedure [dbo].[reelsp_347_GetAll](@StartDate datetime = null, @EndDate datetime = null, @Completed nvarchar(max) = null, @UserId int = null)
+-- The trips of the dates to follow, a row per order line that each carries: the open ones (no completion date) for @Completed 0,
+-- the completed ones for 1, all when null; with the working type, vehicle, driver, trailer, customer, supplier, pickup and
+-- delivery, the line's loading and unloading times, whether the vehicle's state is tracked, and who appointed, printed, checked,
+-- brought and completed the trip.
+create procedure [dbo].[reelsp_347_GetAll](@StartDate datetime = null, @EndDate datetime = null, @Completed bit = null, @UserId int = null)
 as
 begin
 set nocount on;
-select m.Id as TMSDespatchId, null as TMSVehicleRequestDetailId, m.VehicleWorkingTypeId, null as VehicleMasterGroupName, null as SpecialGroupName, j4.Name as VehicleWorkingTypeName, j3.PlateNumber as PlateNumber, null as DriverFirstName, null as DriverLastName, null as DriverFullName, null as DriverPhoneNumber, m.DespatchDate, m.DocumentNo, m.DespatchStatu, null as TMSDespatchCreatedDate, null as TMSOrderId, null as TMSOrderLineId, null as OrderDocumentNo, null as OrderDate, null as OrderStatu, null as ServiceName, null as ProjectName, null as CustomerTitle, null as CustomerTitle2, null as CustomerFullTitle, null as SupplierCurrentAccountTitle, null as SupplierCurrentAccountTitle2, null as SupplierCurrentAccountFullTitle, null as PickupAddressCode, null as PickupCityName, null as PickupCountyName, null as PickupCityCountyName, null as ReceivingCurrentAccountTitle, null as ReceivingCurrentAccountTitle2, null as ReceivingCurrentAccountFullTitle, null as DeliveryCurrentAccountName, null as DeliveryAddressCode, null as DeliveryCityName, null as DeliveryCountyName, null as DeliveryCityCountyName, null as CustomerOrderNumber, null as CustomerDocumentNumber, null as ReceivingOrderNumber, j6.PlateNumber as TrailerPlateNumber, null as OrderLineStatu, null as OrderLineDescription, null as VehicleUnloadStartDate, null as VehicleUnloadEndDate, null as TMSDespatchCreatedBy, m.DriverId, m.VehicleId, null as DeliveryAddressId, null as DeliveryCityId, null as DeliveryCountyId, null as IsTMSVehicleStatuTracking, null as IsPrint, null as TMSDespatchDocumentId, m.AppointBy, m.AppointedBy, m.AppointedDate, null as PrintedDate, m.PrintedBy, m.LastPrintedDate, m.LastPrintedBy, m.IsDocumentCheck, m.DocumentCheckedDate, m.DocumentCheckedBy, m.LastDocumentCheckedDate, m.LastDocumentCheckedBy, m.ArrivedBy, m.ArrivedDate, m.CompletedBy, m.CompletedDate, null as VehicleLoadStartDate, null as VehicleLoadEndDate, null as SubServiceName, null as PickupAddressEntryTime, null as DeliveryAddressEntryTime, m.EstimatedArrivalTime from TMSDespatches m left join Vehicles j3 on j3.Id = m.VehicleId left join VehicleWorkingTypes j4 on j4.Id = m.VehicleWorkingTypeId left join Trailers j6 on j6.Id = m.TrailerId where (@StartDate is null or m.DespatchDate >= @StartDate) and (@EndDate is null or m.DespatchDate < dateadd(day, 1, @EndDate)) and m.IsActive = 1;
+select m.Id as TMSDespatchId, isnull(rd.Id, 0) as TMSVehicleRequestDetailId, m.VehicleWorkingTypeId, vmg.Name as VehicleMasterGroupName, sg.Name as SpecialGroupName,
+    wt.Name as VehicleWorkingTypeName, v.PlateNumber, p.FirstName as DriverFirstName, p.LastName as DriverLastName, concat(p.FirstName, ' ', p.LastName) as DriverFullName,
+    p.PhoneNumber as DriverPhoneNumber, m.DespatchDate, m.DocumentNo, m.DespatchStatu, isnull(m.CreatedDate, m.DespatchDate) as TMSDespatchCreatedDate, isnull(o.Id, 0) as TMSOrderId,
+    isnull(ol.Id, 0) as TMSOrderLineId, o.DocumentNo as OrderDocumentNo, isnull(o.OrderDate, m.DespatchDate) as OrderDate, isnull(o.OrderStatu, 0) as OrderStatu, srv.Name as ServiceName,
+    prj.Name as ProjectName, cus.Title as CustomerTitle, cus.Title2 as CustomerTitle2, concat(cus.Title, ' ', cus.Title2) as CustomerFullTitle, sup.Title as SupplierCurrentAccountTitle,
+    sup.Title2 as SupplierCurrentAccountTitle2, concat(sup.Title, ' ', sup.Title2) as SupplierCurrentAccountFullTitle, pa.Code as PickupAddressCode, pc.Name as PickupCityName,
+    pco.Name as PickupCountyName, concat(pc.Name, ' / ', pco.Name) as PickupCityCountyName, rca.Title as ReceivingCurrentAccountTitle, rca.Title2 as ReceivingCurrentAccountTitle2,
+    concat(rca.Title, ' ', rca.Title2) as ReceivingCurrentAccountFullTitle, dlc.Title as DeliveryCurrentAccountName, da.Code as DeliveryAddressCode, dc.Name as DeliveryCityName,
+    dco.Name as DeliveryCountyName, concat(dc.Name, ' / ', dco.Name) as DeliveryCityCountyName, o.CustomerOrderNumber, o.CustomerDocumentNumber, ol.ReceivingOrderNumber,
+    t.PlateNumber as TrailerPlateNumber, isnull(ol.OrderLineStatu, 0) as OrderLineStatu, ol.Description as OrderLineDescription, ol.VehicleUnloadStartDate, ol.VehicleUnloadEndDate,
+    dbo.reelfn_0_KullaniciAdi(m.CreatedBy) as TMSDespatchCreatedBy, isnull(m.DriverId, 0) as DriverId, isnull(m.VehicleId, 0) as VehicleId, isnull(ol.DeliveryAddressId, 0) as DeliveryAddressId,
+    isnull(ol.DeliveryCityId, 0) as DeliveryCityId, isnull(ol.DeliveryCountyId, 0) as DeliveryCountyId,
+    case when exists (select 1 from TMSVehicleStatuTrackingDetails x where x.TMSDespatchId = m.Id and isnull(x.IsActive, 1) = 1) then 1 else 0 end as IsTMSVehicleStatuTracking,
+    case when isnull(m.PrintNumber, 0) > 0 then 1 else 0 end as IsPrint, isnull(doc.Id, 0) as TMSDespatchDocumentId, dbo.reelfn_0_KullaniciAdi(m.AppointBy) as AppointBy,
+    dbo.reelfn_0_KullaniciAdi(m.AppointedBy) as AppointedBy, isnull(m.AppointedDate, m.DespatchDate) as AppointedDate, m.PrindtedDate as PrintedDate,
+    dbo.reelfn_0_KullaniciAdi(m.PrintedBy) as PrintedBy, m.LastPrintedDate, dbo.reelfn_0_KullaniciAdi(m.LastPrintedBy) as LastPrintedBy, isnull(m.IsDocumentCheck, 0) as IsDocumentCheck,
+    m.DocumentCheckedDate, dbo.reelfn_0_KullaniciAdi(m.DocumentCheckedBy) as DocumentCheckedBy, m.LastDocumentCheckedDate, dbo.reelfn_0_KullaniciAdi(m.LastDocumentCheckedBy) as LastDocumentCheckedBy,
+    dbo.reelfn_0_KullaniciAdi(m.ArrivedBy) as ArrivedBy, m.ArrivedDate, dbo.reelfn_0_KullaniciAdi(m.CompletedBy) as CompletedBy, m.CompletedDate, ol.VehicleLoadStartDate, ol.VehicleLoadEndDate,
+    ol.PickupAddressEntryTime, ol.DeliveryAddressEntryTime, m.EstimatedArrivalTime
+from TMSDespatches m
+left join CurrentAccounts sup on sup.Id = m.CurrentAccountId left join VehicleWorkingTypes wt on wt.Id = m.VehicleWorkingTypeId
+left join VehicleMasterGroups vmg on vmg.Id = wt.VehicleMasterGroupId left join SpecialGroups sg on sg.Id = wt.SpecialGroupId
+left join Vehicles v on v.Id = m.VehicleId left join Drivers d on d.Id = m.DriverId left join Persons p on p.Id = d.PersonId left join Trailers t on t.Id = m.TrailerId
+left join TMSDespatchDocuments doc on doc.Id = (select top 1 x.Id from TMSDespatchDocuments x where x.TMSDespatchId = m.Id and isnull(x.IsActive, 1) = 1 order by x.Id desc)
+left join TMSVehicleRequestDetails rd on rd.TMSVehicleRequestId = m.TMSVehicleRequestId and isnull(rd.IsActive, 1) = 1
+left join TMSOrders o on o.Id = rd.TMSOrderId left join TMSOrderLines ol on ol.TMSOrderId = o.Id and isnull(ol.IsActive, 1) = 1
+left join Services srv on srv.Id = o.ServiceId left join Projects prj on prj.Id = o.ProjectId left join CurrentAccounts cus on cus.Id = o.CurrentAccountId
+left join CurrentAccounts rca on rca.Id = ol.ReceivingCurrentAccountId left join CurrentAccounts dlc on dlc.Id = ol.DeliveryCurrentAccountId
+left join DeliveryAdresses pa on pa.Id = (select top 1 x.Id from DeliveryAdresses x where x.AddressId = ol.PickupAddressId)
+left join DeliveryAdresses da on da.Id = (select top 1 x.Id from DeliveryAdresses x where x.AddressId = ol.DeliveryAddressId)
+left join Cities pc on pc.Id = ol.PickupCityId left join Counties pco on pco.Id = ol.PickupCountyId left join Cities dc on dc.Id = ol.DeliveryCityId left join Counties dco on dco.Id = ol.DeliveryCountyId
+where m.IsActive = 1 and (@StartDate is null or m.DespatchDate >= @StartDate) and (@EndDate is null or m.DespatchDate < dateadd(day, 1, @EndDate))
+    and (@Completed is null or (@Completed = 1 and m.CompletedDate is not null) or (@Completed = 0 and m.CompletedDate is null))
+order by m.Id, o.Id, ol.Id;
 end
 GO
 
--- reelsp_347_TMSVehicleTrackings (P) main=TMSVehicleTrackings reads=8 matched=3
+-- The trips' tracking entries: where the vehicle was reported, the note and when.
 create procedure [dbo].[reelsp_347_TMSVehicleTrackings]
 as
 begin
 set nocount on;
-select m.Id as TMSVehicleTrackingId, m.TMSDespatchId, m.CityId, j2.Name as CityName, m.CountyId, j3.Name as CountyName, null as TMSVehicleTrackingDescription, null as TMSVehicleTrackingCreatedDate from TMSVehicleTrackings m left join Cities j2 on j2.Id = m.CityId left join Counties j3 on j3.Id = m.CountyId where m.IsActive = 1;
+select m.Id as TMSVehicleTrackingId, m.TMSDespatchId, isnull(m.CityId, 0) as CityId, j2.Name as CityName, isnull(m.CountyId, 0) as CountyId, j3.Name as CountyName,
+    m.Description as TMSVehicleTrackingDescription, m.CreatedDate as TMSVehicleTrackingCreatedDate
+from TMSVehicleTrackings m left join Cities j2 on j2.Id = m.CityId left join Counties j3 on j3.Id = m.CountyId where m.IsActive = 1 order by m.CreatedDate;
 end
 GO
 
--- reelsp_347_GetAllTMSOrderLines (P) main=TMSOrderLineDetails reads=13 matched=10
+-- The goods of the order lines written in the dates: product and category, packing, sizes, quantity, weight, volume and desi.
 create procedure [dbo].[reelsp_347_GetAllTMSOrderLines](@StartDate datetime = null, @EndDate datetime = null)
 as
 begin
 set nocount on;
-select m.TMSOrderLineId, null as CategoryName, m.ProductId, j4.Name as ProductName, m.Length, m.Width, m.Height, m.Quantity, m.PackingTypeId, j6.Name as PackingTypeName, m.Weight, m.Volume, m.Desi from TMSOrderLineDetails m left join Products j4 on j4.Id = m.ProductId left join PackingTypes j6 on j6.Id = m.PackingTypeId where (@StartDate is null or m.CreatedDate >= @StartDate) and (@EndDate is null or m.CreatedDate < dateadd(day, 1, @EndDate)) and m.IsActive = 1;
+select m.TMSOrderLineId, c.Name as CategoryName, m.ProductId, j4.Name as ProductName, isnull(m.Length, 0) as Length, isnull(m.Width, 0) as Width, isnull(m.Height, 0) as Height,
+    isnull(m.Quantity, 0) as Quantity, m.PackingTypeId, j6.Name as PackingTypeName, isnull(m.Weight, 0) as Weight, isnull(m.Volume, 0) as Volume, isnull(m.Desi, 0) as Desi
+from TMSOrderLineDetails m left join Products j4 on j4.Id = m.ProductId left join Categories c on c.Id = j4.CategoryId left join PackingTypes j6 on j6.Id = m.PackingTypeId
+where (@StartDate is null or m.CreatedDate >= @StartDate) and (@EndDate is null or m.CreatedDate < dateadd(day, 1, @EndDate)) and m.IsActive = 1;
 end
 GO
 
--- reelsp_347_GetAllReport (P) main=TMSDespatches reads=79 matched=22
+-- Every trip of the dates, completed or not, as reelsp_347_GetAll gives them.
 create procedure [dbo].[reelsp_347_GetAllReport](@StartDate datetime = null, @EndDate datetime = null, @UserId int = null)
 as
 begin
 set nocount on;
-select m.Id as TMSDespatchId, null as TMSVehicleRequestDetailId, m.VehicleWorkingTypeId, null as VehicleMasterGroupName, null as SpecialGroupName, j4.Name as VehicleWorkingTypeName, j3.PlateNumber as PlateNumber, null as DriverFirstName, null as DriverLastName, null as DriverFullName, null as DriverPhoneNumber, m.DespatchDate, m.DocumentNo, m.DespatchStatu, null as TMSDespatchCreatedDate, null as TMSOrderId, null as TMSOrderLineId, null as OrderDocumentNo, null as OrderDate, null as OrderStatu, null as ServiceName, null as ProjectName, null as CustomerTitle, null as CustomerTitle2, null as CustomerFullTitle, null as SupplierCurrentAccountTitle, null as SupplierCurrentAccountTitle2, null as SupplierCurrentAccountFullTitle, null as PickupAddressCode, null as PickupCityName, null as PickupCountyName, null as PickupCityCountyName, null as ReceivingCurrentAccountTitle, null as ReceivingCurrentAccountTitle2, null as ReceivingCurrentAccountFullTitle, null as DeliveryCurrentAccountName, null as DeliveryAddressCode, null as DeliveryCityName, null as DeliveryCountyName, null as DeliveryCityCountyName, null as CustomerOrderNumber, null as CustomerDocumentNumber, null as ReceivingOrderNumber, j6.PlateNumber as TrailerPlateNumber, null as OrderLineStatu, null as OrderLineDescription, null as VehicleUnloadStartDate, null as VehicleUnloadEndDate, null as TMSDespatchCreatedBy, m.DriverId, m.VehicleId, null as DeliveryAddressId, null as DeliveryCityId, null as DeliveryCountyId, null as IsTMSVehicleStatuTracking, null as IsPrint, null as TMSDespatchDocumentId, m.AppointBy, m.AppointedBy, m.AppointedDate, null as PrintedDate, m.PrintedBy, m.LastPrintedDate, m.LastPrintedBy, m.IsDocumentCheck, m.DocumentCheckedDate, m.DocumentCheckedBy, m.LastDocumentCheckedDate, m.LastDocumentCheckedBy, m.ArrivedBy, m.ArrivedDate, m.CompletedBy, m.CompletedDate, null as VehicleLoadStartDate, null as VehicleLoadEndDate, null as SubServiceName, null as PickupAddressEntryTime, null as DeliveryAddressEntryTime, m.EstimatedArrivalTime from TMSDespatches m left join Vehicles j3 on j3.Id = m.VehicleId left join VehicleWorkingTypes j4 on j4.Id = m.VehicleWorkingTypeId left join Trailers j6 on j6.Id = m.TrailerId where (@StartDate is null or m.DespatchDate >= @StartDate) and (@EndDate is null or m.DespatchDate < dateadd(day, 1, @EndDate)) and m.IsActive = 1;
+exec reelsp_347_GetAll @StartDate, @EndDate, null, @UserId;
 end
 GO
 
