@@ -237,12 +237,49 @@ select m.TMSDespatchId, null as TMSDespachDateChangesId, null as TalepEden, m.Cr
 end
 GO
 
--- reelsp_241_GetById (P) main=TMSDespatches reads=86 matched=27
+-- A trip for its record screen: the trip with its supplier, vehicle, driver, trailer, kilometres, states and payment request; then its
+-- income and expense lines with their accounts and expense accounts; then its order lines, a row per waybill.
 create procedure [dbo].[reelsp_241_GetById](@TMSDespatchId int = null)
 as
 begin
 set nocount on;
-select m.Id as TMSDespatchId, m.TMSVehicleRequestId, m.DespatchDate, m.DocumentNo, m.DocumentSerial, m.DocumentNumber, m.DespatchStatu, m.CurrentAccountId, j2.TaxNumber as TaxNumber, j2.Title as Title, j2.Title2 as Title2, m.VehicleId, null as VehicleTaxNumber, m.VehicleWorkingTypeId, null as SpecialGroupsId, j3.PlateNumber as PlateNumber, m.DriverId, j2.CitizenNumber as CitizenNumber, null as FirstName, null as LastName, j2.PhoneNumber as PhoneNumber, j5.ReferenceTitle as ReferenceTitle, j5.ReferenceNumber as ReferenceNumber, m.TrailerId, j6.PlateNumber as TrailerPlateNumber, null as TrailerTaxNumber, m.StartingKM, m.FinishKM, m.InterruptingKM, m.FreeTimeKM, m.FreeTimeStartingKM, m.FreeTimeFinishKM, m.FreeTimeInterruptingKM, m.PrintNumber, m.ProcessedDate, m.IntransitDate, m.ArrivedDate, m.CompletedDate, m.LoadingDocumentPrintedDate, null as PaymentAmount, m.IsLocked, m.EstimatedArrivalTime, m.Id, null as RowId, null as FullTitle, null as LineType, null as LineMovementType, null as LineMovementId, null as LineMovementName, null as UnitPrice, null as Quantity, null as VatRate, null as VatPrice, null as WithholdingRate, null as WithholdingPrice, null as NetPrice, j3.Description as Description, null as IsReflected, null as ReflectedPrice, null as TMSOrderId, null as TMSOrderLineId, null as PickupCurrentAccountName, null as PickupAddressCode, null as PickupCityName, null as PickupCountyName, null as ReceivingCurrentAccountName, null as DeliveryCurrentAccountName, null as DeliveryAddressCode, null as DeliveryCityName, null as DeliveryCountyName, null as CustomerOrderNumber, null as CustomerDocumentNumber, null as WaybillNumbers, null as RowNo, null as LoadingWeight, null as LoadingVolume, null as LoadingDesi, null as TMSOrderLineWaybillNumberId, null as WaybillNumber, null as WaybillWeight, null as WaybillReferenceNumber, null as PickupCityId, null as PickupCountyId, null as DeliveryCityId, null as DeliveryCountyId, null as WaybillTaxNumber from TMSDespatches m left join CurrentAccounts j2 on j2.Id = m.CurrentAccountId left join Vehicles j3 on j3.Id = m.VehicleId left join Drivers j5 on j5.Id = m.DriverId left join Trailers j6 on j6.Id = m.TrailerId where m.Id = @TMSDespatchId and m.IsActive = 1;
+select m.Id as TMSDespatchId, isnull(m.TMSVehicleRequestId, 0) as TMSVehicleRequestId, m.DespatchDate, m.DocumentNo, m.DocumentSerial, isnull(m.DocumentNumber, 0) as DocumentNumber,
+    isnull(m.DespatchStatu, 0) as DespatchStatu, isnull(m.CurrentAccountId, 0) as CurrentAccountId, j2.TaxNumber, j2.Title, j2.Title2, isnull(m.VehicleId, 0) as VehicleId,
+    vca.TaxNumber as VehicleTaxNumber, isnull(m.VehicleWorkingTypeId, 0) as VehicleWorkingTypeId, isnull(wt.SpecialGroupId, 0) as SpecialGroupsId, j3.PlateNumber, isnull(m.DriverId, 0) as DriverId,
+    p.CitizenNumber, p.FirstName, p.LastName, p.PhoneNumber, j5.ReferenceTitle, j5.ReferenceNumber, isnull(m.TrailerId, 0) as TrailerId, j6.PlateNumber as TrailerPlateNumber,
+    tca.TaxNumber as TrailerTaxNumber, isnull(m.StartingKM, 0) as StartingKM, isnull(m.FinishKM, 0) as FinishKM, isnull(m.InterruptingKM, 0) as InterruptingKM,
+    isnull(m.FreeTimeKM, 0) as FreeTimeKM, isnull(m.FreeTimeStartingKM, 0) as FreeTimeStartingKM, isnull(m.FreeTimeFinishKM, 0) as FreeTimeFinishKM,
+    isnull(m.FreeTimeInterruptingKM, 0) as FreeTimeInterruptingKM, isnull(m.PrintNumber, 0) as PrintNumber, isnull(m.ProcessedDate, m.DespatchDate) as ProcessedDate,
+    isnull(m.IntransitDate, m.DespatchDate) as IntransitDate, isnull(m.ArrivedDate, m.DespatchDate) as ArrivedDate, isnull(m.CompletedDate, m.DespatchDate) as CompletedDate,
+    m.LoadingDocumentPrintedDate, isnull((select sum(x.PaymentAmount) from TMSDespatchPaymentRequests x where x.TMSDespatchId = m.Id and isnull(x.IsActive, 1) = 1), 0) as PaymentAmount,
+    isnull(m.IsLocked, 0) as IsLocked, m.EstimatedArrivalTime
+from TMSDespatches m left join CurrentAccounts j2 on j2.Id = m.CurrentAccountId left join Vehicles j3 on j3.Id = m.VehicleId left join CurrentAccounts vca on vca.Id = j3.CurrentAccountId
+left join VehicleWorkingTypes wt on wt.Id = m.VehicleWorkingTypeId left join Drivers j5 on j5.Id = m.DriverId left join Persons p on p.Id = j5.PersonId
+left join Trailers j6 on j6.Id = m.TrailerId left join CurrentAccounts tca on tca.Id = j6.CurrentAccountId
+where m.Id = @TMSDespatchId;
+select m.Id, newid() as RowId, isnull(m.CurrentAccountId, 0) as CurrentAccountId, c.Title, c.Title2, concat(c.Title, ' ', c.Title2) as FullTitle, isnull(m.LineType, 0) as LineType,
+    isnull(m.LineMovementType, 0) as LineMovementType, isnull(m.LineMovementId, 0) as LineMovementId, ea.Name as LineMovementName, isnull(m.UnitPrice, 0) as UnitPrice,
+    isnull(m.Quantity, 0) as Quantity, isnull(m.VatRate, 0) as VatRate, isnull(m.VatPrice, 0) as VatPrice, isnull(m.WithholdingRate, 0) as WithholdingRate,
+    isnull(m.WithholdingPrice, 0) as WithholdingPrice, isnull(m.NetPrice, 0) as NetPrice, m.Description, isnull(m.IsReflected, 0) as IsReflected, isnull(m.ReflectedPrice, 0) as ReflectedPrice,
+    isnull(m.IsLocked, 0) as IsLocked
+from TMSDespatchIncomeExpenses m left join CurrentAccounts c on c.Id = m.CurrentAccountId left join ExpenseAccounts ea on ea.Id = m.LineMovementId
+where m.TMSDespatchId = @TMSDespatchId and m.IsActive = 1 order by m.Id;
+select o.Id as TMSOrderId, ol.Id as TMSOrderLineId, pca.Title as PickupCurrentAccountName, pa.Code as PickupAddressCode, pc.Name as PickupCityName, pco.Name as PickupCountyName,
+    rca.Title as ReceivingCurrentAccountName, dca.Title as DeliveryCurrentAccountName, da.Code as DeliveryAddressCode, dc.Name as DeliveryCityName, dco.Name as DeliveryCountyName,
+    o.CustomerOrderNumber, o.CustomerDocumentNumber, ol.WaybillNumbers, isnull(ol.RowNo, 0) as RowNo, isnull(ol.LoadingWeight, 0) as LoadingWeight, isnull(ol.LoadingVolume, 0) as LoadingVolume,
+    isnull(ol.LoadingDesi, 0) as LoadingDesi, isnull(ol.StartingKM, 0) as StartingKM, isnull(ol.FinishKM, 0) as FinishKM, isnull(w.Id, 0) as TMSOrderLineWaybillNumberId, w.WaybillNumber,
+    isnull(w.Weight, 0) as WaybillWeight, w.ReferenceNumber as WaybillReferenceNumber, isnull(ol.PickupCityId, 0) as PickupCityId, isnull(ol.PickupCountyId, 0) as PickupCountyId,
+    isnull(ol.DeliveryCityId, 0) as DeliveryCityId, isnull(ol.DeliveryCountyId, 0) as DeliveryCountyId, w.TaxNumber as WaybillTaxNumber
+from TMSDespatches m join TMSVehicleRequestDetails rd on rd.TMSVehicleRequestId = m.TMSVehicleRequestId and isnull(rd.IsActive, 1) = 1
+join TMSOrders o on o.Id = rd.TMSOrderId join TMSOrderLines ol on ol.TMSOrderId = o.Id and isnull(ol.IsActive, 1) = 1
+left join TMSOrderLineWaybillNumbers w on w.TMSOrderLineId = ol.Id and isnull(w.IsActive, 1) = 1
+left join CurrentAccounts pca on pca.Id = ol.PickupCurrentAccountId left join CurrentAccounts rca on rca.Id = ol.ReceivingCurrentAccountId
+left join CurrentAccounts dca on dca.Id = ol.DeliveryCurrentAccountId
+left join DeliveryAdresses pa on pa.Id = (select top 1 x.Id from DeliveryAdresses x where x.AddressId = ol.PickupAddressId)
+left join DeliveryAdresses da on da.Id = (select top 1 x.Id from DeliveryAdresses x where x.AddressId = ol.DeliveryAddressId)
+left join Cities pc on pc.Id = ol.PickupCityId left join Counties pco on pco.Id = ol.PickupCountyId left join Cities dc on dc.Id = ol.DeliveryCityId left join Counties dco on dco.Id = ol.DeliveryCountyId
+where m.Id = @TMSDespatchId
+order by ol.RowNo, ol.Id, w.Id;
 end
 GO
 
