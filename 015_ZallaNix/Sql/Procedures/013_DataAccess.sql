@@ -536,30 +536,36 @@ select m.Id as TMSDespatchId, m.DocumentNo from TMSDespatches m where m.IsActive
 end
 GO
 
--- reelsp_281_GetById (P) main=TMSDespatchLoadingDocumentDetails reads=9 matched=7
+-- A trip document's lines (TMSDespatchDocumentDetails).
 create procedure [dbo].[reelsp_281_GetById](@id int = null)
 as
 begin
 set nocount on;
-select m.Id, m.TMSOrderLineWaybillNumberId, m.DocumentType, m.DocumentReferenceNumber, m.TransactionDate, m.DetailDescription, null as FileContent, null as Extension, m.RowNo from TMSDespatchLoadingDocumentDetails m where (@id is null or m.Id = @id) and m.IsActive = 1;
+select m.Id, isnull(m.TMSOrderLineWaybillNumberId, 0) as TMSOrderLineWaybillNumberId, m.DocumentType, m.DocumentReferenceNumber, isnull(m.TransactionDate, m.CreatedDate) as TransactionDate,
+    m.DetailDescription, isnull(m.RowNo, 0) as RowNo
+from TMSDespatchDocumentDetails m where m.TMSDespatchDocumentId = @id and m.IsActive = 1 order by m.RowNo, m.Id;
 end
 GO
 
--- reelsp_281_GetWaybillNumbersByTMSDespatchId (P) main=TMSDespatchLoadingDocumentDetails reads=9 matched=7
+-- A trip's waybills as document lines of type İRSALİYE, for a document that does not list them yet.
 create procedure [dbo].[reelsp_281_GetWaybillNumbersByTMSDespatchId](@tmsDespatchId int = null)
 as
 begin
 set nocount on;
-select m.Id, m.TMSOrderLineWaybillNumberId, m.DocumentType, m.DocumentReferenceNumber, m.TransactionDate, m.DetailDescription, null as FileContent, null as Extension, m.RowNo from TMSDespatchLoadingDocumentDetails m where m.Id = @tmsDespatchId and m.IsActive = 1;
+select 0 as Id, w.Id as TMSOrderLineWaybillNumberId, N'İRSALİYE' as DocumentType, w.WaybillNumber as DocumentReferenceNumber, isnull(w.CreatedDate, getdate()) as TransactionDate,
+    w.ReferenceNumber as DetailDescription, 0 as RowNo
+from TMSDespatches m join TMSVehicleRequestDetails rd on rd.TMSVehicleRequestId = m.TMSVehicleRequestId and isnull(rd.IsActive, 1) = 1
+join TMSOrderLineWaybillNumbers w on w.TMSOrderId = rd.TMSOrderId and isnull(w.IsActive, 1) = 1
+where m.Id = @tmsDespatchId order by w.Id;
 end
 GO
 
--- reelsp_281_GetAll (P) main=TMSDespatches reads=93 matched=24
-create procedure [dbo].[reelsp_281_GetAll](@startDate datetime = null, @endDate datetime = null, @UserId int = null, @CustomerId int = null, @SupplierId int = null, @DriverId int = null, @TMSDespatchId int = null, @WorkingTypesId int = null, @VehicleId int = null, @DocumentPrint nvarchar(max) = null)
+-- The trips' loading and document lists (281): the trips as reelsp_241_GetAll gives them.
+create procedure [dbo].[reelsp_281_GetAll](@startDate datetime = null, @endDate datetime = null, @UserId int = null, @CustomerId int = null, @SupplierId int = null, @DriverId int = null, @TMSDespatchId int = null, @WorkingTypesId nvarchar(max) = null, @VehicleId int = null, @DocumentPrint nvarchar(max) = null)
 as
 begin
 set nocount on;
-select m.Id as TMSDespatchId, m.TMSVehicleRequestId, null as SupplierCurrentAccountId, null as SupplierCurrentAccountTitle, null as SupplierCurrentAccountTitle2, m.VehicleWorkingTypeId, null as VehicleMasterGroupName, null as SpecialGroupName, j4.Name as VehicleWorkingTypeName, j3.PlateNumber as PlateNumber, null as DesiredVehicleTypeName, null as RequestedVehicleTypeName, null as GivenVehicleTypeName, null as VehicleCurrentAccountTitle, j2.CitizenNumber as CitizenNumber, null as FirstName, null as LastName, j2.PhoneNumber as PhoneNumber, j5.ReferenceTitle as ReferenceTitle, j5.ReferenceNumber as ReferenceNumber, null as ReferenceCompanyName, j6.PlateNumber as TrailerPlateNumber, m.DespatchDate, m.DocumentNo, m.DespatchStatu, null as DespatchStartingKM, null as DespatchFinishKM, m.FreeTimeKM, m.InterruptingKM, m.FreeTimeInterruptingKM, null as IsPrint, null as PrintedDate, m.PrintedBy, m.LastPrintedDate, m.LastPrintedBy, m.IsDocumentCheck, m.DocumentCheckedDate, m.DocumentCheckedBy, m.LastDocumentCheckedDate, m.LastDocumentCheckedBy, m.IsLocked, m.LockedDate, m.LockedBy, null as TMSDespatchProcessedDate, null as TMSDespatchIntransitDate, null as TMSDespatchArrivedDate, null as TMSDespatchCompletedDate, null as TMSDespatchCreatedDate, null as TMSOrdersCreatedDate, null as TMSDespatchCreatedBy, null as TMSDespatchLastModifiedDate, null as TMSDespatchLastModifiedBy, null as TMSDespatchInvoiceDocumentDate, null as TMSDespatchInvoiceDocumentNo, null as TMSDespatchInvoiceTotalPrice, null as TMSDespatchDocumentStatu, null as TMSOrderId, null as TMSOrderLineId, null as ServiceName, null as SubServiceName, null as ProjectName, null as CustomerTitle, null as CustomerTitle2, null as PickupAddressCode, null as PickupCityName, null as PickupCountyName, null as ReceivingCurrentAccountTitle, null as ReceivingCurrentAccountTitle2, null as DeliveryCurrentAccountName, null as DeliveryAddressCode, null as DeliveryCityName, null as DeliveryCountyName, null as CustomerOrderNumber, null as CustomerDocumentNumber, null as ReceivingOrderNumber, null as TMSDespatchWaybillNumber, null as TMSDespatchWaybillTotalWeight, null as DeliveryType, null as DropbyNumber, null as FreightAmount, null as OrderDocumentNo, null as KasaTipi, null as CreateEmptyDespatch, m.VehicleId, m.TrailerId, m.DriverId, null as TMSDespatchDocumentId, null as WithoutPapers, null as TMSLoadingDocumentPrintedDate, null as TMSLoadingDocumentPrintedBy, m.TrailerPlateChangeOfNumber, m.EstimatedArrivalTime, null as TMSOrderLineDescription from TMSDespatches m left join CurrentAccounts j2 on j2.Id = m.CurrentAccountId left join Vehicles j3 on j3.Id = m.VehicleId left join VehicleWorkingTypes j4 on j4.Id = m.VehicleWorkingTypeId left join Drivers j5 on j5.Id = m.DriverId left join Trailers j6 on j6.Id = m.TrailerId where (@startDate is null or m.DespatchDate >= @startDate) and (@endDate is null or m.DespatchDate < dateadd(day, 1, @endDate)) and (@DriverId is null or m.DriverId = @DriverId) and m.Id = @TMSDespatchId and (@VehicleId is null or m.VehicleId = @VehicleId) and m.IsActive = 1;
+exec reelsp_241_GetAll @startDate, @endDate, @UserId, @CustomerId, @SupplierId, @DriverId, @TMSDespatchId, @WorkingTypesId, @VehicleId, @DocumentPrint;
 end
 GO
 
@@ -599,30 +605,41 @@ select null as IsSelected, null as Tipi, null as TMSDespatchesId, null as TMSDes
 end
 GO
 
--- reelsp_337_GetById (P) main=TMSDespatchLoadingDocumentDetails reads=9 matched=7
+-- A trip loading document's lines (TMSDespatchLoadingDocumentDetails).
 create procedure [dbo].[reelsp_337_GetById](@id int = null)
 as
 begin
 set nocount on;
-select m.Id, m.TMSOrderLineWaybillNumberId, m.DocumentType, m.DocumentReferenceNumber, m.TransactionDate, m.DetailDescription, null as FileContent, null as Extension, m.RowNo from TMSDespatchLoadingDocumentDetails m where (@id is null or m.Id = @id) and m.IsActive = 1;
+select m.Id, isnull(m.TMSOrderLineWaybillNumberId, 0) as TMSOrderLineWaybillNumberId, m.DocumentType, m.DocumentReferenceNumber, isnull(m.TransactionDate, m.CreatedDate) as TransactionDate,
+    m.DetailDescription, isnull(m.RowNo, 0) as RowNo
+from TMSDespatchLoadingDocumentDetails m where m.TMSDespatchDocumentId = @id and m.IsActive = 1 order by m.RowNo, m.Id;
 end
 GO
 
--- reelsp_337_GetWaybillNumbersByTMSDespatchId (P) main=TMSDespatchLoadingDocumentDetails reads=9 matched=7
+-- A trip's waybills as loading document lines, as reelsp_281_GetWaybillNumbersByTMSDespatchId.
 create procedure [dbo].[reelsp_337_GetWaybillNumbersByTMSDespatchId](@tmsDespatchId int = null)
 as
 begin
 set nocount on;
-select m.Id, m.TMSOrderLineWaybillNumberId, m.DocumentType, m.DocumentReferenceNumber, m.TransactionDate, m.DetailDescription, null as FileContent, null as Extension, m.RowNo from TMSDespatchLoadingDocumentDetails m where m.Id = @tmsDespatchId and m.IsActive = 1;
+exec reelsp_281_GetWaybillNumbersByTMSDespatchId @tmsDespatchId;
 end
 GO
 
--- reelsp_337_GetAll (P) main=TMSDespatchDocumentStatus reads=16 matched=1
+-- The trips' loading documents of the dates, with the trip, vehicle, trailer, driver, supplier and the first order's customer.
 create procedure [dbo].[reelsp_337_GetAll](@startDate datetime = null, @endDate datetime = null)
 as
 begin
 set nocount on;
-select m.TMSDespatchDocumentId, j1.Statu as TMSDespatchDocumentStatu, null as TMSDespatchId, null as TMSDespatchStatu, null as TMSDespatchDate, null as TMSDespatchDocumentNo, null as VehicleWorkingTypeId, null as VehiclePlateNumber, null as TrailerPlateNumber, null as DriverTitle, null as DriverTitle2, null as SupplierTitle, null as SupplierTitle2, null as SupplierFullTitle, null as CustomerTitle, null as CustomerTitle2 from TMSDespatchDocumentStatus m left join TMSDespatchDocuments j1 on j1.Id = m.TMSDespatchDocumentId where (@startDate is null or m.CreatedDate >= @startDate) and (@endDate is null or m.CreatedDate < dateadd(day, 1, @endDate));
+select l.Id as TMSDespatchDocumentId, isnull(l.Statu, 0) as TMSDespatchDocumentStatu, m.Id as TMSDespatchId, isnull(m.DespatchStatu, 0) as TMSDespatchStatu, m.DespatchDate as TMSDespatchDate,
+    m.DocumentNo as TMSDespatchDocumentNo, isnull(m.VehicleWorkingTypeId, 0) as VehicleWorkingTypeId, v.PlateNumber as VehiclePlateNumber, t.PlateNumber as TrailerPlateNumber,
+    p.FirstName as DriverTitle, p.LastName as DriverTitle2, sup.Title as SupplierTitle, sup.Title2 as SupplierTitle2, concat(sup.Title, ' ', sup.Title2) as SupplierFullTitle,
+    cus.Title as CustomerTitle, cus.Title2 as CustomerTitle2
+from TMSDespatchLoadingDocuments l join TMSDespatches m on m.Id = l.TMSDespatchId left join Vehicles v on v.Id = m.VehicleId left join Trailers t on t.Id = m.TrailerId
+left join Drivers d on d.Id = m.DriverId left join Persons p on p.Id = d.PersonId left join CurrentAccounts sup on sup.Id = m.CurrentAccountId
+left join TMSOrders o on o.Id = (select top 1 x.TMSOrderId from TMSVehicleRequestDetails x where x.TMSVehicleRequestId = m.TMSVehicleRequestId and isnull(x.IsActive, 1) = 1 order by x.Id)
+left join CurrentAccounts cus on cus.Id = o.CurrentAccountId
+where isnull(l.IsActive, 1) = 1 and m.IsActive = 1 and (@startDate is null or m.DespatchDate >= @startDate) and (@endDate is null or m.DespatchDate < dateadd(day, 1, @endDate))
+order by m.DespatchDate, m.Id;
 end
 GO
 
