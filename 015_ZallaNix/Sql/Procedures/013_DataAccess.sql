@@ -816,21 +816,40 @@ select m.Id as VeltatixTMSOrderId, null as CreatedDate, j2.OrderDate as OrderDat
 end
 GO
 
--- reelsp_233_GetTMSOrdersByStatu (P) main=TMSOrders reads=25 matched=8
+-- The order lines of a state to plan loads from: the order, its customer, project, service and vehicle type, the line's pickup and
+-- delivery, and the totals of its goods.
 create procedure [dbo].[reelsp_233_GetTMSOrdersByStatu](@statu nvarchar(max) = null)
 as
 begin
 set nocount on;
-select null as Sec, null as TMSOrderLineId, m.Id as TMSOrderId, m.CurrentAccountId, j1.Title as CurrentAccountTitle, m.ProjectId, j2.Name as ProjectName, m.ServiceId, j3.Name as ServiceName, null as PickupAddressId, null as PickupAddressCode, null as PickupCityCountyName, null as DeliveryAddressId, null as DeliveryAddressCode, null as DeliveryCityCountyName, m.DocumentNo, m.VehicleTypeId, j4.Name as VehicleTypeName, m.OrderDate, m.PickupDate, m.DeliveryDate, null as ToplamKapAdet, null as TotalWeight, null as TotalDesi, null as TotalVolume from TMSOrders m left join CurrentAccounts j1 on j1.Id = m.CurrentAccountId left join Projects j2 on j2.Id = m.ProjectId left join Services j3 on j3.Id = m.ServiceId left join VehicleTypes j4 on j4.Id = m.VehicleTypeId where m.IsActive = 1;
+select cast(0 as bit) as Sec, ol.Id as TMSOrderLineId, m.Id as TMSOrderId, isnull(m.CurrentAccountId, 0) as CurrentAccountId, concat(j1.Title, ' ', j1.Title2) as CurrentAccountTitle,
+    isnull(m.ProjectId, 0) as ProjectId, j2.Name as ProjectName, isnull(m.ServiceId, 0) as ServiceId, j3.Name as ServiceName, isnull(ol.PickupAddressId, 0) as PickupAddressId,
+    pa.Code as PickupAddressCode, concat(pc.Name, ' / ', pco.Name) as PickupCityCountyName, isnull(ol.DeliveryAddressId, 0) as DeliveryAddressId, da.Code as DeliveryAddressCode,
+    concat(dc.Name, ' / ', dco.Name) as DeliveryCityCountyName, m.DocumentNo, isnull(m.VehicleTypeId, 0) as VehicleTypeId, j4.Name as VehicleTypeName, m.OrderDate,
+    isnull(m.PickupDate, m.OrderDate) as PickupDate, isnull(m.DeliveryDate, m.OrderDate) as DeliveryDate,
+    cast(isnull((select sum(x.Quantity) from TMSOrderLineDetails x where x.TMSOrderLineId = ol.Id and isnull(x.IsActive, 1) = 1), 0) as nvarchar(50)) as ToplamKapAdet,
+    isnull((select sum(x.LineWeight) from TMSOrderLineDetails x where x.TMSOrderLineId = ol.Id and isnull(x.IsActive, 1) = 1), 0) as TotalWeight,
+    isnull((select sum(x.LineDesi) from TMSOrderLineDetails x where x.TMSOrderLineId = ol.Id and isnull(x.IsActive, 1) = 1), 0) as TotalDesi,
+    isnull((select sum(x.LineVolume) from TMSOrderLineDetails x where x.TMSOrderLineId = ol.Id and isnull(x.IsActive, 1) = 1), 0) as TotalVolume
+from TMSOrderLines ol join TMSOrders m on m.Id = ol.TMSOrderId left join CurrentAccounts j1 on j1.Id = m.CurrentAccountId left join Projects j2 on j2.Id = m.ProjectId
+left join Services j3 on j3.Id = m.ServiceId left join VehicleTypes j4 on j4.Id = m.VehicleTypeId
+left join DeliveryAdresses pa on pa.Id = (select top 1 x.Id from DeliveryAdresses x where x.AddressId = ol.PickupAddressId)
+left join DeliveryAdresses da on da.Id = (select top 1 x.Id from DeliveryAdresses x where x.AddressId = ol.DeliveryAddressId)
+left join Cities pc on pc.Id = ol.PickupCityId left join Counties pco on pco.Id = ol.PickupCountyId left join Cities dc on dc.Id = ol.DeliveryCityId left join Counties dco on dco.Id = ol.DeliveryCountyId
+where m.IsActive = 1 and isnull(ol.IsActive, 1) = 1 and ol.OrderLineStatu = @statu
+order by m.OrderDate, m.Id, ol.RowNo, ol.Id;
 end
 GO
 
--- reelsp_233_GetTMSOrderLinesById (P) main=TMSOrderLineDetails reads=9 matched=7
+-- An order line's goods for load planning: product, packing, quantity, weight, desi and volume.
 create procedure [dbo].[reelsp_233_GetTMSOrderLinesById](@TMSOrderLineId int = null)
 as
 begin
 set nocount on;
-select m.TMSOrderLineId, m.ProductId, j4.Name as ProductName, m.PackingTypeId, j6.Name as PackingTypeName, m.Quantity, m.Weight, m.Desi, m.Volume from TMSOrderLineDetails m left join Products j4 on j4.Id = m.ProductId left join PackingTypes j6 on j6.Id = m.PackingTypeId where (@TMSOrderLineId is null or m.TMSOrderLineId = @TMSOrderLineId) and m.IsActive = 1;
+select m.TMSOrderLineId, isnull(m.ProductId, 0) as ProductId, j4.Name as ProductName, isnull(m.PackingTypeId, 0) as PackingTypeId, j6.Name as PackingTypeName, isnull(m.Quantity, 0) as Quantity,
+    isnull(m.Weight, 0) as Weight, isnull(m.Desi, 0) as Desi, isnull(m.Volume, 0) as Volume
+from TMSOrderLineDetails m left join Products j4 on j4.Id = m.ProductId left join PackingTypes j6 on j6.Id = m.PackingTypeId
+where m.TMSOrderLineId = @TMSOrderLineId and m.IsActive = 1 order by m.RowNo, m.Id;
 end
 GO
 
@@ -844,12 +863,18 @@ select isnull((select max(DocumentNumber) from TMSVehicleRequests where Document
 end
 GO
 
--- reelsp_234_Parameters (P) main=None reads=8 matched=0
+-- The accounts that a vehicle assignment books its charges on, by the names that the lines carry: freight, commission and cargo on the
+-- expense accounts named NAVLUN, KOMİSYON and KARGO (movement type 3, expense account), route difference and stopover on the stocks
+-- named ROTA FARKI BEDELİ and UĞRAMA BEDELİ; 0 where none holds the name.
 create procedure [dbo].[reelsp_234_Parameters]
 as
 begin
 set nocount on;
-select null as FreightId, null as FreightTypeId, null as CommissionId, null as CommissionTypeId, null as CargoId, null as CargoTypeId, null as RotaFarkiId, null as UgramaId;
+select isnull((select top 1 Id from ExpenseAccounts where Name = N'NAVLUN' and IsActive = 1), 0) as FreightId, 3 as FreightTypeId,
+    isnull((select top 1 Id from ExpenseAccounts where Name = N'KOMİSYON' and IsActive = 1), 0) as CommissionId, 3 as CommissionTypeId,
+    isnull((select top 1 Id from ExpenseAccounts where Name = N'KARGO' and IsActive = 1), 0) as CargoId, 3 as CargoTypeId,
+    isnull((select top 1 Id from Stocks where Name = N'ROTA FARKI BEDELİ' and isnull(IsActive, 1) = 1), 0) as RotaFarkiId,
+    isnull((select top 1 Id from Stocks where Name = N'UĞRAMA BEDELİ' and isnull(IsActive, 1) = 1), 0) as UgramaId;
 end
 GO
 
@@ -863,12 +888,31 @@ where r.Id = @TMSVehicleRequestId and e.LineType = 0 and e.IsActive = 1 order by
 end
 GO
 
--- reelsp_234_GetAll (P) main=TMSOrders reads=40 matched=7
+-- The vehicle requests of a state, a row per order line they carry: the request, its vehicle type and priority, and each line's order,
+-- service, project, customer, pickup, receiver and delivery, with its weight.
 create procedure [dbo].[reelsp_234_GetAll](@statu int = null, @UserId int = null)
 as
 begin
 set nocount on;
-select null as TMSVehicleRequestId, m.VehicleTypeId, j4.Name as VehicleTypeName, null as VehicleRequestStatu, m.DocumentNo, null as Priority, null as TMSVehicleRequestDetailRowNo, m.Id as TMSOrderId, null as TMSOrderLineId, null as FleetService, j3.Name as ServiceName, j2.Name as ProjectName, null as CustomerTitle, null as CustomerTitle2, null as CustomerFullTitle, null as PickupAddressCode, null as PickupCityName, null as PickupCountyName, null as PickupCityCountyName, null as ReceivingCurrentAccountTitle, null as ReceivingCurrentAccountTitle2, null as ReceivingCurrentAccountFullTitle, null as DeliveryCurrentAccountName, null as DeliveryAddressCode, null as DeliveryCityName, null as DeliveryCountyName, null as DeliveryCityCountyName, m.CustomerOrderNumber, m.CustomerDocumentNumber, null as ReceivingOrderNumber, m.OrderDate, null as OrderDocumentNo, m.PickupDate, m.DeliveryDate, null as PickupCityId, null as PickupCountyId, null as DeliveryCityId, null as DeliveryCountyId, null as SubServiceName, null as TotalWeight from TMSOrders m left join Projects j2 on j2.Id = m.ProjectId left join Services j3 on j3.Id = m.ServiceId left join VehicleTypes j4 on j4.Id = m.VehicleTypeId where m.IsActive = 1;
+select r.Id as TMSVehicleRequestId, isnull(r.VehicleTypeId, 0) as VehicleTypeId, vt.Name as VehicleTypeName, isnull(r.VehicleRequestStatu, 0) as VehicleRequestStatu, r.DocumentNo,
+    isnull(r.Priority, 0) as Priority, isnull(rd.RowNo, 0) as TMSVehicleRequestDetailRowNo, isnull(o.Id, 0) as TMSOrderId, isnull(ol.Id, 0) as TMSOrderLineId, cast(0 as bit) as FleetService,
+    srv.Name as ServiceName, prj.Name as ProjectName, cus.Title as CustomerTitle, cus.Title2 as CustomerTitle2, concat(cus.Title, ' ', cus.Title2) as CustomerFullTitle,
+    pa.Code as PickupAddressCode, pc.Name as PickupCityName, pco.Name as PickupCountyName, concat(pc.Name, ' / ', pco.Name) as PickupCityCountyName, rca.Title as ReceivingCurrentAccountTitle,
+    rca.Title2 as ReceivingCurrentAccountTitle2, concat(rca.Title, ' ', rca.Title2) as ReceivingCurrentAccountFullTitle, dca.Title as DeliveryCurrentAccountName, da.Code as DeliveryAddressCode,
+    dc.Name as DeliveryCityName, dco.Name as DeliveryCountyName, concat(dc.Name, ' / ', dco.Name) as DeliveryCityCountyName, o.CustomerOrderNumber, o.CustomerDocumentNumber,
+    ol.ReceivingOrderNumber, isnull(o.OrderDate, r.CreatedDate) as OrderDate, o.DocumentNo as OrderDocumentNo, isnull(o.PickupDate, o.OrderDate) as PickupDate,
+    isnull(o.DeliveryDate, o.OrderDate) as DeliveryDate, isnull(ol.PickupCityId, 0) as PickupCityId, isnull(ol.PickupCountyId, 0) as PickupCountyId, isnull(ol.DeliveryCityId, 0) as DeliveryCityId,
+    isnull(ol.DeliveryCountyId, 0) as DeliveryCountyId, isnull((select sum(x.LineWeight) from TMSOrderLineDetails x where x.TMSOrderLineId = ol.Id and isnull(x.IsActive, 1) = 1), 0) as TotalWeight
+from TMSVehicleRequests r left join VehicleTypes vt on vt.Id = r.VehicleTypeId
+left join TMSVehicleRequestDetails rd on rd.TMSVehicleRequestId = r.Id and isnull(rd.IsActive, 1) = 1
+left join TMSOrders o on o.Id = rd.TMSOrderId left join TMSOrderLines ol on ol.TMSOrderId = o.Id and isnull(ol.IsActive, 1) = 1
+left join Services srv on srv.Id = o.ServiceId left join Projects prj on prj.Id = o.ProjectId left join CurrentAccounts cus on cus.Id = o.CurrentAccountId
+left join CurrentAccounts rca on rca.Id = ol.ReceivingCurrentAccountId left join CurrentAccounts dca on dca.Id = ol.DeliveryCurrentAccountId
+left join DeliveryAdresses pa on pa.Id = (select top 1 x.Id from DeliveryAdresses x where x.AddressId = ol.PickupAddressId)
+left join DeliveryAdresses da on da.Id = (select top 1 x.Id from DeliveryAdresses x where x.AddressId = ol.DeliveryAddressId)
+left join Cities pc on pc.Id = ol.PickupCityId left join Counties pco on pco.Id = ol.PickupCountyId left join Cities dc on dc.Id = ol.DeliveryCityId left join Counties dco on dco.Id = ol.DeliveryCountyId
+where isnull(r.IsActive, 1) = 1 and r.VehicleRequestStatu = @statu
+order by r.Priority, r.Id, rd.RowNo, ol.Id;
 end
 GO
 
