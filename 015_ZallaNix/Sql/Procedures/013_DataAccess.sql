@@ -12,12 +12,15 @@ return (select user_adi from REEL_KULLANICILAR where user_id = @userid);
 end
 GO
 
--- reelsp_246_GetAll (P) main=TMSVehicleTrackings reads=10 matched=4
+-- The consumers with each of their addresses (a consumer without one gives one row), its city and county.
 create procedure [dbo].[reelsp_246_GetAll]
 as
 begin
 set nocount on;
-select m.Id, null as Title, null as MobileNumber, null as PhoneNumber, null as ConsumerAddressId, m.CityId, j2.Name as CityName, m.CountyId, j3.Name as CountyName, m.Description from TMSVehicleTrackings m left join Cities j2 on j2.Id = m.CityId left join Counties j3 on j3.Id = m.CountyId where m.IsActive = 1;
+select m.Id, m.Title, m.MobileNumber, m.PhoneNumber, isnull(a.Id, 0) as ConsumerAddressId, a.CityId, j2.Name as CityName, a.CountyId, j3.Name as CountyName, a.Description
+from Consumers m left join ConsumerAddresses a on a.ConsumerId = m.Id and isnull(a.IsActive, 1) = 1
+left join Cities j2 on j2.Id = a.CityId left join Counties j3 on j3.Id = a.CountyId
+where m.IsActive = 1 order by m.Title, a.Id;
 end
 GO
 
@@ -219,21 +222,31 @@ select m.Id, m.CreatedBy, m.CreatedDate, m.LastModifiedBy, m.LastModifiedDate, m
 end
 GO
 
--- reelsp_311_GetAll (P) main=TMSDespachDateChanges reads=24 matched=5
+-- The trips' date changes of the dates: who asked, why, the trip and its new date's distance in days, its vehicle, trailer, driver,
+-- supplier and invoice (no invoice gives 1900-01-01).
 create procedure [dbo].[reelsp_311_GetAll](@startDate datetime = null, @endDate datetime = null)
 as
 begin
 set nocount on;
-select m.TMSDespatchId, null as TMSDespachDateChangesId, null as TalepEden, m.CreatedDate, m.Reason, m.Description, null as TMSDespatchStatu, m.TransactionDate, null as TMSDespatchDate, null as TMSDespatchCreateDate, null as GunFarki, null as StatuType, j1.DocumentNo as TMSDespatchDocumentNo, null as VehicleWorkingTypeId, null as VehiclePlateNumber, null as FaturaSeriSira, null as FaturaTarihi, null as TrailerPlateNumber, null as DriverTitle, null as DriverTitle2, null as DriverFullTitle, null as SupplierTitle, null as SupplierTitle2, null as SupplierFullTitle from TMSDespachDateChanges m left join TMSDespatches j1 on j1.Id = m.TMSDespatchId where (@startDate is null or m.TransactionDate >= @startDate) and (@endDate is null or m.TransactionDate < dateadd(day, 1, @endDate)) and m.IsActive = 1;
+select m.TMSDespatchId, m.Id as TMSDespachDateChangesId, dbo.reelfn_0_KullaniciAdi(m.CreatedBy) as TalepEden, m.CreatedDate, m.Reason, m.Description, isnull(t.DespatchStatu, 0) as TMSDespatchStatu,
+    m.TransactionDate, t.DespatchDate as TMSDespatchDate, isnull(t.CreatedDate, t.DespatchDate) as TMSDespatchCreateDate, datediff(day, t.DespatchDate, m.TransactionDate) as GunFarki,
+    m.StatuDescription as StatuType, t.DocumentNo as TMSDespatchDocumentNo, isnull(t.VehicleWorkingTypeId, 0) as VehicleWorkingTypeId, v.PlateNumber as VehiclePlateNumber,
+    i.DocumentNo as FaturaSeriSira, isnull(i.DocumentDate, cast('1900-01-01' as datetime)) as FaturaTarihi, tr.PlateNumber as TrailerPlateNumber, p.FirstName as DriverTitle,
+    p.LastName as DriverTitle2, concat(p.FirstName, ' ', p.LastName) as DriverFullTitle, sup.Title as SupplierTitle, sup.Title2 as SupplierTitle2, concat(sup.Title, ' ', sup.Title2) as SupplierFullTitle
+from TMSDespachDateChanges m join TMSDespatches t on t.Id = m.TMSDespatchId left join Vehicles v on v.Id = t.VehicleId left join Trailers tr on tr.Id = t.TrailerId
+left join Drivers d on d.Id = t.DriverId left join Persons p on p.Id = d.PersonId left join CurrentAccounts sup on sup.Id = t.CurrentAccountId
+left join TMSDespatchInvoices i on i.Id = (select top 1 x.TMSDespatchInvoiceId from TMSDespatchInvoiceDetails x where x.TMSDespatchId = t.Id and isnull(x.IsActive, 1) = 1 order by x.Id)
+where m.IsActive = 1 and (@startDate is null or m.TransactionDate >= @startDate) and (@endDate is null or m.TransactionDate < dateadd(day, 1, @endDate))
+order by m.TransactionDate, m.Id;
 end
 GO
 
--- reelsp_311_GetAllReport (P) main=TMSDespachDateChanges reads=24 matched=5
+-- The date changes' report, as reelsp_311_GetAll lists them.
 create procedure [dbo].[reelsp_311_GetAllReport](@startDate datetime = null, @endDate datetime = null)
 as
 begin
 set nocount on;
-select m.TMSDespatchId, null as TMSDespachDateChangesId, null as TalepEden, m.CreatedDate, m.Reason, m.Description, null as TMSDespatchStatu, m.TransactionDate, null as TMSDespatchDate, null as TMSDespatchCreateDate, null as GunFarki, null as StatuType, j1.DocumentNo as TMSDespatchDocumentNo, null as VehicleWorkingTypeId, null as VehiclePlateNumber, null as FaturaSeriSira, null as FaturaTarihi, null as TrailerPlateNumber, null as DriverTitle, null as DriverTitle2, null as DriverFullTitle, null as SupplierTitle, null as SupplierTitle2, null as SupplierFullTitle from TMSDespachDateChanges m left join TMSDespatches j1 on j1.Id = m.TMSDespatchId where (@startDate is null or m.TransactionDate >= @startDate) and (@endDate is null or m.TransactionDate < dateadd(day, 1, @endDate)) and m.IsActive = 1;
+exec reelsp_311_GetAll @startDate, @endDate;
 end
 GO
 
@@ -596,12 +609,37 @@ select top 1 CurrentAccountId from TMSDespatchIncomeExpenses where TMSDespatchId
 end
 GO
 
--- reelsp_354_Getall (P) main=TMSOrders reads=48 matched=5
+-- The trips' income and expense lines of the dates, a row each: income (Gelir) or expense (Gider), the trip, its supplier, vehicle,
+-- working type and the first order's project and customer numbers, the line's account, expense account, quantity, unit and price,
+-- and the invoice that holds it (no invoice gives 1900-01-01).
 create procedure [dbo].[reelsp_354_Getall](@StartDate datetime = null, @EndDate datetime = null)
 as
 begin
 set nocount on;
-select null as IsSelected, null as Tipi, null as TMSDespatchesId, null as TMSDespatchIncomeExpenseId, null as TMSDespatchesDocumentNo, null as TMSDespatchesDespatchDate, null as SalesInvoceTmsDespatches, null as SalesInvoceTmsDespatchesCreateDate, null as ErpSalesInvoceCreateDate, null as ErpSalesInvoceCreateBy, null as SupplierName, null as CurrentAccountsName, null as ServiceExpense, null as ServiceExpenseName, null as PlateNumber, null as SubServiceName, j2.Name as ProjectName, null as GivenVehicleTypeName, null as Quantity, null as UnitName, null as VehicleWorkingTypeId, null as VehicleMasterGroupName, null as SpecialGroupName, null as VehicleWorkingTypeName, null as DesiredVehicleTypeName, null as TotalTonnage, m.CustomerOrderNumber, m.CustomerDocumentNumber, null as ServiceIncome, null as CostIncome, null as InvoiceSaleDate, null as SalesInvoceIncome, null as SalesInvoceNo, null as SalesOrderDate, null as SalesOrderIncome, null as ServiceExpenses, null as CostExpenses, null as PurchaseInvoiceDate, null as PurchaseInvoiceIncome, null as PurchaseInvoicNo, null as PurchaseOrderDate, null as PurchaseOrderRevenue, null as CreatedByName, m.CreatedDate, null as LastModifiedByName, m.LastModifiedDate, m.Description, null as VatRate from TMSOrders m left join Projects j2 on j2.Id = m.ProjectId where (@StartDate is null or m.OrderDate >= @StartDate) and (@EndDate is null or m.OrderDate < dateadd(day, 1, @EndDate)) and m.IsActive = 1;
+select cast(0 as bit) as IsSelected, case when m.LineType = 1 then N'Gelir' else N'Gider' end as Tipi, t.Id as TMSDespatchesId, m.Id as TMSDespatchIncomeExpenseId,
+    t.DocumentNo as TMSDespatchesDocumentNo, t.DespatchDate as TMSDespatchesDespatchDate, i.DocumentNo as SalesInvoceTmsDespatches,
+    isnull(i.CreatedDate, cast('1900-01-01' as datetime)) as SalesInvoceTmsDespatchesCreateDate, isnull(i.DocumentDate, cast('1900-01-01' as datetime)) as ErpSalesInvoceCreateDate,
+    dbo.reelfn_0_KullaniciAdi(i.CreatedBy) as ErpSalesInvoceCreateBy, concat(sup.Title, ' ', sup.Title2) as SupplierName, concat(c.Title, ' ', c.Title2) as CurrentAccountsName,
+    ea.Code as ServiceExpense, ea.Name as ServiceExpenseName, v.PlateNumber, prj.Name as ProjectName, gvt.Name as GivenVehicleTypeName, isnull(m.Quantity, 0) as Quantity, u.Name as UnitName,
+    isnull(t.VehicleWorkingTypeId, 0) as VehicleWorkingTypeId, vmg.Name as VehicleMasterGroupName, sg.Name as SpecialGroupName, wt.Name as VehicleWorkingTypeName,
+    dvt.Name as DesiredVehicleTypeName, o.CustomerOrderNumber, o.CustomerDocumentNumber,
+    case when m.LineType = 1 then isnull(m.TotalPrice, 0) else 0 end as ServiceIncome, 0 as CostIncome, isnull(i.DocumentDate, cast('1900-01-01' as datetime)) as InvoiceSaleDate,
+    case when m.LineType = 1 and i.Id is not null then isnull(m.TotalPrice, 0) else 0 end as SalesInvoceIncome, i.DocumentNo as SalesInvoceNo,
+    isnull(o.OrderDate, t.DespatchDate) as SalesOrderDate, case when m.LineType = 1 then isnull(m.TotalPrice, 0) else 0 end as SalesOrderIncome,
+    case when m.LineType = 2 then isnull(m.TotalPrice, 0) else 0 end as ServiceExpenses, 0 as CostExpenses, isnull(i.DocumentDate, cast('1900-01-01' as datetime)) as PurchaseInvoiceDate,
+    case when m.LineType = 2 and i.Id is not null then isnull(m.TotalPrice, 0) else 0 end as PurchaseInvoiceIncome, i.DocumentNo as PurchaseInvoicNo,
+    t.DespatchDate as PurchaseOrderDate, case when m.LineType = 2 then isnull(m.TotalPrice, 0) else 0 end as PurchaseOrderRevenue,
+    dbo.reelfn_0_KullaniciAdi(m.CreatedBy) as CreatedByName, m.CreatedDate, dbo.reelfn_0_KullaniciAdi(m.LastModifiedBy) as LastModifiedByName, m.LastModifiedDate, m.Description,
+    isnull(m.VatRate, 0) as VatRate
+from TMSDespatchIncomeExpenses m join TMSDespatches t on t.Id = m.TMSDespatchId left join CurrentAccounts c on c.Id = m.CurrentAccountId
+left join CurrentAccounts sup on sup.Id = t.CurrentAccountId left join ExpenseAccounts ea on ea.Id = m.LineMovementId left join Units u on u.Id = ea.UnitId
+left join Vehicles v on v.Id = t.VehicleId left join VehicleTypes gvt on gvt.Id = v.VehicleTypeId left join VehicleWorkingTypes wt on wt.Id = t.VehicleWorkingTypeId
+left join VehicleMasterGroups vmg on vmg.Id = wt.VehicleMasterGroupId left join SpecialGroups sg on sg.Id = wt.SpecialGroupId
+left join TMSOrders o on o.Id = (select top 1 x.TMSOrderId from TMSVehicleRequestDetails x where x.TMSVehicleRequestId = t.TMSVehicleRequestId and isnull(x.IsActive, 1) = 1 order by x.Id)
+left join Projects prj on prj.Id = o.ProjectId left join VehicleTypes dvt on dvt.Id = o.VehicleTypeId
+left join TMSDespatchInvoices i on i.Id = (select top 1 x.TMSDespatchInvoiceId from TMSDespatchInvoiceDetails x where x.TMSDespatchIncomeExpenseId = m.Id and isnull(x.IsActive, 1) = 1 order by x.Id)
+where m.IsActive = 1 and t.IsActive = 1 and (@StartDate is null or t.DespatchDate >= @StartDate) and (@EndDate is null or t.DespatchDate < dateadd(day, 1, @EndDate))
+order by t.DespatchDate, t.Id, m.Id;
 end
 GO
 
