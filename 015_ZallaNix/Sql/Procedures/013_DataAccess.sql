@@ -591,12 +591,23 @@ select m.Id as TMSDespatchDocumentDetailId, m.TMSDespatchDocumentId, m.DocumentR
 end
 GO
 
--- reelsp_270_GetAll (P) main=TMSDespatchIncomeExpenses reads=21 matched=13
+-- An account's trip income or expense lines (LineType @expenseType), with the trip, who wrote it, the first order's project, the plates
+-- and the line's expense account.
 create procedure [dbo].[reelsp_270_GetAll](@expenseType nvarchar(max) = null, @currentAccountId int = null)
 as
 begin
 set nocount on;
-select m.Id, m.TMSDespatchId, null as IsSelect, null as DespatcthDate, null as TMSDespatcthDocumentNo, null as DespatchCreatUser, null as Proje, null as VehiclePlateNumber, null as TrailerPlateNumber, m.LineMovementType, m.LineMovementId, null as LineMovementName, m.UnitPrice, m.Quantity, m.TotalPrice, m.VatRate, m.VatPrice, m.WithholdingRate, m.WithholdingPrice, m.NetPrice, m.Description from TMSDespatchIncomeExpenses m where (@currentAccountId is null or m.CurrentAccountId = @currentAccountId) and m.IsActive = 1;
+select m.Id, m.TMSDespatchId, cast(0 as bit) as IsSelect, convert(nvarchar(10), t.DespatchDate, 104) as DespatcthDate, t.DocumentNo as TMSDespatcthDocumentNo,
+    dbo.reelfn_0_KullaniciAdi(t.CreatedBy) as DespatchCreatUser, prj.Name as Proje, v.PlateNumber as VehiclePlateNumber, tr.PlateNumber as TrailerPlateNumber,
+    isnull(m.LineMovementType, 0) as LineMovementType, isnull(m.LineMovementId, 0) as LineMovementId, ea.Name as LineMovementName, isnull(m.UnitPrice, 0) as UnitPrice,
+    isnull(m.Quantity, 0) as Quantity, isnull(m.TotalPrice, 0) as TotalPrice, isnull(m.VatRate, 0) as VatRate, isnull(m.VatPrice, 0) as VatPrice, isnull(m.WithholdingRate, 0) as WithholdingRate,
+    isnull(m.WithholdingPrice, 0) as WithholdingPrice, isnull(m.NetPrice, 0) as NetPrice, m.Description
+from TMSDespatchIncomeExpenses m join TMSDespatches t on t.Id = m.TMSDespatchId left join Vehicles v on v.Id = t.VehicleId left join Trailers tr on tr.Id = t.TrailerId
+left join ExpenseAccounts ea on ea.Id = m.LineMovementId
+left join TMSOrders o on o.Id = (select top 1 x.TMSOrderId from TMSVehicleRequestDetails x where x.TMSVehicleRequestId = t.TMSVehicleRequestId and isnull(x.IsActive, 1) = 1 order by x.Id)
+left join Projects prj on prj.Id = o.ProjectId
+where m.IsActive = 1 and m.CurrentAccountId = @currentAccountId and m.LineType = @expenseType
+order by t.DespatchDate, m.Id;
 end
 GO
 
@@ -954,21 +965,39 @@ order by r.Priority, r.Id, rd.RowNo, ol.Id;
 end
 GO
 
--- reelsp_349_GetAll (P) main=TMSVehicleStatuTrackingDetails reads=21 matched=13
+-- The vehicles' current states (the detail that TMSVehicleStatuTrackings points each vehicle at), with the plate, delivery address, city,
+-- county, supplier and driver.
 create procedure [dbo].[reelsp_349_GetAll]
 as
 begin
 set nocount on;
-select m.Id, m.TMSDespatchId, m.VehicleId, m.DriverId, m.DeliveryAddressId, m.DeliveryCityId, m.DeliveryCountyId, j2.PlateNumber as PlateNumber, null as DeliveryAddressCode, null as CityName, null as CountyName, null as SupplierCurrentAccountName, null as DriverFirstName, null as DriverLastName, m.Statu, m.StartDate, m.EndDate, null as TotalTime, m.Reserve, m.Description, m.LastModifiedDate from TMSVehicleStatuTrackingDetails m left join Vehicles j2 on j2.Id = m.VehicleId where m.IsActive = 1;
+select m.Id, isnull(m.TMSDespatchId, 0) as TMSDespatchId, isnull(m.VehicleId, 0) as VehicleId, isnull(m.DriverId, 0) as DriverId, isnull(m.DeliveryAddressId, 0) as DeliveryAddressId,
+    isnull(m.DeliveryCityId, 0) as DeliveryCityId, isnull(m.DeliveryCountyId, 0) as DeliveryCountyId, v.PlateNumber, da.Code as DeliveryAddressCode, c.Name as CityName, co.Name as CountyName,
+    concat(sup.Title, ' ', sup.Title2) as SupplierCurrentAccountName, p.FirstName as DriverFirstName, p.LastName as DriverLastName, isnull(m.Statu, 0) as Statu, m.StartDate, m.EndDate,
+    concat(datediff(hour, m.StartDate, isnull(m.EndDate, getdate())), ' saat') as TotalTime, isnull(m.Reserve, 0) as Reserve, m.Description, m.LastModifiedDate
+from TMSVehicleStatuTrackingDetails m left join Vehicles v on v.Id = m.VehicleId left join CurrentAccounts sup on sup.Id = v.CurrentAccountId
+left join Drivers d on d.Id = m.DriverId left join Persons p on p.Id = d.PersonId
+left join DeliveryAdresses da on da.Id = (select top 1 x.Id from DeliveryAdresses x where x.AddressId = m.DeliveryAddressId)
+left join Cities c on c.Id = m.DeliveryCityId left join Counties co on co.Id = m.DeliveryCountyId
+where m.IsActive = 1 and exists (select 1 from TMSVehicleStatuTrackings t where t.TMSVehicleStatuTrackingDetailId = m.Id)
+order by v.PlateNumber;
 end
 GO
 
--- reelsp_350_GetAll (P) main=TMSVehicleStatuTrackingDetails reads=21 matched=13
+-- Every state the vehicles went through, the latest first, with how long each lasted (TotalTime, in hours).
 create procedure [dbo].[reelsp_350_GetAll]
 as
 begin
 set nocount on;
-select m.Id, m.TMSDespatchId, m.VehicleId, m.DriverId, m.DeliveryAddressId, m.DeliveryCityId, m.DeliveryCountyId, j2.PlateNumber as PlateNumber, null as DeliveryAddressCode, null as CityName, null as CountyName, null as SupplierCurrentAccountName, null as DriverFirstName, null as DriverLastName, m.Statu, m.StartDate, m.EndDate, null as TotalTime, m.Reserve, m.Description, m.LastModifiedDate from TMSVehicleStatuTrackingDetails m left join Vehicles j2 on j2.Id = m.VehicleId where m.IsActive = 1;
+select m.Id, isnull(m.TMSDespatchId, 0) as TMSDespatchId, isnull(m.VehicleId, 0) as VehicleId, isnull(m.DriverId, 0) as DriverId, isnull(m.DeliveryAddressId, 0) as DeliveryAddressId,
+    isnull(m.DeliveryCityId, 0) as DeliveryCityId, isnull(m.DeliveryCountyId, 0) as DeliveryCountyId, v.PlateNumber, da.Code as DeliveryAddressCode, c.Name as CityName, co.Name as CountyName,
+    concat(sup.Title, ' ', sup.Title2) as SupplierCurrentAccountName, p.FirstName as DriverFirstName, p.LastName as DriverLastName, isnull(m.Statu, 0) as Statu, m.StartDate, m.EndDate,
+    concat(datediff(hour, m.StartDate, isnull(m.EndDate, getdate())), ' saat') as TotalTime, isnull(m.Reserve, 0) as Reserve, m.Description, m.LastModifiedDate
+from TMSVehicleStatuTrackingDetails m left join Vehicles v on v.Id = m.VehicleId left join CurrentAccounts sup on sup.Id = v.CurrentAccountId
+left join Drivers d on d.Id = m.DriverId left join Persons p on p.Id = d.PersonId
+left join DeliveryAdresses da on da.Id = (select top 1 x.Id from DeliveryAdresses x where x.AddressId = m.DeliveryAddressId)
+left join Cities c on c.Id = m.DeliveryCityId left join Counties co on co.Id = m.DeliveryCountyId
+where m.IsActive = 1 order by m.StartDate desc, m.Id desc;
 end
 GO
 
@@ -984,30 +1013,55 @@ order by m.CreatedDate;
 end
 GO
 
--- reelsp_250_GetAll (P) main=TechnicalServiceWorkOrders reads=27 matched=17
+-- The technical service work orders of the dates, with the sending and delivery consumers, their addresses, cities and counties.
 create procedure [dbo].[reelsp_250_GetAll](@startDate datetime = null, @endDate datetime = null)
 as
 begin
 set nocount on;
-select m.Id, m.CreatedBy, m.CreatedDate, m.LastModifiedBy, m.LastModifiedDate, m.WorkOrderNo, m.WorkOrderStatuType, m.WorkOrderDate, null as SenderConsumerTitle, null as SenderConsumerMobileNumber, null as SenderConsumerAddress, null as SenderConsumerCityName, null as SenderConsumerCountyName, null as DeliveryConsumerTitle, null as DeliveryConsumerMobileNumber, null as DeliveryConsumerAddress, null as DeliveryConsumerCityName, null as DeliveryConsumerCountyName, m.DeliveryDateTime, m.Description, m.IncomingCargoCompanyType, m.IncomingCargoTrackingNumber, m.IncomingCargoPaymentType, m.OutgoingCargoCompanyType, m.OutgoingCargoTrackingNumber, m.OutgoingCargoPaymentType, m.IntegrationType from TechnicalServiceWorkOrders m where (@startDate is null or m.WorkOrderDate >= @startDate) and (@endDate is null or m.WorkOrderDate < dateadd(day, 1, @endDate)) and m.IsActive = 1;
+select m.Id, dbo.reelfn_0_KullaniciAdi(m.CreatedBy) as CreatedBy, m.CreatedDate, dbo.reelfn_0_KullaniciAdi(m.LastModifiedBy) as LastModifiedBy, m.LastModifiedDate, m.WorkOrderNo,
+    m.WorkOrderStatuType, m.WorkOrderDate, sc.Title as SenderConsumerTitle, sc.MobileNumber as SenderConsumerMobileNumber, sa.Description as SenderConsumerAddress,
+    scy.Name as SenderConsumerCityName, sco.Name as SenderConsumerCountyName, dc.Title as DeliveryConsumerTitle, dc.MobileNumber as DeliveryConsumerMobileNumber,
+    da.Description as DeliveryConsumerAddress, dcy.Name as DeliveryConsumerCityName, dco.Name as DeliveryConsumerCountyName, m.DeliveryDateTime, m.Description, m.IncomingCargoCompanyType,
+    m.IncomingCargoTrackingNumber, m.IncomingCargoPaymentType, m.OutgoingCargoCompanyType, m.OutgoingCargoTrackingNumber, m.OutgoingCargoPaymentType, isnull(m.IntegrationType, 0) as IntegrationType
+from TechnicalServiceWorkOrders m left join Consumers sc on sc.Id = m.SenderConsumerId left join ConsumerAddresses sa on sa.Id = m.SenderConsumerAddressId
+left join Cities scy on scy.Id = m.SenderConsumerCityId left join Counties sco on sco.Id = m.SenderConsumerCountyId
+left join Consumers dc on dc.Id = m.DeliveryConsumerId left join ConsumerAddresses da on da.Id = m.DeliveryConsumerAddressId
+left join Cities dcy on dcy.Id = m.DeliveryConsumerCityId left join Counties dco on dco.Id = m.DeliveryConsumerCountyId
+where m.IsActive = 1 and (@startDate is null or m.WorkOrderDate >= @startDate) and (@endDate is null or m.WorkOrderDate < dateadd(day, 1, @endDate))
+order by m.WorkOrderDate, m.Id;
 end
 GO
 
--- reelsp_250_GetById (P) main=TechnicalServiceWorkOrders reads=36 matched=26
+-- A technical service work order for its record screen, with its consumers, their addresses, cities and counties.
 create procedure [dbo].[reelsp_250_GetById](@id int = null)
 as
 begin
 set nocount on;
-select m.Id, m.CreatedBy, m.CreatedDate, m.LastModifiedBy, m.LastModifiedDate, m.WorkOrderNo, m.WorkOrderDate, m.WorkOrderStatuType, m.SenderConsumerId, null as SenderConsumerTitle, m.SenderConsumerAddressId, null as SenderConsumerAddress, m.SenderConsumerCityId, null as SenderConsumerCityName, m.SenderConsumerCountyId, null as SenderConsumerCountyName, null as SenderConsumerMobileNumber, m.DeliveryConsumerId, m.DeliveryConsumerAddressId, m.DeliveryConsumerCityId, m.DeliveryConsumerCountyId, null as DeliveryConsumerTitle, null as DeliveryConsumerMobileNumber, null as DeliveryConsumerAddress, null as DeliveryConsumerCityName, null as DeliveryConsumerCountyName, m.DeliveryDateTime, m.DocumentNumber, m.Description, m.IncomingCargoCompanyType, m.IncomingCargoTrackingNumber, m.IncomingCargoPaymentType, m.OutgoingCargoCompanyType, m.OutgoingCargoTrackingNumber, m.OutgoingCargoPaymentType, m.IntegrationType from TechnicalServiceWorkOrders m where (@id is null or m.Id = @id) and m.IsActive = 1;
+select m.Id, dbo.reelfn_0_KullaniciAdi(m.CreatedBy) as CreatedBy, m.CreatedDate, dbo.reelfn_0_KullaniciAdi(m.LastModifiedBy) as LastModifiedBy, m.LastModifiedDate, m.WorkOrderNo,
+    m.WorkOrderDate, m.WorkOrderStatuType, isnull(m.SenderConsumerId, 0) as SenderConsumerId, sc.Title as SenderConsumerTitle, isnull(m.SenderConsumerAddressId, 0) as SenderConsumerAddressId,
+    sa.Description as SenderConsumerAddress, m.SenderConsumerCityId, scy.Name as SenderConsumerCityName, m.SenderConsumerCountyId, sco.Name as SenderConsumerCountyName,
+    sc.MobileNumber as SenderConsumerMobileNumber, isnull(m.DeliveryConsumerId, 0) as DeliveryConsumerId, isnull(m.DeliveryConsumerAddressId, 0) as DeliveryConsumerAddressId,
+    m.DeliveryConsumerCityId, m.DeliveryConsumerCountyId, dc.Title as DeliveryConsumerTitle, dc.MobileNumber as DeliveryConsumerMobileNumber, da.Description as DeliveryConsumerAddress,
+    dcy.Name as DeliveryConsumerCityName, dco.Name as DeliveryConsumerCountyName, m.DeliveryDateTime, m.DocumentNumber, m.Description, m.IncomingCargoCompanyType,
+    m.IncomingCargoTrackingNumber, m.IncomingCargoPaymentType, m.OutgoingCargoCompanyType, m.OutgoingCargoTrackingNumber, m.OutgoingCargoPaymentType, isnull(m.IntegrationType, 0) as IntegrationType
+from TechnicalServiceWorkOrders m left join Consumers sc on sc.Id = m.SenderConsumerId left join ConsumerAddresses sa on sa.Id = m.SenderConsumerAddressId
+left join Cities scy on scy.Id = m.SenderConsumerCityId left join Counties sco on sco.Id = m.SenderConsumerCountyId
+left join Consumers dc on dc.Id = m.DeliveryConsumerId left join ConsumerAddresses da on da.Id = m.DeliveryConsumerAddressId
+left join Cities dcy on dcy.Id = m.DeliveryConsumerCityId left join Counties dco on dco.Id = m.DeliveryConsumerCountyId
+where m.Id = @id and m.IsActive = 1;
 end
 GO
 
--- reelsp_250_GetDetails (P) main=TechnicalServiceWorkOrderDetails reads=14 matched=9
+-- A work order's lines: the stock and its brand, quantity, service and guarantee, serial, notes and the repairer's name.
 create procedure [dbo].[reelsp_250_GetDetails](@id int = null)
 as
 begin
 set nocount on;
-select m.Id as TechnicalServiceWorkOrderDetailId, null as RowGuid, m.StockCode, null as StockName, null as StockBrand, m.Quantity, m.ServiceTypeId, m.GuaranteeType, m.SerialNumber, m.BreakNote, m.RepairPersonel, null as RepairPersonelName, m.RepairNote, m.ChangeStockCode from TechnicalServiceWorkOrderDetails m where (@id is null or m.Id = @id) and m.IsActive = 1;
+select m.Id as TechnicalServiceWorkOrderDetailId, newid() as RowGuid, m.StockCode, s.Name as StockName, b.Name as StockBrand, isnull(m.Quantity, 0) as Quantity, isnull(m.ServiceTypeId, 0) as ServiceTypeId,
+    isnull(m.GuaranteeType, 0) as GuaranteeType, m.SerialNumber, m.BreakNote, m.RepairPersonel, concat(p.FirstName, ' ', p.LastName) as RepairPersonelName, m.RepairNote, m.ChangeStockCode
+from TechnicalServiceWorkOrderDetails m left join Stocks s on s.Code = m.StockCode left join StockBrands b on b.Id = s.StockBrandId
+left join Persons p on cast(p.Id as nvarchar(50)) = m.RepairPersonel
+where m.TechnicalServiceWorkOrderId = @id and m.IsActive = 1 order by m.RowNumber, m.Id;
 end
 GO
 
@@ -1031,12 +1085,26 @@ select * from TechnicalServiceWorkOrderDetails where TechnicalServiceWorkOrderId
 end
 GO
 
--- reelsp_280_GetAll (P) main=TechnicalServiceWorkOrders reads=39 matched=17
+-- The work orders of the dates, a row per line (an order without lines gives one row), as reelsp_250_GetAll and reelsp_250_GetDetails give them.
 create procedure [dbo].[reelsp_280_GetAll](@startDate datetime = null, @endDate datetime = null)
 as
 begin
 set nocount on;
-select m.Id, m.CreatedBy, m.CreatedDate, m.LastModifiedBy, m.LastModifiedDate, m.WorkOrderNo, m.WorkOrderStatuType, m.WorkOrderDate, null as SenderConsumerTitle, null as SenderConsumerMobileNumber, null as SenderConsumerAddress, null as SenderConsumerCityName, null as SenderConsumerCountyName, null as DeliveryConsumerTitle, null as DeliveryConsumerMobileNumber, null as DeliveryConsumerAddress, null as DeliveryConsumerCityName, null as DeliveryConsumerCountyName, m.DeliveryDateTime, m.Description, m.IncomingCargoCompanyType, m.IncomingCargoPaymentType, m.IncomingCargoTrackingNumber, m.OutgoingCargoCompanyType, m.OutgoingCargoPaymentType, m.OutgoingCargoTrackingNumber, m.IntegrationType, null as StockCode, null as StockName, null as StockBrand, null as Quantity, null as ServiceTypeId, null as GuaranteeType, null as SerialNumber, null as BreakNote, null as RepairPersonel, null as RepairPersonelName, null as RepairNote, null as ChangeStockCode from TechnicalServiceWorkOrders m where (@startDate is null or m.WorkOrderDate >= @startDate) and (@endDate is null or m.WorkOrderDate < dateadd(day, 1, @endDate)) and m.IsActive = 1;
+select m.Id, dbo.reelfn_0_KullaniciAdi(m.CreatedBy) as CreatedBy, m.CreatedDate, dbo.reelfn_0_KullaniciAdi(m.LastModifiedBy) as LastModifiedBy, m.LastModifiedDate, m.WorkOrderNo,
+    m.WorkOrderStatuType, m.WorkOrderDate, sc.Title as SenderConsumerTitle, sc.MobileNumber as SenderConsumerMobileNumber, sa.Description as SenderConsumerAddress,
+    scy.Name as SenderConsumerCityName, sco.Name as SenderConsumerCountyName, dc.Title as DeliveryConsumerTitle, dc.MobileNumber as DeliveryConsumerMobileNumber,
+    da.Description as DeliveryConsumerAddress, dcy.Name as DeliveryConsumerCityName, dco.Name as DeliveryConsumerCountyName, m.DeliveryDateTime, m.Description, m.IncomingCargoCompanyType,
+    m.IncomingCargoPaymentType, m.IncomingCargoTrackingNumber, m.OutgoingCargoCompanyType, m.OutgoingCargoPaymentType, m.OutgoingCargoTrackingNumber, isnull(m.IntegrationType, 0) as IntegrationType,
+    d.StockCode, s.Name as StockName, b.Name as StockBrand, isnull(d.Quantity, 0) as Quantity, isnull(d.ServiceTypeId, 0) as ServiceTypeId, isnull(d.GuaranteeType, 0) as GuaranteeType,
+    d.SerialNumber, d.BreakNote, d.RepairPersonel, concat(p.FirstName, ' ', p.LastName) as RepairPersonelName, d.RepairNote, d.ChangeStockCode
+from TechnicalServiceWorkOrders m left join Consumers sc on sc.Id = m.SenderConsumerId left join ConsumerAddresses sa on sa.Id = m.SenderConsumerAddressId
+left join Cities scy on scy.Id = m.SenderConsumerCityId left join Counties sco on sco.Id = m.SenderConsumerCountyId
+left join Consumers dc on dc.Id = m.DeliveryConsumerId left join ConsumerAddresses da on da.Id = m.DeliveryConsumerAddressId
+left join Cities dcy on dcy.Id = m.DeliveryConsumerCityId left join Counties dco on dco.Id = m.DeliveryConsumerCountyId
+left join TechnicalServiceWorkOrderDetails d on d.TechnicalServiceWorkOrderId = m.Id and d.IsActive = 1 left join Stocks s on s.Code = d.StockCode
+left join StockBrands b on b.Id = s.StockBrandId left join Persons p on cast(p.Id as nvarchar(50)) = d.RepairPersonel
+where m.IsActive = 1 and (@startDate is null or m.WorkOrderDate >= @startDate) and (@endDate is null or m.WorkOrderDate < dateadd(day, 1, @endDate))
+order by m.WorkOrderDate, m.Id, d.RowNumber, d.Id;
 end
 GO
 
@@ -1103,12 +1171,16 @@ from Vehicles m left join VehicleTypes j2 on j2.Id = m.VehicleTypeId where m.IsA
 end
 GO
 
--- reelsp_324_GetByVehicleId (P) main=Vehicles reads=10 matched=5
+-- A vehicle's working type periods, the latest first, with the type's master and special group.
 create procedure [dbo].[reelsp_324_GetByVehicleId](@vehicleId int = null)
 as
 begin
 set nocount on;
-select m.Id, m.CreatedBy, m.CreatedDate, m.LastModifiedDate, m.LastModifiedBy, null as VehicleMasterGroupName, null as SpecialGroupName, j5.Name as VehicleWorkingTypeName, null as StartDate, null as EndDate from Vehicles m left join VehicleWorkingTypes j5 on j5.Id = m.VehicleWorkingTypeId where m.Id = @vehicleId and m.IsActive = 1;
+select m.Id, dbo.reelfn_0_KullaniciAdi(m.CreatedBy) as CreatedBy, m.CreatedDate, m.LastModifiedDate, dbo.reelfn_0_KullaniciAdi(m.LastModifiedBy) as LastModifiedBy,
+    vmg.Name as VehicleMasterGroupName, sg.Name as SpecialGroupName, wt.Name as VehicleWorkingTypeName, m.StartDate, m.EndDate
+from VehicleWorkingTypeIntervals m left join VehicleWorkingTypes wt on wt.Id = m.VehicleWorkingTypeId left join VehicleMasterGroups vmg on vmg.Id = wt.VehicleMasterGroupId
+left join SpecialGroups sg on sg.Id = wt.SpecialGroupId
+where m.VehicleId = @vehicleId and m.IsActive = 1 order by m.StartDate desc, m.Id desc;
 end
 GO
 
