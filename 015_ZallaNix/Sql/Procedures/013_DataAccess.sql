@@ -63,12 +63,15 @@ select m.Id, m.CreatedBy, m.CreatedDate, m.LastModifiedBy, m.LastModifiedDate, m
 end
 GO
 
--- reelsp_0_CurrentAccountMaturityByServiceCurrentAccountId (P) main=CurrentAccountMaturityByServices reads=15 matched=11
+-- An account's payment terms per service.
 create procedure [dbo].[reelsp_0_CurrentAccountMaturityByServiceCurrentAccountId](@currentAccountId int = null)
 as
 begin
 set nocount on;
-select m.Id, m.CreatedBy, m.CreatedDate, m.LastModifiedBy, m.LastModifiedDate, m.DeletedBy, m.DeletedDate, m.IsActive, m.CurrentAccountId, m.ServiceId, j1.Title as Title, j1.Title2 as Title2, j2.Code as ServiceCode, j2.Name as ServiceName, m.Maturity from CurrentAccountMaturityByServices m left join CurrentAccounts j1 on j1.Id = m.CurrentAccountId left join Services j2 on j2.Id = m.ServiceId where (@currentAccountId is null or m.CurrentAccountId = @currentAccountId) and m.IsActive = 1;
+select m.Id, m.CreatedBy, m.CreatedDate, m.LastModifiedBy, m.LastModifiedDate, m.DeletedBy, m.DeletedDate, m.IsActive, m.CurrentAccountId, m.ServiceId, j1.Title, j1.Title2,
+    j2.Code as ServiceCode, j2.Name as ServiceName, isnull(m.Maturity, 0) as Maturity
+from CurrentAccountMaturityByServices m left join CurrentAccounts j1 on j1.Id = m.CurrentAccountId left join Services j2 on j2.Id = m.ServiceId
+where (@currentAccountId is null or m.CurrentAccountId = @currentAccountId) and m.IsActive = 1;
 end
 GO
 
@@ -106,30 +109,31 @@ from Drivers m left join Persons j1 on j1.Id = m.PersonId where m.IsActive = 1 o
 end
 GO
 
--- reelsp_264_GetAll (P) main=ExpenseAccounts reads=7 matched=4
+-- The expense accounts with their units.
 create procedure [dbo].[reelsp_264_GetAll]
 as
 begin
 set nocount on;
-select m.Id, m.Code, m.Name, j1.Name as UnitName, m.VatRate, null as ErpGiderKodu, null as ErpGelirKodu from ExpenseAccounts m left join Units j1 on j1.Id = m.UnitId where m.IsActive = 1;
+select m.Id, m.Code, m.Name, j1.Name as UnitName, m.VatRate from ExpenseAccounts m left join Units j1 on j1.Id = m.UnitId where m.IsActive = 1 order by m.Code;
 end
 GO
 
--- reelsp_0_GetAllExpenseAccountsByPlateNumber (P) main=ExpenseAccounts reads=5 matched=3
+-- The expense accounts to pick for a vehicle's charges, as movements of the expense account kind (3).
 create procedure [dbo].[reelsp_0_GetAllExpenseAccountsByPlateNumber](@PlateNumber nvarchar(max) = null)
 as
 begin
 set nocount on;
-select m.Id, null as MovementType, m.Code, m.Name, j1.Name as UnitName from ExpenseAccounts m left join Units j1 on j1.Id = m.UnitId where m.IsActive = 1;
+select m.Id, 3 as MovementType, m.Code, m.Name, j1.Name as UnitName from ExpenseAccounts m left join Units j1 on j1.Id = m.UnitId where m.IsActive = 1 order by m.Code;
 end
 GO
 
--- reelsp_265_GetAll (P) main=ExpenseAccountVehicleWorkingTypes reads=6 matched=5
+-- The expense accounts' working types: whether each applies to own, fleet and market vehicles.
 create procedure [dbo].[reelsp_265_GetAll]
 as
 begin
 set nocount on;
-select m.Id, m.ExpenseAccountId, j1.Name as ExpenseAccountName, m.IsSelfOwned, m.IsFleet, m.IsMarket from ExpenseAccountVehicleWorkingTypes m left join ExpenseAccounts j1 on j1.Id = m.ExpenseAccountId where m.IsActive = 1;
+select m.Id, m.ExpenseAccountId, j1.Name as ExpenseAccountName, isnull(m.IsSelfOwned, 0) as IsSelfOwned, isnull(m.IsFleet, 0) as IsFleet, isnull(m.IsMarket, 0) as IsMarket
+from ExpenseAccountVehicleWorkingTypes m left join ExpenseAccounts j1 on j1.Id = m.ExpenseAccountId where m.IsActive = 1;
 end
 GO
 
@@ -147,21 +151,26 @@ order by m.StartDate desc;
 end
 GO
 
--- reelsp_GetEinvoiceUserIntegratorCompany (P) main=Companies reads=3 matched=0
+-- The e-invoice integrator login of the first company setting: its integrator (EDocumentSettings.IntegratorCompanyType), the branch code
+-- as the company code and the API key as the token.
 create procedure [dbo].[reelsp_GetEinvoiceUserIntegratorCompany]
 as
 begin
 set nocount on;
-select null as EDocumentConnectorType, null as FirmaKodu, null as JwtToken from Companies m where m.IsActive = 1;
+select top 1 isnull(e.IntegratorCompanyType, 0) as EDocumentConnectorType, m.BranchCode as FirmaKodu, m.Apikey as JwtToken
+from IntegratorCompanySettings m join EDocumentSettings e on e.Id = m.EDocumentSettingId where m.IsActive = 1 and isnull(e.IsActive, 1) = 1 order by m.Id;
 end
 GO
 
--- reelsp_GetAllEInvoiceIntegratorCompanySettings (P) main=IntegratorCompanySettings reads=9 matched=5
+-- The companies' e-document integrator settings: company, branch, integrator and its login.
 create procedure [dbo].[reelsp_GetAllEInvoiceIntegratorCompanySettings]
 as
 begin
 set nocount on;
-select null as CompanyId, null as CompanyName, null as BranchId, null as EDocumentConnectorType, m.Apikey, m.Username, m.BranchCode, m.Password, m.VirtualBranchCode from IntegratorCompanySettings m where m.IsActive = 1;
+select isnull(e.CompanyId, 0) as CompanyId, c.Title as CompanyName, isnull(e.BranchId, 0) as BranchId, isnull(e.IntegratorCompanyType, 0) as EDocumentConnectorType, m.Apikey, m.Username,
+    m.BranchCode, m.Password, m.VirtualBranchCode
+from IntegratorCompanySettings m join EDocumentSettings e on e.Id = m.EDocumentSettingId left join Companies c on c.Id = e.CompanyId
+where m.IsActive = 1 and isnull(e.IsActive, 1) = 1 order by e.CompanyId, e.BranchId;
 end
 GO
 
@@ -235,12 +244,19 @@ values (newid(), @UserId, getdate(), getdate(), 1, 0, 1, @EvrakSeri, @sira, 0, @
 end
 GO
 
--- reelsp_0_GetProjectsByCurrentAccountId (P) main=Projects reads=24 matched=16
+-- An account's projects, a row per service the project covers (ProjectServices; a project without one gives one row), with the invoice
+-- account.
 create procedure [dbo].[reelsp_0_GetProjectsByCurrentAccountId](@currentAccountId int = null)
 as
 begin
 set nocount on;
-select m.Id, m.CreatedBy, m.CreatedDate, m.LastModifiedBy, m.LastModifiedDate, m.DeletedBy, m.DeletedDate, m.IsActive, m.CurrentAccountId, m.InvoiceCurrentAccountId, m.MainProjectId, m.Code, m.Name, m.Description, j1.Title as CurrentAccountTitle, null as InvoiceCurrentAccountTitle, null as ProjectServiceId, null as ServiceId, null as ServiceCode, null as ServiceName, null as SubServiceId, null as SubServiceName, m.Maturity, m.ErpProjectId from Projects m left join CurrentAccounts j1 on j1.Id = m.CurrentAccountId where (@currentAccountId is null or m.CurrentAccountId = @currentAccountId) and m.IsActive = 1;
+select m.Id, m.CreatedBy, m.CreatedDate, m.LastModifiedBy, m.LastModifiedDate, m.DeletedBy, m.DeletedDate, m.IsActive, isnull(m.CurrentAccountId, 0) as CurrentAccountId,
+    isnull(m.InvoiceCurrentAccountId, 0) as InvoiceCurrentAccountId, isnull(m.MainProjectId, 0) as MainProjectId, m.Code, m.Name, m.Description, j1.Title as CurrentAccountTitle,
+    ic.Title as InvoiceCurrentAccountTitle, isnull(ps.Id, 0) as ProjectServiceId, isnull(ps.ServiceId, 0) as ServiceId, s.Code as ServiceCode, s.Name as ServiceName, ps.SubServiceId,
+    ss.Name as SubServiceName, isnull(m.Maturity, 0) as Maturity, m.ErpProjectId
+from Projects m left join CurrentAccounts j1 on j1.Id = m.CurrentAccountId left join CurrentAccounts ic on ic.Id = m.InvoiceCurrentAccountId
+left join ProjectServices ps on ps.ProjectId = m.Id and isnull(ps.IsActive, 1) = 1 left join Services s on s.Id = ps.ServiceId left join SubServices ss on ss.Id = ps.SubServiceId
+where (@currentAccountId is null or m.CurrentAccountId = @currentAccountId) and m.IsActive = 1 order by m.Code, ps.Id;
 end
 GO
 
@@ -384,12 +400,13 @@ order by m.Id, o.Id, ol.Id;
 end
 GO
 
--- reelsp_241_GetAllServices (P) main=TMSDespatchIncomeExpenses reads=5 matched=5
+-- The trips' income and expense lines written in the dates: trip, order flag, type and prices.
 create procedure [dbo].[reelsp_241_GetAllServices](@StartDate datetime = null, @EndDate datetime = null)
 as
 begin
 set nocount on;
-select m.TMSDespatchId, m.OrderId, m.NetPrice, m.LineType, m.TotalPrice from TMSDespatchIncomeExpenses m where (@StartDate is null or m.CreatedDate >= @StartDate) and (@EndDate is null or m.CreatedDate < dateadd(day, 1, @EndDate)) and m.IsActive = 1;
+select m.TMSDespatchId, m.OrderId, m.NetPrice, m.LineType, m.TotalPrice from TMSDespatchIncomeExpenses m
+where (@StartDate is null or m.CreatedDate >= @StartDate) and (@EndDate is null or m.CreatedDate < dateadd(day, 1, @EndDate)) and m.IsActive = 1;
 end
 GO
 
@@ -553,21 +570,31 @@ order by j1.DespatchDate, j1.Id, m.Id;
 end
 GO
 
--- reelsp_GetLastDespatchInfoByPlateNumber (P) main=Vehicles reads=18 matched=3
+-- A plate's vehicle as its last trip left it: the vehicle's account, the last trip's driver and trailer (else the vehicle's own), and the
+-- trailer's account.
 create procedure [dbo].[reelsp_GetLastDespatchInfoByPlateNumber](@PlateNumber nvarchar(max) = null)
 as
 begin
 set nocount on;
-select m.CurrentAccountId, j1.TaxNumber as CurrentAccountTaxNumber, j1.CitizenNumber as CurrentAccountCitizenNumber, j1.Title as CurrentAccountTitle, j1.Title2 as CurrentAccountTitle2, j1.TaxOfficeId as CurrentAccountTaxOfficeId, j1.PhoneNumber as CurrentAccountPhoneNumber, j1.Email as CurrentAccountEmail, m.DriverId, null as PersonCitizenNumber, null as PersonFirstName, null as PersonLastName, null as PersonPhoneNumber, m.TrailerId, j4.PlateNumber as TrailerPlateNumber, null as TrailerCurrentAccountTaxNumber, null as TrailerCurrentAccountTitle, null as TrailerCurrentAccountTitle2 from Vehicles m left join CurrentAccounts j1 on j1.Id = m.CurrentAccountId left join Trailers j4 on j4.Id = m.TrailerId where (@PlateNumber is null or m.PlateNumber = @PlateNumber) and m.IsActive = 1;
+select top 1 isnull(v.CurrentAccountId, 0) as CurrentAccountId, j1.TaxNumber as CurrentAccountTaxNumber, j1.CitizenNumber as CurrentAccountCitizenNumber, j1.Title as CurrentAccountTitle,
+    j1.Title2 as CurrentAccountTitle2, isnull(j1.TaxOfficeId, 0) as CurrentAccountTaxOfficeId, j1.PhoneNumber as CurrentAccountPhoneNumber, j1.Email as CurrentAccountEmail,
+    isnull(isnull(t.DriverId, v.DriverId), 0) as DriverId, p.CitizenNumber as PersonCitizenNumber, p.FirstName as PersonFirstName, p.LastName as PersonLastName, p.PhoneNumber as PersonPhoneNumber,
+    isnull(isnull(t.TrailerId, v.TrailerId), 0) as TrailerId, tr.PlateNumber as TrailerPlateNumber, tc.TaxNumber as TrailerCurrentAccountTaxNumber, tc.Title as TrailerCurrentAccountTitle,
+    tc.Title2 as TrailerCurrentAccountTitle2
+from Vehicles v left join CurrentAccounts j1 on j1.Id = v.CurrentAccountId
+left join TMSDespatches t on t.Id = (select top 1 x.Id from TMSDespatches x where x.VehicleId = v.Id and x.IsActive = 1 order by x.DespatchDate desc, x.Id desc)
+left join Drivers d on d.Id = isnull(t.DriverId, v.DriverId) left join Persons p on p.Id = d.PersonId
+left join Trailers tr on tr.Id = isnull(t.TrailerId, v.TrailerId) left join CurrentAccounts tc on tc.Id = tr.CurrentAccountId
+where v.PlateNumber = @PlateNumber and v.IsActive = 1;
 end
 GO
 
--- reelsp_0_GetTMSDespatch (P) main=TMSDespatches reads=2 matched=1
+-- The trips' numbers, for lookups.
 create procedure [dbo].[reelsp_0_GetTMSDespatch]
 as
 begin
 set nocount on;
-select m.Id as TMSDespatchId, m.DocumentNo from TMSDespatches m where m.IsActive = 1;
+select m.Id as TMSDespatchId, m.DocumentNo from TMSDespatches m where m.IsActive = 1 order by m.Id desc;
 end
 GO
 
@@ -604,12 +631,13 @@ exec reelsp_241_GetAll @startDate, @endDate, @UserId, @CustomerId, @SupplierId, 
 end
 GO
 
--- reelsp_281_GetWaybillNumbers (P) main=TMSDespatchDocumentDetails reads=3 matched=2
+-- The trip documents' lines of the dates: their document and reference number.
 create procedure [dbo].[reelsp_281_GetWaybillNumbers](@startDate datetime = null, @endDate datetime = null)
 as
 begin
 set nocount on;
-select m.Id as TMSDespatchDocumentDetailId, m.TMSDespatchDocumentId, m.DocumentReferenceNumber from TMSDespatchDocumentDetails m where (@startDate is null or m.TransactionDate >= @startDate) and (@endDate is null or m.TransactionDate < dateadd(day, 1, @endDate)) and m.IsActive = 1;
+select m.Id as TMSDespatchDocumentDetailId, m.TMSDespatchDocumentId, m.DocumentReferenceNumber from TMSDespatchDocumentDetails m
+where (@startDate is null or m.TransactionDate >= @startDate) and (@endDate is null or m.TransactionDate < dateadd(day, 1, @endDate)) and m.IsActive = 1;
 end
 GO
 
