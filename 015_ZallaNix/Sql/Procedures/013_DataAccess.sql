@@ -906,12 +906,31 @@ from TMSOrderLineWaybillNumbers m where m.TMSOrderId = @TMSOrderId and isnull(m.
 end
 GO
 
--- reelsp_GetVeltatixTMSOrdersV2 (P) main=VeltatixTMSOrders reads=48 matched=6
+-- The orders that the Veltatix integration brought in (VeltatixTMSOrders, their lines and goods) of the pickup dates (all when none is
+-- given), a row per line's goods: the order's reference and version, customer, whether it was confirmed and moved into a TMS order, the
+-- line's pickup and delivery addresses, city and county, the receiving order number on both the line and its goods, and the goods'
+-- category, quantity and weight.
 create procedure [dbo].[reelsp_GetVeltatixTMSOrdersV2](@startDate datetime = null, @endDate datetime = null)
 as
 begin
 set nocount on;
-select m.Id as VeltatixTMSOrderId, null as CreatedDate, j2.OrderDate as OrderDate, null as ProjectCode, null as DocDate, m.ReferenceNo, null as OrderVersion, null as CustomerLentityCode, null as LoadLocationCode, null as ULoadLocationCode, null as ULoadLocationDesc, null as ULoadAddress, null as ULoadPhone1, null as CustomerDesc, null as TalepArac, null as Modified, null as Approved, null as ApprovedDate, m.Transferred, m.TransferredDate, null as LineQty, m.ErrorMessage, null as VeltatixTMSOrderLineId, null as VeltatixTMSOrderLineCreatedDate, null as TransportRouteType, null as LineNumber, null as TMSOrderLineLocationCode, null as TMSOrderLineLocationDesc, null as KM, null as VeltatixTMSOrderLineCustomerOrderNo, null as CityName, null as TownName, null as TMSOrderLineNakliyeBolge, null as TMSOrderLineAddress, null as TMSOrderLinePhone1, null as TMSOrderLinePhone2, null as TMSOrderLineMalKabulTarihi, null as TMSOrderLineQty, null as VeltatixTMSOrderLineDetailId, null as GoodsCategoryCode, null as PackageTypeCode, null as PieceQty, null as TotalQty, null as VeltatixTMSOrderLineDetailCustomerNo, null as GrossWeight, null as NetWeight, m.TMSOrderId, m.Id from VeltatixTMSOrders m left join TMSOrders j2 on j2.Id = m.TMSOrderId where (@startDate is null or m.OperationDate >= @startDate) and (@endDate is null or m.OperationDate < dateadd(day, 1, @endDate));
+select o.Id as VeltatixTMSOrderId, isnull(o.OperationDate, o.PickupDate) as CreatedDate, isnull(o.PickupDate, o.OperationDate) as OrderDate, convert(nvarchar(10), o.WaybillDate, 104) as DocDate,
+    o.ReferenceNo, isnull(o.VersionNo, 0) as OrderVersion, c.TaxNumber as CustomerLentityCode, pa.Code as LoadLocationCode, da.Code as ULoadLocationCode, dca.Title as ULoadLocationDesc,
+    dad.Description as ULoadAddress, c.Title as CustomerDesc, case when isnull(o.VersionNo, 0) > 1 then 1 else 0 end as Modified,
+    case when o.ConfirmationDate is null then 0 else 1 end as Approved, o.ConfirmationDate as ApprovedDate, isnull(o.Transferred, 0) as Transferred, o.TransferredDate,
+    (select count(*) from VeltatixTMSOrderLines x where x.VeltatixTMSOrderId = o.Id) as LineQty, o.ErrorMessage, isnull(l.Id, 0) as VeltatixTMSOrderLineId, isnull(l.Id, 0) as LineNumber,
+    da.Code as TMSOrderLineLocationCode, dca.Title as TMSOrderLineLocationDesc, 0 as KM, l.ReceivingOrderNumber as VeltatixTMSOrderLineCustomerOrderNo, dc.Name as CityName,
+    dco.Name as TownName, dad.Description as TMSOrderLineAddress, isnull((select sum(x.Quantity) from VeltatixTMSOrderLineDetails x where x.VeltatixTMSOrderLineId = l.Id), 0) as TMSOrderLineQty,
+    isnull(d.Id, 0) as VeltatixTMSOrderLineDetailId, cat.Code as GoodsCategoryCode, isnull(d.Quantity, 0) as PieceQty, isnull(d.Quantity, 0) as TotalQty,
+    l.ReceivingOrderNumber as VeltatixTMSOrderLineDetailCustomerNo, isnull(d.Weight, 0) as GrossWeight, isnull(d.Weight, 0) as NetWeight, isnull(o.TMSOrderId, 0) as TMSOrderId
+from VeltatixTMSOrders o left join CurrentAccounts c on c.Id = o.CurrentAccountId
+left join VeltatixTMSOrderLines l on l.VeltatixTMSOrderId = o.Id left join VeltatixTMSOrderLineDetails d on d.VeltatixTMSOrderLineId = l.Id
+left join Categories cat on cat.Id = d.TMSCategoryId left join CurrentAccounts dca on dca.Id = l.DeliveryCurrentAccountId left join Addresses dad on dad.Id = l.DeliveryAddressId
+left join DeliveryAdresses pa on pa.Id = (select top 1 x.Id from DeliveryAdresses x where x.AddressId = l.PickupAddressId)
+left join DeliveryAdresses da on da.Id = (select top 1 x.Id from DeliveryAdresses x where x.AddressId = l.DeliveryAddressId)
+left join Cities dc on dc.Id = l.DeliveryCityId left join Counties dco on dco.Id = l.DeliveryCountyId
+where isnull(o.Cancelled, 0) = 0 and (@startDate is null or o.PickupDate >= @startDate) and (@endDate is null or o.PickupDate < dateadd(day, 1, @endDate))
+order by o.ReferenceNo, o.VersionNo desc, l.Id, d.Id;
 end
 GO
 
@@ -1231,15 +1250,6 @@ select m.Id, dbo.reelfn_0_KullaniciAdi(m.CreatedBy) as CreatedBy, m.CreatedDate,
 from VehicleWorkingTypeIntervals m left join VehicleWorkingTypes wt on wt.Id = m.VehicleWorkingTypeId left join VehicleMasterGroups vmg on vmg.Id = wt.VehicleMasterGroupId
 left join SpecialGroups sg on sg.Id = wt.SpecialGroupId
 where m.VehicleId = @vehicleId and m.IsActive = 1 order by m.StartDate desc, m.Id desc;
-end
-GO
-
--- reelsp_GetAllInvoices (P) main=REEL_SIPARISKAYDET_299 reads=4 matched=2
-create procedure [dbo].[reelsp_GetAllInvoices]
-as
-begin
-set nocount on;
-select null as UUID, m.chaGuid as CHAGUID, m.sipGuid as SIPGUID, null as CHABELGENO from REEL_SIPARISKAYDET_299 m;
 end
 GO
 
