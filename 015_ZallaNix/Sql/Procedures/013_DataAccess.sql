@@ -75,15 +75,16 @@ where (@currentAccountId is null or m.CurrentAccountId = @currentAccountId) and 
 end
 GO
 
+-- Every account's delivery addresses, as reelsp_0_DeliveryAddressesByCurrentAccountId gives one account's.
 create procedure [dbo].[reelsp_0_GetAllDeliveryAdresses]
 as
 begin
 set nocount on;
-select m.Id, m.CreatedBy, m.CreatedDate, m.LastModifiedBy, m.LastModifiedDate, m.DeletedBy, m.DeletedDate, m.IsActive, m.Id as AddressId, null as CurrentAccountId, null as TaxNumber, null as Title, null as Title2, null as Unvan, null as Code, m.CityId, j1.Name as CityName, m.CountyId, j2.Name as CountyName, null as AdresIlIlce, m.Description, m.PostCode, null as DeliveryDescription, m.InteriorDoorNumber from Addresses m left join Cities j1 on j1.Id = m.CityId left join Counties j2 on j2.Id = m.CountyId where m.IsActive = 1;
+exec reelsp_0_DeliveryAddressesByCurrentAccountId null;
 end
 GO
 
--- An account's delivery addresses (DeliveryAdresses over Addresses), with the account and the address's city and county.
+-- An account's delivery addresses (every account's when null; DeliveryAdresses over Addresses), with the account and the address's city and county.
 create procedure [dbo].[reelsp_0_DeliveryAddressesByCurrentAccountId](@currentAccountId int = null)
 as
 begin
@@ -93,7 +94,7 @@ select d.Id, d.CreatedBy, d.CreatedDate, d.LastModifiedBy, d.LastModifiedDate, d
     a.Description, a.PostCode, d.Description as DeliveryDescription, a.InteriorDoorNumber
 from DeliveryAdresses d join Addresses a on a.Id = d.AddressId left join CurrentAccounts c on c.Id = d.CurrentAccountId
 left join Cities j1 on j1.Id = a.CityId left join Counties j2 on j2.Id = a.CountyId
-where d.CurrentAccountId = @currentAccountId and isnull(d.IsActive, 1) = 1
+where (@currentAccountId is null or d.CurrentAccountId = @currentAccountId) and isnull(d.IsActive, 1) = 1
 order by d.Id;
 end
 GO
@@ -643,7 +644,7 @@ GO
 
 -- An account's trip income or expense lines (LineType @expenseType), with the trip, who wrote it, the first order's project, the plates
 -- and the line's expense account.
-create procedure [dbo].[reelsp_270_GetAll](@expenseType nvarchar(max) = null, @currentAccountId int = null)
+create procedure [dbo].[reelsp_270_GetAll](@expenseType tinyint = null, @currentAccountId int = null)
 as
 begin
 set nocount on;
@@ -754,7 +755,7 @@ GO
 
 -- The orders of a state (or, with @IDList, the orders of a ';' list): the customer, project, service, vehicle type, the first line's
 -- pickup and delivery, how many lines (points) it has, its weight, who wrote and closed it, and the trip that carries it.
-create procedure [dbo].[reelsp_168_GetTMSOrdersByStatu](@statu nvarchar(max) = null, @UserId int = null, @IDList nvarchar(max) = null)
+create procedure [dbo].[reelsp_168_GetTMSOrdersByStatu](@statu tinyint = null, @UserId int = null, @IDList nvarchar(max) = null)
 as
 begin
 set nocount on;
@@ -936,7 +937,7 @@ GO
 
 -- The order lines of a state to plan loads from: the order, its customer, project, service and vehicle type, the line's pickup and
 -- delivery, and the totals of its goods.
-create procedure [dbo].[reelsp_233_GetTMSOrdersByStatu](@statu nvarchar(max) = null)
+create procedure [dbo].[reelsp_233_GetTMSOrdersByStatu](@statu tinyint = null)
 as
 begin
 set nocount on;

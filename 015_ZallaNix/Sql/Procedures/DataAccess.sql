@@ -1,23 +1,24 @@
--- The program's stored procedures that the data access classes of 015_ZallaNix/src/DataAccess call (file
--- attachments, categories, departments, projects, stocks, the Mikro order and proforma order DALs), each
--- worked out from its callers: the parameters they pass and the columns their classes read, from the
--- tables that the names point at.
-
--- reelsp_CategoriesGetAll (P) main=Categories reads=13 matched=12
+-- The stock categories, the active or passive ones as @isActive asks (all when null), with their parent's name.
 create procedure [dbo].[reelsp_CategoriesGetAll](@isActive bit = null)
 as
 begin
 set nocount on;
-select m.Id, m.CreatedBy, m.CreatedDate, m.LastModifiedBy, m.LastModifiedDate, m.DeletedBy, m.DeletedDate, m.IsActive, m.Code, m.Name, m.NodeLevel, m.ParentId, null as ParentCategoryName from Categories m where (@isActive is null or m.IsActive = @isActive) and m.IsActive = 1;
+select m.Id, dbo.reelfn_0_KullaniciAdi(m.CreatedBy) as CreatedBy, m.CreatedDate, dbo.reelfn_0_KullaniciAdi(m.LastModifiedBy) as LastModifiedBy, m.LastModifiedDate,
+    dbo.reelfn_0_KullaniciAdi(m.DeletedBy) as DeletedBy, m.DeletedDate, isnull(m.IsActive, 0) as IsActive, m.Code, m.Name, m.NodeLevel, m.ParentId, p.Name as ParentCategoryName
+from Categories m left join Categories p on p.Id = m.ParentId
+where @isActive is null or isnull(m.IsActive, 0) = @isActive order by m.NodeLevel, m.Code;
 end
 GO
 
--- reelsp_DepartmentsGetAll (P) main=Departments reads=10 matched=10
-create procedure [dbo].[reelsp_DepartmentsGetAll](@statu nvarchar(max) = null)
+-- The departments by GetAllStatus: 0 those not deleted, 1 the active ones, 2 every one.
+create procedure [dbo].[reelsp_DepartmentsGetAll](@statu tinyint = null)
 as
 begin
 set nocount on;
-select m.Id, m.CreatedBy, m.CreatedDate, m.LastModifiedBy, m.LastModifiedDate, m.DeletedBy, m.DeletedDate, m.IsActive, m.Code, m.Name from Departments m where m.IsActive = 1;
+select m.Id, m.CreatedBy, m.CreatedDate, m.LastModifiedBy, m.LastModifiedDate, m.DeletedBy, m.DeletedDate, isnull(m.IsActive, 0) as IsActive, m.Code, m.Name
+from Departments m
+where (@statu = 1 and m.IsActive = 1) or (@statu = 2) or (isnull(@statu, 0) = 0 and m.DeletedDate is null)
+order by m.Code;
 end
 GO
 
@@ -30,12 +31,14 @@ select Id, DosyaTuru, SatirNo, IsRequired, FileUploadType, FileUploadFolderPath 
 end
 GO
 
--- reelsp_GetDosyaEkleri (P) main=DosyaEkleri reads=6 matched=6
+-- A record's file attachments, of one attachment type when one is given.
 create procedure [dbo].[reelsp_GetDosyaEkleri](@TableName nvarchar(max) = null, @TableKayitID int = null, @DosyaEkTipiId int = null)
 as
 begin
 set nocount on;
-select m.Id, m.Extension, m.DosyaAdi, m.FileName, m.DirectoryPath, m.HttpPath from DosyaEkleri m where (@TableName is null or m.TableName = @TableName) and (@TableKayitID is null or m.TableKayitID = @TableKayitID) and (@DosyaEkTipiId is null or m.DosyaEkTipiId = @DosyaEkTipiId);
+select m.Id, m.Extension, m.DosyaAdi, m.FileName, m.DirectoryPath, m.HttpPath from DosyaEkleri m
+where (@TableName is null or m.TableName = @TableName) and (@TableKayitID is null or m.TableKayitID = @TableKayitID)
+    and (isnull(@DosyaEkTipiId, 0) = 0 or m.DosyaEkTipiId = @DosyaEkTipiId);
 end
 GO
 
@@ -214,21 +217,30 @@ where m.Id = @Id;
 end
 GO
 
--- reelsp_StockBrandCategoriesGetByStockBrandId (P) main=StockBrandCategories reads=5 matched=1
+-- A brand's categories, with the category's parent and the parent's parent.
 create procedure [dbo].[reelsp_StockBrandCategoriesGetByStockBrandId](@StockBrandId int = null)
 as
 begin
 set nocount on;
-select m.CategoryId, j2.Code as CategoryCode, j2.Name as CategoryName, null as ParentCategoryName, null as MainParentCategoryName from StockBrandCategories m left join Categories j2 on j2.Id = m.CategoryId where (@StockBrandId is null or m.StockBrandId = @StockBrandId) and m.IsActive = 1;
+select m.CategoryId, c.Code as CategoryCode, c.Name as CategoryName, p.Name as ParentCategoryName, pp.Name as MainParentCategoryName
+from StockBrandCategories m left join Categories c on c.Id = m.CategoryId left join Categories p on p.Id = c.ParentId left join Categories pp on pp.Id = p.ParentId
+where m.StockBrandId = @StockBrandId and isnull(m.IsActive, 1) = 1;
 end
 GO
 
--- reelsp_StockBrandsGetAll (P) main=StockBrands reads=20 matched=13
+-- The stock brands, the active or passive ones as @isActive asks (all when null), a row per category each covers (a brand without one
+-- gives one row), with their company and the category's parents.
 create procedure [dbo].[reelsp_StockBrandsGetAll](@isActive bit = null)
 as
 begin
 set nocount on;
-select m.Id, m.CreatedBy, m.CreatedDate, m.LogoThumb, m.StockBrandCompanyId, j1.DisplayName as StockBrandCompanyDisplayName, m.Code, m.Name, m.ImageUrl, m.LastModifiedBy, m.LastModifiedDate, m.IsActive, m.DeletedBy, m.DeletedDate, null as StockBrandCategoryId, null as CategoryId, null as CategoryCode, null as CategoryName, null as ParentCategoryName, null as MainParentCategoryName from StockBrands m left join StockBrandCompanies j1 on j1.Id = m.StockBrandCompanyId where (@isActive is null or m.IsActive = @isActive) and m.IsActive = 1;
+select m.Id, dbo.reelfn_0_KullaniciAdi(m.CreatedBy) as CreatedBy, m.CreatedDate, m.LogoThumb, m.StockBrandCompanyId, j1.DisplayName as StockBrandCompanyDisplayName, m.Code, m.Name,
+    m.ImageUrl, dbo.reelfn_0_KullaniciAdi(m.LastModifiedBy) as LastModifiedBy, m.LastModifiedDate, isnull(m.IsActive, 0) as IsActive, dbo.reelfn_0_KullaniciAdi(m.DeletedBy) as DeletedBy,
+    m.DeletedDate, bc.Id as StockBrandCategoryId, bc.CategoryId, c.Code as CategoryCode, c.Name as CategoryName, p.Name as ParentCategoryName, pp.Name as MainParentCategoryName
+from StockBrands m left join StockBrandCompanies j1 on j1.Id = m.StockBrandCompanyId
+left join StockBrandCategories bc on bc.StockBrandId = m.Id and isnull(bc.IsActive, 1) = 1 left join Categories c on c.Id = bc.CategoryId
+left join Categories p on p.Id = c.ParentId left join Categories pp on pp.Id = p.ParentId
+where @isActive is null or isnull(m.IsActive, 0) = @isActive order by m.Code, bc.Id;
 end
 GO
 
@@ -266,12 +278,16 @@ where m.Id = @Id;
 end
 GO
 
--- reelsp_StockModelsGetAll (P) main=StockModels reads=14 matched=11
+-- The stock models, the active or passive ones as @isActive asks (all when null), with their brand and its company.
 create procedure [dbo].[reelsp_StockModelsGetAll](@isActive bit = null)
 as
 begin
 set nocount on;
-select m.Id, m.CreatedBy, m.CreatedDate, m.LastModifiedBy, m.LastModifiedDate, m.DeletedBy, m.DeletedDate, m.IsActive, m.StockBrandId, j1.Code as StockBrandCode, j1.Name as StockBrandName, null as StockBrandCompanyDisplayName, m.Code, m.Name from StockModels m left join StockBrands j1 on j1.Id = m.StockBrandId where (@isActive is null or m.IsActive = @isActive) and m.IsActive = 1;
+select m.Id, dbo.reelfn_0_KullaniciAdi(m.CreatedBy) as CreatedBy, m.CreatedDate, dbo.reelfn_0_KullaniciAdi(m.LastModifiedBy) as LastModifiedBy, m.LastModifiedDate,
+    dbo.reelfn_0_KullaniciAdi(m.DeletedBy) as DeletedBy, m.DeletedDate, isnull(m.IsActive, 0) as IsActive, m.StockBrandId, j1.Code as StockBrandCode, j1.Name as StockBrandName,
+    bco.DisplayName as StockBrandCompanyDisplayName, m.Code, m.Name
+from StockModels m left join StockBrands j1 on j1.Id = m.StockBrandId left join StockBrandCompanies bco on bco.Id = j1.StockBrandCompanyId
+where @isActive is null or isnull(m.IsActive, 0) = @isActive order by m.Code;
 end
 GO
 

@@ -71,7 +71,7 @@ select r.rec_anakod as StokKodu, '' as SiparisAciklama, r.rec_anamiktar as Planl
     r.rec_tuketim_kod as TuketimKodu, dbo.fn_StokIsmi(r.rec_tuketim_kod) as TuketimIsmi,
     case when isnull(r.rec_anamiktar, 0) = 0 then r.rec_tuketim_miktar else r.rec_tuketim_miktar / r.rec_anamiktar end as TuketimMiktari, r.rec_tuketim_birim as BirimNo,
     case when isnull(r.rec_anamiktar, 0) = 0 then r.rec_tuketim_miktar else r.rec_tuketim_miktar / r.rec_anamiktar end as IhtiyacMiktari,
-    '' as IsEmriKodu, '' as SiparisEvrakNo, '' as SiparisCariKod, '' as SiparisCariUnvan, '' as SiparisAciklama2, null as SiparisTarih, cast(r.rec_depono as nvarchar(10)) as UretimYeri,
+    '' as IsEmriKodu, '' as SiparisEvrakNo, '' as SiparisCariKod, '' as SiparisCariUnvan, '' as SiparisAciklama2, cast('1900-01-01' as datetime) as SiparisTarih, cast(r.rec_depono as nvarchar(10)) as UretimYeri,
     '' as TedarikciKodu, '' as TedarikciUnvan
 from URUN_RECETELERI r where r.rec_anakod = @urunKodu and r.rec_cinsi = @receteCinsi order by r.rec_satirno;
 end
