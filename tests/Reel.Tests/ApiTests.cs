@@ -123,6 +123,40 @@ namespace Reel.Tests
             Assert.False((await ApiHelper.PostAsync("/" + ApiRoutes.TechnicalServiceWorkOrders.DeleteDetail, request)).Success);
         }
 
+        // The trip list (menu 241) through the route its screen posts to: with no filter chosen (0s and an empty
+        // working type list) a trip lists with its supplier, driver and order; it is left out of the printed ones.
+        [Fact]
+        public async Task A_trip_is_listed_with_its_supplier_driver_and_order_when_no_filter_is_chosen()
+        {
+            Oturum.o = new Oturum { session = new SessionUser { userid = 7 } };
+            using (var conn = new SqlConnection(sql.ConnectionString))
+            {
+                conn.Open();
+                var cmd = conn.CreateCommand();
+                cmd.CommandText = "insert into CurrentAccounts (CreatedBy, CreatedDate, IsActive, Title, Title2) values (1, '2026-12-01', 1, 'Nakliyeci', 'AS'), (1, '2026-12-01', 1, 'Musteri', 'Ltd');" +
+                    "insert into Persons (IsActive, FirstName, LastName) values (1, 'Ali', 'Veli'); insert into Drivers (IsActive, PersonId) values (1, 1);" +
+                    "insert into Vehicles (IsActive, PlateNumber, CurrentAccountId) values (1, '34AB1', 1);" +
+                    "insert into TMSOrders (CreatedBy, CreatedDate, IsActive, CurrentAccountId, DocumentNo, OrderDate) values (1, '2026-12-10', 1, 2, 'SIP1', '2026-12-10');" +
+                    "insert into TMSOrderLines (IsActive, TMSOrderId) values (1, 1); insert into TMSVehicleRequests (IsActive) values (1);" +
+                    "insert into TMSVehicleRequestDetails (IsActive, TMSVehicleRequestId, TMSOrderId) values (1, 1, 1);" +
+                    "insert into TMSDespatches (CreatedBy, CreatedDate, IsActive, TMSVehicleRequestId, CurrentAccountId, VehicleId, VehicleWorkingTypeId, DriverId, DespatchDate, DocumentNo, DespatchStatu) " +
+                    "values (1, '2026-12-10', 1, 1, 1, 1, 1, 1, '2026-12-10', 'SF1', 1)";
+                cmd.ExecuteNonQuery();
+            }
+            var parameter = new Reel.Entities.Dtos.TMSDespatches.TMSDespatchListParameterDto { StartDate = new DateTime(2026, 12, 1), EndDate = new DateTime(2026, 12, 31), UserId = 7, WorkingTypesId = new List<int>(), DocumentPrint = "" };
+
+            var list = await ApiHelper.PostAsync("/" + ApiRoutes.TMSDespatches.GetAll, parameter);
+            Assert.True(list.Success, list.Message);
+            var trip = Assert.Single(JsonConvert.DeserializeObject<DataResult<List<Reel.Entities.Dtos.TMSDespatches.TMSDespatchListDto>>>(list.Message).Data);
+            var order = Assert.Single(trip.TMSOrders);
+            Assert.Equal(new object[] { "SF1", "Nakliyeci AS", "Ali Veli", "34AB1", "SIP1", "Musteri Ltd" },
+                new object[] { trip.DocumentNo, trip.SupplierCurrentAccountFullTitle, trip.FullName, trip.PlateNumber, order.OrderDocumentNo, order.CustomerFullTitle });
+
+            parameter.DocumentPrint = "1";
+            var printed = await ApiHelper.PostAsync("/" + ApiRoutes.TMSDespatches.GetAll, parameter);
+            Assert.Empty(JsonConvert.DeserializeObject<DataResult<List<Reel.Entities.Dtos.TMSDespatches.TMSDespatchListDto>>>(printed.Message).Data);
+        }
+
         public void Dispose()
         {
             try { api.Kill(); api.WaitForExit(5000); } catch (InvalidOperationException) { }
