@@ -589,3 +589,290 @@ set nocount on;
 exec reelsp_MarketPlaceOrder_323 @IlkTarih, @SonTarih, 0, '', 0, 1;
 end
 GO
+
+-- A sentence split for two fields of @Karakter characters: Cumle up to the last space that fits (or cut at @Karakter when none
+-- does), Cumle2 the rest.
+create procedure [dbo].[reelsp_0_CumleAyraci](@ns nvarchar(250) = '', @ctrl nvarchar(250) = '', @userid int = 0, @Cumle nvarchar(max), @Karakter int)
+as
+begin
+set nocount on;
+declare @metin nvarchar(max) = ltrim(rtrim(isnull(@Cumle, '')));
+declare @kesim int = @Karakter;
+if len(@metin) > @Karakter
+begin
+    declare @bosluk int = charindex(' ', reverse(left(@metin, @Karakter + 1)));
+    if @bosluk > 0 set @kesim = @Karakter + 1 - @bosluk;
+end
+select rtrim(left(@metin, @kesim)) as Cumle, ltrim(substring(@metin, @kesim + 1, len(@metin))) as Cumle2;
+end
+GO
+
+-- The stocks active on Trendyol with their store, barcode, what the depots hold and the first sales price list's price, each due to send.
+create procedure [dbo].[reelsp_163_TrendyolStokGonderimListesi]
+as
+begin
+set nocount on;
+select cast(1 as bit) as sec, cast(isnull(a.trendyolmagazaId, '0') as int) as magazaid, a.Barkodu as barcode, cast(dbo.fn_DepodakiMiktar(a.Stokkodu, 0, getdate()) as int) as quantity,
+    isnull(f.sfiyat_fiyati, 0) as salePrice, isnull(f.sfiyat_fiyati, 0) as listPrice
+from REEL_PAZARYERIAKTIFSTOKLAR a
+left join STOK_SATIS_FIYAT_LISTELERI f on f.sfiyat_Guid = (select top 1 x.sfiyat_Guid from STOK_SATIS_FIYAT_LISTELERI x where x.sfiyat_stokkod = a.Stokkodu and x.sfiyat_listesirano = 1 order by x.sfiyat_deposirano)
+where a.Trendyol = 1 order by a.Stokkodu;
+end
+GO
+
+-- The stocks to send to the Selnetec point of sale: code, name, unit and VAT rate (one stock list serves every branch).
+create procedure [dbo].[reelsp_226_StokList](@SUBENO nvarchar(50) = null)
+as
+begin
+set nocount on;
+select s.sto_kod as StokKodu, s.sto_isim as StokIsmi, s.sto_birim1_ad as Birim, dbo.fn_VergiYuzde(s.sto_toptan_vergi) as KdvOrani from STOKLAR s where isnull(s.sto_pasif_fl, 0) = 0 order by s.sto_kod;
+end
+GO
+
+-- The stocks' barcodes to send to the Selnetec point of sale.
+create procedure [dbo].[reelsp_226_BarkodList]
+as
+begin
+set nocount on;
+select b.bar_stokkodu as StokKodu, b.bar_kodu as Barkod, b.bar_birimpntr as BirimNo from BARKOD_TANIMLARI b order by b.bar_stokkodu, b.bar_kodu;
+end
+GO
+
+-- The sales prices to send to a branch's Selnetec point of sale: those for every depot (0) and for the branch's depots.
+create procedure [dbo].[reelsp_226_FiyatList](@SubeNo nvarchar(50) = null)
+as
+begin
+set nocount on;
+select f.sfiyat_stokkod as StokKodu, f.sfiyat_listesirano as ListeNo, f.sfiyat_deposirano as DepoNo, f.sfiyat_fiyati as Fiyat, f.sfiyat_doviz as Doviz
+from STOK_SATIS_FIYAT_LISTELERI f
+where f.sfiyat_deposirano = 0 or f.sfiyat_deposirano in (select d.dep_no from DEPOLAR d where cast(d.dep_subeno as nvarchar(50)) = @SubeNo)
+order by f.sfiyat_stokkod, f.sfiyat_listesirano;
+end
+GO
+
+-- The accounts to send to the Selnetec point of sale: code, title, tax office and number, mobile phone.
+create procedure [dbo].[reelsp_226_CariList]
+as
+begin
+set nocount on;
+select c.cari_kod as CariKodu, c.cari_unvan1 as Unvan, c.cari_vdaire_adi as VergiDairesi, c.cari_vdaire_no as VergiNo, c.cari_CepTel as CepTel from CARI_HESAPLAR c order by c.cari_kod;
+end
+GO
+
+-- The point of sale's daily VAT and collection totals (RENVILIN_KDV) of the dates.
+create procedure [dbo].[reelsp_226_KDVListele](@ilktarih datetime, @sontarih datetime)
+as
+begin
+set nocount on;
+select k.Tarih, isnull(sum(k.KDV1), 0) as KDV1, isnull(sum(k.KDV10), 0) as KDV10, isnull(sum(k.KDV20), 0) as KDV20, isnull(sum(k.Satis), 0) as CIRO,
+    isnull(sum(k.YEMEKKARTI), 0) as YEMEKTAHSILAT, isnull(sum(k.NAKIT), 0) as NAKIT, isnull(sum(k.KREDIKARTI), 0) as KREDIKARTI
+from RENVILIN_KDV k where k.Tarih >= @ilktarih and k.Tarih < dateadd(day, 1, @sontarih)
+group by k.Tarih order by k.Tarih;
+end
+GO
+
+-- An order's notes for its e-invoice: the order's description in the first of the ten note fields.
+create procedure [dbo].[reelsp_MarketPlaceOrder_322_GetInvoiceOrderDocumentDescriptions](@OrderNumber nvarchar(250))
+as
+begin
+set nocount on;
+select top 1 o.Description as DocumentDescription1 from MarketPlaceOrders o where o.OrderNumber = @OrderNumber and isnull(o.Description, '') <> '' order by o.Id desc;
+end
+GO
+
+-- An order's own report form name, which no table holds: empty, so the print profile's form is kept.
+create procedure [dbo].[reelsp_MarketPlacePrintRepxFormName](@MarketPlaceOrderId int)
+as
+begin
+set nocount on;
+select cast('' as nvarchar(250)) as RepxFormName;
+end
+GO
+
+-- The products' cost prices (REEL_PAZARYERI_URUNMALIYET), the active ones, with the stock's name.
+create procedure [dbo].[reelsp_418_MaliyetListesi](@ns nvarchar(250) = '', @ctrl nvarchar(250) = '', @userid int = 0)
+as
+begin
+set nocount on;
+select m.Id, m.UrunKodu as Kod, dbo.fn_StokIsmi(m.UrunKodu) as Isim, m.Fiyati as MaliyetFiyati, m.BaslangicTarihi, m.BitisTarihi
+from REEL_PAZARYERI_URUNMALIYET m where m.IsActive = 1 order by m.UrunKodu;
+end
+GO
+
+-- The carriers' prices per desi (REEL_PAZARYERI_KARGOFIYATI), the active ones.
+create procedure [dbo].[reelsp_418_KargoListesi](@ns nvarchar(250) = '', @ctrl nvarchar(250) = '', @userid int = 0)
+as
+begin
+set nocount on;
+select m.Id, m.KargoFirmasi as Firma, m.Desi, m.Fiyati as Fiyat, m.BaslangicTarihi, m.BitisTarihi from REEL_PAZARYERI_KARGOFIYATI m where m.IsActive = 1 order by m.KargoFirmasi, m.Desi;
+end
+GO
+
+-- The carriers' free-shipping thresholds (REEL_PAZARYERI_BAREM), the active ones.
+create procedure [dbo].[reelsp_418_BaremListesi](@ns nvarchar(250) = '', @ctrl nvarchar(250) = '', @userid int = 0)
+as
+begin
+set nocount on;
+select m.Id, m.KargoFirmasi as Firma, m.BaremDesi as Desi, m.BaremFiyati as Fiyat, m.BaslangicTarihi, m.BitisTarihi from REEL_PAZARYERI_BAREM m where m.IsActive = 1 order by m.KargoFirmasi;
+end
+GO
+
+-- The marketplace order lines of the dates with their sale, commission and the product's cost price in force on the order's date.
+create procedure [dbo].[reelsp_418_SiparisMaliyetListesi](@ns nvarchar(250) = '', @ctrl nvarchar(250) = '', @userid int = 0, @Ilk datetime, @Son datetime)
+as
+begin
+set nocount on;
+select o.OrderNumber, o.PackageNumber, o.OrderDate, s.Title as Magaza, l.MerchantSku as StokKodu, l.ProductName, isnull(l.Quantity, 0) as Miktar, isnull(l.TotalPrice, 0) as SatisTutari,
+    isnull(l.Commission, 0) as Komisyon, isnull(m.Fiyati, 0) as MaliyetFiyati, isnull(m.Fiyati, 0) * isnull(l.Quantity, 0) as MaliyetTutari,
+    isnull(l.TotalPrice, 0) - isnull(l.Commission, 0) - isnull(m.Fiyati, 0) * isnull(l.Quantity, 0) as Kar
+from MarketPlaceOrders o join MarketPlaceOrderLines l on l.MarketPlaceOrderId = o.Id and isnull(l.IsActive, 1) = 1 left join MarketPlaceSettings s on s.Id = o.MarketPlaceSettingId
+left join REEL_PAZARYERI_URUNMALIYET m on m.Id = (select top 1 x.Id from REEL_PAZARYERI_URUNMALIYET x where x.UrunKodu = l.MerchantSku and x.BaslangicTarihi <= o.OrderDate
+    and (x.BitisTarihi is null or x.BitisTarihi >= o.OrderDate) order by x.BaslangicTarihi desc)
+where o.IsActive = 1 and o.OrderDate >= @Ilk and o.OrderDate < dateadd(day, 1, @Son)
+order by o.OrderDate, o.OrderNumber, l.Id;
+end
+GO
+
+-- The stocks active on the marketplaces (REEL_PAZARYERIAKTIFSTOKLAR): code, name, barcode, what the depots hold, and on which marketplaces.
+create procedure [dbo].[reelsp_PazaryeriStokListesi]
+as
+begin
+set nocount on;
+select a.Stokkodu, dbo.fn_StokIsmi(a.Stokkodu) as StokIsmi, a.Barkodu, dbo.fn_DepodakiMiktar(a.Stokkodu, 0, getdate()) as DepodakiMiktar, a.Trendyol, a.N11, a.Hepsiburada, a.Ciceksepeti,
+    a.Amazon, a.Pazarama, a.IdeaSoft, a.Ticimax, a.Beymen, a.Shopify, a.Koctas, a.Ikas
+from REEL_PAZARYERIAKTIFSTOKLAR a order by a.Stokkodu;
+end
+GO
+
+-- The marketplace stocks for the cost screen, as reelsp_PazaryeriStokListesi lists them.
+create procedure [dbo].[reelsp_418_StokListesi](@ns nvarchar(250) = '', @ctrl nvarchar(250) = '', @userid int = 0)
+as
+begin
+set nocount on;
+exec reelsp_PazaryeriStokListesi;
+end
+GO
+
+-- The stocks active on one marketplace (REEL_PAZARYERIAKTIFSTOKLAR's flag of @Pazaryeri) to send their stock and price: the
+-- marketplace's own product, variant and location ids where it keeps them, the stock's code, name, the first sales price list's
+-- price and what the depots hold, each due to send. The marketplaces' lists below run it.
+create procedure [dbo].[reelsp_163_PazaryeriStokGonderimListesi](@Pazaryeri nvarchar(50))
+as
+begin
+set nocount on;
+select cast(1 as bit) as sec,
+    case @Pazaryeri when 'IdeaSoft' then cast(a.IdeaSoftId as nvarchar(100)) when 'Ticimax' then cast(a.ticimaxId as nvarchar(100)) when 'CicekSepeti' then cast(a.ciceksepetiId as nvarchar(100))
+        when 'Beymen' then a.BeymenId when 'Shopify' then a.ShopifyId when 'Ikas' then a.IkasProductId else '' end as Id,
+    case @Pazaryeri when 'Shopify' then a.ShopifyVariantId when 'Ikas' then a.IkasVariantId else '' end as VaryantId,
+    case @Pazaryeri when 'Ikas' then a.IkasStockLocationId else '' end as LokasyonId,
+    case @Pazaryeri when 'IdeaSoft' then a.IdeaSoftmagazaId else '' end as Magaza,
+    case @Pazaryeri when 'HepsiBurada' then a.HepsiburadaStokKodu when 'Amazon' then a.AmazonStokKodu else a.Stokkodu end as HepsiburadaSku,
+    a.Stokkodu as MerchantSku, dbo.fn_StokIsmi(a.Stokkodu) as ProductName, cast(isnull(f.sfiyat_fiyati, 0) as nvarchar(50)) as Price,
+    cast(dbo.fn_DepodakiMiktar(a.Stokkodu, 0, getdate()) as int) as AvailableStock, 0 as DispatchTime, 0 as MaximumPurchasableQuantity
+from REEL_PAZARYERIAKTIFSTOKLAR a
+left join STOK_SATIS_FIYAT_LISTELERI f on f.sfiyat_Guid = (select top 1 x.sfiyat_Guid from STOK_SATIS_FIYAT_LISTELERI x where x.sfiyat_stokkod = a.Stokkodu and x.sfiyat_listesirano = 1 order by x.sfiyat_deposirano)
+where 1 = case @Pazaryeri when 'N11' then a.N11 when 'Pazarama' then a.Pazarama when 'IdeaSoft' then a.IdeaSoft when 'Shopify' then a.Shopify when 'Ikas' then a.Ikas
+    when 'Ticimax' then a.Ticimax when 'Beymen' then a.Beymen when 'CicekSepeti' then a.Ciceksepeti when 'Koctas' then a.Koctas when 'Amazon' then a.Amazon
+    when 'HepsiBurada' then a.Hepsiburada else 0 end
+order by a.Stokkodu;
+end
+GO
+
+-- The stocks active on N11 to send, as reelsp_163_PazaryeriStokGonderimListesi lists them.
+create procedure [dbo].[reelsp_163_N11StokGonderimListesi]
+as
+begin
+set nocount on;
+exec reelsp_163_PazaryeriStokGonderimListesi 'N11';
+end
+GO
+
+-- The stocks active on Pazarama to send, as reelsp_163_PazaryeriStokGonderimListesi lists them.
+create procedure [dbo].[reelsp_163_PazaramaStokGonderimListesi]
+as
+begin
+set nocount on;
+exec reelsp_163_PazaryeriStokGonderimListesi 'Pazarama';
+end
+GO
+
+-- The stocks active on IdeaSoft to send, as reelsp_163_PazaryeriStokGonderimListesi lists them.
+create procedure [dbo].[reelsp_163_IdeaSoftStokGonderimListesi]
+as
+begin
+set nocount on;
+exec reelsp_163_PazaryeriStokGonderimListesi 'IdeaSoft';
+end
+GO
+
+-- The stocks active on Shopify to send, as reelsp_163_PazaryeriStokGonderimListesi lists them.
+create procedure [dbo].[reelsp_163_ShopifyStokGonderimListesi]
+as
+begin
+set nocount on;
+exec reelsp_163_PazaryeriStokGonderimListesi 'Shopify';
+end
+GO
+
+-- The stocks active on Ikas to send, as reelsp_163_PazaryeriStokGonderimListesi lists them.
+create procedure [dbo].[reelsp_163_IkasStokGonderimListesi]
+as
+begin
+set nocount on;
+exec reelsp_163_PazaryeriStokGonderimListesi 'Ikas';
+end
+GO
+
+-- The stocks active on Ticimax to send, as reelsp_163_PazaryeriStokGonderimListesi lists them.
+create procedure [dbo].[reelsp_163_TicimaxStokGonderimListesi]
+as
+begin
+set nocount on;
+exec reelsp_163_PazaryeriStokGonderimListesi 'Ticimax';
+end
+GO
+
+-- The stocks active on Beymen to send, as reelsp_163_PazaryeriStokGonderimListesi lists them.
+create procedure [dbo].[reelsp_163_BeymenStokGonderimListesi]
+as
+begin
+set nocount on;
+exec reelsp_163_PazaryeriStokGonderimListesi 'Beymen';
+end
+GO
+
+-- The stocks active on CicekSepeti to send, as reelsp_163_PazaryeriStokGonderimListesi lists them.
+create procedure [dbo].[reelsp_163_CicekSepetiStokGonderimListesi]
+as
+begin
+set nocount on;
+exec reelsp_163_PazaryeriStokGonderimListesi 'CicekSepeti';
+end
+GO
+
+-- The stocks active on Koctas to send, as reelsp_163_PazaryeriStokGonderimListesi lists them.
+create procedure [dbo].[reelsp_163_KoctasStokGonderimListesi]
+as
+begin
+set nocount on;
+exec reelsp_163_PazaryeriStokGonderimListesi 'Koctas';
+end
+GO
+
+-- The stocks active on Amazon to send, as reelsp_163_PazaryeriStokGonderimListesi lists them.
+create procedure [dbo].[reelsp_163_AmazonStokGonderimListesi]
+as
+begin
+set nocount on;
+exec reelsp_163_PazaryeriStokGonderimListesi 'Amazon';
+end
+GO
+
+-- The stocks active on HepsiBurada to send, as reelsp_163_PazaryeriStokGonderimListesi lists them.
+create procedure [dbo].[reelsp_163_HepsiBuradaStokGonderimListesi]
+as
+begin
+set nocount on;
+exec reelsp_163_PazaryeriStokGonderimListesi 'HepsiBurada';
+end
+GO
