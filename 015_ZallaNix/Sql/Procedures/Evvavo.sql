@@ -454,3 +454,12 @@ where b.subekodu = @sube and b.akademikyilkodu = @akademikyil
 order by o.ogr_adi, o.ogr_soyadi;
 end
 GO
+
+-- An exam type's name, under the name the exam card's list (mdl_1123's SinavListesi) calls it by.
+create function [dbo].[evvavofn_0_SinavTurAdi](@guid uniqueidentifier)
+returns nvarchar(max)
+as
+begin
+return dbo.reelistfn_0_SinavTurAdi(@guid);
+end
+GO
