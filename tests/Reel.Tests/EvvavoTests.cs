@@ -5,6 +5,9 @@ using System.Linq;
 using Newtonsoft.Json;
 using TeldaRia.Utilities;
 using Xunit;
+using ReelClassLibrary.Evvavo.Kartlar;
+using ZallaNix.Evvavo.HizmetMasrafYonetimi.Operasyonlar;
+using ZallaNix.Evvavo.OlcmeDegerlendirme.Kartlar;
 using ZallaNix.Evvavo.OlcmeDegerlendirme.Operasyon;
 using ZallaNix.Evvavo.Ortak;
 
@@ -16,8 +19,8 @@ namespace Reel.Tests
     {
         readonly SqlStandIn server = new SqlStandIn("evvavo", schema: true);
 
-        [Fact]
-        public void A_branchs_levels_and_sections_are_listed_and_the_report_card_lists_the_students_with_a_result_in_the_exam()
+        /// <summary>A branch with two students in section 5-A of a middle school's 5th class, and an exam with a net of the first.</summary>
+        void Ekle(string ek = "")
         {
             using (var conn = new SqlConnection(server.ConnectionStringTo("REELIST")))
             {
@@ -34,9 +37,15 @@ namespace Reel.Tests
                     "insert into REEL_OGRENCI_OKULSINIFDUZEYBILGILERI (guid, subekodu, akademikyilkodu, ogrenciguid, okulduzeykodu, sinifduzeykodu, sinifsubekodu) values " +
                     "(NEWID(), 'S1', '2026', '44444444-0000-0000-0000-000000000001', 'ORTA', '5', '5A'), (NEWID(), 'S1', '2026', '44444444-0000-0000-0000-000000000002', 'ORTA', '5', '5A');" +
                     "insert into REEL_SINAV_TANIMI (snv_guid, snv_subekodu, snv_akademikyil, snv_adi, snv_tarih) values ('55555555-0000-0000-0000-000000000001', 'S1', '2026', 'Deneme 1', '2026-12-01');" +
-                    "insert into REEL_SINAV_OGRENCI_NETLERI (net_guid, net_sinavguid, net_ogrenciguid, net_netsayisi) values (NEWID(), '55555555-0000-0000-0000-000000000001', '44444444-0000-0000-0000-000000000001', 12)";
+                    "insert into REEL_SINAV_OGRENCI_NETLERI (net_guid, net_sinavguid, net_ogrenciguid, net_netsayisi) values (NEWID(), '55555555-0000-0000-0000-000000000001', '44444444-0000-0000-0000-000000000001', 12);" + ek;
                 cmd.ExecuteNonQuery();
             }
+        }
+
+        [Fact]
+        public void A_branchs_levels_and_sections_are_listed_and_the_report_card_lists_the_students_with_a_result_in_the_exam()
+        {
+            Ekle();
             var session = new SessionUser { localdencalis = true, userid = 1, masterdb = "REELIST", reelist = new Reelist { subekodu = "S1", akademikyil = "2026" } };
             var oturum = new Oturum { connectionstring = server.ConnectionStringTo("REELIST"), session = session };
             var ortak = new mdlortak(oturum, session);
@@ -52,6 +61,36 @@ namespace Reel.Tests
             Assert.True(karne.Basarili, karne.Sonuc);
             var ogrenci = Assert.Single(JsonConvert.DeserializeObject<List<mdl_1133_karneyazdir.DATA>>(karne.Sonuc));
             Assert.Equal(new object[] { "Ali", "5-A", "Ortaokul", new Guid("33333333-0000-0000-0000-000000000001") }, new object[] { ogrenci.adi, ogrenci.snfsubeadi, ogrenci.okulduzeyadi, ogrenci.sinifsubeguid });
+        }
+
+        [Fact]
+        public void A_students_user_lists_the_exam_handed_to_him_and_his_result_and_the_service_contracts_list_the_class_students()
+        {
+            Ekle("insert into REEL_KULLANICILAR (user_kod, user_tipkodu) values ('ali', '111');" +
+                "insert into REEL_SINAV_OTURUMBILGILERI (oturum_guid, oturum_sinavguid, oturum_no, oturum_adi, oturum_aktif, oturum_onlinetarih, oturum_dakika) " +
+                "values ('66666666-0000-0000-0000-000000000001', '55555555-0000-0000-0000-000000000001', 1, '1. Oturum', 1, '2026-12-01 10:00', 90);" +
+                "insert into REEL_SINAV_CEVAP_HAKLARI (sinav_hak_sinavguid, sinav_hak_userid) select '55555555-0000-0000-0000-000000000001', user_id from REEL_KULLANICILAR where user_kod = 'ali'");
+            var session = new SessionUser { localdencalis = true, masterdb = "REELIST", reelist = new Reelist { subekodu = "S1", akademikyil = "2026" } };
+            var oturum = new Oturum { connectionstring = server.ConnectionStringTo("REELIST"), session = session };
+            using (var conn = new SqlConnection(server.ConnectionStringTo("REELIST")))
+            {
+                conn.Open();
+                session.userid = Convert.ToInt32(new SqlCommand("select user_id from REEL_KULLANICILAR where user_kod = 'ali'", conn).ExecuteScalar());
+            }
+            var sinav = new mdl_1123_sinavtanitim(oturum, session);
+
+            var liste = sinav.KullaniciSinavListesi();
+            Assert.True(liste.Basarili, liste.Sonuc);
+            Assert.Equal("1. Oturum", Assert.Single(JsonConvert.DeserializeObject<List<REEL_OGRENCI_SINAV_LISTESI>>(liste.Sonuc)).oturum_adi);
+            var sonuc = sinav.SinavSonucListesi();
+            Assert.True(sonuc.Basarili, sonuc.Sonuc);
+            Assert.Contains("Deneme 1", sonuc.Sonuc);
+            session.userid = 0;
+            Assert.Equal("[]", sinav.KullaniciSinavListesi().Sonuc);
+
+            var sozlesme = new mdl_1018_hizmetsatissozlesmesi(oturum, session).Listele(new mdl_1018_hizmetsatissozlesmesi.BaseClass { okulduzeykodu = "ORTA", sinifduzeykodu = "5", sinifsubekodu = "" });
+            Assert.True(sozlesme.Basarili, sozlesme.Sonuc);
+            Assert.Equal(new[] { "Ali Veli", "Ayse Kaya" }, JsonConvert.DeserializeObject<List<mdl_1018_hizmetsatissozlesmesi.Src>>(sozlesme.Sonuc).Select(x => x.adsoyad));
         }
 
         public void Dispose()

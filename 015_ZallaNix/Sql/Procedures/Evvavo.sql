@@ -463,3 +463,46 @@ begin
 return dbo.reelistfn_0_SinavTurAdi(@guid);
 end
 GO
+
+-- The students of a branch's year in the school level and class level (and section; empty takes all) given, for the service
+-- contracts (mdl_1018's Src rows): none ticked, the fees left for the user to enter.
+create procedure [dbo].[evvavosp_1018_listele](@userid int = 0, @subekodu nvarchar(100), @akademikyilkodu nvarchar(100), @okulduzeykodu nvarchar(250), @sinifduzeykodu nvarchar(250), @sinifsubekodu nvarchar(250))
+as
+begin
+set nocount on;
+select cast(0 as bit) as sec, isnull(b.kayitnumarasi, 0) as ogrencino, concat(o.ogr_adi, ' ', o.ogr_soyadi) as adsoyad, o.ogr_tcno as tc,
+    cast(0 as decimal(18, 2)) as egitim, cast(0 as decimal(18, 2)) as yemek, cast(0 as decimal(18, 2)) as Etut
+from REEL_OGRENCI_OKULSINIFDUZEYBILGILERI b join REEL_OGRENCILER o on o.ogr_guid = b.ogrenciguid
+where b.subekodu = @subekodu and b.akademikyilkodu = @akademikyilkodu and b.okulduzeykodu = @okulduzeykodu and b.sinifduzeykodu = @sinifduzeykodu
+    and (isnull(@sinifsubekodu, '') = '' or b.sinifsubekodu = @sinifsubekodu)
+order by o.ogr_adi, o.ogr_soyadi;
+end
+GO
+
+-- The sessions of the exams a user has the right to answer (REEL_SINAV_CEVAP_HAKLARI, given when the exam is handed to a
+-- section), for the user's exam list.
+create procedure [dbo].[evvavosp_1123_SinavListesi](@userid int)
+as
+begin
+set nocount on;
+select s.snv_turu, s.snv_adi, s.snv_tarih, t.oturum_onlinetarih, t.oturum_dakika, t.oturum_adi, t.oturum_guid, t.oturum_aktif, s.snv_formtipi
+from REEL_SINAV_TANIMI s join REEL_SINAV_OTURUMBILGILERI t on t.oturum_sinavguid = s.snv_guid
+where exists (select 1 from REEL_SINAV_CEVAP_HAKLARI h where h.sinav_hak_sinavguid = s.snv_guid and h.sinav_hak_userid = @userid)
+order by t.oturum_onlinetarih, t.oturum_no;
+end
+GO
+
+-- A user's (the student whose national id is the user's type code) right, wrong, blank and net answers per exam, session and lesson.
+create procedure [dbo].[evvavosp_1123_SinavSonucListesi](@userid int)
+as
+begin
+set nocount on;
+select s.snv_adi as SinavAdi, s.snv_tarih as SinavTarihi, t.oturum_adi as OturumAdi, dr.ders_adi as DersAdi,
+    n.net_dogrusayisi as Dogru, n.net_yanlissayisi as Yanlis, n.net_bossayisi as Bos, n.net_netsayisi as Net
+from REEL_SINAV_OGRENCI_NETLERI n join REEL_OGRENCILER o on o.ogr_guid = n.net_ogrenciguid join REEL_KULLANICILAR u on u.user_tipkodu = o.ogr_tcno
+join REEL_SINAV_TANIMI s on s.snv_guid = n.net_sinavguid left join REEL_SINAV_OTURUMBILGILERI t on t.oturum_guid = n.net_oturumguid
+left join REEL_SINAV_DERS_LISTESI l on l.sdl_guid = n.net_sblguid left join REEL_DERSLER dr on dr.ders_guid = l.sdl_dersguid
+where u.user_id = @userid
+order by s.snv_tarih desc, t.oturum_no, l.sdl_sirano;
+end
+GO
