@@ -1,4 +1,4 @@
-// Stand-in for DevExpress (DevExpress.XtraPrinting, DevExpress.Export): export options, and a plain print preview stand-in.
+// Stand-in for DevExpress (DevExpress.XtraPrinting, DevExpress.Export): export options, a plain print preview stand-in, and PDF files of rows of text (PDFsharp).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -37,6 +37,23 @@ namespace DevExpress.XtraPrinting
         public static void WriteText(string path, IEnumerable<string[]> rows)
         {
             File.WriteAllLines(path, rows.Select(r => string.Join("\t", r)), Encoding.UTF8);
+        }
+        /// <summary>Writes rows of text as the lines of a PDF document (through PDFsharp), a page at a time.</summary>
+        public static void WritePdf(string path, IEnumerable<string[]> rows)
+        {
+            if (PdfSharp.Fonts.GlobalFontSettings.FontResolver == null) PdfSharp.Fonts.GlobalFontSettings.FontResolver = new PdfSharp.Snippets.Font.FailsafeFontResolver();
+            var lines = new Queue<string>(rows.Select(r => string.Join("  ", r)));
+            var font = new PdfSharp.Drawing.XFont("Arial", 8);
+            using (var doc = new PdfSharp.Pdf.PdfDocument())
+            {
+                do
+                {
+                    var page = doc.AddPage();
+                    using (var g = PdfSharp.Drawing.XGraphics.FromPdfPage(page))
+                        for (double y = 40; lines.Count > 0 && y < page.Height.Point - 40; y += 12) g.DrawString(lines.Dequeue(), font, PdfSharp.Drawing.XBrushes.Black, 40, y);
+                } while (lines.Count > 0);
+                doc.Save(path);
+            }
         }
     }
 

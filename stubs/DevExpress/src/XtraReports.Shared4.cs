@@ -1,4 +1,4 @@
-// Stand-in for DevExpress (DevExpress.XtraReports.UI.XtraReport): no report layout engine; the layout file is kept as text, and the report's data (its first table) is printed, exported or written as plain rows.
+// Stand-in for DevExpress (DevExpress.XtraReports.UI.XtraReport): no report layout engine; the layout file is kept as text, and the report's data (its first table) is printed, exported or written as plain rows (a PDF of them as lines of text).
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -41,7 +41,7 @@ namespace DevExpress.XtraReports.UI
 
         public void ExportToXlsx(string path) { Spreadsheet.WorkbookFiles.WriteTable(path, Rows()); }
         public void ExportToXls(string path) { ExportToXlsx(path); }
-        public void ExportToPdf(string path) { PreviewStandIn.WriteText(path, TextRows()); }
+        public void ExportToPdf(string path) { PreviewStandIn.WritePdf(path, TextRows()); }
         public void ExportToHtml(string path) { PreviewStandIn.WriteText(path, TextRows()); }
         public void ShowPreviewDialog() { PreviewStandIn.Show(null); }
 

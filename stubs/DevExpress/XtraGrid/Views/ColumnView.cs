@@ -632,7 +632,7 @@ namespace DevExpress.XtraGrid.Views.Base
             foreach (var r in ExportTable()) sb.Append("<tr>").Append(string.Concat(r.Select(v => "<td>" + System.Net.WebUtility.HtmlEncode(v) + "</td>"))).Append("</tr>");
             File.WriteAllText(path, sb.Append("</table></body></html>").ToString(), Encoding.UTF8);
         }
-        public void ExportToPdf(string path) { XtraPrinting.PreviewStandIn.WriteText(path, ExportTable()); }
+        public void ExportToPdf(string path) { XtraPrinting.PreviewStandIn.WritePdf(path, ExportTable()); }
         public void ShowPrintPreview() { XtraPrinting.PreviewStandIn.Show(GridControl); }
         public void ShowRibbonPrintPreview() { ShowPrintPreview(); }
         public void Print() { ShowPrintPreview(); }
