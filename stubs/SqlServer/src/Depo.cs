@@ -128,7 +128,7 @@ namespace SqlServerStandIn
         public void Calistir(string sql)
         {
             if (sql == "BEGIN" && islemDerinligi++ > 0) return;
-            islemdeYazildi = false;
+            if (sql == "BEGIN") islemdeYazildi = false;
             if (sql == "COMMIT" && islemDerinligi > 1) { islemDerinligi--; return; }
             if (sql != "BEGIN") islemDerinligi = 0;
             try
