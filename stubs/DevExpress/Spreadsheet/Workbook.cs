@@ -51,15 +51,16 @@ namespace DevExpress.Spreadsheet
             DocumentProperties = new DocumentProperties(book);
         }
         public bool LoadDocument(string path) { return LoadDocument(path, DocumentFormat.Undefined); }
-        public bool LoadDocument(string path, DocumentFormat format) { using (var s = File.OpenRead(path)) return LoadDocument(s, format); }
-        public bool LoadDocument(byte[] data, DocumentFormat format) { using (var s = new MemoryStream(data)) return LoadDocument(s, format); }
-        public bool LoadDocument(Stream stream, DocumentFormat format)
+        public bool LoadDocument(string path, DocumentFormat format) { return LoadDocument(File.ReadAllBytes(path), format); }
+        public bool LoadDocument(byte[] data, DocumentFormat format)
         {
+            // ClosedXML reads the loaded workbook again as it saves, so it keeps a stream of its own that stays open.
             Book?.Dispose();
-            Attach(new XLWorkbook(stream));
+            Attach(new XLWorkbook(new MemoryStream(data)));
             if (Book.Worksheets.Count == 0) Book.Worksheets.Add("Sheet1");
             return true;
         }
+        public bool LoadDocument(Stream stream, DocumentFormat format) { using (var ms = new MemoryStream()) { stream.CopyTo(ms); return LoadDocument(ms.ToArray(), format); } }
         public void SaveDocument(string path) { Book.SaveAs(path); }
         public void SaveDocument(string path, DocumentFormat format) { Book.SaveAs(path); }
         public void SaveDocument(Stream stream, DocumentFormat format) { Book.SaveAs(stream); }

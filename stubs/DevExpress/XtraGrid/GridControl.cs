@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Repository;
@@ -37,6 +38,14 @@ namespace DevExpress.XtraGrid
             set
             {
                 (mainView as ColumnView)?.BeforeBind();
+                // A query (IEnumerable) is shown as the list of its rows, which a DataGridView binds.
+                if (value is System.Collections.IEnumerable rows && !(value is System.Collections.IList) && !(value is IListSource) && !(value is string))
+                {
+                    var item = value.GetType().GetInterfaces().FirstOrDefault(i => i.IsGenericType && i.GetGenericTypeDefinition() == typeof(IEnumerable<>))?.GetGenericArguments()[0] ?? typeof(object);
+                    var list = (System.Collections.IList)Activator.CreateInstance(typeof(List<>).MakeGenericType(item));
+                    foreach (var row in rows) list.Add(row);
+                    value = list;
+                }
                 base.DataSource = value;
                 (mainView as ColumnView)?.AfterBind();
             }

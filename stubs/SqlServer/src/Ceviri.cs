@@ -166,6 +166,7 @@ namespace SqlServerStandIn
             // UPDATE t SET ... FROM t JOIN u ON c WHERE w: the join's condition joins the WHERE.
             kod = UpdateJoinAyni.Replace(kod, "${bas}${u} WHERE (${on}) AND (${w})");
             kod = TopDonustur(kod);
+            kod = SiralamaAdlari(kod);
             kod = CastDonustur(kod, korunan);
             return Ac(kod, korunan);
         }
@@ -188,6 +189,52 @@ namespace SqlServerStandIn
                 kod = kod.Substring(0, m.Index) + "SELECT " + m.Groups[1].Value + ic.TrimEnd() + " LIMIT " + n + (son < kod.Length ? " " : "") + kod.Substring(son);
             }
             return kod;
+        }
+
+        /// <summary>
+        /// ORDER BY name where the select list gives t.name without an alias: SQL Server orders by that result column, SQLite
+        /// finds the name ambiguous when two of the joined tables hold it, so the item names t.name.
+        /// </summary>
+        static string SiralamaAdlari(string kod)
+        {
+            var sira = Regex.Matches(kod, @"\bORDER\s+BY\b", IC).Cast<Match>().LastOrDefault(x => Derinlik(kod, x.Index) == 0);
+            var secim = Regex.Match(kod, @"\bSELECT\b", IC);
+            if (sira == null || !secim.Success || Derinlik(kod, secim.Index) != 0) return kod;
+            var kimden = Regex.Matches(kod, @"\bFROM\b", IC).Cast<Match>().FirstOrDefault(x => x.Index > secim.Index && Derinlik(kod, x.Index) == 0);
+            if (kimden == null || kimden.Index > sira.Index) return kod;
+            var adlar = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+            foreach (var oge in UstDuzeyParcalar(kod.Substring(secim.Index + secim.Length, kimden.Index - secim.Index - secim.Length)))
+            {
+                var a = Regex.Match(oge, @"^\s*(\w+)\.(\w+)\s*$");
+                if (a.Success) adlar[a.Groups[2].Value] = a.Value.Trim();
+            }
+            int bas = sira.Index + sira.Length, son = kod.Length;
+            for (int i = bas, d = 0; i < kod.Length; i++)
+            {
+                if (kod[i] == '(') d++;
+                else if (kod[i] == ')' && --d < 0 || kod[i] == ';' && d == 0) { son = i; break; }
+            }
+            var ogeler = UstDuzeyParcalar(kod.Substring(bas, son - bas)).Select(o =>
+            {
+                var a = Regex.Match(o, @"^(\s*)(\w+)(\s+(ASC|DESC)\b.*|\s+LIMIT\b.*|\s*)$", IC | RegexOptions.Singleline);
+                return a.Success && adlar.TryGetValue(a.Groups[2].Value, out var tam) ? a.Groups[1].Value + tam + a.Groups[3].Value : o;
+            });
+            return kod.Substring(0, bas) + string.Join(",", ogeler) + kod.Substring(son);
+        }
+
+        static int Derinlik(string kod, int konum) { int d = 0; for (int i = 0; i < konum; i++) { if (kod[i] == '(') d++; else if (kod[i] == ')') d--; } return d; }
+
+        static List<string> UstDuzeyParcalar(string metin)
+        {
+            var parcalar = new List<string>(); int d = 0, bas = 0;
+            for (int i = 0; i < metin.Length; i++)
+            {
+                if (metin[i] == '(') d++;
+                else if (metin[i] == ')') d--;
+                else if (metin[i] == ',' && d == 0) { parcalar.Add(metin.Substring(bas, i - bas)); bas = i + 1; }
+            }
+            parcalar.Add(metin.Substring(bas));
+            return parcalar;
         }
 
         static readonly Regex CastBasi = new Regex(@"\b(?<f>CAST|CONVERT|TRY_CAST|TRY_CONVERT)\s*\(", IC);

@@ -55,6 +55,18 @@ namespace SqlServerStandIn
         }
 
         public Baglanti Ac(string veritabani) => new Baglanti(this, veritabani);
+
+        /// <summary>The session whose open transaction has written to each database, which SQLite locks as a whole.</summary>
+        readonly Dictionary<string, Baglanti> yazanlar = new Dictionary<string, Baglanti>(StringComparer.OrdinalIgnoreCase);
+        internal void Yaziyor(string veritabani, Baglanti b, bool yaziyor)
+        {
+            lock (yazanlar)
+            {
+                if (yaziyor) yazanlar[veritabani] = b;
+                else if (yazanlar.TryGetValue(veritabani, out var x) && x == b) yazanlar.Remove(veritabani);
+            }
+        }
+        internal Baglanti Yazan(string veritabani, Baglanti haric) { lock (yazanlar) return yazanlar.TryGetValue(veritabani, out var b) && b != haric ? b : null; }
     }
 
     /// <summary>What one statement gave back.</summary>
@@ -115,14 +127,23 @@ namespace SqlServerStandIn
             foreach (var ek in eskiEkler)
                 using (var cmd = yeni.CreateCommand()) { cmd.CommandText = "DETACH DATABASE \"" + ek.Replace("\"", "\"\"") + "\""; cmd.ExecuteNonQuery(); }
             ModulleriYukle(yeni);
-            c?.Dispose();
+            Kapat(c);
             c = yeni;
             if (islemDerinligi > 0) using (var cmd = c.CreateCommand()) { cmd.CommandText = "BEGIN"; cmd.ExecuteNonQuery(); }
             ekliler.Clear();
             Veritabani = veritabani;
         }
 
-        public void Dispose() => c?.Dispose();
+        public void Dispose() { depo.Yaziyor(Veritabani, this, false); Kapat(c); }
+
+        /// <summary>Closes a SQLite connection, rolling back the transaction it left open, so that the pool hands it out again clean.</summary>
+        static void Kapat(SqliteConnection k)
+        {
+            if (k == null) return;
+            if (k.State == System.Data.ConnectionState.Open && SQLitePCL.raw.sqlite3_get_autocommit(k.Handle) == 0)
+                try { using (var cmd = k.CreateCommand()) { cmd.CommandText = "ROLLBACK"; cmd.ExecuteNonQuery(); } } catch (SqliteException) { }
+            k.Dispose();
+        }
 
         /// <summary>BEGIN, COMMIT or ROLLBACK; a BEGIN inside a transaction only nests it, as @@TRANCOUNT counts.</summary>
         public void Calistir(string sql)
@@ -130,7 +151,7 @@ namespace SqlServerStandIn
             if (sql == "BEGIN" && islemDerinligi++ > 0) return;
             if (sql == "BEGIN") islemdeYazildi = false;
             if (sql == "COMMIT" && islemDerinligi > 1) { islemDerinligi--; return; }
-            if (sql != "BEGIN") islemDerinligi = 0;
+            if (sql != "BEGIN") { islemDerinligi = 0; depo.Yaziyor(Veritabani, this, false); }
             try
             {
                 using (var cmd = c.CreateCommand()) { cmd.CommandText = sql; cmd.ExecuteNonQuery(); }
@@ -266,7 +287,7 @@ namespace SqlServerStandIn
         SqliteCommand KomutHazirla(string ifade, IDictionary<string, object> parametreler)
         {
             var metin = Ceviri.Donustur(TabloFonksiyonlari(ifade, parametreler), this);
-            if (islemDerinligi > 0 && !Regex.IsMatch(metin, @"^\s*SELECT\b", RegexOptions.IgnoreCase)) islemdeYazildi = true;
+            if (islemDerinligi > 0 && !Regex.IsMatch(metin, @"^\s*SELECT\b", RegexOptions.IgnoreCase)) { islemdeYazildi = true; depo.Yaziyor(Veritabani, this, true); }
             if (Environment.GetEnvironmentVariable("SQLSTANDIN_TRACE") == "1") Console.Error.WriteLine("SQL> " + metin);
             var cmd = c.CreateCommand();
             cmd.CommandText = metin;
@@ -285,8 +306,30 @@ namespace SqlServerStandIn
 
         Sonuc Calis(string ifade, IDictionary<string, object> parametreler, bool tipleri)
         {
+            // SQL Server lets a statement outside a transaction write while another session's open transaction
+            // holds other rows; SQLite locks the whole file, and that session may be waiting on this one. Such a
+            // write that can't get the file runs in the other session's transaction.
+            var yazan = islemDerinligi == 0 ? depo.Yazan(Veritabani, this) : null;
+            if (yazan != null)
+            {
+                try { lock (this) return Calis(ifade, parametreler, tipleri, 1); }
+                catch (SqlHatasi h) when (h.Numara == 50005) { }
+                lock (yazan)
+                {
+                    var kendi = c;
+                    c = yazan.c;
+                    try { return Calis(ifade, parametreler, tipleri, 0); }
+                    finally { c = kendi; }
+                }
+            }
+            lock (this) return Calis(ifade, parametreler, tipleri, 0);
+        }
+
+        Sonuc Calis(string ifade, IDictionary<string, object> parametreler, bool tipleri, int beklemeSaniye)
+        {
             using (var cmd = KomutHazirla(ifade, parametreler))
             {
+                if (beklemeSaniye > 0) cmd.CommandTimeout = beklemeSaniye;
                 var metin = cmd.CommandText;
                 try
                 {

@@ -136,7 +136,8 @@ namespace SqlServerStandIn
         public void Int(int v) => ms.Write(BitConverter.GetBytes(v), 0, 4);
         public void Long(long v) => ms.Write(BitConverter.GetBytes(v), 0, 8);
         public void Bytes(byte[] b) => ms.Write(b, 0, b.Length);
-        public void BVarchar(string s) { s = s ?? ""; Byte((byte)s.Length); Bytes(Encoding.Unicode.GetBytes(s)); }
+        /// <summary>A text of at most 255 characters (a longer one, such as an unnamed expression column's text, is cut there).</summary>
+        public void BVarchar(string s) { s = s ?? ""; if (s.Length > 255) s = s.Substring(0, 255); Byte((byte)s.Length); Bytes(Encoding.Unicode.GetBytes(s)); }
         public void UsVarchar(string s) { s = s ?? ""; UShort(s.Length); Bytes(Encoding.Unicode.GetBytes(s)); }
 
         public void EnvChange(byte tip, string yeni, string eski)

@@ -152,6 +152,8 @@ namespace DevExpress.XtraGrid.Views.Base
                         dc = col.ColumnEdit is RepositoryItemCheckEdit ? new DataGridViewCheckBoxColumn() :
                              col.ColumnEdit is RepositoryItemButtonEdit be && be.TextEditStyle != XtraEditors.Controls.TextEditStyles.Standard ? (DataGridViewColumn)new DataGridViewButtonColumn { UseColumnTextForButtonValue = true, Text = be.Buttons.Count > 0 ? be.Buttons[0].Face : "..." } :
                              new DataGridViewTextBoxColumn();
+                        // A bound grid binds a column as it is added, by the field it names then.
+                        dc.DataPropertyName = col.FieldName;
                         col.GridColumnRef = dc;
                         g.Columns.Add(dc);
                     }
