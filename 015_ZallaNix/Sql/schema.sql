@@ -4980,7 +4980,8 @@ IF OBJECT_ID(N'[dbo].[REEL_KITAPCIK_CEVAP_ANAHTARI]', N'U') IS NULL CREATE TABLE
     [cvp_soruno] int NULL,
     [cvp_dogrucevap1] nvarchar(2) NULL,
     [cvp_dogrucevap2] nvarchar(2) NULL,
-    [cvp_dogrucevap3] nvarchar(2) NULL
+    [cvp_dogrucevap3] nvarchar(2) NULL,
+    [cvp_skguid] uniqueidentifier NULL
 );
 
 IF OBJECT_ID(N'[dbo].[REEL_KOLIPALETDETAYLARI]', N'U') IS NULL CREATE TABLE [dbo].[REEL_KOLIPALETDETAYLARI] (
@@ -5232,7 +5233,8 @@ IF OBJECT_ID(N'[dbo].[REEL_MASTER_CEVAP_ANAHTARI]', N'U') IS NULL CREATE TABLE [
     [cvpms_dogrucevap2] nvarchar(2) NULL,
     [cvpms_dogrucevap3] nvarchar(2) NULL,
     [cvpms_zorlukseviyesi] int NULL,
-    [cvpms_oturumguid] uniqueidentifier NULL
+    [cvpms_oturumguid] uniqueidentifier NULL,
+    [cvpms_sblguid] uniqueidentifier NULL
 );
 
 IF OBJECT_ID(N'[dbo].[REEL_MASTER_CEVAP_ANAHTARI_ANALIZ]', N'U') IS NULL CREATE TABLE [dbo].[REEL_MASTER_CEVAP_ANAHTARI_ANALIZ] (
@@ -5759,7 +5761,8 @@ IF OBJECT_ID(N'[dbo].[REEL_OKULSINIFDUZEYBILGILERI]', N'U') IS NULL CREATE TABLE
     [ogrdzy_gelecegiokul] nvarchar(100) NULL,
     [ogrdzy_ogrenciguid] uniqueidentifier NULL,
     [ogrdzy_sinifsubeguid] uniqueidentifier NULL,
-    [ogrdzy_alanguid] uniqueidentifier NULL
+    [ogrdzy_alanguid] uniqueidentifier NULL,
+    [ogrdzy_master] bit NULL
 );
 
 IF OBJECT_ID(N'[dbo].[REEL_OKUL_DUZEYLERI]', N'U') IS NULL CREATE TABLE [dbo].[REEL_OKUL_DUZEYLERI] (
@@ -6022,7 +6025,9 @@ IF OBJECT_ID(N'[dbo].[REEL_OSR_DETAY]', N'U') IS NULL CREATE TABLE [dbo].[REEL_O
     [dty_tlsatisbirimfiyati] float NULL,
     [dty_musteritemsilcisi] nvarchar(255) NULL,
     [StockId] int NULL,
-    [OsrMusteriDetayGuid] uniqueidentifier NULL
+    [OsrMusteriDetayGuid] uniqueidentifier NULL,
+    [dty_gumruktestiaciklama] nvarchar(max) NULL,
+    [dty_piyasatestiaciklama] nvarchar(max) NULL
 );
 
 IF OBJECT_ID(N'[dbo].[REEL_OSR_DETAY_AUDIT]', N'U') IS NULL CREATE TABLE [dbo].[REEL_OSR_DETAY_AUDIT] (
@@ -6325,7 +6330,15 @@ IF OBJECT_ID(N'[dbo].[REEL_OSR_YUKLEME_EVRAK]', N'U') IS NULL CREATE TABLE [dbo]
     [oy_brutagirlik] float NULL,
     [oy_netagirlik] float NULL,
     [oy_kapsayisi] int NULL,
-    [oy_onay] bit NULL
+    [oy_onay] bit NULL,
+    [oy_gemiadi] nvarchar(50) NULL,
+    [oy_hatadi] nvarchar(50) NULL,
+    [oy_yuklemelimaniID] int NULL,
+    [oy_varislimaniID] int NULL,
+    [oy_cbm] float NULL,
+    [oy_ozetbeyanno] nvarchar(50) NULL,
+    [oy_ozetbeyantarihi] datetime NULL,
+    [oy_varistarihi] datetime NULL
 );
 
 IF OBJECT_ID(N'[dbo].[REEL_OSR_YUKLEME_KARA]', N'U') IS NULL CREATE TABLE [dbo].[REEL_OSR_YUKLEME_KARA] (
@@ -7991,7 +8004,8 @@ IF OBJECT_ID(N'[dbo].[REEL_SUREC_GOREV_TANIMLARI]', N'U') IS NULL CREATE TABLE [
     [sg_userinfo] nvarchar(max) NULL,
     [sg_aciklama] nvarchar(max) NULL,
     [sg_platform] int NULL,
-    [sg_viewname] nvarchar(max) NULL
+    [sg_viewname] nvarchar(max) NULL,
+    [sg_surecadi] nvarchar(max) NULL
 );
 
 IF OBJECT_ID(N'[dbo].[REEL_TAHSILAT_ESLEME]', N'U') IS NULL CREATE TABLE [dbo].[REEL_TAHSILAT_ESLEME] (
@@ -8651,7 +8665,8 @@ IF OBJECT_ID(N'[dbo].[REEL_YILLIK_PLAN_BASLANGICLARI]', N'U') IS NULL CREATE TAB
     [ypb_akademikyil] nvarchar(max) NULL,
     [ypb_baslangictarihi] datetime NULL,
     [ypb_bitistarihi] datetime NULL,
-    [ypb_gecikme_hafta] nvarchar(max) NULL
+    [ypb_gecikme_hafta] nvarchar(max) NULL,
+    [ypb_baslangichaftasi] int NULL
 );
 
 IF OBJECT_ID(N'[dbo].[REEL_YILLIK_PLAN_DEGISIKLIKLERI]', N'U') IS NULL CREATE TABLE [dbo].[REEL_YILLIK_PLAN_DEGISIKLIKLERI] (
@@ -11205,3 +11220,8 @@ IF OBJECT_ID(N'[dbo].[REEL_OTOMATIK_RAPOR_MAIL]', N'U') IS NULL CREATE TABLE [db
     [Subject] nvarchar(500) NULL
 );
 
+
+-- The views that the stock management lists read (menu 95's mdl_95_stokkartlariyönetimi, menu 429's
+-- mdl_429_barkodkartlariyönetimi: "select * from ..."): the ERP's stock cards and barcode definitions as they are.
+IF OBJECT_ID(N'[dbo].[STOKLAR_YONETIM]', N'V') IS NULL EXEC('CREATE VIEW [dbo].[STOKLAR_YONETIM] AS SELECT * FROM [dbo].[STOKLAR]');
+IF OBJECT_ID(N'[dbo].[BARKOD_TANIMLARI_YONETIM]', N'V') IS NULL EXEC('CREATE VIEW [dbo].[BARKOD_TANIMLARI_YONETIM] AS SELECT * FROM [dbo].[BARKOD_TANIMLARI]');

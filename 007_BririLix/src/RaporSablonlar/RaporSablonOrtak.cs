@@ -20,6 +20,8 @@ namespace BririLix.RaporSablonlar
                 Hata(form, sablon, dr.Sonuc, MessageBoxIcon.Warning);
                 return null;
             }
+            // A module that fills a data set (Doldur(cmd, true)) answers an object whose first table is the list.
+            if (dr.Sonuc.TrimStart().StartsWith("{")) return JsonConvert.DeserializeObject<DataSet>(dr.Sonuc).Tables[0];
             return JsonConvert.DeserializeObject<DataTable>(dr.Sonuc);
         }
 

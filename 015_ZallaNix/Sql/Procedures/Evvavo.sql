@@ -256,10 +256,28 @@ GO
 
 -- An evaluated exam's lessons (empty until it is evaluated) with their number of questions, the score type's coefficient and the points
 -- a question earns: the score type's range over the lessons' summed questions times coefficients, times the lesson's coefficient.
+-- With no exam (the evaluation screen, 1125, asks as it opens, to lay out the optical form's tests): the lessons of the latest score
+-- type (1122) by their sequence numbers, each with the length of the test of that number on the latest optical form (1120) as its
+-- number of questions.
 create procedure [dbo].[reelistsp_1122_sorukatsayilari](@sinavguid uniqueidentifier)
 as
 begin
 set nocount on;
+if isnull(@sinavguid, '00000000-0000-0000-0000-000000000000') = '00000000-0000-0000-0000-000000000000'
+begin
+    declare @puanguid uniqueidentifier = (select top 1 p.puan_guid from REEL_PUAN_TURLERI p
+        where exists (select 1 from REEL_PUAN_TURLERI_DETAY x where x.puandty_puanguid = p.puan_guid) order by p.puan_id desc);
+    declare @formguid uniqueidentifier = (select top 1 f.optik_form_guid from REEL_OPTIKFORM_TANIMLARI f
+        where exists (select 1 from REEL_OPTIKFORM_DETAY x where x.optikdty_optikformguid = f.optik_form_guid and x.optikdty_testno > 0) order by f.optik_form_id desc);
+    declare @toplam float = (select sum(o.optikdty_uzunluk * isnull(d.puandty_katsayi, 1)) from REEL_PUAN_TURLERI_DETAY d
+        join REEL_OPTIKFORM_DETAY o on o.optikdty_optikformguid = @formguid and o.optikdty_testno = d.puandty_sirano where d.puandty_puanguid = @puanguid);
+    select d.puandty_sirano as sirano, dr.ders_adi as dersadi, o.optikdty_uzunluk as sorusayisi, isnull(d.puandty_katsayi, 1) as sorukatsayi,
+        case when isnull(@toplam, 0) = 0 then 0 else (isnull(p.puan_maximum, 0) - isnull(p.puan_minimum, 0)) / @toplam * isnull(d.puandty_katsayi, 1) end as sorupuani
+    from REEL_PUAN_TURLERI_DETAY d join REEL_OPTIKFORM_DETAY o on o.optikdty_optikformguid = @formguid and o.optikdty_testno = d.puandty_sirano
+    left join REEL_DERSLER dr on dr.ders_guid = d.puandty_dersguid left join REEL_PUAN_TURLERI p on p.puan_guid = d.puandty_puanguid
+    where d.puandty_puanguid = @puanguid order by d.puandty_sirano;
+    return;
+end
 declare @agirlik float = (select sum(l.sdl_sorusayisi * isnull(d.puandty_katsayi, 1)) from REEL_SINAV_TANIMI t join REEL_SINAV_OTURUMBILGILERI ot on ot.oturum_sinavguid = t.snv_guid
     join REEL_SINAV_DERS_LISTESI l on l.sdl_oturumguid = ot.oturum_guid left join REEL_PUAN_TURLERI_DETAY d on d.puandty_puanguid = t.snv_puanguid and d.puandty_dersguid = l.sdl_dersguid
     where t.snv_guid = @sinavguid);

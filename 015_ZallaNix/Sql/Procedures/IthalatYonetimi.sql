@@ -80,3 +80,12 @@ select cast(0 as bit) as sec, cha_Guid as chaguid, cha_projekodu as chaprojekodu
 from CARI_HESAP_HAREKETLERI where cha_projekodu = @proje and cha_tarihi >= @ilktarih and cha_tarihi < dateadd(day, 1, @sontarih) order by cha_tarihi, cha_evrakno_seri, cha_evrakno_sira;
 end
 GO
+
+-- The user's name that menu 101's import notes show beside each note (MV4_ITHALATACIKLAMALARI.createuser).
+create function [dbo].[mv4_kullaniciadi](@userid int)
+returns nvarchar(500)
+as
+begin
+return dbo.reelfn_0_KullaniciAdi(@userid);
+end
+GO

@@ -826,14 +826,24 @@ from CARI_HESAP_HAREKETLERI where cha_evrak_tip = 63 and cha_tarihi >= @ilktarih
 end
 GO
 
--- Menu 359's report: the open sales orders by customer and stock.
+-- Menu 359's contract (project) tracking, two result sets as frm_359_Proje reads them: the sales lines that carry a project
+-- code (EvrakTip 1 invoiced, 2 on a delivery note only) with their project's dates, then the customers' projects. No table holds
+-- a project's contract amount, so ProjeSozlesmeTutari is 0.
 create procedure [dbo].[reelsp_359_Listele]
 as
 begin
 set nocount on;
-select sip_musteri_kod as CariKod, dbo.fn_CarininIsminiBul(0, sip_musteri_kod) as CariUnvan, sip_stok_kod as StokKodu, dbo.fn_StokIsmi(sip_stok_kod) as StokIsmi, sum(sip_miktar - sip_teslim_miktar) as KalanMiktar,
-    dbo.fn_DepodakiMiktar(sip_stok_kod, 0, getdate()) as DepoMiktari
-from SIPARISLER where sip_tip = 0 and sip_kapat_fl = 0 and sip_miktar > sip_teslim_miktar group by sip_musteri_kod, sip_stok_kod order by sip_musteri_kod, sip_stok_kod;
+select sth_tarih as EvrakTarihi, dbo.fn_EvrNoForm(sth_evrakno_seri, sth_evrakno_sira) as EvrakNo, isnull(sth_belge_no, '') as BelgeNo, isnull(sth_belge_tarih, sth_tarih) as BelgeTarihi,
+    sth_cari_kodu as CariKod, dbo.fn_CarininIsminiBul(0, sth_cari_kodu) as CariUnvan, sth_proje_kodu as ProjeKodu, dbo.fn_ProjeIsmi(sth_proje_kodu) as ProjeIsmi,
+    case when sth_fat_uid is null or sth_fat_uid = '00000000-0000-0000-0000-000000000000' then 'İrsaliye' else 'Fatura' end as EvrakCinsi,
+    sth_stok_kod as StokKodu, dbo.fn_StokIsmi(sth_stok_kod) as StokIsmi, sth_miktar as Miktar, sth_tutar as Matrah, sth_tutar + isnull(sth_vergi, 0) as ToplamTutar,
+    isnull(p.pro_planlanan_bastarih, '1900-01-01') as ProjeBaslangicTarihi, isnull(p.pro_planlanan_bittarih, '1900-01-01') as ProjeBitisTarihi, 0 as ProjeSozlesmeTutari,
+    case when sth_fat_uid is null or sth_fat_uid = '00000000-0000-0000-0000-000000000000' then 2 else 1 end as EvrakTip
+from STOK_HAREKETLERI left join PROJELER p on p.pro_kodu = sth_proje_kodu
+where sth_tip = 1 and isnull(sth_proje_kodu, '') <> '' order by sth_tarih, sth_evrakno_seri, sth_evrakno_sira;
+select pro_kodu as ProjeKodu, pro_adi as ProjeIsmi, isnull(pro_planlanan_bastarih, '1900-01-01') as ProjeBaslangicTarihi, isnull(pro_planlanan_bittarih, '1900-01-01') as ProjeBitisTarihi,
+    0 as ProjeSozlesmeTutari, pro_musterikodu as CariKod, dbo.fn_CarininIsminiBul(0, pro_musterikodu) as CariUnvan
+from PROJELER where isnull(pro_musterikodu, '') <> '' order by pro_musterikodu, pro_kodu;
 end
 GO
 

@@ -1587,7 +1587,7 @@ end
 GO
 
 -- Menu 395's pallet location transfer: the pallets that hold a stock, with their location.
-create procedure [dbo].[reelsp_395_Listele](@Stokkodu nvarchar(50), @UseriId int = 0)
+create procedure [dbo].[reelsp_395_Listele](@UseriId int = 0, @Stokkodu nvarchar(50))
 as
 begin
 set nocount on;

@@ -10,8 +10,10 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraTab;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
+using Reel.Core.Utilities.Results;
 using TeldaRia;
 using TeldaRia.Utilities;
 
@@ -19,14 +21,16 @@ namespace BririLix.API.Modules
 {
     /// <summary>
     /// A menu's screen over its module (015's mdl_N), as ApiKayitFormu is the API records' one screen: a
-    /// button for each public method of the module that answers a DefaultReturn (its ...Lokal twin left to
-    /// the module, which picks local or API itself), editors for the methods' parameters, and the answer's
-    /// rows in an editable grid that takes new rows (Satır Ekle). A parameter of a simple type (text, number, date,
+    /// button for each public method of the module that answers a DefaultReturn, an IResult or an IDataResult
+    /// (its ...Lokal twin left to the module, which picks local or API itself), editors for the methods'
+    /// parameters, and the answer's rows in an editable grid that takes new rows (Satır Ekle); an answer of
+    /// several lists shows each in a grid of its own. A parameter of a simple type (text, number, date,
     /// yes/no, an enum) gets an editor, one for each name and type; one of a class gets editors for the
     /// class's fields, or the grid's focused row where the grid holds rows of that class; a List&lt;T&gt;
-    /// takes the grid's rows; Oturum and SessionUser are the session's. The rows take the module's row
-    /// class whose fields the answer names (an empty answer the rows of the module's first list
-    /// parameter); a failed call shows its message.
+    /// of rows, as a parameter or a class's field, takes the grid's rows (of the grid that holds T);
+    /// a list of plain values (ids, numbers) gets an editor that takes several, separated by commas;
+    /// Oturum and SessionUser are the session's. The rows take the module's row class whose fields the
+    /// answer names (an empty answer the rows of the module's first list); a failed call shows its message.
     /// </summary>
     public class ModulFormu : XtraForm
     {
@@ -36,6 +40,8 @@ namespace BririLix.API.Modules
         readonly XtraScrollableControl _alan = new XtraScrollableControl { Dock = DockStyle.Left, Width = 380 };
         GridControl _grid;
         GridView _view;
+        Control _sonuc;
+        readonly List<GridControl> _gridler = new List<GridControl>();
         readonly Dictionary<string, Control> _editorler = new Dictionary<string, Control>();
         readonly List<Type> _satirTipleri = new List<Type>();
         Type _satirTipi;
@@ -61,26 +67,51 @@ namespace BririLix.API.Modules
                 _dugmeler.Controls.Add(dugme);
                 foreach (var p in m.GetParameters()) Editor(p);
             }
-            // The rows of the saves' lists first: an empty answer takes the first of them.
-            foreach (var t in metodlar.SelectMany(m => m.GetParameters()).Select(p => Liste(p.ParameterType))
-                .Concat(metodlar.SelectMany(m => m.GetParameters()).Select(p => Kayit(p.ParameterType) ? p.ParameterType : null))
+            // The rows of the saves' lists first (parameters, then the fields of class parameters): an empty answer takes the first of them.
+            var parametreler = metodlar.SelectMany(m => m.GetParameters()).Select(p => p.ParameterType).ToList();
+            foreach (var t in parametreler.Select(Liste)
+                .Concat(parametreler.Where(Kayit).SelectMany(k => ListeAlanlari(k)).Select(a => Liste(a.PropertyType)))
+                .Concat(metodlar.Select(m => Veri(m.ReturnType)).Where(v => v != null).Select(Liste))
+                .Concat(parametreler.Select(p => Kayit(p) ? p : null))
                 .Concat(modul.GetType().GetNestedTypes().Where(Kayit)))
                 if (t != null && !_satirTipleri.Contains(t)) _satirTipleri.Add(t);
         }
 
         /// <summary>An editable grid that takes new rows, over the rows given, in place of the last one.</summary>
-        void YeniGrid(object satirlar)
+        void YeniGrid(object satirlar) { YeniGridler(new List<KeyValuePair<string, object>> { new KeyValuePair<string, object>("", satirlar) }); }
+
+        /// <summary>A grid for each list given, on a page of its own where there are several, in place of the last ones; the first is the screen's grid.</summary>
+        void YeniGridler(List<KeyValuePair<string, object>> listeler)
         {
-            var eski = _grid;
-            _grid = new GridControl { Dock = DockStyle.Fill, Name = "gridSonuc" };
-            _view = new GridView();
-            _grid.MainView = _view;
-            _view.OptionsBehavior.Editable = true;
-            _grid.DataSource = satirlar;
-            Controls.Add(_grid);
-            _grid.BringToFront();
+            var eski = _sonuc;
+            _gridler.Clear();
+            foreach (var liste in listeler)
+            {
+                var grid = new GridControl { Dock = DockStyle.Fill, Name = _gridler.Count == 0 ? "gridSonuc" : "gridSonuc" + (_gridler.Count + 1) };
+                var view = new GridView();
+                grid.MainView = view;
+                view.OptionsBehavior.Editable = true;
+                grid.DataSource = liste.Value;
+                _gridler.Add(grid);
+            }
+            if (_gridler.Count == 1) _sonuc = _gridler[0];
+            else
+            {
+                var sayfalar = new XtraTabControl { Dock = DockStyle.Fill, Name = "tabSonuc" };
+                for (int i = 0; i < _gridler.Count; i++)
+                {
+                    var sayfa = new XtraTabPage { Text = listeler[i].Key };
+                    sayfa.Controls.Add(_gridler[i]);
+                    sayfalar.TabPages.Add(sayfa);
+                }
+                _sonuc = sayfalar;
+            }
+            Controls.Add(_sonuc);
+            _sonuc.BringToFront();
             if (eski != null) { Controls.Remove(eski); eski.Dispose(); }
-            _view.BestFitColumns();
+            _grid = _gridler[0];
+            _view = (GridView)_grid.MainView;
+            foreach (var grid in _gridler) ((GridView)grid.MainView).BestFitColumns();
         }
 
         /// <summary>A new row at the end of the grid's rows, of the rows' class (or the module's first row class).</summary>
@@ -96,10 +127,10 @@ namespace BririLix.API.Modules
             YeniGrid(liste);
         }
 
-        /// <summary>The module's public methods that answer a DefaultReturn, without the local twins of those that have one.</summary>
+        /// <summary>The module's public methods that answer a DefaultReturn or an IResult, without the local twins of those that have one.</summary>
         static IEnumerable<MethodInfo> Metodlar(Type t)
         {
-            var hepsi = t.GetMethods(BindingFlags.Public | BindingFlags.Instance).Where(m => m.ReturnType == typeof(DefaultReturn) && !m.IsGenericMethod
+            var hepsi = t.GetMethods(BindingFlags.Public | BindingFlags.Instance).Where(m => (m.ReturnType == typeof(DefaultReturn) || typeof(IResult).IsAssignableFrom(m.ReturnType)) && !m.IsGenericMethod
                 && m.GetParameters().All(p => !p.ParameterType.IsByRef)).ToList();
             return hepsi.Where(m => !hepsi.Any(x => x != m && (m.Name.EndsWith("Lokal", StringComparison.OrdinalIgnoreCase) || m.Name.EndsWith("Local", StringComparison.OrdinalIgnoreCase))
                 && string.Equals(x.Name, m.Name.Substring(0, m.Name.Length - 5), StringComparison.OrdinalIgnoreCase)));
@@ -119,13 +150,22 @@ namespace BririLix.API.Modules
 
         static Type Liste(Type t) => t.IsGenericType && typeof(IEnumerable).IsAssignableFrom(t) && t.GetGenericArguments().Length == 1 && Kayit(t.GetGenericArguments()[0]) ? t.GetGenericArguments()[0] : null;
 
+        /// <summary>The plain values' type of a list of them (ids, numbers, texts), or null.</summary>
+        static Type DuzListe(Type t) => t.IsGenericType && typeof(IEnumerable).IsAssignableFrom(t) && t.GetGenericArguments().Length == 1 && Basit(t.GetGenericArguments()[0]) ? t.GetGenericArguments()[0] : null;
+
+        /// <summary>The data's type of an IDataResult&lt;T&gt;, or null.</summary>
+        static Type Veri(Type t) => new[] { t }.Concat(t.GetInterfaces()).Where(i => i.IsGenericType && i.GetGenericTypeDefinition() == typeof(IDataResult<>)).Select(i => i.GetGenericArguments()[0]).FirstOrDefault();
+
+        /// <summary>A class's list fields (of rows, or of plain values).</summary>
+        static IEnumerable<PropertyInfo> ListeAlanlari(Type t) => t.GetProperties(BindingFlags.Public | BindingFlags.Instance).Where(p => p.CanRead && p.CanWrite && p.GetIndexParameters().Length == 0 && (Liste(p.PropertyType) != null || DuzListe(p.PropertyType) != null));
+
         static IEnumerable<PropertyInfo> Alanlar(Type t) => t.GetProperties(BindingFlags.Public | BindingFlags.Instance).Where(p => p.CanRead && p.CanWrite && Basit(p.PropertyType) && p.GetIndexParameters().Length == 0);
 
         void Editor(ParameterInfo p)
         {
             var t = p.ParameterType;
             if (t == typeof(Oturum) || t == typeof(SessionUser) || Liste(t) != null) return;
-            if (Basit(t)) Editor(p.Name + ":" + t.FullName, p.Name, t);
+            if (Basit(t) || DuzListe(t) != null) Editor(p.Name + ":" + t.FullName, p.Name, t);
             else if (Kayit(t))
             {
                 if (_editorler.ContainsKey(t.FullName)) return;
@@ -134,7 +174,7 @@ namespace BririLix.API.Modules
                 _alan.Controls.Add(baslik);
                 _editorler[t.FullName] = baslik;
                 _y += 26;
-                foreach (var alan in Alanlar(t)) Editor(t.FullName + "." + alan.Name, alan.Name, alan.PropertyType);
+                foreach (var alan in Alanlar(t).Concat(ListeAlanlari(t).Where(a => DuzListe(a.PropertyType) != null))) Editor(t.FullName + "." + alan.Name, alan.Name, alan.PropertyType);
             }
         }
 
@@ -151,7 +191,7 @@ namespace BririLix.API.Modules
                 cmb.Properties.Items.AddEnum(t);
                 editor = cmb;
             }
-            else if (t == typeof(string) || t == typeof(Guid)) editor = new TextEdit();
+            else if (t == typeof(string) || t == typeof(Guid) || DuzListe(t) != null) editor = new TextEdit();
             else editor = new CalcEdit();
             if (!(editor is CheckEdit))
                 _alan.Controls.Add(new LabelControl { Text = ad, Location = new Point(12, _y + 3), Size = new Size(150, 16) });
@@ -168,6 +208,15 @@ namespace BririLix.API.Modules
             var t = Nullable.GetUnderlyingType(tip) ?? tip;
             var editor = _editorler[anahtar];
             object deger = editor is CheckEdit chk ? chk.Checked : (object)((dynamic)editor).EditValue;
+            var oge = DuzListe(t);
+            if (oge != null)
+            {
+                // Several values, separated by commas (or semicolons, spaces, lines).
+                var liste = (IList)Activator.CreateInstance(typeof(List<>).MakeGenericType(oge));
+                foreach (var parca in Convert.ToString(deger ?? "").Split(new[] { ',', ';', ' ', '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries))
+                    liste.Add(oge == typeof(Guid) ? Guid.Parse(parca) : oge.IsEnum ? Enum.Parse(oge, parca) : Convert.ChangeType(parca, oge, System.Globalization.CultureInfo.InvariantCulture));
+                return liste;
+            }
             if (deger == null || (deger is string s && s.Length == 0 && t != typeof(string)))
                 return tip.IsValueType && Nullable.GetUnderlyingType(tip) == null ? Activator.CreateInstance(tip) : t == typeof(string) ? "" : null;
             if (t.IsEnum) return Enum.ToObject(t, deger is Enum ? deger : Convert.ToInt32(deger));
@@ -183,25 +232,42 @@ namespace BririLix.API.Modules
             if (t == typeof(SessionUser)) return Oturum.o.session;
             _view.PostEditor();
             if (Liste(t) != null)
-                return JsonConvert.DeserializeObject(JsonConvert.SerializeObject(Satirlar()), t);
-            if (Basit(t)) return EditorDegeri(p.Name + ":" + t.FullName, t);
+                return JsonConvert.DeserializeObject(JsonConvert.SerializeObject(Satirlar(Liste(t))), t);
+            if (Basit(t) || DuzListe(t) != null) return EditorDegeri(p.Name + ":" + t.FullName, t);
             if (_satirTipi == t && _view.FocusedRowHandle >= 0 && _view.GetFocusedRow() != null) return _view.GetFocusedRow();
             var kayit = Yeni(t);
             foreach (var alan in Alanlar(t)) alan.SetValue(kayit, EditorDegeri(t.FullName + "." + alan.Name, alan.PropertyType));
+            foreach (var alan in ListeAlanlari(t))
+                alan.SetValue(kayit, Liste(alan.PropertyType) != null
+                    ? JsonConvert.DeserializeObject(JsonConvert.SerializeObject(Satirlar(Liste(alan.PropertyType))), alan.PropertyType)
+                    : EditorDegeri(t.FullName + "." + alan.Name, alan.PropertyType));
             return kayit;
         }
 
-        IEnumerable Satirlar()
+        /// <summary>The rows of the grid that holds rows of the class given, else of the screen's grid.</summary>
+        IEnumerable Satirlar(Type tip)
         {
-            if (_grid.DataSource is DataTable dt) return dt.Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Deleted).Select(r => dt.Columns.Cast<DataColumn>().ToDictionary(c => c.ColumnName, c => r[c] is DBNull ? null : r[c]));
-            return _grid.DataSource as IEnumerable ?? new object[0];
+            var grid = _gridler.FirstOrDefault(g => g.DataSource != null && ListBindingHelper.GetListItemType(g.DataSource) == tip) ?? _grid;
+            ((GridView)grid.MainView).PostEditor();
+            if (grid.DataSource is DataTable dt) return dt.Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Deleted).Select(r => dt.Columns.Cast<DataColumn>().ToDictionary(c => c.ColumnName, c => r[c] is DBNull ? null : r[c]));
+            return grid.DataSource as IEnumerable ?? new object[0];
         }
 
         void Calistir(MethodInfo m)
         {
             try
             {
-                var sonuc = (DefaultReturn)m.Invoke(_modul, m.GetParameters().Select(Deger).ToArray());
+                var cevap = m.Invoke(_modul, m.GetParameters().Select(Deger).ToArray());
+                if (cevap is IResult r)
+                {
+                    // A service's answer: its message when it failed or holds no data, else its data's rows.
+                    var veri = Veri(cevap.GetType()) != null ? cevap.GetType().GetProperty("Data").GetValue(cevap) : null;
+                    if (!r.Success || veri == null)
+                        _tl.MesajGoster(Text, r.Message ?? "", MessageBoxButtons.OK, r.Success ? MessageBoxIcon.Information : MessageBoxIcon.Error);
+                    else Goster(JsonConvert.SerializeObject(veri));
+                    return;
+                }
+                var sonuc = (DefaultReturn)cevap;
                 if (sonuc == null) return;
                 if (!sonuc.Basarili)
                 {
@@ -218,26 +284,55 @@ namespace BririLix.API.Modules
 
         /// <summary>
         /// Rows (a JSON list, or one record) go to the grid, typed by the module's row class that holds the
-        /// most of their fields, else as a table; any other answer is shown as a message.
+        /// most of their fields, else as a table; several lists (a list of lists, a record of lists) go to a grid
+        /// each; any other answer is shown as a message.
         /// </summary>
         void Goster(string sonuc)
         {
-            JToken json = null;
-            try { if (!string.IsNullOrWhiteSpace(sonuc) && (sonuc.TrimStart()[0] == '[' || sonuc.TrimStart()[0] == '{')) json = JToken.Parse(sonuc); }
-            catch (JsonException) { }
-            if (json is JObject tek) json = new JArray(tek);
-            if (!(json is JArray dizi) || (dizi.Count > 0 && !(dizi[0] is JObject)))
+            var listeler = Listeler(Json(sonuc));
+            if (listeler == null)
             {
                 if (!string.IsNullOrWhiteSpace(sonuc)) _tl.MesajGoster(Text, sonuc, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
+            var tipler = listeler.Select(l => SatirTipi(l.Value)).ToList();
+            _satirTipi = tipler[0];
+            YeniGridler(listeler.Select((l, i) => new KeyValuePair<string, object>(l.Key, tipler[i] != null
+                ? Activator.CreateInstance(typeof(BindingList<>).MakeGenericType(tipler[i]), l.Value.ToObject(typeof(List<>).MakeGenericType(tipler[i])))
+                : (object)l.Value.ToObject<DataTable>())).ToList());
+        }
+
+        static JToken Json(string metin)
+        {
+            try { if (!string.IsNullOrWhiteSpace(metin) && (metin.TrimStart()[0] == '[' || metin.TrimStart()[0] == '{')) return JToken.Parse(metin); }
+            catch (JsonException) { }
+            return null;
+        }
+
+        static bool Satirlar(JToken json) => json is JArray dizi && dizi.All(x => x is JObject);
+
+        /// <summary>The answer's lists by name: one of rows (or one record), each list of a list of lists (as JSON texts), each field of a record of lists.</summary>
+        static List<KeyValuePair<string, JArray>> Listeler(JToken json)
+        {
+            if (json is JArray dizi && dizi.Count > 0 && dizi.All(x => x.Type == JTokenType.String))
+            {
+                var ogeler = dizi.Select(x => Json((string)x)).Select(x => x is JObject o ? new JArray(o) : x).ToList();
+                if (ogeler.All(Satirlar)) return ogeler.Select((x, i) => new KeyValuePair<string, JArray>((i + 1).ToString(), (JArray)x)).ToList();
+            }
+            if (json is JArray liste && liste.Count > 0 && liste.All(Satirlar)) return liste.Select((x, i) => new KeyValuePair<string, JArray>((i + 1).ToString(), (JArray)x)).ToList();
+            if (json is JObject kayit && kayit.Properties().Any() && kayit.Properties().All(x => Satirlar(x.Value)))
+                return kayit.Properties().Select(x => new KeyValuePair<string, JArray>(x.Name, (JArray)x.Value)).ToList();
+            if (json is JObject tek) json = new JArray(tek);
+            return Satirlar(json) ? new List<KeyValuePair<string, JArray>> { new KeyValuePair<string, JArray>("", (JArray)json) } : null;
+        }
+
+        /// <summary>The module's row class that holds the most of the rows' fields (the first row class for no rows), or null.</summary>
+        Type SatirTipi(JArray dizi)
+        {
             var adlar = dizi.Count > 0 ? ((JObject)dizi[0]).Properties().Select(x => x.Name).ToList() : new List<string>();
-            _satirTipi = adlar.Count == 0 ? _satirTipleri.FirstOrDefault()
+            return adlar.Count == 0 ? _satirTipleri.FirstOrDefault()
                 : _satirTipleri.Select(t => (Tip: t, Ortak: adlar.Count(a => t.GetProperty(a, BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase) != null)))
                 .Where(x => x.Ortak > 0 && x.Ortak * 2 >= adlar.Count).OrderByDescending(x => x.Ortak).Select(x => x.Tip).FirstOrDefault();
-            YeniGrid(_satirTipi != null
-                ? Activator.CreateInstance(typeof(BindingList<>).MakeGenericType(_satirTipi), dizi.ToObject(typeof(List<>).MakeGenericType(_satirTipi)))
-                : (object)dizi.ToObject<DataTable>());
         }
     }
 }

@@ -39,6 +39,7 @@ namespace BririLix.TMS.Kartlar
         {
             InitializeComponent();
             mdlcari = new CARI_HESAPLAR_MDL();
+            mdl = new mdl_71_carifoy(TeldaRia.Utilities.Oturum.o, TeldaRia.Utilities.Oturum.o.session);
             
         }
         private void btnlistele_ItemClick(object sender, ItemClickEventArgs e)

@@ -156,7 +156,7 @@ namespace ZallaNix.SatisYonetimi.Operasyonlar
                     cn.ChangeDatabase(o.session.erp.erpdbname);
                     SqlCommand cmd = cn.CreateCommand();
                     cmd.CommandTimeout = 0;
-                    cmd.CommandText = @"select sth_evrakno_seri,sth_evrakno_sira,sth_tip,sth_normal_iade,sth_tarih,sth_create_date,sth_belgeno,sth_belge_tarih,
+                    cmd.CommandText = @"select sth_evrakno_seri,sth_evrakno_sira,sth_tip,sth_normal_iade,sth_tarih,sth_create_date,sth_belge_no as sth_belgeno,sth_belge_tarih,
 convert(varchar(5),sth_create_date,108) sevksaat,sth_cari_kodu,isnull(cari_unvan1,'') cari_unvan1,sth_plasiyer_kodu,isnull(cari_per_adi,'') Plasiyer,
 case when sth_tip=0 then sth_giris_depo_no else sth_cikis_depo_no end DepoNo,isnull(dep_adi,'') Depo,sth_subeno,sth_special3,
 sth_stok_kod,isnull(sto_isim,'') sto_isim,isnull((select top 1 bar_kodu from BARKOD_TANIMLARI with(nolock) where bar_stokkodu=sth_stok_kod),'') Barkod,sth_miktar
