@@ -200,7 +200,7 @@ left join MarketPlaceSettings s on s.Id = m.MarketPlaceSettingId
 left join MarketPlaceInvoices i on i.Id = (select top 1 x.Id from MarketPlaceInvoices x where x.MarketPlaceOrderId = m.Id and isnull(x.IsActive, 1) = 1 order by x.Id desc)
 where case when isnull(@Depo, 0) = 1 then case when isnull(m.Warehouse, 0) > 0 then 1 else 0 end
     when isnull(@Iptal, 0) = 1 then case when m.CancelDate is not null and i.Id is not null and m.CancelDate >= @IlkTarih and m.CancelDate < dateadd(day, 1, @SonTarih) then 1 else 0 end
-    else case when m.IsActive = 1 and m.CancelDate is null and isnull(m.Warehouse, 0) = 0 and m.OrderDate >= @IlkTarih and m.OrderDate < dateadd(day, 1, @SonTarih)
+    else case when m.IsActive = 1 and isnull(m.CancelDate, '1899-12-30') < '1900-01-02' and isnull(m.Warehouse, 0) = 0 and m.OrderDate >= @IlkTarih and m.OrderDate < dateadd(day, 1, @SonTarih)
         and (@MikroExport is null or isnull(m.MicroExport, 0) = @MikroExport) and (@InvoiceType is null or isnull(m.InvoiceType, 0) = @InvoiceType) then 1 else 0 end end = 1
 order by m.OrderDate, m.Id, l.Id;
 end
@@ -1241,7 +1241,7 @@ from Vehicles m left join VehicleTypes j2 on j2.Id = m.VehicleTypeId where m.IsA
 end
 GO
 
--- A vehicle's working type periods, the latest first, with the type's master and special group.
+-- A vehicle's working type periods (every vehicle's for none), the latest first, with the type's master and special group.
 create procedure [dbo].[reelsp_324_GetByVehicleId](@vehicleId int = null)
 as
 begin
@@ -1250,7 +1250,7 @@ select m.Id, dbo.reelfn_0_KullaniciAdi(m.CreatedBy) as CreatedBy, m.CreatedDate,
     vmg.Name as VehicleMasterGroupName, sg.Name as SpecialGroupName, wt.Name as VehicleWorkingTypeName, m.StartDate, m.EndDate
 from VehicleWorkingTypeIntervals m left join VehicleWorkingTypes wt on wt.Id = m.VehicleWorkingTypeId left join VehicleMasterGroups vmg on vmg.Id = wt.VehicleMasterGroupId
 left join SpecialGroups sg on sg.Id = wt.SpecialGroupId
-where m.VehicleId = @vehicleId and m.IsActive = 1 order by m.StartDate desc, m.Id desc;
+where (isnull(@vehicleId, 0) = 0 or m.VehicleId = @vehicleId) and m.IsActive = 1 order by m.StartDate desc, m.Id desc;
 end
 GO
 

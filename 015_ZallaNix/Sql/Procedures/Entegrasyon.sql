@@ -12,19 +12,19 @@ create procedure [dbo].[reelsp_MarketPlaceOrder_323](@IlkTarih datetime, @SonTar
 as
 begin
 set nocount on;
-select o.Id, o.OrderId, o.OrderNumber, o.PackageNumber, o.OrderDate, o.OrderCreatedDate, o.AgreedDeliveryDate, o.CargoProviderName, o.CargoTrackingNumber,
-    o.CurrencyCode, o.CustomerEmail, o.CustomerId, o.CustomerName, o.DeliveryAddress, o.DeliveryAddressCity, o.DeliveryAddressCountry, o.DeliveryAddressCounty,
+select o.Id, o.OrderId, o.OrderNumber, o.PackageNumber, o.OrderDate, isnull(o.OrderCreatedDate, o.OrderDate) as OrderCreatedDate,
+    isnull(o.AgreedDeliveryDate, '1900-01-01') as AgreedDeliveryDate, o.CargoProviderName, o.CargoTrackingNumber, o.CurrencyCode, o.CustomerEmail, o.CustomerId, o.CustomerName, o.DeliveryAddress, o.DeliveryAddressCity, o.DeliveryAddressCountry, o.DeliveryAddressCounty,
     o.DeliveryAddressDistrict, o.DeliveryAddressEmail, o.DeliveryAddressId, o.DeliveryAddressName, o.DeliveryAddressPhoneNumber, o.DeliveryAddressPostalCode,
     o.InvoiceAddress, o.InvoiceAddressId, o.InvoiceCity, o.InvoiceCountry, o.InvoiceCounty, o.InvoiceDistrict, o.InvoiceEmail, o.InvoiceFullName,
     o.InvoicePhoneNumber, o.InvoicePostalCode, o.MarketPlaceType, o.MarketPlaceSettingId, isnull(o.MicroExport, 0) as MicroExport, o.Statu,
     isnull(s.CargoCompanySettingId, 0) as CargoCompanySettingId, s.Title as Magaza, s.Title, s.ApiKey, s.ApiSecret, s.MerchantId, l.ItemId, l.MerchantSku, l.Barcode,
     isnull(l.Discount, 0) as Discount, isnull(l.MarketPlaceDiscount, 0) as MarketPlaceDiscount, l.ProductCode, l.ProductName, isnull(l.UnitPrice, 0) as UnitPrice,
-    l.ProductColor, l.SKU, isnull(l.VatRate, 0) as VatRate, l.Quantity, l.ProductSize, st.sto_kisa_ismi as StokKisaIsmi, st.sto_yer_kod,
+    l.ProductColor, l.SKU, isnull(l.VatRate, 0) as VatRate, isnull(l.Quantity, 0) as Quantity, l.ProductSize, st.sto_kisa_ismi as StokKisaIsmi, st.sto_yer_kod,
     case when exists (select 1 from STOK_PAKET_TANIMLARI p where p.pak_kod = l.MerchantSku) then 1 else 0 end as Paket, 0 as Bölme, 0 as Bölünmez,
     isnull((select br_en * br_boy * br_yukseklik / 3000 from LANVEVIK_BIRIMLERI where br_stokkodu = l.MerchantSku and br_birimno = 1), 0) as Desi
 from MarketPlaceOrders o join MarketPlaceOrderLines l on l.MarketPlaceOrderId = o.Id and isnull(l.IsActive, 1) = 1
 left join MarketPlaceSettings s on s.Id = o.MarketPlaceSettingId left join STOKLAR st on st.sto_kod = l.MerchantSku
-where o.IsActive = 1 and o.OrderDate >= @IlkTarih and o.OrderDate < dateadd(day, 1, @SonTarih) and o.CancelDate is null
+where o.IsActive = 1 and o.OrderDate >= @IlkTarih and o.OrderDate < dateadd(day, 1, @SonTarih) and isnull(o.CancelDate, '1899-12-30') < '1900-01-02'
     and (isnull(@Yazdirilanlar, 0) = 1 or not exists (select 1 from MarketPlaceOrdersCargoResults r where r.OrderNumber = o.OrderNumber and r.PackageNumber = o.PackageNumber and r.MarketPlaceSettingId = o.MarketPlaceSettingId))
     and (isnull(@Arama, '') = '' or o.OrderNumber like concat('%', @Arama, '%') or o.CustomerName like concat('%', @Arama, '%') or l.MerchantSku like concat('%', @Arama, '%'))
     and (isnull(@Termin, 0) = 0 or o.AgreedDeliveryDate < dateadd(day, 1, cast(getdate() as date)))
@@ -44,7 +44,7 @@ select o.Id, o.OrderId, o.OrderNumber, o.PackageNumber, o.OrderDate, o.OrderCrea
     isnull((select br_en * br_boy * br_yukseklik / 3000 from LANVEVIK_BIRIMLERI where br_stokkodu = l.MerchantSku and br_birimno = 1), 0) as Desi
 from MarketPlaceOrders o join MarketPlaceOrderLines l on l.MarketPlaceOrderId = o.Id and isnull(l.IsActive, 1) = 1
 left join MarketPlaceSettings s on s.Id = o.MarketPlaceSettingId left join STOKLAR st on st.sto_kod = l.MerchantSku
-where o.IsActive = 1 and o.MarketPlaceSettingId = @itemSettingId and o.CancelDate is null
+where o.IsActive = 1 and o.MarketPlaceSettingId = @itemSettingId and isnull(o.CancelDate, '1899-12-30') < '1900-01-02'
     and not exists (select 1 from MarketPlaceOrdersCargoResults r where r.OrderNumber = o.OrderNumber and r.PackageNumber = o.PackageNumber and r.MarketPlaceSettingId = o.MarketPlaceSettingId)
 order by o.OrderDate, o.OrderNumber, l.Id;
 end
@@ -105,7 +105,7 @@ select s.Title as Firma, l.MerchantSku as StokKodu, st.sto_isim as Stok, dbo.fn_
     dbo.fn_DepodakiMiktar(l.MerchantSku, 0, getdate()) - sum(l.Quantity) as KalanMiktar
 from MarketPlaceOrders o join MarketPlaceOrderLines l on l.MarketPlaceOrderId = o.Id and isnull(l.IsActive, 1) = 1
 left join MarketPlaceSettings s on s.Id = o.MarketPlaceSettingId left join STOKLAR st on st.sto_kod = l.MerchantSku
-where o.IsActive = 1 and o.CancelDate is null
+where o.IsActive = 1 and isnull(o.CancelDate, '1899-12-30') < '1900-01-02'
     and not exists (select 1 from MarketPlaceOrdersCargoResults r where r.OrderNumber = o.OrderNumber and r.PackageNumber = o.PackageNumber and r.MarketPlaceSettingId = o.MarketPlaceSettingId)
 group by s.Title, l.MerchantSku, st.sto_isim, st.sto_kategori_kodu, st.sto_model_kodu
 order by s.Title, l.MerchantSku;
@@ -874,5 +874,79 @@ as
 begin
 set nocount on;
 exec reelsp_163_PazaryeriStokGonderimListesi 'HepsiBurada';
+end
+GO
+
+-- Menu 349's cargo check: the packages given to a carrier between the two dates (their cargo result's date, with its time), with the
+-- order's customer and carrier, the carrier's desi and the order's own (its lines' stocks, as reelfn_323_Desi), and the carrier's price
+-- for that desi (REEL_PAZARYERI_KARGOFIYATI of the cargo company, the smallest desi that holds it, in force on that day). No table
+-- holds a return's cost, so KargoIadeBedeli is 0.
+create procedure [dbo].[reelsp_MarketPlaceOrder_349_Cargo](@IlkTarih datetime, @SonTarih datetime)
+as
+begin
+set nocount on;
+select cast(0 as bit) as sec, isnull(isnull(o.OrderCreatedDate, o.OrderDate), r.CreatedDate) as OrderCreatedDatetime, r.CreatedDate as OrderCreatedCargoDatetime,
+    r.OrderNumber, r.PackageNumber, r.ReferenceId, o.CustomerName as [Müsteri],
+    isnull((select top 1 f.Fiyati from REEL_PAZARYERI_KARGOFIYATI f where f.KargoFirmasi = r.CargoCompanySettingId and f.IsActive = 1 and f.Desi >= isnull(r.KargoDesi, 0)
+        and f.BaslangicTarihi <= r.CreatedDate and (f.BitisTarihi is null or f.BitisTarihi >= r.CreatedDate) order by f.Desi), 0) as KargoBedeli,
+    0 as KargoIadeBedeli, isnull(r.KargoDesi, 0) as KargoDesi,
+    isnull((select sum(dbo.reelfn_323_Desi(o.OrderNumber, o.PackageNumber, o.CargoTrackingNumber, l.MerchantSku, l.Quantity, l.Barcode)) from MarketPlaceOrderLines l
+        where l.MarketPlaceOrderId = o.Id and isnull(l.IsActive, 1) = 1), 0) as SiparisDesi,
+    o.CargoProviderName as [CargoFirması]
+from MarketPlaceOrdersCargoResults r left join MarketPlaceOrders o on o.OrderNumber = r.OrderNumber and o.PackageNumber = r.PackageNumber
+where isnull(r.IsActive, 1) = 1 and r.CreatedDate >= @IlkTarih and r.CreatedDate <= @SonTarih
+order by r.CreatedDate;
+end
+GO
+
+-- Menu 380's reconciliation (mdl_380): the packages read for a carrier between the two dates (their cargo result), each with whether
+-- it was reconciled (REEL_PAZARYERI_MUTABAKAT by its cargo code) and when.
+create procedure [dbo].[reelsp_MarketPlaceOrder_380_MutabakatCargo](@IlkTarih datetime, @SonTarih datetime)
+as
+begin
+set nocount on;
+select cast(0 as bit) as sec, r.CreatedDate as OrderCreatedDatetime, (select max(m.Mutabakat) from REEL_PAZARYERI_MUTABAKAT m where m.CargoKodu = r.ReferenceId) as OrderCreatedCargoDatetime,
+    r.OrderNumber, r.PackageNumber, r.ReferenceId, cast(case when exists (select 1 from REEL_PAZARYERI_MUTABAKAT m where m.CargoKodu = r.ReferenceId) then 1 else 0 end as bit) as Mutabakat
+from MarketPlaceOrdersCargoResults r
+where isnull(r.IsActive, 1) = 1 and r.CreatedDate >= @IlkTarih and r.CreatedDate <= @SonTarih
+order by r.CreatedDate;
+end
+GO
+
+-- MNG's shipments of the days (REEL_MNG_GONDERILISTESI, as mdl_380's MNGGonderiKaydet stores them).
+create procedure [dbo].[reelsp_MarketPlaceOrder_380_MngCargo](@IlkTarih datetime, @SonTarih datetime)
+as
+begin
+set nocount on;
+select g.shipmentDate, g.shipmentDateTime, g.shipmentSerialNumber, g.shipmentNumber, g.shipmentType, g.paymentType, cast(g.pieceCount as nvarchar(20)) as pieceCount,
+    g.receivingBranch, g.shipperBranch, g.totalKgDesi, g.finalTotal, g.referenceId, g.deliveryDate, g.deliveryTime, g.deliveryTo, g.shipmentStatus,
+    g.shipmentStatusExplanation, g.statusDateTime, g.trackingUrl
+from REEL_MNG_GONDERILISTESI g where isnull(g.IsActive, 1) = 1 and g.shipmentDate2 >= @IlkTarih and g.shipmentDate2 < dateadd(day, 1, @SonTarih)
+order by g.shipmentDate2, g.referenceId;
+end
+GO
+
+-- The reconciliations of the days (REEL_PAZARYERI_MUTABAKAT) with MNG's shipment of their cargo code and the order's customer.
+create procedure [dbo].[reelsp_MarketPlaceOrder_380_MngCargoIade](@IlkTarih datetime, @SonTarih datetime)
+as
+begin
+set nocount on;
+select isnull(m.Mutabakat, m.CreatedDate) as KabulTarihi, m.CargoKodu as KargoKodu, g.shipmentDate, g.shipmentDateTime, g.totalKgDesi, g.finalTotal, g.shipmentStatusExplanation,
+    g.statusDateTime, (select top 1 o.CustomerName from MarketPlaceOrdersCargoResults r join MarketPlaceOrders o on o.OrderNumber = r.OrderNumber and o.PackageNumber = r.PackageNumber
+        where r.ReferenceId = m.CargoKodu) as CustomerName
+from REEL_PAZARYERI_MUTABAKAT m left join REEL_MNG_GONDERILISTESI g on g.referenceId = m.CargoKodu
+where isnull(m.Mutabakat, m.CreatedDate) >= @IlkTarih and isnull(m.Mutabakat, m.CreatedDate) < dateadd(day, 1, @SonTarih)
+order by KabulTarihi;
+end
+GO
+
+-- MNG's shipments of the days beside the desi that the package was given to the carrier with (its cargo result).
+create procedure [dbo].[reelsp_MarketPlaceOrder_380_MngCargoDesi](@IlkTarih datetime, @SonTarih datetime)
+as
+begin
+set nocount on;
+select g.referenceId as KargoKodu, g.totalKgDesi, (select top 1 cast(r.KargoDesi as nvarchar(50)) from MarketPlaceOrdersCargoResults r where r.ReferenceId = g.referenceId) as KargoDesi, g.finalTotal
+from REEL_MNG_GONDERILISTESI g where isnull(g.IsActive, 1) = 1 and g.shipmentDate2 >= @IlkTarih and g.shipmentDate2 < dateadd(day, 1, @SonTarih)
+order by g.shipmentDate2, g.referenceId;
 end
 GO

@@ -417,3 +417,25 @@ select adaycari_id as ID, adaycari_tipi as CariTipi, adaycari_konumu as CariKonu
 from REEL_ADAYCARI_TANIMLARI where isnull(@cari, '') = '' or adaycari_unvan like concat('%', @cari, '%') order by adaycari_unvan;
 end
 GO
+
+-- Menu 452's supplier payment plans: the plan rows (REEL_OSR_ODEME_SARTLARI) due between the two dates, each with its order, project,
+-- supplier and first customer line; a row is paid (2) where the order has a payment of its kind (REEL_OSR_ODEME_DETAY), else pending (1).
+create procedure [dbo].[reelsp_452_GetAll](@StartDate datetime, @EndDate datetime)
+as
+begin
+set nocount on;
+select e.osr_guid as OsrGuid, case when exists (select 1 from REEL_OSR_ODEME_DETAY x where x.oddty_osrguid = e.osr_guid and x.oddty_odemetipi = o.OdemeTipi) then 2 else 1 end as Statu,
+    isnull(e.osr_tarih, e.osr_createdate) as SiparisTarihi, pr.pro_bolgekodu as DepartmentCode, dbo.fn_BolgeIsmi(pr.pro_bolgekodu) as DepartmentName, e.osr_srmmerkezi as SorumlulukMerkezi,
+    isnull(e.osr_siparistipi, 0) as SiparisTipi, e.osr_projekodu as ErpProjectId, p.Code as ProjectCode, p.Name as ProjectName, e.osr_carikod as TedarikciCariKod,
+    dbo.fn_CarininIsminiBul(0, e.osr_carikod) as TedarikciCariUnvan, o.OdemeTarihi, isnull(o.OdemeTipi, -1) as OdemeTipi, isnull(o.OdemeCinsi, -1) as OdemeCinsi, isnull(o.Tutar, 0) as Tutar,
+    dbo.fn_DovizSembolu(o.DovizNo) as Doviz, o.Vade, o.Aciklama, isnull(e.osr_teslimtarihi, '1900-01-01') as TedarikciTeslimTarihi, isnull(e.osr_vade, 0) as TedarikciVade,
+    md.CariKod as MusteriCariKod, dbo.fn_CarininIsminiBul(0, md.CariKod) as MusteriCariUnvan, isnull(md.TeslimTarihi, '1900-01-01') as MusteriTeslimTarihi, isnull(md.Vade, 0) as MusteriVadeGun,
+    mp.pro_dovizkuru as SatisKurBilgisi, dbo.fn_DovizSembolu(md.DovizNo) as MusteriDoviz, dbo.fn_DepodakiMiktar(md.StokKodu, 0, getdate()) as NetStokMiktarı,
+    isnull(md.BirimFiyat, 0) as MusteriBirimFiyat, isnull(md.Miktar, 0) as Miktar, isnull(dbo.fn_VergiYuzde(md.VergiPointer), 0) / 100 as MusteriVergiYuzde
+from REEL_OSR_ODEME_SARTLARI o join REEL_OSR_EVRAK e on e.osr_guid = o.OsrGuid
+left join REEL_OSR_MUSTERI_DETAY md on md.Id = (select min(x.Id) from REEL_OSR_MUSTERI_DETAY x where x.OsrGuid = e.osr_guid)
+left join PROFORMA_SIPARISLER mp on mp.pro_Guid = md.ProformaGuid left join Projects p on p.Id = e.ProjectId left join PROJELER pr on pr.pro_kodu = e.osr_projekodu
+where o.OdemeTarihi >= @StartDate and o.OdemeTarihi < dateadd(day, 1, @EndDate)
+order by o.OdemeTarihi, e.osr_createdate, o.SatirNo;
+end
+GO

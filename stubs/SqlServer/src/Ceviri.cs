@@ -137,6 +137,8 @@ namespace SqlServerStandIn
             kod = SysKolonlar.Replace(kod, "(SELECT m.name AS object_id, p.name AS name, p.cid + 1 AS column_id, p.pk > 0 AND m.sql LIKE '%AUTOINCREMENT%' AS is_identity, 0 AS is_computed"
                 + " FROM sqlite_master m JOIN pragma_table_info(m.name) p WHERE m.type = 'table')");
             kod = Ipucu.Replace(kod, "");
+            // A column alias that SQLite keeps as a keyword (LIMIT, OFFSET) and T-SQL does not.
+            kod = Regex.Replace(kod, @"\bAS\s+(LIMIT|OFFSET)\b", "AS \"$1\"", IC);
             kod = IsNull.Replace(kod, "IFNULL(");
             kod = Regex.Replace(kod, @"\bSTRING_AGG\s*\(", "group_concat(", IC);
             kod = TarihParcasi.Replace(kod, "$1('$2',");

@@ -64,6 +64,11 @@ namespace BririLix.API.Modules
         /// </summary>
         protected object Model => _model;
 
+        readonly Dictionary<string, object> _varsayilanlar = new Dictionary<string, object>();
+
+        /// <summary>A field's value that the opening screen gives (its vehicle, its account), shown where the record holds none.</summary>
+        protected void Varsayilan(string alan, object deger) { _varsayilanlar[alan] = deger; }
+
         static bool Kayit(Type t) => t.IsClass && t != typeof(string) && !typeof(System.Collections.IEnumerable).IsAssignableFrom(t) && t.GetConstructor(Type.EmptyTypes) != null;
 
         static IEnumerable<PropertyInfo> Alanlar(Type t) => t.GetProperties(BindingFlags.Public | BindingFlags.Instance).Where(p => p.CanRead && p.CanWrite && !ApiAlanlari.Contains(p.Name));
@@ -135,7 +140,8 @@ namespace BririLix.API.Modules
             try
             {
                 SharedForms.Loading.Show(o, this);
-                Result response = await ApiHelper.GetByIdAsync(_getById, _id);
+                // A route that ends in its id's name takes the id there; one that takes a parameter record gets {Id}.
+                Result response = _getById.EndsWith("=") ? await ApiHelper.GetByIdAsync(_getById, _id) : await ApiHelper.PostAsync(_getById, new { Id = _id });
                 SharedForms.Loading.Close();
                 if (!response.Success)
                 {
@@ -158,6 +164,8 @@ namespace BririLix.API.Modules
             foreach (var (sahip, alan, editor) in _editorler)
             {
                 object deger = alan.GetValue(Hedef(sahip));
+                if (_varsayilanlar.TryGetValue(alan.Name, out var varsayilan) && (deger == null || (alan.PropertyType.IsValueType && deger.Equals(Activator.CreateInstance(alan.PropertyType)))))
+                    deger = varsayilan;
                 if (editor is CheckEdit chk) chk.Checked = deger is bool b && b;
                 else ((dynamic)editor).EditValue = deger;
             }
@@ -177,6 +185,9 @@ namespace BririLix.API.Modules
                 }
                 alan.SetValue(hedef, t.IsEnum ? Enum.ToObject(t, deger is Enum ? deger : Convert.ToInt32(deger)) : Convert.ChangeType(deger, t));
             }
+            // The fields that get no editor (a record's lines) take what the opening screen gave.
+            foreach (var v in _varsayilanlar.Where(v => !_editorler.Any(x => x.Alan.Name == v.Key)))
+                Hedef(_sarili).GetType().GetProperty(v.Key)?.SetValue(Hedef(_sarili), v.Value);
             Ata("Id", _id);
             Ata(_id == 0 ? "CreatedBy" : "LastModifiedBy", o.session.userid);
         }

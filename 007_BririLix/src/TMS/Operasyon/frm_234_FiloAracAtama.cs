@@ -1,12 +1,21 @@
+using Reel.Core.Constants.ApiRoutes;
 using Reel.Entities.Dtos.TMSVehicleRequests;
+using BririLix.API.Modules;
 
-// The fleet vehicle assignment dialog the planning screens open for the focused request; nothing in the first commit says what it shows.
 namespace BririLix.TMS.Operasyon
 {
-    public class frm_234_FiloAracAtama : DevExpress.XtraEditors.XtraForm
+    /// <summary>
+    /// The fleet vehicle assignment dialog the planning screens (234, 269) open for the focused request: the fleet
+    /// vehicle, trailer, driver, dates and amounts of the request's trip (TMSVehicleRequests AddFleetAssigned).
+    /// </summary>
+    public class frm_234_FiloAracAtama : ApiKayitFormu
     {
         public frm_234_FiloAracAtama(TMSVehicleRequestListDto vehicleRequest)
+            : base(0, typeof(TMSVehicleRequestAssignedDto), null, TMSVehicleRequests.AddFleetAssigned, TMSVehicleRequests.AddFleetAssigned, "Filo Araç Atama")
         {
+            Varsayilan("TMSVehicleRequestId", vehicleRequest.Id);
+            Varsayilan("DespatchDate", System.DateTime.Today);
+            Varsayilan("EstimatedArrivalTime", System.DateTime.Today);
         }
     }
 }

@@ -1,9 +1,9 @@
-// The screen Tools maps menu 434 to; nothing in the first commit says what it shows.
+// The screen Tools maps menu 434 to: the module screen (API/Modules/ModulFormu) over mdl434, which holds its logic.
 namespace BririLix.Valtavo.Kartlar
 {
-    public class frm434List : DevExpress.XtraEditors.XtraForm
+    public class frm434List : BririLix.API.Modules.ModulFormu
     {
-        public frm434List()
+        public frm434List() : base(new ZallaNix.Valtavo.Kartlar.mdl434(TeldaRia.Utilities.Oturum.o, TeldaRia.Utilities.Oturum.o.session), "frm434List")
         {
         }
     }
