@@ -47,6 +47,38 @@ namespace Reel.Tests
             Assert.Equal(new[] { "M1 Kira", "C1 Acme" }, hepsi.Select(x => x.gdr_kod + " " + x.gdr_isim));
         }
 
+        // Menu 208's incoming statement: the transfer's account movements and its journal voucher in one transaction,
+        // the voucher's journal number read inside it; a second save then finds the database free.
+        [Fact]
+        public void An_incoming_statements_transfer_is_saved_with_its_voucher_and_the_next_one_saves_too()
+        {
+            var session = new SessionUser { localdencalis = true, userid = 1, erp = new ErpBilgileri { erpdbname = "ERP", erpversiyon = TeldaRia.enumarations.ErpVersions.V16, alternatifdoviz = 1, kurhesapsekli = 1 } };
+            var o = new Oturum { connectionstring = server.ConnectionString, session = session };
+            using (var conn = new SqlConnection(server.ConnectionStringTo("ERP")))
+            {
+                conn.Open();
+                var cmd = conn.CreateCommand();
+                cmd.CommandText = "insert into DOVIZ_KURLARI (dov_no, dov_tarih, dov_fiyat1) values (1, @t, 34.5)";
+                cmd.Parameters.AddWithValue("@t", DateTime.Today.AddDays(-1));
+                cmd.ExecuteNonQuery();
+            }
+            var mdl = new ZallaNix.SatisYonetimi.Operasyonlar.mdl_208_gelenekstre(o, session);
+            for (int i = 1; i <= 2; i++)
+            {
+                var kayit = mdl.Kaydet(new List<ZallaNix.SatisYonetimi.Operasyonlar.mdl_208_gelenekstre.AvansSatir>
+                    { new ZallaNix.SatisYonetimi.Operasyonlar.mdl_208_gelenekstre.AvansSatir { ChaGuid = Guid.NewGuid(), CariKod = "C1", ProjeKodu = "P1", Tutar = 100 * i } },
+                    new ZallaNix.SatisYonetimi.Operasyonlar.mdl_208_gelenekstre.VirmanDetay { VirmanTarihi = DateTime.Today, VirmanAciklama = "Virman " + i });
+                Assert.True(kayit.Basarili, kayit.Sonuc);
+            }
+            using (var conn = new SqlConnection(server.ConnectionStringTo("ERP")))
+            {
+                conn.Open();
+                var cmd = conn.CreateCommand();
+                cmd.CommandText = "select count(distinct fis_sira_no) from MUHASEBE_FISLERI";
+                Assert.Equal(2, Convert.ToInt32(cmd.ExecuteScalar()));
+            }
+        }
+
         public void Dispose()
         {
             server.Dispose();

@@ -9,6 +9,7 @@ namespace Reel.Tests
 {
     // The task process card's module (menu 46, mdl_46_surectanitimkarti) against the SQL Server stand-in
     // started with the program's shipped schema (015_ZallaNix/Sql/schema.sql): its table is the schema's.
+    [Collection("Oturum.o")]
     public class GorevYonetimiTests : System.IDisposable
     {
         readonly SqlStandIn server = new SqlStandIn("surec", schema: true);
@@ -30,6 +31,24 @@ namespace Reel.Tests
             var surec = Assert.Single(surecler);
             Assert.Equal("001", surec.surec_kodu);
             Assert.Equal("Arıza Bakım", surec.surec_adi);
+        }
+
+        // Menu 47: a process's task assignment saved is listed, with the columns the list reads (the process's name too).
+        [Fact]
+        public void A_process_task_assignment_is_saved_and_listed_by_its_process_code()
+        {
+            var session = new SessionUser { localdencalis = true, userid = 1, erp = new ErpBilgileri { erpdbname = "ERP" } };
+            var o = new Oturum { connectionstring = server.ConnectionStringTo("REEL"), session = session };
+            Oturum.o = o;
+            var mdl = new mdl_47_surecgorevtanimlari(o, session);
+
+            DefaultReturn kayit = mdl.Kaydet(new List<mdl_47_surecgorevtanimlari.REEL_SUREC_GOREV> { new mdl_47_surecgorevtanimlari.REEL_SUREC_GOREV { sg_guid = System.Guid.NewGuid(), sg_sureckodu = "001", sg_userinfo = "ADMIN", sg_aciklama = "Onay" } });
+            Assert.True(kayit.Basarili, kayit.Sonuc);
+
+            DefaultReturn liste = mdl.Listele("001");
+            Assert.True(liste.Basarili, liste.Sonuc);
+            var gorev = Assert.Single(JsonConvert.DeserializeObject<List<mdl_47_surecgorevtanimlari.REEL_SUREC_GOREV>>(liste.Sonuc));
+            Assert.Equal(new[] { "001", "ADMIN", "Onay" }, new[] { gorev.sg_sureckodu, gorev.sg_userinfo, gorev.sg_aciklama });
         }
 
         public void Dispose()

@@ -42,6 +42,31 @@ namespace Reel.Tests
             Assert.Equal(new[] { "S2 0", "S3 5" }, liste(2));
         }
 
+        // Menu 359's contract tracking: the sales lines that carry a project, invoiced or on a delivery note only, and the
+        // customers' projects, as the two tables the screen reads.
+        [Fact]
+        public void The_contract_tracking_lists_a_projects_invoiced_and_delivered_sales_and_the_customers_projects()
+        {
+            using (var conn = new SqlConnection(server.ConnectionStringTo("ERP")))
+            {
+                conn.Open();
+                var cmd = conn.CreateCommand();
+                cmd.CommandText = "insert into PROJELER (pro_Guid, pro_kodu, pro_adi, pro_musterikodu) values (NEWID(), 'P1', 'Okul', 'C1');" +
+                    "insert into STOK_HAREKETLERI (sth_Guid, sth_tarih, sth_tip, sth_stok_kod, sth_miktar, sth_tutar, sth_vergi, sth_cari_kodu, sth_proje_kodu, sth_fat_uid) values " +
+                    "(NEWID(), '2026-12-01', 1, 'S1', 1, 100, 20, 'C1', 'P1', NEWID()), (NEWID(), '2026-12-02', 1, 'S1', 1, 50, 10, 'C1', 'P1', null), (NEWID(), '2026-12-02', 1, 'S1', 1, 70, 14, 'C1', '', null)";
+                cmd.ExecuteNonQuery();
+            }
+            var session = new SessionUser { localdencalis = true, userid = 1, erp = new ErpBilgileri { erpdbname = "ERP" } };
+            var mdl = new ZallaNix.SatisYonetimi.Raporlar.mdl_359(new Oturum { connectionstring = server.ConnectionString, session = session }, session);
+
+            var liste = mdl.Listele(new ZallaNix.SatisYonetimi.Raporlar.mdl_359.ProjeTakipRequest());
+            Assert.True(liste.Basarili, liste.Sonuc);
+            var ds = JsonConvert.DeserializeObject<DataSet>(liste.Sonuc);
+            Assert.Equal(new[] { "1 P1 120", "2 P1 60" }, ds.Tables[0].Rows.Cast<DataRow>().Select(r => r["EvrakTip"] + " " + r["ProjeKodu"] + " " + Convert.ToInt32(r["ToplamTutar"])));
+            var proje = Assert.Single(ds.Tables[1].Rows.Cast<DataRow>());
+            Assert.Equal("C1 P1 Okul", proje["CariKod"] + " " + proje["ProjeKodu"] + " " + proje["ProjeIsmi"]);
+        }
+
         public void Dispose()
         {
             server.Dispose();

@@ -191,6 +191,147 @@ namespace Reel.Tests
             }
         }
 
+        // Closes the message boxes a screen shows while the test runs.
+        static System.Windows.Forms.Timer MesajKapat()
+        {
+            var kapat = new System.Windows.Forms.Timer { Interval = 100 };
+            kapat.Tick += (s, e) => { foreach (var f in System.Windows.Forms.Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList()) f.Close(); };
+            kapat.Start();
+            return kapat;
+        }
+
+        void Sql(string database, string sql)
+        {
+            using (var conn = new SqlConnection(server.ConnectionStringTo(database)))
+            {
+                conn.Open();
+                var cmd = conn.CreateCommand();
+                cmd.CommandText = sql;
+                cmd.ExecuteNonQuery();
+            }
+        }
+
+        // Menu 9: a user added to a setting shows in the users' grid with its values, and the right KAYDET stores is
+        // what a list screen reads for that user.
+        [Fact]
+        public void A_users_list_right_set_in_the_settings_screen_shows_in_its_grid_and_is_read_back()
+        {
+            using (MesajKapat())
+            {
+                var ekran = Open(9);
+                var mdl = new ZallaNix.Sistem.Kartlar.mdl_9_parametreler(Oturum.o, Oturum.o.session);
+                var ayarlar = Newtonsoft.Json.JsonConvert.DeserializeObject<List<ZallaNix.Sistem.Kartlar.mdl_9_parametreler.PARAMETRELER>>(mdl.ParametreleriGetir(435).Sonuc);
+                // What the menu pick does: the menu's settings in the upper grid, the Listele right focused.
+                Control<DevExpress.XtraEditors.ButtonEdit>(ekran, "txtmenuno").Text = "435";
+                ekran.GetType().GetField("_dtparams", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(ekran, ayarlar);
+                var ust = Control<GridControl>(ekran, "gcparametreler");
+                ust.DataSource = ayarlar;
+                ((GridView)ust.MainView).FocusedRowHandle = ayarlar.FindIndex(x => x.no == (int)ParametreNo.Listele);
+                System.Windows.Forms.Application.DoEvents();
+                // What EKLE does once user 2 is picked: a row with the default values.
+                var kullanicilar = Field<List<ZallaNix.Sistem.Kartlar.mdl_9_parametreler.ParametreDegerleri>>(ekran, "_dtkull");
+                kullanicilar.Add(new ZallaNix.Sistem.Kartlar.mdl_9_parametreler.ParametreDegerleri { id = 2, kod = "U2", adi = "Ayşe" });
+                var grid = Control<GridControl>(ekran, "gckullanicilar");
+                grid.DataSource = kullanicilar;
+                var view = (GridView)grid.MainView;
+                view.RefreshData();
+                System.Windows.Forms.Application.DoEvents();
+                Assert.Equal("U2", Convert.ToString(grid.Rows[0].Cells[grid.Columns.Cast<DataGridViewColumn>().Single(c => c.DataPropertyName == "kod").Index].Value));
+
+                view.SetRowCellValue(0, view.Columns["boolvalue"], true);
+                Field<ToolStripButton>(ekran, "btnkaydetkull").PerformClick();
+
+                Assert.True((bool)new JalmeRia.Params().ParametreOku(Oturum.o, 435, 2, 0, ParametreNo.Listele).sonuc);
+            }
+        }
+
+        // The Excel export of the report screens: the rows go to an xlsx file, whose first sheet is then renamed and
+        // frozen, and the file is saved again.
+        [Fact]
+        public void An_excel_export_writes_the_rows_and_saves_the_renamed_sheet()
+        {
+            var klasor = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "reel-excel-" + Guid.NewGuid().ToString("N"));
+            System.IO.Directory.CreateDirectory(klasor);
+            try
+            {
+                var ds = new System.Data.DataSet();
+                var tablo = ds.Tables.Add("Liste");
+                tablo.Columns.Add("Kod");
+                tablo.Rows.Add("C1");
+                var sonuc = new BririLix.Sistem.PrintOptions.ExportDocuments().ExportExcelXLSX(new ReelClassLibrary.Sistem.Spreadsheet.ExportSettings
+                    { menuno = 74, filename = "Liste", filepath = klasor, ds = ds, winform = ana, FreezeRow = 1, openfile = false });
+                Assert.True(sonuc.Basarili, sonuc.Sonuc);
+
+                var kitap = new DevExpress.Spreadsheet.Workbook();
+                kitap.LoadDocument(System.IO.Path.Combine(klasor, "Liste.XLSX"));
+                Assert.Equal("NORDVAL YAZILIM", kitap.Worksheets[0].Name);
+            }
+            finally { System.IO.Directory.Delete(klasor, true); }
+        }
+
+        // Menu 442, a module screen whose module answers IDataResult: its button lists the orders of the dates.
+        [Fact]
+        public void The_order_analysis_lists_an_order_of_the_dates_through_its_modules_data_result()
+        {
+            Sql("MikroDB_V16_DEMO", "insert into MarketPlaceSettings (IsActive, Title) values (1, 'Mağaza');" +
+                "insert into MarketPlaceOrders (IsActive, MarketPlaceSettingId, MarketPlaceType, OrderNumber, PackageNumber, OrderDate, CancelDate, CreatedBy) values (1, 1, 1, 'S-442', 'P1', getdate(), '1899-12-30', 1);" +
+                "insert into MarketPlaceOrderLines (IsActive, MarketPlaceOrderId, MerchantSku, Quantity) values (1, 1, 'STK1', 2)");
+            var ekran = Open(442);
+            Control<DevExpress.XtraEditors.DateEdit>(ekran, "dtilkTarih").EditValue = DateTime.Today.AddDays(-1);
+            Control<DevExpress.XtraEditors.DateEdit>(ekran, "dtSonTarih").EditValue = DateTime.Today;
+            using (MesajKapat()) Control<Button>(ekran, "btnGetAllMarketPlaceOrder").PerformClick();
+
+            var satir = Assert.Single(Newtonsoft.Json.Linq.JArray.FromObject(Control<GridControl>(ekran, "gridSonuc").DataSource));
+            Assert.Equal("S-442", (string)satir["OrderNumber"]);
+        }
+
+        // Menu 1506, a module screen whose save takes a record (Evrak) with a list of lines: the lines are the grid's rows.
+        [Fact]
+        public void The_minimum_living_allowance_saves_the_grids_rows_as_its_lines()
+        {
+            using (MesajKapat())
+            {
+                var ekran = Open(1506);
+                Control<Button>(ekran, "btnListele").PerformClick();
+                var satirlar = (System.Collections.IList)Control<GridControl>(ekran, "gridSonuc").DataSource;
+                satirlar.RemoveAt(satirlar.Count - 1);
+                Control<Button>(ekran, "btnKaydet").PerformClick();
+            }
+            using (var conn = new SqlConnection(server.ConnectionString))
+            {
+                conn.Open();
+                var cmd = conn.CreateCommand();
+                cmd.CommandText = "select count(*) from AgiUcretDetaylari";
+                Assert.Equal(12, Convert.ToInt32(cmd.ExecuteScalar()));
+            }
+        }
+
+        // Menu 1125 lays out the optical form's tests as it opens, before an exam is chosen: from the latest score
+        // type's lessons (1122) and the latest optical form's test lengths (1120).
+        [Fact]
+        public void The_exam_evaluation_opens_with_the_score_types_lessons_as_the_optical_forms_tests()
+        {
+            var puan = Guid.NewGuid(); var form = Guid.NewGuid();
+            var sql = "insert into REEL_PUAN_TURLERI (puan_guid, puan_adi, puan_minimum, puan_maximum) values ('" + puan + "', 'LGS', 0, 500);" +
+                "insert into REEL_OPTIKFORM_TANIMLARI (optik_form_guid, optik_form_adi) values ('" + form + "', 'LGS Formu');";
+            var dersler = new[] { ("Türkçe", 20, 4), ("Matematik", 20, 4), ("Din Kültürü", 10, 1), ("Fen Bilimleri", 20, 4), ("İnkılap Tarihi", 10, 1), ("İngilizce", 10, 1) };
+            for (int i = 0; i < dersler.Length; i++)
+            {
+                var ders = Guid.NewGuid();
+                sql += "insert into REEL_DERSLER (ders_guid, ders_adi) values ('" + ders + "', '" + dersler[i].Item1 + "');" +
+                    "insert into REEL_PUAN_TURLERI_DETAY (puandty_guid, puandty_puanguid, puandty_sirano, puandty_dersguid, puandty_katsayi) values (NEWID(), '" + puan + "', " + (i + 1) + ", '" + ders + "', " + dersler[i].Item3 + ");" +
+                    "insert into REEL_OPTIKFORM_DETAY (optikdty_guid, optikdty_optikformguid, optikdty_checked, optikdty_alanadi, optikdty_testno, optikdty_baslangic, optikdty_uzunluk) values (NEWID(), '" + form + "', 1, 'test" + (i + 1) + "', " + (i + 1) + ", 1, " + dersler[i].Item2 + ");";
+            }
+            Sql("REEL", sql);
+
+            var satirlar = Newtonsoft.Json.JsonConvert.DeserializeObject<System.Data.DataTable>(
+                new ZallaNix.Evvavo.OlcmeDegerlendirme.Operasyon.mdl_1125_sinavdegerlendirme(Oturum.o, Oturum.o.session).SoruKatsayiListesi(Guid.Empty).Sonuc);
+            Assert.Equal(new[] { "1 Türkçe 20 4", "2 Matematik 20 4", "3 Din Kültürü 10 1", "4 Fen Bilimleri 20 4", "5 İnkılap Tarihi 10 1", "6 İngilizce 10 1" },
+                satirlar.Rows.Cast<System.Data.DataRow>().Select(r => r["sirano"] + " " + r["dersadi"] + " " + r["sorusayisi"] + " " + r["sorukatsayi"]));
+            Assert.Equal(500m / 270 * 4, Math.Round(Convert.ToDecimal(satirlar.Rows[0]["sorupuani"]), 10), 8);
+            Open(1125);
+        }
+
         static IEnumerable<Control> Descendants(Control c) { foreach (Control k in c.Controls) { yield return k; foreach (var d in Descendants(k)) yield return d; } }
 
         public void Dispose()

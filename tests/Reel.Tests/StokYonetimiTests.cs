@@ -45,6 +45,29 @@ namespace Reel.Tests
                 .Select(r => r["Lokasyon"] + " " + r["PaletBarkodu"] + " " + Convert.ToInt32(r["Miktar"])));
         }
 
+        // Menus 95 and 429 list the stock cards and barcode definitions through the management views of the schema.
+        [Fact]
+        public void The_stock_and_barcode_management_lists_show_the_erps_cards()
+        {
+            using (var conn = new SqlConnection(server.ConnectionStringTo("ERP")))
+            {
+                conn.Open();
+                var cmd = conn.CreateCommand();
+                cmd.CommandText = "insert into STOKLAR (sto_Guid, sto_kod, sto_isim) values (NEWID(), 'S1', 'Vida');" +
+                    "insert into BARKOD_TANIMLARI (bar_Guid, bar_kodu, bar_stokkodu) values (NEWID(), '8690001', 'S1')";
+                cmd.ExecuteNonQuery();
+            }
+            var session = new SessionUser { localdencalis = true, userid = 1, erp = new ErpBilgileri { erpdbname = "ERP" } };
+            var o = new Oturum { connectionstring = server.ConnectionString, session = session };
+
+            var stoklar = new ZallaNix.StokYonetimi.Raporlar.mdl_95_stokkartlariyönetimi(o, session).Listele();
+            Assert.True(stoklar.Basarili, stoklar.Sonuc);
+            Assert.Equal("Vida", Assert.Single(JsonConvert.DeserializeObject<DataTable>(stoklar.Sonuc).Rows.Cast<DataRow>())["sto_isim"]);
+            var barkodlar = new ZallaNix.StokYonetimi.Raporlar.mdl_429_barkodkartlariyönetimi(o, session).Listele();
+            Assert.True(barkodlar.Basarili, barkodlar.Sonuc);
+            Assert.Equal("S1", Assert.Single(JsonConvert.DeserializeObject<DataTable>(barkodlar.Sonuc).Rows.Cast<DataRow>())["bar_stokkodu"]);
+        }
+
         public void Dispose()
         {
             server.Dispose();
