@@ -5,5 +5,7 @@ namespace Reel.Entities.Enums
     /// </summary>
     public enum DespatchAdviceTypes
     {
+        /// <summary>A dispatch, the type the dispatch notes' header (reelsp_GetSTHDocumentInfo) gives.</summary>
+        SEVK
     }
 }

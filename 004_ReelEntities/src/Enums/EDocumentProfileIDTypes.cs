@@ -11,6 +11,8 @@ namespace Reel.Entities.Enums
         IHRACAT,
         KAMU,
         EKAMU,
-        COMMERCIALKAMU
+        COMMERCIALKAMU,
+        /// <summary>The e-despatch's basic profile, which the dispatch notes' header (reelsp_GetSTHDocumentInfo) gives.</summary>
+        TEMELIRSALIYE
     }
 }
