@@ -4,6 +4,7 @@ using System.Configuration;
 using System.Data.SqlClient;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Threading.Tasks;
 using BririLix;
 using Newtonsoft.Json;
@@ -48,18 +49,18 @@ namespace Reel.Tests
         {
             Oturum.o = new Oturum { session = new SessionUser { userid = 7 } };
 
-            var saved = await ApiHelper.PostAsync("/" + ApiRoutes.Services.Add, new ServiceAddViewModel { Service = new Service { Code = "H1", Name = "Nakliye", CreatedBy = 7 } });
+            var saved = await ApiHelper.PostAsync(ApiRoutes.Services.Add, new ServiceAddViewModel { Service = new Service { Code = "H1", Name = "Nakliye", CreatedBy = 7 } });
             Assert.True(saved.Success, saved.Message);
             int id = JsonConvert.DeserializeObject<DataResult<Service>>(saved.Message).Data.Id;
 
-            var read = await ApiHelper.GetByIdAsync("/" + ApiRoutes.Services.GetById, id);
+            var read = await ApiHelper.GetByIdAsync(ApiRoutes.Services.GetById, id);
             Assert.True(read.Success, read.Message);
             var service = JsonConvert.DeserializeObject<DataResult<Service>>(read.Message);
             Assert.True(service.Success);
             Assert.Equal(new object[] { id, "H1", "Nakliye", 7, true }, new object[] { service.Data.Id, service.Data.Code, service.Data.Name, service.Data.CreatedBy, service.Data.IsActive });
 
             // An id that no row has: the manager's failure comes back as the API's error.
-            var missing = await ApiHelper.GetByIdAsync("/" + ApiRoutes.Services.GetById, id + 1);
+            var missing = await ApiHelper.GetByIdAsync(ApiRoutes.Services.GetById, id + 1);
             Assert.False(missing.Success);
         }
 
@@ -68,15 +69,15 @@ namespace Reel.Tests
         {
             Oturum.o = new Oturum { session = new SessionUser { userid = 7 } };
             // The list shows a vehicle with its type (Type 1) and body type (Type 2).
-            Assert.True((await ApiHelper.PostAsync("/" + ApiRoutes.VehicleTypes.Add, new VehicleType { Type = 1, Name = "KAMYONET", CreatedBy = 7 })).Success);
-            Assert.True((await ApiHelper.PostAsync("/" + ApiRoutes.VehicleTypes.Add, new VehicleType { Type = 2, Name = "KAPALI-TENTELİ", CreatedBy = 7 })).Success);
+            Assert.True((await ApiHelper.PostAsync(ApiRoutes.VehicleTypes.Add, new VehicleType { Type = 1, Name = "KAMYONET", CreatedBy = 7 })).Success);
+            Assert.True((await ApiHelper.PostAsync(ApiRoutes.VehicleTypes.Add, new VehicleType { Type = 2, Name = "KAPALI-TENTELİ", CreatedBy = 7 })).Success);
 
             var model = new VehicleCurrentAccountDto();
             model.Vehicle = new Vehicle { CreatedBy = 7, PlateNumber = "34RZ263", VehicleTypeId = 1, VehicleCaseTypeId = 2, PlateRegistration = DateTime.Today };
-            var saved = await ApiHelper.PostAsync("/" + ApiRoutes.Vehicles.VehicleDetailAdd, model);
+            var saved = await ApiHelper.PostAsync(ApiRoutes.Vehicles.VehicleDetailAdd, model);
             Assert.True(saved.Success, saved.Message);
 
-            var list = await ApiHelper.GetAsync("/" + ApiRoutes.Vehicles.Get);
+            var list = await ApiHelper.GetAsync(ApiRoutes.Vehicles.Get);
             Assert.True(list.Success, list.Message);
             var vehicle = Assert.Single(JsonConvert.DeserializeObject<DataResult<List<VehicleViewModel>>>(list.Message).Data);
             Assert.Equal(new object[] { "34RZ263", "KAMYONET", "KAPALI-TENTELİ", true }, new object[] { vehicle.PlateNumber, vehicle.AracTipi, vehicle.KasaTipi, vehicle.IsActive });
@@ -97,7 +98,7 @@ namespace Reel.Tests
                 cmd.ExecuteNonQuery();
             }
 
-            var list = await ApiHelper.GetAsync("/" + ApiRoutes.ExpenseAccounts.GetAll);
+            var list = await ApiHelper.GetAsync(ApiRoutes.ExpenseAccounts.GetAll);
 
             Assert.True(list.Success, list.Message);
             var account = Assert.Single(JsonConvert.DeserializeObject<DataResult<List<Reel.Entities.Dtos.ExpenseAccounts.ExpenseAccountListDto>>>(list.Message).Data);
@@ -117,10 +118,10 @@ namespace Reel.Tests
             }
             var request = new Reel.Entities.Dtos.TechnicalServiceWorkOrders.TechnicalServiceWorkOrderDeleteRequest { TechnicalServiceWorkOrderDetailId = 1 };
 
-            var deleted = await ApiHelper.PostAsync("/" + ApiRoutes.TechnicalServiceWorkOrders.DeleteDetail, request);
+            var deleted = await ApiHelper.PostAsync(ApiRoutes.TechnicalServiceWorkOrders.DeleteDetail, request);
             Assert.True(deleted.Success, deleted.Message);
             // The line is gone, so deleting it again finds nothing.
-            Assert.False((await ApiHelper.PostAsync("/" + ApiRoutes.TechnicalServiceWorkOrders.DeleteDetail, request)).Success);
+            Assert.False((await ApiHelper.PostAsync(ApiRoutes.TechnicalServiceWorkOrders.DeleteDetail, request)).Success);
         }
 
         // The trip list (menu 241) through the route its screen posts to: with no filter chosen (0s and an empty
@@ -145,7 +146,7 @@ namespace Reel.Tests
             }
             var parameter = new Reel.Entities.Dtos.TMSDespatches.TMSDespatchListParameterDto { StartDate = new DateTime(2026, 12, 1), EndDate = new DateTime(2026, 12, 31), UserId = 7, WorkingTypesId = new List<int>(), DocumentPrint = "" };
 
-            var list = await ApiHelper.PostAsync("/" + ApiRoutes.TMSDespatches.GetAll, parameter);
+            var list = await ApiHelper.PostAsync(ApiRoutes.TMSDespatches.GetAll, parameter);
             Assert.True(list.Success, list.Message);
             var trip = Assert.Single(JsonConvert.DeserializeObject<DataResult<List<Reel.Entities.Dtos.TMSDespatches.TMSDespatchListDto>>>(list.Message).Data);
             var order = Assert.Single(trip.TMSOrders);
@@ -153,8 +154,50 @@ namespace Reel.Tests
                 new object[] { trip.DocumentNo, trip.SupplierCurrentAccountFullTitle, trip.FullName, trip.PlateNumber, order.OrderDocumentNo, order.CustomerFullTitle });
 
             parameter.DocumentPrint = "1";
-            var printed = await ApiHelper.PostAsync("/" + ApiRoutes.TMSDespatches.GetAll, parameter);
+            var printed = await ApiHelper.PostAsync(ApiRoutes.TMSDespatches.GetAll, parameter);
             Assert.Empty(JsonConvert.DeserializeObject<DataResult<List<Reel.Entities.Dtos.TMSDespatches.TMSDespatchListDto>>>(printed.Message).Data);
+        }
+
+        // The vehicle list's working type periods (324) for one vehicle: a period added in its record dialog, which takes the
+        // vehicle the list was opened for, is listed for that vehicle and not for another.
+        [Fact]
+        public void A_vehicles_working_type_period_added_in_its_dialog_is_listed_for_the_vehicle()
+        {
+            Oturum.o = new Oturum { session = new SessionUser { userid = 7 } };
+            using (var conn = new SqlConnection(sql.ConnectionString))
+            {
+                conn.Open();
+                var cmd = conn.CreateCommand();
+                cmd.CommandText = "insert into VehicleWorkingTypes (IsActive, Name) values (1, 'Dedike');" +
+                    "insert into Vehicles (IsActive, PlateNumber) values (1, '34AB1'), (1, '06CD2')";
+                cmd.ExecuteNonQuery();
+            }
+            using (var dialog = new BririLix.API.TMS.Kartlar.frm324Add(0, 1))
+            {
+                // A failure shows a message box, which is closed.
+                var kapat = new System.Windows.Forms.Timer { Interval = 100 };
+                kapat.Tick += (s, e) => { foreach (var f in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList()) f.Close(); };
+                kapat.Start();
+                dialog.Show();
+                System.Windows.Forms.Application.DoEvents();
+                ((DevExpress.XtraEditors.CalcEdit)dialog.Controls.Find("VehicleWorkingTypeId", true)[0]).EditValue = 1;
+                ((DevExpress.XtraEditors.DateEdit)dialog.Controls.Find("StartDate", true)[0]).EditValue = DateTime.Today;
+                foreach (var button in dialog.Controls.OfType<DevExpress.XtraEditors.SimpleButton>()) button.PerformClick();
+                var bitis = DateTime.Now.AddSeconds(30);
+                while (dialog.DialogResult != System.Windows.Forms.DialogResult.OK && DateTime.Now < bitis) { System.Windows.Forms.Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+                Assert.Equal(System.Windows.Forms.DialogResult.OK, dialog.DialogResult);
+            }
+
+            // The list's await comes back on this thread's window messages, which are pumped while it waits.
+            Func<int, List<Reel.Entities.Dtos.VehicleWorkingTypeIntervals.VehicleWorkingTypeIntervalListDto>> listele = vehicleId =>
+            {
+                var liste = new BririLix.API.TMS.Kartlar.frm324List(vehicleId).GetAll();
+                while (!liste.IsCompleted) { System.Windows.Forms.Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+                return liste.Result;
+            };
+            var donem = Assert.Single(listele(1));
+            Assert.Equal(new object[] { "Dedike", DateTime.Today }, new object[] { donem.VehicleWorkingTypeName, donem.StartDate });
+            Assert.Empty(listele(2));
         }
 
         public void Dispose()

@@ -32,12 +32,12 @@ namespace Reel.Tests
                     return new[] { login.Request.Url.AbsolutePath, form, request.Request.Url.AbsolutePath, auth };
                 });
 
-                var result = await ApiHelper.PostAsync("/orders", new { id = 1 });
+                var result = await ApiHelper.PostAsync("orders", new { id = 1 });
                 var seen = await server;
 
                 Assert.True(result.Success);
                 Assert.Equal("kaydedildi", result.Message);
-                Assert.Equal("/token", seen[0]);
+                Assert.EndsWith("/token", seen[0]);
                 Assert.Contains("username=u1", seen[1]);
                 Assert.Contains("password=s3cret", seen[1]);
                 Assert.Equal("/orders", seen[2]);
@@ -61,7 +61,7 @@ namespace Reel.Tests
                     Reply(login, 400, "{\"error\":\"invalid_grant\"}");
                 });
 
-                var result = await ApiHelper.PostAsync("/orders", new { id = 1 });
+                var result = await ApiHelper.PostAsync("orders", new { id = 1 });
                 await server;
 
                 Assert.False(result.Success);
@@ -86,7 +86,7 @@ namespace Reel.Tests
         private static HttpListener Listen()
         {
             var listener = new HttpListener();
-            listener.Prefixes.Add(ConfigurationManager.AppSettings["ApiURL"] + "/");
+            listener.Prefixes.Add(ConfigurationManager.AppSettings["ApiURL"]);
             listener.Start();
             return listener;
         }
