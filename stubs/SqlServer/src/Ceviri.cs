@@ -169,6 +169,7 @@ namespace SqlServerStandIn
             kod = UpdateJoinAyni.Replace(kod, "${bas}${u} WHERE (${on}) AND (${w})");
             kod = TopDonustur(kod);
             kod = SiralamaAdlari(kod);
+            kod = KatilmaAdlari(kod);
             kod = CastDonustur(kod, korunan);
             return Ac(kod, korunan);
         }
@@ -222,6 +223,31 @@ namespace SqlServerStandIn
                 return a.Success && adlar.TryGetValue(a.Groups[2].Value, out var tam) ? a.Groups[1].Value + tam + a.Groups[3].Value : o;
             });
             return kod.Substring(0, bas) + string.Join(",", ogeler) + kod.Substring(son);
+        }
+
+        static readonly Regex Katilma = new Regex(@"\b(?<k>FROM|JOIN)\s+(?<t>[A-Za-z_][\w.]*)\s+(AS\s+)?(?!(ON|WHERE|LEFT|RIGHT|INNER|FULL|CROSS|OUTER|JOIN|GROUP|ORDER)\b)(?<a>[A-Za-z_]\w*)", IC);
+        static readonly Regex KatilmaSonu = new Regex(@"\b(LEFT|RIGHT|INNER|FULL|CROSS|JOIN|WHERE|GROUP|ORDER|UNION)\b", IC);
+
+        /// <summary>
+        /// A table joined twice (t a ... JOIN t b): a bare column in the first join's ON clause is that join's, since T-SQL sees only
+        /// the tables joined so far there; SQLite sees every table of the FROM and finds it ambiguous, so it is named a.column.
+        /// </summary>
+        static string KatilmaAdlari(string kod)
+        {
+            foreach (var tablo in Katilma.Matches(kod).Cast<Match>().GroupBy(m => m.Groups["t"].Value, StringComparer.OrdinalIgnoreCase).Where(g => g.Count() > 1).ToList())
+            {
+                var ilk = tablo.First();
+                var on = Regex.Match(kod.Substring(ilk.Index + ilk.Length), @"^\s+ON\b", IC);
+                if (ilk.Groups["k"].Value.Equals("FROM", StringComparison.OrdinalIgnoreCase) || !on.Success) continue;
+                var digerleri = tablo.Skip(1).Select(m => m.Groups["a"].Value).ToList();
+                int bas = ilk.Index + ilk.Length + on.Length;
+                var sonu = KatilmaSonu.Match(kod, bas);
+                int son = sonu.Success ? sonu.Index : kod.Length;
+                var kosul = Regex.Replace(kod.Substring(bas, son - bas), @"(?<![\w.@""\u0001])([A-Za-z_]\w*)(?!\s*[.(\w])", c =>
+                    digerleri.Any(a => Regex.IsMatch(kod, @"\b" + a + @"\s*\.\s*" + c.Value + @"\b", IC)) ? ilk.Groups["a"].Value + "." + c.Value : c.Value);
+                kod = kod.Substring(0, bas) + kosul + kod.Substring(son);
+            }
+            return kod;
         }
 
         static int Derinlik(string kod, int konum) { int d = 0; for (int i = 0; i < konum; i++) { if (kod[i] == '(') d++; else if (kod[i] == ')') d--; } return d; }
