@@ -130,20 +130,7 @@ namespace Reel.Tests
         public async Task A_trip_is_listed_with_its_supplier_driver_and_order_when_no_filter_is_chosen()
         {
             Oturum.o = new Oturum { session = new SessionUser { userid = 7 } };
-            using (var conn = new SqlConnection(sql.ConnectionString))
-            {
-                conn.Open();
-                var cmd = conn.CreateCommand();
-                cmd.CommandText = "insert into CurrentAccounts (CreatedBy, CreatedDate, IsActive, Title, Title2) values (1, '2026-12-01', 1, 'Nakliyeci', 'AS'), (1, '2026-12-01', 1, 'Musteri', 'Ltd');" +
-                    "insert into Persons (IsActive, FirstName, LastName) values (1, 'Ali', 'Veli'); insert into Drivers (IsActive, PersonId) values (1, 1);" +
-                    "insert into Vehicles (IsActive, PlateNumber, CurrentAccountId) values (1, '34AB1', 1);" +
-                    "insert into TMSOrders (CreatedBy, CreatedDate, IsActive, CurrentAccountId, DocumentNo, OrderDate) values (1, '2026-12-10', 1, 2, 'SIP1', '2026-12-10');" +
-                    "insert into TMSOrderLines (IsActive, TMSOrderId) values (1, 1); insert into TMSVehicleRequests (IsActive) values (1);" +
-                    "insert into TMSVehicleRequestDetails (IsActive, TMSVehicleRequestId, TMSOrderId) values (1, 1, 1);" +
-                    "insert into TMSDespatches (CreatedBy, CreatedDate, IsActive, TMSVehicleRequestId, CurrentAccountId, VehicleId, VehicleWorkingTypeId, DriverId, DespatchDate, DocumentNo, DespatchStatu) " +
-                    "values (1, '2026-12-10', 1, 1, 1, 1, 1, 1, '2026-12-10', 'SF1', 1)";
-                cmd.ExecuteNonQuery();
-            }
+            Sefer();
             var parameter = new Reel.Entities.Dtos.TMSDespatches.TMSDespatchListParameterDto { StartDate = new DateTime(2026, 12, 1), EndDate = new DateTime(2026, 12, 31), UserId = 7, WorkingTypesId = new List<int>(), DocumentPrint = "" };
 
             var list = await ApiHelper.PostAsync(ApiRoutes.TMSDespatches.GetAll, parameter);
@@ -198,6 +185,68 @@ namespace Reel.Tests
             var donem = Assert.Single(listele(1));
             Assert.Equal(new object[] { "Dedike", DateTime.Today }, new object[] { donem.VehicleWorkingTypeName, donem.StartDate });
             Assert.Empty(listele(2));
+        }
+
+        // The trip list opens a trip's detail (frm_241_SeferDetay) for its row: the detail shows the trip's document and
+        // order line, and its "Irsaliye Ekle" adds a loading document for the trip, which the loading document list (337) lists.
+        [Fact]
+        public void A_trips_detail_shows_its_order_line_and_adds_a_loading_document_for_the_trip()
+        {
+            Oturum.o = new Oturum { connectionstring = sql.ConnectionString, session = new SessionUser { localdencalis = true, userid = 7, masterdb = "REEL", erp = new ErpBilgileri { erpdbname = "REEL" } } };
+            Sefer();
+            // The loading document's dialog opens modal: its description is typed and saved.
+            var kaydet = new System.Windows.Forms.Timer { Interval = 100 };
+            kaydet.Tick += (s, e) =>
+            {
+                foreach (var f in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList()) f.Close();
+                var dialog = System.Windows.Forms.Application.OpenForms.OfType<BririLix.TMS.Operasyon.frm337Add>().FirstOrDefault();
+                if (dialog == null || !dialog.Visible || !dialog.Enabled) return;
+                dialog.Controls.Find("Description", true)[0].Text = "Yükleme evrakı";
+                dialog.Controls.OfType<DevExpress.XtraEditors.SimpleButton>().Single().PerformClick();
+            };
+            kaydet.Start();
+            using (var detay = new BririLix.TMS.Operasyon.frm_241_SeferDetay(1))
+            {
+                detay.Show();
+                var satirlar = (DevExpress.XtraGrid.GridControl)detay.Controls.Find("gridControlTMSOrderLines", true)[0];
+                Bekle(() => satirlar.Rows.Count > 0);
+                Assert.Equal("SF1", detay.Controls.Find("txtDocumentNo", true)[0].Text);
+                Assert.Single(((System.Collections.IEnumerable)satirlar.DataSource).Cast<Reel.Entities.Dtos.TMSDespatches.TMSDespatchOrderLineListDto>());
+                var ekle = (DevExpress.XtraBars.BarButtonItem)typeof(BririLix.TMS.Operasyon.frm_241_SeferDetay).GetField("btnIrsaliyeEkle", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(detay);
+                ekle.PerformClick(null);
+            }
+            kaydet.Stop();
+
+            var liste = new BririLix.TMS.Operasyon.frm337Liste().GetAll();
+            Bekle(() => liste.IsCompleted);
+            var evrak = Assert.Single(liste.Result);
+            Assert.Equal(new object[] { 1, "SF1", "34AB1" }, new object[] { evrak.TMSDespatchId, evrak.TMSDespatchDocumentNo, evrak.VehiclePlateNumber });
+        }
+
+        /// <summary>Pumps the window messages until the condition holds, for at most 30 seconds.</summary>
+        static void Bekle(Func<bool> kosul)
+        {
+            var bitis = DateTime.Now.AddSeconds(30);
+            while (!kosul() && DateTime.Now < bitis) { System.Windows.Forms.Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+        }
+
+        /// <summary>A trip (SF1) of a supplier's vehicle and driver that carries one customer's order (SIP1).</summary>
+        void Sefer()
+        {
+            using (var conn = new SqlConnection(sql.ConnectionString))
+            {
+                conn.Open();
+                var cmd = conn.CreateCommand();
+                cmd.CommandText = "insert into CurrentAccounts (CreatedBy, CreatedDate, IsActive, Title, Title2) values (1, '2026-12-01', 1, 'Nakliyeci', 'AS'), (1, '2026-12-01', 1, 'Musteri', 'Ltd');" +
+                    "insert into Persons (IsActive, FirstName, LastName) values (1, 'Ali', 'Veli'); insert into Drivers (IsActive, PersonId) values (1, 1);" +
+                    "insert into Vehicles (IsActive, PlateNumber, CurrentAccountId) values (1, '34AB1', 1);" +
+                    "insert into TMSOrders (CreatedBy, CreatedDate, IsActive, CurrentAccountId, DocumentNo, OrderDate) values (1, '2026-12-10', 1, 2, 'SIP1', '2026-12-10');" +
+                    "insert into TMSOrderLines (IsActive, TMSOrderId) values (1, 1); insert into TMSVehicleRequests (IsActive) values (1);" +
+                    "insert into TMSVehicleRequestDetails (IsActive, TMSVehicleRequestId, TMSOrderId) values (1, 1, 1);" +
+                    "insert into TMSDespatches (CreatedBy, CreatedDate, IsActive, TMSVehicleRequestId, CurrentAccountId, VehicleId, VehicleWorkingTypeId, DriverId, DespatchDate, DocumentNo, DespatchStatu) " +
+                    "values (1, '2026-12-10', 1, 1, 1, 1, 1, 1, '2026-12-10', 'SF1', 1)";
+                cmd.ExecuteNonQuery();
+            }
         }
 
         public void Dispose()
