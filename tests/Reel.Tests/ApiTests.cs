@@ -150,41 +150,43 @@ namespace Reel.Tests
         [Fact]
         public void A_vehicles_working_type_period_added_in_its_dialog_is_listed_for_the_vehicle()
         {
-            Oturum.o = new Oturum { session = new SessionUser { userid = 7 } };
-            using (var conn = new SqlConnection(sql.ConnectionString))
+            EkranIpligi.Calistir(() =>
             {
-                conn.Open();
-                var cmd = conn.CreateCommand();
-                cmd.CommandText = "insert into VehicleWorkingTypes (IsActive, Name) values (1, 'Dedike');" +
-                    "insert into Vehicles (IsActive, PlateNumber) values (1, '34AB1'), (1, '06CD2')";
-                cmd.ExecuteNonQuery();
-            }
-            using (var dialog = new BririLix.API.TMS.Kartlar.frm324Add(0, 1))
-            {
-                // A failure shows a message box, which is closed.
-                var kapat = new System.Windows.Forms.Timer { Interval = 100 };
-                kapat.Tick += (s, e) => { foreach (var f in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList()) f.Close(); };
-                kapat.Start();
-                dialog.Show();
-                System.Windows.Forms.Application.DoEvents();
-                ((DevExpress.XtraEditors.CalcEdit)dialog.Controls.Find("VehicleWorkingTypeId", true)[0]).EditValue = 1;
-                ((DevExpress.XtraEditors.DateEdit)dialog.Controls.Find("StartDate", true)[0]).EditValue = DateTime.Today;
-                foreach (var button in dialog.Controls.OfType<DevExpress.XtraEditors.SimpleButton>()) button.PerformClick();
-                var bitis = DateTime.Now.AddSeconds(30);
-                while (dialog.DialogResult != System.Windows.Forms.DialogResult.OK && DateTime.Now < bitis) { System.Windows.Forms.Application.DoEvents(); System.Threading.Thread.Sleep(20); }
-                Assert.Equal(System.Windows.Forms.DialogResult.OK, dialog.DialogResult);
-            }
+                Oturum.o = new Oturum { session = new SessionUser { userid = 7 } };
+                using (var conn = new SqlConnection(sql.ConnectionString))
+                {
+                    conn.Open();
+                    var cmd = conn.CreateCommand();
+                    cmd.CommandText = "insert into VehicleWorkingTypes (IsActive, Name) values (1, 'Dedike');" +
+                        "insert into Vehicles (IsActive, PlateNumber) values (1, '34AB1'), (1, '06CD2')";
+                    cmd.ExecuteNonQuery();
+                }
+                using (var dialog = new BririLix.API.TMS.Kartlar.frm324Add(0, 1))
+                {
+                    // A failure shows a message box, which is closed.
+                    var kapat = new System.Windows.Forms.Timer { Interval = 100 };
+                    kapat.Tick += (s, e) => KutulariKapat();
+                    kapat.Start();
+                    dialog.Show();
+                    System.Windows.Forms.Application.DoEvents();
+                    ((DevExpress.XtraEditors.CalcEdit)dialog.Controls.Find("VehicleWorkingTypeId", true)[0]).EditValue = 1;
+                    ((DevExpress.XtraEditors.DateEdit)dialog.Controls.Find("StartDate", true)[0]).EditValue = DateTime.Today;
+                    foreach (var button in dialog.Controls.OfType<DevExpress.XtraEditors.SimpleButton>()) button.PerformClick();
+                    Bekle(() => dialog.DialogResult == System.Windows.Forms.DialogResult.OK);
+                    Assert.Equal(System.Windows.Forms.DialogResult.OK, dialog.DialogResult);
+                }
 
-            // The list's await comes back on this thread's window messages, which are pumped while it waits.
-            Func<int, List<Reel.Entities.Dtos.VehicleWorkingTypeIntervals.VehicleWorkingTypeIntervalListDto>> listele = vehicleId =>
-            {
-                var liste = new BririLix.API.TMS.Kartlar.frm324List(vehicleId).GetAll();
-                while (!liste.IsCompleted) { System.Windows.Forms.Application.DoEvents(); System.Threading.Thread.Sleep(20); }
-                return liste.Result;
-            };
-            var donem = Assert.Single(listele(1));
-            Assert.Equal(new object[] { "Dedike", DateTime.Today }, new object[] { donem.VehicleWorkingTypeName, donem.StartDate });
-            Assert.Empty(listele(2));
+                // The list's await comes back on this thread's window messages, which are pumped while it waits.
+                Func<int, List<Reel.Entities.Dtos.VehicleWorkingTypeIntervals.VehicleWorkingTypeIntervalListDto>> listele = vehicleId =>
+                {
+                    var liste = new BririLix.API.TMS.Kartlar.frm324List(vehicleId).GetAll();
+                    Bekle(() => liste.IsCompleted);
+                    return liste.Result;
+                };
+                var donem = Assert.Single(listele(1));
+                Assert.Equal(new object[] { "Dedike", DateTime.Today }, new object[] { donem.VehicleWorkingTypeName, donem.StartDate });
+                Assert.Empty(listele(2));
+            });
         }
 
         // The trip list opens a trip's detail (frm_241_SeferDetay) for its row: the detail shows the trip's document and
@@ -192,35 +194,44 @@ namespace Reel.Tests
         [Fact]
         public void A_trips_detail_shows_its_order_line_and_adds_a_loading_document_for_the_trip()
         {
-            Oturum.o = new Oturum { connectionstring = sql.ConnectionString, session = new SessionUser { localdencalis = true, userid = 7, masterdb = "REEL", erp = new ErpBilgileri { erpdbname = "REEL" } } };
-            Sefer();
-            // The loading document's dialog opens modal: its description is typed and saved.
-            var kaydet = new System.Windows.Forms.Timer { Interval = 100 };
-            kaydet.Tick += (s, e) =>
+            EkranIpligi.Calistir(() =>
             {
-                foreach (var f in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList()) f.Close();
-                var dialog = System.Windows.Forms.Application.OpenForms.OfType<BririLix.TMS.Operasyon.frm337Add>().FirstOrDefault();
-                if (dialog == null || !dialog.Visible || !dialog.Enabled) return;
-                dialog.Controls.Find("Description", true)[0].Text = "Yükleme evrakı";
-                dialog.Controls.OfType<DevExpress.XtraEditors.SimpleButton>().Single().PerformClick();
-            };
-            kaydet.Start();
-            using (var detay = new BririLix.TMS.Operasyon.frm_241_SeferDetay(1))
-            {
-                detay.Show();
-                var satirlar = (DevExpress.XtraGrid.GridControl)detay.Controls.Find("gridControlTMSOrderLines", true)[0];
-                Bekle(() => satirlar.Rows.Count > 0);
-                Assert.Equal("SF1", detay.Controls.Find("txtDocumentNo", true)[0].Text);
-                Assert.Single(((System.Collections.IEnumerable)satirlar.DataSource).Cast<Reel.Entities.Dtos.TMSDespatches.TMSDespatchOrderLineListDto>());
-                var ekle = (DevExpress.XtraBars.BarButtonItem)typeof(BririLix.TMS.Operasyon.frm_241_SeferDetay).GetField("btnIrsaliyeEkle", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(detay);
-                ekle.PerformClick(null);
-            }
-            kaydet.Stop();
+                Oturum.o = new Oturum { connectionstring = sql.ConnectionString, session = new SessionUser { localdencalis = true, userid = 7, masterdb = "REEL", erp = new ErpBilgileri { erpdbname = "REEL" } } };
+                Sefer();
+                // The loading document's dialog opens modal: its description is typed and saved.
+                var kaydet = new System.Windows.Forms.Timer { Interval = 100 };
+                kaydet.Tick += (s, e) =>
+                {
+                    KutulariKapat();
+                    var dialog = System.Windows.Forms.Application.OpenForms.OfType<BririLix.TMS.Operasyon.frm337Add>().FirstOrDefault();
+                    if (dialog == null || !dialog.Visible || !dialog.Enabled) return;
+                    dialog.Controls.Find("Description", true)[0].Text = "Yükleme evrakı";
+                    dialog.Controls.OfType<DevExpress.XtraEditors.SimpleButton>().Single().PerformClick();
+                };
+                kaydet.Start();
+                using (var detay = new BririLix.TMS.Operasyon.frm_241_SeferDetay(1))
+                {
+                    detay.Show();
+                    var satirlar = (DevExpress.XtraGrid.GridControl)detay.Controls.Find("gridControlTMSOrderLines", true)[0];
+                    Bekle(() => satirlar.Rows.Count > 0);
+                    Assert.Equal("SF1", detay.Controls.Find("txtDocumentNo", true)[0].Text);
+                    Assert.Single(((System.Collections.IEnumerable)satirlar.DataSource).Cast<Reel.Entities.Dtos.TMSDespatches.TMSDespatchOrderLineListDto>());
+                    var ekle = (DevExpress.XtraBars.BarButtonItem)typeof(BririLix.TMS.Operasyon.frm_241_SeferDetay).GetField("btnIrsaliyeEkle", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(detay);
+                    ekle.PerformClick(null);
+                }
+                kaydet.Stop();
 
-            var liste = new BririLix.TMS.Operasyon.frm337Liste().GetAll();
-            Bekle(() => liste.IsCompleted);
-            var evrak = Assert.Single(liste.Result);
-            Assert.Equal(new object[] { 1, "SF1", "34AB1" }, new object[] { evrak.TMSDespatchId, evrak.TMSDespatchDocumentNo, evrak.VehiclePlateNumber });
+                var liste = new BririLix.TMS.Operasyon.frm337Liste().GetAll();
+                Bekle(() => liste.IsCompleted);
+                var evrak = Assert.Single(liste.Result);
+                Assert.Equal(new object[] { 1, "SF1", "34AB1" }, new object[] { evrak.TMSDespatchId, evrak.TMSDespatchDocumentNo, evrak.VehiclePlateNumber });
+            });
+        }
+
+        /// <summary>Closes the message boxes that a failure shows.</summary>
+        static void KutulariKapat()
+        {
+            foreach (var f in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList()) f.Close();
         }
 
         /// <summary>Pumps the window messages until the condition holds, for at most 30 seconds.</summary>
