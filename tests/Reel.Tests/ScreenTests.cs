@@ -29,23 +29,23 @@ namespace Reel.Tests
 
         public ScreenTests()
         {
-            using (var conn = new SqlConnection(server.ConnectionString))
-            {
-                conn.Open();
-                var cmd = conn.CreateCommand();
-                cmd.CommandText = "insert into REEL_VERITABANLARI (db_guid, db_kod, db_isim, db_master, db_erpversiyon, db_erpmasterdbname, db_erpdbname) values (@g, 'DEMO', 'Demo', 'REEL', 4, 'MikroDB_V16', 'MikroDB_V16_DEMO');" +
-                    "insert into REEL_KULLANICILAR (user_kod, user_adi, user_sifre, user_pasif) values ('ADMIN', 'Yönetici', '1', 0)";
-                cmd.Parameters.AddWithValue("@g", Guid.NewGuid());
-                cmd.ExecuteNonQuery();
-            }
-            var ayarlar = new NameValueCollection { { "sunucu", "127.0.0.1," + server.Port }, { "masterdb", "REEL" },
+            Oturum.o = Giris("REEL");
+            System.Windows.Forms.Application.ThreadException += Fault;
+            ana.Show();
+        }
+
+        // Logs in to company DEMO as ADMIN, as the login window does, over the given master database (REELIST: the school install).
+        Oturum Giris(string master)
+        {
+            Sql(master, "insert into REEL_VERITABANLARI (db_guid, db_kod, db_isim, db_master, db_erpversiyon, db_erpmasterdbname, db_erpdbname, db_subekodu, db_akademikyil) " +
+                "values (NEWID(), 'DEMO', 'Demo', '" + master + "', 4, 'MikroDB_V16', 'MikroDB_V16_DEMO', 'S1', '2026');" +
+                "insert into REEL_KULLANICILAR (user_kod, user_adi, user_sifre, user_pasif) values ('ADMIN', 'Yönetici', '1', 0)");
+            var ayarlar = new NameValueCollection { { "sunucu", "127.0.0.1," + server.Port }, { "masterdb", master },
                 { "sqlkullanici", "sa" }, { "sqlsifre", "x" }, { "localdencalis", "true" } };
             DefaultReturn giris = frmlogin.GirisYap(frmlogin.AyarlardanOturum(ayarlar, ApplicationPlatform.PririLiaMasaustu),
                 new ZallaNix.Sistem.mdllogin.BaseClass { dbkod = "DEMO", username = "ADMIN", password = "1" }, out Oturum oturum);
             Assert.True(giris.Basarili, giris.Sonuc);
-            Oturum.o = oturum;
-            System.Windows.Forms.Application.ThreadException += Fault;
-            ana.Show();
+            return oturum;
         }
 
         void Fault(object sender, ThreadExceptionEventArgs e) { faults.Add(e.Exception); }
@@ -191,11 +191,18 @@ namespace Reel.Tests
             }
         }
 
-        // Closes the message boxes a screen shows while the test runs.
-        static System.Windows.Forms.Timer MesajKapat()
+        // Closes the message boxes a screen shows while the test runs, adding their texts to mesajlar where given.
+        static System.Windows.Forms.Timer MesajKapat(List<string> mesajlar = null)
         {
             var kapat = new System.Windows.Forms.Timer { Interval = 100 };
-            kapat.Tick += (s, e) => { foreach (var f in System.Windows.Forms.Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList()) f.Close(); };
+            kapat.Tick += (s, e) =>
+            {
+                foreach (var f in System.Windows.Forms.Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
+                {
+                    mesajlar?.Add((string)f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(f));
+                    f.Close();
+                }
+            };
             kapat.Start();
             return kapat;
         }
@@ -306,30 +313,100 @@ namespace Reel.Tests
             }
         }
 
-        // Menu 1125 lays out the optical form's tests as it opens, before an exam is chosen: from the latest score
-        // type's lessons (1122) and the latest optical form's test lengths (1120).
+        // Menu 1125 on the school install: the optical form's tests are laid out from the latest score type's lessons (1122)
+        // and the latest optical form's test lengths (1120); the chosen exam's lessons, booklets and booklet B's key are loaded,
+        // and Değerlendir scores each line of the file per lesson; a booklet that the exam lacks stops it; Kaydet stores the result.
         [Fact]
-        public void The_exam_evaluation_opens_with_the_score_types_lessons_as_the_optical_forms_tests()
+        public void The_exam_evaluation_scores_each_students_lessons_against_the_chosen_exams_booklet_key_and_saves_them()
         {
-            var puan = Guid.NewGuid(); var form = Guid.NewGuid();
+            Oturum.o = Giris("REELIST");
+            Guid puan = Guid.NewGuid(), form = Guid.NewGuid(), sinav = Guid.NewGuid();
             var sql = "insert into REEL_PUAN_TURLERI (puan_guid, puan_adi, puan_minimum, puan_maximum) values ('" + puan + "', 'LGS', 0, 500);" +
-                "insert into REEL_OPTIKFORM_TANIMLARI (optik_form_guid, optik_form_adi) values ('" + form + "', 'LGS Formu');";
-            var dersler = new[] { ("Türkçe", 20, 4), ("Matematik", 20, 4), ("Din Kültürü", 10, 1), ("Fen Bilimleri", 20, 4), ("İnkılap Tarihi", 10, 1), ("İngilizce", 10, 1) };
+                "insert into REEL_OPTIKFORM_TANIMLARI (optik_form_guid, optik_form_adi) values ('" + form + "', 'LGS Formu');" +
+                "insert into REEL_SINAV_TANIMI (snv_guid, snv_subekodu, snv_akademikyil, snv_adi, snv_tarih, snv_formtipi) values ('" + sinav + "', 'S1', '2026', 'Deneme', '2026-12-01', 1);" +
+                "insert into REEL_SINAV_OTURUMBILGILERI (oturum_guid, oturum_sinavguid, oturum_no, oturum_kitapciklistesi) values (NEWID(), '" + sinav + "', 1, '[\"A\",\"B\"]');";
+            // Lessons in sequence order, with the file's column of each test.
+            var dersler = new[] { ("TÜRKÇE", 20, 4, 121), ("MATEMATİK", 20, 4, 67), ("DİN KÜLTÜRÜ VE AHLAK BİLGİSİ", 10, 1, 148), ("FEN BİLİMLERİ", 20, 4, 94),
+                ("T.C. İNKILAP TARİHİ VE ATATÜRKÇÜLÜK", 10, 1, 165), ("İNGİLİZCE", 10, 1, 182) };
+            // Booklet B's key: ABCD over and over.
+            Func<int, string> anahtar = soru => "ABCD".Substring((soru - 1) % 4, 1);
             for (int i = 0; i < dersler.Length; i++)
             {
-                var ders = Guid.NewGuid();
+                Guid ders = Guid.NewGuid(), brans = Guid.NewGuid(), sbl = Guid.NewGuid();
                 sql += "insert into REEL_DERSLER (ders_guid, ders_adi) values ('" + ders + "', '" + dersler[i].Item1 + "');" +
                     "insert into REEL_PUAN_TURLERI_DETAY (puandty_guid, puandty_puanguid, puandty_sirano, puandty_dersguid, puandty_katsayi) values (NEWID(), '" + puan + "', " + (i + 1) + ", '" + ders + "', " + dersler[i].Item3 + ");" +
-                    "insert into REEL_OPTIKFORM_DETAY (optikdty_guid, optikdty_optikformguid, optikdty_checked, optikdty_alanadi, optikdty_testno, optikdty_baslangic, optikdty_uzunluk) values (NEWID(), '" + form + "', 1, 'test" + (i + 1) + "', " + (i + 1) + ", 1, " + dersler[i].Item2 + ");";
+                    "insert into REEL_OPTIKFORM_DETAY (optikdty_guid, optikdty_optikformguid, optikdty_checked, optikdty_alanadi, optikdty_testno, optikdty_baslangic, optikdty_uzunluk) values (NEWID(), '" + form + "', 1, 'test" + (i + 1) + "', " + (i + 1) + ", 1, " + dersler[i].Item2 + ");" +
+                    "insert into REEL_BRANSLAR (brans_guid, brans_adi) values ('" + brans + "', '" + dersler[i].Item1 + "');" +
+                    "insert into REEL_SINAV_BRANS_LISTESI (sbl_guid, sbl_sinavguid, sbl_bransguid, sbl_sirano, sbl_sorusayisi) values ('" + sbl + "', '" + sinav + "', '" + brans + "', " + (i + 1) + ", " + dersler[i].Item2 + ");";
+                for (int soru = 1; soru <= dersler[i].Item2; soru++)
+                {
+                    var cvpms = Guid.NewGuid();
+                    sql += "insert into REEL_MASTER_CEVAP_ANAHTARI (cvpms_guid, cvpms_sinavguid, cvpms_sblguid, cvpms_soruno) values ('" + cvpms + "', '" + sinav + "', '" + sbl + "', " + soru + ");" +
+                        "insert into REEL_KITAPCIK_CEVAP_ANAHTARI (cvp_guid, cvp_cvpmsguid, cvp_kitapcikadi, cvp_soruno, cvp_dogrucevap1) values (NEWID(), '" + cvpms + "', 'B', " + soru + ", '" + anahtar(soru) + "');";
+                }
             }
-            Sql("REEL", sql);
+            Sql("REELIST", sql);
+            // A student's line: booklet, TC number, name, and per lesson the key's answer to the first questions, E to the next, blanks after.
+            Func<string, string, (int dogru, int yanlis)[], string> satir = (kitapcik, ad, cevaplar) =>
+            {
+                var s = new string(' ', 221).ToCharArray();
+                Action<int, string> yaz = (sutun, metin) => metin.CopyTo(0, s, sutun - 1, metin.Length);
+                yaz(5, "01"); yaz(10, "1234567890" + ad.Length); yaz(24, kitapcik); yaz(195, ad); yaz(210, ad + " Soyad");
+                for (int i = 0; i < dersler.Length; i++)
+                    yaz(dersler[i].Item4, string.Concat(Enumerable.Range(1, dersler[i].Item2).Select(soru => soru <= cevaplar[i].dogru ? anahtar(soru) : soru <= cevaplar[i].dogru + cevaplar[i].yanlis ? "E" : " ")));
+                return new string(s);
+            };
+            var ali = satir("B", "Ali", new[] { (15, 3), (12, 6), (10, 0), (9, 9), (7, 2), (0, 0) });
+            var ayse = satir("B", "Ayse", new[] { (20, 0), (0, 20), (5, 5), (18, 1), (10, 0), (9, 1) });
+            var dosya = System.IO.Path.GetTempFileName();
+            var mesajlar = new List<string>();
+            try
+            {
+                using (MesajKapat(mesajlar))
+                using (var sec = new System.Windows.Forms.Timer { Interval = 100 })
+                {
+                    // The exam list's first row is picked.
+                    sec.Tick += (s, e) => { foreach (var f in System.Windows.Forms.Application.OpenForms.OfType<BririLix.UserControl.F10>().ToList()) f.Controls.OfType<Button>().Single().PerformClick(); };
+                    sec.Start();
+                    var ekran = Open(1125);
+                    var sinavadi = Control<DevExpress.XtraEditors.ButtonEdit>(ekran, "txtsinavadi");
+                    sinavadi.PerformClick(sinavadi.Properties.Buttons[0]);
+                    Assert.True(sinav.ToString() == sinavadi.ToolTip, string.Join("|", mesajlar));
+                    Control<DevExpress.XtraEditors.ButtonEdit>(ekran, "txtfilepath").Text = dosya;
 
-            var satirlar = Newtonsoft.Json.JsonConvert.DeserializeObject<System.Data.DataTable>(
-                new ZallaNix.Evvavo.OlcmeDegerlendirme.Operasyon.mdl_1125_sinavdegerlendirme(Oturum.o, Oturum.o.session).SoruKatsayiListesi(Guid.Empty).Sonuc);
-            Assert.Equal(new[] { "1 Türkçe 20 4", "2 Matematik 20 4", "3 Din Kültürü 10 1", "4 Fen Bilimleri 20 4", "5 İnkılap Tarihi 10 1", "6 İngilizce 10 1" },
-                satirlar.Rows.Cast<System.Data.DataRow>().Select(r => r["sirano"] + " " + r["dersadi"] + " " + r["sorusayisi"] + " " + r["sorukatsayi"]));
-            Assert.Equal(500m / 270 * 4, Math.Round(Convert.ToDecimal(satirlar.Rows[0]["sorupuani"]), 10), 8);
-            Open(1125);
+                    System.IO.File.WriteAllLines(dosya, new[] { ali, ayse, satir("C", "Veli", new[] { (1, 0), (1, 0), (1, 0), (1, 0), (1, 0), (1, 0) }) });
+                    Field<DevExpress.XtraBars.BarItem>(ekran, "btnoku").PerformClick(null);
+                    Assert.Equal(" Nolu Öğrencinin Kitapçık Türü Tanımlı Değil!", Assert.Single(mesajlar));
+
+                    System.IO.File.WriteAllLines(dosya, new[] { ali, ayse });
+                    Field<DevExpress.XtraBars.BarItem>(ekran, "btnoku").PerformClick(null);
+                    Assert.Single(mesajlar);
+                    var ozet = (List<BririLix.Evvavo.OlcmeDegerlendirme.Operasyon.frm_1125_SınavDegerlendirme.OZET>)Control<GridControl>(ekran, "gridcontrolozet").DataSource;
+                    Assert.Equal(new[] {
+                        "Ali: 15 3 2 14,00; 12 6 2 10,00; 10 0 0 10,00; 9 9 2 6,00; 7 2 1 6,33; 0 0 10 0,00",
+                        "Ayse: 20 0 0 20,00; 0 20 0 -6,67; 5 5 0 3,33; 18 1 1 17,67; 10 0 0 10,00; 9 1 0 8,67" },
+                        ozet.Select(o => string.Format(new System.Globalization.CultureInfo("tr-TR"), "{0}: {1} {2} {3} {4:N2}; {5} {6} {7} {8:N2}; {9} {10} {11} {12:N2}; {13} {14} {15} {16:N2}; {17} {18} {19} {20:N2}; {21} {22} {23} {24:N2}",
+                            o.adsoyad, o.turkcedogru, o.turkceyanlis, o.turkcebos, o.turkcenet, o.matdogru, o.matyanlis, o.matbos, o.matnet, o.dindogru, o.dinyanlis, o.dinbos, o.dinnet,
+                            o.fendogru, o.fenyanlis, o.fenbos, o.fennet, o.sosdogru, o.sosyanlis, o.sosbos, o.sosnet, o.dildogru, o.dilyanlis, o.dilbos, o.dilnet)));
+
+                    Field<DevExpress.XtraBars.BarItem>(ekran, "btnkaydet").PerformClick(null);
+                    Assert.Equal("Kayıt Tamamlandı!", mesajlar.Last());
+                }
+            }
+            finally { System.IO.File.Delete(dosya); }
+            using (var conn = new SqlConnection(server.ConnectionStringTo("REELIST")))
+            {
+                conn.Open();
+                var cmd = conn.CreateCommand();
+                cmd.CommandText = "select count(*) from REEL_SINAV_BASVURULARI where bas_sinavguid = @s;" +
+                    "select sum(net_dogrusayisi) from REEL_SINAV_OGRENCI_NETLERI where net_sinavguid = @s";
+                cmd.Parameters.AddWithValue("@s", sinav);
+                using (var r = cmd.ExecuteReader())
+                {
+                    r.Read(); Assert.Equal(2, r.GetInt32(0));
+                    r.NextResult(); r.Read(); Assert.Equal(53 + 62, Convert.ToInt32(r.GetValue(0)));
+                }
+            }
         }
 
         static IEnumerable<Control> Descendants(Control c) { foreach (Control k in c.Controls) { yield return k; foreach (var d in Descendants(k)) yield return d; } }

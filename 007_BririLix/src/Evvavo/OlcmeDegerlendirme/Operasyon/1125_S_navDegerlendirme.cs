@@ -860,6 +860,14 @@ namespace BririLix.Evvavo.OlcmeDegerlendirme.Operasyon
                 {
                     txtsinavadi.ToolTip= TeldaRia.Tools.getstring(ret.GetValue(0));
                     txtsinavadi.Text = TeldaRia.Tools.getstring(ret.GetValue(1));
+
+                    // The chosen exam's lessons, booklets and answer key, which the evaluation reads.
+                    Guid sinavguid = TeldaRia.Tools.getguid(txtsinavadi.ToolTip);
+                    rs = mdlsinav.SinavBransListesi(sinavguid);
+                    if (rs.Basarili) { dsbranslistesi = JsonConvert.DeserializeObject<List<REEL_SINAV_BRANS_LISTESI>>(rs.Sonuc); rs = mdlcevap.SinavKitapcikListesi(sinavguid); }
+                    if (rs.Basarili) { dskitap = JsonConvert.DeserializeObject<List<REEL_SINAV_KITAPCIKLARI>>(rs.Sonuc); rs = mdlcevap.CevapAnahtariListesi(sinavguid); }
+                    if (rs.Basarili) { dscevap = JsonConvert.DeserializeObject<List<REEL_MASTER_CEVAP_ANAHTARI>>(rs.Sonuc); }
+                    else { tl.MesajGoster(this.Text, rs.Sonuc, MessageBoxButtons.OK, MessageBoxIcon.Warning); }
                 }
 
                 ret.Dispose();

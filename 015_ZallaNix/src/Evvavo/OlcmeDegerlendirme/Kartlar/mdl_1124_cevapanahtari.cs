@@ -315,7 +315,7 @@ namespace ZallaNix.Evvavo.OlcmeDegerlendirme.Kartlar
                     }
                     // One row per booklet entry of each key question. cvp_soruno is the question
                     // number in that booklet.
-                    cmd.CommandText = @"select cvpms_guid,cvpms_sblguid,cvp_skguid,cvp_soruno,cvp_dogrucevap1,cvp_dogrucevap2,cvp_dogrucevap3  from     REEL_MASTER_CEVAP_ANAHTARI with(nolock) 
+                    cmd.CommandText = @"select cvpms_guid,cvpms_sblguid,cvp_skguid,cvp_kitapcikadi,cvp_soruno,cvp_dogrucevap1,cvp_dogrucevap2,cvp_dogrucevap3  from     REEL_MASTER_CEVAP_ANAHTARI with(nolock) 
                       INNER JOIN REEL_KITAPCIK_CEVAP_ANAHTARI with(nolock) on cvpms_guid = cvp_cvpmsguid
                       where cvpms_sinavguid = @sinavguid";
                     cmd.Parameters.Clear();
