@@ -207,6 +207,18 @@ namespace Reel.Tests
             return kapat;
         }
 
+        // Runs the steps on each form of the type given as it shows (a dialog too), while the test runs.
+        static System.Windows.Forms.Timer Acikken<T>(Action<T> adimlar) where T : Form
+        {
+            var gorulen = new HashSet<Form>();
+            var zamanlayici = new System.Windows.Forms.Timer { Interval = 100 };
+            zamanlayici.Tick += (s, e) => { foreach (var f in System.Windows.Forms.Application.OpenForms.OfType<T>().Where(f => f.Visible && gorulen.Add(f)).ToList()) adimlar(f); };
+            zamanlayici.Start();
+            return zamanlayici;
+        }
+
+        static void Tikla(Control ekran, string baslik) { Descendants(ekran).OfType<DevExpress.XtraEditors.SimpleButton>().Single(b => b.Text == baslik).PerformClick(); }
+
         void Sql(string database, string sql)
         {
             using (var conn = new SqlConnection(server.ConnectionStringTo(database)))
@@ -362,12 +374,10 @@ namespace Reel.Tests
             var mesajlar = new List<string>();
             try
             {
+                // The exam list's first row is picked.
                 using (MesajKapat(mesajlar))
-                using (var sec = new System.Windows.Forms.Timer { Interval = 100 })
+                using (Acikken<BririLix.UserControl.F10>(f => f.Controls.OfType<Button>().Single().PerformClick()))
                 {
-                    // The exam list's first row is picked.
-                    sec.Tick += (s, e) => { foreach (var f in System.Windows.Forms.Application.OpenForms.OfType<BririLix.UserControl.F10>().ToList()) f.Controls.OfType<Button>().Single().PerformClick(); };
-                    sec.Start();
                     var ekran = Open(1125);
                     var sinavadi = Control<DevExpress.XtraEditors.ButtonEdit>(ekran, "txtsinavadi");
                     sinavadi.PerformClick(sinavadi.Properties.Buttons[0]);
@@ -407,6 +417,119 @@ namespace Reel.Tests
                     r.NextResult(); r.Read(); Assert.Equal(53 + 62, Convert.ToInt32(r.GetValue(0)));
                 }
             }
+        }
+
+        // Menus 93 and 105: Enter in the stock code lists the stock's prices of the menu's type; Ekle adds a sales price through
+        // the line dialog, which 93 then lists and 105, the purchase prices, does not.
+        [Fact]
+        public void The_stock_price_screen_adds_a_price_through_its_line_dialog_and_lists_the_prices_of_its_menus_type()
+        {
+            Func<int, List<decimal>> listele = menu =>
+            {
+                var ekran = (BririLix.SatisYonetimi.Kartlar.frm_93_stoksatisfiyati)Open(menu);
+                ekran.txtstokkodu.Text = "S1";
+                ekran.txtstokkodu_KeyDown(ekran.txtstokkodu, new KeyEventArgs(Keys.Enter));
+                return ((List<ReelClassLibrary.PririLia.SatisYonetimi.Kartlar.LANVEVIK_SATIS_FIYATLARI>)Control<GridControl>(ekran, "gridControl").DataSource).Select(x => x.ssf_fiyati).ToList();
+            };
+            Assert.Empty(listele(93));
+            using (MesajKapat())
+            using (Acikken<BririLix.SatisYonetimi.Kartlar.frm_stoksatisfiyati>(f =>
+            {
+                Control<DevExpress.XtraEditors.CalcEdit>(f, "ssf_listeno").EditValue = 1;
+                Control<DevExpress.XtraEditors.CalcEdit>(f, "ssf_fiyati").EditValue = 120m;
+                Control<DevExpress.XtraEditors.SimpleButton>(f, "btnKaydet").PerformClick();
+            }))
+                Tikla(ana.MdiChildren.Single(), "Ekle");
+            Assert.Equal(new[] { 120m }, ((List<ReelClassLibrary.PririLia.SatisYonetimi.Kartlar.LANVEVIK_SATIS_FIYATLARI>)Control<GridControl>(ana.MdiChildren.Single(), "gridControl").DataSource).Select(x => x.ssf_fiyati));
+            ana.MdiChildren.Single().Close();
+            Assert.Empty(listele(105));
+        }
+
+        // Menu 177: a stock's purchase condition is added through the line dialog, which the module refuses without a valid
+        // supplier, and listed.
+        [Fact]
+        public void The_purchase_conditions_screen_adds_a_suppliers_condition_through_its_line_dialog_and_lists_it()
+        {
+            Sql("MikroDB_V16_DEMO", "insert into STOKLAR (sto_Guid, sto_kod, sto_isim) values (NEWID(), 'S1', 'Vida');" +
+                "insert into CARI_HESAPLAR (cari_Guid, cari_kod, cari_unvan1) values (NEWID(), 'T1', 'Tedarikçi')");
+            var ekran = Open(177);
+            var kod = Control<DevExpress.XtraEditors.TextEdit>(ekran, "txtstokkodu");
+            kod.Text = "S1";
+            kod.GetType().GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(kod, new object[] { new KeyEventArgs(Keys.Enter) });
+            var mesajlar = new List<string>();
+            using (MesajKapat(mesajlar))
+            using (Acikken<BririLix.SatinalmaYonetimi.Kartlar.frm_stoksatinalmafiyati>(f =>
+            {
+                Control<DevExpress.XtraEditors.SimpleButton>(f, "btnKaydet").PerformClick();
+                Control<DevExpress.XtraEditors.TextEdit>(f, "sas_carikodu").Text = "T1";
+                Control<DevExpress.XtraEditors.CalcEdit>(f, "sas_alisfiyati").EditValue = 42m;
+                Control<DevExpress.XtraEditors.SimpleButton>(f, "btnKaydet").PerformClick();
+            }))
+                Tikla(ekran, "Ekle");
+            Assert.StartsWith("Geçersiz Cari Kodu", Assert.Single(mesajlar));
+            var satir = Assert.Single((List<ReelClassLibrary.PririLia.Satinalma.Kartlar.LANVEVIK_SATINALMA_SARTLARI>)Control<GridControl>(ekran, "gridControl").DataSource);
+            Assert.Equal(("T1", 42m), (satir.sas_carikodu, satir.sas_alisfiyati));
+        }
+
+        // Menu 422: a sales return dispatch note of two lines is saved as an incoming dispatch note marked as a return; with no
+        // lines the save says so.
+        [Fact]
+        public void The_return_dispatch_note_saves_its_lines_as_a_return_movement()
+        {
+            Sql("MikroDB_V16_DEMO", "insert into STOKLAR (sto_Guid, sto_kod, sto_isim) values (NEWID(), 'S1', 'Vida'), (NEWID(), 'S2', 'Somun');" +
+                "insert into CARI_HESAPLAR (cari_Guid, cari_kod, cari_unvan1) values (NEWID(), 'C1', 'Müşteri')");
+            var ekran = Open(422);
+            var evrak = Control<BririLix.UserControl.UC_MikroIrsaliyeEvrak>(ekran, "UC_MikroIrsaliyeEvrak");
+            var mesajlar = new List<string>();
+            using (MesajKapat(mesajlar))
+            {
+                Tikla(ekran, "Kaydet");
+                evrak.txtseri.Text = "IA";
+                evrak.txtcarikod.Text = "C1";
+                foreach (var (kod, miktar) in new[] { ("S1", 3m), ("S2", 5m) })
+                {
+                    evrak.SatirEkle();
+                    evrak.Lines.Last().Kod = kod;
+                    evrak.Lines.Last().Miktar1 = miktar;
+                }
+                Tikla(ekran, "Kaydet");
+            }
+            Assert.Equal(new[] { "Kayıt Edilecek Veri Bulunamadı!", "IA-1 Nolu Evrak Kaydı Tamamlandı!" }, mesajlar);
+            using (var conn = new SqlConnection(server.ConnectionStringTo("MikroDB_V16_DEMO")))
+            {
+                conn.Open();
+                var cmd = conn.CreateCommand();
+                cmd.CommandText = "select sth_stok_kod, sth_miktar from STOK_HAREKETLERI where sth_evrakno_seri = 'IA' and sth_evraktip = 13 and sth_tip = 0 and sth_normal_iade = 1 and sth_cari_kodu = 'C1' order by sth_satirno";
+                var satirlar = new List<string>();
+                using (var r = cmd.ExecuteReader()) while (r.Read()) satirlar.Add(r.GetString(0) + " " + Convert.ToDecimal(r.GetValue(1)));
+                Assert.Equal(new[] { "S1 3", "S2 5" }, satirlar);
+            }
+        }
+
+        // Menu 128: the transport slips on the way are listed; the selected one is marked delivered, and then lists as delivered.
+        [Fact]
+        public void The_depot_transport_screen_lists_the_slips_on_the_way_and_marks_the_selected_one_delivered()
+        {
+            Sql("MikroDB_V16_DEMO", "insert into STOKLAR (sto_Guid, sto_kod, sto_isim) values (NEWID(), 'S1', 'Vida');" +
+                "insert into STOK_HAREKETLERI (sth_Guid, sth_tarih, sth_tip, sth_cins, sth_evraktip, sth_normal_iade, sth_evrakno_seri, sth_evrakno_sira, sth_satirno, sth_stok_kod, sth_miktar, sth_tutar, " +
+                "sth_cikis_depo_no, sth_giris_depo_no, sth_nakliyedeposu, sth_nakliyedurumu, sth_birim_pntr, sth_vergi_pntr, sth_vergi, sth_malkbl_sevk_tarihi) values (NEWID(), getdate(), 2, 6, 17, 0, 'NK', 1, 0, 'S1', 4, 40, 1, 9, 2, 0, 1, 0, 0, getdate())");
+            var ekran = Open(128);
+            var mesajlar = new List<string>();
+            using (MesajKapat(mesajlar))
+            {
+            Func<int, List<ReelClassLibrary.MIKRO.ORTAK.DEPOLAR_ARASI_SEVK_SATIR_BILGILERI>> listele = durum =>
+            {
+                Control<DevExpress.XtraEditors.ComboBoxEdit>(ekran, "cmbDurumu").SelectedIndex = durum + 1;
+                Tikla(ekran, "Listele");
+                return (List<ReelClassLibrary.MIKRO.ORTAK.DEPOLAR_ARASI_SEVK_SATIR_BILGILERI>)Control<GridControl>(ekran, "gridControlnakliye").DataSource;
+            };
+            Assert.True(listele(0).Count > 0, string.Join("|", mesajlar));
+            Assert.Equal("NK 1 Yolda 2", string.Join(";", listele(0).Select(x => x.evrakseri + " " + x.evraksira + " " + x.NakliyeDurumu + " " + x.ValtavoDepoNo)));
+            Tikla(ekran, "Teslim Alındı");
+            Assert.Empty(listele(0));
+            Assert.Equal("NK 1 Teslim Edildi 2", string.Join(";", listele(1).Select(x => x.evrakseri + " " + x.evraksira + " " + x.NakliyeDurumu + " " + x.ValtavoDepoNo)));
+            }
+            Assert.Empty(mesajlar);
         }
 
         static IEnumerable<Control> Descendants(Control c) { foreach (Control k in c.Controls) { yield return k; foreach (var d in Descendants(k)) yield return d; } }

@@ -1,20 +1,36 @@
-// The screen Tools maps menus 93, 105 and 430 to; nothing in the first commit says what it shows.
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using ReelClassLibrary.ORTAK.ENUM;
+using BririLix.UserControl;
+using TeldaRia;
+
 namespace BririLix.SatisYonetimi.Kartlar
 {
-    public class frm_93_stoksatisfiyati : DevExpress.XtraEditors.XtraForm
+    /// <summary>
+    /// The screen Tools maps menus 93, 105 and 430 to, which the order screens (82, 367, 108, 412, 446) open too: a stock's
+    /// prices (UC_StokSatisFiyatListesi) of the type that its menu (Tag) gives, 105 the purchase prices, 430 the shelf prices
+    /// and the others the sales prices; Enter in the stock code lists them, Ekle and Satır Sil add and delete a price.
+    /// </summary>
+    public class frm_93_stoksatisfiyati : API.Modules.BolumFormu
     {
-        public DevExpress.XtraEditors.TextEdit txtstokkodu;
+        public TextEdit txtstokkodu = new TextEdit { Name = "txtstokkodu" };
+        readonly UC_StokSatisFiyatListesi UC_StokSatisFiyatListesi = new UC_StokSatisFiyatListesi { Name = "UC_StokSatisFiyatListesi" };
 
         public frm_93_stoksatisfiyati()
         {
-            txtstokkodu = new DevExpress.XtraEditors.TextEdit { Name = "txtstokkodu", Dock = System.Windows.Forms.DockStyle.Top };
+            Text = "Stok Satış Fiyatları";
+            Alan("Stok Kodu", txtstokkodu);
             txtstokkodu.KeyDown += txtstokkodu_KeyDown;
-            Controls.Add(txtstokkodu);
+            Dugme("Ekle", (s, e) => UC_StokSatisFiyatListesi.Ekle());
+            Dugme("Satır Sil", (s, e) => UC_StokSatisFiyatListesi.SatirSil());
+            Bolum(UC_StokSatisFiyatListesi);
+            Load += (s, e) => UC_StokSatisFiyatListesi.Init(this, Tag.Tamsayi(),
+                Tag.Tamsayi() == 105 ? SATISFIYATTIPLERI.ALIS_FIYATLARI : Tag.Tamsayi() == 430 ? SATISFIYATTIPLERI.RAF_FIYATLARI : SATISFIYATTIPLERI.SATISFIYATI);
         }
 
-        // The order screens (82, 367) fill the stock code and send Enter to load its price list; nothing in the first commit says how the list is read.
-        public void txtstokkodu_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
+        public void txtstokkodu_KeyDown(object sender, KeyEventArgs e)
         {
+            if (e.KeyCode == Keys.Enter) UC_StokSatisFiyatListesi.Listele(txtstokkodu.Text);
         }
     }
 }
