@@ -532,6 +532,105 @@ namespace Reel.Tests
             Assert.Empty(mesajlar);
         }
 
+        // Menu 109, the module screen over the serial number formats: a new row saved is listed.
+        [Fact]
+        public void The_serial_number_types_screen_saves_a_new_format_and_lists_it()
+        {
+            var ekran = Open(109);
+            using (MesajKapat())
+            {
+                Control<Button>(ekran, "btnSatirEkle").PerformClick();
+                ((ReelClassLibrary.PririLia.StokYonetimi.REEL_SERINO_TURLERI)((System.Collections.IList)Control<GridControl>(ekran, "gridSonuc").DataSource)[0]).snt_format = "AB-yy-####";
+                Control<Button>(ekran, "btnKaydet").PerformClick();
+                Control<Button>(ekran, "btnListele").PerformClick();
+            }
+            var satir = Assert.Single((System.Collections.IList)Control<GridControl>(ekran, "gridSonuc").DataSource);
+            Assert.Equal("AB-yy-####", ((ReelClassLibrary.PririLia.StokYonetimi.REEL_SERINO_TURLERI)satir).snt_format);
+        }
+
+        // Menu 423: a price list saved under its number is listed, and saving the number again renames it.
+        [Fact]
+        public void The_price_list_definitions_screen_adds_a_list_and_renames_it()
+        {
+            var ekran = Open(423);
+            Func<string, List<string>> kaydet = ad =>
+            {
+                Control<DevExpress.XtraEditors.CalcEdit>(ekran, "clcListeNo").EditValue = 2;
+                Control<DevExpress.XtraEditors.TextEdit>(ekran, "txtListeAdi").Text = ad;
+                Tikla(ekran, "Kaydet");
+                return ((System.Data.DataTable)Control<GridControl>(ekran, "gridListeler").DataSource).Rows.Cast<System.Data.DataRow>().Select(r => r["sfl_sirano"] + " " + r["sfl_aciklama"]).ToList();
+            };
+            using (MesajKapat())
+            {
+                Assert.Equal(new[] { "2 Bayi" }, kaydet("Bayi"));
+                Assert.Equal(new[] { "2 Toptan" }, kaydet("Toptan"));
+            }
+        }
+
+        // Menu 318: a mapping added through the record screen with one field is listed, edited there and deleted.
+        [Fact]
+        public void The_xml_mappings_list_adds_edits_and_deletes_a_mapping_through_its_record_screen()
+        {
+            var ekran = Open(318);
+            Func<List<string>> liste = () => ((List<Reel.Entities.Dtos.XmlMappings.XmlMappingListDto>)Control<GridControl>(ekran, "gridControlXmlMapping").DataSource).Select(x => x.Title + " " + x.XmlUrl).ToList();
+            using (MesajKapat())
+            {
+                using (Acikken<BririLix.Sistem.Kartlar.frm318Add>(f =>
+                {
+                    Control<DevExpress.XtraEditors.TextEdit>(f, "Title").Text = "Tedarikçi";
+                    Control<DevExpress.XtraEditors.TextEdit>(f, "XmlUrl").Text = "http://localhost/urunler.xml";
+                    Tikla(f, "Satır Ekle");
+                    var alan = ((List<Reel.Entities.Concrete.XmlMappingDetail>)Control<GridControl>(f, "gridControlFields").DataSource).Single();
+                    alan.FieldName = "StokKodu";
+                    alan.XmlFieldName = "sku";
+                    Control<DevExpress.XtraEditors.SimpleButton>(f, "btnKaydet").PerformClick();
+                }))
+                    Tikla(ekran, "Ekle");
+                Assert.Equal(new[] { "Tedarikçi http://localhost/urunler.xml" }, liste());
+                string alanlar = null;
+                using (Acikken<BririLix.Sistem.Kartlar.frm318Add>(f =>
+                {
+                    alanlar = string.Join(",", ((List<Reel.Entities.Concrete.XmlMappingDetail>)Control<GridControl>(f, "gridControlFields").DataSource).Select(x => x.FieldName + "=" + x.XmlFieldName));
+                    Control<DevExpress.XtraEditors.TextEdit>(f, "Title").Text = "Tedarikçi A";
+                    Control<DevExpress.XtraEditors.SimpleButton>(f, "btnKaydet").PerformClick();
+                }))
+                    Tikla(ekran, "Düzenle");
+                Assert.Equal("StokKodu=sku", alanlar);
+                Assert.Equal(new[] { "Tedarikçi A http://localhost/urunler.xml" }, liste());
+                Tikla(ekran, "Sil");
+            }
+            Assert.Empty(liste());
+        }
+
+        // Menu 400: a new account card is saved and listed, and the card opened from the list shows its values.
+        [Fact]
+        public void The_account_cards_list_saves_a_new_card_and_opens_it_with_its_values()
+        {
+            var ekran = Open(400);
+            using (MesajKapat())
+            {
+                using (Acikken<BririLix.Valtavo.Kartlar.frm400Add>(f =>
+                {
+                    Control<DevExpress.XtraEditors.ComboBoxEdit>(f, "comboBoxCurrentLoc").EditValue = BririLix.Valtavo.Kartlar.frm400Add.CurrentLocationTypeEnum.Yurtdisi;
+                    Control<DevExpress.XtraEditors.ComboBoxEdit>(f, "comboBoxCurrentType").EditValue = BririLix.Valtavo.Kartlar.frm400Add.CurrentTypeEnum.Tedarikci;
+                    Control<DevExpress.XtraEditors.TextEdit>(f, "txtFirmaUnvan").Text = "Acme Ltd";
+                    Control<DevExpress.XtraEditors.SimpleButton>(f, "btnadd").PerformClick();
+                }))
+                    Tikla(ekran, "Ekle");
+                var cari = Assert.Single((List<ZallaNix.Valtavo.Kartlar.mdl_400_CariKart.Cari>)Control<GridControl>(ekran, "gridControlCari").DataSource);
+                Assert.Equal(("Acme Ltd", "Yurtdisi", "Tedarikci"), (cari.FirmaUnvan, cari.CariKonumu, cari.CariTipi));
+                string unvan = null, konum = null;
+                using (Acikken<BririLix.Valtavo.Kartlar.frm400Add>(f =>
+                {
+                    unvan = Control<DevExpress.XtraEditors.TextEdit>(f, "txtFirmaUnvan").Text;
+                    konum = Convert.ToString(Control<DevExpress.XtraEditors.ComboBoxEdit>(f, "comboBoxCurrentLoc").EditValue);
+                    f.Close();
+                }))
+                    Tikla(ekran, "Düzenle");
+                Assert.Equal(("Acme Ltd", "Yurtdisi"), (unvan, konum));
+            }
+        }
+
         static IEnumerable<Control> Descendants(Control c) { foreach (Control k in c.Controls) { yield return k; foreach (var d in Descendants(k)) yield return d; } }
 
         public void Dispose()

@@ -262,7 +262,7 @@ namespace DevExpress.XtraEditors
     /// <summary>A ComboBox filled from Properties.Items; EditValue is the chosen item or typed text.</summary>
     public class ComboBoxEdit : ComboBox, IEditorCommon
     {
-        private RepositoryItemComboBox properties; private bool filling;
+        private RepositoryItemComboBox properties; private bool filling, refilling;
         protected RepositoryItemComboBox PropertiesBase
         {
             get
@@ -288,7 +288,7 @@ namespace DevExpress.XtraEditors
         protected virtual void Fill()
         {
             var p = PropertiesBase;
-            filling = true;
+            filling = refilling = true;
             try
             {
                 object keep = SelectedItem; string text = Text;
@@ -298,7 +298,7 @@ namespace DevExpress.XtraEditors
                 if (keep != null && Items.Contains(keep)) SelectedItem = keep;
                 else if (DropDownStyle == ComboBoxStyle.DropDown) Text = text;
             }
-            finally { filling = false; }
+            finally { filling = refilling = false; }
         }
         public virtual object EditValue
         {
@@ -323,7 +323,8 @@ namespace DevExpress.XtraEditors
         protected void Raise() { EditValueChanged?.Invoke(this, EventArgs.Empty); PropertiesBase.RaiseEditValueChanged(this); }
         /// <summary>An index past the items selects nothing.</summary>
         public override int SelectedIndex { get { return base.SelectedIndex; } set { base.SelectedIndex = value < Items.Count ? value : -1; } }
-        protected override void OnSelectedIndexChanged(EventArgs e) { base.OnSelectedIndexChanged(e); if (!filling) Raise(); }
+        /// <summary>Refilling the items keeps the value and raises nothing, as the items are only what the value is picked from.</summary>
+        protected override void OnSelectedIndexChanged(EventArgs e) { if (refilling) return; base.OnSelectedIndexChanged(e); if (!filling) Raise(); }
         protected override void OnTextChanged(EventArgs e) { base.OnTextChanged(e); if (!filling && SelectedIndex < 0) Raise(); }
         protected override void OnKeyDown(KeyEventArgs e)
         {

@@ -54,6 +54,19 @@ namespace BririLix.Valtavo.Kartlar
         {
             try
             {
+                var sonuc = _mdl.Listele("");
+                if (!sonuc.Basarili)
+                {
+                    _tl.ShowWarningMessage(this, Text, sonuc.Sonuc);
+                    return;
+                }
+                var cari = Newtonsoft.Json.JsonConvert.DeserializeObject<List<mdl_400_CariKart.Cari>>(sonuc.Sonuc).Find(x => x.ID == _id);
+                if (cari == null) return;
+                comboBoxCurrentType.EditValue = cari.CariTipi;
+                comboBoxCurrentLoc.EditValue = cari.CariKonumu;
+                txtFirmaUnvan.Text = cari.FirmaUnvan;
+                comboBoxCurrencyType.EditValue = cari.DovizCinsi;
+                comboBoxMaturityInfo.EditValue = cari.VadeBilgisi;
             }
             catch (Exception ex)
             {
@@ -152,6 +165,18 @@ namespace BririLix.Valtavo.Kartlar
             try
             {
                 SharedForms.Loading.Show(Utilities.Oturum.o, this);
+                var sonuc = _mdl.Kaydet(Utilities.Oturum.o,
+                    new mdl_400_CariKart.Cari { ID = _id, CariTipi = Tools.getstring(comboBoxCurrentType.EditValue), CariKonumu = Tools.getstring(comboBoxCurrentLoc.EditValue),
+                        FirmaUnvan = txtFirmaUnvan.Text, DovizCinsi = Tools.getstring(comboBoxCurrencyType.EditValue), VadeBilgisi = Tools.getstring(comboBoxMaturityInfo.EditValue) },
+                    new mdl_400_CariKart.Ek { ProformaFile = _pdfFile.ProformaPdfPath, CompanyFile = _pdfFile.FirmaKayitBelPdfPath, VergiLehvasıFile = _pdfFile.VergiLevhasiPdfPath,
+                        ImzaBeyannamesi = _pdfFile.ImzaBeyannamesiPdfPath, TicaretSicilGazetesi = _pdfFile.TicaretSicilGazetesiPdfPath, KimlikFotokopisi = _pdfFile.KimlikFotoPdfPath,
+                        FirmanınSonDonemBeyyannamesi = new List<mdl_400_CariKart.Beyyaname> { new mdl_400_CariKart.Beyyaname { BeyyannemeFile = _pdfFile.FirmaSonDonemBeyannamesiPdfPath } },
+                        ImzaSirküleriFile = _pdfFile.ImzaSirkulePdfPath, FaaliyetBelgesiFile = _pdfFile.FaaliyetBelgesiPdfPath });
+                if (!sonuc.Basarili)
+                {
+                    _tl.ShowWarningMessage(this, Text, sonuc.Sonuc);
+                    return;
+                }
                 _tl.ShowAddMessage(this, Text, _id);
                 Close();
             }
