@@ -420,7 +420,7 @@ namespace Reel.Tests
         }
 
         // Menus 93 and 105: Enter in the stock code lists the stock's prices of the menu's type; Ekle adds a sales price through
-        // the line dialog, which 93 then lists and 105, the purchase prices, does not.
+        // the line dialog, which 93 then lists and 105, the purchase prices, does not; 82's order line opens the price screen on its stock.
         [Fact]
         public void The_stock_price_screen_adds_a_price_through_its_line_dialog_and_lists_the_prices_of_its_menus_type()
         {
@@ -443,6 +443,16 @@ namespace Reel.Tests
             Assert.Equal(new[] { 120m }, ((List<ReelClassLibrary.PririLia.SatisYonetimi.Kartlar.LANVEVIK_SATIS_FIYATLARI>)Control<GridControl>(ana.MdiChildren.Single(), "gridControl").DataSource).Select(x => x.ssf_fiyati));
             ana.MdiChildren.Single().Close();
             Assert.Empty(listele(105));
+            ana.MdiChildren.Single().Close();
+
+            // 82's order line opens the sales prices of its stock.
+            var siparis = Open(82);
+            var satirlar = Control<BririLix.UserControl.UC_SiparisGrid>(siparis, "UC_SiparisGridView");
+            satirlar.SatirEkle();
+            satirlar.dsData[0].kod = "S1";
+            Field<DevExpress.XtraBars.BarItem>(siparis, "btnstoksatisfiyatlari").PerformClick(null);
+            using (var fiyatlar = System.Windows.Forms.Application.OpenForms.OfType<BririLix.SatisYonetimi.Kartlar.frm_93_stoksatisfiyati>().Single())
+                Assert.Equal(new[] { 120m }, ((List<ReelClassLibrary.PririLia.SatisYonetimi.Kartlar.LANVEVIK_SATIS_FIYATLARI>)Control<GridControl>(fiyatlar, "gridControl").DataSource).Select(x => x.ssf_fiyati));
         }
 
         // Menu 177: a stock's purchase condition is added through the line dialog, which the module refuses without a valid
