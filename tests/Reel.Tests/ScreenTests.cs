@@ -641,6 +641,29 @@ namespace Reel.Tests
             }
         }
 
+        // Menu 124: the first, next, previous and last slip buttons move between two saved stock transfers of the series.
+        [Fact]
+        public void The_stock_transfer_moves_between_its_saved_slips_with_the_four_buttons()
+        {
+            Sql("MikroDB_V16_DEMO", "insert into STOKLAR (sto_Guid, sto_kod, sto_isim) values (NEWID(), 'S1', 'Vida');" +
+                "insert into STOK_HAREKETLERI (sth_Guid, sth_tarih, sth_tip, sth_cins, sth_evraktip, sth_normal_iade, sth_evrakno_seri, sth_evrakno_sira, sth_satirno, sth_stok_kod, sth_miktar, sth_cikis_depo_no) " +
+                "values (NEWID(), getdate(), 1, 3, 6, 0, 'VR', 1, 0, 'S1', 2, 1), (NEWID(), getdate(), 1, 3, 6, 0, 'VR', 2, 0, 'S1', 5, 1)");
+            var ekran = Open(124);
+            var mesajlar = new List<string>();
+            var yerler = new List<string>();
+            using (MesajKapat(mesajlar))
+            {
+                Control<DevExpress.XtraEditors.TextEdit>(ekran, "txtseri").Text = "VR";
+                foreach (var dugme in new[] { "btnilkevrak", "btnsonraki", "btnonceki", "btnsonevrak" })
+                {
+                    Field<DevExpress.XtraBars.BarItem>(ekran, dugme).PerformClick(null);
+                    yerler.Add(Control<DevExpress.XtraEditors.TextEdit>(ekran, "txtsira").Text + ":" + Control<BririLix.UserControl.UC_StokVirmanGrid>(ekran, "uC_StokVirmanGrid").dsdata.Single().miktar1.ToString("0"));
+                }
+            }
+            Assert.Empty(mesajlar);
+            Assert.Equal(new[] { "1:2", "2:5", "1:2", "2:5" }, yerler);
+        }
+
         static IEnumerable<Control> Descendants(Control c) { foreach (Control k in c.Controls) { yield return k; foreach (var d in Descendants(k)) yield return d; } }
 
         public void Dispose()

@@ -323,10 +323,33 @@ namespace BririLix.UserControl
             }
         }
 
+        /// <summary>The slip type and kind above as the dispatch note module's numbering takes them.</summary>
+        private ReelClassLibrary.ORTAK.ENUM.MikroERP.STOKHAREKETEVRAKTIPI EvrakTipi => (ReelClassLibrary.ORTAK.ENUM.MikroERP.STOKHAREKETEVRAKTIPI)(int)STOKHAREKETEVRAKTIP;
+        private ReelClassLibrary.ORTAK.ENUM.MikroERP.STOKHAREKETCINS Cins => (ReelClassLibrary.ORTAK.ENUM.MikroERP.STOKHAREKETCINS)(int)STOKHAREKETCINS;
+
+        /// <summary>
+        /// Loads the slip of the number found, as typing it and pressing Enter does; 0 (no slip that way) shows the
+        /// message given instead.
+        /// </summary>
+        private void EvrakaGit(DefaultReturn dr, string yokMesaji)
+        {
+            int sira = dr.Basarili ? dr.Sonuc.Tamsayi() : 0;
+            if (sira == 0)
+            {
+                Enabled = false;
+                tl.MesajGoster(Text, dr.Basarili ? yokMesaji : dr.Sonuc, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                Enabled = true;
+                return;
+            }
+            txtsira.Text = sira.ToString();
+            txtsira_KeyDown(txtsira, new KeyEventArgs(Keys.Enter));
+        }
+
         public void IlkEvrak()
         {
             try
             {
+                EvrakaGit(mdlvirman.IlkEvrakNo(Utilities.Oturum.o, EvrakTipi, Cins, ReelClassLibrary.ORTAK.ENUM.MikroERP.NORMALIADE.NORMAL, txtseri.Text), "İlk Evrak Kaydı!");
             }
             catch (Exception ex)
             {
@@ -341,6 +364,7 @@ namespace BririLix.UserControl
         {
             try
             {
+                EvrakaGit(mdlvirman.SonEvrakNo(Utilities.Oturum.o, EvrakTipi, Cins, ReelClassLibrary.ORTAK.ENUM.MikroERP.NORMALIADE.NORMAL, txtseri.Text), "Son Evrak Kaydı!");
             }
             catch (Exception ex)
             {
@@ -355,6 +379,7 @@ namespace BririLix.UserControl
         {
             try
             {
+                EvrakaGit(mdlvirman.OncekiEvrakNo(Utilities.Oturum.o, EvrakTipi, Cins, ReelClassLibrary.ORTAK.ENUM.MikroERP.NORMALIADE.NORMAL, txtseri.Text, EvrakSira), "İlk Evrak Kaydı!");
             }
             catch (Exception ex)
             {
@@ -369,6 +394,7 @@ namespace BririLix.UserControl
         {
             try
             {
+                EvrakaGit(mdlvirman.SonrakiEvrakNo(Utilities.Oturum.o, EvrakTipi, Cins, ReelClassLibrary.ORTAK.ENUM.MikroERP.NORMALIADE.NORMAL, txtseri.Text, EvrakSira), "Son Evrak Kaydı!");
             }
             catch (Exception ex)
             {
