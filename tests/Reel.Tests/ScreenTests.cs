@@ -664,6 +664,26 @@ namespace Reel.Tests
             Assert.Equal(new[] { "1:2", "2:5", "1:2", "2:5" }, yerler);
         }
 
+        // Menu 254, the module screen over mdl_254_Toplama: cancelling a pick releases its tracking number, and only that one.
+        [Fact]
+        public void The_bonded_warehouse_picking_releases_the_cancelled_picks_tracking_number()
+        {
+            Sql("MikroDB_V16_DEMO", "insert into REEL_TOPLANANSIPARISLER (takipno, sipseri, sipsira, userno, durum) values (7, 'S', 1, 2, 1), (8, 'S', 2, 2, 1)");
+            var ekran = Open(254);
+            using (MesajKapat())
+            {
+                // The parameter's editor, and the Evrak record's field of that name.
+                foreach (DevExpress.XtraEditors.CalcEdit takipno in ekran.Controls.Find("Takipno", true)) takipno.EditValue = 7;
+                Control<Button>(ekran, "btnToplanacakSiparisİptal").PerformClick();
+            }
+            using (var conn = new SqlConnection(server.ConnectionStringTo("MikroDB_V16_DEMO")))
+            {
+                conn.Open();
+                Assert.Equal(8, Convert.ToInt32(new SqlCommand("select takipno from REEL_TOPLANANSIPARISLER", conn).ExecuteScalar()));
+                Assert.Equal(1, Convert.ToInt32(new SqlCommand("select count(*) from REEL_TOPLANANSIPARISLER", conn).ExecuteScalar()));
+            }
+        }
+
         static IEnumerable<Control> Descendants(Control c) { foreach (Control k in c.Controls) { yield return k; foreach (var d in Descendants(k)) yield return d; } }
 
         public void Dispose()

@@ -726,7 +726,12 @@ WHERE  S.takipno=@takipno ";
                     comm.CommandTimeout = 0;
                     try
                     {
-                        
+                        // Releases the tracking number: its session row, which ToplamayaAlindi and the
+                        // other methods set for it, goes, as the other picking modules' cancel does.
+                        comm.CommandText = "delete from REEL_TOPLANANSIPARISLER where takipno=@takipno";
+                        comm.Parameters.Clear();
+                        comm.Parameters.AddWithValue("@takipno", Takipno);
+                        comm.ExecuteNonQuery();
                     }
                     catch (Exception e)
                     {
