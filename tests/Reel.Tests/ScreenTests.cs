@@ -684,6 +684,58 @@ namespace Reel.Tests
             }
         }
 
+        static void Enter(Control editor) { editor.GetType().GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(editor, new object[] { new KeyEventArgs(Keys.Enter) }); }
+
+        // Menu 390: the depot's picking order is taken up; Enter in the collection area checks the code as a collection point
+        // (refusing a plain location), then the pool location and the line's barcode lead to the dump label; the new basket button
+        // lists the stock's products.
+        [Fact]
+        public void Order_picking_checks_the_collection_area_and_takes_a_lines_location_and_barcode()
+        {
+            Sql("MikroDB_V16_DEMO", "insert into STOKLAR (sto_Guid, sto_kod, sto_isim, sto_birim1_ad, sto_birim1_katsayi) values (NEWID(), 'S1', 'Vida', 'ADET', 1), (NEWID(), 'S2', 'Somun', 'ADET', 1);" +
+                "insert into BARKOD_TANIMLARI (bar_Guid, bar_kodu, bar_stokkodu, bar_birimpntr, bar_baglantitipi) values (NEWID(), '111', 'S1', 1, " + (int)Bar_BaglantiTipi.Stok + "), (NEWID(), '222', 'S2', 1, " + (int)Bar_BaglantiTipi.Stok + ");" +
+                "insert into CARI_HESAPLAR (cari_Guid, cari_kod, cari_unvan1) values (NEWID(), 'C1', 'Acme');" +
+                "insert into REEL_DEPOLAR (depo_no, depo_lokasyontakibi) values (1, 0);" +
+                "insert into REEL_LOKASYON (ls_guid, ls_createdate, ls_createuser, ls_lastupdate, ls_lastupuser, ls_lokasyon, ls_barkod, ls_koridor, ls_depo, ls_en, ls_boy, ls_yukseklik, ls_kapasite, ls_aktif, ls_blokaj, ls_toplamaNoktasi) " +
+                "values (NEWID(), getdate(), 1, getdate(), 1, 'A01', 'A01', 'A', 1, 0, 0, 0, 0, 1, 0, 0), (NEWID(), getdate(), 1, getdate(), 1, 'T01', 'T01', 'T', 1, 0, 0, 0, 0, 1, 0, 1);" +
+                "insert into REEL_LOKASYONHAREKETLERI (lsh_lokasyonid, lsh_stokkodu, lsh_miktar, lsh_tarih, lsh_depono, lsh_renk, lsh_beden) values (1, 'S1', 10, '2024-01-02', 1, 0, 0), (1, 'S2', 10, '2024-01-02', 1, 0, 0);" +
+                "insert into SIPARISLER (sip_Guid, sip_tip, sip_cins, sip_evrakno_seri, sip_evrakno_sira, sip_satirno, sip_musteri_kod, sip_stok_kod, sip_miktar, sip_teslim_miktar, sip_birim_pntr, sip_depono, sip_kapat_fl, sip_tarih, sip_teslim_tarih) " +
+                "values ('77777777-0000-0000-0000-000000000001', 0, 0, 'A', 1, 0, 'C1', 'S1', 5, 0, 1, 1, 0, '2024-01-02', '2024-01-05'), ('77777777-0000-0000-0000-000000000002', 0, 0, 'A', 1, 1, 'C1', 'S2', 3, 0, 1, 1, 0, '2024-01-02', '2024-01-05');" +
+                // The picking order that planning gave the depot: tracking number 7 over the order's two lines.
+                "insert into REEL_TOPLANANSIPARISLER (takipno, sipseri, sipsira, siparistipi, carikod, depo, durum, userno) values (7, 'A', 1, 0, 'C1', 1, 0, 0);" +
+                "insert into REEL_TOPLAMADETAY (takipno, stokkodu, toplanmasigereken, toplanan, birimno, siparistipi, lokasyon, renk, beden, sipuid) values " +
+                "(7, 'S1', 5, 0, 1, 0, 'A01', 0, 0, '77777777-0000-0000-0000-000000000001'), (7, 'S2', 3, 0, 1, 0, 'A01', 0, 0, '77777777-0000-0000-0000-000000000002');" +
+                "insert into REEL_PARAMETRELER (prm_guid, prm_menuno, prm_parametreno, prm_grupmu, prm_userorgrupid, prm_parametretipi, prm_intvalue) values (NEWID(), 390, " +
+                (int)ParametreNo.Depo + ", 0, 0, " + (int)Paramtypes.Integer + ", 1)");
+            var mesajlar = new List<string>();
+            var urunler = 0;
+            using (MesajKapat(mesajlar))
+            using (Acikken<BririLix.UserControl.F10>(f => { urunler = ((System.Data.DataTable)f.gridcontrolf10.DataSource).Rows.Count; f.Close(); }))
+            {
+                var ekran = Open(390);
+                Assert.True(Control<DevExpress.XtraEditors.ButtonEdit>(ekran, "TxtSeri").Text == "A", string.Join("|", mesajlar));
+                Tikla(ekran, "Toplama Başla");
+                Assert.True("pageStok" == Control<DevExpress.XtraTab.XtraTabControl>(ekran, "xtraTabControl1").SelectedTabPage.Name, string.Join("|", mesajlar) + " takip:" + Control<DevExpress.XtraEditors.TextEdit>(ekran, "txtTakipNo").Text);
+                var alan = Control<DevExpress.XtraEditors.TextEdit>(ekran, "TxtToplamaAlani");
+                alan.Text = "A01";
+                Enter(alan);
+                alan.Text = "T01";
+                Enter(alan);
+                Assert.Equal("T01", alan.Text);
+                Tikla(ekran, "Yeni Sepet");
+                var lokasyon = Control<DevExpress.XtraEditors.ButtonEdit>(ekran, "TxtLokasyon");
+                lokasyon.Text = "T01";
+                Enter(lokasyon);
+                var barkod = Control<DevExpress.XtraEditors.TextEdit>(ekran, "TxtBarkod");
+                barkod.Text = Control<DevExpress.XtraEditors.TextEdit>(ekran, "txtStok").Text == "S1" ? "111" : "222";
+                Enter(barkod);
+                Assert.True("ADET" == Control<DevExpress.XtraEditors.TextEdit>(ekran, "txtbirim").Text, string.Join("|", mesajlar.Select(m => m.Substring(0, Math.Min(300, m.Length)))));
+                Assert.True(Control<DevExpress.XtraEditors.TextEdit>(ekran, "txtDumpEtiket").Visible);
+            }
+            Assert.Equal(new[] { "Toplama Alanı Barkodu Okutunuz" }, mesajlar);
+            Assert.Equal(1, urunler);
+        }
+
         static IEnumerable<Control> Descendants(Control c) { foreach (Control k in c.Controls) { yield return k; foreach (var d in Descendants(k)) yield return d; } }
 
         public void Dispose()

@@ -12,6 +12,7 @@ namespace BririLix.Entegrasyon
             this.ribbonPageGroup1 = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
             this.ribbonStatusBar = new DevExpress.XtraBars.Ribbon.RibbonStatusBar();
             this.btnListele = new DevExpress.XtraBars.BarButtonItem();
+            this.btnYaz = new DevExpress.XtraBars.BarButtonItem();
             this.panelControl1 = new DevExpress.XtraEditors.PanelControl();
             this.panelControl2 = new DevExpress.XtraEditors.PanelControl();
             this.btnYazdir = new DevExpress.XtraBars.BarButtonItem();
@@ -261,7 +262,9 @@ namespace BririLix.Entegrasyon
             this.btnCikisYapacakStoklar.Name = "btnCikisYapacakStoklar";
             this.btnCikisYapacaklarExceleAktar.Caption = "Cikis Yapacaklar Excele Aktar";
             this.btnCikisYapacaklarExceleAktar.Name = "btnCikisYapacaklarExceleAktar";
-            this.ribbon.Items.AddRange(new DevExpress.XtraBars.BarItem[] { this.btnListele, this.btnYazdir, this.btnSiparisListeleCoklu, this.btnTasarla, this.btnHepsi, this.btnHicBiri, this.btnTersi, this.btnPrintYazdir, this.btnTekrarYazdir, this.btnCokluYazdir, this.btnTekTasarla, this.btnTümüYazdir, this.btnFilitreliOlanlariYazdir, this.btnPaketBöl, this.btnTekliSiparisPaketBol, this.btnSec20li, this.btnFilitreliSonucGöster, this.btnSec50li, this.btnSec100lü, this.btnSecHepsi, this.btnCokluTersi, this.btnHicBiriCoklu, this.btngorunumkaydet, this.btngorunumSil, this.btngorunumkaydetCoklu, this.btngorunumSilCoklu, this.btnCikisYapilanlar, this.btnCikisYapilanlarExceleAktar, this.btnPaketBilgisi, this.btnPaketBilgisiCoklu, this.btnSec200lu, this.btnSec500lu, this.btnSec1000lu, this.btnYazdirlanlariSec, this.btnStokDeğistir, this.btnUrunResmiGöster, this.btnUrunResmiGösterCoklu, this.btnFilitreliOlanlariYazdirCoklu, this.btnFarkliDepodanGönder, this.btnCikisYapacakStoklar, this.btnCikisYapacaklarExceleAktar });
+            this.btnYaz.Caption = "Yaz";
+            this.btnYaz.Name = "btnYaz";
+            this.ribbon.Items.AddRange(new DevExpress.XtraBars.BarItem[] { this.btnListele, this.btnYaz, this.btnYazdir, this.btnSiparisListeleCoklu, this.btnTasarla, this.btnHepsi, this.btnHicBiri, this.btnTersi, this.btnPrintYazdir, this.btnTekrarYazdir, this.btnCokluYazdir, this.btnTekTasarla, this.btnTümüYazdir, this.btnFilitreliOlanlariYazdir, this.btnPaketBöl, this.btnTekliSiparisPaketBol, this.btnSec20li, this.btnFilitreliSonucGöster, this.btnSec50li, this.btnSec100lü, this.btnSecHepsi, this.btnCokluTersi, this.btnHicBiriCoklu, this.btngorunumkaydet, this.btngorunumSil, this.btngorunumkaydetCoklu, this.btngorunumSilCoklu, this.btnCikisYapilanlar, this.btnCikisYapilanlarExceleAktar, this.btnPaketBilgisi, this.btnPaketBilgisiCoklu, this.btnSec200lu, this.btnSec500lu, this.btnSec1000lu, this.btnYazdirlanlariSec, this.btnStokDeğistir, this.btnUrunResmiGöster, this.btnUrunResmiGösterCoklu, this.btnFilitreliOlanlariYazdirCoklu, this.btnFarkliDepodanGönder, this.btnCikisYapacakStoklar, this.btnCikisYapacaklarExceleAktar });
             this.ribbonPage1.Groups.Add(this.ribbonPageGroup1);
             this.ribbonPage1.Groups.Add(this.ribbonPageGroup2);
             this.ribbonPage1.Groups.Add(this.ribbonPageGroup3);
@@ -280,6 +283,7 @@ namespace BririLix.Entegrasyon
             this.ribbon.Pages.Add(this.ribbonPage3);
             this.ribbonPageGroup1.ItemLinks.Add(this.btnListele);
             this.ribbonPageGroup1.ItemLinks.Add(this.btnYazdir);
+            this.ribbonPageGroup1.ItemLinks.Add(this.btnYaz);
             this.ribbonPageGroup1.ItemLinks.Add(this.btnSiparisListeleCoklu);
             this.ribbonPageGroup1.ItemLinks.Add(this.btnTasarla);
             this.ribbonPageGroup1.ItemLinks.Add(this.btnHepsi);
@@ -708,6 +712,10 @@ namespace BririLix.Entegrasyon
             this.btnSonraki.Text = "Sonraki";
             this.btnSonraki.Size = new System.Drawing.Size(220, 24);
             this.layoutControl4.Controls.Add(this.btnSonraki);
+            this.btnListele.ItemClick += this.btnListele_ItemClick;
+            this.btnYazdir.ItemClick += this.btnYazdir_ItemClick;
+            this.btnCokluYazdir.ItemClick += this.btnCokluYazdir_ItemClick;
+            this.btnYaz.ItemClick += this.btnYaz_ItemClick;
             this.btnTekrarYazdir.ItemClick += this.btnTekrarYazdir_ItemClick;
             this.btnTasarla.ItemClick += this.btnTasarla_ItemClick;
             this.btnTekTasarla.ItemClick += this.btnTekTasarla_ItemClick;
@@ -770,5 +778,7 @@ namespace BririLix.Entegrasyon
         }
 
         #endregion
+
+        private DevExpress.XtraBars.BarButtonItem btnYaz;
     }
 }

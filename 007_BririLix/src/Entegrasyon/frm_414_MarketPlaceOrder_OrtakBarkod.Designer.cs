@@ -911,6 +911,9 @@ namespace BririLix.Entegrasyon
             this.layoutControlItem6.Control = this.cmbEtiketBoyut;
             this.layoutControlItem6.Text = "Etiket Boyut";
             this.layoutControl8.Root.Items.Add(this.layoutControlItem6);
+            this.btnListele.ItemClick += this.btnListele_ItemClick;
+            this.btnYazdir.ItemClick += this.btnYazdir_ItemClick;
+            this.btnCokluYazdir.ItemClick += this.btnCokluYazdir_ItemClick;
             this.btnSiparisYükle.ItemClick += this.btnSiparisYükle_ItemClick;
             this.btnSiparisleriExceleAktar.ItemClick += this.btnSiparisleriExceleAktar_ItemClick;
             this.btnSiparisleriExceleAktarCoklu.ItemClick += this.btnSiparisleriExceleAktarCoklu_ItemClick;

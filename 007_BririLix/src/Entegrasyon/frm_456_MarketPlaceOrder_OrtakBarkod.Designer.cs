@@ -12,6 +12,7 @@ namespace BririLix.Entegrasyon
             this.ribbonPageGroup1 = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
             this.ribbonStatusBar = new DevExpress.XtraBars.Ribbon.RibbonStatusBar();
             this.btnListele = new DevExpress.XtraBars.BarButtonItem();
+            this.btnSiparisGonder = new DevExpress.XtraBars.BarButtonItem();
             this.panelControl1 = new DevExpress.XtraEditors.PanelControl();
             this.panelControl2 = new DevExpress.XtraEditors.PanelControl();
             this.btnYazdir = new DevExpress.XtraBars.BarButtonItem();
@@ -340,7 +341,9 @@ namespace BririLix.Entegrasyon
             this.btnPaketTasarla.Name = "btnPaketTasarla";
             this.btnKargoHareketDetay.Caption = "Kargo Hareket Detay";
             this.btnKargoHareketDetay.Name = "btnKargoHareketDetay";
-            this.ribbon.Items.AddRange(new DevExpress.XtraBars.BarItem[] { this.btnListele, this.btnYazdir, this.btnSiparisListeleCoklu, this.btnTasarla, this.btnHepsi, this.btnHicBiri, this.btnTersi, this.btnPrintYazdir, this.btnTekrarYazdir, this.btnCokluYazdir, this.btnTekTasarla, this.btnTümüYazdir, this.btnFilitreliOlanlariYazdir, this.btnPaketBöl, this.btnTekliSiparisPaketBol, this.btnSec20li, this.btnFilitreliSonucGöster, this.btnSec50li, this.btnSec100lü, this.btnSecHepsi, this.btnCokluTersi, this.btnHicBiriCoklu, this.btngorunumkaydet, this.btngorunumSil, this.btngorunumkaydetCoklu, this.btngorunumSilCoklu, this.btnCikisYapilanlar, this.btnCikisYapilanlarExceleAktar, this.btnPaketBilgisi, this.btnPaketBilgisiCoklu, this.btnSec200lu, this.btnSec500lu, this.btnSec1000lu, this.btnStokDeğistir, this.btnSecTekli100li, this.btnSecTekli200li, this.btnSecTekli300li, this.btnUrunResmiGöster, this.btnUrunResmiGösterCoklu, this.btnFilitreliOlanlariYazdirCoklu, this.btnYazdirlanlariSec, this.btnAracYukle, this.btnKargoExceleAktar, this.btnJalretoYukle, this.btnFarklıDepodanGonder, this.btnFarklıDepodanGonderCoklu, this.btnCikisYapacakStoklar, this.btnCikisYapacaklarExceleAktar, this.btnSiparisYükle, this.btnSiparisleriExceleAktar, this.btnSiparisleriExceleAktarCoklu, this.btnPaketTasarla, this.btnKargoHareketDetay });
+            this.btnSiparisGonder.Caption = "Gönder";
+            this.btnSiparisGonder.Name = "btnSiparisGonder";
+            this.ribbon.Items.AddRange(new DevExpress.XtraBars.BarItem[] { this.btnListele, this.btnSiparisGonder, this.btnYazdir, this.btnSiparisListeleCoklu, this.btnTasarla, this.btnHepsi, this.btnHicBiri, this.btnTersi, this.btnPrintYazdir, this.btnTekrarYazdir, this.btnCokluYazdir, this.btnTekTasarla, this.btnTümüYazdir, this.btnFilitreliOlanlariYazdir, this.btnPaketBöl, this.btnTekliSiparisPaketBol, this.btnSec20li, this.btnFilitreliSonucGöster, this.btnSec50li, this.btnSec100lü, this.btnSecHepsi, this.btnCokluTersi, this.btnHicBiriCoklu, this.btngorunumkaydet, this.btngorunumSil, this.btngorunumkaydetCoklu, this.btngorunumSilCoklu, this.btnCikisYapilanlar, this.btnCikisYapilanlarExceleAktar, this.btnPaketBilgisi, this.btnPaketBilgisiCoklu, this.btnSec200lu, this.btnSec500lu, this.btnSec1000lu, this.btnStokDeğistir, this.btnSecTekli100li, this.btnSecTekli200li, this.btnSecTekli300li, this.btnUrunResmiGöster, this.btnUrunResmiGösterCoklu, this.btnFilitreliOlanlariYazdirCoklu, this.btnYazdirlanlariSec, this.btnAracYukle, this.btnKargoExceleAktar, this.btnJalretoYukle, this.btnFarklıDepodanGonder, this.btnFarklıDepodanGonderCoklu, this.btnCikisYapacakStoklar, this.btnCikisYapacaklarExceleAktar, this.btnSiparisYükle, this.btnSiparisleriExceleAktar, this.btnSiparisleriExceleAktarCoklu, this.btnPaketTasarla, this.btnKargoHareketDetay });
             this.ribbonPage1.Groups.Add(this.ribbonPageGroup1);
             this.ribbonPage1.Groups.Add(this.ribbonPageGroup2);
             this.ribbonPage1.Groups.Add(this.ribbonPageGroup3);
@@ -364,6 +367,7 @@ namespace BririLix.Entegrasyon
             this.ribbon.Pages.Add(this.ribbonPage3);
             this.ribbonPageGroup1.ItemLinks.Add(this.btnListele);
             this.ribbonPageGroup1.ItemLinks.Add(this.btnYazdir);
+            this.ribbonPageGroup1.ItemLinks.Add(this.btnSiparisGonder);
             this.ribbonPageGroup1.ItemLinks.Add(this.btnSiparisListeleCoklu);
             this.ribbonPageGroup1.ItemLinks.Add(this.btnTasarla);
             this.ribbonPageGroup1.ItemLinks.Add(this.btnHepsi);
@@ -913,6 +917,10 @@ namespace BririLix.Entegrasyon
             this.layoutControlItem6.Control = this.cmbEtiketBoyut;
             this.layoutControlItem6.Text = "Etiket Boyut";
             this.layoutControl8.Root.Items.Add(this.layoutControlItem6);
+            this.btnListele.ItemClick += this.btnListele_ItemClick;
+            this.btnYazdir.ItemClick += this.btnYazdir_ItemClick;
+            this.btnCokluYazdir.ItemClick += this.btnCokluYazdir_ItemClick;
+            this.btnSiparisGonder.ItemClick += this.btnGonder_ItemClick;
             this.btnSec20li.ItemClick += this.btnSec20li_ItemClick;
             this.btnFilitreliSonucGöster.ItemClick += this.btnFilitreliSonucGöster_ItemClick;
             this.btnSec50li.ItemClick += this.btnSec50li_ItemClick;
@@ -987,5 +995,7 @@ namespace BririLix.Entegrasyon
         }
 
         #endregion
+
+        private DevExpress.XtraBars.BarButtonItem btnSiparisGonder;
     }
 }

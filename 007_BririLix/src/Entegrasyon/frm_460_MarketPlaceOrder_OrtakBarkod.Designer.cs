@@ -722,6 +722,9 @@ namespace BririLix.Entegrasyon
             this.chkTermin.Text = "Termin";
             this.chkTermin.Size = new System.Drawing.Size(220, 24);
             this.layoutControl5.Controls.Add(this.chkTermin);
+            this.btnListele.ItemClick += this.btnListele_ItemClick;
+            this.btnYazdir.ItemClick += this.btnYazdir_ItemClick;
+            this.btnCokluYazdir.ItemClick += this.btnCokluYazdir_ItemClick;
             this.btnPaketBöl.ItemClick += this.btnPaketBöl_ItemClick;
             this.btnUrunResmiGösterCoklu.ItemClick += this.btnUrunResmiGösterCoklu_ItemClick;
             this.btnFilitreliOlanlariYazdirCoklu.ItemClick += this.btnFilitreliOlanlariYazdirCoklu_ItemClick;

@@ -364,6 +364,8 @@ namespace BririLix.IthalatYonetimi.Operasyonlar
             this.btnkonteynerekle.ItemClick += this.btnkonteynerekle_ItemClick;
             this.btnstokekle.ItemClick += this.btnstokekle_ItemClick;
             this.Load += this.frm_122_ithalatyukleme_Load;
+            this.txtAcenta.ButtonClick += this.txtacenta_ButtonClick;
+            this.txtAcenta.KeyDown += this.txtacenta_KeyDown;
             this.txtAcentaUnvan.ButtonClick += this.txtAcentaUnvan_ButtonClick;
             this.txtSaticiCariKod.ButtonClick += this.txtSaticiCariKod_ButtonClick;
             this.txtSaticiCariKod.KeyDown += this.txtSaticiCariKod_KeyDown;

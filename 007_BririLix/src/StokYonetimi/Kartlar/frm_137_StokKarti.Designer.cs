@@ -473,6 +473,7 @@ namespace BririLix.StokYonetimi.Kartlar
             this.txtPaketAdı.ButtonClick += this.txtPaketAdı_ButtonClick;
             this.txtPaketKodu.KeyDown += this.txtPaketKodu_KeyDown;
             this.btnStokImport.ItemClick += this.btnStokImport_ItemClick;
+            this.btnStokUpdate.ItemClick += this.barButtonItem1_ItemClick;
             this.xtraTabControl1.Click += this.xtraTabControl1_Click;
             this.btnLog.ItemClick += this.btnLog_ItemClick;
             this.btnBarkodLog.ItemClick += this.btnBarkodLog_ItemClick;

@@ -8,6 +8,7 @@ namespace BririLix.Valtavo.Kartlar
         {
             this.components = new System.ComponentModel.Container();
             this.btnadd = new DevExpress.XtraEditors.SimpleButton();
+            this.btncancel = new DevExpress.XtraEditors.SimpleButton();
             this.panelControl2 = new DevExpress.XtraEditors.PanelControl();
             this.layoutControl1 = new DevExpress.XtraLayout.LayoutControl();
             this.Root = new DevExpress.XtraLayout.LayoutControlGroup();
@@ -351,6 +352,11 @@ namespace BririLix.Valtavo.Kartlar
             this.btnadd.Text = "add";
             this.btnadd.Size = new System.Drawing.Size(220, 24);
             this.panelControl2.Controls.Add(this.btnadd);
+            this.btncancel.Name = "btncancel";
+            this.btncancel.Location = new System.Drawing.Point(360, 12);
+            this.btncancel.Text = "Vazgeç";
+            this.btncancel.Size = new System.Drawing.Size(220, 24);
+            this.panelControl2.Controls.Add(this.btncancel);
             this.imageUrunGörsel.Name = "imageUrunGörsel";
             this.imageUrunGörsel.Location = new System.Drawing.Point(130, 12);
             this.imageUrunGörsel.Size = new System.Drawing.Size(220, 22);
@@ -811,6 +817,7 @@ namespace BririLix.Valtavo.Kartlar
             this.gridLookUpTedarikciTemsilcisi.ButtonClick += this.gridLookUpTedarikciTemsilcisi_ButtonClick;
             this.gridLookUpMusteriTemsilcisi.ButtonClick += this.gridLookUpMusteriTemsilcisi_ButtonClick;
             this.btnadd.Click += this.btnadd_Click;
+            this.btncancel.Click += this.btncancel_Click;
             this.Load += this.frm446Edit_Load;
             this.Name = "frm446Edit";
             this.ClientSize = new System.Drawing.Size(1100, 700);
@@ -819,5 +826,7 @@ namespace BririLix.Valtavo.Kartlar
         }
 
         #endregion
+
+        private DevExpress.XtraEditors.SimpleButton btncancel;
     }
 }

@@ -15,6 +15,10 @@ namespace BririLix.WMS.Operasyon
         {
             this.components = new System.ComponentModel.Container();
             this.layoutControl1 = new LayoutControl();
+            this.btnYeniSepet = new SimpleButton();
+            this.lytYeniSepet = new LayoutControlItem();
+            this.btnToplamaEtiketBas = new SimpleButton();
+            this.lytToplamaEtiketBas = new LayoutControlItem();
             this.Root = new LayoutControlGroup();
             this.xtraTabControl1 = new XtraTabControl();
             this.pageGiris = new XtraTabPage();
@@ -316,8 +320,24 @@ namespace BririLix.WMS.Operasyon
             this.layoutControlItem30.Control = this.btnFarklıLokasyon;
             this.layoutControlItem30.TextVisible = false;
             this.layoutControl3.Root.Items.Add(this.layoutControlItem30);
+            this.btnYeniSepet.Name = "btnYeniSepet";
+            this.btnYeniSepet.Text = "Yeni Sepet";
+            this.layoutControl3.Controls.Add(this.btnYeniSepet);
+            this.lytYeniSepet.Control = this.btnYeniSepet;
+            this.lytYeniSepet.TextVisible = false;
+            this.layoutControl3.Root.Items.Add(this.lytYeniSepet);
+            this.btnToplamaEtiketBas.Name = "btnToplamaEtiketBas";
+            this.btnToplamaEtiketBas.Text = "Toplama Etiket Bas";
+            this.layoutControl3.Controls.Add(this.btnToplamaEtiketBas);
+            this.lytToplamaEtiketBas.Control = this.btnToplamaEtiketBas;
+            this.lytToplamaEtiketBas.TextVisible = false;
+            this.layoutControl3.Root.Items.Add(this.lytToplamaEtiketBas);
             this.layoutControl3.Root.Items.Add(this.emptySpaceItem2);
             this.Load += this.frm_408_RT_ToplamaEmirleri_Load;
+            this.TxtToplamaAlani.KeyDown += this.TxtSepet_KeyDown;
+            this.TxtToplamaAlani.Leave += this.TxtSepet_Leave;
+            this.btnYeniSepet.Click += this.btnYeniSepet_Click;
+            this.btnToplamaEtiketBas.Click += this.btnToplamaEtiketBas_Click;
             this.btnSiparisAtla.Click += this.btnSiparisAtla_Click;
             this.btnToplamaBasla.Click += this.btnToplamaBasla_Click;
             this.TxtLokasyon.KeyDown += this.TxtLokasyon_KeyDown;
@@ -339,5 +359,10 @@ namespace BririLix.WMS.Operasyon
         }
 
         #endregion
+
+        private SimpleButton btnYeniSepet;
+        private LayoutControlItem lytYeniSepet;
+        private SimpleButton btnToplamaEtiketBas;
+        private LayoutControlItem lytToplamaEtiketBas;
     }
 }

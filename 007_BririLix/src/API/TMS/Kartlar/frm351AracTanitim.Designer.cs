@@ -704,6 +704,8 @@ namespace BririLix.API.TMS.Kartlar
             this.txtEhliyetKarekod.ButtonClick += this.txtEhliyetKarekod_ButtonClick;
             this.txtDorseRuhsatKarekod.KeyDown += this.txtDorseRuhsatKarekod_KeyDown;
             this.gridLookupDorseMarka.EditValueChanged += this.gridLookupDorseMarka_EditValueChanged;
+            this.gridLookupMarka.EditValueChanged += this.GridLookupMarka_EditValueChanged;
+            this.gridLookupCityId.EditValueChanged += this.gridLookupCityTedarikci_EditValueChanged;
             this.btnTedarikciDosyaEki.Click += this.btnTedarikciDosyaEki_Click;
             this.btnAracDosyaEki.Click += this.btnAracDosyaEki_Click;
             this.btnAttachSurucu.Click += this.btnAttachSurucu_Click;

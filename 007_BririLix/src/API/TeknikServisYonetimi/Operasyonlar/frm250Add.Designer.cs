@@ -457,6 +457,11 @@ namespace BririLix.API.TeknikServisYonetimi.Operasyonlar
             this.gridLookDeliveryConsumer.Location = new System.Drawing.Point(490, 72);
             this.gridLookDeliveryConsumer.Size = new System.Drawing.Size(220, 22);
             this.groupControl5.Controls.Add(this.gridLookDeliveryConsumer);
+            // F10 in either consumer lookup picks the consumer with its address from the full list.
+            this.gridLookupSenderConsumer.Properties.Buttons.Add(new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Right) { Shortcut = new DevExpress.Utils.KeyShortcut(System.Windows.Forms.Keys.F10) });
+            this.gridLookupSenderConsumer.ButtonClick += this.txtSenderConsumer_ButtonClick;
+            this.gridLookDeliveryConsumer.Properties.Buttons.Add(new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Right) { Shortcut = new DevExpress.Utils.KeyShortcut(System.Windows.Forms.Keys.F10) });
+            this.gridLookDeliveryConsumer.ButtonClick += this.txtDeliveryConsumer_ButtonClick;
             this.Load += this.frm250Add_Load;
             this.btnAdd.ItemClick += this.btnAdd_ItemClick;
             this.btnAddStock.ItemClick += this.btnAddStock_ItemClick;
