@@ -117,10 +117,8 @@ namespace Reel.Tests
         [Fact]
         public void The_vehicle_cards_next_button_shows_the_supplier_page_with_its_fields()
         {
-            using (var kapat = new System.Windows.Forms.Timer { Interval = 100 })
+            using (MesajKapat())
             {
-                kapat.Tick += (s, e) => { foreach (var f in System.Windows.Forms.Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList()) f.Close(); };
-                kapat.Start();
                 var ekran = Open(263);
                 Control<Control>(ekran, "txtTcVkn").Text = "11111111111";
                 Control<Button>(ekran, "btnCariIleri").PerformClick();
@@ -177,10 +175,8 @@ namespace Reel.Tests
         public void The_process_card_saves_through_its_module_and_lists_the_process_back()
         {
             // The save's answer shows in a message box, which is closed.
-            using (var kapat = new System.Windows.Forms.Timer { Interval = 100 })
+            using (MesajKapat())
             {
-                kapat.Tick += (s, e) => { foreach (var f in System.Windows.Forms.Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList()) f.Close(); };
-                kapat.Start();
                 var ekran = Open(46);
                 Control<DevExpress.XtraEditors.TextEdit>(ekran, "surec_kodu").EditValue = "S1";
                 Control<DevExpress.XtraEditors.TextEdit>(ekran, "surec_adi").EditValue = "Satın alma";
@@ -465,7 +461,7 @@ namespace Reel.Tests
             var ekran = Open(177);
             var kod = Control<DevExpress.XtraEditors.TextEdit>(ekran, "txtstokkodu");
             kod.Text = "S1";
-            kod.GetType().GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(kod, new object[] { new KeyEventArgs(Keys.Enter) });
+            Enter(kod);
             var mesajlar = new List<string>();
             using (MesajKapat(mesajlar))
             using (Acikken<BririLix.SatinalmaYonetimi.Kartlar.frm_stoksatinalmafiyati>(f =>

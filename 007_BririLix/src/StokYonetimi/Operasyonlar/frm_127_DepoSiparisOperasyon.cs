@@ -1,6 +1,4 @@
 using System;
-using System.Drawing;
-using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using BririLix.SharedForms;
 using BririLix.UserControl;
@@ -13,10 +11,9 @@ namespace BririLix.StokYonetimi.Operasyonlar
     /// to list, and the transport slip's series, number and dates that its save takes; the ticked lines are closed or
     /// saved as a transport slip.
     /// </summary>
-    public class frm_127_DepoSiparisOperasyon : XtraForm
+    public class frm_127_DepoSiparisOperasyon : API.Modules.BolumFormu
     {
-        readonly UC_DepoSiparisOperasyon UC_DepoSiparisOperasyon = new UC_DepoSiparisOperasyon { Dock = DockStyle.Fill, Name = "UC_DepoSiparisOperasyon" };
-        readonly PanelControl panelUst = new PanelControl { Dock = DockStyle.Top, Height = 96 };
+        readonly UC_DepoSiparisOperasyon UC_DepoSiparisOperasyon = new UC_DepoSiparisOperasyon { Name = "UC_DepoSiparisOperasyon" };
         readonly DateEdit dtIlkTarih = new DateEdit { Name = "dtIlkTarih", EditValue = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1) };
         readonly DateEdit dtSonTarih = new DateEdit { Name = "dtSonTarih", EditValue = DateTime.Today };
         readonly CalcEdit clcDepo = new CalcEdit { Name = "clcDepo" };
@@ -29,20 +26,18 @@ namespace BririLix.StokYonetimi.Operasyonlar
         public frm_127_DepoSiparisOperasyon()
         {
             Text = "Depo Sipariş Operasyon";
-            ClientSize = new Size(1200, 640);
-            int x = 12;
-            Alan("İlk Tarih", dtIlkTarih, ref x, 8);
-            Alan("Son Tarih", dtSonTarih, ref x, 8);
-            Alan("Depo", clcDepo, ref x, 8);
-            x = 12;
-            Alan("Evrak Seri", txtEvrakSeri, ref x, 36);
-            Alan("Evrak Sıra", clcEvrakSira, ref x, 36);
-            Alan("Evrak Tarihi", dtEvrakTarihi, ref x, 36);
-            Alan("Teslim Tarihi", dtTeslimTarihi, ref x, 36);
-            Alan("Belge Tarihi", dtBelgeTarihi, ref x, 36);
-            x = 12;
-            Dugme("Listele", (s, e) => { Loading.Show(TeldaRia.Utilities.Oturum.o, this); UC_DepoSiparisOperasyon.Listele(dtIlkTarih.DateTime.Date, dtSonTarih.DateTime.Date, TeldaRia.Tools.Tamsayi(clcDepo.EditValue)); }, ref x);
-            Dugme("Sipariş Kapat", (s, e) => { Loading.Show(TeldaRia.Utilities.Oturum.o, this); UC_DepoSiparisOperasyon.SiparisKapat(); }, ref x);
+            Alan("İlk Tarih", dtIlkTarih);
+            Alan("Son Tarih", dtSonTarih);
+            Alan("Depo", clcDepo);
+            YeniSatir();
+            Alan("Evrak Seri", txtEvrakSeri);
+            Alan("Evrak Sıra", clcEvrakSira);
+            Alan("Evrak Tarihi", dtEvrakTarihi);
+            Alan("Teslim Tarihi", dtTeslimTarihi);
+            Alan("Belge Tarihi", dtBelgeTarihi);
+            YeniSatir();
+            Dugme("Listele", (s, e) => { Loading.Show(TeldaRia.Utilities.Oturum.o, this); UC_DepoSiparisOperasyon.Listele(dtIlkTarih.DateTime.Date, dtSonTarih.DateTime.Date, TeldaRia.Tools.Tamsayi(clcDepo.EditValue)); });
+            Dugme("Sipariş Kapat", (s, e) => { Loading.Show(TeldaRia.Utilities.Oturum.o, this); UC_DepoSiparisOperasyon.SiparisKapat(); });
             Dugme("Nakliye Fişi Kaydet", (s, e) =>
             {
                 UC_DepoSiparisOperasyon.EvrakSeri = txtEvrakSeri.Text;
@@ -52,28 +47,10 @@ namespace BririLix.StokYonetimi.Operasyonlar
                 UC_DepoSiparisOperasyon.BelgeTarihi = dtBelgeTarihi.DateTime.Date;
                 Loading.Show(TeldaRia.Utilities.Oturum.o, this);
                 UC_DepoSiparisOperasyon.NakliyeFisiKaydet();
-            }, ref x);
-            Dugme("Görünüm Kaydet", (s, e) => UC_DepoSiparisOperasyon.GorunumKaydet(), ref x);
-            Controls.Add(UC_DepoSiparisOperasyon);
-            Controls.Add(panelUst);
+            });
+            Dugme("Görünüm Kaydet", (s, e) => UC_DepoSiparisOperasyon.GorunumKaydet());
+            Bolum(UC_DepoSiparisOperasyon);
             UC_DepoSiparisOperasyon.Init(this, 127);
-        }
-
-        void Alan(string baslik, Control editor, ref int x, int y)
-        {
-            panelUst.Controls.Add(new LabelControl { Text = baslik, Location = new Point(x, y + 3), AutoSize = true });
-            editor.Location = new Point(x + 80, y);
-            editor.Size = new Size(120, 22);
-            panelUst.Controls.Add(editor);
-            x += 215;
-        }
-
-        void Dugme(string baslik, EventHandler tikla, ref int x)
-        {
-            var dugme = new SimpleButton { Text = baslik, Location = new Point(x, 64), Size = new Size(130, 26) };
-            dugme.Click += tikla;
-            panelUst.Controls.Add(dugme);
-            x += 140;
         }
     }
 }
