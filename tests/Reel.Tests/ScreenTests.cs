@@ -683,26 +683,30 @@ namespace Reel.Tests
         static void Enter(Control editor) { editor.GetType().GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(editor, new object[] { new KeyEventArgs(Keys.Enter) }); }
 
         // Menu 390: the depot's picking order is taken up; Enter in the collection area checks the code as a collection point
-        // (refusing a plain location), then the pool location and the line's barcode lead to the dump label; the new basket button
-        // lists the stock's products.
+        // (refusing a plain location), then the pool location and the line's barcode (stored as the ERP stores a stock barcode)
+        // lead to the dump label; the new basket button lists the stock's products; a pallet label that 375's label print makes
+        // passes the dump check with Enter, a wrong barcode is refused, and both lines are picked to the end.
         [Fact]
         public void Order_picking_checks_the_collection_area_and_takes_a_lines_location_and_barcode()
         {
             Sql("MikroDB_V16_DEMO", "insert into STOKLAR (sto_Guid, sto_kod, sto_isim, sto_birim1_ad, sto_birim1_katsayi) values (NEWID(), 'S1', 'Vida', 'ADET', 1), (NEWID(), 'S2', 'Somun', 'ADET', 1);" +
-                "insert into BARKOD_TANIMLARI (bar_Guid, bar_kodu, bar_stokkodu, bar_birimpntr, bar_baglantitipi) values (NEWID(), '111', 'S1', 1, " + (int)Bar_BaglantiTipi.Stok + "), (NEWID(), '222', 'S2', 1, " + (int)Bar_BaglantiTipi.Stok + ");" +
+                "insert into BARKOD_TANIMLARI (bar_Guid, bar_kodu, bar_stokkodu, bar_birimpntr, bar_baglantitipi) values (NEWID(), '111', 'S1', 1, 0), (NEWID(), '222', 'S2', 1, 0);" +
                 "insert into CARI_HESAPLAR (cari_Guid, cari_kod, cari_unvan1) values (NEWID(), 'C1', 'Acme');" +
                 "insert into REEL_DEPOLAR (depo_no, depo_lokasyontakibi) values (1, 0);" +
                 "insert into REEL_LOKASYON (ls_guid, ls_createdate, ls_createuser, ls_lastupdate, ls_lastupuser, ls_lokasyon, ls_barkod, ls_koridor, ls_depo, ls_en, ls_boy, ls_yukseklik, ls_kapasite, ls_aktif, ls_blokaj, ls_toplamaNoktasi) " +
                 "values (NEWID(), getdate(), 1, getdate(), 1, 'A01', 'A01', 'A', 1, 0, 0, 0, 0, 1, 0, 0), (NEWID(), getdate(), 1, getdate(), 1, 'T01', 'T01', 'T', 1, 0, 0, 0, 0, 1, 0, 1);" +
-                "insert into REEL_LOKASYONHAREKETLERI (lsh_lokasyonid, lsh_stokkodu, lsh_miktar, lsh_tarih, lsh_depono, lsh_renk, lsh_beden) values (1, 'S1', 10, '2024-01-02', 1, 0, 0), (1, 'S2', 10, '2024-01-02', 1, 0, 0);" +
+                "insert into REEL_LOKASYONHAREKETLERI (lsh_lokasyonid, lsh_stokkodu, lsh_miktar, lsh_tarih, lsh_depono, lsh_renk, lsh_beden, lsh_paletbarkodu) values (1, 'S1', 10, '2024-01-02', 1, 0, 0, ''), (1, 'S2', 10, '2024-01-02', 1, 0, 0, ''), " +
+                "(2, 'S1', 10, '2024-01-02', 1, 0, 0, 'HAVUZ'), (2, 'S2', 10, '2024-01-02', 1, 0, 0, 'HAVUZ');" +
                 "insert into SIPARISLER (sip_Guid, sip_tip, sip_cins, sip_evrakno_seri, sip_evrakno_sira, sip_satirno, sip_musteri_kod, sip_stok_kod, sip_miktar, sip_teslim_miktar, sip_birim_pntr, sip_depono, sip_kapat_fl, sip_tarih, sip_teslim_tarih) " +
                 "values ('77777777-0000-0000-0000-000000000001', 0, 0, 'A', 1, 0, 'C1', 'S1', 5, 0, 1, 1, 0, '2024-01-02', '2024-01-05'), ('77777777-0000-0000-0000-000000000002', 0, 0, 'A', 1, 1, 'C1', 'S2', 3, 0, 1, 1, 0, '2024-01-02', '2024-01-05');" +
                 // The picking order that planning gave the depot: tracking number 7 over the order's two lines.
                 "insert into REEL_TOPLANANSIPARISLER (takipno, sipseri, sipsira, siparistipi, carikod, depo, durum, userno) values (7, 'A', 1, 0, 'C1', 1, 0, 0);" +
                 "insert into REEL_TOPLAMADETAY (takipno, stokkodu, toplanmasigereken, toplanan, birimno, siparistipi, lokasyon, renk, beden, sipuid) values " +
                 "(7, 'S1', 5, 0, 1, 0, 'A01', 0, 0, '77777777-0000-0000-0000-000000000001'), (7, 'S2', 3, 0, 1, 0, 'A01', 0, 0, '77777777-0000-0000-0000-000000000002');" +
+                "insert into DEPOLAR (dep_Guid, dep_no, dep_adi) values (NEWID(), 1, 'Merkez');" +
                 "insert into REEL_PARAMETRELER (prm_guid, prm_menuno, prm_parametreno, prm_grupmu, prm_userorgrupid, prm_parametretipi, prm_intvalue) values (NEWID(), 390, " +
-                (int)ParametreNo.Depo + ", 0, 0, " + (int)Paramtypes.Integer + ", 1)");
+                (int)ParametreNo.Depo + ", 0, 0, " + (int)Paramtypes.Integer + ", 1), (NEWID(), 375, " +
+                (int)ParametreNo.PrID_3257_PlanlamaFisiEkrani_SeriYanindanBarkodArtir + ", 0, 0, " + (int)Paramtypes.Integer + ", 1)");
             var mesajlar = new List<string>();
             var urunler = 0;
             using (MesajKapat(mesajlar))
@@ -727,9 +731,38 @@ namespace Reel.Tests
                 Enter(barkod);
                 Assert.True("ADET" == Control<DevExpress.XtraEditors.TextEdit>(ekran, "txtbirim").Text, string.Join("|", mesajlar.Select(m => m.Substring(0, Math.Min(300, m.Length)))));
                 Assert.True(Control<DevExpress.XtraEditors.TextEdit>(ekran, "txtDumpEtiket").Visible);
+                // The pallet label, made as 390's and 375's label print make it, is the dump label of every line.
+                var etiket = new ZallaNix.WMS.Operasyon.mdl_375(Oturum.o, Oturum.o.session).TopluEtiketBas(1, 0);
+                Assert.True(etiket.Basarili, etiket.Sonuc);
+                for (int satir = 0; satir < 2; satir++)
+                {
+                    if (satir > 0)
+                    {
+                        alan.Text = "T01";
+                        Enter(alan);
+                        lokasyon.Text = "T01";
+                        Enter(lokasyon);
+                        barkod.Text = "999";
+                        Enter(barkod);
+                        barkod.Text = Control<DevExpress.XtraEditors.TextEdit>(ekran, "txtStok").Text == "S1" ? "111" : "222";
+                        Enter(barkod);
+                    }
+                    var dump = Control<DevExpress.XtraEditors.TextEdit>(ekran, "txtDumpEtiket");
+                    dump.Text = etiket.Sonuc;
+                    Enter(dump);
+                    var miktar = Control<DevExpress.XtraEditors.CalcEdit>(ekran, "clcMiktar");
+                    miktar.EditValue = Control<DevExpress.XtraEditors.TextEdit>(ekran, "txtStok").Text == "S1" ? 5 : 3;
+                    Enter(miktar);
+                }
             }
-            Assert.Equal(new[] { "Toplama Alanı Barkodu Okutunuz" }, mesajlar);
+            // Once the order is picked, the screen looks for the depot's next one.
+            Assert.Equal(new[] { "Toplama Alanı Barkodu Okutunuz", "Barkod Okutunuz..! ", "Toplama Tamamlandı", "Toplanacak Sipariş Bulunamadı" }, mesajlar);
             Assert.Equal(1, urunler);
+            using (var conn = new SqlConnection(server.ConnectionStringTo("MikroDB_V16_DEMO")))
+            {
+                conn.Open();
+                Assert.Equal("S1:5 S2:3", Convert.ToString(new SqlCommand("select STRING_AGG(CONCAT(stokkodu, ':', cast(toplanan as int)), ' ') from REEL_TOPLAMADETAY", conn).ExecuteScalar()));
+            }
         }
 
         static IEnumerable<Control> Descendants(Control c) { foreach (Control k in c.Controls) { yield return k; foreach (var d in Descendants(k)) yield return d; } }
