@@ -5233,8 +5233,7 @@ IF OBJECT_ID(N'[dbo].[REEL_MASTER_CEVAP_ANAHTARI]', N'U') IS NULL CREATE TABLE [
     [cvpms_dogrucevap2] nvarchar(2) NULL,
     [cvpms_dogrucevap3] nvarchar(2) NULL,
     [cvpms_zorlukseviyesi] int NULL,
-    [cvpms_oturumguid] uniqueidentifier NULL,
-    [cvpms_sblguid] uniqueidentifier NULL
+    [cvpms_oturumguid] uniqueidentifier NULL
 );
 
 IF OBJECT_ID(N'[dbo].[REEL_MASTER_CEVAP_ANAHTARI_ANALIZ]', N'U') IS NULL CREATE TABLE [dbo].[REEL_MASTER_CEVAP_ANAHTARI_ANALIZ] (

@@ -321,39 +321,60 @@ namespace Reel.Tests
             }
         }
 
-        // Menu 1125 on the school install: the optical form's tests are laid out from the latest score type's lessons (1122)
-        // and the latest optical form's test lengths (1120); the chosen exam's lessons, booklets and booklet B's key are loaded,
-        // and Değerlendir scores each line of the file per lesson; a booklet that the exam lacks stops it; Kaydet stores the result.
+        // Menu 1125 on the school install: the score type (1122), the optical form (1120), the exam with its lessons and booklets
+        // A and B (1123) and booklet B's key (1124) are saved through their modules, as their screens save them; the optical
+        // form's tests are laid out from the latest score type's lessons and the latest optical form's test lengths; choosing the
+        // exam loads its lessons, booklets and key, Değerlendir scores each line of the file per lesson; a booklet that the exam
+        // lacks stops it; Kaydet stores the result.
         [Fact]
         public void The_exam_evaluation_scores_each_students_lessons_against_the_chosen_exams_booklet_key_and_saves_them()
         {
             Oturum.o = Giris("REELIST");
-            Guid puan = Guid.NewGuid(), form = Guid.NewGuid(), sinav = Guid.NewGuid();
-            var sql = "insert into REEL_PUAN_TURLERI (puan_guid, puan_adi, puan_minimum, puan_maximum) values ('" + puan + "', 'LGS', 0, 500);" +
-                "insert into REEL_OPTIKFORM_TANIMLARI (optik_form_guid, optik_form_adi) values ('" + form + "', 'LGS Formu');" +
-                "insert into REEL_SINAV_TANIMI (snv_guid, snv_subekodu, snv_akademikyil, snv_adi, snv_tarih, snv_formtipi) values ('" + sinav + "', 'S1', '2026', 'Deneme', '2026-12-01', 1);" +
-                "insert into REEL_SINAV_OTURUMBILGILERI (oturum_guid, oturum_sinavguid, oturum_no, oturum_kitapciklistesi) values (NEWID(), '" + sinav + "', 1, '[\"A\",\"B\"]');";
+            Guid form = Guid.NewGuid(), sinav = Guid.NewGuid(), oturum = Guid.NewGuid();
+            var sql = "";
+            // The score type and the optical form, each with a row per lesson; the form's booklet field stands where the lines carry it.
+            var puanevrak = new ReelClassLibrary.Evvavo.OlcmeDegerlendirme.Kartlar.REEL_PUAN_TURLERI_EVRAK();
+            puanevrak.evrak.puan_adi = "LGS"; puanevrak.evrak.puan_minimum = 0; puanevrak.evrak.puan_maximum = 500;
+            var formdty = new List<ReelClassLibrary.Evvavo.OlcmeDegerlendirme.Kartlar.REEL_OPTIKFORM_DETAY> { new ReelClassLibrary.Evvavo.OlcmeDegerlendirme.Kartlar.REEL_OPTIKFORM_DETAY { optikdty_guid = Guid.NewGuid(), optikdty_checked = true, optikdty_alanadi = "kitapcikturu", optikdty_testno = 0, optikdty_baslangic = 24, optikdty_uzunluk = 1 } };
             // Lessons in sequence order, with the file's column of each test.
             var dersler = new[] { ("TÜRKÇE", 20, 4, 121), ("MATEMATİK", 20, 4, 67), ("DİN KÜLTÜRÜ VE AHLAK BİLGİSİ", 10, 1, 148), ("FEN BİLİMLERİ", 20, 4, 94),
                 ("T.C. İNKILAP TARİHİ VE ATATÜRKÇÜLÜK", 10, 1, 165), ("İNGİLİZCE", 10, 1, 182) };
-            // Booklet B's key: ABCD over and over.
+            // The key: ABCD over and over, each question where it stands in booklet B too.
             Func<int, string> anahtar = soru => "ABCD".Substring((soru - 1) % 4, 1);
+            var tanim = new ReelClassLibrary.Evvavo.Kartlar.REEL_SINAV_TANIMI { snv_guid = sinav, snv_adi = "Deneme", snv_tarih = new DateTime(2026, 12, 1), snv_formtipi = 1, snv_seceneksayisi = 5 };
+            var ilkoturum = new ReelClassLibrary.Evvavo.Kartlar.REEL_SINAV_OTURUMBILGILERI { oturum_guid = oturum, oturum_no = 1, oturum_adi = "1. Oturum", oturum_optikguid = form, oturum_kitapciksayisi = 2, oturum_kitapciklistesi = new List<string> { "A", "B" } };
+            tanim.snv_oturumbilgileri.Add(ilkoturum);
             for (int i = 0; i < dersler.Length; i++)
             {
-                Guid ders = Guid.NewGuid(), brans = Guid.NewGuid(), sbl = Guid.NewGuid();
-                sql += "insert into REEL_DERSLER (ders_guid, ders_adi) values ('" + ders + "', '" + dersler[i].Item1 + "');" +
-                    "insert into REEL_PUAN_TURLERI_DETAY (puandty_guid, puandty_puanguid, puandty_sirano, puandty_dersguid, puandty_katsayi) values (NEWID(), '" + puan + "', " + (i + 1) + ", '" + ders + "', " + dersler[i].Item3 + ");" +
-                    "insert into REEL_OPTIKFORM_DETAY (optikdty_guid, optikdty_optikformguid, optikdty_checked, optikdty_alanadi, optikdty_testno, optikdty_baslangic, optikdty_uzunluk) values (NEWID(), '" + form + "', 1, 'test" + (i + 1) + "', " + (i + 1) + ", 1, " + dersler[i].Item2 + ");" +
-                    "insert into REEL_BRANSLAR (brans_guid, brans_adi) values ('" + brans + "', '" + dersler[i].Item1 + "');" +
-                    "insert into REEL_SINAV_BRANS_LISTESI (sbl_guid, sbl_sinavguid, sbl_bransguid, sbl_sirano, sbl_sorusayisi) values ('" + sbl + "', '" + sinav + "', '" + brans + "', " + (i + 1) + ", " + dersler[i].Item2 + ");";
-                for (int soru = 1; soru <= dersler[i].Item2; soru++)
-                {
-                    var cvpms = Guid.NewGuid();
-                    sql += "insert into REEL_MASTER_CEVAP_ANAHTARI (cvpms_guid, cvpms_sinavguid, cvpms_sblguid, cvpms_soruno) values ('" + cvpms + "', '" + sinav + "', '" + sbl + "', " + soru + ");" +
-                        "insert into REEL_KITAPCIK_CEVAP_ANAHTARI (cvp_guid, cvp_cvpmsguid, cvp_kitapcikadi, cvp_soruno, cvp_dogrucevap1) values (NEWID(), '" + cvpms + "', 'B', " + soru + ", '" + anahtar(soru) + "');";
-                }
+                Guid ders = Guid.NewGuid();
+                sql += "insert into REEL_DERSLER (ders_guid, ders_adi) values ('" + ders + "', '" + dersler[i].Item1 + "');";
+                puanevrak.data.Add(new ReelClassLibrary.Evvavo.OlcmeDegerlendirme.Kartlar.REEL_PUAN_TURLERI_DETAY { puandty_guid = Guid.NewGuid(), puandty_dersguid = ders, puandty_katsayi = dersler[i].Item3 });
+                formdty.Add(new ReelClassLibrary.Evvavo.OlcmeDegerlendirme.Kartlar.REEL_OPTIKFORM_DETAY { optikdty_guid = Guid.NewGuid(), optikdty_checked = true, optikdty_alanadi = "test" + (i + 1), optikdty_testno = i + 1, optikdty_baslangic = 1, optikdty_uzunluk = dersler[i].Item2 });
+                ilkoturum.oturum_derslistesi.Add(new ReelClassLibrary.Evvavo.OlcmeDegerlendirme.Kartlar.REEL_SINAV_DERS_LISTESI { sdl_guid = Guid.NewGuid(), sdl_oturumguid = oturum, sdl_dersguid = ders, sdl_sorusayisi = dersler[i].Item2 });
             }
             Sql("REELIST", sql);
+            var kayit = new ZallaNix.Evvavo.OlcmeDegerlendirme.mdl_1122_SinavPuanTur_Tanimlari(Oturum.o, Oturum.o.session).Kaydet(puanevrak);
+            Assert.True(kayit.Basarili, kayit.Sonuc);
+            kayit = new ZallaNix.Evvavo.OlcmeDegerlendirme.mdl_1120_OptikForm_Tanimlari(Oturum.o, Oturum.o.session).Kaydet(new ReelClassLibrary.Evvavo.OlcmeDegerlendirme.Kartlar.REEL_OPTIKFORM_TANIMLARI { optik_form_guid = form, optik_form_adi = "LGS Formu" }, formdty);
+            Assert.True(kayit.Basarili, kayit.Sonuc);
+            using (var conn = new SqlConnection(server.ConnectionStringTo("REELIST")))
+            {
+                conn.Open();
+                tanim.snv_puanguid = (Guid)new SqlCommand("select puan_guid from REEL_PUAN_TURLERI", conn).ExecuteScalar();
+            }
+            kayit = new ZallaNix.Evvavo.OlcmeDegerlendirme.Kartlar.mdl_1123_sinavtanitim(Oturum.o, Oturum.o.session).Kaydet(tanim);
+            Assert.True(kayit.Basarili, kayit.Sonuc);
+            var mdlcevap = new ZallaNix.Evvavo.OlcmeDegerlendirme.Kartlar.mdl_1124_cevapanahtari(Oturum.o, Oturum.o.session);
+            kayit = mdlcevap.CevapAnahtariDetay(sinav);
+            Assert.True(kayit.Basarili, kayit.Sonuc);
+            var cevaplar = Newtonsoft.Json.JsonConvert.DeserializeObject<ZallaNix.Evvavo.OlcmeDegerlendirme.Kartlar.mdl_1124_cevapanahtari.CEVAPANAHTARI_DETAY>(kayit.Sonuc).dscevap;
+            foreach (var cevap in cevaplar)
+            {
+                cevap.cvpms_dogrucevap1 = anahtar(cevap.cvpms_soruno);
+                cevap.cvpms_eslemeno = cevap.cvpms_soruno;
+            }
+            kayit = mdlcevap.Kaydet(sinav, cevaplar);
+            Assert.True(kayit.Basarili, kayit.Sonuc);
             // A student's line: booklet, TC number, name, and per lesson the key's answer to the first questions, E to the next, blanks after.
             Func<string, string, (int dogru, int yanlis)[], string> satir = (kitapcik, ad, cevaplar) =>
             {

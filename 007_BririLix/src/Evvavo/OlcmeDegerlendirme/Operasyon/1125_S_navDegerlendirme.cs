@@ -32,7 +32,7 @@ namespace BririLix.Evvavo.OlcmeDegerlendirme.Operasyon
 
             dscevap = new List<REEL_MASTER_CEVAP_ANAHTARI>();
             dskitap = new List<REEL_SINAV_KITAPCIKLARI>();
-            dsbranslistesi = new List<REEL_SINAV_BRANS_LISTESI>();
+            dsbranslistesi = new List<REEL_SINAV_DERS_LISTESI>();
             dsanaliz = new List<REEL_MASTER_CEVAP_ANAHTARI_ANALIZ>();
 
             dssorukatsayi = new List<SORUKATSAYI>();
@@ -245,7 +245,7 @@ namespace BririLix.Evvavo.OlcmeDegerlendirme.Operasyon
 
         List<REEL_MASTER_CEVAP_ANAHTARI> dscevap;
         List<REEL_SINAV_KITAPCIKLARI> dskitap;
-        List<REEL_SINAV_BRANS_LISTESI> dsbranslistesi;
+        List<REEL_SINAV_DERS_LISTESI> dsbranslistesi;
                 
         /// <summary>
         /// Static, so the value is shared by every open instance of this form, and the last
@@ -495,7 +495,7 @@ namespace BririLix.Evvavo.OlcmeDegerlendirme.Operasyon
                                     // 9 can be addressed.
                                     int sira = TeldaRia.Tools.Tamsayi(itm.alanadi.Substring(4, 1));
 
-                                var dt = dsbranslistesi.FindAll(x => x.sbl_sirano == sira);
+                                var dt = dsbranslistesi.FindAll(x => x.sdl_sirano == sira);
                                     // Each sequence number must match exactly one course in
                                     // dsbranslistesi. Zero matches and duplicates stop the run
                                     // with different messages.
@@ -520,8 +520,8 @@ namespace BririLix.Evvavo.OlcmeDegerlendirme.Operasyon
 
                                     mdl_1125_sinavdegerlendirme.TEST test = new mdl_1125_sinavdegerlendirme.TEST();
 
-                                test.dersadi = dt[0].brans_adi;
-                                test.dersguid = dt[0].sbl_guid;
+                                test.dersadi = dt[0].sdl_dersadi;
+                                test.dersguid = dt[0].sdl_guid;
                                 // The answer block is not trimmed, because a space marks a blank
                                 // answer and its position gives the question number.
                                 test.ogrencicevap = item.Substring(son, itm.uzunluk);
@@ -863,8 +863,8 @@ namespace BririLix.Evvavo.OlcmeDegerlendirme.Operasyon
 
                     // The chosen exam's lessons, booklets and answer key, which the evaluation reads.
                     Guid sinavguid = TeldaRia.Tools.getguid(txtsinavadi.ToolTip);
-                    rs = mdlsinav.SinavBransListesi(sinavguid);
-                    if (rs.Basarili) { dsbranslistesi = JsonConvert.DeserializeObject<List<REEL_SINAV_BRANS_LISTESI>>(rs.Sonuc); rs = mdlcevap.SinavKitapcikListesi(sinavguid); }
+                    rs = mdlsinav.SinavDersListesi(sinavguid);
+                    if (rs.Basarili) { dsbranslistesi = JsonConvert.DeserializeObject<List<REEL_SINAV_DERS_LISTESI>>(rs.Sonuc); rs = mdlcevap.SinavKitapcikListesi(sinavguid); }
                     if (rs.Basarili) { dskitap = JsonConvert.DeserializeObject<List<REEL_SINAV_KITAPCIKLARI>>(rs.Sonuc); rs = mdlcevap.CevapAnahtariListesi(sinavguid); }
                     if (rs.Basarili) { dscevap = JsonConvert.DeserializeObject<List<REEL_MASTER_CEVAP_ANAHTARI>>(rs.Sonuc); }
                     else { tl.MesajGoster(this.Text, rs.Sonuc, MessageBoxButtons.OK, MessageBoxIcon.Warning); }

@@ -315,7 +315,7 @@ namespace ZallaNix.Evvavo.OlcmeDegerlendirme.Kartlar
                     }
                     // One row per booklet entry of each key question. cvp_soruno is the question
                     // number in that booklet.
-                    cmd.CommandText = @"select cvpms_guid,cvpms_sblguid,cvp_skguid,cvp_kitapcikadi,cvp_soruno,cvp_dogrucevap1,cvp_dogrucevap2,cvp_dogrucevap3  from     REEL_MASTER_CEVAP_ANAHTARI with(nolock) 
+                    cmd.CommandText = @"select cvpms_guid,cvpms_sdlguid,cvp_skguid,cvp_kitapcikadi,cvp_soruno,cvp_dogrucevap1,cvp_dogrucevap2,cvp_dogrucevap3  from     REEL_MASTER_CEVAP_ANAHTARI with(nolock) 
                       INNER JOIN REEL_KITAPCIK_CEVAP_ANAHTARI with(nolock) on cvpms_guid = cvp_cvpmsguid
                       where cvpms_sinavguid = @sinavguid";
                     cmd.Parameters.Clear();
@@ -327,7 +327,7 @@ namespace ZallaNix.Evvavo.OlcmeDegerlendirme.Kartlar
                     {
                         REEL_MASTER_CEVAP_ANAHTARI cvps = new REEL_MASTER_CEVAP_ANAHTARI();
                         cvps.cvpms_guid = dtbl.Rows[i]["cvpms_guid"].getguid();
-                        cvps.cvpms_sdlguid = dtbl.Rows[i]["cvpms_sblguid"].getguid();
+                        cvps.cvpms_sdlguid = dtbl.Rows[i]["cvpms_sdlguid"].getguid();
                         cvps.cvpms_kitapcikadi = dtbl.Rows[i]["cvp_kitapcikadi"].getstring();
                         cvps.cvpms_soruno = dtbl.Rows[i]["cvp_soruno"].Tamsayi();
                         cvps.cvpms_dogrucevap1 = dtbl.Rows[i]["cvp_dogrucevap1"].getstring();
