@@ -322,7 +322,7 @@ namespace Reel.Tests
         }
 
         // Menu 1125 on the school install: the score type (1122), the optical form (1120), the exam with its lessons and booklets
-        // A and B (1123) and booklet B's key (1124) are saved through their modules, as their screens save them; the optical
+        // A and B (1123) and the key of both booklets (1124) are saved through their modules, as their screens save them; the optical
         // form's tests are laid out from the latest score type's lessons and the latest optical form's test lengths; choosing the
         // exam loads its lessons, booklets and key, Değerlendir scores each line of the file per lesson; a booklet that the exam
         // lacks stops it; Kaydet stores the result.
@@ -339,7 +339,7 @@ namespace Reel.Tests
             // Lessons in sequence order, with the file's column of each test.
             var dersler = new[] { ("TÜRKÇE", 20, 4, 121), ("MATEMATİK", 20, 4, 67), ("DİN KÜLTÜRÜ VE AHLAK BİLGİSİ", 10, 1, 148), ("FEN BİLİMLERİ", 20, 4, 94),
                 ("T.C. İNKILAP TARİHİ VE ATATÜRKÇÜLÜK", 10, 1, 165), ("İNGİLİZCE", 10, 1, 182) };
-            // The key: ABCD over and over, each question where it stands in booklet B too.
+            // The key: ABCD over and over in booklet A; booklet B holds each lesson's questions in reverse order.
             Func<int, string> anahtar = soru => "ABCD".Substring((soru - 1) % 4, 1);
             var tanim = new ReelClassLibrary.Evvavo.Kartlar.REEL_SINAV_TANIMI { snv_guid = sinav, snv_adi = "Deneme", snv_tarih = new DateTime(2026, 12, 1), snv_formtipi = 1, snv_seceneksayisi = 5 };
             var ilkoturum = new ReelClassLibrary.Evvavo.Kartlar.REEL_SINAV_OTURUMBILGILERI { oturum_guid = oturum, oturum_no = 1, oturum_adi = "1. Oturum", oturum_optikguid = form, oturum_kitapciksayisi = 2, oturum_kitapciklistesi = new List<string> { "A", "B" } };
@@ -371,21 +371,22 @@ namespace Reel.Tests
             foreach (var cevap in cevaplar)
             {
                 cevap.cvpms_dogrucevap1 = anahtar(cevap.cvpms_soruno);
-                cevap.cvpms_eslemeno = cevap.cvpms_soruno;
+                cevap.cvpms_eslemeno = cevap.cvpms_kitapcikadi == "Ana Kitapçık" ? cevap.cvpms_soruno
+                    : cevaplar.Count(x => x.cvpms_sdlguid == cevap.cvpms_sdlguid && x.cvpms_kitapcikadi == cevap.cvpms_kitapcikadi) + 1 - cevap.cvpms_soruno;
             }
             kayit = mdlcevap.Kaydet(sinav, cevaplar);
             Assert.True(kayit.Basarili, kayit.Sonuc);
-            // A student's line: booklet, TC number, name, and per lesson the key's answer to the first questions, E to the next, blanks after.
+            // A student's line: booklet, TC number, name, and per lesson its booklet's key to the first questions, E to the next, blanks after.
             Func<string, string, (int dogru, int yanlis)[], string> satir = (kitapcik, ad, cevaplar) =>
             {
                 var s = new string(' ', 221).ToCharArray();
                 Action<int, string> yaz = (sutun, metin) => metin.CopyTo(0, s, sutun - 1, metin.Length);
                 yaz(5, "01"); yaz(10, "1234567890" + ad.Length); yaz(24, kitapcik); yaz(195, ad); yaz(210, ad + " Soyad");
                 for (int i = 0; i < dersler.Length; i++)
-                    yaz(dersler[i].Item4, string.Concat(Enumerable.Range(1, dersler[i].Item2).Select(soru => soru <= cevaplar[i].dogru ? anahtar(soru) : soru <= cevaplar[i].dogru + cevaplar[i].yanlis ? "E" : " ")));
+                    yaz(dersler[i].Item4, string.Concat(Enumerable.Range(1, dersler[i].Item2).Select(soru => soru <= cevaplar[i].dogru ? anahtar(kitapcik == "A" ? soru : dersler[i].Item2 + 1 - soru) : soru <= cevaplar[i].dogru + cevaplar[i].yanlis ? "E" : " ")));
                 return new string(s);
             };
-            var ali = satir("B", "Ali", new[] { (15, 3), (12, 6), (10, 0), (9, 9), (7, 2), (0, 0) });
+            var ali = satir("A", "Ali", new[] { (15, 3), (12, 6), (10, 0), (9, 9), (7, 2), (0, 0) });
             var ayse = satir("B", "Ayse", new[] { (20, 0), (0, 20), (5, 5), (18, 1), (10, 0), (9, 1) });
             var dosya = System.IO.Path.GetTempFileName();
             var mesajlar = new List<string>();

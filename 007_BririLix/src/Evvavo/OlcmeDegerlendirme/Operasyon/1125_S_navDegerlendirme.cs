@@ -536,9 +536,9 @@ namespace BririLix.Evvavo.OlcmeDegerlendirme.Operasyon
                     foreach (var itm in dsogrencicevap)
                     {
                         // The booklet type read from the line, with trailing spaces removed, must
-                        // equal a booklet name exactly. Otherwise the run stops at the first such
-                        // student.
-                        var kitapcik = dskitap.Find(x => x.sk_kitapcikadi == itm.kitapcikturu);
+                        // equal a booklet name exactly, "A" being listed as "Ana Kitapçık".
+                        // Otherwise the run stops at the first such student.
+                        var kitapcik = dskitap.Find(x => x.sk_kitapcikadi == (itm.kitapcikturu == "A" ? "Ana Kitapçık" : itm.kitapcikturu));
                         if (kitapcik == null)
                         {
                             BririLix.SharedForms.Loading.Close();
@@ -564,10 +564,10 @@ namespace BririLix.Evvavo.OlcmeDegerlendirme.Operasyon
                             int dvepbos = 0;
                             int dvepyanlis = 0;
 
-                            // The key rows are taken only for this course and booklet, ordered by
-                            // question number. The question number indexes the student's answer
-                            // block.
-                            foreach (var dvl in dscevap.Where(x => x.cvpms_sdlguid == item.dersguid && x.cvpms_kitapcikadi == kitapcik.sk_kitapcikadi).OrderBy(x => x.cvpms_soruno))
+                            // The key rows are taken only for this course and booklet, stored under
+                            // the line's letter ("A" for the main booklet), ordered by question
+                            // number. The question number indexes the student's answer block.
+                            foreach (var dvl in dscevap.Where(x => x.cvpms_sdlguid == item.dersguid && x.cvpms_kitapcikadi == itm.kitapcikturu).OrderBy(x => x.cvpms_soruno))
                             {
                                 // Question numbers are 1-based. For example, question 1 reads
                                 // index 0, and a question number beyond the block length makes
