@@ -187,8 +187,9 @@ namespace Reel.Tests
             }
         }
 
-        // Closes the message boxes a screen shows while the test runs, adding their texts to mesajlar where given.
-        static System.Windows.Forms.Timer MesajKapat(List<string> mesajlar = null)
+        // Closes the message boxes a screen shows while the test runs, adding their texts to mesajlar where given; a box that
+        // asks Yes or No is answered Yes where evet is given.
+        static System.Windows.Forms.Timer MesajKapat(List<string> mesajlar = null, bool evet = false)
         {
             var kapat = new System.Windows.Forms.Timer { Interval = 100 };
             kapat.Tick += (s, e) =>
@@ -196,7 +197,8 @@ namespace Reel.Tests
                 foreach (var f in System.Windows.Forms.Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
                 {
                     mesajlar?.Add((string)f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(f));
-                    f.Close();
+                    var dugmeler = (MessageBoxButtons)f.GetType().GetField("msgbox_buttons", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(f);
+                    if (evet && (dugmeler == MessageBoxButtons.YesNo || dugmeler == MessageBoxButtons.YesNoCancel)) f.DialogResult = DialogResult.Yes; else f.Close();
                 }
             };
             kapat.Start();
@@ -784,6 +786,82 @@ namespace Reel.Tests
             {
                 conn.Open();
                 Assert.Equal("S1:5 S2:3", Convert.ToString(new SqlCommand("select STRING_AGG(CONCAT(stokkodu, ':', cast(toplanan as int)), ' ') from REEL_TOPLAMADETAY", conn).ExecuteScalar()));
+            }
+        }
+
+        // Stocks S1 and S2 stand in depot 1, S3 in none; pallets P1 (S1 × 5, S2 × 3) and P2 (S3 × 1) are made through 253's
+        // module, as its screen saves a new pallet in depot 1, whose location tracking (pallets entering BEKLEME) is given.
+        void Paletler(bool lokasyonTakibi)
+        {
+            Sql("MikroDB_V16_DEMO", "insert into STOKLAR (sto_Guid, sto_kod, sto_isim, sto_birim1_ad, sto_birim1_katsayi) values (NEWID(), 'S1', 'Vida', 'ADET', 1), (NEWID(), 'S2', 'Somun', 'ADET', 1), (NEWID(), 'S3', 'Pul', 'ADET', 1);" +
+                "insert into DEPOLAR (dep_Guid, dep_no, dep_adi) values (NEWID(), 1, 'Merkez'), (NEWID(), 2, 'Şube');" +
+                "insert into REEL_DEPOLAR (depo_guid, depo_createdate, depo_createuser, depo_lastupdate, depo_lastupuser, depo_no, depo_adi, depo_lokasyontakibi, depo_bekleyenlokasyon) values " +
+                "(NEWID(), getdate(), 1, getdate(), 1, 1, 'Merkez', " + (lokasyonTakibi ? 1 : 0) + ", 'BEKLEME'), (NEWID(), getdate(), 1, getdate(), 1, 2, 'Şube', 0, '');" +
+                "insert into REEL_LOKASYON (ls_guid, ls_lokasyon, ls_barkod, ls_depo, ls_aktif, ls_blokaj, ls_toplamaNoktasi) values (NEWID(), 'BEKLEME', 'BEKLEME', 1, 1, 0, 0);" +
+                "insert into STOK_HAREKETLERI (sth_Guid, sth_stok_kod, sth_tip, sth_giris_depo_no, sth_cikis_depo_no, sth_miktar, sth_tarih) values (NEWID(), 'S1', 0, 1, 1, 10, '2024-01-02'), (NEWID(), 'S2', 0, 1, 1, 10, '2024-01-02');" +
+                "insert into REEL_PARAMETRELER (prm_guid, prm_menuno, prm_parametreno, prm_grupmu, prm_userorgrupid, prm_parametretipi, prm_intvalue) values (NEWID(), 253, " +
+                (int)ParametreNo.DepoNo + ", 0, 0, " + (int)Paramtypes.Integer + ", 1)");
+            var paletleme = new ZallaNix.WMS.Evraklar.mdl_253_Paletleme(Oturum.o, Oturum.o.session);
+            foreach (var palet in new[] { ("P1", new[] { ("S1", 5m), ("S2", 3m) }), ("P2", new[] { ("S3", 1m) }) })
+            {
+                var kayit = paletleme.KaydetLokal(2, palet.Item1, "", palet.Item2.Select(s => new ZallaNix.WMS.Evraklar.mdl_253_Paletleme.SrcEvrak
+                    { islemtipi = 2, paletbarkod = palet.Item1, stokkod = s.Item1, miktar = s.Item2, birim = "ADET", birimpntr = 1 }).ToList(), "", palet.Item2.Length > 1);
+                Assert.True(kayit.Basarili, kayit.Sonuc);
+            }
+        }
+
+        // Menu 155 from depot 1 to 2: a pallet's label moves the whole pallet (the message box's Yes), a line for each of its
+        // stocks with its name and quantity; a pallet whose stock the source depot lacks is refused.
+        [Fact]
+        public void The_depot_transfer_moves_a_whole_pallet_whose_stock_the_source_depot_holds()
+        {
+            Paletler(false);
+            // The quantity's length that a line may have.
+            Sql("MikroDB_V16_DEMO", "insert into REEL_PARAMETRELER (prm_guid, prm_menuno, prm_parametreno, prm_grupmu, prm_userorgrupid, prm_parametretipi, prm_intvalue) values (NEWID(), 155, 10013, 0, 0, " + (int)Paramtypes.Integer + ", 5)");
+            var mesajlar = new List<string>();
+            using (MesajKapat(mesajlar, evet: true))
+            {
+                var ekran = Open(155);
+                Control<DevExpress.XtraEditors.ButtonEdit>(ekran, "txtKaynakDepo").Text = "1";
+                Control<DevExpress.XtraEditors.ButtonEdit>(ekran, "txtValtavoDepo").Text = "2";
+                Tikla(ekran, "Devam");
+                var stok = Control<DevExpress.XtraEditors.TextEdit>(ekran, "txtStokKodu");
+                stok.Text = "P1";
+                Enter(stok);
+                var satirlar = (System.ComponentModel.BindingList<ZallaNix.WMS.Evraklar.mdl_155_DepolarArasiSevkFisi.SrcEvrak>)Control<GridControl>(ekran, "gridControl1").DataSource;
+                Assert.Equal(new[] { "S1 Vida 5", "S2 Somun 3" }, satirlar.Select(x => x.stokkodu + " " + x.stokismi + " " + (int)x.miktar));
+                stok.Text = "P2";
+                Enter(stok);
+                Assert.Equal(2, satirlar.Count);
+                Assert.StartsWith("Paletdeki Depo  Miktarı Yetersiz.", mesajlar.Last());
+            }
+        }
+
+        // Menu 142 in depot 1, which follows locations: a pallet's label counts a line for each of its stocks, with the
+        // location that the pallet stands in and the stock's name shown.
+        [Fact]
+        public void The_count_by_a_pallets_label_takes_each_line_with_the_pallets_location()
+        {
+            Paletler(true);
+            Sql("MikroDB_V16_DEMO", "insert into REEL_PARAMETRELER (prm_guid, prm_menuno, prm_parametreno, prm_grupmu, prm_userorgrupid, prm_parametretipi, prm_intvalue, prm_stringvalue) values " +
+                "(NEWID(), 142, " + (int)ParametreNo.Varsayilan_Sayim_Depo_No + ", 0, 0, " + (int)Paramtypes.Integer + ", 1, null), " +
+                "(NEWID(), 142, " + (int)ParametreNo.Sayim_Miktarı_Karakter_Sayısı + ", 0, 0, " + (int)Paramtypes.Integer + ", 5, null), " +
+                "(NEWID(), 142, " + (int)ParametreNo.TedarikcisizGirisIrsaliyesi + ", 0, 0, " + (int)Paramtypes.Integer + ", 12, null), " +
+                "(NEWID(), 142, " + (int)ParametreNo.TedarikcisizGirisIrsaliyeNoSeri + ", 0, 0, " + (int)Paramtypes.String + ", 0, 'SAY')");
+            var mesajlar = new List<string>();
+            var adlar = new List<string>();
+            using (MesajKapat(mesajlar))
+            {
+                var ekran = Open(142);
+                var stok = Control<DevExpress.XtraEditors.TextEdit>(ekran, "TxtStok");
+                var ad = Control<DevExpress.XtraEditors.TextEdit>(ekran, "TxtStokAdi");
+                ad.TextChanged += (s, e) => { if (ad.Text != "") adlar.Add(ad.Text); };
+                stok.Text = "P1";
+                Enter(stok);
+                var satirlar = (List<ZallaNix.WMS.Evraklar.mdl_142_Sayim.EvrakList>)Control<GridControl>(ekran, "gridControl1").DataSource;
+                Assert.True(satirlar != null, string.Join("|", mesajlar));
+                Assert.Equal(new[] { "S1 5 BEKLEME P1", "S2 3 BEKLEME P1" }, satirlar.Select(x => x.Stokkodu + " " + (int)x.Miktar + " " + x.Lokasyon + " " + x.PaletBarkodu));
+                Assert.Equal(new[] { "Vida", "Somun" }, adlar);
             }
         }
 

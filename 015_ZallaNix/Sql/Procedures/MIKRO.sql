@@ -896,22 +896,26 @@ return case when @BdnHar_Beden like concat(@sto_beden_kodu, '-%') then cast(subs
 end
 GO
 
--- What a pallet holds (REEL_PALETDETAY).
+-- What a pallet holds (REEL_PALETDETAY): each line with its stock's name and unit, the pallet's location (as
+-- reelsp_253_PaletDetay finds it) and the line's stock in @KaynakDepo (0: in all depots).
 create procedure [dbo].[reelsp_0_PaletDetay](@PaletDetay nvarchar(25), @KaynakDepo int = 0)
 as
 begin
 set nocount on;
-select PaletBarkodu, Barkodu, Stokkodu, dbo.fn_StokIsmi(Stokkodu) as StokIsmi, Miktar, BirimNo, PartiKodu, Lot, Serino, Renk, Beden, SonKullanimTarihi, PaketKodu
-from REEL_PALETDETAY where PaletBarkodu = @PaletDetay and IsActive = 1;
+select d.PaletBarkodu, d.Barkodu, d.Stokkodu, dbo.fn_StokIsmi(d.Stokkodu) as StokIsmi, dbo.fn_StokIsmi(d.Stokkodu) as [StokAdı], d.Miktar, d.BirimNo,
+    d.Miktar as MiktarOrjinal, dbo.fn_StokBirimi(d.Stokkodu, d.BirimNo) as BirimOrjinal, d.PartiKodu, d.Lot, d.Serino, d.Renk, d.Beden, d.SonKullanimTarihi, d.PaketKodu,
+    (select top 1 ls_lokasyon from REEL_LOKASYONHAREKETLERI join REEL_LOKASYON on ls_id = lsh_lokasyonid where lsh_paletbarkodu = d.PaletBarkodu and lsh_harekettipi = 0 order by lsh_createdate desc, lsh_id desc) as Lokasyon,
+    dbo.fn_DepodakiMiktar(d.Stokkodu, @KaynakDepo, getdate()) as DepodakiMiktar
+from REEL_PALETDETAY d where d.PaletBarkodu = @PaletDetay order by d.Id;
 end
 GO
 
--- A package's lines (STOK_PAKET_TANIMLARI).
+-- A package's lines (STOK_PAKET_TANIMLARI), each with its stock's name.
 create procedure [dbo].[reelsp_0_PaketDetay](@arama nvarchar(50))
 as
 begin
 set nocount on;
-select pak_kod, pak_stokkod, pak_miktar from STOK_PAKET_TANIMLARI where pak_kod = @arama order by pak_satirno;
+select pak_Guid, pak_kod, pak_stokkod, dbo.fn_StokIsmi(pak_stokkod) as [StokAdı], pak_miktar from STOK_PAKET_TANIMLARI where pak_kod = @arama order by pak_satirno;
 end
 GO
 

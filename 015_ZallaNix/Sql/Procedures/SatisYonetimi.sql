@@ -149,7 +149,8 @@ from STOKLAR where isnull(sto_pasif_fl, 0) = 0 and dbo.fn_DepodakiMiktar(sto_kod
 end
 GO
 
--- A stock for the order transfer: its purchase order unit, its price (the first sales price list) and VAT rate.
+-- A stock for the order transfer: its purchase order unit, its price (the first sales price list) and VAT rate; then
+-- its units, each with how many of the first unit it holds and its price in the first sales price list of that unit.
 create procedure [dbo].[reelsp_76_stokgetir](@stokkodu nvarchar(25))
 as
 begin
@@ -159,6 +160,13 @@ select top 1 sto_kod, sto_isim, sto_al_sip_birim, isnull((select top 1 sfiyat_fi
     dbo.fn_StokBirimHesapla(sto_kod, isnull(nullif(sto_al_sip_birim, 0), 1), 1, 1) as katsayi,
     isnull((select top 1 sfiyat_fiyati from STOK_SATIS_FIYAT_LISTELERI where sfiyat_stokkod = sto_kod order by sfiyat_listesirano), 0) as bfiyat
 from STOKLAR where sto_kod = @stokkodu;
+select u.birimno, u.birimadi, dbo.fn_StokBirimHesapla(@stokkodu, u.birimno, 1, 1) as katsayi,
+    isnull((select top 1 sfiyat_fiyati from STOK_SATIS_FIYAT_LISTELERI where sfiyat_stokkod = @stokkodu and isnull(sfiyat_birim_pntr, 1) = u.birimno order by sfiyat_listesirano), 0) as bfiyat
+from (select 1 as birimno, sto_birim1_ad as birimadi from STOKLAR where sto_kod = @stokkodu
+    union all select 2, sto_birim2_ad from STOKLAR where sto_kod = @stokkodu
+    union all select 3, sto_birim3_ad from STOKLAR where sto_kod = @stokkodu
+    union all select 4, sto_birim4_ad from STOKLAR where sto_kod = @stokkodu) u
+where isnull(u.birimadi, '') <> '' order by u.birimno;
 end
 GO
 
@@ -499,12 +507,14 @@ select getdate(), @UserId, EveTeslimPackageId, EveTeslimGuid, CreatedBy, Created
 end
 GO
 
--- The stock of a home delivery order's product code (its stock code or barcode), with its lead time.
+-- The stock of a home delivery order's product code (its stock code or barcode), with its lead time. The order's term,
+-- depot, delivery type and project, which no table of the program or the ERP holds for a stock, come back empty.
 create procedure [dbo].[reelsp_370_EveTeslimStok](@ArtikelKodu nvarchar(50))
 as
 begin
 set nocount on;
-select top 1 sto_kod as Stokkodu, isnull(sto_siparis_sure, 0) as KargoyaVerilmeSüresi from STOKLAR
+select top 1 sto_kod as Stokkodu, isnull(sto_siparis_sure, 0) as KargoyaVerilmeSüresi, cast(null as int) as Vade, cast(null as int) as Depo,
+    cast(null as nvarchar(25)) as Kargo, cast(null as nvarchar(25)) as ProjeKodu from STOKLAR
 where sto_kod = @ArtikelKodu or sto_kod in (select bar_stokkodu from BARKOD_TANIMLARI where bar_kodu = @ArtikelKodu);
 end
 GO
@@ -605,14 +615,14 @@ select c.cari_EMail as ElectronicMail from CARI_HESAPLAR c where c.cari_kod = @k
 end
 GO
 
--- An e-invoice's lines: its stock movements with their discounts and VAT.
+-- An e-invoice's lines: its stock movements with their discounts, VAT and withholding kind.
 create procedure [dbo].[reelsp_GetEInvoiceLines](@FirmaNo int = 0, @SubeNo int = 0, @EvrakTipi int, @EvrakSeri nvarchar(20), @EvrakSira int)
 as
 begin
 set nocount on;
 select s.sth_tutar as LineExtensionAmount, s.sth_iskonto1 + s.sth_iskonto2 + s.sth_iskonto3 + s.sth_iskonto4 + s.sth_iskonto5 + s.sth_iskonto6 as AllowanceChargeAmount, s.sth_miktar as InvoicedQuantity,
     'C62' as InvoicedQuantityUnitCode, case when s.sth_miktar = 0 then 0 else s.sth_tutar / s.sth_miktar end as Price, dbo.fn_StokIsmi(s.sth_stok_kod) as ItemName, '' as RequiredCustomsID, s.sth_vergi as KdvPrice,
-    dbo.fn_VergiYuzde(s.sth_vergi_pntr) as KdvPercent
+    dbo.fn_VergiYuzde(s.sth_vergi_pntr) as KdvPercent, s.sth_Tevkifat_turu as TevkifatTuru, s.sth_belge_tarih as BelgeTarihi, s.sth_vergi_pntr as VergiPointer
 from STOK_HAREKETLERI s join CARI_HESAP_HAREKETLERI h on h.cha_Guid = s.sth_fat_uid
 where h.cha_evrak_tip = @EvrakTipi and h.cha_evrakno_seri = @EvrakSeri and h.cha_evrakno_sira = @EvrakSira order by s.sth_satirno;
 end

@@ -207,13 +207,17 @@ from TMSDespatchIncomeExpenses e left join CurrentAccounts c on c.Id = e.Current
 end
 GO
 
--- Menu 306's fuel prices: the fuel purchases between two dates.
+-- Menu 306's fuel prices: a row per plate of the fuel purchases between two dates, with the litres bought, and its
+-- vehicle's type, working type, registration owner and invoiced account.
 create procedure [dbo].[reelsp_306_GetAll](@ilkTarih datetime, @SonTarih datetime)
 as
 begin
 set nocount on;
-select Id, TransactionDate, PlateNumber, CardNumber, ProductName, UnitPrice, Quantity, TotalPrice, VatRate, VatPrice, DiscountRate, DiscountPrice, NetPrice, GasStation, CityName, DocumentType, TaxNumber, InvoiceNo, InvoiceDate
-from FuelPurchases where IsActive = 1 and TransactionDate >= @ilkTarih and TransactionDate < dateadd(day, 1, @SonTarih) order by TransactionDate, Id;
+select f.PlateNumber, sum(f.Quantity) as Quantity, max(t.Name) as AracTipi, max(v.VehicleWorkingTypeId) as VehicleWorkingTypeId, max(c.Title) as VehicleCurrentAccountTitle,
+    max(i.Title) as InvoiceCurrentAccounTitle
+from FuelPurchases f left join Vehicles v on v.PlateNumber = f.PlateNumber and v.IsActive = 1 left join VehicleTypes t on t.Id = v.VehicleTypeId
+    left join CurrentAccounts c on c.Id = v.CurrentAccountId left join CurrentAccounts i on i.Id = v.InvoiceCurrentAccountId
+where f.IsActive = 1 and f.TransactionDate >= @ilkTarih and f.TransactionDate < dateadd(day, 1, @SonTarih) group by f.PlateNumber order by f.PlateNumber;
 end
 GO
 
@@ -276,22 +280,22 @@ where isnull(u.user_pasif, 0) = 0 and coalesce(m.prm_guid, pr.prm_guid, g.prm_gu
 end
 GO
 
--- The customers (current accounts of the client type, 1).
+-- The customers (current accounts of the client type, 1), none selected yet.
 create procedure [dbo].[reelsp_368_Cariler]
 as
 begin
 set nocount on;
-select c.Id, c.Title, c.Title2, c.TaxNumber from CurrentAccounts c where c.IsActive = 1 and exists (select 1 from CurrentAccountTypes t where t.CurrentAccountId = c.Id and t.TypeId = 1 and t.IsActive = 1) order by c.Title;
+select c.Id, c.Title, c.Title as Unvan, c.Title2, c.TaxNumber, cast(0 as bit) as IsSelected from CurrentAccounts c where c.IsActive = 1 and exists (select 1 from CurrentAccountTypes t where t.CurrentAccountId = c.Id and t.TypeId = 1 and t.IsActive = 1) order by c.Title;
 end
 GO
 
--- The projects of the customers listed by Id, comma separated.
+-- The projects of the customers listed by Id, each followed by ';' (as the screen keeps them), none selected yet.
 create procedure [dbo].[reelsp_368_Projeler](@CariIdList nvarchar(max))
 as
 begin
 set nocount on;
-select p.Id, p.Code, p.Name, p.CurrentAccountId, c.Title as Cari from Projects p left join CurrentAccounts c on c.Id = p.CurrentAccountId
-where p.IsActive = 1 and concat(',', replace(@CariIdList, ' ', ''), ',') like concat('%,', p.CurrentAccountId, ',%') order by c.Title, p.Name;
+select p.Id, p.Code, p.Name, p.CurrentAccountId, c.Title as Cari, cast(0 as bit) as IsSelected from Projects p left join CurrentAccounts c on c.Id = p.CurrentAccountId
+where p.IsActive = 1 and concat(';', replace(@CariIdList, ' ', ''), ';') like concat('%;', p.CurrentAccountId, ';%') order by c.Title, p.Name;
 end
 GO
 

@@ -103,10 +103,10 @@ create procedure [dbo].[reelsp_253_PaletDetay](@PaletBarkodu nvarchar(50))
 as
 begin
 set nocount on;
-select d.Id, d.PaletBarkodu, d.Barkodu, d.Stokkodu, dbo.fn_StokIsmi(d.Stokkodu) as StokIsmi, d.Miktar, d.BirimNo, dbo.fn_StokBirimi(d.Stokkodu, d.BirimNo) as Birim, d.PartiKodu, d.Lot,
+select d.Id, d.PaletBarkodu, d.Barkodu, d.Barkodu as Barkod, d.Stokkodu, dbo.fn_StokIsmi(d.Stokkodu) as StokIsmi, d.Miktar, d.BirimNo, dbo.fn_StokBirimi(d.Stokkodu, d.BirimNo) as Birim, d.PartiKodu, d.Lot,
     d.Serino, d.Renk, d.Beden, d.SonKullanimTarihi, d.PaketKodu, d.PaketKodu as KutuBarkodu,
     (select top 1 ls_lokasyon from REEL_LOKASYONHAREKETLERI join REEL_LOKASYON on ls_id = lsh_lokasyonid where lsh_paletbarkodu = d.PaletBarkodu and lsh_harekettipi = 0 order by lsh_createdate desc, lsh_id desc) as Lokasyon
-from REEL_PALETDETAY d where d.PaletBarkodu = @PaletBarkodu and d.IsActive = 1 order by d.Id;
+from REEL_PALETDETAY d where d.PaletBarkodu = @PaletBarkodu order by d.Id;
 end
 GO
 
@@ -1692,12 +1692,13 @@ return dbo.reelfn_390_PaletKontrol(@BarkodDump, @Takipno, @Palet, @UrunBarkod, @
 end
 GO
 
--- Menu 411's manual handling: what a package (STOK_PAKET_TANIMLARI) holds of each stock.
+-- Menu 411's manual handling: what a package (STOK_PAKET_TANIMLARI) holds of each stock, with the stock's barcode.
 create procedure [dbo].[reelsp_411_PaketDetay](@PaketKodu nvarchar(25))
 as
 begin
 set nocount on;
-select pak_kod as PaketKodu, pak_ismi as PaketIsmi, pak_stokkod as stokkodu, dbo.fn_StokIsmi(pak_stokkod) as stokadi, pak_miktar as Miktar, isnull(pak_birim_pntr, 1) as BirimNo
+select pak_kod as PaketKodu, pak_ismi as PaketIsmi, pak_stokkod as stokkodu, dbo.fn_StokIsmi(pak_stokkod) as stokadi, pak_miktar as Miktar, isnull(pak_birim_pntr, 1) as BirimNo,
+    (select top 1 b.bar_kodu from BARKOD_TANIMLARI b where b.bar_stokkodu = pak_stokkod) as Barkodu
 from STOK_PAKET_TANIMLARI where pak_kod = @PaketKodu order by pak_satirno;
 end
 GO
@@ -1792,14 +1793,22 @@ from REEL_TOPLAMADETAY where sepet = @Sepet and toplanan > isnull(kutulanan, 0) 
 end
 GO
 
--- An order's cargo (its carrier, cargo order and tracking numbers) and marketplace order.
+-- A despatch note's order: its cargo (the carrier, cargo order and tracking numbers), marketplace order, customer and
+-- delivery address, with the active cargo account (CargoCompanySettings) that ships it.
 create procedure [dbo].[reelsp_433_Siparis_KargoBilgileri](@Seri nvarchar(25), @Sira int)
 as
 begin
 set nocount on;
 select top 1 s.sip_evrakno_seri as Seri, s.sip_evrakno_sira as Sira, s.sip_musteri_kod as CariKod, dbo.fn_CarininIsminiBul(0, s.sip_musteri_kod) as CariUnvan, s.sip_HareketGrupKodu3 as KargoFirmasi,
-    s.sip_HareketGrupKodu1 as KargoSiparisNo, s.sip_HareketGrupKodu2 as KargoTakipNo, p.orderno as PazaryeriSiparisNo, p.pazaryeriNo as PazaryeriNo
-from SIPARISLER s left join REEL_PAZARYERIAKTARILANSIPARISLER p on p.sipguid = s.sip_Guid where s.sip_evrakno_seri = @Seri and s.sip_evrakno_sira = @Sira order by s.sip_satirno;
+    s.sip_HareketGrupKodu1 as KargoSiparisNo, s.sip_HareketGrupKodu2 as KargoTakipNo, p.orderno as PazaryeriSiparisNo, p.pazaryeriNo as PazaryeriNo,
+    s.sip_HareketGrupKodu3 as Cargo, k.CargoCustomerCode, k.CargoCompanyType, k.CargoPaymentType, p.orderno as SiparisNo, dbo.fn_CarininIsminiBul(0, s.sip_musteri_kod) as CustomerName,
+    concat(a.adr_mahalle, ' ', a.adr_cadde, ' ', a.adr_sokak) as Address, c.cari_CepTel as CustomerMobilePhoneNumber, a.adr_il as CityName, a.adr_ilce as CountyName
+from STOK_HAREKETLERI h join SIPARISLER s on s.sip_Guid = h.sth_sip_uid
+    left join REEL_PAZARYERIAKTARILANSIPARISLER p on p.sipguid = s.sip_Guid
+    left join CARI_HESAPLAR c on c.cari_kod = s.sip_musteri_kod
+    left join CARI_HESAP_ADRESLERI a on a.adr_cari_kod = s.sip_musteri_kod and a.adr_adres_no = s.sip_adresno
+    left join CargoCompanySettings k on k.Id = (select min(Id) from CargoCompanySettings where IsActive = 1)
+where h.sth_evrakno_seri = @Seri and h.sth_evrakno_sira = @Sira order by h.sth_satirno;
 end
 GO
 
