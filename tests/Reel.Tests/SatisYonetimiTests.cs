@@ -67,6 +67,56 @@ namespace Reel.Tests
             Assert.Equal("C1 P1 Okul", proje["CariKod"] + " " + proje["ProjeKodu"] + " " + proje["ProjeIsmi"]);
         }
 
+        // Sales: 76's stock brings its units, each with its factor and price; 371's approval turns a home delivery order into
+        // a sales order due after the stock's lead time; 376's e-invoice line with withholding takes its code by the line's
+        // document year and VAT pointer, and withholds nine tenths of its VAT.
+        [Fact]
+        public void The_sales_modules_read_the_units_delivery_and_withholding_columns_by_their_names()
+        {
+            using (var conn = new SqlConnection(server.ConnectionStringTo("ERP")))
+            {
+                conn.Open();
+                var cmd = conn.CreateCommand();
+                cmd.CommandText = "insert into STOKLAR (sto_Guid, sto_kod, sto_isim, sto_birim1_ad, sto_birim2_ad, sto_birim2_katsayi, sto_toptan_vergi, sto_siparis_sure) values (NEWID(), 'S1', 'Vida', 'ADET', 'KOLI', -12, 4, 3);" +
+                    "insert into STOK_SATIS_FIYAT_LISTELERI (sfiyat_Guid, sfiyat_stokkod, sfiyat_listesirano, sfiyat_birim_pntr, sfiyat_fiyati) values (NEWID(), 'S1', 1, 1, 10), (NEWID(), 'S1', 1, 2, 110);" +
+                    "insert into VERGI_YUZDELERI (vy_no, vy_yuzde) values (4, 20);" +
+                    "insert into CARI_HESAPLAR (cari_Guid, cari_kod, cari_unvan1, cari_bolge_kodu) values (NEWID(), 'C1', 'Acme', 'B1');" +
+                    "insert into CARI_HESAP_ADRESLERI (adr_Guid, adr_cari_kod, adr_adres_no) values (NEWID(), 'C1', 2);" +
+                    "insert into EveTeslimOrders (EveTeslimGuid, OrderCode, OrderDate, PrivivikProductCode, PrivivikWareHouseCode, OrderStatu, Quantity) values ('77777777-0000-0000-0000-000000000001', 'EV-1', '2026-12-01', 'S1', 'B1', 0, 2);" +
+                    "insert into CARI_HESAP_HAREKETLERI (cha_Guid, cha_firmano, cha_subeno, cha_evrak_tip, cha_evrakno_seri, cha_evrakno_sira) values ('77777777-0000-0000-0000-000000000002', 0, 0, 63, 'F', 1);" +
+                    "insert into STOK_HAREKETLERI (sth_Guid, sth_fat_uid, sth_satirno, sth_stok_kod, sth_miktar, sth_tutar, sth_vergi, sth_vergi_pntr, sth_Tevkifat_turu, sth_belge_tarih, " +
+                    "sth_iskonto1, sth_iskonto2, sth_iskonto3, sth_iskonto4, sth_iskonto5, sth_iskonto6) values (NEWID(), '77777777-0000-0000-0000-000000000002', 0, 'S1', 10, 100, 20, 4, " +
+                    (int)TeldaRia.enumarations.TevkifatTurleri.KDV9_10 + ", '2026-12-01', 0, 0, 0, 0, 0, 0);" +
+                    "insert into VERGI_MUHASEBE_KODLARI (vmk_Guid, vmk_firmano, vmk_maliyil, vmk_kayitID, vmk_satistevislemturu91) values (NEWID(), 0, 2026, 4, '602')";
+                cmd.ExecuteNonQuery();
+            }
+            var session = new SessionUser { localdencalis = true, userid = 1, erp = new ErpBilgileri { erpdbname = "ERP", erpversiyon = TeldaRia.enumarations.ErpVersions.V16 } };
+            var o = new Oturum { connectionstring = server.ConnectionString, session = session };
+
+            var stok = new ZallaNix.SatisYonetimi.Evraklar.mdl_76_siparisaktarim(o, session).StokGetir("S1");
+            Assert.True(stok.Basarili, stok.Sonuc);
+            Assert.Equal(new[] { "1 ADET 1 10", "2 KOLI 12 110" }, JsonConvert.DeserializeObject<ZallaNix.SatisYonetimi.Evraklar.mdl_76_siparisaktarim.STOK>(stok.Sonuc).dsbirim.Select(b => b.birimno + " " + b.birimadi + " " + b.katsayi + " " + (int)b.bfiyat));
+
+            var onay = new ZallaNix.SatisYonetimi.Operasyonlar.mdl_370_EveTeslim(o, session).Onayla(new Guid("77777777-0000-0000-0000-000000000001"), 1, 50, "Adres", "Cadde", "Ankara", "Çankaya", 2);
+            Assert.True(onay.Basarili, onay.Sonuc);
+            using (var conn = new SqlConnection(server.ConnectionStringTo("ERP")))
+            {
+                conn.Open();
+                var cmd = new SqlCommand("select sip_stok_kod, sip_miktar, sip_tutar, sip_teslim_tarih from SIPARISLER where sip_belgeno = 'EV-1'", conn);
+                using (var r = cmd.ExecuteReader())
+                {
+                    Assert.True(r.Read());
+                    Assert.Equal("S1 2 100 " + DateTime.Today.AddDays(3).ToString("yyyy-MM-dd"), r.GetString(0) + " " + Convert.ToInt32(r.GetValue(1)) + " " + Convert.ToInt32(r.GetValue(2)) + " " + Convert.ToDateTime(r.GetValue(3)).ToString("yyyy-MM-dd"));
+                }
+            }
+
+            var satirlar = new ZallaNix.SatisYonetimi.Operasyonlar.mdl_376_SatisFaturasiYönetimi(o, session).GetEInvoiceLines(
+                new Reel.Entities.Dtos.EDocuments.ParameterDtos.GetEInvoiceParameterDto { EvrakTipi = 63, EvrakSeri = "F", EvrakSira = 1 }, "TRY", 18);
+            Assert.True(satirlar.Success, satirlar.Message);
+            var tevkifat = Assert.Single(Assert.Single(satirlar.Data.InvoiceLines).WithholdingTaxTotal).TaxSubtotal.Single();
+            Assert.Equal("602 18", tevkifat.TaxCategory.TaxSchemeTaxTypeCode + " " + tevkifat.TaxAmount.ToString("0.##"));
+        }
+
         public void Dispose()
         {
             server.Dispose();

@@ -789,8 +789,9 @@ namespace Reel.Tests
             }
         }
 
-        // Stocks S1 and S2 stand in depot 1, S3 in none; pallets P1 (S1 × 5, S2 × 3) and P2 (S3 × 1) are made through 253's
-        // module, as its screen saves a new pallet in depot 1, whose location tracking (pallets entering BEKLEME) is given.
+        // Stocks S1 and S2 stand in depot 1, S3 in none; pallets P1 (S1 × 5, S2 × 3) and P2 (S3 × 1), each line with its stock's
+        // barcode (111, 222, 333), are made through 253's module, as its screen saves a new pallet in depot 1, whose location
+        // tracking (pallets entering BEKLEME) is given.
         void Paletler(bool lokasyonTakibi)
         {
             Sql("MikroDB_V16_DEMO", "insert into STOKLAR (sto_Guid, sto_kod, sto_isim, sto_birim1_ad, sto_birim1_katsayi) values (NEWID(), 'S1', 'Vida', 'ADET', 1), (NEWID(), 'S2', 'Somun', 'ADET', 1), (NEWID(), 'S3', 'Pul', 'ADET', 1);" +
@@ -805,7 +806,7 @@ namespace Reel.Tests
             foreach (var palet in new[] { ("P1", new[] { ("S1", 5m), ("S2", 3m) }), ("P2", new[] { ("S3", 1m) }) })
             {
                 var kayit = paletleme.KaydetLokal(2, palet.Item1, "", palet.Item2.Select(s => new ZallaNix.WMS.Evraklar.mdl_253_Paletleme.SrcEvrak
-                    { islemtipi = 2, paletbarkod = palet.Item1, stokkod = s.Item1, miktar = s.Item2, birim = "ADET", birimpntr = 1 }).ToList(), "", palet.Item2.Length > 1);
+                    { islemtipi = 2, paletbarkod = palet.Item1, urunbarkod = new string(s.Item1[1], 3), stokkod = s.Item1, miktar = s.Item2, birim = "ADET", birimpntr = 1 }).ToList(), "", palet.Item2.Length > 1);
                 Assert.True(kayit.Basarili, kayit.Sonuc);
             }
         }
@@ -862,6 +863,115 @@ namespace Reel.Tests
                 Assert.True(satirlar != null, string.Join("|", mesajlar));
                 Assert.Equal(new[] { "S1 5 BEKLEME P1", "S2 3 BEKLEME P1" }, satirlar.Select(x => x.Stokkodu + " " + (int)x.Miktar + " " + x.Lokasyon + " " + x.PaletBarkodu));
                 Assert.Equal(new[] { "Vida", "Somun" }, adlar);
+            }
+        }
+
+        // Menu 332: a package saved through its module, as the screen saves it, loads by its code: its lines, each with its
+        // stock's name and the key that a line's delete goes to.
+        [Fact]
+        public void The_package_card_loads_its_lines_with_their_stock_names()
+        {
+            Sql("MikroDB_V16_DEMO", "insert into STOKLAR (sto_Guid, sto_kod, sto_isim, sto_birim1_ad) values (NEWID(), 'S1', 'Vida', 'ADET'), (NEWID(), 'S2', 'Somun', 'ADET')");
+            var kayit = new ZallaNix.StokYonetimi.Kartlar.mdl_332_PaketTanimi(Oturum.o, Oturum.o.session).Kaydet(new ZallaNix.StokYonetimi.Kartlar.mdl_332_PaketTanimi.Evrak { PaketKodu = "K1", PaketAdı = "Set", PaketBarkodu = "PK1" },
+                new List<ZallaNix.StokYonetimi.Kartlar.mdl_332_PaketTanimi.Stok> { new ZallaNix.StokYonetimi.Kartlar.mdl_332_PaketTanimi.Stok { stokkodu = "S1", miktar = 2 }, new ZallaNix.StokYonetimi.Kartlar.mdl_332_PaketTanimi.Stok { stokkodu = "S2", miktar = 1 } });
+            Assert.True(kayit.Basarili, kayit.Sonuc);
+            string anahtarlar;
+            using (var conn = new SqlConnection(server.ConnectionStringTo("MikroDB_V16_DEMO")))
+            {
+                conn.Open();
+                anahtarlar = Convert.ToString(new SqlCommand("select STRING_AGG(cast(pak_Guid as nvarchar(50)), ' ') from (select pak_Guid from STOK_PAKET_TANIMLARI order by pak_satirno) x", conn).ExecuteScalar());
+            }
+            var mesajlar = new List<string>();
+            using (MesajKapat(mesajlar))
+            {
+                var ekran = Open(332);
+                var kod = Control<DevExpress.XtraEditors.TextEdit>(ekran, "txtPaketKodu");
+                kod.Text = "K1";
+                Enter(kod);
+                var satirlar = (List<ZallaNix.StokYonetimi.Kartlar.mdl_332_PaketTanimi.Stok>)Control<GridControl>(ekran, "gridControlList").DataSource;
+                Assert.True(new[] { "S1 Vida 2", "S2 Somun 1" }.SequenceEqual(satirlar.Select(x => x.stokkodu + " " + x.stokadi + " " + (int)x.miktar)), string.Join("|", mesajlar));
+                Assert.Equal(anahtarlar.ToLower(), string.Join(" ", satirlar.Select(x => x.Id)));
+            }
+        }
+
+        // WMS: 253's pallet, full, shows its location and how many barcodes it holds; 411 puts a package of depot 2000's
+        // KONTROL location on a new pallet, each line with its stock's barcode; 164's resend reads a despatch note's cargo,
+        // account and delivery from 433's module.
+        [Fact]
+        public void The_wms_screens_read_the_pallet_package_and_cargo_columns_by_their_names()
+        {
+            Paletler(true);
+            Sql("MikroDB_V16_DEMO", "insert into REEL_PARAMETRELER (prm_guid, prm_menuno, prm_parametreno, prm_grupmu, prm_userorgrupid, prm_parametretipi, prm_intvalue, prm_boolvalue) values " +
+                "(NEWID(), 253, 1001, 0, 0, " + (int)Paramtypes.Integer + ", 1, null), (NEWID(), 253, 10034, 0, 0, " + (int)Paramtypes.Boolean + ", 0, 1);" +
+                "insert into BARKOD_TANIMLARI (bar_Guid, bar_kodu, bar_stokkodu, bar_birimpntr, bar_baglantitipi) values (NEWID(), '111', 'S1', 1, 0), (NEWID(), '222', 'S2', 1, 0), (NEWID(), 'PK1', 'K1', 1, 1);" +
+                "insert into STOK_PAKET_TANIMLARI (pak_Guid, pak_kod, pak_ismi, pak_stokkod, pak_miktar, pak_satirno) values (NEWID(), 'K1', 'Set', 'S1', 2, 0), (NEWID(), 'K1', 'Set', 'S2', 1, 1);" +
+                "insert into REEL_LOKASYON (ls_guid, ls_lokasyon, ls_barkod, ls_depo, ls_aktif, ls_blokaj, ls_toplamaNoktasi) values (NEWID(), 'KONTROL', 'KONTROL', 2000, 1, 0, 0);" +
+                "insert into REEL_LOKASYONHAREKETLERI (lsh_lokasyonid, lsh_stokkodu, lsh_miktar, lsh_tarih, lsh_depono, lsh_renk, lsh_beden, lsh_paletbarkodu) " +
+                "select ls_id, 'S1', 10, '2024-01-02', 2000, 0, 0, '' from REEL_LOKASYON where ls_lokasyon = 'KONTROL' union all select ls_id, 'S2', 10, '2024-01-02', 2000, 0, 0, '' from REEL_LOKASYON where ls_lokasyon = 'KONTROL';" +
+                "insert into CARI_HESAPLAR (cari_Guid, cari_kod, cari_unvan1, cari_CepTel) values (NEWID(), 'C1', 'Acme', '5551112233');" +
+                "insert into CARI_HESAP_ADRESLERI (adr_Guid, adr_cari_kod, adr_adres_no, adr_mahalle, adr_cadde, adr_sokak, adr_il, adr_ilce) values (NEWID(), 'C1', 1, 'Merkez', 'Cadde', 'Sokak', 'Ankara', 'Çankaya');" +
+                "insert into SIPARISLER (sip_Guid, sip_tip, sip_evrakno_seri, sip_evrakno_sira, sip_satirno, sip_musteri_kod, sip_stok_kod, sip_miktar, sip_adresno, sip_HareketGrupKodu3) " +
+                "values ('77777777-0000-0000-0000-000000000001', 0, 'A', 1, 0, 'C1', 'S1', 5, 1, 'YKMP');" +
+                "insert into STOK_HAREKETLERI (sth_Guid, sth_evrakno_seri, sth_evrakno_sira, sth_satirno, sth_sip_uid, sth_stok_kod, sth_miktar) values (NEWID(), 'IRS', 5, 0, '77777777-0000-0000-0000-000000000001', 'S1', 5);" +
+                "insert into REEL_PAZARYERIAKTARILANSIPARISLER (sipguid, orderno, pazaryeriNo) values ('77777777-0000-0000-0000-000000000001', 'TY-1', 1);" +
+                "insert into CargoCompanySettings (IsActive, CargoCompanyType, CargoPaymentType, CargoCustomerCode) values (1, 6, 1, 'M-42')");
+            var mesajlar = new List<string>();
+            using (MesajKapat(mesajlar))
+            {
+                var ekran = Open(253);
+                Control<DevExpress.XtraEditors.ButtonEdit>(ekran, "btnPaletBarkodu").Text = "P1";
+                Tikla(ekran, "Devam");
+                Assert.Equal(new[] { "Palet İceriği Dolu! Lokasyon : BEKLEME" }, mesajlar);
+                Assert.Equal("2", Field<DevExpress.Utils.VisualEffects.Badge>(ekran, "badgeSatirSayisi").Properties.Text);
+            }
+
+            var kayit = new ZallaNix.WMS.Operasyon.mdl_411(Oturum.o, Oturum.o.session).PaletKaydet("K1", "PK1", 3);
+            Assert.True(kayit.Basarili, kayit.Sonuc);
+            using (var conn = new SqlConnection(server.ConnectionStringTo("MikroDB_V16_DEMO")))
+            {
+                conn.Open();
+                Assert.Equal("S1:111:6 S2:222:3", Convert.ToString(new SqlCommand("select STRING_AGG(CONCAT(Stokkodu, ':', Barkodu, ':', cast(Miktar as int)), ' ') from REEL_PALETDETAY where PaketKodu = 'K1'", conn).ExecuteScalar()));
+            }
+
+            var kargo = new ZallaNix.WMS.Operasyon.mdl_433_SiparisKutulamaEveTeslim(Oturum.o, Oturum.o.session).SiparisPaketBildirimLokal("IRS", 5);
+            Assert.True(kargo.Basarili, kargo.hatamesaji);
+            var satir = Newtonsoft.Json.JsonConvert.DeserializeObject<System.Data.DataTable>(kargo.Sonuc).Rows[0];
+            Assert.Equal("YKMP M-42 6 1 TY-1 Acme Merkez Cadde Sokak 5551112233 Ankara Çankaya", string.Join(" ", new[] { "Cargo", "CargoCustomerCode", "CargoCompanyType", "CargoPaymentType",
+                "SiparisNo", "CustomerName", "Address", "CustomerMobilePhoneNumber", "CityName", "CountyName" }.Select(k => satir[k])));
+        }
+
+        // TMS: 368's customer and project pickers open on a user's saved selection with its rows ticked, the projects being
+        // those of the selected customers; 306 lists the fuel bought per plate with its vehicle's type and accounts.
+        [Fact]
+        public void The_tms_screens_read_the_selection_and_fuel_columns_by_their_names()
+        {
+            Sql("MikroDB_V16_DEMO", "insert into CurrentAccounts (IsActive, Title) values (1, 'Acme'), (1, 'Beta');" +
+                "insert into CurrentAccountTypes (IsActive, CurrentAccountId, TypeId) values (1, 1, 1), (1, 2, 1);" +
+                "insert into Projects (IsActive, CurrentAccountId, Code, Name) values (1, 1, 'PR1', 'Depo'), (1, 2, 'PR2', 'Liman');" +
+                "insert into VehicleTypes (IsActive, Name) values (1, 'Tır');" +
+                "insert into Vehicles (IsActive, PlateNumber, VehicleTypeId, VehicleWorkingTypeId, CurrentAccountId, InvoiceCurrentAccountId) values (1, '34ABC1', 1, 3, 1, 2);" +
+                "insert into FuelPurchases (IsActive, TransactionDate, PlateNumber, ProductName, Quantity, TotalPrice) values (1, '2026-12-02', '34ABC1', 'Motorin', 40, 2000), (1, '2026-12-03', '34ABC1', 'Motorin', 20, 1000)");
+            var kayit = new ZallaNix.TMS.Operasyonlar.mdl_368(Oturum.o, Oturum.o.session).Kaydet(new List<ZallaNix.TMS.Operasyonlar.mdl_368.Data> {
+                new ZallaNix.TMS.Operasyonlar.mdl_368.Data { UserId = 1, UserKod = "ADMIN", MusteriId = "1;", Musteri = "Acme;", MusteriProjeId = "1;", MusteriProje = "Depo;" } });
+            Assert.True(kayit.Basarili, kayit.Sonuc);
+            var mesajlar = new List<string>();
+            var secimler = new List<string>();
+            using (MesajKapat(mesajlar))
+            using (Acikken<BririLix.UserControl.F10>(f => { secimler.Add(string.Join(" ", ((System.Data.DataTable)f.gridcontrolf10.DataSource).Rows.Cast<System.Data.DataRow>().Select(r => r["Id"] + ":" + Convert.ToBoolean(r["IsSelected"])))); f.Close(); }))
+            {
+                var ekran = Open(368);
+                foreach (var dugme in new[] { "BtnMusteri_ButtonClick", "BtnProje_ButtonClick" })
+                    ekran.GetType().GetMethod(dugme, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .Invoke(ekran, new object[] { null, new DevExpress.XtraEditors.Controls.ButtonPressedEventArgs(new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph)) });
+                Assert.True(new[] { "1:True 2:False", "1:True" }.SequenceEqual(secimler), string.Join("|", secimler.Concat(mesajlar)));
+                ekran.Close();
+
+                ekran = Open(306);
+                Control<DevExpress.XtraEditors.DateEdit>(ekran, "dtilkTarih").DateTime = new DateTime(2026, 12, 1);
+                Control<DevExpress.XtraEditors.DateEdit>(ekran, "dtSonTarih").DateTime = new DateTime(2026, 12, 31);
+                Field<DevExpress.XtraBars.BarItem>(ekran, "btnListele").PerformClick(null);
+                var satir = Assert.Single((List<ZallaNix.TMS.Operasyonlar.mdl_306_AkaryakitFiyatYukleme.List>)Control<GridControl>(ekran, "gridControlList").DataSource);
+                Assert.Equal("34ABC1 60 Tır 3 Acme Beta 2", string.Join(" ", satir.PlateNumber, (int)satir.Quantity, satir.AracTipi, satir.VehicleWorkingTypeId, satir.VehicleCurrentAccountTitle, satir.InvoiceCurrentAccounTitle, satir.Lines.Count));
             }
         }
 
