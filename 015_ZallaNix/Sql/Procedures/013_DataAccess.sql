@@ -176,7 +176,8 @@ end
 GO
 
 -- The marketplace orders to invoice, a row per line: the orders of the dates that are neither cancelled nor sent to another depot, of
--- the micro-export kind and invoice type asked, with their store, lines and invoice (MarketPlaceInvoices). @Iptal takes the cancelled
+-- the micro-export kind and invoice type asked, with their store, lines and invoice (MarketPlaceInvoices), and the store's company
+-- (Companies of its tax number) with its e-document setting, integrator login and e-invoice and e-archive serials. @Iptal takes the cancelled
 -- orders of the dates that have an invoice instead, @Depo the orders sent to another depot (Warehouse).
 create procedure [dbo].[reelsp_MarketPlaceOrder_322_GetInvoiceOrders](@IlkTarih datetime = null, @SonTarih datetime = null, @MikroExport bit = null, @InvoiceType tinyint = null, @Iptal bit = 0, @Depo bit = 0)
 as
@@ -192,12 +193,19 @@ select m.Id, m.OrderDate, m.OrderCreatedDate, isnull(m.AgreedDeliveryDate, m.Ord
     case when i.Id is null then 0 else 1 end as InvoiceLink, isnull(m.InvoiceType, 0) as InvoiceType, i.EDocumentId as InvoiceNumber, l.ItemId, l.ProductCode, isnull(l.UnitPrice, 0) as UnitPrice,
     isnull(l.Discount, 0) as Discount, isnull(l.MarketPlaceDiscount, 0) as MarketPlaceDiscount, isnull(l.VatRate, 0) as VatRate, isnull(l.VatPrice, 0) as VatPrice, l.Barcode, l.MerchantSku,
     l.SKU, l.ProductName, isnull(l.Quantity, 0) as Quantity, l.ProductColor, l.ProductSize, s.Title, s.ApiKey, s.ApiSecret, s.MerchantId, s.TaxNumber, s.TaxOffice, s.MersisNumber,
-    s.CommercialNumber, s.Country, s.City, s.County, s.Address, s.PostalCode, s.Email, isnull(m.MicroExport, 0) as MicroExport, i.EDocumentId, isnull(i.InvoiceDate, m.OrderDate) as InvoiceDate,
+    s.CommercialNumber, s.Country, s.City, s.County, s.Address, s.PostalCode, s.Email, c.FirstName, c.FamilyName, c.Iban, isnull(e.CompanyId, 0) as CompanyId, isnull(e.BranchId, 0) as BranchId,
+    e.SenderAlias, g.Apikey as NesApiKey, g.Username, g.Password,
+    (select top 1 x.SerialNumber from EDocumentSerials x where x.CompanyId = e.CompanyId and x.EDocumentType = 1 and isnull(x.IsActive, 1) = 1 order by x.IsDefault desc, x.Year desc) as EFSerialNumber,
+    (select top 1 x.SerialNumber from EDocumentSerials x where x.CompanyId = e.CompanyId and x.EDocumentType = 2 and isnull(x.IsActive, 1) = 1 order by x.IsDefault desc, x.Year desc) as EASerialNumber,
+    isnull(m.MicroExport, 0) as MicroExport, i.EDocumentId, isnull(i.InvoiceDate, m.OrderDate) as InvoiceDate,
     isnull(i.EDocumentConnectorType, 0) as IntegratorCompanyType, i.ETTN, isnull(i.IsSend, 0) as InvoicesIsSend, isnull(i.IsSuccess, 0) as InvoicesIsSuccess, isnull(i.MNG, 0) as MNG,
     0 as Desi, 0 as KG, cast(0 as bit) as Paket, 0 as Bölme, cast(0 as bit) as Bölünmez, 0 as BölünmeDesi
 from MarketPlaceOrders m join MarketPlaceOrderLines l on l.MarketPlaceOrderId = m.Id and isnull(l.IsActive, 1) = 1
 left join MarketPlaceSettings s on s.Id = m.MarketPlaceSettingId
 left join MarketPlaceInvoices i on i.Id = (select top 1 x.Id from MarketPlaceInvoices x where x.MarketPlaceOrderId = m.Id and isnull(x.IsActive, 1) = 1 order by x.Id desc)
+left join Companies c on c.Id = (select min(x.Id) from Companies x where x.TaxNumber = s.TaxNumber and isnull(x.IsActive, 1) = 1)
+left join EDocumentSettings e on e.Id = (select top 1 x.Id from EDocumentSettings x where x.CompanyId = c.Id and isnull(x.IsActive, 1) = 1 order by x.EDocumentType, x.Id)
+left join IntegratorCompanySettings g on g.Id = (select min(x.Id) from IntegratorCompanySettings x where x.EDocumentSettingId = e.Id and isnull(x.IsActive, 1) = 1)
 where case when isnull(@Depo, 0) = 1 then case when isnull(m.Warehouse, 0) > 0 then 1 else 0 end
     when isnull(@Iptal, 0) = 1 then case when m.CancelDate is not null and i.Id is not null and m.CancelDate >= @IlkTarih and m.CancelDate < dateadd(day, 1, @SonTarih) then 1 else 0 end
     else case when m.IsActive = 1 and isnull(m.CancelDate, '1899-12-30') < '1900-01-02' and isnull(m.Warehouse, 0) = 0 and m.OrderDate >= @IlkTarih and m.OrderDate < dateadd(day, 1, @SonTarih)
@@ -347,8 +355,8 @@ end
 GO
 
 -- The trips of the dates, a row per order line that each carries (a trip without orders gives one row): the trip, its supplier,
--- vehicle, working type, driver, trailer, prints, checks and states, who wrote it, its document's state, and each order line's
--- service, project, customer, pickup and delivery. A 0 (or empty) filter takes all; @WorkingTypesId is a comma list of working
+-- vehicle (with its case type), working type, driver, trailer, prints, checks and states, who wrote it, its document's state, and each order line's
+-- service (and the sub-service that its project gives it), project, customer, pickup and delivery. A 0 (or empty) filter takes all; @WorkingTypesId is a comma list of working
 -- types; @DocumentPrint '1' takes the trips whose account summary was printed, '0' the others.
 create procedure [dbo].[reelsp_241_GetAll](@StartDate datetime = null, @EndDate datetime = null, @UserId int = null, @CustomerId int = null, @SupplierId int = null, @DriverId int = null, @TMSDespatchId int = null, @WorkingTypesId nvarchar(max) = null, @VehicleId int = null, @DocumentPrint nvarchar(max) = null)
 as
@@ -373,11 +381,13 @@ select m.Id as TMSDespatchId, isnull(m.TMSVehicleRequestId, 0) as TMSVehicleRequ
     isnull(m.VehicleId, 0) as VehicleId, isnull(m.TrailerId, 0) as TrailerId, isnull(m.DriverId, 0) as DriverId, doc.Id as TMSDespatchDocumentId,
     isnull(doc.WithoutPapers, 0) as WithoutPapers, m.LoadingDocumentPrintedDate as TMSLoadingDocumentPrintedDate,
     dbo.reelfn_0_KullaniciAdi(m.LoadingDocumentPrintedBy) as TMSLoadingDocumentPrintedBy, isnull(m.TrailerPlateChangeOfNumber, 0) as TrailerPlateChangeOfNumber,
-    m.EstimatedArrivalTime, ol.Description as TMSOrderLineDescription
+    m.EstimatedArrivalTime, ol.Description as TMSOrderLineDescription, kt.Name as KasaTipi,
+    (select top 1 ss.Name from ProjectServices ps join SubServices ss on ss.Id = ps.SubServiceId where ps.ProjectId = o.ProjectId and ps.ServiceId = o.ServiceId and isnull(ps.IsActive, 1) = 1) as SubServiceName
 from TMSDespatches m
 left join CurrentAccounts sup on sup.Id = m.CurrentAccountId left join VehicleWorkingTypes wt on wt.Id = m.VehicleWorkingTypeId
 left join VehicleMasterGroups vmg on vmg.Id = wt.VehicleMasterGroupId left join SpecialGroups sg on sg.Id = wt.SpecialGroupId
 left join Vehicles v on v.Id = m.VehicleId left join VehicleTypes gvt on gvt.Id = v.VehicleTypeId left join CurrentAccounts vca on vca.Id = v.CurrentAccountId
+left join VehicleTypes kt on kt.Id = v.VehicleCaseTypeId
 left join Drivers d on d.Id = m.DriverId left join Persons p on p.Id = d.PersonId left join CurrentAccounts dca on dca.Id = d.CurrentAccountId
 left join Trailers t on t.Id = m.TrailerId
 left join TMSVehicleRequests r on r.Id = m.TMSVehicleRequestId left join VehicleTypes rvt on rvt.Id = r.VehicleTypeId
@@ -489,7 +499,7 @@ select m.Id as TMSDespatchId, isnull(rd.Id, 0) as TMSVehicleRequestDetailId, m.V
     dbo.reelfn_0_KullaniciAdi(m.PrintedBy) as PrintedBy, m.LastPrintedDate, dbo.reelfn_0_KullaniciAdi(m.LastPrintedBy) as LastPrintedBy, isnull(m.IsDocumentCheck, 0) as IsDocumentCheck,
     m.DocumentCheckedDate, dbo.reelfn_0_KullaniciAdi(m.DocumentCheckedBy) as DocumentCheckedBy, m.LastDocumentCheckedDate, dbo.reelfn_0_KullaniciAdi(m.LastDocumentCheckedBy) as LastDocumentCheckedBy,
     dbo.reelfn_0_KullaniciAdi(m.ArrivedBy) as ArrivedBy, m.ArrivedDate, dbo.reelfn_0_KullaniciAdi(m.CompletedBy) as CompletedBy, m.CompletedDate, ol.VehicleLoadStartDate, ol.VehicleLoadEndDate,
-    ol.PickupAddressEntryTime, ol.DeliveryAddressEntryTime, m.EstimatedArrivalTime
+    ol.PickupAddressEntryTime, ol.DeliveryAddressEntryTime, m.EstimatedArrivalTime, (select top 1 ss.Name from ProjectServices ps join SubServices ss on ss.Id = ps.SubServiceId where ps.ProjectId = o.ProjectId and ps.ServiceId = o.ServiceId and isnull(ps.IsActive, 1) = 1) as SubServiceName
 from TMSDespatches m
 left join CurrentAccounts sup on sup.Id = m.CurrentAccountId left join VehicleWorkingTypes wt on wt.Id = m.VehicleWorkingTypeId
 left join VehicleMasterGroups vmg on vmg.Id = wt.VehicleMasterGroupId left join SpecialGroups sg on sg.Id = wt.SpecialGroupId
@@ -851,7 +861,8 @@ select m.Id as TMSOrderId, isnull(m.CurrentAccountId, 0) as CurrentAccountId, co
     dc.Name as DeliveryCityName, isnull(ol.DeliveryCountyId, 0) as DeliveryCountyId, dco.Name as DeliveryCountyName, ol.ReceivingOrderNumber, isnull(m.PolicyValue, 0) as PolicyValue,
     ol.Description as OrderLineDescription, isnull(ol.RowNo, 0) as OrderLineRowNo, isnull(ld.Id, 0) as TMSOrderLineDetailId, ld.ProductId, p.Name as ProductName, ld.PackingTypeId,
     pt.Name as PackingTypeName, c.Name as CategoryName, ld.Length, ld.Width, ld.Height, ld.Quantity, ld.Weight, ld.Desi, ld.Volume, d.PrindtedDate as PrintedDate,
-    dbo.reelfn_0_KullaniciAdi(d.PrintedBy) as TMSDespatchPrintedBy, d.ArrivedDate as TMSDespatchArrivalTime, d.CompletedDate as TMSDespatchDeliveryTime
+    dbo.reelfn_0_KullaniciAdi(d.PrintedBy) as TMSDespatchPrintedBy, d.ArrivedDate as TMSDespatchArrivalTime, d.CompletedDate as TMSDespatchDeliveryTime,
+    (select top 1 ss.Name from ProjectServices ps join SubServices ss on ss.Id = ps.SubServiceId where ps.ProjectId = m.ProjectId and ps.ServiceId = m.ServiceId and isnull(ps.IsActive, 1) = 1) as SubServiceName
 from TMSOrders m left join CurrentAccounts j1 on j1.Id = m.CurrentAccountId left join Projects j2 on j2.Id = m.ProjectId left join Services j3 on j3.Id = m.ServiceId
 left join VehicleTypes j4 on j4.Id = m.VehicleTypeId left join OrderClosingReasons j5 on j5.Id = m.OrderClosingReasonId
 left join TMSOrderLines ol on ol.TMSOrderId = m.Id and isnull(ol.IsActive, 1) = 1 left join TMSOrderLineDetails ld on ld.TMSOrderLineId = ol.Id and isnull(ld.IsActive, 1) = 1
@@ -1021,7 +1032,8 @@ select r.Id as TMSVehicleRequestId, isnull(r.VehicleTypeId, 0) as VehicleTypeId,
     dc.Name as DeliveryCityName, dco.Name as DeliveryCountyName, concat(dc.Name, ' / ', dco.Name) as DeliveryCityCountyName, o.CustomerOrderNumber, o.CustomerDocumentNumber,
     ol.ReceivingOrderNumber, isnull(o.OrderDate, r.CreatedDate) as OrderDate, o.DocumentNo as OrderDocumentNo, isnull(o.PickupDate, o.OrderDate) as PickupDate,
     isnull(o.DeliveryDate, o.OrderDate) as DeliveryDate, isnull(ol.PickupCityId, 0) as PickupCityId, isnull(ol.PickupCountyId, 0) as PickupCountyId, isnull(ol.DeliveryCityId, 0) as DeliveryCityId,
-    isnull(ol.DeliveryCountyId, 0) as DeliveryCountyId, isnull((select sum(x.LineWeight) from TMSOrderLineDetails x where x.TMSOrderLineId = ol.Id and isnull(x.IsActive, 1) = 1), 0) as TotalWeight
+    isnull(ol.DeliveryCountyId, 0) as DeliveryCountyId, isnull((select sum(x.LineWeight) from TMSOrderLineDetails x where x.TMSOrderLineId = ol.Id and isnull(x.IsActive, 1) = 1), 0) as TotalWeight,
+    (select top 1 ss.Name from ProjectServices ps join SubServices ss on ss.Id = ps.SubServiceId where ps.ProjectId = o.ProjectId and ps.ServiceId = o.ServiceId and isnull(ps.IsActive, 1) = 1) as SubServiceName
 from TMSVehicleRequests r left join VehicleTypes vt on vt.Id = r.VehicleTypeId
 left join TMSVehicleRequestDetails rd on rd.TMSVehicleRequestId = r.Id and isnull(rd.IsActive, 1) = 1
 left join TMSOrders o on o.Id = rd.TMSOrderId left join TMSOrderLines ol on ol.TMSOrderId = o.Id and isnull(ol.IsActive, 1) = 1

@@ -139,7 +139,8 @@ where d.oyd_yuklemeguid = @guid order by d.oyd_satirno;
 end
 GO
 
--- What a bonded-warehouse file holds of each stock: its pallets (Tip 0, the loadings out of it) or its lines (else, the goods into it).
+-- What a bonded-warehouse file holds of each stock: its pallets (Tip 0, the loadings out of it) or its lines (else, the goods into it);
+-- a row for each pallet of the file that holds the stock, with the pallet's quantity, location and last movement.
 create procedure [dbo].[reelsp_242_AntrepoStokDetay](@guid uniqueidentifier, @Tip int = 0)
 as
 begin
@@ -148,9 +149,14 @@ select t.adt_guid as YuklemeGuid, s.adts_id as Id, s.adts_id as YuklemeId, t.adt
     dbo.fn_StokIsmi(s.adts_stokkodu) as StokAdi, dbo.fn_StokBirimi(s.adts_stokkodu, 1) as Birim, s.adts_miktar - s.adts_teslim_miktar as Miktar,
     dbo.reelfn_0_StokBirimHesapla(s.adts_stokkodu, 1, s.adts_miktar - s.adts_teslim_miktar, 2) as Miktar2, dbo.reelfn_0_StokBirimHesapla(s.adts_stokkodu, 1, s.adts_miktar - s.adts_teslim_miktar, 6) as Miktar6,
     isnull(s.adts_yukleme_miktar, 0) as YuklemeMiktari, isnull(s.adts_yukleme_miktar, 0) as YuklemeEmriVerilenMiktari, 0 as ToplananMiktarKoli, s.adts_miktar - s.adts_teslim_miktar as YuklenecekMiktar,
-    0 as PaletSayisi, 0 as YeniPaletSayisi, cast(0 as bit) as IsSelected, '' as KonteynerNo, '' as Plaka
+    0 as PaletSayisi, 0 as YeniPaletSayisi, cast(0 as bit) as IsSelected, '' as KonteynerNo, '' as Plaka,
+    p.PaletBarkodu, p.Miktar as PaletMiktar, dbo.fn_StokBirimi(p.Stokkodu, p.BirimNo) as PaletBirim, p.Lot as LotNo, p.SonKullanimTarihi,
+    (select top 1 ls_lokasyon from REEL_LOKASYONHAREKETLERI join REEL_LOKASYON on ls_id = lsh_lokasyonid where lsh_paletbarkodu = p.PaletBarkodu and lsh_harekettipi = 0 order by lsh_createdate desc, lsh_id desc) as Lokasyon,
+    (select max(lsh_createdate) from REEL_LOKASYONHAREKETLERI where lsh_paletbarkodu = p.PaletBarkodu) as [SonİslemTarihi]
 from REEL_ANTREPO_TAKIP_STOK s join REEL_ANTREPO_TAKIP t on t.adt_guid = s.adts_itt_guid
-where t.adt_guid = @guid order by s.adts_id;
+    left join (select a.Adt_Id, d.PaletBarkodu, d.Stokkodu, d.Miktar, d.BirimNo, d.Lot, d.SonKullanimTarihi from REEL_ANTREPO_PALETLERI a join REEL_PALETDETAY d on d.PaletBarkodu = a.PaletBarkodu) p
+    on p.Adt_Id = t.adt_id and p.Stokkodu = s.adts_stokkodu
+where t.adt_guid = @guid order by s.adts_id, p.PaletBarkodu;
 end
 GO
 

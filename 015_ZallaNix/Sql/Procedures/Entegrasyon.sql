@@ -5,7 +5,8 @@
 -- (MarketPlaceOrderCargoPackets). Each is worked out from its callers (../shared/PROCEDURES.md).
 
 -- The open order lines of the marketplaces, created in the dates, whose package has no label printed yet: the order,
--- its store, the line, and the line's stock (short name, shelf, desi of its first unit) or package. The other common
+-- its store, its invoice's number, the line, and the line's stock (short name, shelf, origin, desi and weight of its first
+-- unit) or package. The other common
 -- barcode screens narrow it to a search text (an order number, customer or stock that holds it) or to the orders due
 -- by today; the order analysis takes the printed ones too.
 create procedure [dbo].[reelsp_MarketPlaceOrder_323](@IlkTarih datetime, @SonTarih datetime, @UserId int = 0, @Arama nvarchar(250) = '', @Termin bit = 0, @Yazdirilanlar bit = 0)
@@ -21,7 +22,9 @@ select o.Id, o.OrderId, o.OrderNumber, o.PackageNumber, o.OrderDate, isnull(o.Or
     isnull(l.Discount, 0) as Discount, isnull(l.MarketPlaceDiscount, 0) as MarketPlaceDiscount, l.ProductCode, l.ProductName, isnull(l.UnitPrice, 0) as UnitPrice,
     l.ProductColor, l.SKU, isnull(l.VatRate, 0) as VatRate, isnull(l.Quantity, 0) as Quantity, l.ProductSize, st.sto_kisa_ismi as StokKisaIsmi, st.sto_yer_kod,
     case when exists (select 1 from STOK_PAKET_TANIMLARI p where p.pak_kod = l.MerchantSku) then 1 else 0 end as Paket, 0 as Bölme, 0 as Bölünmez,
-    isnull((select br_en * br_boy * br_yukseklik / 3000 from LANVEVIK_BIRIMLERI where br_stokkodu = l.MerchantSku and br_birimno = 1), 0) as Desi
+    isnull((select br_en * br_boy * br_yukseklik / 3000 from LANVEVIK_BIRIMLERI where br_stokkodu = l.MerchantSku and br_birimno = 1), 0) as Desi,
+    isnull((select br_agirlik from LANVEVIK_BIRIMLERI where br_stokkodu = l.MerchantSku and br_birimno = 1), 0) as KG, st.sto_mensei as Mensei, isnull(o.CreatedDate, o.OrderDate) as CreatedDate, s.Title as Pazaryeri,
+    (select top 1 x.EDocumentId from MarketPlaceInvoices x where x.MarketPlaceOrderId = o.Id and isnull(x.IsActive, 1) = 1 order by x.Id desc) as InvoiceNumber, 0 as BölünmeDesi, 0 as BölünmeTipi
 from MarketPlaceOrders o join MarketPlaceOrderLines l on l.MarketPlaceOrderId = o.Id and isnull(l.IsActive, 1) = 1
 left join MarketPlaceSettings s on s.Id = o.MarketPlaceSettingId left join STOKLAR st on st.sto_kod = l.MerchantSku
 where o.IsActive = 1 and o.OrderDate >= @IlkTarih and o.OrderDate < dateadd(day, 1, @SonTarih) and isnull(o.CancelDate, '1899-12-30') < '1900-01-02'
@@ -32,16 +35,24 @@ order by o.OrderDate, o.OrderNumber, l.Id;
 end
 GO
 
--- The open order lines of one store whose package has no label printed yet, to split into packages.
+-- The open order lines of one store whose package has no label printed yet, to split into packages, as reelsp_MarketPlaceOrder_323
+-- gives them.
 create procedure [dbo].[reelsp_MarketPlaceOrder_323_Bolme](@itemSettingId int)
 as
 begin
 set nocount on;
-select o.Id, o.OrderId, o.OrderNumber, o.PackageNumber, o.OrderDate, o.OrderCreatedDate, o.AgreedDeliveryDate, o.CargoProviderName, o.CargoTrackingNumber,
-    o.CustomerName, o.DeliveryAddress, o.DeliveryAddressCity, o.DeliveryAddressCounty, o.DeliveryAddressName, o.DeliveryAddressPhoneNumber, o.MarketPlaceType,
-    o.MarketPlaceSettingId, o.Statu, isnull(s.CargoCompanySettingId, 0) as CargoCompanySettingId, s.Title as Magaza, s.Title, s.ApiKey, s.ApiSecret, s.MerchantId,
-    l.ItemId, l.MerchantSku, l.Barcode, l.ProductName, isnull(l.UnitPrice, 0) as UnitPrice, l.Quantity, l.SKU, st.sto_kisa_ismi as StokKisaIsmi, st.sto_yer_kod,
-    isnull((select br_en * br_boy * br_yukseklik / 3000 from LANVEVIK_BIRIMLERI where br_stokkodu = l.MerchantSku and br_birimno = 1), 0) as Desi
+select o.Id, o.OrderId, o.OrderNumber, o.PackageNumber, o.OrderDate, isnull(o.OrderCreatedDate, o.OrderDate) as OrderCreatedDate,
+    isnull(o.AgreedDeliveryDate, '1900-01-01') as AgreedDeliveryDate, o.CargoProviderName, o.CargoTrackingNumber, o.CurrencyCode, o.CustomerEmail, o.CustomerId, o.CustomerName, o.DeliveryAddress, o.DeliveryAddressCity, o.DeliveryAddressCountry, o.DeliveryAddressCounty,
+    o.DeliveryAddressDistrict, o.DeliveryAddressEmail, o.DeliveryAddressId, o.DeliveryAddressName, o.DeliveryAddressPhoneNumber, o.DeliveryAddressPostalCode,
+    o.InvoiceAddress, o.InvoiceAddressId, o.InvoiceCity, o.InvoiceCountry, o.InvoiceCounty, o.InvoiceDistrict, o.InvoiceEmail, o.InvoiceFullName,
+    o.InvoicePhoneNumber, o.InvoicePostalCode, o.MarketPlaceType, o.MarketPlaceSettingId, isnull(o.MicroExport, 0) as MicroExport, o.Statu,
+    isnull(s.CargoCompanySettingId, 0) as CargoCompanySettingId, s.Title as Magaza, s.Title, s.ApiKey, s.ApiSecret, s.MerchantId, l.ItemId, l.MerchantSku, l.Barcode,
+    isnull(l.Discount, 0) as Discount, isnull(l.MarketPlaceDiscount, 0) as MarketPlaceDiscount, l.ProductCode, l.ProductName, isnull(l.UnitPrice, 0) as UnitPrice,
+    l.ProductColor, l.SKU, isnull(l.VatRate, 0) as VatRate, isnull(l.Quantity, 0) as Quantity, l.ProductSize, st.sto_kisa_ismi as StokKisaIsmi, st.sto_yer_kod,
+    case when exists (select 1 from STOK_PAKET_TANIMLARI p where p.pak_kod = l.MerchantSku) then 1 else 0 end as Paket, 0 as Bölme, 0 as Bölünmez,
+    isnull((select br_en * br_boy * br_yukseklik / 3000 from LANVEVIK_BIRIMLERI where br_stokkodu = l.MerchantSku and br_birimno = 1), 0) as Desi,
+    isnull((select br_agirlik from LANVEVIK_BIRIMLERI where br_stokkodu = l.MerchantSku and br_birimno = 1), 0) as KG, st.sto_mensei as Mensei, isnull(o.CreatedDate, o.OrderDate) as CreatedDate, s.Title as Pazaryeri,
+    (select top 1 x.EDocumentId from MarketPlaceInvoices x where x.MarketPlaceOrderId = o.Id and isnull(x.IsActive, 1) = 1 order by x.Id desc) as InvoiceNumber, 0 as BölünmeDesi, 0 as BölünmeTipi
 from MarketPlaceOrders o join MarketPlaceOrderLines l on l.MarketPlaceOrderId = o.Id and isnull(l.IsActive, 1) = 1
 left join MarketPlaceSettings s on s.Id = o.MarketPlaceSettingId left join STOKLAR st on st.sto_kod = l.MerchantSku
 where o.IsActive = 1 and o.MarketPlaceSettingId = @itemSettingId and isnull(o.CancelDate, '1899-12-30') < '1900-01-02'
@@ -129,14 +140,23 @@ order by l.Id;
 end
 GO
 
--- The lines of one printed package, with its label's reference, to print it again.
+-- The lines of one printed package, with its label's reference, to print it again, as reelsp_MarketPlaceOrder_323 gives them.
 create procedure [dbo].[reelsp_323_CargoBarkodDetay](@userid int, @OrderNumber nvarchar(250), @PaketNumber nvarchar(250), @MarketPlaceSettingId int, @Barkod nvarchar(250))
 as
 begin
 set nocount on;
-select o.Id, o.OrderId, o.OrderNumber, o.PackageNumber, o.OrderDate, o.CargoProviderName, o.CargoTrackingNumber, o.CustomerName, o.DeliveryAddress,
-    o.DeliveryAddressCity, o.DeliveryAddressCounty, o.DeliveryAddressName, o.DeliveryAddressPhoneNumber, o.MarketPlaceType, o.MarketPlaceSettingId,
-    isnull(s.CargoCompanySettingId, 0) as CargoCompanySettingId, s.Title as Magaza, l.MerchantSku, l.Barcode, l.ProductName, l.Quantity, st.sto_kisa_ismi as StokKisaIsmi, st.sto_yer_kod
+select o.Id, o.OrderId, o.OrderNumber, o.PackageNumber, o.OrderDate, isnull(o.OrderCreatedDate, o.OrderDate) as OrderCreatedDate,
+    isnull(o.AgreedDeliveryDate, '1900-01-01') as AgreedDeliveryDate, o.CargoProviderName, o.CargoTrackingNumber, o.CurrencyCode, o.CustomerEmail, o.CustomerId, o.CustomerName, o.DeliveryAddress, o.DeliveryAddressCity, o.DeliveryAddressCountry, o.DeliveryAddressCounty,
+    o.DeliveryAddressDistrict, o.DeliveryAddressEmail, o.DeliveryAddressId, o.DeliveryAddressName, o.DeliveryAddressPhoneNumber, o.DeliveryAddressPostalCode,
+    o.InvoiceAddress, o.InvoiceAddressId, o.InvoiceCity, o.InvoiceCountry, o.InvoiceCounty, o.InvoiceDistrict, o.InvoiceEmail, o.InvoiceFullName,
+    o.InvoicePhoneNumber, o.InvoicePostalCode, o.MarketPlaceType, o.MarketPlaceSettingId, isnull(o.MicroExport, 0) as MicroExport, o.Statu,
+    isnull(s.CargoCompanySettingId, 0) as CargoCompanySettingId, s.Title as Magaza, s.Title, s.ApiKey, s.ApiSecret, s.MerchantId, l.ItemId, l.MerchantSku, l.Barcode,
+    isnull(l.Discount, 0) as Discount, isnull(l.MarketPlaceDiscount, 0) as MarketPlaceDiscount, l.ProductCode, l.ProductName, isnull(l.UnitPrice, 0) as UnitPrice,
+    l.ProductColor, l.SKU, isnull(l.VatRate, 0) as VatRate, isnull(l.Quantity, 0) as Quantity, l.ProductSize, st.sto_kisa_ismi as StokKisaIsmi, st.sto_yer_kod,
+    case when exists (select 1 from STOK_PAKET_TANIMLARI p where p.pak_kod = l.MerchantSku) then 1 else 0 end as Paket, 0 as Bölme, 0 as Bölünmez,
+    isnull((select br_en * br_boy * br_yukseklik / 3000 from LANVEVIK_BIRIMLERI where br_stokkodu = l.MerchantSku and br_birimno = 1), 0) as Desi,
+    isnull((select br_agirlik from LANVEVIK_BIRIMLERI where br_stokkodu = l.MerchantSku and br_birimno = 1), 0) as KG, st.sto_mensei as Mensei, isnull(o.CreatedDate, o.OrderDate) as CreatedDate, s.Title as Pazaryeri,
+    (select top 1 x.EDocumentId from MarketPlaceInvoices x where x.MarketPlaceOrderId = o.Id and isnull(x.IsActive, 1) = 1 order by x.Id desc) as InvoiceNumber, 0 as BölünmeDesi, 0 as BölünmeTipi
 from MarketPlaceOrders o join MarketPlaceOrderLines l on l.MarketPlaceOrderId = o.Id left join MarketPlaceSettings s on s.Id = o.MarketPlaceSettingId
 left join STOKLAR st on st.sto_kod = l.MerchantSku
 where o.OrderNumber = @OrderNumber and o.PackageNumber = @PaketNumber and o.MarketPlaceSettingId = @MarketPlaceSettingId

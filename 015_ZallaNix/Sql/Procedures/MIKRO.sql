@@ -181,7 +181,8 @@ select pdp_kodu, pdp_adi from DEPARTMANLAR where (isnull(@arama, '') = '' or pdp
 end
 GO
 
--- The inter-depot order lines of a period that a depot ships (DEPOLAR_ARASI_SIPARISLER), in their units.
+-- The inter-depot order lines of a period that a depot ships (DEPOLAR_ARASI_SIPARISLER), in their units, with their amount, note,
+-- and project and cost centre (none where empty, so that the transfer takes its own).
 create procedure [dbo].[reelsp_127_DepoSiparisOperasyon_Listele](@ilktarih datetime, @sontarih datetime, @depo int = 0)
 as
 begin
@@ -189,7 +190,8 @@ set nocount on;
 select ssip_Guid as recordguid, ssip_evrakno_seri as evrakseri, ssip_evrakno_sira as evraksira, ssip_stok_kod as kod, sto_isim as isim,
     ssip_miktar as miktar1, 1 as birimno, sto_birim1_ad as birim1, dbo.fn_StokBirimHesapla(ssip_stok_kod, 1, ssip_miktar, 2) as miktar2, sto_birim2_ad as birim2,
     dbo.fn_StokBirimHesapla(ssip_stok_kod, 1, ssip_miktar, 3) as miktar3, sto_birim3_ad as birim3, dbo.fn_StokBirimHesapla(ssip_stok_kod, 1, ssip_miktar, 4) as miktar4, sto_birim4_ad as birim4,
-    ssip_teslim_miktar as teslimmiktari, ssip_tarih as tarih, ssip_girdepo as girisdepo, ssip_cikdepo as cikisdepo
+    ssip_teslim_miktar as teslimmiktari, ssip_tarih as tarih, ssip_girdepo as girisdepo, ssip_cikdepo as cikisdepo, ssip_tutar as tutar,
+    nullif(ssip_projekodu, '') as ProjeKodu, nullif(ssip_sormerkezi, '') as SrmKodu, ssip_aciklama as Aciklama
 from DEPOLAR_ARASI_SIPARISLER left join STOKLAR on sto_kod = ssip_stok_kod
 where ssip_tarih >= @ilktarih and ssip_tarih < dateadd(day, 1, @sontarih) and (isnull(@depo, 0) = 0 or ssip_cikdepo = @depo)
 order by ssip_evrakno_seri, ssip_evrakno_sira, ssip_satirno;

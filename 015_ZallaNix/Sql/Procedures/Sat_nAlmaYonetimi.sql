@@ -31,16 +31,26 @@ select isnull((select top 1 sfiyat_fiyati from STOK_SATIS_FIYAT_LISTELERI where 
 )
 GO
 
--- Menu 107's outside orders between two dates (of a project and customer where given).
+-- Menus 108 and 412: the lines of the outside orders between two dates (of a project and customer where given), each
+-- with its order's header, state and quality state.
 create procedure [dbo].[reelsp_107_getall](@userid int = 0, @ilktarih datetime, @sontarih datetime, @projekodu nvarchar(50) = '', @carikodu nvarchar(50) = '')
 as
 begin
 set nocount on;
-select e.osr_guid as OsrGuid, e.osr_tarih as Tarih, e.osr_projekodu as ProjeKodu, dbo.fn_ProjeIsmi(e.osr_projekodu) as ProjeAdi, e.osr_srmmerkezi as SorumlulukMerkezi, e.osr_siparistipi as SiparisTipi,
-    e.osr_carikod as CariKod, dbo.fn_CarininIsminiBul(0, e.osr_carikod) as CariUnvan, dbo.fn_DovizSembolu(e.osr_dovizno) as Doviz, e.osr_belgeno as BelgeNo, e.osr_vade as Vade, e.osr_teslimtarihi as TeslimTarihi,
-    (select sum(d.dty_tutar) from REEL_OSR_DETAY d where d.dty_osrguid = e.osr_guid) as Tutar, dbo.reelfn_0_KullaniciAdi(e.osr_createuser) as KullaniciAdi
-from REEL_OSR_EVRAK e where e.osr_tarih >= @ilktarih and e.osr_tarih < dateadd(day, 1, @sontarih) and (isnull(@projekodu, '') = '' or e.osr_projekodu = @projekodu)
-    and (isnull(@carikodu, '') = '' or e.osr_carikod = @carikodu) order by e.osr_tarih desc;
+select e.osr_guid as OsrGuid, d.dty_guid as OSRDetayGuid, isnull(d.dty_statu, 0) as Statu, isnull(d.dty_kalitestatu, 0) as KaliteKontrolStatu, e.osr_siparistipi as SiparisType,
+    e.osr_siparistipi as SiparisTipi, e.osr_tarih as EvrakTarihi, e.osr_tarih as Tarih, e.osr_projekodu as ProjeKodu, dbo.fn_ProjeIsmi(e.osr_projekodu) as ProjeAdi,
+    e.osr_srmmerkezi as SorumlulukMerkezi, d.dty_depono as DepoNo, d.dty_stokkodu as StokKodu, dbo.fn_StokIsmi(d.dty_stokkodu) as StokIsmi, e.osr_carikod as CariKod,
+    e.osr_carikod as SaticiCariKod, dbo.fn_CarininIsminiBul(0, e.osr_carikod) as CariUnvan, dbo.fn_CarininIsminiBul(0, e.osr_carikod) as SaticiCariUnvan,
+    d.dty_teslimtarihi as SaticiTeslimTarihi, e.osr_belgeno as BelgeNo, e.osr_belgeno as SaticiBelgeNo, e.osr_vade as Vade, e.osr_vade as SaticiVade, e.osr_teslimtarihi as TeslimTarihi,
+    d.dty_miktar as Miktar1, dbo.fn_StokBirimi(d.dty_stokkodu, d.dty_birimno) as Birim1, d.dty_birimfiyat as AlisFiyati, d.dty_tutar as Tutar,
+    dbo.fn_DovizSembolu(isnull(d.dty_dovizno, e.osr_dovizno)) as Doviz, isnull(d.dty_teslimmiktari, 0) as MalKabulMiktari, d.dty_aliciafistarihi as AfisTarihi,
+    d.dty_aciklama as Aciklama1, d.dty_aciklama2 as Aciklama2, d.dty_partino as PartiLotNo, d.dty_skt as SKT, d.dty_depobaslangic as DepolamaBaslangic,
+    d.dty_depobitis as DepolamaBitis, d.dty_etdbilgisi as ETDBilgisi, d.dty_musteritemsilcisi as MusteriTemsilcisi, d.dty_kur as Kur, d.dty_tlsatisbirimfiyati as TLSatisBirimFiyat,
+    d.dty_satisbirimfiyati as SatisBirimFiyat, isnull(e.osr_onodemeyuzde, 0) as OnOdemeYuzde, d.dty_piyasatestiaciklama as PiyasaTestiAciklama,
+    d.dty_gumruktestiaciklama as GumrukTestiAciklama, dbo.reelfn_0_KullaniciAdi(e.osr_createuser) as KullaniciAdi
+from REEL_OSR_EVRAK e join REEL_OSR_DETAY d on d.dty_osrguid = e.osr_guid
+where e.osr_tarih >= @ilktarih and e.osr_tarih < dateadd(day, 1, @sontarih) and (isnull(@projekodu, '') = '' or e.osr_projekodu = @projekodu)
+    and (isnull(@carikodu, '') = '' or e.osr_carikod = @carikodu) order by e.osr_tarih desc, d.dty_satirno;
 end
 GO
 
@@ -53,12 +63,13 @@ return dbo.fn_StokBirimi(@StokKodu, @BirimNo);
 end
 GO
 
--- Menu 110's payments: the projects of a customer's outside orders in a currency.
+-- Menu 110's payments: a customer's outside orders in a currency, each with its project, currency and order type.
 create procedure [dbo].[reelsp_110_projearama](@userid int = 0, @carikod nvarchar(50) = '', @dovizNo int = 0)
 as
 begin
 set nocount on;
-select distinct e.osr_projekodu as ProjeKodu, dbo.fn_ProjeIsmi(e.osr_projekodu) as ProjeAdi from REEL_OSR_EVRAK e
+select e.osr_guid as [Kayıt ID], e.osr_projekodu as [Proje Kodu], dbo.fn_ProjeIsmi(e.osr_projekodu) as [Proje Adı], dbo.fn_DovizSembolu(e.osr_dovizno) as [Döviz],
+    e.osr_siparistipi as [Sipariş Tipi] from REEL_OSR_EVRAK e
 where (isnull(@carikod, '') = '' or e.osr_carikod = @carikod) and (@dovizNo is null or e.osr_dovizno = @dovizNo) and isnull(e.osr_projekodu, '') <> '' order by e.osr_projekodu;
 end
 GO
@@ -398,12 +409,13 @@ select Id, Name as AracTipi from VehicleTypes where IsActive = 1 order by Name;
 end
 GO
 
--- The bonded-warehouse file of a declaration number.
+-- The bonded-warehouse file of a declaration number, with its account.
 create procedure [dbo].[reelsp_244_GetBeyannameNo](@BeyannameNo nvarchar(100))
 as
 begin
 set nocount on;
-select top 1 adt_guid as Id, adt_beynnameno as BeyannameNo, adt_beyannametarihi as BeyannameTarihi, adt_dosyano as DosyaNo from REEL_ANTREPO_TAKIP where adt_beynnameno = @BeyannameNo;
+select top 1 adt_guid as Id, adt_beynnameno as BeyannameNo, adt_beyannametarihi as BeyannameTarihi, adt_dosyano as DosyaNo, adt_firmakodu as CariKod,
+    dbo.fn_CarininIsminiBul(0, adt_firmakodu) as CariUnvan from REEL_ANTREPO_TAKIP where adt_beynnameno = @BeyannameNo;
 end
 GO
 

@@ -275,21 +275,25 @@ select adr_adres_no, concat(adr_mahalle, ' ', adr_cadde, ' ', adr_sokak, ' ', ad
 end
 GO
 
--- The customers to pick from.
+-- The customers to pick from, each with its delivery address.
 create procedure [dbo].[reelsp_1058_CariArama]
 as
 begin
 set nocount on;
-select cari_kod, cari_unvan1, cari_vdaire_no, cari_CepTel from CARI_HESAPLAR order by cari_unvan1;
+select c.cari_kod, c.cari_unvan1, c.cari_vdaire_no, c.cari_CepTel, c.cari_kod as CariKod, c.cari_unvan1 as CariUnvan, isnull(c.cari_sevk_adres_no, 0) as AdresNo, a.adr_il as CityName,
+    a.adr_ilce as TownName, concat(a.adr_mahalle, ' ', a.adr_cadde, ' ', a.adr_sokak, ' ', a.adr_Apt_No) as Address
+from CARI_HESAPLAR c left join CARI_HESAP_ADRESLERI a on a.adr_cari_kod = c.cari_kod and a.adr_adres_no = c.cari_sevk_adres_no order by c.cari_unvan1;
 end
 GO
 
--- A customer's card by its code.
+-- A customer's card by its code, with its delivery address.
 create procedure [dbo].[reelsp_1058_GetCariByKod](@cariKod nvarchar(25))
 as
 begin
 set nocount on;
-select * from CARI_HESAPLAR where cari_kod = @cariKod;
+select c.*, c.cari_kod as CariKod, c.cari_unvan1 as CariUnvan, isnull(c.cari_sevk_adres_no, 0) as AdresNo, a.adr_il as CityName, a.adr_ilce as TownName,
+    concat(a.adr_mahalle, ' ', a.adr_cadde, ' ', a.adr_sokak, ' ', a.adr_Apt_No) as Address
+from CARI_HESAPLAR c left join CARI_HESAP_ADRESLERI a on a.adr_cari_kod = c.cari_kod and a.adr_adres_no = c.cari_sevk_adres_no where c.cari_kod = @cariKod;
 end
 GO
 

@@ -39,7 +39,7 @@ create procedure [dbo].[reelsp_272_Listele](@Tip int, @startDate datetime, @endD
 as
 begin
 set nocount on;
-select i.Id, i.InvoiceType, i.DocumentDate, i.DocumentNo, c.TaxNumber, c.Title, c.Title2, i.TotalPrice, i.VatRate, i.VatPrice, i.NetPrice,
+select i.Id, i.InvoiceType, i.DocumentDate, i.DocumentNo, c.TaxNumber, c.CitizenNumber, c.Title, c.Title2, i.TotalPrice, i.VatRate, i.VatPrice, i.NetPrice,
     (select count(*) from TMSDespatchInvoiceDetails x where x.TMSDespatchInvoiceId = i.Id and x.IsActive = 1) as SeferSayisi
 from TMSDespatchInvoices i left join CurrentAccounts c on c.Id = i.CurrentAccountId
 where i.IsActive = 1 and i.InvoiceType = @Tip and i.DocumentDate >= @startDate and i.DocumentDate < dateadd(day, 1, @endDate) order by i.DocumentDate, i.Id;
