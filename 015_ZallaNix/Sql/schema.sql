@@ -11023,12 +11023,8 @@ IF OBJECT_ID(N'[dbo].[FENTABEX_KULLANICILAR]', N'U') IS NULL CREATE TABLE [dbo].
     [user_kod] nvarchar(max) NULL
 );
 
-IF OBJECT_ID(N'[dbo].[AKADEMIK_YILLAR]', N'U') IS NULL CREATE TABLE [dbo].[AKADEMIK_YILLAR] (
-    [aky_kod] nvarchar(50) NOT NULL PRIMARY KEY,
-    [aky_adi] nvarchar(max) NULL,
-    [aky_oncekiyilakademikkod] nvarchar(max) NULL,
-    [aky_projekodu] nvarchar(max) NULL
-);
+-- The school's academic years under the names that 1048, mdldefault and menu 1 read: the year cards that 1064 saves.
+IF OBJECT_ID(N'[dbo].[AKADEMIK_YILLAR]', N'V') IS NULL EXEC('CREATE VIEW [dbo].[AKADEMIK_YILLAR] AS SELECT akyil_kod AS aky_kod, akyil_adi AS aky_adi, akyil_oncekiadamekiyil AS aky_oncekiyilakademikkod, akyil_projekodu AS aky_projekodu FROM [dbo].[REEL_AKADEMIK_YILLAR]');
 
 IF OBJECT_ID(N'[dbo].[OGRENCILER]', N'U') IS NULL CREATE TABLE [dbo].[OGRENCILER] (
     [id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,

@@ -29,15 +29,15 @@ order by s.snf_sirano, s.snf_kodu;
 end
 GO
 
--- The sections of a class level in a branch's year.
+-- The sections of a class level in a branch's year, as 1072 saves them (REEL_SINIIF_SUBELERI; not the virtual classes).
 create procedure [dbo].[reelistsp_0_sinifsubelistesi](@userid int = 0, @subekodu nvarchar(100), @akademikyilkodu nvarchar(100), @okulduzeykodu nvarchar(250), @sinifduzeykodu nvarchar(250))
 as
 begin
 set nocount on;
-select k.sinifsube_kodu as snf_kod, k.sinifsube_adi as snf_adi
-from REEL_SINIFSUBE_TANITIM_KARTI k
-where k.sinifsube_subekodu = @subekodu and k.sinifsube_akademikyil = @akademikyilkodu and k.sinifsube_okulduzeyi = @okulduzeykodu and k.sinifsube_sinifduzeyi = @sinifduzeykodu
-order by k.sinifsube_kodu;
+select k.snfsube_kodu as snf_kod, k.snfsube_adi as snf_adi
+from REEL_SINIIF_SUBELERI k join REEL_OKUL_DUZEYLERI d on d.od_guid = k.snfsube_okulduzeyguid join REEL_SINIFLAR c on c.snf_guid = k.snfsube_sinifduzeyguid
+where k.snfsube_sube = @subekodu and k.snfsube_akademikyil = @akademikyilkodu and d.od_kodu = @okulduzeykodu and c.snf_kodu = @sinifduzeykodu and k.snfsube_sanalsinifmi = 0
+order by k.snfsube_sirano, k.snfsube_kodu;
 end
 GO
 
@@ -240,12 +240,12 @@ order by k.sinifsube_adi, o.ogr_adi, o.ogr_soyadi, ot.oturum_no, l.sdl_sirano;
 end
 GO
 
--- A branch's exams of the year with their sessions and the class levels whose sections take them.
+-- A branch's exams of the year with their sessions and the class levels whose sections take them (snfadi, as frm_1138 reads it).
 create procedure [dbo].[reelsp_1136_SinifDuzeyliSinavListesi](@subekodu nvarchar(100), @akademikyil nvarchar(100))
 as
 begin
 set nocount on;
-select distinct dbo.reelistfn_0_SinavTurAdi(t.snv_tipguid) as snv_turu, t.snv_adi, t.snv_tarih, ot.oturum_adi, ot.oturum_onlinetarih, t.snv_guid, ot.oturum_guid, c.snf_adi as sinifduzeyadi
+select distinct dbo.reelistfn_0_SinavTurAdi(t.snv_tipguid) as snv_turu, t.snv_adi, t.snv_tarih, ot.oturum_adi, ot.oturum_onlinetarih, t.snv_guid, ot.oturum_guid, c.snf_adi as snfadi
 from REEL_SINAV_TANIMI t join REEL_SINAV_OTURUMBILGILERI ot on ot.oturum_sinavguid = t.snv_guid
 left join REEL_SINAV_DAGITIM_SINIFSUBESI g on g.dag_snfsube_sinavguid = t.snv_guid
 left join REEL_SINIFSUBE_TANITIM_KARTI k on k.sinifsube_guid = g.dag_snfsube_sinifsubeguid left join REEL_SINIFLAR c on c.snf_kodu = k.sinifsube_sinifduzeyi
@@ -410,17 +410,18 @@ where c.cvp_sinavguid = @sinavguid and c.cvp_ogrenciguid = @ogrguid order by l.s
 end
 GO
 
--- The students of a branch in the previous year (AKADEMIK_YILLAR.aky_oncekiyilakademikkod) who are not registered in the year.
+-- The students of a branch in the previous year (AKADEMIK_YILLAR.aky_oncekiyilakademikkod) who are not registered in the year: their
+-- years' levels as 1086 saves them (REEL_OKULSINIFDUZEYBILGILERI), the registration number as 1137 joins it (REEL_KAYITLI_OGRENCILER).
 create procedure [dbo].[reelistsp_1048_listele](@userid int = 0, @sube nvarchar(100), @akademikyil nvarchar(100))
 as
 begin
 set nocount on;
 declare @onceki nvarchar(100) = (select top 1 aky_oncekiyilakademikkod from AKADEMIK_YILLAR where aky_kod = @akademikyil);
-select o.ogr_tcno as TcNo, o.ogr_adi as Adi, o.ogr_soyadi as Soyadi, b.kayitnumarasi as KayitNumarasi, d.od_adi as OkulDuzeyi, c.snf_adi as SinifDuzeyi, o.ogr_ceptelefonu as CepTelefonu
-from REEL_OGRENCI_OKULSINIFDUZEYBILGILERI b join REEL_OGRENCILER o on o.ogr_guid = b.ogrenciguid
-left join REEL_OKUL_DUZEYLERI d on d.od_kodu = b.okulduzeykodu left join REEL_SINIFLAR c on c.snf_kodu = b.sinifduzeykodu
-where b.subekodu = @sube and b.akademikyilkodu = @onceki
-    and not exists (select 1 from REEL_OGRENCI_OKULSINIFDUZEYBILGILERI x where x.ogrenciguid = b.ogrenciguid and x.akademikyilkodu = @akademikyil)
+select o.ogr_tcno as TcNo, o.ogr_adi as Adi, o.ogr_soyadi as Soyadi, isnull(r.ko_kayitnumarasi, 0) as KayitNumarasi, d.od_adi as OkulDuzeyi, c.snf_adi as SinifDuzeyi, o.ogr_ceptelefonu as CepTelefonu
+from REEL_OKULSINIFDUZEYBILGILERI b join REEL_OGRENCILER o on o.ogr_guid = b.ogrdzy_ogrenciguid left join REEL_KAYITLI_OGRENCILER r on r.ko_sinifguid = b.ogrdzy_guid
+left join REEL_OKUL_DUZEYLERI d on d.od_guid = b.ogrdzy_okulduzeyguid left join REEL_SINIFLAR c on c.snf_guid = b.ogrdzy_sinifduzeyguid
+where b.ogrdzy_subekodu = @sube and b.ogrdzy_akademikyilkodu = @onceki
+    and not exists (select 1 from REEL_OKULSINIFDUZEYBILGILERI x where x.ogrdzy_ogrenciguid = b.ogrdzy_ogrenciguid and x.ogrdzy_akademikyilkodu = @akademikyil)
 order by o.ogr_adi, o.ogr_soyadi;
 end
 GO
@@ -456,19 +457,21 @@ group by year(b.createdate), month(b.createdate) order by year(b.createdate), mo
 end
 GO
 
--- A branch's students of the year with their section, and whether each is already in the virtual class @sinifsubeguid
--- (REEL_SANALSINIF_OGRENCILERI; sanalguid its row, empty when not).
+-- A branch's students of the year (REEL_OKULSINIFDUZEYBILGILERI, with the registration number as 1137 joins it) and whether each is
+-- already in the virtual class @sinifsubeguid (REEL_SANALSINIF_OGRENCILERI; sanalguid its row, empty when not): its members under the
+-- virtual class, which frm_1139 files them by, the others under their section (1096's).
 create procedure [dbo].[reelsp_1139_Listele](@sube nvarchar(100), @akademikyil nvarchar(100), @sinifsubeguid uniqueidentifier)
 as
 begin
 set nocount on;
-select concat(o.ogr_adi, ' ', o.ogr_soyadi) as adsoyad, isnull(b.kayitnumarasi, 0) as ogrencino,
-    isnull(v.sanalsinifogrenci_guid, '00000000-0000-0000-0000-000000000000') as sanalguid, k.sinifsube_guid as snfsube_guid, s.sube_adi as subeadi, o.ogr_tcno, o.ogr_guid
-from REEL_OGRENCI_OKULSINIFDUZEYBILGILERI b join REEL_OGRENCILER o on o.ogr_guid = b.ogrenciguid left join REEL_SUBELER s on s.sube_kod = b.subekodu
-left join REEL_SINIFSUBE_TANITIM_KARTI k on k.sinifsube_kodu = b.sinifsubekodu and k.sinifsube_subekodu = b.subekodu and k.sinifsube_akademikyil = b.akademikyilkodu
+select concat(o.ogr_adi, ' ', o.ogr_soyadi) as adsoyad, isnull(r.ko_kayitnumarasi, 0) as ogrencino,
+    isnull(v.sanalsinifogrenci_guid, '00000000-0000-0000-0000-000000000000') as sanalguid, case when v.sanalsinifogrenci_guid is null then b.ogrdzy_sinifsubeguid else @sinifsubeguid end as snfsube_guid,
+    s.sube_adi as subeadi, o.ogr_tcno, o.ogr_guid
+from REEL_OKULSINIFDUZEYBILGILERI b join REEL_OGRENCILER o on o.ogr_guid = b.ogrdzy_ogrenciguid left join REEL_SUBELER s on s.sube_kod = b.ogrdzy_subekodu
+left join REEL_KAYITLI_OGRENCILER r on r.ko_sinifguid = b.ogrdzy_guid
 left join REEL_SANALSINIF_OGRENCILERI v on v.sanalsinifogrenci_ogrenciguid = o.ogr_guid and v.sanalsinifogrenci_sinifsubeguid = @sinifsubeguid
     and v.sanalsinifogrenci_akademikyil = @akademikyil
-where b.subekodu = @sube and b.akademikyilkodu = @akademikyil
+where b.ogrdzy_subekodu = @sube and b.ogrdzy_akademikyilkodu = @akademikyil
 order by o.ogr_adi, o.ogr_soyadi;
 end
 GO
@@ -482,17 +485,20 @@ return dbo.reelistfn_0_SinavTurAdi(@guid);
 end
 GO
 
--- The students of a branch's year in the school level and class level (and section; empty takes all) given, for the service
+-- The students of a branch's year in the school level and class level (and section; empty takes all) given, as 1086 and 1096 save
+-- them (REEL_OKULSINIFDUZEYBILGILERI, the section REEL_SINIIF_SUBELERI, the registration number as 1137 joins it), for the service
 -- contracts (mdl_1018's Src rows): none ticked, the fees left for the user to enter.
 create procedure [dbo].[evvavosp_1018_listele](@userid int = 0, @subekodu nvarchar(100), @akademikyilkodu nvarchar(100), @okulduzeykodu nvarchar(250), @sinifduzeykodu nvarchar(250), @sinifsubekodu nvarchar(250))
 as
 begin
 set nocount on;
-select cast(0 as bit) as sec, isnull(b.kayitnumarasi, 0) as ogrencino, concat(o.ogr_adi, ' ', o.ogr_soyadi) as adsoyad, o.ogr_tcno as tc,
+select cast(0 as bit) as sec, isnull(r.ko_kayitnumarasi, 0) as ogrencino, concat(o.ogr_adi, ' ', o.ogr_soyadi) as adsoyad, o.ogr_tcno as tc,
     cast(0 as decimal(18, 2)) as egitim, cast(0 as decimal(18, 2)) as yemek, cast(0 as decimal(18, 2)) as Etut
-from REEL_OGRENCI_OKULSINIFDUZEYBILGILERI b join REEL_OGRENCILER o on o.ogr_guid = b.ogrenciguid
-where b.subekodu = @subekodu and b.akademikyilkodu = @akademikyilkodu and b.okulduzeykodu = @okulduzeykodu and b.sinifduzeykodu = @sinifduzeykodu
-    and (isnull(@sinifsubekodu, '') = '' or b.sinifsubekodu = @sinifsubekodu)
+from REEL_OKULSINIFDUZEYBILGILERI b join REEL_OGRENCILER o on o.ogr_guid = b.ogrdzy_ogrenciguid left join REEL_KAYITLI_OGRENCILER r on r.ko_sinifguid = b.ogrdzy_guid
+join REEL_OKUL_DUZEYLERI d on d.od_guid = b.ogrdzy_okulduzeyguid join REEL_SINIFLAR c on c.snf_guid = b.ogrdzy_sinifduzeyguid
+left join REEL_SINIIF_SUBELERI k on k.snfsube_guid = b.ogrdzy_sinifsubeguid
+where b.ogrdzy_subekodu = @subekodu and b.ogrdzy_akademikyilkodu = @akademikyilkodu and d.od_kodu = @okulduzeykodu and c.snf_kodu = @sinifduzeykodu
+    and (isnull(@sinifsubekodu, '') = '' or k.snfsube_kodu = @sinifsubekodu)
 order by o.ogr_adi, o.ogr_soyadi;
 end
 GO

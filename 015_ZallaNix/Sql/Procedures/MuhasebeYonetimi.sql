@@ -174,12 +174,15 @@ select a.grup, a.hesapkodu, dbo.fn_MuhHesapIsmi(a.hesapkodu) as hesapadi, isnull
 end
 GO
 
--- Menu 103: each balance sheet account's debits and credits (its sub-accounts' vouchers) up to each of twelve dates (the months' ends).
+-- Menu 103: each balance sheet account's debits and credits (its sub-accounts' vouchers) up to each of twelve dates (the months' ends, each
+-- passed at 00:00 and counted whole).
 create procedure [dbo].[reelsp_103_bilancoveriler](@userid int = 0, @ay1 datetime, @ay2 datetime, @ay3 datetime, @ay4 datetime, @ay5 datetime, @ay6 datetime, @ay7 datetime,
     @ay8 datetime, @ay9 datetime, @ay10 datetime, @ay11 datetime, @ay12 datetime)
 as
 begin
 set nocount on;
+select @ay1 = dateadd(day, 1, @ay1), @ay2 = dateadd(day, 1, @ay2), @ay3 = dateadd(day, 1, @ay3), @ay4 = dateadd(day, 1, @ay4), @ay5 = dateadd(day, 1, @ay5), @ay6 = dateadd(day, 1, @ay6),
+    @ay7 = dateadd(day, 1, @ay7), @ay8 = dateadd(day, 1, @ay8), @ay9 = dateadd(day, 1, @ay9), @ay10 = dateadd(day, 1, @ay10), @ay11 = dateadd(day, 1, @ay11), @ay12 = dateadd(day, 1, @ay12);
 select a.hesapkodu, dbo.fn_MuhHesapIsmi(a.hesapkodu) as hesapadi, a.grup,
     sum(case when f.fis_tarih < @ay1 and f.fis_meblag0 > 0 then f.fis_meblag0 else 0 end) as borc1, sum(case when f.fis_tarih < @ay1 and f.fis_meblag0 < 0 then -f.fis_meblag0 else 0 end) as alacak1,
     sum(case when f.fis_tarih < @ay2 and f.fis_meblag0 > 0 then f.fis_meblag0 else 0 end) as borc2, sum(case when f.fis_tarih < @ay2 and f.fis_meblag0 < 0 then -f.fis_meblag0 else 0 end) as alacak2,

@@ -462,22 +462,23 @@ from STOKLAR s join BARKOD_TANIMLARI b on b.bar_stokkodu = s.sto_kod order by s.
 end
 GO
 
--- Menu 333's price list update: the prices that the lists would take on a date (each list's rate on the base price).
+-- Menu 333's price list update: the draft prices that GeciciKaydet saved (TBL_GECİCİ_FİYAT) for a day and description.
 create procedure [dbo].[reelsp_333_Gecici](@ns nvarchar(max) = null, @ctrl nvarchar(max) = null, @userid int = 0, @tarih datetime = null, @aciklama nvarchar(max) = '')
 as
 begin
 set nocount on;
-select sfiyat_listesirano as ListeNo, sfiyat_stokkod as StokKodu, sfiyat_fiyati as Fiyatı from STOK_SATIS_FIYAT_LISTELERI where sfiyat_deposirano = 0 order by sfiyat_stokkod, sfiyat_listesirano;
+select ListeNo, StokKodu, BazFiyat as Fiyatı from [TBL_GECİCİ_FİYAT] where Tarih >= cast(@tarih as date) and Tarih < dateadd(day, 1, cast(@tarih as date)) and Aciklama = isnull(@aciklama, '')
+order by StokKodu, ListeNo;
 end
 GO
 
--- The stocks with their base price (their first price list) and VAT.
+-- The stocks with their base price (their first price list), VAT percentage (KDV) and VAT factor (KDVOran, 1.18 for 18%).
 create procedure [dbo].[reelsp_333](@ns nvarchar(max) = null, @ctrl nvarchar(max) = null, @userid int = 0)
 as
 begin
 set nocount on;
 select sto_kod as StokKodu, sto_isim as StokAdı, isnull((select top 1 sfiyat_fiyati from STOK_SATIS_FIYAT_LISTELERI where sfiyat_stokkod = sto_kod and sfiyat_deposirano = 0 order by sfiyat_listesirano), 0) as BazFiyat,
-    dbo.fn_VergiYuzde(sto_toptan_vergi) as KDV, dbo.fn_VergiYuzde(sto_toptan_vergi) as KDVOran
+    dbo.fn_VergiYuzde(sto_toptan_vergi) as KDV, 1 + dbo.fn_VergiYuzde(sto_toptan_vergi) / 100.0 as KDVOran
 from STOKLAR where isnull(sto_pasif_fl, 0) = 0 order by sto_kod;
 end
 GO
@@ -523,17 +524,20 @@ where sto_kod = @ArtikelKodu or sto_kod in (select bar_stokkodu from BARKOD_TANI
 end
 GO
 
--- Menu 376's sales invoices: the sales despatch notes between two dates, invoiced or not.
+-- Menu 376's sales invoices between two dates (the customer movements of type 63, as the module reads them), as its Fatura rows: the
+-- customer's e-invoice flag and its address's e-invoice alias; the sender's alias and the e-document serials, which the ERP's tables
+-- do not hold, come back empty.
 create procedure [dbo].[reelsp_376_GetAll](@StartDate datetime, @EndDate datetime)
 as
 begin
 set nocount on;
-select cast(0 as bit) as sec, min(sth_tarih) as sth_tarih, convert(nvarchar(19), min(sth_create_date), 120) as sth_create_date, min(sth_tarih) as sevktarih, convert(nvarchar(5), min(sth_create_date), 108) as sevksaat,
-    sth_cari_kodu, dbo.fn_CarininIsminiBul(0, sth_cari_kodu) as cari_unvan1, sth_evrakno_seri, sth_evrakno_sira, sth_tip, sth_normal_iade, max(sth_belge_no) as sth_belgeno, max(sth_plasiyer_kodu) as sth_plasiyer_kodu,
-    dbo.fn_CarininIsminiBul(2, max(sth_plasiyer_kodu)) as Plasiyer, cast(max(sth_cikis_depo_no) as nvarchar(10)) as DepoNo, dbo.fn_DepoIsmi(max(sth_cikis_depo_no)) as Depo, cast(max(sth_subeno) as nvarchar(10)) as Sube,
-    cast(case when max(case when sth_fat_uid is null then 0 else 1 end) = 1 then 1 else 0 end as bit) as aktarildi
-from STOK_HAREKETLERI where sth_evraktip = 1 and sth_tip = 1 and sth_tarih >= @StartDate and sth_tarih < dateadd(day, 1, @EndDate)
-group by sth_cari_kodu, sth_evrakno_seri, sth_evrakno_sira, sth_tip, sth_normal_iade order by min(sth_tarih), sth_evrakno_seri, sth_evrakno_sira;
+select cast(0 as bit) as Sec, h.cha_create_date as CreateDate, h.cha_evrakno_seri as EvrakSeri, h.cha_evrakno_sira as EvrakSira, h.cha_tarihi as EvrakTarihi, h.cha_kod as CariKod,
+    dbo.fn_CarininIsminiBul(h.cha_cari_cins, h.cha_kod) as CariUnvan, cast(isnull(c.cari_efatura_fl, 0) as bit) as IsEInvoice, h.cha_belge_tarih as BelgeTarihi, h.cha_belge_no as EvrakBelgeNo,
+    h.cha_uuid as UUID, a.adr_efatura_alias as ReceiverAlias, '' as SenderAlias, '' as EFaturaSeri, '' as EArsivSeri, h.cha_firmano as FirmaNo, h.cha_subeno as SubeNo
+from CARI_HESAP_HAREKETLERI h left join CARI_HESAPLAR c on c.cari_kod = h.cha_kod
+left join CARI_HESAP_ADRESLERI a on a.adr_cari_kod = h.cha_kod and a.adr_adres_no = h.cha_adres_no
+where h.cha_evrak_tip = 63 and h.cha_tarihi >= @StartDate and h.cha_tarihi < dateadd(day, 1, @EndDate)
+order by h.cha_tarihi, h.cha_evrakno_seri, h.cha_evrakno_sira;
 end
 GO
 
@@ -763,14 +767,15 @@ exec reelsp_14_Listele @ns, @ctrl, @userid, @tarih;
 end
 GO
 
--- Menu 212's sales analysis between two dates: the sales by customer and stock.
+-- Menu 212's sales analysis between two dates: the sales (outgoing, sth_tip 1) less the customers' returns (incoming returns, sth_tip 0
+-- and sth_normal_iade 1, as mdl_8 writes them) by customer and stock.
 create procedure [dbo].[reelsp_212_Listele](@ilktarih datetime, @sontarih datetime, @Menu int = 0, @userid int = 0)
 as
 begin
 set nocount on;
 select sth_cari_kodu as CariKod, dbo.fn_CarininIsminiBul(0, sth_cari_kodu) as CariUnvan, sth_stok_kod as StokKodu, dbo.fn_StokIsmi(sth_stok_kod) as StokIsmi,
     sum(case when sth_normal_iade = 0 then sth_miktar else -sth_miktar end) as Miktar, sum(case when sth_normal_iade = 0 then sth_tutar else -sth_tutar end) as Tutar
-from STOK_HAREKETLERI where sth_tip = 1 and sth_cins = 0 and sth_tarih >= @ilktarih and sth_tarih < dateadd(day, 1, @sontarih)
+from STOK_HAREKETLERI where (sth_tip = 1 and sth_normal_iade = 0 or sth_tip = 0 and sth_normal_iade = 1) and sth_cins = 0 and sth_tarih >= @ilktarih and sth_tarih < dateadd(day, 1, @sontarih)
 group by sth_cari_kodu, sth_stok_kod order by sth_cari_kodu, sth_stok_kod;
 end
 GO
