@@ -47,6 +47,27 @@ namespace Reel.Tests
             Assert.Equal(new object[] { "Alan", "SM1", 40m }, new object[] { dagitim.DistributionKeyName, dagitim.ResponsibilityCenterCode, dagitim.Value });
         }
 
+        // Menu 103's balance sheet: a month's figures count the vouchers of its last day, which the module passes at 00:00.
+        [Fact]
+        public void The_balance_sheet_counts_a_voucher_of_the_months_last_day_in_that_month()
+        {
+            var session = new SessionUser { localdencalis = true, userid = 1, erp = new ErpBilgileri { erpdbname = "ERP" } };
+            var mdl = new ZallaNix.MuhasebeYonetimi.Raporlar.mdl_103_bilanco(new Oturum { connectionstring = server.ConnectionString, session = session }, session);
+            Assert.True(mdl.Kaydet(new List<ZallaNix.MuhasebeYonetimi.Raporlar.mdl_103_bilanco.Ayarlar> { new ZallaNix.MuhasebeYonetimi.Raporlar.mdl_103_bilanco.Ayarlar { grup = "A", hesapkodu = "102" },
+                new ZallaNix.MuhasebeYonetimi.Raporlar.mdl_103_bilanco.Ayarlar { grup = "B", hesapkodu = "600" } }).Basarili);
+            using (var conn = new SqlConnection(server.ConnectionStringTo("ERP")))
+            {
+                conn.Open();
+                new SqlCommand("insert into MUHASEBE_FISLERI (fis_Guid, fis_tarih, fis_hesap_kod, fis_meblag0) values (NEWID(), '2024-01-15 00:00:00.000', '100.01', 1000), (NEWID(), '2024-01-15 00:00:00.000', '600.01', -1000)," +
+                    "(NEWID(), '2024-01-31 00:00:00.000', '102.01', 500), (NEWID(), '2024-01-31 00:00:00.000', '600.01', -500)", conn).ExecuteNonQuery();
+            }
+
+            var sonuc = mdl.Yenile(new ZallaNix.MuhasebeYonetimi.Raporlar.mdl_103_bilanco.BilancoVeri { yil = 2024 });
+            Assert.True(sonuc.Basarili, sonuc.Sonuc);
+            var satirlar = JsonConvert.DeserializeObject<List<ZallaNix.MuhasebeYonetimi.Raporlar.mdl_103_bilanco.Veri>>(sonuc.Sonuc);
+            Assert.Equal(new[] { "102 500 0 500", "600 0 1500 1500" }, satirlar.Select(x => x.hesapkodu + " " + (int)x.borc1 + " " + (int)x.alacak1 + " " + (int)(x.borc2 + x.alacak2)));
+        }
+
         public void Dispose()
         {
             server.Dispose();

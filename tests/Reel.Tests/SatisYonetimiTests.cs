@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
@@ -115,6 +116,76 @@ namespace Reel.Tests
             Assert.True(satirlar.Success, satirlar.Message);
             var tevkifat = Assert.Single(Assert.Single(satirlar.Data.InvoiceLines).WithholdingTaxTotal).TaxSubtotal.Single();
             Assert.Equal("602 18", tevkifat.TaxCategory.TaxSchemeTaxTypeCode + " " + tevkifat.TaxAmount.ToString("0.##"));
+        }
+
+        void Ekle(string sql)
+        {
+            using (var conn = new SqlConnection(server.ConnectionStringTo("ERP")))
+            {
+                conn.Open();
+                new SqlCommand(sql, conn).ExecuteNonQuery();
+            }
+        }
+
+        Oturum Oturum() =>
+            new Oturum { connectionstring = server.ConnectionString, session = new SessionUser { localdencalis = true, userid = 1, erp = new ErpBilgileri { erpdbname = "ERP", erpversiyon = TeldaRia.enumarations.ErpVersions.V16 } } };
+
+        // Menu 212's sales analysis nets a customer's return as the program's return (mdl_8) writes it: incoming (sth_tip 0), a return.
+        [Fact]
+        public void The_sales_analysis_nets_a_customers_return()
+        {
+            Ekle("insert into STOK_HAREKETLERI (sth_Guid, sth_tarih, sth_tip, sth_cins, sth_normal_iade, sth_evraktip, sth_cari_kodu, sth_stok_kod, sth_miktar, sth_tutar) values " +
+                "(NEWID(), '2026-12-01 00:00:00.000', 1, 0, 0, 1, 'C1', 'S1', 5, 50), (NEWID(), '2026-12-02 00:00:00.000', 0, 0, 1, 13, 'C1', 'S1', 1, 10)");
+            var o = Oturum();
+
+            var sonuc = new ZallaNix.SatisYonetimi.Raporlar.mdl_212_satisanalizraporu(o, o.session).Listele(
+                new ZallaNix.SatisYonetimi.Raporlar.mdl_212_satisanalizraporu.SatisRaporu { IlkTarih = new DateTime(2026, 12, 1), SonTarih = new DateTime(2026, 12, 31) });
+            Assert.True(sonuc.Basarili, sonuc.Sonuc);
+            var satir = Assert.Single(JsonConvert.DeserializeObject<DataSet>(sonuc.Sonuc).Tables[0].Rows.Cast<DataRow>());
+            Assert.Equal("C1 S1 4 40", satir["CariKod"] + " " + satir["StokKodu"] + " " + Convert.ToInt32(satir["Miktar"]) + " " + Convert.ToInt32(satir["Tutar"]));
+        }
+
+        // Menu 333's price list update: the base price with VAT as the screen's row multiplies it, and the drafts saved for a date
+        // and description listed back instead of the live prices.
+        [Fact]
+        public void The_price_list_update_shows_the_price_with_VAT_and_lists_the_drafts_it_saved()
+        {
+            Ekle("insert into STOKLAR (sto_Guid, sto_kod, sto_isim, sto_toptan_vergi, sto_pasif_fl) values (NEWID(), 'S1', 'Vida', 3, 0);" +
+                "insert into VERGI_YUZDELERI (vy_no, vy_yuzde) values (3, 18);" +
+                "insert into STOK_SATIS_FIYAT_LISTELERI (sfiyat_Guid, sfiyat_stokkod, sfiyat_listesirano, sfiyat_deposirano, sfiyat_fiyati) values (NEWID(), 'S1', 1, 0, 100), (NEWID(), 'S1', 2, 0, 95)");
+            var o = Oturum();
+            var mdl = new ZallaNix.SatisYonetimi.Operasyonlar.mdl_333_StokFiyatListeGüncelleme(o, o.session);
+
+            var liste = mdl.Listele();
+            Assert.True(liste.Basarili, liste.Sonuc);
+            Assert.Equal(118m, Assert.Single(JsonConvert.DeserializeObject<List<ZallaNix.SatisYonetimi.Operasyonlar.mdl_333_StokFiyatListeGüncelleme.Src>>(liste.Sonuc)).BazFiyatKdv);
+
+            Assert.True(mdl.GeciciKaydet("Zam", DateTime.Today, new List<ZallaNix.SatisYonetimi.Operasyonlar.mdl_333_StokFiyatListeGüncelleme.Src> { new ZallaNix.SatisYonetimi.Operasyonlar.mdl_333_StokFiyatListeGüncelleme.Src {
+                StokKodu = "S1", Detay = new List<ZallaNix.SatisYonetimi.Operasyonlar.mdl_333_StokFiyatListeGüncelleme.SrcFiyatList> {
+                    new ZallaNix.SatisYonetimi.Operasyonlar.mdl_333_StokFiyatListeGüncelleme.SrcFiyatList { ListeNo = 1, Fiyatı = 120 },
+                    new ZallaNix.SatisYonetimi.Operasyonlar.mdl_333_StokFiyatListeGüncelleme.SrcFiyatList { ListeNo = 2, Fiyatı = 60 } } } }).Basarili);
+            var taslak = mdl.GeciciListele(DateTime.Today, "Zam");
+            Assert.True(taslak.Basarili, taslak.Sonuc);
+            Assert.Equal(new[] { "1 S1 120", "2 S1 60" }, JsonConvert.DeserializeObject<List<ZallaNix.SatisYonetimi.Operasyonlar.mdl_333_StokFiyatListeGüncelleme.Gecici>>(taslak.Sonuc)
+                .Select(x => x.ListeNo + " " + x.StokKodu + " " + (int)x.Fiyatı));
+            Assert.Equal("[]", mdl.GeciciListele(DateTime.Today, "Indirim").Sonuc);
+        }
+
+        // Menu 376's sales invoice management lists the year's sales invoices as the screen's Fatura rows.
+        [Fact]
+        public void The_sales_invoice_management_lists_the_sales_invoices_with_their_series_number_date_and_customer()
+        {
+            Ekle("insert into CARI_HESAPLAR (cari_Guid, cari_kod, cari_unvan1, cari_efatura_fl) values (NEWID(), 'C1', 'Acme', 1), (NEWID(), 'C2', 'Beta', 0);" +
+                "insert into CARI_HESAP_HAREKETLERI (cha_Guid, cha_firmano, cha_subeno, cha_evrak_tip, cha_evrakno_seri, cha_evrakno_sira, cha_satir_no, cha_tarihi, cha_kod, cha_cari_cins, cha_uuid) values " +
+                "(NEWID(), 0, 0, 63, 'F', 1, 0, '2026-03-01 00:00:00.000', 'C1', 0, 'U1'), (NEWID(), 0, 0, 63, 'F', 2, 0, '2026-04-01 00:00:00.000', 'C2', 0, 'U2'), (NEWID(), 0, 0, 64, 'A', 1, 0, '2026-04-01 00:00:00.000', 'C2', 0, 'U3');" +
+                "update CARI_HESAP_HAREKETLERI set cha_create_date = cha_tarihi, cha_belge_tarih = cha_tarihi");
+            var o = Oturum();
+
+            var liste = new ZallaNix.SatisYonetimi.Operasyonlar.mdl_376_SatisFaturasiYönetimi(o, o.session).Listele(
+                new ZallaNix.SatisYonetimi.Operasyonlar.mdl_376_SatisFaturasiYönetimi.FILTER { IlkTarih = new DateTime(2026, 1, 1), SonTarih = new DateTime(2026, 12, 31) });
+            Assert.True(liste.Basarili, liste.Sonuc);
+            Assert.Equal(new[] { "F 1 2026-03-01 C1 Acme U1 True", "F 2 2026-04-01 C2 Beta U2 False" }, JsonConvert.DeserializeObject<List<ZallaNix.SatisYonetimi.Operasyonlar.mdl_376_SatisFaturasiYönetimi.Fatura>>(liste.Sonuc)
+                .Select(x => x.EvrakSeri + " " + x.EvrakSira + " " + x.EvrakTarihi.ToString("yyyy-MM-dd") + " " + x.CariKod + " " + x.CariUnvan + " " + x.UUID + " " + x.IsEInvoice));
         }
 
         public void Dispose()
