@@ -10618,15 +10618,14 @@ IF OBJECT_ID(N'[dbo].[REEL_EDI]', N'U') IS NULL CREATE TABLE [dbo].[REEL_EDI] (
     [DosyaYolu] nvarchar(max) NULL
 );
 
-IF OBJECT_ID(N'[dbo].[REEL_ENVANTER]', N'U') IS NULL CREATE TABLE [dbo].[REEL_ENVANTER] (
-    [Id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    [StokKodu] nvarchar(max) NULL,
-    [PartiKodu] nvarchar(max) NULL,
-    [LotNo] int NULL,
-    [Miktar] float NULL,
-    [DepoNo] int NULL,
-    [Tarih] datetime NULL
-);
+-- What each depot holds of each stock, per batch and lot (365, 386 and 447 read it), from the ERP's stock movements: what came
+-- in (sth_tip 0, and a transfer, 2, into the depot) less what went out (1, and a transfer out of it); Tarih: its last movement's.
+IF OBJECT_ID(N'[dbo].[REEL_ENVANTER]', N'V') IS NULL EXEC('CREATE VIEW [dbo].[REEL_ENVANTER] AS
+SELECT CAST(ROW_NUMBER() OVER (ORDER BY StokKodu, DepoNo, PartiKodu, LotNo) AS int) AS Id, StokKodu, PartiKodu, LotNo, SUM(Miktar) AS Miktar, DepoNo, MAX(Tarih) AS Tarih
+FROM (SELECT sth_stok_kod AS StokKodu, ISNULL(sth_parti_kodu, '''') AS PartiKodu, ISNULL(sth_lot_no, 0) AS LotNo, sth_miktar AS Miktar, sth_giris_depo_no AS DepoNo, sth_tarih AS Tarih
+    FROM STOK_HAREKETLERI WHERE sth_tip IN (0, 2)
+    UNION ALL SELECT sth_stok_kod, ISNULL(sth_parti_kodu, ''''), ISNULL(sth_lot_no, 0), -sth_miktar, sth_cikis_depo_no, sth_tarih FROM STOK_HAREKETLERI WHERE sth_tip IN (1, 2)) h
+GROUP BY StokKodu, PartiKodu, LotNo, DepoNo');
 
 IF OBJECT_ID(N'[dbo].[REEL_GALVITOR_2BCOLUMNS]', N'U') IS NULL CREATE TABLE [dbo].[REEL_GALVITOR_2BCOLUMNS] (
     [Id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,

@@ -940,6 +940,97 @@ namespace Reel.Tests
                 "SiparisNo", "CustomerName", "Address", "CustomerMobilePhoneNumber", "CityName", "CountyName" }.Select(k => satir[k])));
         }
 
+        // Menu 395: 253's pallet P1 lists its line of S1 with its location, name, quantity, unit and barcode, and the line's
+        // stock change to S2 takes S2's barcode of the line's unit.
+        [Fact]
+        public void The_pallet_transfer_lists_a_stocks_pallet_lines_and_moves_one_to_another_stock()
+        {
+            Paletler(true);
+            Sql("MikroDB_V16_DEMO", "insert into BARKOD_TANIMLARI (bar_Guid, bar_kodu, bar_stokkodu, bar_birimpntr, bar_baglantitipi) values (NEWID(), '222', 'S2', 1, 0)");
+            var mdl = new ZallaNix.WMS.Operasyon.mdl_395(Oturum.o, Oturum.o.session);
+            var liste = mdl.Listele(Oturum.o.session.userid, "S1");
+            Assert.True(liste.Basarili, liste.Sonuc);
+            var satir = Assert.Single(Newtonsoft.Json.JsonConvert.DeserializeObject<List<ZallaNix.WMS.Operasyon.mdl_395.SrcList>>(liste.Sonuc));
+            Assert.Equal("BEKLEME P1 111 S1 Vida 5 ADET 1 False", string.Join(" ", satir.Lokasyon, satir.PaletBarkodu, satir.Barkodu, satir.Stokkodu, satir.StokAdı, satir.Miktar, satir.Birim, satir.BirimNo, satir.Blokaj));
+            satir.Sec = true;
+            var virman = mdl.KaydetVirman(new List<ZallaNix.WMS.Operasyon.mdl_395.SrcList> { satir }, "S2", "S1");
+            Assert.True(virman.Basarili, virman.Sonuc);
+            using (var conn = new SqlConnection(server.ConnectionStringTo("MikroDB_V16_DEMO")))
+            {
+                conn.Open();
+                Assert.Equal("S2:222:5 S2:222:3", Convert.ToString(new SqlCommand("select STRING_AGG(CONCAT(Stokkodu, ':', Barkodu, ':', cast(Miktar as int)), ' ') from (select * from REEL_PALETDETAY where PaletBarkodu = 'P1' order by Id) x", conn).ExecuteScalar()));
+            }
+        }
+
+        // Menu 408: an order line that 386 plans and 388 gives as a picking order to the user is offered to the user's picking,
+        // shows its stock, and takes the shelf location A01 (the collection area being the picking point T01).
+        [Fact]
+        public void The_rt_picking_offers_a_planned_picking_order_and_takes_a_shelf_location()
+        {
+            Sql("MikroDB_V16_DEMO", "insert into STOKLAR (sto_Guid, sto_kod, sto_isim, sto_birim1_ad, sto_birim1_katsayi) values (NEWID(), 'S1', 'Vida', 'ADET', 1);" +
+                "insert into CARI_HESAPLAR (cari_Guid, cari_kod, cari_unvan1) values (NEWID(), 'C1', 'Acme');" +
+                "insert into DEPOLAR (dep_Guid, dep_no, dep_adi) values (NEWID(), 1, 'Merkez');" +
+                "insert into REEL_DEPOLAR (depo_guid, depo_createdate, depo_createuser, depo_lastupdate, depo_lastupuser, depo_no, depo_adi, depo_lokasyontakibi) values (NEWID(), getdate(), 1, getdate(), 1, 1, 'Merkez', 0);" +
+                "insert into REEL_LOKASYON (ls_guid, ls_createdate, ls_createuser, ls_lastupdate, ls_lastupuser, ls_lokasyon, ls_barkod, ls_koridor, ls_depo, ls_en, ls_boy, ls_yukseklik, ls_kapasite, ls_aktif, ls_blokaj, ls_toplamaNoktasi) " +
+                "values (NEWID(), getdate(), 1, getdate(), 1, 'A01', 'A01', 'A', 1, 0, 0, 0, 0, 1, 0, 0), (NEWID(), getdate(), 1, getdate(), 1, 'T01', 'T01', 'T', 1, 0, 0, 0, 0, 1, 0, 1);" +
+                "insert into REEL_LOKASYONHAREKETLERI (lsh_lokasyonid, lsh_stokkodu, lsh_miktar, lsh_tarih, lsh_depono, lsh_renk, lsh_beden, lsh_paletbarkodu) values (1, 'S1', 10, '2024-01-02', 1, 0, 0, '');" +
+                "insert into STOK_HAREKETLERI (sth_Guid, sth_stok_kod, sth_tip, sth_giris_depo_no, sth_cikis_depo_no, sth_miktar, sth_tarih) values (NEWID(), 'S1', 0, 1, 1, 10, '2024-01-02');" +
+                "insert into SIPARISLER (sip_Guid, sip_tip, sip_cins, sip_evrakno_seri, sip_evrakno_sira, sip_satirno, sip_musteri_kod, sip_stok_kod, sip_miktar, sip_teslim_miktar, sip_birim_pntr, sip_depono, sip_kapat_fl, sip_tarih, sip_teslim_tarih) " +
+                "values ('77777777-0000-0000-0000-000000000001', 0, 0, 'A', 1, 0, 'C1', 'S1', 5, 0, 1, 1, 0, '2024-01-02', '2024-01-05');" +
+                "insert into REEL_PARAMETRELER (prm_guid, prm_menuno, prm_parametreno, prm_grupmu, prm_userorgrupid, prm_parametretipi, prm_intvalue) values " +
+                "(NEWID(), 388, " + (int)ParametreNo.SevkiyatDepo + ", 0, 0, " + (int)Paramtypes.Integer + ", 1), (NEWID(), 388, " + (int)ParametreNo.DepoNo + ", 0, 0, " + (int)Paramtypes.Integer + ", 1), " +
+                "(NEWID(), 408, " + (int)ParametreNo.RT_DepoKodu + ", 0, 0, " + (int)Paramtypes.Integer + ", 1)");
+            var siparis = Guid.Parse("77777777-0000-0000-0000-000000000001");
+            var plan = new ZallaNix.WMS.Operasyon.mdl_386(Oturum.o, Oturum.o.session).Kaydet(new List<ZallaNix.WMS.Operasyon.mdl_386.Siparis> { new ZallaNix.WMS.Operasyon.mdl_386.Siparis {
+                SipGuid = siparis, CariKod = "C1", CariUnvan = "Acme", StokKodu = "S1", PaketKodu = "", Miktar = 5, SiparisTarihi = new DateTime(2024, 1, 2), TeslimTarihi = new DateTime(2024, 1, 5) } }, DateTime.Today, new DateTime(2024, 1, 1), new DateTime(2024, 1, 31));
+            Assert.True(plan.Basarili, plan.Sonuc);
+            var emir = new ZallaNix.WMS.Operasyon.mdl_388(Oturum.o, Oturum.o.session).ToplamaEmri(new List<ZallaNix.WMS.Operasyon.mdl_388.HazırlikToplamaDüzenli> { new ZallaNix.WMS.Operasyon.mdl_388.HazırlikToplamaDüzenli {
+                Sec = true, CariKod = "C1", CariAd = "Acme", Detay = new List<ZallaNix.WMS.Operasyon.mdl_388.ToplamaDetay> { new ZallaNix.WMS.Operasyon.mdl_388.ToplamaDetay {
+                    SiparisID = siparis.ToString(), CariKod = "C1", Stokkodu = "S1", Miktar = 5, BirimPointer = 1, MikroVehiclePlanningDetailId = 1 } } } },
+                new List<ZallaNix.WMS.Operasyon.mdl_388.HazırlikToplamaSpot>(), new List<ZallaNix.WMS.Operasyon.mdl_388.HazırlikToplama>(), "T01", Oturum.o.session.userid, false);
+            Assert.True(emir.Basarili, emir.Sonuc);
+            var mesajlar = new List<string>();
+            using (MesajKapat(mesajlar))
+            {
+                var ekran = Open(408);
+                Assert.True(Control<DevExpress.XtraEditors.TextEdit>(ekran, "txtTakipNo").Text != "", string.Join("|", mesajlar));
+                Tikla(ekran, "Toplamaya Başla");
+                Assert.Equal("S1", Control<DevExpress.XtraEditors.TextEdit>(ekran, "txtStok").Text);
+                var alan = Control<DevExpress.XtraEditors.TextEdit>(ekran, "TxtToplamaAlani");
+                alan.Text = "T01";
+                Enter(alan);
+                var lokasyon = Control<DevExpress.XtraEditors.ButtonEdit>(ekran, "TxtLokasyon");
+                lokasyon.Focus();
+                lokasyon.Text = "A01";
+                Enter(lokasyon);
+                System.Windows.Forms.Application.DoEvents();
+                Assert.True(Control<DevExpress.XtraEditors.TextEdit>(ekran, "TxtBarkod").Focused, string.Join("|", mesajlar));
+                Assert.Equal("A01", lokasyon.Text);
+            }
+            Assert.Empty(mesajlar);
+        }
+
+        // Menu 448: a count request that 447's module saves for depot 1 is picked from the requests' list, which fills the
+        // depot, the description and lets the count start.
+        [Fact]
+        public void The_instant_count_takes_the_picked_requests_depot_and_description()
+        {
+            Sql("MikroDB_V16_DEMO", "insert into STOKLAR (sto_Guid, sto_kod, sto_isim, sto_birim1_ad) values (NEWID(), 'S1', 'Vida', 'ADET');" +
+                "insert into REEL_DEPOLAR (depo_guid, depo_createdate, depo_createuser, depo_lastupdate, depo_lastupuser, depo_no, depo_adi, depo_lokasyontakibi) values (NEWID(), getdate(), 1, getdate(), 1, 1, 'Merkez', 0)");
+            var talep = new ZallaNix.WMS.Operasyon.mdl_447(Oturum.o, Oturum.o.session).Kaydet(1, DateTime.Today, "Raf sayımı", new List<ZallaNix.WMS.Operasyon.mdl_447.Stoklar> { new ZallaNix.WMS.Operasyon.mdl_447.Stoklar { Stokkodu = "S1" } });
+            Assert.True(talep.Basarili, talep.Sonuc);
+            var mesajlar = new List<string>();
+            using (MesajKapat(mesajlar))
+            using (Acikken<BririLix.UserControl.F10>(f => { f.Controls.OfType<Button>().Single().PerformClick(); if (!f.selected) f.Close(); }))
+            {
+                var ekran = Open(448);
+                ekran.GetType().GetMethod("btnSayımTalepleri_ButtonClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(ekran, new object[] { null, new DevExpress.XtraEditors.Controls.ButtonPressedEventArgs(new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph)) });
+                Assert.True("1 Raf sayımı Merkez True" == string.Join(" ", Control<DevExpress.XtraEditors.TextEdit>(ekran, "txtDepoNo").Text, Control<DevExpress.XtraEditors.MemoEdit>(ekran, "txtAciklama").Text,
+                    Control<DevExpress.XtraEditors.TextEdit>(ekran, "txtDepoAdi").Text, Control<DevExpress.XtraEditors.SimpleButton>(ekran, "btnSayımBaslat").Enabled), string.Join("|", mesajlar));
+            }
+        }
+
         // TMS: 368's customer and project pickers open on a user's saved selection with its rows ticked, the projects being
         // those of the selected customers; 306 lists the fuel bought per plate with its vehicle's type and accounts.
         [Fact]

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
+using System.Linq;
 using ReelClassLibrary.ORTAK.ENUM;
 using TeldaRia.Utilities;
 using Xunit;
@@ -156,6 +157,50 @@ namespace Reel.Tests
             Assert.True(toplama.Basarili, toplama.Sonuc);
 
             Assert.False(mdl.SiradakiSiparisLokal(1).Basarili);
+        }
+
+        // Menu 388's staff picker lists the users, who live in the master database (REEL), not in the company's.
+        [Fact]
+        public void The_picking_staff_are_the_users_of_the_master_database()
+        {
+            using (var conn = new SqlConnection(server.ConnectionString))
+            {
+                conn.Open();
+                new SqlCommand("insert into REEL_KULLANICILAR (user_kod, user_adi, user_sifre, user_pasif) values ('ADMIN', 'Yönetici', '1', 0), ('ALI', 'Ali', '1', 1)", conn).ExecuteNonQuery();
+            }
+            var session = new SessionUser { localdencalis = true, userid = 1, erp = new ErpBilgileri { erpdbname = "ERP" } };
+            var sonuc = new ZallaNix.WMS.Operasyon.mdl_388(new Oturum { connectionstring = server.ConnectionString, session = session }, session).ToplamaPersonelleri();
+            Assert.True(sonuc.Basarili, sonuc.Sonuc);
+            var satir = Assert.Single(Newtonsoft.Json.JsonConvert.DeserializeObject<System.Data.DataTable>(sonuc.Sonuc).Rows.Cast<System.Data.DataRow>());
+            Assert.Equal(new object[] { 1L, "Yönetici" }, satir.ItemArray);
+        }
+
+        // Menu 386's plan checks its lines against what the shipping depot (388's setting) holds of each stock in REEL_ENVANTER:
+        // depot 1 holds 37 of S1 (40 in, 5 out, 2 sent to depot 2 and 4 back), so a line of 38 is refused and one of 37 planned.
+        [Fact]
+        public void Order_planning_takes_a_line_within_the_depots_stock_and_refuses_one_beyond_it()
+        {
+            using (var conn = new SqlConnection(server.ConnectionString))
+            {
+                conn.Open();
+                conn.ChangeDatabase("ERP");
+                new SqlCommand("insert into STOK_HAREKETLERI (sth_Guid, sth_stok_kod, sth_tip, sth_giris_depo_no, sth_cikis_depo_no, sth_miktar, sth_tarih) values " +
+                    "(NEWID(), 'S1', 0, 1, 1, 40, '2024-01-02'), (NEWID(), 'S1', 1, 1, 1, 5, '2024-01-03'), (NEWID(), 'S1', 2, 2, 1, 2, '2024-01-04'), (NEWID(), 'S1', 2, 1, 2, 4, '2024-01-05'), (NEWID(), 'S1', 0, 2, 2, 100, '2024-01-05');" +
+                    "insert into SIPARISLER (sip_Guid, sip_tip, sip_evrakno_seri, sip_evrakno_sira, sip_satirno, sip_musteri_kod, sip_stok_kod, sip_miktar, sip_teslim_miktar, sip_kapat_fl, sip_tarih, sip_teslim_tarih) values " +
+                    "('77777777-0000-0000-0000-000000000001', 0, 'A', 1, 0, 'C1', 'S1', 38, 0, 0, '2024-01-02', '2024-01-05'), ('77777777-0000-0000-0000-000000000002', 0, 'A', 2, 0, 'C1', 'S1', 37, 0, 0, '2024-01-02', '2024-01-05');" +
+                    "insert into REEL_PARAMETRELER (prm_guid, prm_menuno, prm_parametreno, prm_grupmu, prm_userorgrupid, prm_parametretipi, prm_intvalue) values (NEWID(), 388, " +
+                    (int)TeldaRia.enumarations.ParametreNo.SevkiyatDepo + ", 0, 0, " + (int)TeldaRia.enumarations.Paramtypes.Integer + ", 1)", conn).ExecuteNonQuery();
+            }
+            var session = new SessionUser { localdencalis = true, userid = 1, erp = new ErpBilgileri { erpdbname = "ERP", erpversiyon = TeldaRia.enumarations.ErpVersions.MikroV16 } };
+            var mdl = new ZallaNix.WMS.Operasyon.mdl_386(new Oturum { connectionstring = server.ConnectionString, session = session }, session);
+            Func<int, ZallaNix.WMS.Operasyon.mdl_386.Siparis> satir = sira => new ZallaNix.WMS.Operasyon.mdl_386.Siparis { SipGuid = Guid.Parse("77777777-0000-0000-0000-00000000000" + sira),
+                CariKod = "C1", CariUnvan = "Acme", StokKodu = "S1", PaketKodu = "", Miktar = 39 - sira, SiparisTarihi = new DateTime(2024, 1, 2), TeslimTarihi = new DateTime(2024, 1, 5) };
+
+            var fazla = mdl.KaydetLokal(new List<ZallaNix.WMS.Operasyon.mdl_386.Siparis> { satir(1) }, DateTime.Today, new DateTime(2024, 1, 1), new DateTime(2024, 1, 31));
+            Assert.False(fazla.Basarili);
+            Assert.Contains("Depo Miktarı: 37 ", fazla.Sonuc);
+            var sonuc = mdl.KaydetLokal(new List<ZallaNix.WMS.Operasyon.mdl_386.Siparis> { satir(2) }, DateTime.Today, new DateTime(2024, 1, 1), new DateTime(2024, 1, 31));
+            Assert.True(sonuc.Basarili, sonuc.Sonuc);
         }
 
         public void Dispose()

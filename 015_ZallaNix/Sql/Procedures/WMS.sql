@@ -171,13 +171,14 @@ order by sth_evrakno_seri, sth_evrakno_sira, sth_satirno;
 end
 GO
 
--- Menu 448's counts: the count requests not yet made final.
+-- Menu 448's counts: the count requests not yet made final nor deleted (447 leaves IsActive unset). The picker reads the
+-- request, its depot, its description and whether the count may be started (not started yet: 448's start runs once) first.
 create procedure [dbo].[reelsp_448_TalepListele](@ns nvarchar(max) = null, @ctrl nvarchar(max) = null, @userid int = 0)
 as
 begin
 set nocount on;
-select Id, SayimTarihi, Aciklama, DepoNo, dbo.fn_DepoIsmi(DepoNo) as DepoAdi, TalepBaslangici, TalepBitis
-from REEL_SAYIM_TALEPLERI where IsActive = 1 and isnull(Kesinlestirme, 0) = 0 order by SayimTarihi desc, Id desc;
+select Id, DepoNo, Aciklama, cast(case when TalepBaslangici is null then 1 else 0 end as bit) as Baslatilabilir, SayimTarihi, dbo.fn_DepoIsmi(DepoNo) as DepoAdi, TalepBaslangici, TalepBitis
+from REEL_SAYIM_TALEPLERI where DeletedDate is null and isnull(Kesinlestirme, 0) = 0 order by SayimTarihi desc, Id desc;
 end
 GO
 
@@ -342,7 +343,7 @@ select d.stokkodu, dbo.fn_StokIsmi(d.stokkodu) as stokadi, cast(d.renk as nvarch
     abs(isnull(st.sto_birim4_katsayi, 0)) as birimk4, d.toplanan as okunan, d.toplanmasigereken - d.toplanan as kalan, cast(0 as bit) as atlandi, cast(d.sipuid as nvarchar(50)) as sipguid, d.lokasyon,
     d.palet as PaletBarkodu, d.kutu as kutubarkodu, t.carikod, dbo.fn_CarininIsminiBul(0, t.carikod) as cariunvan,
     (select top 1 concat(a.adr_il, case when a.adr_ilce is null then '' else concat(' / ', a.adr_ilce) end) from SIPARISLER s join CARI_HESAP_ADRESLERI a on a.adr_cari_kod = s.sip_musteri_kod and a.adr_adres_no = s.sip_adresno where s.sip_Guid = d.sipuid) as cariilice,
-    '' as Desi, t.sipseri as seri, t.sipsira as Sira, cast(t.takipno as nvarchar(25)) as Takipno, t.depo as Depo, d.recno as ToplamaNo, t.toplamaNoktasi as ToplamaNoktası, d.paket as paketkodu,
+    '' as Desi, t.sipseri as seri, t.sipsira as Sira, cast(t.takipno as nvarchar(25)) as Takipno, t.depo as Depo, d.recno as ToplamaNo, t.toplamaNoktasi as ToplamaNoktası, isnull(d.paket, '') as paketkodu,
     isnull(d.ToplamaBirimNo, d.birimno) as ToplamaBirimPointer, isnull(d.MikroVehiclePlanningDetailId, 0) as MikroVehiclePlanningDetailId, '' as Bolge, isnull(t.toplamatipi, 0) as ToplamaTipi,
     (select top 1 concat(e.CustomerName1, ' ', e.CustomerSurname1) from EveTeslimOrders e where e.SipGuid = d.sipuid) as TeslimEdilecekKisi,
     (select top 1 e.DeliveryAddress1 from EveTeslimOrders e where e.SipGuid = d.sipuid) as TeslimAdresi, (select top 1 e.CustomerPhone1 from EveTeslimOrders e where e.SipGuid = d.sipuid) as TeslimTelefon
@@ -1086,7 +1087,7 @@ create procedure [dbo].[reelsp_388_ToplamaPersonelleri](@User int = 0)
 as
 begin
 set nocount on;
-select user_id as UserId, user_adi as Kullanici from REEL_KULLANICILAR where isnull(user_pasif, 0) = 0 order by user_adi;
+select user_id as UserId, user_adi as Kullanici from REEL.dbo.REEL_KULLANICILAR where isnull(user_pasif, 0) = 0 order by user_adi;
 end
 GO
 
@@ -1586,12 +1587,17 @@ select PaletBarkodu, Stokkodu, dbo.fn_StokIsmi(Stokkodu) as Stok, Miktar, dbo.fn
 end
 GO
 
--- Menu 395's pallet location transfer: the pallets that hold a stock, with their location.
+-- Menu 395's pallet location transfer: the lines of the pallets that hold a stock (of pallets not deleted), each with its
+-- location, stock name, quantity in the stock's first unit, unit, barcode and its pallet's blockage, as mdl_395.SrcList reads them.
 create procedure [dbo].[reelsp_395_Listele](@UseriId int = 0, @Stokkodu nvarchar(50))
 as
 begin
 set nocount on;
-exec reelsp_388_RafHavuzTransferPaletleri @Stokkodu;
+select (select top 1 ls_lokasyon from REEL_LOKASYONHAREKETLERI join REEL_LOKASYON on ls_id = lsh_lokasyonid where lsh_paletbarkodu = d.PaletBarkodu and lsh_harekettipi = 0 order by lsh_createdate desc, lsh_id desc) as Lokasyon,
+    d.PaletBarkodu, d.Barkodu, d.Stokkodu, dbo.fn_StokIsmi(d.Stokkodu) as [StokAdı], dbo.fn_StokBirimHesapla(d.Stokkodu, d.BirimNo, d.Miktar, 1) as Miktar,
+    dbo.fn_StokBirimi(d.Stokkodu, d.BirimNo) as Birim, d.BirimNo, d.PartiKodu as Parti, d.Lot, d.SonKullanimTarihi, cast(isnull(p.Blokaj, 0) as bit) as Blokaj
+from REEL_PALETDETAY d left join REEL_PALETLER p on p.PaletBarkodu = d.PaletBarkodu
+where d.Stokkodu = @Stokkodu and d.Miktar > 0 and d.DeletedDate is null and p.DeletedDate is null order by d.Id;
 end
 GO
 
@@ -1613,7 +1619,7 @@ as
 begin
 set nocount on;
 select takipno, depo as Depo, 0 as ToplamaNo, toplamaNoktasi as ToplamaNoktası from REEL_TOPLANANSIPARISLER
-where (userno = @userid or isnull(userno, 0) = 0) and durum in (0, 2) and isnull(kapatildi, 0) = 0 and (isnull(@depo, 0) = 0 or depo = @depo) order by userno desc, takipno;
+where (userno = @userid or isnull(userno, 0) = 0) and durum in (0, 2, 5) and isnull(kapatildi, 0) = 0 and (isnull(@depo, 0) = 0 or depo = @depo) order by userno desc, takipno;
 end
 GO
 

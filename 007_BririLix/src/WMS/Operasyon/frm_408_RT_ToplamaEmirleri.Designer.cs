@@ -341,7 +341,6 @@ namespace BririLix.WMS.Operasyon
             this.btnSiparisAtla.Click += this.btnSiparisAtla_Click;
             this.btnToplamaBasla.Click += this.btnToplamaBasla_Click;
             this.TxtLokasyon.KeyDown += this.TxtLokasyon_KeyDown;
-            this.TxtLokasyon.Leave += this.TxtLokasyon_Leave;
             this.TxtBarkod.KeyDown += this.TxtBarkod_KeyDown;
             this.btnEkle.Click += this.btnEkle_Click;
             this.clcMiktar.KeyDown += this.clcMiktar_KeyDown;
