@@ -52,20 +52,23 @@ from DosyaEkTipleri where TableName = @tableName and isnull(FileUploadFolderPath
 end
 GO
 
--- The work orders made for a customer's orders of a stock (ISEMIRLERI of is_SiparisNo_Seri, is_SiparisNo_Sira): what
--- was planned, produced, shipped to the customer and what is left.
+-- Menu 131's subcontracted goods in: the subcontractor's active subcontracted work orders (ISEMIRLERI of is_Fason_Fl 1, is_EmriDurumu 1)
+-- that make the stock (URETIM_MALZEME_PLANLAMA of upl_uretim_tuket 1) and under which goods were shipped to the subcontractor (as 131's
+-- item search finds them): each with what was planned and produced of the stock, shipped to the subcontractor and what is left.
 create procedure [dbo].[reelsp_IsemriCariBilgileri](@StokKodu nvarchar(25), @CariKod nvarchar(25))
 as
 begin
 set nocount on;
-select i.is_Kod as IsemriKodu, i.is_BaslangicTarihi as AktiflesmeTarihi,
-    isnull((select sum(sip_miktar) from SIPARISLER where sip_stok_kod = @StokKodu and sip_musteri_kod = @CariKod), 0) as PlanlananUretimMiktari,
+select i.is_Kod as IsemriKodu, i.is_Emri_AktiflesmeTarihi as AktiflesmeTarihi,
+    isnull((select sum(upl_miktar) from URETIM_MALZEME_PLANLAMA where upl_isemri = i.is_Kod and upl_uretim_tuket = 1 and upl_kodu = @StokKodu), 0) as PlanlananUretimMiktari,
     isnull((select sum(sth_miktar) from STOK_HAREKETLERI where sth_stok_kod = @StokKodu and sth_isemri_gider_kodu = i.is_Kod and sth_tip = 0), 0) as UretilenMiktar,
-    isnull((select sum(sth_miktar) from STOK_HAREKETLERI where sth_stok_kod = @StokKodu and sth_cari_kodu = @CariKod and sth_tip = 1), 0) as CariSevkMiktari,
+    isnull((select sum(sth_miktar) from STOK_HAREKETLERI where sth_cari_kodu = @CariKod and sth_isemri_gider_kodu = i.is_Kod and sth_tip = 1 and sth_cins = 8 and sth_evraktip = 0), 0) as CariSevkMiktari,
     isnull((select sum(sth_miktar) from STOK_HAREKETLERI where sth_stok_kod = @StokKodu and sth_cari_kodu = @CariKod and sth_isemri_gider_kodu = i.is_Kod and sth_tip = 0), 0) as CariUretilenMiktar,
-    isnull((select sum(sip_miktar - sip_teslim_miktar) from SIPARISLER where sip_stok_kod = @StokKodu and sip_musteri_kod = @CariKod and sip_kapat_fl = 0), 0) as KalanMiktar
-from ISEMIRLERI i where exists (select 1 from SIPARISLER s where s.sip_stok_kod = @StokKodu and s.sip_musteri_kod = @CariKod and s.sip_evrakno_seri = i.is_SiparisNo_Seri
-    and s.sip_evrakno_sira = i.is_SiparisNo_Sira and s.sip_satirno = i.is_SipSatirno);
+    isnull((select sum(upl_miktar) from URETIM_MALZEME_PLANLAMA where upl_isemri = i.is_Kod and upl_uretim_tuket = 1 and upl_kodu = @StokKodu), 0)
+        - isnull((select sum(sth_miktar) from STOK_HAREKETLERI where sth_stok_kod = @StokKodu and sth_isemri_gider_kodu = i.is_Kod and sth_tip = 0), 0) as KalanMiktar
+from ISEMIRLERI i where i.is_Fason_Fl = 1 and i.is_EmriDurumu = 1
+    and exists (select 1 from URETIM_MALZEME_PLANLAMA u where u.upl_isemri = i.is_Kod and u.upl_uretim_tuket = 1 and u.upl_kodu = @StokKodu)
+    and exists (select 1 from STOK_HAREKETLERI h where h.sth_isemri_gider_kodu = i.is_Kod and h.sth_cari_kodu = @CariKod and h.sth_tip = 1 and h.sth_cins = 8 and h.sth_evraktip = 0);
 end
 GO
 

@@ -1,14 +1,18 @@
 -- The procedures and functions of the foreign trade modules' (015_ZallaNix/src/DisTicaretYonetimi): the export list and the customs operation's loadings, bonded-warehouse and import files. Each is worked out from its callers (../shared/PROCEDURES.md).
 
--- Menu 210's export list: the export files (IHRACAT_DOSYALARI) whose customs declaration is dated between two dates, with their sales invoices' totals.
+-- Menu 210's export list: the export sales invoices (as 189 finds them: type 63, kind 29, trade type 3) dated between two dates, each
+-- with the declaration saved for it (REEL_IHRACAT_VIRMANI; an unsaved date as 1900-01-01, which mdl_210 takes for none).
 create procedure [dbo].[reelsp_210_Listele](@IlkTarih datetime, @SonTarih datetime)
 as
 begin
 set nocount on;
-select i.ihr_kodu as DosyaKodu, i.ihr_ismi as DosyaAdi, i.ihr_Satici as CariKod, dbo.fn_CarininIsminiBul(0, i.ihr_Satici) as CariUnvan, i.ihr_GCB_No as GcbNo, i.ihr_GCB_Tarihi as GcbTarihi,
-    i.ihr_DovizCinsi as DovizCinsi, i.ihr_UlkeKodu as UlkeKodu,
-    isnull((select sum(c.cha_meblag) from CARI_HESAP_HAREKETLERI c where c.cha_EXIMkodu = i.ihr_kodu), 0) as Tutar
-from IHRACAT_DOSYALARI i where i.ihr_GCB_Tarihi >= @IlkTarih and i.ihr_GCB_Tarihi < dateadd(day, 1, @SonTarih) order by i.ihr_GCB_Tarihi, i.ihr_kodu;
+select c.cha_tarihi as FaturaTarihi, c.cha_evrakno_seri as EvrakSeri, c.cha_evrakno_sira as EvrakSira, c.cha_belge_no as BelgeNo, c.cha_EXIMkodu as IhracatKodu, c.cha_kod as CariKod,
+    dbo.fn_CarininIsminiBul(0, c.cha_kod) as CariUnvan, c.cha_srmrkkodu as SrmKodu, c.cha_meblag as Meblag, c.cha_d_kur as EvrakKuru, c.cha_meblag * c.cha_d_kur as TLMeblag,
+    c.cha_d_cins as DovizNo, dbo.fn_DovizSembolu(c.cha_d_cins) as Doviz, c.cha_grupno as GrupNo, v.BeyannameNo, v.Ulke, isnull(v.VedopTarihi, '1900-01-01') as VedopTarihi,
+    isnull(v.Kur, 0) as Kur, isnull(v.DekontOlusturuldu, 0) as DekontOlusturuldu
+from CARI_HESAP_HAREKETLERI c left join REEL_IHRACAT_VIRMANI v on v.EvrakSeri = c.cha_evrakno_seri and v.EvrakSira = c.cha_evrakno_sira
+where c.cha_evrak_tip = 63 and c.cha_cinsi = 29 and c.cha_ticaret_turu = 3 and c.cha_tarihi >= @IlkTarih and c.cha_tarihi < dateadd(day, 1, @SonTarih)
+order by c.cha_tarihi, c.cha_evrakno_seri, c.cha_evrakno_sira;
 end
 GO
 
@@ -126,14 +130,14 @@ from REEL_ANTREPO_TAKIP t where isnull(t.adt_tipi, 0) = isnull(@Tip, 0) order by
 end
 GO
 
--- The stocks of a loading.
+-- The stocks of a loading (0 for a unit that the stock lacks).
 create procedure [dbo].[reelsp_242_YuklemeStokdetay](@guid uniqueidentifier)
 as
 begin
 set nocount on;
 select d.oyd_guid as Id, d.oyd_yuklemeguid as adt_Id, d.oyd_satirno as Sirano, o.dty_osrguid as OsrId, e.osr_projekodu as ProjeKodu, d.oyd_stokkodu as StokKodu, dbo.fn_StokIsmi(d.oyd_stokkodu) as StokIsmi,
     d.oyd_miktar as YuklenenMiktar, dbo.fn_StokBirimi(d.oyd_stokkodu, 1) as Birim, dbo.reelfn_0_StokBirimHesapla(d.oyd_stokkodu, 1, d.oyd_miktar, 2) as YuklenenMiktar2,
-    round(dbo.reelfn_0_StokBirimHesapla(d.oyd_stokkodu, 1, d.oyd_miktar, 6), 2) as YuklenenMiktar6, 0 as IlaveGumrukVarMi, '' as GTIP, 0 as GumrukVergisi, 0 as IlaveGumrukOrani, 0 as Kdv
+    isnull(round(dbo.reelfn_0_StokBirimHesapla(d.oyd_stokkodu, 1, d.oyd_miktar, 6), 2), 0) as YuklenenMiktar6, 0 as IlaveGumrukVarMi, '' as GTIP, 0 as GumrukVergisi, 0 as IlaveGumrukOrani, 0 as Kdv
 from REEL_OSR_YUKLEME_DETAY d left join REEL_OSR_DETAY o on o.dty_guid = d.oyd_osrdtyguid left join REEL_OSR_EVRAK e on e.osr_guid = o.dty_osrguid
 where d.oyd_yuklemeguid = @guid order by d.oyd_satirno;
 end
@@ -160,15 +164,16 @@ where t.adt_guid = @guid order by s.adts_id, p.PaletBarkodu;
 end
 GO
 
--- The containers of a loading, each with the stocks it carries.
+-- The containers of a loading, each with the stocks it carries (a container with none once, its stock's key empty and its sums 0).
 create procedure [dbo].[reelsp_242_YuklemeKonteynerDetay](@guid uniqueidentifier)
 as
 begin
 set nocount on;
 select k.oyk_guid as YuklemeKonteynerID, k.oyk_satirno as Sirano, k.oyk_konteynerebati as Ebat, k.oyk_konteynerno as KonteynerNo, k.oyk_konsimentono as KonsimentoNo, k.oyk_plaka as Plaka,
-    (select sum(x.oyd_miktar) from REEL_OSR_YUKLEME_KONTEYNER_DAGILIMI x where x.oyd_oykguid = k.oyk_guid) as ToplamMiktar, k.oyk_birimfiyat as BirimFiyat, cast(k.oyk_dovizno as nvarchar(10)) as Doviz,
-    g.oyd_guid as YuklemeKonteynerStokID, dbo.fn_StokIsmi(g.oyd_stokkodu) as StokIsmi, g.oyd_stokkodu as Stokkodu, g.oyd_miktar as StokMiktar, dbo.fn_StokBirimi(g.oyd_stokkodu, 1) as Birimi,
-    dbo.reelfn_0_StokBirimHesapla(g.oyd_stokkodu, 1, g.oyd_miktar, 2) as YuklenenMiktar2, dbo.reelfn_0_StokBirimHesapla(g.oyd_stokkodu, 1, g.oyd_miktar, 6) as YuklenenMiktar6
+    isnull((select sum(x.oyd_miktar) from REEL_OSR_YUKLEME_KONTEYNER_DAGILIMI x where x.oyd_oykguid = k.oyk_guid), 0) as ToplamMiktar, k.oyk_birimfiyat as BirimFiyat, cast(k.oyk_dovizno as nvarchar(10)) as Doviz,
+    isnull(g.oyd_guid, '00000000-0000-0000-0000-000000000000') as YuklemeKonteynerStokID, dbo.fn_StokIsmi(g.oyd_stokkodu) as StokIsmi, g.oyd_stokkodu as Stokkodu, isnull(g.oyd_miktar, 0) as StokMiktar,
+    dbo.fn_StokBirimi(g.oyd_stokkodu, 1) as Birimi, isnull(dbo.reelfn_0_StokBirimHesapla(g.oyd_stokkodu, 1, g.oyd_miktar, 2), 0) as YuklenenMiktar2,
+    isnull(dbo.reelfn_0_StokBirimHesapla(g.oyd_stokkodu, 1, g.oyd_miktar, 6), 0) as YuklenenMiktar6
 from REEL_OSR_YUKLEME_KONTEYNER k left join REEL_OSR_YUKLEME_KONTEYNER_DAGILIMI g on g.oyd_oykguid = k.oyk_guid
 where k.oyk_yuklemeguid = @guid order by k.oyk_satirno, g.oyd_satirno;
 end

@@ -16,18 +16,27 @@ order by c.cha_kod, c.cha_projekodu;
 end
 GO
 
--- Menu 102's import file change: the customer and stock documents that carry an import file's code.
+-- Menu 102's import file change: the documents that carry an import file's code, labelled as mdl_102 tells them apart by the field that
+-- holds the code: customer movements whose counter account (cha_kasa_hizkod) is the file, those whose account (cha_kod) is the file,
+-- stock movements (sth_exim_kodu) and orders (sip_Exp_Imp_Kodu).
 create procedure [dbo].[reelsp_102_Listele](@ithalatKodu nvarchar(25))
 as
 begin
 set nocount on;
-select cast(0 as bit) as Sec, 'CARI_HESAP_HAREKETLERI' as Tablo, cha_Guid as KayitId, dbo.fn_CariHarEvrTipKisa(cha_evrak_tip) as EvrakTip, cha_evrakno_seri as EvrakSeri, cha_evrakno_sira as EvrakSira,
+select cast(0 as bit) as Sec, 'CARI_HESAP_HAREKETLERI1' as Tablo, cha_Guid as KayitId, dbo.fn_CariHarEvrTipKisa(cha_evrak_tip) as EvrakTip, cha_evrakno_seri as EvrakSeri, cha_evrakno_sira as EvrakSira,
     cha_tarihi as EvrakTarihi, cast(cha_cari_cins as nvarchar(10)) as CariCins, cha_kod as CariKod, dbo.fn_CarininIsminiBul(cha_cari_cins, cha_kod) as CariUnvan, cha_aciklama as Aciklama
-from CARI_HESAP_HAREKETLERI where cha_EXIMkodu = @ithalatKodu
+from CARI_HESAP_HAREKETLERI where cha_kasa_hizkod = @ithalatKodu
+union all
+select cast(0 as bit), 'CARI_HESAP_HAREKETLERI2', cha_Guid, dbo.fn_CariHarEvrTipKisa(cha_evrak_tip), cha_evrakno_seri, cha_evrakno_sira, cha_tarihi, cast(cha_cari_cins as nvarchar(10)), cha_kod,
+    dbo.fn_CarininIsminiBul(cha_cari_cins, cha_kod), cha_aciklama
+from CARI_HESAP_HAREKETLERI where cha_kod = @ithalatKodu
 union all
 select cast(0 as bit), 'STOK_HAREKETLERI', sth_Guid, cast(sth_evraktip as nvarchar(10)), sth_evrakno_seri, sth_evrakno_sira, sth_tarih, cast(sth_cari_cinsi as nvarchar(10)), sth_cari_kodu,
     dbo.fn_CarininIsminiBul(sth_cari_cinsi, sth_cari_kodu), sth_aciklama
 from STOK_HAREKETLERI where sth_exim_kodu = @ithalatKodu
+union all
+select cast(0 as bit), 'SIPARISLER', sip_Guid, cast(sip_tip as nvarchar(10)), sip_evrakno_seri, sip_evrakno_sira, sip_tarih, '0', sip_musteri_kod, dbo.fn_CarininIsminiBul(0, sip_musteri_kod), sip_aciklama
+from SIPARISLER where sip_Exp_Imp_Kodu = @ithalatKodu
 order by EvrakTarihi, EvrakSeri, EvrakSira;
 end
 GO

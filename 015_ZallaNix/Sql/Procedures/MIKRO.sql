@@ -490,12 +490,12 @@ where isnull(e.osr_projekodu, '') <> '' group by e.osr_projekodu order by e.osr_
 end
 GO
 
--- The purchase order documents of a project.
+-- The purchase order documents of a project: the key and the project first, as 191's project search and 110's transfer picker read them.
 create procedure [dbo].[reelsp_110_EvrakListesi](@userid int = 0, @projekodu nvarchar(250) = '')
 as
 begin
 set nocount on;
-select e.osr_guid, e.osr_tarih, e.osr_belgeno, e.osr_projekodu, e.osr_carikod, dbo.fn_CarininIsminiBul(0, e.osr_carikod) as cariunvan, e.osr_dovizno,
+select e.osr_guid as KayitGuid, e.osr_projekodu as ProjeKodu, e.osr_tarih, e.osr_belgeno, e.osr_carikod, dbo.fn_CarininIsminiBul(0, e.osr_carikod) as cariunvan, e.osr_dovizno,
     (select sum(dty_tutar) from REEL_OSR_DETAY where dty_osrguid = e.osr_guid) as tutar
 from REEL_OSR_EVRAK e where isnull(@projekodu, '') = '' or e.osr_projekodu like @projekodu order by e.osr_tarih;
 end

@@ -32,7 +32,7 @@ select isnull((select top 1 sfiyat_fiyati from STOK_SATIS_FIYAT_LISTELERI where 
 GO
 
 -- Menus 108 and 412: the lines of the outside orders between two dates (of a project and customer where given), each
--- with its order's header, state and quality state.
+-- with its order's header, state and quality state, and its buyer (REEL_OSR_ALICI_DETAY).
 create procedure [dbo].[reelsp_107_getall](@userid int = 0, @ilktarih datetime, @sontarih datetime, @projekodu nvarchar(50) = '', @carikodu nvarchar(50) = '')
 as
 begin
@@ -47,8 +47,9 @@ select e.osr_guid as OsrGuid, d.dty_guid as OSRDetayGuid, isnull(d.dty_statu, 0)
     d.dty_aciklama as Aciklama1, d.dty_aciklama2 as Aciklama2, d.dty_partino as PartiLotNo, d.dty_skt as SKT, d.dty_depobaslangic as DepolamaBaslangic,
     d.dty_depobitis as DepolamaBitis, d.dty_etdbilgisi as ETDBilgisi, d.dty_musteritemsilcisi as MusteriTemsilcisi, d.dty_kur as Kur, d.dty_tlsatisbirimfiyati as TLSatisBirimFiyat,
     d.dty_satisbirimfiyati as SatisBirimFiyat, isnull(e.osr_onodemeyuzde, 0) as OnOdemeYuzde, d.dty_piyasatestiaciklama as PiyasaTestiAciklama,
-    d.dty_gumruktestiaciklama as GumrukTestiAciklama, dbo.reelfn_0_KullaniciAdi(e.osr_createuser) as KullaniciAdi
-from REEL_OSR_EVRAK e join REEL_OSR_DETAY d on d.dty_osrguid = e.osr_guid
+    d.dty_gumruktestiaciklama as GumrukTestiAciklama, dbo.reelfn_0_KullaniciAdi(e.osr_createuser) as KullaniciAdi,
+    dbo.fn_CarininIsminiBul(0, a.alsdty_carikod) as AliciCariUnvan, a.alsdty_teslimtarihi as AliciTeslimTarihi, a.alsdty_vade as AliciVade
+from REEL_OSR_EVRAK e join REEL_OSR_DETAY d on d.dty_osrguid = e.osr_guid left join REEL_OSR_ALICI_DETAY a on a.alsdty_dtyguid = d.dty_guid
 where e.osr_tarih >= @ilktarih and e.osr_tarih < dateadd(day, 1, @sontarih) and (isnull(@projekodu, '') = '' or e.osr_projekodu = @projekodu)
     and (isnull(@carikodu, '') = '' or e.osr_carikod = @carikodu) order by e.osr_tarih desc, d.dty_satirno;
 end
@@ -245,7 +246,7 @@ return isnull((select top 1 ErpTableId from IntegrationMaps where TableName = 'L
 end
 GO
 
--- Menu 174's import loadings between two dates (by land, REEL_OSR_YUKLEME_KARA), with their vehicles.
+-- Menu 174's import loadings between two dates (by land, TasimaSekli.Kara, REEL_OSR_YUKLEME_KARA), with their vehicles.
 create procedure [dbo].[reelsp_174_Listele](@ilktarih datetime, @sontarih datetime)
 as
 begin
@@ -253,7 +254,7 @@ set nocount on;
 select y.oy_tarih as Tarih, concat(y.oy_evrakseri, '-', y.oy_evraksira) as EvrakNo, y.oy_satici as SaticiKodu, dbo.fn_CarininIsminiBul(0, y.oy_satici) as SaticiUnvan, y.oy_etd as ETD, y.oy_eta as ETA,
     k.yk_aracplaka as Plaka, k.yk_surucuadsoyad as Surucu, y.oy_kapsayisi as KapSayisi, y.oy_brutagirlik as Brut, y.oy_netagirlik as Net
 from REEL_OSR_YUKLEME_EVRAK y left join REEL_OSR_YUKLEME_KARA k on k.yk_yuklemeevrakguid = y.oy_guid
-where y.oy_tasimasekli = 0 and y.oy_tarih >= @ilktarih and y.oy_tarih < dateadd(day, 1, @sontarih) order by y.oy_tarih;
+where y.oy_tasimasekli = 2 and y.oy_tarih >= @ilktarih and y.oy_tarih < dateadd(day, 1, @sontarih) order by y.oy_tarih;
 end
 GO
 
@@ -507,7 +508,8 @@ exec reelsp_203_getall @startDate, @enddate;
 end
 GO
 
--- Menu 320's outside orders and payments between two dates: the orders, their lines, their payment requests and their proformas and orders in the ERP, in that order.
+-- Menu 320's outside orders and payments between two dates: the orders, their lines, their payment requests and their proformas and orders in the ERP, in that order
+-- (the empty key where the ERP holds none yet).
 create procedure [dbo].[reelsp_320_getall](@ilktarih datetime, @sontarih datetime)
 as
 begin
@@ -523,9 +525,9 @@ select d.otdty_osrguid as OsrGuid, concat(t.ot_evrakseri, '-', t.ot_evraksira) a
     isnull(d.otdty_onayli, 0) as FinansOnay
 from REEL_OSR_ODEME_TALEP_DETAY d join REEL_OSR_ODEME_TALEP_EVRAK t on t.ot_guid = d.otdty_evrakguid join REEL_OSR_EVRAK e on e.osr_guid = d.otdty_osrguid
 where e.osr_tarih >= @ilktarih and e.osr_tarih < dateadd(day, 1, @sontarih);
-select d.dty_osrguid as OsrGuid, d.dty_guid as OsrDtyGuid, dbo.fn_VergiYuzde(d.dty_vergipointer) as VergiYuzde, p.pro_Guid as ProformaGuid, isnull(p.pro_miktar, 0) as ProformaMiktar, isnull(p.pro_tutari, 0) as ProformaTutar,
-    isnull(p.pro_vergi, 0) as ProformaKDV, s.sip_Guid as SiparisGuid, isnull(s.sip_miktar, 0) as SiparisMiktar, isnull(s.sip_tutar, 0) as SiparisTutar, isnull(s.sip_vergi, 0) as SiparisKDV,
-    h.sth_Guid as SthGuid, isnull(h.sth_miktar, 0) as SthMiktar, isnull(h.sth_tutar, 0) as SthTutar, isnull(h.sth_vergi, 0) as SthKDV
+select d.dty_osrguid as OsrGuid, d.dty_guid as OsrDtyGuid, dbo.fn_VergiYuzde(d.dty_vergipointer) as VergiYuzde, isnull(p.pro_Guid, '00000000-0000-0000-0000-000000000000') as ProformaGuid, isnull(p.pro_miktar, 0) as ProformaMiktar, isnull(p.pro_tutari, 0) as ProformaTutar,
+    isnull(p.pro_vergi, 0) as ProformaKDV, isnull(s.sip_Guid, '00000000-0000-0000-0000-000000000000') as SiparisGuid, isnull(s.sip_miktar, 0) as SiparisMiktar, isnull(s.sip_tutar, 0) as SiparisTutar, isnull(s.sip_vergi, 0) as SiparisKDV,
+    isnull(h.sth_Guid, '00000000-0000-0000-0000-000000000000') as SthGuid, isnull(h.sth_miktar, 0) as SthMiktar, isnull(h.sth_tutar, 0) as SthTutar, isnull(h.sth_vergi, 0) as SthKDV
 from REEL_OSR_DETAY d join REEL_OSR_EVRAK e on e.osr_guid = d.dty_osrguid left join PROFORMA_SIPARISLER p on p.pro_Guid = d.dty_proformaguid
     left join SIPARISLER s on s.sip_prosip_uid = p.pro_Guid left join STOK_HAREKETLERI h on h.sth_sip_uid = s.sip_Guid
 where e.osr_tarih >= @ilktarih and e.osr_tarih < dateadd(day, 1, @sontarih);

@@ -2,14 +2,14 @@
 -- work order carry-over and creation, PO and serial printing, work order operations, barrel shipments and their acceptance,
 -- recipes, subcontracting, machine maintenance and the PO reports. Each is worked out from its callers (../shared/PROCEDURES.md).
 
--- Menu 355's PO reservation: the open sales order lines of a PO number (sip_belgeno), each with what is left of it.
+-- Menu 355's PO reservation: the open sales order lines of a PO number (sip_aciklama2, where the program keeps it), each with what is left of it.
 create procedure [dbo].[reelsp_355_POSiparisler](@PONumarasi nvarchar(50))
 as
 begin
 set nocount on;
-select sip_Guid as SipGuid, sip_belgeno as PONumarasi, sip_stok_kod as UrunKodu, dbo.fn_StokIsmi(sip_stok_kod) as UrunIsmi, sip_miktar - sip_teslim_miktar as KalanMiktar,
+select sip_Guid as SipGuid, sip_aciklama2 as PONumarasi, sip_stok_kod as UrunKodu, dbo.fn_StokIsmi(sip_stok_kod) as UrunIsmi, sip_miktar - sip_teslim_miktar as KalanMiktar,
     sip_evrakno_seri, sip_evrakno_sira, sip_satirno
-from SIPARISLER where sip_tip = 0 and sip_kapat_fl = 0 and sip_miktar > sip_teslim_miktar and sip_belgeno = @PONumarasi order by sip_evrakno_seri, sip_evrakno_sira, sip_satirno;
+from SIPARISLER where sip_tip = 0 and sip_kapat_fl = 0 and sip_miktar > sip_teslim_miktar and sip_aciklama2 = @PONumarasi order by sip_evrakno_seri, sip_evrakno_sira, sip_satirno;
 end
 GO
 
