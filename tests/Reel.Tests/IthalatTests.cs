@@ -9,11 +9,12 @@ using ZallaNix.IthalatYonetimi.Operasyonlar;
 namespace Reel.Tests
 {
     // The import modules' lists against the SQL Server stand-in (stubs/SqlServer) with the shipped schemas and procedures:
-    // the reconciliation notes (menu 101, mdl_101_ith_mut_aciklama) and the loading documents (menu 125, mdl_125_ithyuklemetakip).
+    // the reconciliation notes (menu 101, mdl_101_ith_mut_aciklama), the loading documents (menu 125, mdl_125_ithyuklemetakip) and the
+    // import file number change (menu 102, mdl_102_dosyano_degistir).
     public class IthalatTests : IDisposable
     {
         readonly SqlStandIn server = new SqlStandIn("ithalat", schema: true, erp: true);
-        readonly SessionUser session = new SessionUser { localdencalis = true, userid = 1, erp = new ErpBilgileri { erpdbname = "ERP" } };
+        readonly SessionUser session = new SessionUser { localdencalis = true, userid = 1, erp = new ErpBilgileri { erpdbname = "ERP", erpversiyon = TeldaRia.enumarations.ErpVersions.V16 } };
 
         void Sql(string sql)
         {
@@ -51,6 +52,28 @@ namespace Reel.Tests
             Assert.True(liste.Basarili, liste.Sonuc);
             var evrak = Assert.Single(Newtonsoft.Json.Linq.JArray.Parse(liste.Sonuc));
             Assert.Equal(new[] { "Deniz", "MSC", "Hamburg", "Mersin" }, new[] { (string)evrak["GemiAdi"], (string)evrak["Hat"], (string)evrak["YuklemeLimani"], (string)evrak["VarisLimani"] });
+        }
+
+        [Fact]
+        public void An_import_files_invoices_payments_stock_lines_and_orders_move_to_another_file()
+        {
+            // ITH-1's goods invoice (the file its counter account), a payment to the file itself, a stock line and an order line.
+            Sql("insert into ITHALAT_DOSYALARI (ith_Guid, ith_kodu, ith_ismi, ith_dovizcinsi) values (NEWID(), 'ITH-1', 'Birinci', 1), (NEWID(), 'ITH-2', 'Ikinci', 1);" +
+                "insert into CARI_HESAP_HAREKETLERI (cha_Guid, cha_evrak_tip, cha_evrakno_seri, cha_evrakno_sira, cha_tarihi, cha_cari_cins, cha_kod, cha_kasa_hizmet, cha_kasa_hizkod) values " +
+                "(NEWID(), 0, 'F', 1, '2026-03-01 00:00:00', 0, 'T1', 9, 'ITH-1'), (NEWID(), 34, 'K', 1, '2026-03-02 00:00:00', 9, 'ITH-1', 4, 'KASA1');" +
+                "insert into STOK_HAREKETLERI (sth_Guid, sth_evraktip, sth_evrakno_seri, sth_evrakno_sira, sth_tarih, sth_cari_cinsi, sth_cari_kodu, sth_exim_kodu) values (NEWID(), 3, 'G', 1, '2026-03-01 00:00:00', 0, 'T1', 'ITH-1');" +
+                "insert into SIPARISLER (sip_Guid, sip_tip, sip_evrakno_seri, sip_evrakno_sira, sip_tarih, sip_musteri_kod, sip_Exp_Imp_Kodu) values (NEWID(), 1, 'S', 1, '2026-02-20 00:00:00', 'T1', 'ITH-1')");
+            var mdl = new mdl_102_dosyano_degistir(new Oturum { connectionstring = server.ConnectionString, session = session }, session);
+            var liste = mdl.ListeleLokal("ITH-1");
+            Assert.True(liste.Basarili, liste.Sonuc);
+            var satirlar = JsonConvert.DeserializeObject<List<mdl_102_dosyano_degistir.Line>>(liste.Sonuc);
+            satirlar.ForEach(x => x.Sec = true);
+
+            var sonuc = mdl.DegistirLokal(new mdl_102_dosyano_degistir.Evrak { EskiIthalatKodu = "ITH-1", IthalatKodu = "ITH-2", Lines = satirlar });
+            Assert.True(sonuc.Basarili, sonuc.Sonuc);
+            Assert.Empty(JsonConvert.DeserializeObject<List<mdl_102_dosyano_degistir.Line>>(mdl.ListeleLokal("ITH-1").Sonuc));
+            Assert.Equal(new[] { "SIPARISLER", "CARI_HESAP_HAREKETLERI1", "STOK_HAREKETLERI", "CARI_HESAP_HAREKETLERI2" },
+                JsonConvert.DeserializeObject<List<mdl_102_dosyano_degistir.Line>>(mdl.ListeleLokal("ITH-2").Sonuc).ConvertAll(x => x.Tablo));
         }
 
         public void Dispose()
