@@ -127,7 +127,7 @@ namespace Reel.Tests
             }
         }
 
-        T Field<T>(Form ekran, string name) { return (T)ekran.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(ekran); }
+        T Field<T>(object ekran, string name) { return (T)ekran.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(ekran); }
 
         // Menu 3's SATIR EKLE shows the floating "Kullanıcı Modülü" panel, in a window of its own over the
         // screen, which the screen disables so that the panel works as a dialog.
@@ -439,6 +439,27 @@ namespace Reel.Tests
             }
         }
 
+        // Menu 1136 on the school install: an exam saved through 1123's module is listed in the exam picker as the screen opens.
+        [Fact]
+        public void The_check_up_lists_the_exams_in_its_exam_picker()
+        {
+            Oturum.o = Giris("REELIST");
+            var tanim = new ReelClassLibrary.Evvavo.Kartlar.REEL_SINAV_TANIMI { snv_guid = Guid.NewGuid(), snv_adi = "Deneme", snv_tarih = new DateTime(2026, 12, 1), snv_formtipi = 1, snv_seceneksayisi = 5 };
+            Guid oturum = Guid.NewGuid(), ders = Guid.NewGuid();
+            Sql("REELIST", "insert into REEL_DERSLER (ders_guid, ders_adi) values ('" + ders + "', 'TÜRKÇE')");
+            tanim.snv_oturumbilgileri.Add(new ReelClassLibrary.Evvavo.Kartlar.REEL_SINAV_OTURUMBILGILERI { oturum_guid = oturum, oturum_no = 1, oturum_adi = "1. Oturum", oturum_kitapciksayisi = 1, oturum_kitapciklistesi = new List<string> { "A" } });
+            tanim.snv_oturumbilgileri[0].oturum_derslistesi.Add(new ReelClassLibrary.Evvavo.OlcmeDegerlendirme.Kartlar.REEL_SINAV_DERS_LISTESI { sdl_guid = Guid.NewGuid(), sdl_oturumguid = oturum, sdl_dersguid = ders, sdl_sorusayisi = 20 });
+            var kayit = new ZallaNix.Evvavo.OlcmeDegerlendirme.Kartlar.mdl_1123_sinavtanitim(Oturum.o, Oturum.o.session).Kaydet(tanim);
+            Assert.True(kayit.Basarili, kayit.Sonuc);
+            var mesajlar = new List<string>();
+            using (MesajKapat(mesajlar))
+            {
+                var sinavlar = Control<DevExpress.XtraEditors.CheckedComboBoxEdit>(Open(1136), "chkcombooturum").Properties.Items;
+                Assert.True(sinavlar.Count == 1, string.Join("|", mesajlar));
+                Assert.Equal("Deneme", sinavlar[0].Description);
+            }
+        }
+
         // Menus 93 and 105: Enter in the stock code lists the stock's prices of the menu's type; Ekle adds a sales price through
         // the line dialog, which 93 then lists and 105, the purchase prices, does not; 82's order line opens the price screen on its stock.
         [Fact]
@@ -682,6 +703,54 @@ namespace Reel.Tests
             }
             Assert.Empty(mesajlar);
             Assert.Equal(new[] { "1:2", "2:5", "1:2", "2:5" }, yerler);
+        }
+
+        // Menus 124 and 355: a pick from a line cell's picker (its button, as F10 opens it) takes the place of the search text
+        // typed in the cell, so 124 saves the picked stock; 355's pick puts the order's key, a Guid, into the line.
+        [Fact]
+        public void A_pick_from_a_line_cells_picker_sets_the_cell_over_its_search_text_and_the_lines_order_key()
+        {
+            // A customer order and a purchase order under PO number PO1, so that 355's order list has a row of it whichever it lists.
+            Sql("MikroDB_V16_DEMO", "insert into STOKLAR (sto_Guid, sto_kod, sto_isim) values (NEWID(), 'S1', 'Vida'), (NEWID(), 'S10', 'Somun');" +
+                "insert into SIPARISLER (sip_Guid, sip_tip, sip_cins, sip_evrakno_seri, sip_evrakno_sira, sip_satirno, sip_belgeno, sip_aciklama2, sip_stok_kod, sip_miktar, sip_teslim_miktar, sip_kapat_fl) " +
+                "values (NEWID(), 0, 0, 'S', 1, 0, 'PO1', 'PO1', 'S1', 10, 0, 0), (NEWID(), 1, 0, 'A', 1, 0, 'PO1', 'PO1', 'S1', 10, 0, 0)");
+            Action<GridControl> ara = g => typeof(DataGridView).GetMethod("OnCellContentClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(g, new object[] { new DataGridViewCellEventArgs(g.CurrentCell.ColumnIndex, g.CurrentCell.RowIndex) });
+            var mesajlar = new List<string>();
+            var secilen = new List<string>();
+            using (MesajKapat(mesajlar))
+            using (Acikken<BririLix.UserControl.F10>(f => { secilen.Add(Convert.ToString(f.GetValue(0))); f.Controls.OfType<Button>().Single().PerformClick(); }))
+            {
+                var ekran = Open(124);
+                Control<DevExpress.XtraEditors.TextEdit>(ekran, "txtseri").Text = "VR";
+                Control<DevExpress.XtraEditors.ButtonEdit>(ekran, "txtsira").Text = "1";
+                Control<DevExpress.XtraEditors.ButtonEdit>(ekran, "txtdepono").Text = "1";
+                var satirlar = Control<BririLix.UserControl.UC_StokVirmanGrid>(ekran, "uC_StokVirmanGrid");
+                satirlar.SatirEkle();
+                satirlar.gridviewvirman.FocusedColumn = satirlar.gridviewvirman.Columns["kod"];
+                satirlar.gridviewvirman.ShowEditor();
+                satirlar.gridcontrolvirman.EditingControl.Text = "S1*";
+                ara(satirlar.gridcontrolvirman);
+                satirlar.gridviewvirman.CloseEditor();
+                satirlar.dsdata[0].miktar1 = 2;
+                Field<DevExpress.XtraBars.BarItem>(ekran, "btnkaydet").PerformClick(null);
+                ekran.Close();
+                ekran = Open(355);
+                Field<DevExpress.XtraBars.BarItem>(ekran, "btnSatirEkle").PerformClick(null);
+                var grid = Control<GridControl>(ekran, "gridControlPoRezerve");
+                ((GridView)grid.MainView).FocusedColumn = ((GridView)grid.MainView).Columns["PONumarasi"];
+                ((GridView)grid.MainView).ShowEditor();
+                grid.EditingControl.Text = "PO1";
+                ara(grid);
+                Assert.True(secilen.Count == 2, string.Join("|", mesajlar));
+                Assert.Equal(new Guid(secilen[1]), ((List<ReelClassLibrary.PririLia.UretimYonetimi.REEL_POREZERVASYON_DETAY>)grid.DataSource).Single().SipGuid);
+            }
+            Assert.DoesNotContain(mesajlar, m => m.Contains("Exception"));
+            using (var conn = new SqlConnection(server.ConnectionStringTo("MikroDB_V16_DEMO")))
+            {
+                conn.Open();
+                Assert.Equal(secilen[0], new SqlCommand("select sth_stok_kod from STOK_HAREKETLERI where sth_evrakno_seri = 'VR'", conn).ExecuteScalar());
+            }
         }
 
         // Menu 254, the module screen over mdl_254_Toplama: cancelling a pick releases its tracking number, and only that one.
@@ -973,6 +1042,26 @@ namespace Reel.Tests
                 var satir = Assert.Single((List<ZallaNix.TMS.Operasyonlar.mdl_306_AkaryakitFiyatYukleme.List>)Control<GridControl>(ekran, "gridControlList").DataSource);
                 Assert.Equal("34ABC1 60 Tır 3 Acme Beta 2", string.Join(" ", satir.PlateNumber, (int)satir.Quantity, satir.AracTipi, satir.VehicleWorkingTypeId, satir.VehicleCurrentAccountTitle, satir.InvoiceCurrentAccounTitle, satir.Lines.Count));
             }
+        }
+
+        // Menus 86 and 445 with no depot, colour or size given: 86's totals take the movements of every depot, and 445 lists each
+        // depot's stock, which add up to 86's remainder.
+        [Fact]
+        public void The_stock_ledger_and_the_variant_stock_take_every_depot_when_none_is_given()
+        {
+            Sql("MikroDB_V16_DEMO", "insert into STOKLAR (sto_Guid, sto_kod, sto_isim) values (NEWID(), 'S1', 'Vida');" +
+                "insert into DEPOLAR (dep_Guid, dep_no, dep_adi) values (NEWID(), 1, 'Merkez'), (NEWID(), 2, 'Şube');" +
+                "insert into STOK_HAREKETLERI (sth_Guid, sth_tarih, sth_tip, sth_cins, sth_evraktip, sth_normal_iade, sth_evrakno_seri, sth_evrakno_sira, sth_satirno, sth_stok_kod, sth_miktar, sth_giris_depo_no, sth_cikis_depo_no) values " +
+                "(NEWID(), getdate(), 0, 0, 3, 0, 'G', 1, 0, 'S1', 5, 1, 0), (NEWID(), getdate(), 0, 0, 3, 0, 'G', 1, 1, 'S1', 3, 2, 0), (NEWID(), getdate(), 1, 0, 1, 0, 'C', 1, 0, 'S1', 2, 0, 1)");
+            var ekran = Open(86);
+            var foy = Field<BririLix.RaporSablonlar.StokHareketFoyu>(ekran, "_stokHareketFoyu");
+            Control<DevExpress.XtraEditors.TextEdit>(ekran, "txtstokkodu").Text = "S1";
+            using (MesajKapat()) foy.Listele();
+            Assert.Equal(new[] { 8m, 2m, 6m }.Select(x => string.Format("{0:N2}", x)), new[] { "lbl_1giren", "lbl_1cikan", "lbl_1kalan" }.Select(l => Field<DevExpress.XtraLayout.SimpleLabelItem>(foy, l).Text));
+
+            var depolar = new ZallaNix.StokYonetimi.Raporlar.mdl_445(Oturum.o, Oturum.o.session).EnvarterMiktar("S1", "", "");
+            Assert.True(depolar.Basarili, depolar.Sonuc);
+            Assert.Equal(new[] { 3m, 3m }, Newtonsoft.Json.JsonConvert.DeserializeObject<List<ZallaNix.StokYonetimi.Raporlar.mdl_445.Envarter>>(depolar.Sonuc).Select(d => d.Miktar));
         }
 
         static IEnumerable<Control> Descendants(Control c) { foreach (Control k in c.Controls) { yield return k; foreach (var d in Descendants(k)) yield return d; } }

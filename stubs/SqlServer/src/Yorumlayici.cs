@@ -236,6 +236,8 @@ namespace SqlServerStandIn
                         if (v is string s)
                         {
                             s = s.Trim();
+                            // SQL Server makes '' (or blanks) 0 as it converts them to an integer type.
+                            if (s.Length == 0) return 0L;
                             if (t == "bit" && (s.Equals("true", StringComparison.OrdinalIgnoreCase) || s.Equals("false", StringComparison.OrdinalIgnoreCase))) return s.Length == 4 ? 1L : 0L;
                             return long.TryParse(s, NumberStyles.Integer, ci, out var l) ? l : (long)Math.Truncate(double.Parse(s, ci));
                         }
@@ -579,7 +581,8 @@ namespace SqlServerStandIn
                         int n = m.Parametreler.FindIndex(p => p.Ad.Equals(t.Deger.Substring(1), StringComparison.OrdinalIgnoreCase));
                         if (n < 0) return null;
                         var arg = n < args.Count && !args[n].Trim().Equals("DEFAULT", StringComparison.OrdinalIgnoreCase) ? args[n] : m.Parametreler[n].Varsayilan ?? "NULL";
-                        return "(" + arg + ")";
+                        // An integer parameter holds its argument converted, as SQL Server passes it ('' becomes 0).
+                        return Modul.TemelTip(m.Parametreler[n].Tip, out _).EndsWith("int") ? "CAST((" + arg + ") AS int)" : "(" + arg + ")";
                     });
                     yerine = "(" + govde + ")";
                 }

@@ -333,7 +333,7 @@ namespace DevExpress.XtraGrid.Views.Base
         }
         public string GetFocusedDisplayText() { return Convert.ToString(GridControl?.CurrentCell?.FormattedValue); }
 
-        /// <summary>Writes the value into the bound item (or the unbound cell) and raises CellValueChanged.</summary>
+        /// <summary>Writes the value, made of the column's type, into the bound item (or the unbound cell) and raises CellValueChanged.</summary>
         public void SetRowCellValue(int rowHandle, string fieldName, object value)
         {
             if (!Valid(rowHandle)) return;
@@ -346,7 +346,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 else if (value != null && !(value is DBNull) && !p.PropertyType.IsInstanceOfType(value))
                 {
                     var t = Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType;
-                    try { value = t.IsEnum ? Enum.ToObject(t, value) : Convert.ChangeType(value, t); } catch (Exception) { }
+                    try { value = t.IsEnum ? Enum.ToObject(t, value) : value is IConvertible && typeof(IConvertible).IsAssignableFrom(t) ? Convert.ChangeType(value, t) : TypeDescriptor.GetConverter(t).ConvertFrom(value); } catch (Exception) { }
                 }
                 p.SetValue(item, value);
                 g.InvalidateRow(rowHandle);
@@ -358,6 +358,8 @@ namespace DevExpress.XtraGrid.Views.Base
                 if (dc == null) return;
                 g.Rows[rowHandle].Cells[dc.Index].Value = value;
             }
+            // The editor open on the cell shows the new value, so closing it writes that value back, not the text it had.
+            if (g.IsCurrentCellInEditMode && g.CurrentCell.RowIndex == rowHandle && ColumnOf(g.Columns[g.CurrentCell.ColumnIndex])?.FieldName == fieldName) g.RefreshEdit();
             RaiseCellValueChanged(rowHandle, Columns.ColumnByFieldName(fieldName), value);
         }
         public void SetRowCellValue(int rowHandle, GridColumn column, object value) { if (column != null) SetRowCellValue(rowHandle, column.FieldName, value); }
