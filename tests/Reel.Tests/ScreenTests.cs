@@ -1064,6 +1064,74 @@ namespace Reel.Tests
             Assert.Equal(new[] { 3m, 3m }, Newtonsoft.Json.JsonConvert.DeserializeObject<List<ZallaNix.StokYonetimi.Raporlar.mdl_445.Envarter>>(depolar.Sonuc).Select(d => d.Miktar));
         }
 
+        // Menu 247: a purchase order is saved as a given order (sip_tip 1) of the normal kind.
+        [Fact]
+        public void The_purchase_order_is_saved_as_a_given_order()
+        {
+            Sql("MikroDB_V16_DEMO", "insert into STOKLAR (sto_Guid, sto_kod, sto_isim) values (NEWID(), 'S1', 'Vida');" +
+                "insert into CARI_HESAPLAR (cari_Guid, cari_kod, cari_unvan1) values (NEWID(), 'T1', 'Tedarikçi')");
+            var mesajlar = new List<string>();
+            using (MesajKapat(mesajlar))
+            {
+                var ekran = Open(247);
+                Control<DevExpress.XtraEditors.TextEdit>(ekran, "txtseri").Text = "SA";
+                Control<DevExpress.XtraEditors.ButtonEdit>(ekran, "txtsira").Text = "1";
+                Control<DevExpress.XtraEditors.ButtonEdit>(ekran, "txtcarikod").Text = "T1";
+                Control<DevExpress.XtraEditors.ButtonEdit>(ekran, "txtdepono").Text = "1";
+                Field<List<ReelClassLibrary.MIKRO.ORTAK.SIPARIS_SATIR_BILGILERI>>(ekran, "_data").Add(new ReelClassLibrary.MIKRO.ORTAK.SIPARIS_SATIR_BILGILERI { kod = "S1", miktar1 = 4, birimfiyat = 10, tutar = 40, TeslimTarihi = DateTime.Today });
+                Field<DevExpress.XtraBars.BarItem>(ekran, "btnKaydet").PerformClick(null);
+            }
+            using (var conn = new SqlConnection(server.ConnectionStringTo("MikroDB_V16_DEMO")))
+            {
+                conn.Open();
+                using (var r = new SqlCommand("select sip_tip, sip_cins from SIPARISLER where sip_evrakno_seri = 'SA'", conn).ExecuteReader())
+                {
+                    Assert.True(r.Read(), string.Join("|", mesajlar));
+                    Assert.Equal((1, 0), (Convert.ToInt32(r[0]), Convert.ToInt32(r[1])));
+                }
+            }
+        }
+
+        // Menu 164: Kullanıcıya Ata gives the ticked customer order to the user picked from the users' list, by the user's id.
+        [Fact]
+        public void Order_planning_assigns_the_ticked_order_to_the_picked_users_id()
+        {
+            Sql("MikroDB_V16_DEMO", "insert into SIPARISLER (sip_Guid, sip_tip, sip_cins, sip_evrakno_seri, sip_evrakno_sira, sip_satirno, sip_musteri_kod, sip_stok_kod, sip_miktar, sip_teslim_miktar, sip_kapat_fl, sip_depono, sip_adresno, sip_tarih, sip_teslim_tarih) " +
+                "values (NEWID(), 0, 0, 'S', 7, 0, 'C1', 'S1', 3, 0, 0, 1, 1, getdate(), getdate())");
+            var ekran = Open(164);
+            Field<DevExpress.XtraBars.BarItem>(ekran, "btnSiparisListele").PerformClick(null);
+            Field<System.ComponentModel.BindingList<ZallaNix.WMS.Operasyon.mdl_164_SiparisPlanlama.Srcsiparis>>(ekran, "dssiparis").Single().Sec = true;
+            using (MesajKapat())
+            using (Acikken<BririLix.UserControl.F10>(f => f.Controls.OfType<Button>().Single().PerformClick()))
+                Field<DevExpress.XtraBars.BarItem>(ekran, "btnKullanıcıyaAta").PerformClick(null);
+            using (var conn = new SqlConnection(server.ConnectionString))
+            using (var erp = new SqlConnection(server.ConnectionStringTo("MikroDB_V16_DEMO")))
+            {
+                conn.Open();
+                erp.Open();
+                Assert.Equal(new SqlCommand("select user_id from REEL_KULLANICILAR where user_kod = 'ADMIN'", conn).ExecuteScalar(),
+                    new SqlCommand("select p.toplamauserno from REEL_SIPARISPLANLAMA p where seri = 'S' and sira = 7", erp).ExecuteScalar());
+            }
+        }
+
+        // Menu 52: choosing a customer's send type and statement date in the grid stores them, and keeps its passive flag.
+        [Fact]
+        public void The_statement_mail_settings_store_the_send_type_and_the_statement_date_and_keep_the_passive_flag()
+        {
+            Sql("MikroDB_V16_DEMO", "insert into CARI_HESAPLAR (cari_Guid, cari_kod, cari_unvan1, cari_EMail) values (NEWID(), 'C1', 'Acme', 'acme@example.com')");
+            var mdl = new ZallaNix.SatisYonetimi.Operasyonlar.mdl_52_cariekstreotomatikmailayarlari(Oturum.o, Oturum.o.session);
+            Assert.True(mdl.PasifEt(new ZallaNix.SatisYonetimi.Operasyonlar.mdl_52_cariekstreotomatikmailayarlari.CARI_YINELENME { cari = "C1", pasifmi = true }).Basarili);
+            var ekran = Open(52);
+            Field<DevExpress.XtraBars.BarItem>(ekran, "btnyenile").PerformClick(null);
+            var tarih = EkstreTarihAyari.oncekiay.GetEnumDescription();
+            // What the grid's combo editors raise as an item is chosen.
+            foreach (var (olay, metin) in new[] { ("_bxgonderimtipi_SelectedIndexChanged", "XLSX"), ("_bxekstretarihi_SelectedIndexChanged", tarih) })
+                ekran.GetType().GetMethod(olay, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(ekran, new object[] { new DevExpress.XtraEditors.ComboBoxEdit { Text = metin }, EventArgs.Empty });
+            var satir = Newtonsoft.Json.JsonConvert.DeserializeObject<List<ZallaNix.SatisYonetimi.Operasyonlar.mdl_52_cariekstreotomatikmailayarlari.EKSTRE_SATIR>>(mdl.Yenile().Sonuc).Single();
+            Assert.Equal(("XLSX", tarih, true), (satir.gonderimtipi, satir.ekstretarihi, satir.pasifmi));
+        }
+
         static IEnumerable<Control> Descendants(Control c) { foreach (Control k in c.Controls) { yield return k; foreach (var d in Descendants(k)) yield return d; } }
 
         public void Dispose()

@@ -27,9 +27,10 @@ namespace BririLix.SatinalmaYonetimi.Evraklar
         CARI_PERSONEL_TANIMLARI_MDL _mdlcaripers = new CARI_PERSONEL_TANIMLARI_MDL();
         STOKLAR_MDL _mdlstok = new STOKLAR_MDL();
 
-        // The screen saves its orders as SIPARIS / ALIS (btnKaydet), so it pages through the same.
-        SIPARISTIPI siptip = SIPARISTIPI.SIPARIS;
-        SIPARISCINS sipcins = SIPARISCINS.ALIS;
+        // The screen saves its orders as SIPARIS / ALIS (btnKaydet), which are stored as given orders of the normal kind;
+        // it pages through those.
+        SIPARISTIPI siptip = SIPARISTIPI.VerilenSiparis;
+        SIPARISCINS sipcins = SIPARISCINS.NormalSiparis;
 
         List<SIPARIS_SATIR_BILGILERI> _data = new List<SIPARIS_SATIR_BILGILERI>();
         List<SIPARIS_SATIR_BILGILERI> dsData { get { return _data; } }

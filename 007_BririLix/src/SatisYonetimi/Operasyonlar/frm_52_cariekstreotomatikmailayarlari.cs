@@ -107,7 +107,7 @@ namespace BririLix.SatisYonetimi.Operasyonlar
             CARI_YINELENME kayit = new CARI_YINELENME();
             kayit.cari = cari.getstring();
             kayit.ttip = ekstretarihi.Tamsayi();
-            var sonuc = mdl_cariekstre.PasifEt(kayit);
+            var sonuc = mdl_cariekstre.GonderimTipi(kayit);
             if (!sonuc.Basarili)
             {
                 SharedForms.Loading.Close();
@@ -130,7 +130,7 @@ namespace BririLix.SatisYonetimi.Operasyonlar
             CARI_YINELENME kayit = new CARI_YINELENME();
             kayit.cari = cari.getstring();
             kayit.tip = tip.getstring();
-            var sonuc = mdl_cariekstre.PasifEt(kayit);
+            var sonuc = mdl_cariekstre.EkstreTarihiDegistir(kayit);
             if (!sonuc.Basarili)
             {
                 SharedForms.Loading.Close();

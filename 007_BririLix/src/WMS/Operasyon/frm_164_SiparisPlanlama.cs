@@ -100,7 +100,7 @@ namespace BririLix.WMS.Operasyon
                             continue;
                         }
                         //Atamaları yap.
-                        defaultReturn = mdl.KullanıcıyaAta(item.Seri, item.Sira, Tools.Tamsayi(f10.GetValue(1)));
+                        defaultReturn = mdl.KullanıcıyaAta(item.Seri, item.Sira, Tools.Tamsayi(f10.GetValue(0)));
                         if (!defaultReturn.Basarili)
                         {
                             Enabled = false;

@@ -449,8 +449,9 @@ order by sip_evrakno_seri, sip_evrakno_sira";
                             sipariss.sip_subeno = Tools.Tamsayi(o.session.erp.erpsubeno);
 
                             sipariss.sip_tarih = evrak.EVRAK_BILGILERI.EvrakTarihi;
-                            sipariss.sip_tip = (byte)evrak.EVRAK_BILGILERI.SiparisTipi;
-                            sipariss.sip_cins = (byte)evrak.EVRAK_BILGILERI.SiparisCins;
+                            bool alis = evrak.EVRAK_BILGILERI.SiparisCins == SIPARISCINS.ALIS;
+                            sipariss.sip_tip = (byte)(alis ? SIPARISTIPI.VerilenSiparis : evrak.EVRAK_BILGILERI.SiparisTipi);
+                            sipariss.sip_cins = (byte)(alis ? SIPARISCINS.NormalSiparis : evrak.EVRAK_BILGILERI.SiparisCins);
                             sipariss.sip_evrakno_seri = Tools.getstring(evrak.EVRAK_BILGILERI.EvrakSeri);
                             sipariss.sip_evrakno_sira = evrak.EVRAK_BILGILERI.EvrakSira;
                             sipariss.sip_belgeno = Tools.getstring(evrak.EVRAK_BILGILERI.BelgeNo);

@@ -55,8 +55,10 @@ namespace ReelClassLibrary.ORTAK.ENUM
         MUSTERI_SIPARIS_EMRI = NormalSiparis,
         [Description("Dış Ticaret Siparişi")]
         ISINIR = DisTicaretSiparisi,
+        // 247's purchase order (SIPARISTIPI.SIPARIS with ALIS): a value of its own, which SIPARISLER_MDL.EvrakKaydet stores
+        // as a given order (sip_tip 1) of the normal kind.
         [Description("Normal Sipariş")]
-        ALIS = NormalSiparis
+        ALIS = 100
     }
 
 }
