@@ -798,7 +798,7 @@ namespace Reel.Tests
                 "insert into DEPOLAR (dep_Guid, dep_no, dep_adi) values (NEWID(), 1, 'Merkez'), (NEWID(), 2, 'Şube');" +
                 "insert into REEL_DEPOLAR (depo_guid, depo_createdate, depo_createuser, depo_lastupdate, depo_lastupuser, depo_no, depo_adi, depo_lokasyontakibi, depo_bekleyenlokasyon) values " +
                 "(NEWID(), getdate(), 1, getdate(), 1, 1, 'Merkez', " + (lokasyonTakibi ? 1 : 0) + ", 'BEKLEME'), (NEWID(), getdate(), 1, getdate(), 1, 2, 'Şube', 0, '');" +
-                "insert into REEL_LOKASYON (ls_guid, ls_lokasyon, ls_barkod, ls_depo, ls_aktif, ls_blokaj, ls_toplamaNoktasi) values (NEWID(), 'BEKLEME', 'BEKLEME', 1, 1, 0, 0);" +
+                "insert into REEL_LOKASYON (ls_guid, ls_createdate, ls_createuser, ls_lastupdate, ls_lastupuser, ls_lokasyon, ls_barkod, ls_koridor, ls_depo, ls_en, ls_boy, ls_yukseklik, ls_kapasite, ls_aktif, ls_blokaj, ls_toplamaNoktasi) values (NEWID(), getdate(), 1, getdate(), 1, 'BEKLEME', 'BEKLEME', 'B', 1, 0, 0, 0, 0, 1, 0, 0);" +
                 "insert into STOK_HAREKETLERI (sth_Guid, sth_stok_kod, sth_tip, sth_giris_depo_no, sth_cikis_depo_no, sth_miktar, sth_tarih) values (NEWID(), 'S1', 0, 1, 1, 10, '2024-01-02'), (NEWID(), 'S2', 0, 1, 1, 10, '2024-01-02');" +
                 "insert into REEL_PARAMETRELER (prm_guid, prm_menuno, prm_parametreno, prm_grupmu, prm_userorgrupid, prm_parametretipi, prm_intvalue) values (NEWID(), 253, " +
                 (int)ParametreNo.DepoNo + ", 0, 0, " + (int)Paramtypes.Integer + ", 1)");
@@ -811,12 +811,13 @@ namespace Reel.Tests
             }
         }
 
-        // Menu 155 from depot 1 to 2: a pallet's label moves the whole pallet (the message box's Yes), a line for each of its
-        // stocks with its name and quantity; a pallet whose stock the source depot lacks is refused.
+        // Menu 155 from depot 1, which follows locations, to 2: a pallet's label at the location it stands in (BEKLEME) moves the
+        // whole pallet (the message box's Yes), a line for each of its stocks with its name and quantity; a pallet whose stock the
+        // source depot lacks is refused; the save takes the pallet's stocks into depot 2 and out of its location.
         [Fact]
         public void The_depot_transfer_moves_a_whole_pallet_whose_stock_the_source_depot_holds()
         {
-            Paletler(false);
+            Paletler(true);
             // The quantity's length that a line may have.
             Sql("MikroDB_V16_DEMO", "insert into REEL_PARAMETRELER (prm_guid, prm_menuno, prm_parametreno, prm_grupmu, prm_userorgrupid, prm_parametretipi, prm_intvalue) values (NEWID(), 155, 10013, 0, 0, " + (int)Paramtypes.Integer + ", 5)");
             var mesajlar = new List<string>();
@@ -826,16 +827,29 @@ namespace Reel.Tests
                 Control<DevExpress.XtraEditors.ButtonEdit>(ekran, "txtKaynakDepo").Text = "1";
                 Control<DevExpress.XtraEditors.ButtonEdit>(ekran, "txtValtavoDepo").Text = "2";
                 Tikla(ekran, "Devam");
+                var lokasyon = Control<DevExpress.XtraEditors.ButtonEdit>(ekran, "TxtKaynakLokasyon");
+                lokasyon.Text = "BEKLEME";
+                Enter(lokasyon);
                 var stok = Control<DevExpress.XtraEditors.TextEdit>(ekran, "txtStokKodu");
                 stok.Text = "P1";
                 Enter(stok);
                 var satirlar = (System.ComponentModel.BindingList<ZallaNix.WMS.Evraklar.mdl_155_DepolarArasiSevkFisi.SrcEvrak>)Control<GridControl>(ekran, "gridControl1").DataSource;
+                Assert.True(satirlar != null, string.Join("|", mesajlar));
                 Assert.Equal(new[] { "S1 Vida 5", "S2 Somun 3" }, satirlar.Select(x => x.stokkodu + " " + x.stokismi + " " + (int)x.miktar));
                 stok.Text = "P2";
                 Enter(stok);
                 Assert.Equal(2, satirlar.Count);
                 Assert.StartsWith("Paletdeki Depo  Miktarı Yetersiz.", mesajlar.Last());
+                Control<DevExpress.XtraTab.XtraTabControl>(ekran, "xtraTabControl1").SelectedTabPage = Control<DevExpress.XtraTab.XtraTabPage>(ekran, "pageevrak");
+                Tikla(ekran, "Kaydet");
+                Assert.True(mesajlar.Last() == "Kayıt Tamamlanmıştır.", string.Join("|", mesajlar));
             }
+            using (var conn = new SqlConnection(server.ConnectionStringTo("MikroDB_V16_DEMO")))
+            {
+                conn.Open();
+                Assert.Equal("S1:5 S2:3", Convert.ToString(new SqlCommand("select STRING_AGG(CONCAT(sth_stok_kod, ':', cast(sth_miktar as int)), ' ') from STOK_HAREKETLERI where sth_giris_depo_no = 2", conn).ExecuteScalar()));
+            }
+            Assert.Equal(0m, new ZallaNix.MIKRO.MDL.MDL_LOKASYON().DepodakiMiktar(Oturum.o, "BEKLEME", "S1", "", 0, "", 0, 0, 1, DateTime.Today, "P1", ""));
         }
 
         // Menu 142 in depot 1, which follows locations: a pallet's label counts a line for each of its stocks, with the
@@ -864,6 +878,18 @@ namespace Reel.Tests
                 Assert.Equal(new[] { "S1 5 BEKLEME P1", "S2 3 BEKLEME P1" }, satirlar.Select(x => x.Stokkodu + " " + (int)x.Miktar + " " + x.Lokasyon + " " + x.PaletBarkodu));
                 Assert.Equal(new[] { "Vida", "Somun" }, adlar);
             }
+        }
+
+        // Menu 397's count check: a pallet made through 253's module (its rows stored as it stores them) lists its lines, each
+        // with its stock's name and what the pallets hold of the stock.
+        [Fact]
+        public void The_count_check_lists_the_lines_of_a_pallet_that_253_made()
+        {
+            Paletler(false);
+            var detay = new ZallaNix.WMS.Operasyon.mdl_397(Oturum.o, Oturum.o.session).PaletDetay("P1");
+            Assert.True(detay.Basarili, detay.Sonuc);
+            Assert.Equal(new[] { "S1 Vida 5 5", "S2 Somun 3 3" }, Newtonsoft.Json.JsonConvert.DeserializeObject<List<ZallaNix.WMS.Operasyon.mdl_397.PaletDetayDto>>(detay.Sonuc)
+                .Select(x => x.Stokkodu + " " + x.Stok + " " + (int)x.Miktar + " " + (int)x.ReelDepodakiMiktarAdet));
         }
 
         // Menu 332: a package saved through its module, as the screen saves it, loads by its code: its lines, each with its

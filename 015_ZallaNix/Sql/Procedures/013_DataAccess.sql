@@ -200,7 +200,7 @@ select m.Id, m.OrderDate, m.OrderCreatedDate, isnull(m.AgreedDeliveryDate, m.Ord
     isnull(m.MicroExport, 0) as MicroExport, i.EDocumentId, isnull(i.InvoiceDate, m.OrderDate) as InvoiceDate,
     isnull(i.EDocumentConnectorType, 0) as IntegratorCompanyType, i.ETTN, isnull(i.IsSend, 0) as InvoicesIsSend, isnull(i.IsSuccess, 0) as InvoicesIsSuccess, isnull(i.MNG, 0) as MNG,
     0 as Desi, 0 as KG, cast(0 as bit) as Paket, 0 as Bölme, cast(0 as bit) as Bölünmez, 0 as BölünmeDesi
-from MarketPlaceOrders m join MarketPlaceOrderLines l on l.MarketPlaceOrderId = m.Id and isnull(l.IsActive, 1) = 1
+from MarketPlaceOrders m join MarketPlaceOrderLines l on l.MarketPlaceOrderId = m.Id
 left join MarketPlaceSettings s on s.Id = m.MarketPlaceSettingId
 left join MarketPlaceInvoices i on i.Id = (select top 1 x.Id from MarketPlaceInvoices x where x.MarketPlaceOrderId = m.Id and isnull(x.IsActive, 1) = 1 order by x.Id desc)
 left join Companies c on c.Id = (select min(x.Id) from Companies x where x.TaxNumber = s.TaxNumber and isnull(x.IsActive, 1) = 1)

@@ -48,8 +48,8 @@ begin
 set nocount on;
 select p.PaletBarkodu, p.GirisTarihi, p.BeyyannameKabulTarihi, t.adt_dosyano as DosyaNo, t.adt_beynnameno as BeyannameNo, d.Stokkodu, dbo.fn_StokIsmi(d.Stokkodu) as StokIsmi, d.Miktar,
     dbo.fn_StokBirimi(d.Stokkodu, d.BirimNo) as Birim, d.PartiKodu, d.SonKullanimTarihi
-from REEL_ANTREPO_PALETLERI p join REEL_ANTREPO_TAKIP t on t.adt_id = p.Adt_Id left join REEL_PALETDETAY d on d.PaletBarkodu = p.PaletBarkodu and d.IsActive = 1
-where p.Adt_Id = @Id and p.IsActive = 1 and (isnull(@YuklemeId, 0) = 0 or p.Adt_YuklemeDagilim_Id = @YuklemeId) order by p.PaletBarkodu;
+from REEL_ANTREPO_PALETLERI p join REEL_ANTREPO_TAKIP t on t.adt_id = p.Adt_Id left join REEL_PALETDETAY d on d.PaletBarkodu = p.PaletBarkodu
+where p.Adt_Id = @Id and (isnull(@YuklemeId, 0) = 0 or p.Adt_YuklemeDagilim_Id = @YuklemeId) order by p.PaletBarkodu;
 end
 GO
 

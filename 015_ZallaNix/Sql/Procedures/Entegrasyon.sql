@@ -25,7 +25,7 @@ select o.Id, o.OrderId, o.OrderNumber, o.PackageNumber, o.OrderDate, isnull(o.Or
     isnull((select br_en * br_boy * br_yukseklik / 3000 from LANVEVIK_BIRIMLERI where br_stokkodu = l.MerchantSku and br_birimno = 1), 0) as Desi,
     isnull((select br_agirlik from LANVEVIK_BIRIMLERI where br_stokkodu = l.MerchantSku and br_birimno = 1), 0) as KG, st.sto_mensei as Mensei, isnull(o.CreatedDate, o.OrderDate) as CreatedDate, s.Title as Pazaryeri,
     (select top 1 x.EDocumentId from MarketPlaceInvoices x where x.MarketPlaceOrderId = o.Id and isnull(x.IsActive, 1) = 1 order by x.Id desc) as InvoiceNumber, 0 as BölünmeDesi, 0 as BölünmeTipi
-from MarketPlaceOrders o join MarketPlaceOrderLines l on l.MarketPlaceOrderId = o.Id and isnull(l.IsActive, 1) = 1
+from MarketPlaceOrders o join MarketPlaceOrderLines l on l.MarketPlaceOrderId = o.Id
 left join MarketPlaceSettings s on s.Id = o.MarketPlaceSettingId left join STOKLAR st on st.sto_kod = l.MerchantSku
 where o.IsActive = 1 and o.OrderDate >= @IlkTarih and o.OrderDate < dateadd(day, 1, @SonTarih) and isnull(o.CancelDate, '1899-12-30') < '1900-01-02'
     and (isnull(@Yazdirilanlar, 0) = 1 or not exists (select 1 from MarketPlaceOrdersCargoResults r where r.OrderNumber = o.OrderNumber and r.PackageNumber = o.PackageNumber and r.MarketPlaceSettingId = o.MarketPlaceSettingId))
@@ -53,7 +53,7 @@ select o.Id, o.OrderId, o.OrderNumber, o.PackageNumber, o.OrderDate, isnull(o.Or
     isnull((select br_en * br_boy * br_yukseklik / 3000 from LANVEVIK_BIRIMLERI where br_stokkodu = l.MerchantSku and br_birimno = 1), 0) as Desi,
     isnull((select br_agirlik from LANVEVIK_BIRIMLERI where br_stokkodu = l.MerchantSku and br_birimno = 1), 0) as KG, st.sto_mensei as Mensei, isnull(o.CreatedDate, o.OrderDate) as CreatedDate, s.Title as Pazaryeri,
     (select top 1 x.EDocumentId from MarketPlaceInvoices x where x.MarketPlaceOrderId = o.Id and isnull(x.IsActive, 1) = 1 order by x.Id desc) as InvoiceNumber, 0 as BölünmeDesi, 0 as BölünmeTipi
-from MarketPlaceOrders o join MarketPlaceOrderLines l on l.MarketPlaceOrderId = o.Id and isnull(l.IsActive, 1) = 1
+from MarketPlaceOrders o join MarketPlaceOrderLines l on l.MarketPlaceOrderId = o.Id
 left join MarketPlaceSettings s on s.Id = o.MarketPlaceSettingId left join STOKLAR st on st.sto_kod = l.MerchantSku
 where o.IsActive = 1 and o.MarketPlaceSettingId = @itemSettingId and isnull(o.CancelDate, '1899-12-30') < '1900-01-02'
     and not exists (select 1 from MarketPlaceOrdersCargoResults r where r.OrderNumber = o.OrderNumber and r.PackageNumber = o.PackageNumber and r.MarketPlaceSettingId = o.MarketPlaceSettingId)
@@ -114,7 +114,7 @@ set nocount on;
 select s.Title as Firma, l.MerchantSku as StokKodu, st.sto_isim as Stok, dbo.fn_KategoriIsmi(st.sto_kategori_kodu) as Kategori, dbo.fn_ModelIsmi(st.sto_model_kodu) as Model,
     sum(l.Quantity) as IhtiyacMiktar, dbo.fn_DepodakiMiktar(l.MerchantSku, 0, getdate()) as DepodakiMiktar,
     dbo.fn_DepodakiMiktar(l.MerchantSku, 0, getdate()) - sum(l.Quantity) as KalanMiktar
-from MarketPlaceOrders o join MarketPlaceOrderLines l on l.MarketPlaceOrderId = o.Id and isnull(l.IsActive, 1) = 1
+from MarketPlaceOrders o join MarketPlaceOrderLines l on l.MarketPlaceOrderId = o.Id
 left join MarketPlaceSettings s on s.Id = o.MarketPlaceSettingId left join STOKLAR st on st.sto_kod = l.MerchantSku
 where o.IsActive = 1 and isnull(o.CancelDate, '1899-12-30') < '1900-01-02'
     and not exists (select 1 from MarketPlaceOrdersCargoResults r where r.OrderNumber = o.OrderNumber and r.PackageNumber = o.PackageNumber and r.MarketPlaceSettingId = o.MarketPlaceSettingId)
@@ -745,7 +745,7 @@ set nocount on;
 select o.OrderNumber, o.PackageNumber, o.OrderDate, s.Title as Magaza, l.MerchantSku as StokKodu, l.ProductName, isnull(l.Quantity, 0) as Miktar, isnull(l.TotalPrice, 0) as SatisTutari,
     isnull(l.Commission, 0) as Komisyon, isnull(m.Fiyati, 0) as MaliyetFiyati, isnull(m.Fiyati, 0) * isnull(l.Quantity, 0) as MaliyetTutari,
     isnull(l.TotalPrice, 0) - isnull(l.Commission, 0) - isnull(m.Fiyati, 0) * isnull(l.Quantity, 0) as Kar
-from MarketPlaceOrders o join MarketPlaceOrderLines l on l.MarketPlaceOrderId = o.Id and isnull(l.IsActive, 1) = 1 left join MarketPlaceSettings s on s.Id = o.MarketPlaceSettingId
+from MarketPlaceOrders o join MarketPlaceOrderLines l on l.MarketPlaceOrderId = o.Id left join MarketPlaceSettings s on s.Id = o.MarketPlaceSettingId
 left join REEL_PAZARYERI_URUNMALIYET m on m.Id = (select top 1 x.Id from REEL_PAZARYERI_URUNMALIYET x where x.UrunKodu = l.MerchantSku and x.BaslangicTarihi <= o.OrderDate
     and (x.BitisTarihi is null or x.BitisTarihi >= o.OrderDate) order by x.BaslangicTarihi desc)
 where o.IsActive = 1 and o.OrderDate >= @Ilk and o.OrderDate < dateadd(day, 1, @Son)
@@ -911,7 +911,7 @@ select cast(0 as bit) as sec, isnull(isnull(o.OrderCreatedDate, o.OrderDate), r.
         and f.BaslangicTarihi <= r.CreatedDate and (f.BitisTarihi is null or f.BitisTarihi >= r.CreatedDate) order by f.Desi), 0) as KargoBedeli,
     0 as KargoIadeBedeli, isnull(r.KargoDesi, 0) as KargoDesi,
     isnull((select sum(dbo.reelfn_323_Desi(o.OrderNumber, o.PackageNumber, o.CargoTrackingNumber, l.MerchantSku, l.Quantity, l.Barcode)) from MarketPlaceOrderLines l
-        where l.MarketPlaceOrderId = o.Id and isnull(l.IsActive, 1) = 1), 0) as SiparisDesi,
+        where l.MarketPlaceOrderId = o.Id), 0) as SiparisDesi,
     o.CargoProviderName as [CargoFirması]
 from MarketPlaceOrdersCargoResults r left join MarketPlaceOrders o on o.OrderNumber = r.OrderNumber and o.PackageNumber = r.PackageNumber
 where isnull(r.IsActive, 1) = 1 and r.CreatedDate >= @IlkTarih and r.CreatedDate <= @SonTarih
@@ -941,7 +941,7 @@ set nocount on;
 select g.shipmentDate, g.shipmentDateTime, g.shipmentSerialNumber, g.shipmentNumber, g.shipmentType, g.paymentType, cast(g.pieceCount as nvarchar(20)) as pieceCount,
     g.receivingBranch, g.shipperBranch, g.totalKgDesi, g.finalTotal, g.referenceId, g.deliveryDate, g.deliveryTime, g.deliveryTo, g.shipmentStatus,
     g.shipmentStatusExplanation, g.statusDateTime, g.trackingUrl
-from REEL_MNG_GONDERILISTESI g where isnull(g.IsActive, 1) = 1 and g.shipmentDate2 >= @IlkTarih and g.shipmentDate2 < dateadd(day, 1, @SonTarih)
+from REEL_MNG_GONDERILISTESI g where g.shipmentDate2 >= @IlkTarih and g.shipmentDate2 < dateadd(day, 1, @SonTarih)
 order by g.shipmentDate2, g.referenceId;
 end
 GO
@@ -966,7 +966,7 @@ as
 begin
 set nocount on;
 select g.referenceId as KargoKodu, g.totalKgDesi, (select top 1 cast(r.KargoDesi as nvarchar(50)) from MarketPlaceOrdersCargoResults r where r.ReferenceId = g.referenceId) as KargoDesi, g.finalTotal
-from REEL_MNG_GONDERILISTESI g where isnull(g.IsActive, 1) = 1 and g.shipmentDate2 >= @IlkTarih and g.shipmentDate2 < dateadd(day, 1, @SonTarih)
+from REEL_MNG_GONDERILISTESI g where g.shipmentDate2 >= @IlkTarih and g.shipmentDate2 < dateadd(day, 1, @SonTarih)
 order by g.shipmentDate2, g.referenceId;
 end
 GO

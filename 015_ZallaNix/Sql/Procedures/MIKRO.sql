@@ -393,8 +393,8 @@ create function [dbo].[reelfn_0_PaletDurumDetay](@PaletBarkodu nvarchar(25), @De
 returns nvarchar(250)
 as
 begin
-declare @n int = (select count(*) from REEL_PALETDETAY where PaletBarkodu = @PaletBarkodu and IsActive = 1);
-return case when @n = 0 then N'Boş' else concat(@n, N' satır, ', (select sum(Miktar) from REEL_PALETDETAY where PaletBarkodu = @PaletBarkodu and IsActive = 1), ' adet') end;
+declare @n int = (select count(*) from REEL_PALETDETAY where PaletBarkodu = @PaletBarkodu);
+return case when @n = 0 then N'Boş' else concat(@n, N' satır, ', (select sum(Miktar) from REEL_PALETDETAY where PaletBarkodu = @PaletBarkodu), ' adet') end;
 end
 GO
 
@@ -412,7 +412,8 @@ end
 GO
 
 -- What a location holds of a stock (as a batch, lot, serial, colour, size, pallet and box narrow it, where given)
--- in a depot as of a date: in less out of its movements.
+-- in a depot as of a date: in less out of its movements; with a pallet given, also what the pallet holds of the stock
+-- (REEL_PALETDETAY, in unit 1) while the pallet stands there (its label's movements, which carry no stock, add up above 0).
 create function [dbo].[reelfn_0_DepodakiLokasyonMiktarı](@Lokasyon nvarchar(50), @StokKodu nvarchar(150), @Parti nvarchar(150), @Lot int, @Serino nvarchar(150), @RenkNo int, @BedenNo int, @Depo int, @Tarih datetime, @PaletBarkodu nvarchar(150), @KutuBarkodu nvarchar(150))
 returns float
 as
@@ -422,7 +423,12 @@ from REEL_LOKASYONHAREKETLERI h join REEL_LOKASYON l on l.ls_id = h.lsh_lokasyon
 where l.ls_lokasyon = @Lokasyon and h.lsh_stokkodu = @StokKodu and h.lsh_depono = @Depo and h.lsh_tarih <= isnull(@Tarih, getdate())
     and (isnull(@Parti, '') = '' or h.lsh_parti = @Parti) and (isnull(@Lot, 0) = 0 or h.lsh_lot = @Lot) and (isnull(@Serino, '') = '' or h.lsh_serino = @Serino)
     and (isnull(@RenkNo, 0) = 0 or h.lsh_renk = @RenkNo) and (isnull(@BedenNo, 0) = 0 or h.lsh_beden = @BedenNo)
-    and (isnull(@PaletBarkodu, '') = '' or h.lsh_paletbarkodu = @PaletBarkodu) and (isnull(@KutuBarkodu, '') = '' or h.lsh_kutubarkodu = @KutuBarkodu)), 0);
+    and (isnull(@PaletBarkodu, '') = '' or h.lsh_paletbarkodu = @PaletBarkodu) and (isnull(@KutuBarkodu, '') = '' or h.lsh_kutubarkodu = @KutuBarkodu)), 0)
+  + case when isnull(@PaletBarkodu, '') <> '' and isnull((select sum(h.lsh_miktar) from REEL_LOKASYONHAREKETLERI h join REEL_LOKASYON l on l.ls_id = h.lsh_lokasyonid
+        where l.ls_lokasyon = @Lokasyon and h.lsh_depono = @Depo and h.lsh_paletbarkodu = @PaletBarkodu and isnull(h.lsh_stokkodu, '') = '' and h.lsh_tarih <= isnull(@Tarih, getdate())), 0) > 0
+    then isnull((select sum(dbo.fn_StokBirimHesapla(d.Stokkodu, d.BirimNo, d.Miktar, 1)) from REEL_PALETDETAY d where d.PaletBarkodu = @PaletBarkodu and d.Stokkodu = @StokKodu
+        and (isnull(@Parti, '') = '' or d.PartiKodu = @Parti) and (isnull(@Lot, 0) = 0 or d.Lot = @Lot) and (isnull(@Serino, '') = '' or d.Serino = @Serino)
+        and (isnull(@RenkNo, 0) = 0 or d.RenkPnrt = @RenkNo) and (isnull(@BedenNo, 0) = 0 or d.BedenPnrt = @BedenNo)), 0) else 0 end;
 end
 GO
 

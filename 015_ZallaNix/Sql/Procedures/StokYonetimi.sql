@@ -618,7 +618,7 @@ set nocount on;
 select h.CreatedDate as Tarih, h.PaletBarkodu, h.KaynakPaletBarkodu, h.Barkodu, h.Stokkodu as StokKodu, dbo.fn_StokIsmi(h.Stokkodu) as StokIsmi, h.Miktar,
     dbo.fn_StokBirimi(h.Stokkodu, h.BirimNo) as Birim, h.PartiKodu, h.Serino, h.Aciklama, h.CreatedBy as Kullanici
 from REEL_PALETDETAY_HAREKETLERI h
-where h.IsActive = 1 and h.CreatedDate >= @Ilktarih and h.CreatedDate < dateadd(day, 1, @Sontarih) and (isnull(@Stokkod, '') = '' or h.Stokkodu = @Stokkod)
+where h.CreatedDate >= @Ilktarih and h.CreatedDate < dateadd(day, 1, @Sontarih) and (isnull(@Stokkod, '') = '' or h.Stokkodu = @Stokkod)
     and (isnull(@PaletBarkodu, '') = '' or h.PaletBarkodu = @PaletBarkodu or h.KaynakPaletBarkodu = @PaletBarkodu)
 order by h.CreatedDate, h.Id;
 end
@@ -663,7 +663,7 @@ select s.sym_Guid as SayimGuid, s.sym_barkod as PaletBarkodu, s.sym_miktar1 as S
 from SAYIM_SONUCLARI s where s.sym_Stokkodu = @StokKodu and isnull(s.sym_barkod, '') <> '' order by s.sym_tarihi, s.sym_barkod;
 select d.PaletBarkodu, d.BirimNo as PaletBirimPointer, d.Miktar as PaletMiktar, dbo.fn_StokBirimHesapla(d.Stokkodu, d.BirimNo, d.Miktar, 1) as PaletAdetMiktar,
     dbo.fn_StokBirimi(d.Stokkodu, d.BirimNo) as PaletBirimi, d.Miktar, d.BirimNo as BirimPointer
-from REEL_PALETDETAY d where d.Stokkodu = @StokKodu and d.IsActive = 1 order by d.PaletBarkodu;
+from REEL_PALETDETAY d where d.Stokkodu = @StokKodu order by d.PaletBarkodu;
 end
 GO
 

@@ -217,7 +217,7 @@ select f.PlateNumber, sum(f.Quantity) as Quantity, max(t.Name) as AracTipi, max(
     max(i.Title) as InvoiceCurrentAccounTitle
 from FuelPurchases f left join Vehicles v on v.PlateNumber = f.PlateNumber and v.IsActive = 1 left join VehicleTypes t on t.Id = v.VehicleTypeId
     left join CurrentAccounts c on c.Id = v.CurrentAccountId left join CurrentAccounts i on i.Id = v.InvoiceCurrentAccountId
-where f.IsActive = 1 and f.TransactionDate >= @ilkTarih and f.TransactionDate < dateadd(day, 1, @SonTarih) group by f.PlateNumber order by f.PlateNumber;
+where f.TransactionDate >= @ilkTarih and f.TransactionDate < dateadd(day, 1, @SonTarih) group by f.PlateNumber order by f.PlateNumber;
 end
 GO
 
@@ -239,7 +239,7 @@ order by v.PlateNumber, d.DespatchDate;
 select k.VehicleId, k.YakitOrani, k.Kira, k.Surucu, k.CalismaGunu, k.Prim as DenetimPrimi, k.HGS, isnull(k.HGSBizden, 0) as HGSBizden, k.GiderAkaryakitBirimFiyat as AkaryakitBirimFiyat
 from VehicleContracts k where isnull(k.IsActive, 1) = 1 and k.Year * 100 + k.Month between year(@StartDate) * 100 + month(@StartDate) and year(@EndDate) * 100 + month(@EndDate);
 select f.PlateNumber, f.TransactionDate, f.Quantity, f.NetPrice as TotalPrice, f.TotalPrice as TotalPriceWithOutDiscount, f.TaxNumber, 0 as CurrentAccountId, f.InvoiceNo, f.InvoiceDate, f.VatRate
-from FuelPurchases f where f.IsActive = 1 and f.TransactionDate >= @StartDate and f.TransactionDate < dateadd(day, 1, @EndDate) order by f.PlateNumber, f.TransactionDate;
+from FuelPurchases f where f.TransactionDate >= @StartDate and f.TransactionDate < dateadd(day, 1, @EndDate) order by f.PlateNumber, f.TransactionDate;
 end
 GO
 

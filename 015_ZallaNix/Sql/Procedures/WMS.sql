@@ -91,8 +91,8 @@ create function [dbo].[reelfn_253_PaletlemeKontrol](@UserId int, @Palet nvarchar
 returns nvarchar(max)
 as
 begin
-if exists (select 1 from REEL_PALETLER where PaletBarkodu = @Palet and Blokaj = 1 and IsActive = 1) return 'Palet Blokajlı!';
-if @islemtipi = 1 and (select isnull(sum(Miktar), 0) from REEL_PALETDETAY where PaletBarkodu = @Palet and Stokkodu = @Stok and IsActive = 1) < @Miktar
+if exists (select 1 from REEL_PALETLER where PaletBarkodu = @Palet and Blokaj = 1 and DeletedDate is null) return 'Palet Blokajlı!';
+if @islemtipi = 1 and (select isnull(sum(Miktar), 0) from REEL_PALETDETAY where PaletBarkodu = @Palet and Stokkodu = @Stok) < @Miktar
     return 'Palette Bu Miktarda Ürün Yok!';
 return '';
 end
@@ -115,7 +115,7 @@ create function [dbo].[reelfn_253_PaletBilgiKontrol](@PaletBarkodu nvarchar(50))
 returns nvarchar(max)
 as
 begin
-if exists (select 1 from REEL_PALETLER where PaletBarkodu = @PaletBarkodu and Blokaj = 1 and IsActive = 1) return 'Palet Blokajlı!';
+if exists (select 1 from REEL_PALETLER where PaletBarkodu = @PaletBarkodu and Blokaj = 1 and DeletedDate is null) return 'Palet Blokajlı!';
 return '';
 end
 GO
@@ -137,9 +137,9 @@ as
 begin
 set nocount on;
 select PaletBarkodu, MixPalet, ReferansNumber, SiparisNumber, Bolge, PaletNumber, TotalNumber, @Depo as Depo, dbo.fn_DepoIsmi(@Depo) as DepoAdi, getdate() as Tarih
-from REEL_PALETLER where PaletBarkodu = @Barkod and IsActive = 1;
+from REEL_PALETLER where PaletBarkodu = @Barkod and DeletedDate is null;
 select PaletBarkodu, Barkodu, Stokkodu, dbo.fn_StokIsmi(Stokkodu) as StokIsmi, Miktar, dbo.fn_StokBirimi(Stokkodu, BirimNo) as Birim, PartiKodu, Lot, Serino, SonKullanimTarihi, PaketKodu
-from REEL_PALETDETAY where PaletBarkodu = @Barkod and IsActive = 1 order by Id;
+from REEL_PALETDETAY where PaletBarkodu = @Barkod order by Id;
 end
 GO
 
@@ -186,8 +186,8 @@ create function [dbo].[reelfn_448_SayimStokKontrol](@TalepId int, @Stokkodu nvar
 returns nvarchar(max)
 as
 begin
-if exists (select 1 from REEL_SAYIM_TALEP_DETAYLARI where SayimTalepId = @TalepId and IsActive = 1)
-    and not exists (select 1 from REEL_SAYIM_TALEP_DETAYLARI where SayimTalepId = @TalepId and Stokkodu = @Stokkodu and IsActive = 1)
+if exists (select 1 from REEL_SAYIM_TALEP_DETAYLARI where SayimTalepId = @TalepId)
+    and not exists (select 1 from REEL_SAYIM_TALEP_DETAYLARI where SayimTalepId = @TalepId and Stokkodu = @Stokkodu)
     return concat('Stok Sayım Talebinde Yok! : ', @Stokkodu);
 return '';
 end
@@ -203,10 +203,10 @@ begin
     declare @depo int = (select DepoNo from REEL_SAYIM_TALEPLERI where Id = @TalepId);
     update REEL_SAYIM_TALEPLERI set TalepBaslangici = getdate() where Id = @TalepId;
     insert into REEL_SAYIM_TALEP_ONCESI (CreatedDate, IsActive, SayimTalepId, Stokkodu, Miktar, BirimNo, DepoNo, LokasyonId, Erp)
-    select getdate(), 1, @TalepId, Stokkodu, dbo.fn_DepodakiMiktar(Stokkodu, @depo, getdate()), 1, @depo, 0, 1 from REEL_SAYIM_TALEP_DETAYLARI where SayimTalepId = @TalepId and IsActive = 1;
+    select getdate(), 1, @TalepId, Stokkodu, dbo.fn_DepodakiMiktar(Stokkodu, @depo, getdate()), 1, @depo, 0, 1 from REEL_SAYIM_TALEP_DETAYLARI where SayimTalepId = @TalepId;
     insert into REEL_SAYIM_TALEP_ONCESI (CreatedDate, IsActive, SayimTalepId, Stokkodu, Miktar, BirimNo, DepoNo, LokasyonId, Erp)
     select getdate(), 1, @TalepId, lsh_stokkodu, sum(lsh_miktar), 1, @depo, lsh_lokasyonid, 0 from REEL_LOKASYONHAREKETLERI
-    where lsh_depono = @depo and lsh_stokkodu in (select Stokkodu from REEL_SAYIM_TALEP_DETAYLARI where SayimTalepId = @TalepId and IsActive = 1)
+    where lsh_depono = @depo and lsh_stokkodu in (select Stokkodu from REEL_SAYIM_TALEP_DETAYLARI where SayimTalepId = @TalepId)
     group by lsh_stokkodu, lsh_lokasyonid having sum(lsh_miktar) <> 0;
 end
 end
@@ -217,7 +217,7 @@ create function [dbo].[reelfn_448_SayimBaslangicKontrol](@TalepId int)
 returns nvarchar(max)
 as
 begin
-if not exists (select 1 from REEL_SAYIM_TALEPLERI where Id = @TalepId and IsActive = 1) return 'Sayım Talebi Bulunamadı!';
+if not exists (select 1 from REEL_SAYIM_TALEPLERI where Id = @TalepId) return 'Sayım Talebi Bulunamadı!';
 if exists (select 1 from REEL_SAYIM_TALEPLERI where Id = @TalepId and Kesinlestirme = 1) return 'Sayım Kesinleştirildi!';
 if exists (select 1 from REEL_SAYIM_TALEPLERI where Id = @TalepId and TalepBaslangici is null) return 'Sayım Başlatılmadı!';
 if exists (select 1 from REEL_SAYIM_TALEPLERI where Id = @TalepId and TalepBitis is not null and TalepBitis < getdate()) return 'Sayım Süresi Bitti!';
@@ -235,7 +235,7 @@ if @kontrol <> '' return @kontrol;
 if exists (select 1 from REEL_SAYIM_TALEPLERI where Id = @EvrakNo and DepoNo <> @depo) return 'Depo Sayım Talebinin Deposu Değil!';
 set @kontrol = dbo.reelfn_448_SayimStokKontrol(@EvrakNo, @Stokkodu);
 if @kontrol <> '' return @kontrol;
-if isnull(@SeriNo, '') <> '' and exists (select 1 from REEL_SAYIM_TALEP_SONUCLARI where SayimTalepId = @EvrakNo and SeriNo = @SeriNo and IsActive = 1)
+if isnull(@SeriNo, '') <> '' and exists (select 1 from REEL_SAYIM_TALEP_SONUCLARI where SayimTalepId = @EvrakNo and SeriNo = @SeriNo)
     return concat('Seri No Bu Sayımda Okutuldu! : ', @SeriNo);
 return '';
 end
@@ -673,7 +673,7 @@ select cast(sip_Guid as nvarchar(50)) as sipguid, cast(0 as bit) as Sec, sip_bel
     (select top 1 sto_yabanci_isim from STOKLAR where sto_kod = sip_stok_kod) as stokyabanci, sip_miktar as miktar, sip_teslim_miktar as teslimedilenmiktar, sip_miktar - sip_teslim_miktar as kalan,
     dbo.fn_DepoIsmi(sip_depono) as DepoAdi, sip_depono as DepoNo, dbo.fn_DepodakiMiktar(sip_stok_kod, sip_depono, getdate()) as DepodakiMiktar, sip_musteri_kod as carikod,
     dbo.fn_CarininIsminiBul(0, sip_musteri_kod) as cariunvan, a.adr_il as il, a.adr_ilce as ilce, c.KutuBarkodu, cast(c.Kutulanan as nvarchar(25)) as KutuMiktar,
-    (select top 1 PaletBarkodu from REEL_PALETDETAY where PaketKodu = c.KutuBarkodu and IsActive = 1) as KutuPaletBarkodu,
+    (select top 1 PaletBarkodu from REEL_PALETDETAY where PaketKodu = c.KutuBarkodu) as KutuPaletBarkodu,
     dbo.reelfn_0_stokgunbulundugulokasyon(sip_stok_kod, sip_depono, 0, 0) as Lokasyon, c.serino as SeriNo, cast(case when c.KutuBarkodu is null then 0 else 1 end as bit) as Depoda
 from SIPARISLER left join REEL_KUTUICERIK c on c.sipguid = sip_Guid and c.sthguid is null
     left join CARI_HESAP_ADRESLERI a on a.adr_cari_kod = sip_musteri_kod and a.adr_adres_no = sip_adresno
@@ -781,7 +781,7 @@ as
 begin
 set nocount on;
 select l.* from MarketPlaceOrderLines l join MarketPlaceOrders o on o.Id = l.MarketPlaceOrderId
-where o.CargoTrackingNumber = @CargoTrackingNumber and l.IsActive = 1 and o.IsActive = 1 order by l.Id;
+where o.CargoTrackingNumber = @CargoTrackingNumber and o.IsActive = 1 order by l.Id;
 end
 GO
 
@@ -815,8 +815,8 @@ begin
 set nocount on;
 select h.sth_Guid as sthGuid, h.sth_belge_no as KonteynerNo, '' as Plaka, h.sth_stok_kod as Stokkodu, dbo.fn_StokIsmi(h.sth_stok_kod) as StokAdi, dbo.fn_StokBirimi(h.sth_stok_kod, h.sth_birim_pntr) as Birim,
     h.sth_miktar as Miktar, h.sth_miktar2 as Miktar2, dbo.fn_StokBirimHesapla(h.sth_stok_kod, 1, h.sth_miktar, 4) as Miktar6,
-    isnull((select sum(d.Miktar) from REEL_IRSALIYE_PALETLERI p join REEL_PALETDETAY d on d.PaletBarkodu = p.PaletBarkodu and d.IsActive = 1 where p.sthguid = h.sth_Guid and p.IsActive = 1), 0) as YuklemeMiktari,
-    (select count(*) from REEL_IRSALIYE_PALETLERI p where p.sthguid = h.sth_Guid and p.IsActive = 1) as PaletSayisi, 0 as YeniPaletSayisi,
+    isnull((select sum(d.Miktar) from REEL_IRSALIYE_PALETLERI p join REEL_PALETDETAY d on d.PaletBarkodu = p.PaletBarkodu where p.sthguid = h.sth_Guid and p.DeletedDate is null), 0) as YuklemeMiktari,
+    (select count(*) from REEL_IRSALIYE_PALETLERI p where p.sthguid = h.sth_Guid and p.DeletedDate is null) as PaletSayisi, 0 as YeniPaletSayisi,
     h.sth_lot_no as LotNo, h.sth_parti_kodu as PartiKodu
 from STOK_HAREKETLERI h where h.sth_evrakno_seri = @seri and h.sth_evrakno_sira = @sira and h.sth_tip = 0 and h.sth_evraktip = 13 order by h.sth_satirno;
 end
@@ -831,7 +831,7 @@ select p.PaletBarkodu, p.GirisTarihi, h.sth_evrakno_seri as Seri, h.sth_evrakno_
     h.sth_stok_kod as StokKodu, dbo.fn_StokIsmi(h.sth_stok_kod) as StokIsmi, h.sth_parti_kodu as Parti, h.sth_lot_no as Lot
 from REEL_IRSALIYE_PALETLERI p left join STOK_HAREKETLERI h on h.sth_Guid = p.sthguid where p.Id = @Id;
 select d.PaletBarkodu, d.Stokkodu, dbo.fn_StokIsmi(d.Stokkodu) as StokIsmi, d.Miktar, dbo.fn_StokBirimi(d.Stokkodu, d.BirimNo) as Birim, d.PartiKodu, d.Lot, d.SonKullanimTarihi
-from REEL_PALETDETAY d join REEL_IRSALIYE_PALETLERI p on p.PaletBarkodu = d.PaletBarkodu where p.Id = @Id and d.IsActive = 1;
+from REEL_PALETDETAY d join REEL_IRSALIYE_PALETLERI p on p.PaletBarkodu = d.PaletBarkodu where p.Id = @Id;
 end
 GO
 
@@ -841,10 +841,10 @@ as
 begin
 set nocount on;
 update REEL_IRSALIYE_PALETLERI set IsActive = 0, DeletedDate = getdate()
-where IsActive = 1 and sthguid in (select sth_Guid from STOK_HAREKETLERI where sth_evraktip = @EvrakTip and sth_evrakno_seri = @Seri and sth_evrakno_sira = @Sira)
-    and not exists (select 1 from REEL_PALETDETAY d where d.PaletBarkodu = REEL_IRSALIYE_PALETLERI.PaletBarkodu and d.IsActive = 1);
+where DeletedDate is null and sthguid in (select sth_Guid from STOK_HAREKETLERI where sth_evraktip = @EvrakTip and sth_evrakno_seri = @Seri and sth_evrakno_sira = @Sira)
+    and not exists (select 1 from REEL_PALETDETAY d where d.PaletBarkodu = REEL_IRSALIYE_PALETLERI.PaletBarkodu);
 update REEL_PALETLER set IsActive = 0, DeletedDate = getdate()
-where IsActive = 1 and PaletBarkodu in (select PaletBarkodu from REEL_IRSALIYE_PALETLERI where IsActive = 0 and sthguid in
+where DeletedDate is null and PaletBarkodu in (select PaletBarkodu from REEL_IRSALIYE_PALETLERI where DeletedDate is not null and sthguid in
     (select sth_Guid from STOK_HAREKETLERI where sth_evraktip = @EvrakTip and sth_evrakno_seri = @Seri and sth_evrakno_sira = @Sira));
 end
 GO
@@ -863,7 +863,7 @@ create procedure [dbo].[reelsp_361]
 as
 begin
 set nocount on;
-select * from REEL_WMS_PLANLAMAIMPORT i where i.IsActive = 1 and not exists (select 1 from REEL_PALETLER p where p.ReferansNumber = cast(i.SEVKIYAT_NO as nvarchar(250)) and p.IsActive = 1)
+select * from REEL_WMS_PLANLAMAIMPORT i where i.IsActive = 1 and not exists (select 1 from REEL_PALETLER p where p.ReferansNumber = cast(i.SEVKIYAT_NO as nvarchar(250)) and p.DeletedDate is null)
 order by i.PLAN_TARIHI, i.SEVKIYAT_NO, i.YUKLEME_SIRASI;
 end
 GO
@@ -877,8 +877,8 @@ select p.PaletBarkodu as PALET_BARKODU, d.Stokkodu as STOK, dbo.fn_StokIsmi(d.St
     isnull((select sum(t.toplanan) from REEL_TOPLAMADETAY t where t.palet = p.PaletBarkodu and t.stokkodu = d.Stokkodu), 0) as TOPLAMA_MIKTARI,
     isnull((select sum(y.Miktar) from REEL_ARAC_YUKLEME y where y.Palet = p.PaletBarkodu and y.Stokkodu = d.Stokkodu and y.IsActive = 1), 0) as YUKLEME_MIKTARI,
     isnull((select sum(y.Miktar) from REEL_ARAC_YUKLEME y where y.Palet = p.PaletBarkodu and y.Stokkodu = d.Stokkodu and y.IsActive = 1), 0) as IRSALIYE_MIKTARI, p.Bolge as BOLGE
-from REEL_PALETLER p join REEL_PALETDETAY d on d.PaletBarkodu = p.PaletBarkodu and d.IsActive = 1
-where p.ReferansNumber = cast(@SevkNo as nvarchar(250)) and p.IsActive = 1 order by p.YuklemeSırası, p.PaletNumber;
+from REEL_PALETLER p join REEL_PALETDETAY d on d.PaletBarkodu = p.PaletBarkodu
+where p.ReferansNumber = cast(@SevkNo as nvarchar(250)) and p.DeletedDate is null order by p.YuklemeSırası, p.PaletNumber;
 end
 GO
 
@@ -917,11 +917,11 @@ as
 begin
 set nocount on;
 select PaletBarkodu, ReferansNumber as SevkiyatNo, SiparisNumber, Bolge, PaletNumber, TotalNumber, YuklemeSırası as YuklemeSirasi
-from REEL_PALETLER where ReferansNumber = cast(@SEVKIYAT_NO as nvarchar(250)) and IsActive = 1 and (isnull(@PaletBarkodu, '') = '' or PaletBarkodu = @PaletBarkodu)
+from REEL_PALETLER where ReferansNumber = cast(@SEVKIYAT_NO as nvarchar(250)) and DeletedDate is null and (isnull(@PaletBarkodu, '') = '' or PaletBarkodu = @PaletBarkodu)
 order by Bolge, PaletNumber;
 select d.PaletBarkodu, d.Stokkodu, dbo.fn_StokIsmi(d.Stokkodu) as StokIsmi, d.Barkodu, d.Miktar, d.PartiKodu
 from REEL_PALETDETAY d join REEL_PALETLER p on p.PaletBarkodu = d.PaletBarkodu
-where p.ReferansNumber = cast(@SEVKIYAT_NO as nvarchar(250)) and p.IsActive = 1 and d.IsActive = 1 and (isnull(@PaletBarkodu, '') = '' or p.PaletBarkodu = @PaletBarkodu);
+where p.ReferansNumber = cast(@SEVKIYAT_NO as nvarchar(250)) and p.DeletedDate is null and (isnull(@PaletBarkodu, '') = '' or p.PaletBarkodu = @PaletBarkodu);
 end
 GO
 
@@ -933,7 +933,7 @@ set nocount on;
 select cast(p.ReferansNumber as int) as SEVKIYAT_NO, count(*) as PaletSayisi,
     sum(case when exists (select 1 from REEL_ARAC_YUKLEME y where y.Palet = p.PaletBarkodu and y.IsActive = 1) then 1 else 0 end) as YuklenenPaletSayisi,
     min(p.CreatedDate) as Tarih
-from REEL_PALETLER p where p.IsActive = 1 and p.ReferansNumber in (select cast(SEVKIYAT_NO as nvarchar(250)) from REEL_WMS_PLANLAMAIMPORT)
+from REEL_PALETLER p where p.DeletedDate is null and p.ReferansNumber in (select cast(SEVKIYAT_NO as nvarchar(250)) from REEL_WMS_PLANLAMAIMPORT)
 group by p.ReferansNumber order by min(p.CreatedDate) desc;
 end
 GO
@@ -961,7 +961,7 @@ where t.baslangictarihi >= @StartDate and t.baslangictarihi < dateadd(day, 1, @E
 select t.takipno as TakipNo, p.PaletBarkodu, p.Barkodu, p.Stokkodu as Stok, dbo.fn_StokIsmi(p.Stokkodu) as StokAdi, p.Miktar, cast(p.BirimNo as nvarchar(10)) as Birim,
     dbo.fn_StokBirimHesapla(p.Stokkodu, p.BirimNo, p.Miktar, 1) as MiktarAdet, isnull(p.PaketKodu, '') as PaketKodu
 from REEL_PALETDETAY p join REEL_TOPLAMADETAY d on d.palet = p.PaletBarkodu and d.stokkodu = p.Stokkodu join REEL_TOPLANANSIPARISLER t on t.takipno = d.takipno
-where p.IsActive = 1 and t.baslangictarihi >= @StartDate and t.baslangictarihi < dateadd(day, 1, @EndDate);
+where t.baslangictarihi >= @StartDate and t.baslangictarihi < dateadd(day, 1, @EndDate);
 select distinct s.sto_kod, s.sto_isim, s.sto_birim1_ad, s.sto_birim1_katsayi, s.sto_birim2_ad, s.sto_birim2_katsayi, s.sto_birim3_ad, s.sto_birim3_katsayi, s.sto_birim4_ad, s.sto_birim4_katsayi
 from STOKLAR s where s.sto_kod in (select d.stokkodu from REEL_TOPLAMADETAY d join REEL_TOPLANANSIPARISLER t on t.takipno = d.takipno where t.baslangictarihi >= @StartDate and t.baslangictarihi < dateadd(day, 1, @EndDate));
 end
@@ -1068,7 +1068,7 @@ begin
 set nocount on;
 select d.PaletBarkodu, d.Stokkodu, dbo.fn_StokIsmi(d.Stokkodu) as StokIsmi, dbo.fn_StokBirimHesapla(d.Stokkodu, d.BirimNo, d.Miktar, 1) as AdetMiktar, d.PartiKodu, d.Lot,
     (select top 1 ls_lokasyon from REEL_LOKASYONHAREKETLERI join REEL_LOKASYON on ls_id = lsh_lokasyonid where lsh_paletbarkodu = d.PaletBarkodu and lsh_harekettipi = 0 order by lsh_createdate desc, lsh_id desc) as Lokasyon
-from REEL_PALETDETAY d where d.Stokkodu = @Stokkodu and d.IsActive = 1 and d.Miktar > 0 order by d.Id;
+from REEL_PALETDETAY d where d.Stokkodu = @Stokkodu and d.Miktar > 0 order by d.Id;
 end
 GO
 
@@ -1108,13 +1108,13 @@ begin
 set nocount on;
 select cast(0 as bit) as IsSelected, p.Id, p.Tarih, cast(case when exists (select 1 from MikroVehiclePlanningDetails d where d.MikroVehiclePlanningId = p.Id and d.EkPlan = 1 and d.IsActive = 1) then 1 else 0 end as bit) as Ek,
     isnull((select max(EkPlanNo) from MikroVehiclePlanningDetails d where d.MikroVehiclePlanningId = p.Id and d.IsActive = 1), 0) as EkNo, p.CreatedDate, p.Description, isnull(p.PaletSayisi, 0) as PaletSayisi,
-    (select count(*) from REEL_BOLGE_PALETLERI b where b.PlanId = p.Id and b.IsActive = 1) as BolgePaletSayisi, p.ReferansSevkNo as SevkNo, isnull(p.AraNakliye, 0) as AraNakliye,
+    (select count(*) from REEL_BOLGE_PALETLERI b where b.PlanId = p.Id) as BolgePaletSayisi, p.ReferansSevkNo as SevkNo, isnull(p.AraNakliye, 0) as AraNakliye,
     isnull(p.AracTedarikEdilememe, 0) as AracTedarikEdilememe, p.AracGelmesiGerekenTarih as AracTedarikEdilememeTarihi, e.Durumu as VeriDurumu, e.CreatedDate as VeriGonderimZamanı,
     cast(p.Statu as nvarchar(10)) as Durumu, p.CreatedDate as DurumBaslangicZamani, p.LastModifiedDate as DurumBitisZamani,
     (select top 1 dbo.reelfn_0_KullaniciAdi(t.userno) from REEL_TOPLANANSIPARISLER t join REEL_TOPLAMADETAY d on d.takipno = t.takipno join MikroVehiclePlanningDetails v on v.Id = d.MikroVehiclePlanningDetailId where v.MikroVehiclePlanningId = p.Id) as Toplayan,
     (select top 1 dbo.reelfn_0_KullaniciAdi(b.CreatedBy) from REEL_BOLGE_PALETLERI b where b.PlanId = p.Id) as Etiketleyen, '' as CekiciPlaka, '' as DorsePlaka, '' as AracDurumu, '' as RampaCıkıs,
     isnull(p.Kapali, 0) as PlanKapalı, isnull(p.AracKapali, 0) as AracKapalı, p.AracKapamaSebebi, dbo.reelfn_0_KullaniciAdi(p.AracKapaliModifiedBy) as AracKapaliModifiedBy, p.AracKapaliModifiedDate
-from MikroVehiclePlannings p left join REEL_TUZLA_ENTEGRASYON e on e.PlanId = p.Id and e.IsActive = 1
+from MikroVehiclePlannings p left join REEL_TUZLA_ENTEGRASYON e on e.Id = (select max(x.Id) from REEL_TUZLA_ENTEGRASYON x where x.PlanId = p.Id)
 where p.IsActive = 1 and p.Tarih >= @StartDate and p.Tarih < dateadd(day, 1, @EndDate) order by p.Tarih desc, p.Id desc;
 select d.MikroVehiclePlanningId as PlanID, d.CariKod as CariKodu, dbo.fn_CarininIsminiBul(0, d.CariKod) as CariUnvan, max(s.sip_adresno) as AdresNo, cast(ceiling(sum(d.PaletMiktari)) as int) as PaletMiktari,
     sum(d.PaletMiktari) as TahminiPaletMiktari
@@ -1152,7 +1152,7 @@ as
 begin
 set nocount on;
 select b.PlanId as reelPlanId, b.PaletBarkodu as reelPaletNo, d.Stokkodu as urunKodu, dbo.fn_StokIsmi(d.Stokkodu) as urunAdi, cast(d.Miktar as int) as miktar, b.SevkPlanId, b.Yuklendi
-from REEL_BOLGE_PALETLERI b join REEL_BOLGE_PALETDETAYLARI d on d.PaletBarkodu = b.PaletBarkodu and d.IsActive = 1 where b.PlanId = @PlanId and b.IsActive = 1 order by b.PaletBarkodu;
+from REEL_BOLGE_PALETLERI b join REEL_BOLGE_PALETDETAYLARI d on d.PaletBarkodu = b.PaletBarkodu where b.PlanId = @PlanId order by b.PaletBarkodu;
 end
 GO
 
@@ -1163,7 +1163,7 @@ begin
 set nocount on;
 select Id as id, ReelPlanId as reelPlanId, reelPaletNo, urunKodu, urunAdi, bolge, miktar, sevkTarihi, siparisNo, sasNo, teslimatNo, sevkNo, seferNo, irsaliyeNo, hareketDurumu, teslimTarihi, teslimatNotu,
     hasarliMiktar, eksikMiktar, fazlaMiktar, plaka, surucu, surucutel, projeNo
-from REEL_TUZLA_ENTEGRASYON_PLAN_DETAY where IsActive = 1 order by ReelPlanId desc, Id;
+from REEL_TUZLA_ENTEGRASYON_PLAN_DETAY order by ReelPlanId desc, Id;
 end
 GO
 
@@ -1256,12 +1256,16 @@ exec reelsp_254_Toplanacaklar @Depo, @UserId;
 end
 GO
 
--- A dump label's scan of a picking order: as the picking check, and the dump label not a pallet that is in use.
+-- A dump label's scan of a picking order: as the picking check, and the dump label not a pallet that is in use: one that holds
+-- stock, whose label neither moved for this picking (as the picking brings its dump label to the picking point) nor stands at a picking point.
 create function [dbo].[reelfn_390_DumpKontrol](@BarkodDump nvarchar(150), @Takipno int, @Palet nvarchar(150), @UrunBarkod nvarchar(150), @ToplananUrun nvarchar(150))
 returns nvarchar(250)
 as
 begin
-if exists (select 1 from REEL_PALETDETAY where PaletBarkodu = @BarkodDump and IsActive = 1 and Miktar > 0) return 'Dump Etiketi Dolu Bir Palet!';
+if exists (select 1 from REEL_PALETDETAY where PaletBarkodu = @BarkodDump and Miktar > 0)
+    and not exists (select 1 from REEL_LOKASYONHAREKETLERI where lsh_paletbarkodu = @BarkodDump and lsh_toplamatakipno = @Takipno)
+    and isnull((select top 1 l.ls_toplamaNoktasi from REEL_LOKASYONHAREKETLERI h left join REEL_LOKASYON l on l.ls_id = h.lsh_lokasyonid where h.lsh_paletbarkodu = @BarkodDump order by h.lsh_id desc), 0) = 0
+    return 'Dump Etiketi Dolu Bir Palet!';
 return dbo.reelfn_390_ToplamaKontrol('', @Takipno, @Palet, @UrunBarkod, @ToplananUrun);
 end
 GO
@@ -1284,7 +1288,7 @@ create function [dbo].[reelfn_390_PaletKontrol](@BarkodDump nvarchar(150), @Taki
 returns nvarchar(250)
 as
 begin
-if exists (select 1 from REEL_PALETLER where PaletBarkodu = @BarkodDump and Blokaj = 1 and IsActive = 1) return 'Palet Blokajlı!';
+if exists (select 1 from REEL_PALETLER where PaletBarkodu = @BarkodDump and Blokaj = 1 and DeletedDate is null) return 'Palet Blokajlı!';
 return dbo.reelfn_390_ToplamaKontrol('', @Takipno, @Palet, @UrunBarkod, @ToplananUrun);
 end
 GO
@@ -1295,7 +1299,7 @@ as
 begin
 set nocount on;
 select t.takipno as Takipno, t.sipseri as Seri, t.sipsira as Sira, t.carikod as CariKod, dbo.fn_CarininIsminiBul(0, t.carikod) as CariUnvan, dbo.reelfn_0_KullaniciAdi(t.userno) as Toplayan, t.lastdate as Tarih,
-    (select count(*) from REEL_TOPLAMA_KONTROL k where k.ToplamaTakipNo = t.takipno and k.Kontrol = 1 and k.IsActive = 1) as KontrolEdilen
+    (select count(*) from REEL_TOPLAMA_KONTROL k where k.ToplamaTakipNo = t.takipno and k.Kontrol = 1) as KontrolEdilen
 from REEL_TOPLANANSIPARISLER t where t.durum = 1 and (isnull(@Depo, 0) = 0 or t.depo = @Depo) order by t.takipno desc;
 end
 GO
@@ -1307,7 +1311,7 @@ begin
 set nocount on;
 select k.Id, k.PaletBarkodu, '' as Barkodu, k.Stokkodu, k.Miktar, dbo.fn_StokIsmi(k.Stokkodu) as Stok, dbo.fn_StokBirimi(k.Stokkodu, k.BirimNo) as Birim,
     dbo.fn_StokBirimHesapla(k.Stokkodu, k.BirimNo, k.Miktar, 1) as MiktarAdet, k.Paketkodu as PaketKodu, isnull(k.Kontrol, 0) as Kontrol, k.BirimNo
-from REEL_TOPLAMA_KONTROL k where k.ToplamaTakipNo = @Takipno and k.IsActive = 1 and isnull(k.Kapatildi, 0) = 0 order by k.PaletBarkodu, k.Id;
+from REEL_TOPLAMA_KONTROL k where k.ToplamaTakipNo = @Takipno and isnull(k.Kapatildi, 0) = 0 order by k.PaletBarkodu, k.Id;
 end
 GO
 
@@ -1316,8 +1320,8 @@ create function [dbo].[reelfn_391_ToplamaKontrol](@Takipno int, @userid int)
 returns nvarchar(max)
 as
 begin
-if exists (select 1 from REEL_TOPLAMA_KONTROL where ToplamaTakipNo = @Takipno and IsActive = 1)
-    and not exists (select 1 from REEL_TOPLAMA_KONTROL where ToplamaTakipNo = @Takipno and IsActive = 1 and isnull(Kontrol, 0) = 0)
+if exists (select 1 from REEL_TOPLAMA_KONTROL where ToplamaTakipNo = @Takipno)
+    and not exists (select 1 from REEL_TOPLAMA_KONTROL where ToplamaTakipNo = @Takipno and isnull(Kontrol, 0) = 0)
     return 'Toplama Kontrol Edilmiş!';
 return '';
 end
@@ -1342,7 +1346,7 @@ begin
 set nocount on;
 select k.Id, k.PaletBarkodu, '' as Barkodu, k.Stokkodu, k.Miktar, dbo.fn_StokIsmi(k.Stokkodu) as Stok, dbo.fn_StokBirimi(k.Stokkodu, k.BirimNo) as Birim,
     dbo.fn_StokBirimHesapla(k.Stokkodu, k.BirimNo, k.Miktar, 1) as MiktarAdet, k.Paketkodu as PaketKodu, isnull(k.Kontrol, 0) as Kontrol, k.BirimNo
-from REEL_TOPLAMA_KONTROL k where k.PaletBarkodu = @PaletBarkodu and k.IsActive = 1 and isnull(k.Kapatildi, 0) = 0 order by k.Id;
+from REEL_TOPLAMA_KONTROL k where k.PaletBarkodu = @PaletBarkodu and isnull(k.Kapatildi, 0) = 0 order by k.Id;
 end
 GO
 
@@ -1366,7 +1370,7 @@ begin
 set nocount on;
 select k.Id, k.PaletBarkodu, '' as Barkodu, k.Stokkodu, k.Miktar, dbo.fn_StokIsmi(k.Stokkodu) as Stok, dbo.fn_StokBirimi(k.Stokkodu, k.BirimNo) as Birim,
     dbo.fn_StokBirimHesapla(k.Stokkodu, k.BirimNo, k.Miktar, 1) as MiktarAdet, k.Paketkodu as PaketKodu, isnull(k.Kontrol, 0) as Kontrol, k.BirimNo
-from REEL_TOPLAMA_KONTROL k where (@Bolge is null or k.MikroVehiclePlanningId = @Bolge) and k.IsActive = 1 and isnull(k.Kapatildi, 0) = 0 order by k.PaletBarkodu, k.Id;
+from REEL_TOPLAMA_KONTROL k where (@Bolge is null or k.MikroVehiclePlanningId = @Bolge) and isnull(k.Kapatildi, 0) = 0 order by k.PaletBarkodu, k.Id;
 end
 GO
 
@@ -1388,7 +1392,7 @@ create procedure [dbo].[reelsp_392_Planlar]
 as
 begin
 set nocount on;
-select Id as PlanId, Tarih, Description, PaletSayisi, ReferansSevkNo, (select count(*) from REEL_BOLGE_PALETLERI b where b.PlanId = p.Id and b.IsActive = 1) as BolgePaletSayisi
+select Id as PlanId, Tarih, Description, PaletSayisi, ReferansSevkNo, (select count(*) from REEL_BOLGE_PALETLERI b where b.PlanId = p.Id) as BolgePaletSayisi
 from MikroVehiclePlannings p where IsActive = 1 and isnull(Kapali, 0) = 0 order by Tarih, Id;
 end
 GO
@@ -1398,8 +1402,8 @@ create procedure [dbo].[reelsp_398_AracYukleme]
 as
 begin
 set nocount on;
-select p.Id as PlanId, p.Tarih, p.Description, p.ReferansSevkNo, (select count(*) from REEL_BOLGE_PALETLERI b where b.PlanId = p.Id and b.IsActive = 1) as PaletSayisi,
-    (select count(*) from REEL_BOLGE_PALETLERI b where b.PlanId = p.Id and b.IsActive = 1 and b.Yuklendi = 1) as YuklenenPaletSayisi
+select p.Id as PlanId, p.Tarih, p.Description, p.ReferansSevkNo, (select count(*) from REEL_BOLGE_PALETLERI b where b.PlanId = p.Id) as PaletSayisi,
+    (select count(*) from REEL_BOLGE_PALETLERI b where b.PlanId = p.Id and b.Yuklendi = 1) as YuklenenPaletSayisi
 from MikroVehiclePlannings p where p.IsActive = 1 and isnull(p.AracKapali, 0) = 0 order by p.Tarih, p.Id;
 end
 GO
@@ -1409,7 +1413,7 @@ create procedure [dbo].[reelsp_398_AracYuklemeSevk]
 as
 begin
 set nocount on;
-select p.Id as PlanId, p.Tarih, p.Description, p.ReferansSevkNo, (select count(*) from REEL_BOLGE_PALETLERI b where b.PlanId = p.Id and b.IsActive = 1 and isnull(b.Yuklendi, 0) = 0) as YuklenecekPaletSayisi
+select p.Id as PlanId, p.Tarih, p.Description, p.ReferansSevkNo, (select count(*) from REEL_BOLGE_PALETLERI b where b.PlanId = p.Id and isnull(b.Yuklendi, 0) = 0) as YuklenecekPaletSayisi
 from MikroVehiclePlannings p where p.IsActive = 1 and isnull(p.AracKapali, 0) = 0 and isnull(p.AraNakliye, 0) = 1 order by p.Tarih, p.Id;
 end
 GO
@@ -1457,22 +1461,22 @@ create function [dbo].[reelfn_392_AracKapatKontrol](@PlanId int, @PaletBarkodu n
 returns nvarchar(max)
 as
 begin
-if exists (select 1 from REEL_BOLGE_PALETLERI where (PlanId = @PlanId or (isnull(@SevkPlanId, 0) <> 0 and SevkPlanId = @SevkPlanId)) and IsActive = 1 and isnull(Yuklendi, 0) = 0)
+if exists (select 1 from REEL_BOLGE_PALETLERI where (PlanId = @PlanId or (isnull(@SevkPlanId, 0) <> 0 and SevkPlanId = @SevkPlanId)) and isnull(Yuklendi, 0) = 0)
     return 'Yüklenmemiş Palet Var!';
 return '';
 end
 GO
 
--- '' when a pallet may be loaded on a plan's vehicle (active, of the plan, not blocked, not loaded yet), else why not.
+-- '' when a pallet may be loaded on a plan's vehicle (a region pallet of the plan, not blocked, not loaded yet), else why not.
 create function [dbo].[reelfn_392_PaletYuklemeKontrolBlokaj](@PlanId int, @PaletBarkodu nvarchar(50), @SevkPlanId int)
 returns nvarchar(max)
 as
 begin
-if not exists (select 1 from REEL_BOLGE_PALETLERI where PaletBarkodu = @PaletBarkodu and IsActive = 1) return 'Palet Bulunamadı!';
-if exists (select 1 from REEL_PALETLER where PaletBarkodu = @PaletBarkodu and Blokaj = 1 and IsActive = 1) return 'Palet Blokajlı!';
-if not exists (select 1 from REEL_BOLGE_PALETLERI where PaletBarkodu = @PaletBarkodu and IsActive = 1 and (PlanId = @PlanId or (isnull(@SevkPlanId, 0) <> 0 and SevkPlanId = @SevkPlanId)))
+if not exists (select 1 from REEL_BOLGE_PALETLERI where PaletBarkodu = @PaletBarkodu) return 'Palet Bulunamadı!';
+if exists (select 1 from REEL_PALETLER where PaletBarkodu = @PaletBarkodu and Blokaj = 1 and DeletedDate is null) return 'Palet Blokajlı!';
+if not exists (select 1 from REEL_BOLGE_PALETLERI where PaletBarkodu = @PaletBarkodu and (PlanId = @PlanId or (isnull(@SevkPlanId, 0) <> 0 and SevkPlanId = @SevkPlanId)))
     return 'Palet Bu Plana Ait Değil!';
-if exists (select 1 from REEL_BOLGE_PALETLERI where PaletBarkodu = @PaletBarkodu and IsActive = 1 and Yuklendi = 1) return 'Palet Yüklendi!';
+if exists (select 1 from REEL_BOLGE_PALETLERI where PaletBarkodu = @PaletBarkodu and Yuklendi = 1) return 'Palet Yüklendi!';
 return '';
 end
 GO
@@ -1483,7 +1487,7 @@ as
 begin
 set nocount on;
 select b.PaletBarkodu, b.PlanId, b.SevkPlanId, b.YuklemeDate, dbo.reelfn_0_KullaniciAdi(b.YukleyenUserId) as Yukleyen, b.PaleticiPaletMiktar
-from REEL_BOLGE_PALETLERI b where b.IsActive = 1 and b.Yuklendi = 1 and (b.PlanId = @PlanId or (isnull(@SevkPlanId, 0) <> 0 and b.SevkPlanId = @SevkPlanId)) order by b.YuklemeDate;
+from REEL_BOLGE_PALETLERI b where b.Yuklendi = 1 and (b.PlanId = @PlanId or (isnull(@SevkPlanId, 0) <> 0 and b.SevkPlanId = @SevkPlanId)) order by b.YuklemeDate;
 end
 GO
 
@@ -1494,7 +1498,7 @@ begin
 set nocount on;
 select b.PaletBarkodu, b.PlanId, b.ReferansNumber, b.MixPalet, p.Tarih, p.Description, getdate() as Tarih2 from REEL_BOLGE_PALETLERI b left join MikroVehiclePlannings p on p.Id = b.PlanId where b.PaletBarkodu = @Barkod;
 select d.PaletBarkodu, d.Stokkodu, dbo.fn_StokIsmi(d.Stokkodu) as StokIsmi, d.Barkodu, d.Miktar, dbo.fn_StokBirimi(d.Stokkodu, d.BirimNo) as Birim, d.PartiKodu
-from REEL_BOLGE_PALETDETAYLARI d where d.PaletBarkodu = @Barkod and d.IsActive = 1 order by d.Id;
+from REEL_BOLGE_PALETDETAYLARI d where d.PaletBarkodu = @Barkod order by d.Id;
 end
 GO
 
@@ -1504,7 +1508,7 @@ as
 begin
 set nocount on;
 select v.StokKodu, dbo.fn_StokIsmi(v.StokKodu) as StokIsmi, sum(v.Miktar) as PlanlananMiktar,
-    isnull((select sum(dbo.fn_StokBirimHesapla(d.Stokkodu, d.BirimNo, d.Miktar, 1)) from REEL_BOLGE_PALETDETAYLARI d where d.MikroVehiclePlanningId = @Plan and d.Stokkodu = v.StokKodu and d.IsActive = 1), 0) as EtiketlenenMiktar
+    isnull((select sum(dbo.fn_StokBirimHesapla(d.Stokkodu, d.BirimNo, d.Miktar, 1)) from REEL_BOLGE_PALETDETAYLARI d where d.MikroVehiclePlanningId = @Plan and d.Stokkodu = v.StokKodu), 0) as EtiketlenenMiktar
 from MikroVehiclePlanningDetails v where v.MikroVehiclePlanningId = @Plan and v.IsActive = 1
     and (isnull(@PaletKodu, '') = '' or v.StokKodu in (select Stokkodu from REEL_BOLGE_PALETDETAYLARI where PaletBarkodu = @PaletKodu))
 group by v.StokKodu order by v.StokKodu;
@@ -1518,7 +1522,7 @@ as
 begin
 if exists (select 1 from MikroVehiclePlanningDetails v where v.MikroVehiclePlanningId = @Plan and v.IsActive = 1
     and (select sum(x.Miktar) from MikroVehiclePlanningDetails x where x.MikroVehiclePlanningId = @Plan and x.StokKodu = v.StokKodu and x.IsActive = 1)
-      > isnull((select sum(dbo.fn_StokBirimHesapla(d.Stokkodu, d.BirimNo, d.Miktar, 1)) from REEL_BOLGE_PALETDETAYLARI d where d.MikroVehiclePlanningId = @Plan and d.Stokkodu = v.StokKodu and d.IsActive = 1), 0))
+      > isnull((select sum(dbo.fn_StokBirimHesapla(d.Stokkodu, d.BirimNo, d.Miktar, 1)) from REEL_BOLGE_PALETDETAYLARI d where d.MikroVehiclePlanningId = @Plan and d.Stokkodu = v.StokKodu), 0))
     return 0;
 return 1;
 end
@@ -1531,7 +1535,7 @@ begin
 set nocount on;
 select Id, Tarih, Description, PaletSayisi, ReferansSevkNo from MikroVehiclePlannings where Id = @MikroVehiclePlanningId;
 select b.PaletBarkodu, d.Stokkodu, dbo.fn_StokIsmi(d.Stokkodu) as StokIsmi, d.Miktar, dbo.fn_StokBirimi(d.Stokkodu, d.BirimNo) as Birim
-from REEL_BOLGE_PALETLERI b join REEL_BOLGE_PALETDETAYLARI d on d.PaletBarkodu = b.PaletBarkodu and d.IsActive = 1 where b.PlanId = @MikroVehiclePlanningId and b.IsActive = 1 order by b.PaletBarkodu, d.Id;
+from REEL_BOLGE_PALETLERI b join REEL_BOLGE_PALETDETAYLARI d on d.PaletBarkodu = b.PaletBarkodu where b.PlanId = @MikroVehiclePlanningId order by b.PaletBarkodu, d.Id;
 end
 GO
 
@@ -1545,7 +1549,7 @@ select distinct cast(t.takipno as nvarchar(20)) as takipno, t.aciklama, cast(t.d
 from REEL_TOPLANANSIPARISLER t join REEL_TOPLAMADETAY d on d.takipno = t.takipno join MikroVehiclePlanningDetails v on v.Id = d.MikroVehiclePlanningDetailId where v.MikroVehiclePlanningId = @PlanId;
 select cast(d.takipno as nvarchar(20)) as TakipNo, isnull(v.EkPlan, 0) as EkPlan, t.toplamaNoktasi as Bolge, d.stokkodu as StokKodu, dbo.fn_StokIsmi(d.stokkodu) as Stok, v.Miktar as PlanlananMiktar,
     d.toplanmasigereken as ToplanacakAdet, d.toplanan as ToplananAdet, d.toplanmasigereken - d.toplanan as KalanAdet,
-    d.toplanan - isnull((select sum(dbo.fn_StokBirimHesapla(x.Stokkodu, x.BirimNo, x.Miktar, 1)) from REEL_BOLGE_PALETDETAYLARI x where x.MikroVehiclePlanningId = @PlanId and x.Stokkodu = d.stokkodu and x.IsActive = 1), 0) as EtiketlenecekKalanMiktar,
+    d.toplanan - isnull((select sum(dbo.fn_StokBirimHesapla(x.Stokkodu, x.BirimNo, x.Miktar, 1)) from REEL_BOLGE_PALETDETAYLARI x where x.MikroVehiclePlanningId = @PlanId and x.Stokkodu = d.stokkodu), 0) as EtiketlenecekKalanMiktar,
     isnull(d.kapatildi, 0) as EksikKapama, d.kapatmasebebi as EksikKapamaSebebi, isnull(d.Blokaj, 0) as Blokaj, cast(case when d.toplanan < d.toplanmasigereken then 1 else 0 end as bit) as Eksik,
     cast(case when d.toplanan > d.toplanmasigereken then 1 else 0 end as bit) as Fazla
 from REEL_TOPLAMADETAY d join REEL_TOPLANANSIPARISLER t on t.takipno = d.takipno join MikroVehiclePlanningDetails v on v.Id = d.MikroVehiclePlanningDetailId where v.MikroVehiclePlanningId = @PlanId order by d.takipno, d.recno;
@@ -1553,10 +1557,10 @@ select b.PaletBarkodu, isnull(b.MixPalet, 0) as MixPalet, b.ReferansNumber, cast
     isnull(b.PaleticiPaletMiktar, 0) as PaleticiPaletMiktar, isnull(b.Yuklendi, 0) as AracYükleme, cast(b.YuklemeDate as nvarchar(30)) as AracYuklemeZamanı, dbo.reelfn_0_KullaniciAdi(b.YukleyenUserId) as AracYükleyen,
     dbo.reelfn_0_KullaniciAdi(b.CreatedBy) as Etiketleyen, cast(b.CreatedDate as nvarchar(30)) as EtiketZamanı, '' as KaynakPalet, '' as CariUnvan, p.Tarih as TeslimTarihi,
     cast(case when b.PlanId <> @PlanId then 1 else 0 end as bit) as FarkliPlan
-from REEL_BOLGE_PALETLERI b left join MikroVehiclePlannings p on p.Id = b.PlanId where (b.PlanId = @PlanId or b.SevkPlanId = @PlanId) and b.IsActive = 1 order by b.PaletBarkodu;
+from REEL_BOLGE_PALETLERI b left join MikroVehiclePlannings p on p.Id = b.PlanId where (b.PlanId = @PlanId or b.SevkPlanId = @PlanId) order by b.PaletBarkodu;
 select cast(0 as bit) as Sec, d.Id, d.PaletBarkodu, d.Barkodu, d.Stokkodu, dbo.fn_StokIsmi(d.Stokkodu) as Stok, d.Miktar, dbo.fn_StokBirimi(d.Stokkodu, d.BirimNo) as Birim, cast(d.BirimNo as nvarchar(10)) as BirimNo,
     d.KaynakPaletBarkodu, '' as CariUnvan
-from REEL_BOLGE_PALETDETAYLARI d join REEL_BOLGE_PALETLERI b on b.PaletBarkodu = d.PaletBarkodu where (b.PlanId = @PlanId or b.SevkPlanId = @PlanId) and b.IsActive = 1 and d.IsActive = 1 order by d.PaletBarkodu, d.Id;
+from REEL_BOLGE_PALETDETAYLARI d join REEL_BOLGE_PALETLERI b on b.PaletBarkodu = d.PaletBarkodu where (b.PlanId = @PlanId or b.SevkPlanId = @PlanId) order by d.PaletBarkodu, d.Id;
 end
 GO
 
@@ -1576,13 +1580,13 @@ as
 begin
 set nocount on;
 declare @plan int = (select top 1 v.MikroVehiclePlanningId from REEL_TOPLAMADETAY d join MikroVehiclePlanningDetails v on v.Id = d.MikroVehiclePlanningDetailId where d.takipno = @ToplamaNo);
-if not exists (select 1 from REEL_BOLGE_PALETLERI where PaletBarkodu = @PaletBarkodu and IsActive = 1)
+if not exists (select 1 from REEL_BOLGE_PALETLERI where PaletBarkodu = @PaletBarkodu)
     insert into REEL_BOLGE_PALETLERI (CreatedBy, CreatedDate, IsActive, PaletBarkodu, MixPalet, PlanId, ToplamaTakipNo, Yuklendi)
     values (@UserId, getdate(), 1, @PaletBarkodu, 0, @plan, @ToplamaNo, 0);
 insert into REEL_BOLGE_PALETDETAYLARI (CreatedBy, CreatedDate, IsActive, PaletBarkodu, Stokkodu, Miktar, BirimNo, KaynakPaletBarkodu, MikroVehiclePlanningId)
 select @UserId, getdate(), 1, @PaletBarkodu, d.stokkodu, sum(d.toplanan), d.birimno, d.palet, @plan from REEL_TOPLAMADETAY d
 where d.takipno = @ToplamaNo and d.stokkodu = @Stokkodu and isnull(d.palet, '') <> '' group by d.stokkodu, d.birimno, d.palet;
-select PaletBarkodu, Stokkodu, dbo.fn_StokIsmi(Stokkodu) as Stok, Miktar, dbo.fn_StokBirimi(Stokkodu, BirimNo) as Birim, KaynakPaletBarkodu from REEL_BOLGE_PALETDETAYLARI where PaletBarkodu = @PaletBarkodu and IsActive = 1;
+select PaletBarkodu, Stokkodu, dbo.fn_StokIsmi(Stokkodu) as Stok, Miktar, dbo.fn_StokBirimi(Stokkodu, BirimNo) as Birim, KaynakPaletBarkodu from REEL_BOLGE_PALETDETAYLARI where PaletBarkodu = @PaletBarkodu;
 end
 GO
 
@@ -1602,8 +1606,8 @@ begin
 set nocount on;
 select d.Id, d.PaletBarkodu, d.Barkodu, d.Stokkodu, d.Miktar, dbo.fn_StokIsmi(d.Stokkodu) as Stok, dbo.fn_StokBirimi(d.Stokkodu, d.BirimNo) as Birim, dbo.fn_StokBirimHesapla(d.Stokkodu, d.BirimNo, d.Miktar, 1) as MiktarAdet,
     d.BirimNo, dbo.fn_DepodakiMiktar(d.Stokkodu, 0, getdate()) as DepodakiMiktarAdet,
-    isnull((select sum(dbo.fn_StokBirimHesapla(x.Stokkodu, x.BirimNo, x.Miktar, 1)) from REEL_PALETDETAY x where x.Stokkodu = d.Stokkodu and x.IsActive = 1), 0) as ReelDepodakiMiktarAdet
-from REEL_PALETDETAY d where d.PaletBarkodu = @PaletBarkodu and d.IsActive = 1 order by d.Id;
+    isnull((select sum(dbo.fn_StokBirimHesapla(x.Stokkodu, x.BirimNo, x.Miktar, 1)) from REEL_PALETDETAY x where x.Stokkodu = d.Stokkodu), 0) as ReelDepodakiMiktarAdet
+from REEL_PALETDETAY d where d.PaletBarkodu = @PaletBarkodu order by d.Id;
 end
 GO
 
@@ -1828,13 +1832,13 @@ begin
 set nocount on;
 select Id as TalepId, SayimTarihi as TalepTarihi, dbo.reelfn_0_KullaniciAdi(CreatedBy) as TalepEden, cast(DepoNo as nvarchar(10)) as DepoNo, Aciklama, TalepBaslangici as TalepBasTarihi,
     TalepBitis as TalepBitisTarihi, isnull(Kesinlestirme, 0) as SayimKesinleştirme
-from REEL_SAYIM_TALEPLERI where IsActive = 1 order by SayimTarihi desc, Id desc;
+from REEL_SAYIM_TALEPLERI order by SayimTarihi desc, Id desc;
 select d.SayimTalepId as TalepId, d.Stokkodu, dbo.fn_StokIsmi(d.Stokkodu) as StokAdi, d.TalepZamaniDepoMiktari
-from REEL_SAYIM_TALEP_DETAYLARI d join REEL_SAYIM_TALEPLERI t on t.Id = d.SayimTalepId where d.IsActive = 1 and t.IsActive = 1 order by d.SayimTalepId, d.Stokkodu;
+from REEL_SAYIM_TALEP_DETAYLARI d join REEL_SAYIM_TALEPLERI t on t.Id = d.SayimTalepId order by d.SayimTalepId, d.Stokkodu;
 select r.SayimTalepId as TalepId, r.Stokkodu, r.Barkod, cast(r.Miktar as nvarchar(30)) as Miktar, dbo.fn_StokBirimi(r.Stokkodu, r.BirimNo) as Birim, cast(r.RenkNo as nvarchar(10)) as Renk,
     cast(r.BedenNo as nvarchar(10)) as Beden, r.PartiKodu, cast(r.Lotno as nvarchar(10)) as Lot, r.SeriNo, dbo.fn_DepoIsmi(r.DepoNo) as Depo, l.ls_lokasyon as Lokasyon
 from REEL_SAYIM_TALEP_SONUCLARI r join REEL_SAYIM_TALEPLERI t on t.Id = r.SayimTalepId left join REEL_LOKASYON l on l.ls_id = r.LokasyonId
-where r.IsActive = 1 and t.IsActive = 1 order by r.SayimTalepId, r.Id;
+order by r.SayimTalepId, r.Id;
 end
 GO
 
@@ -1847,11 +1851,11 @@ select Id as TalepId, SayimTarihi as TalepTarihi, dbo.reelfn_0_KullaniciAdi(Crea
 from REEL_SAYIM_TALEPLERI where Id = @Id;
 select SayimTalepId as TalepId, Stokkodu, dbo.fn_StokIsmi(Stokkodu) as StokAdi, dbo.fn_StokBirimi(Stokkodu, 1) as Birim, '' as Barkod, cast(sum(dbo.fn_StokBirimHesapla(Stokkodu, BirimNo, Miktar, 1)) as nvarchar(30)) as Miktar,
     '' as Renk, '' as Beden, '' as PartiKodu, '' as Lot, '' as SeriNo, dbo.fn_DepoIsmi(DepoNo) as Depo, cast(DepoNo as nvarchar(10)) as DepoNo
-from REEL_SAYIM_TALEP_SONUCLARI where SayimTalepId = @Id and IsActive = 1 group by SayimTalepId, Stokkodu, DepoNo order by Stokkodu;
+from REEL_SAYIM_TALEP_SONUCLARI where SayimTalepId = @Id group by SayimTalepId, Stokkodu, DepoNo order by Stokkodu;
 select r.SayimTalepId as TalepId, r.Stokkodu, dbo.fn_StokIsmi(r.Stokkodu) as StokAdi, dbo.fn_StokBirimi(r.Stokkodu, r.BirimNo) as Birim, r.Barkod, cast(r.Miktar as nvarchar(30)) as Miktar,
     cast(r.RenkNo as nvarchar(10)) as Renk, cast(r.BedenNo as nvarchar(10)) as Beden, r.PartiKodu, cast(r.Lotno as nvarchar(10)) as Lot, r.SeriNo, dbo.fn_DepoIsmi(r.DepoNo) as Depo, cast(r.DepoNo as nvarchar(10)) as DepoNo,
     l.ls_lokasyon as Lokasyon
-from REEL_SAYIM_TALEP_SONUCLARI r left join REEL_LOKASYON l on l.ls_id = r.LokasyonId where r.SayimTalepId = @Id and r.IsActive = 1 order by l.ls_lokasyon, r.Stokkodu;
+from REEL_SAYIM_TALEP_SONUCLARI r left join REEL_LOKASYON l on l.ls_id = r.LokasyonId where r.SayimTalepId = @Id order by l.ls_lokasyon, r.Stokkodu;
 select o.SayimTalepId as TalepId, o.Stokkodu, dbo.fn_StokIsmi(o.Stokkodu) as StokAdi, dbo.fn_StokBirimi(o.Stokkodu, o.BirimNo) as Birim, o.Barkod, cast(o.Miktar as nvarchar(30)) as Miktar,
     '' as Renk, '' as Beden, o.PartiKodu, '' as Lot, o.SeriNo, dbo.fn_DepoIsmi(o.DepoNo) as Depo, cast(o.DepoNo as nvarchar(10)) as DepoNo
 from REEL_SAYIM_TALEP_ONCESI o where o.SayimTalepId = @Id and o.IsActive = 1 and o.Erp = 1 order by o.Stokkodu;
@@ -1871,7 +1875,7 @@ select @depo = DepoNo, @tarih = cast(SayimTarihi as date) from REEL_SAYIM_TALEPL
 set @evrakno = isnull((select max(sym_evrakno) from SAYIM_SONUCLARI where sym_depono = @depo and sym_tarihi = @tarih), 0) + 1;
 insert into SAYIM_SONUCLARI (sym_Guid, sym_tarihi, sym_depono, sym_evrakno, sym_satirno, sym_Stokkodu, sym_miktar1, sym_birim_pntr)
 select newid(), @tarih, @depo, @evrakno, row_number() over (order by Stokkodu) - 1, Stokkodu, sum(dbo.fn_StokBirimHesapla(Stokkodu, BirimNo, Miktar, 1)), 1
-from REEL_SAYIM_TALEP_SONUCLARI where SayimTalepId = @TalepId and IsActive = 1 group by Stokkodu;
+from REEL_SAYIM_TALEP_SONUCLARI where SayimTalepId = @TalepId group by Stokkodu;
 end
 GO
 
@@ -1881,7 +1885,7 @@ as
 begin
 set nocount on;
 select h.Id, h.CariKodu, h.Tarih, h.Hizmet, h.Adet, h.BirimFiyat, h.Adet * h.BirimFiyat as Tutar,
-    (select top 1 f.Doviz from REEL_DEPO_HIZMET_FIYATLARI f where f.CariKodu = h.CariKodu and f.Hizmet = h.Hizmet and f.IsActive = 1 and h.Tarih >= f.IlkTarih and h.Tarih <= f.SonTarih) as Doviz
+    (select top 1 f.Doviz from REEL_DEPO_HIZMET_FIYATLARI f where f.CariKodu = h.CariKodu and f.Hizmet = h.Hizmet and h.Tarih >= f.IlkTarih and h.Tarih <= f.SonTarih) as Doviz
 from REEL_DEPO_HIZMET_HAREKETLERI h where h.CariKodu = @Carikodu and h.IsActive = 1 order by h.Tarih desc, h.Id desc;
 end
 GO
@@ -1891,12 +1895,12 @@ create procedure [dbo].[reelsp_MarketPlaceOrder_353_Rapor](@IlkTarih datetime, @
 as
 begin
 set nocount on;
-select cast(CreatedDate as date) as Tarih, count(*) as Paket from MarketPlaceOrderPackagings where IsActive = 1 and CreatedDate >= @IlkTarih and CreatedDate < dateadd(day, 1, @SonTarih) group by cast(CreatedDate as date);
+select cast(CreatedDate as date) as Tarih, count(*) as Paket from MarketPlaceOrderPackagings where CreatedDate >= @IlkTarih and CreatedDate < dateadd(day, 1, @SonTarih) group by cast(CreatedDate as date);
 select p.CargoTrackingNumber, p.OrderNumber, p.PackageNumber, p.CreatedBy, p.CreatedDate, cast(p.CreatedDate as date) as PaketTarihi, 1 as Paket, convert(nvarchar(5), p.CreatedDate, 108) as SAAT,
-    (select count(*) from MarketPlaceOrderLines l join MarketPlaceOrders o on o.Id = l.MarketPlaceOrderId where o.OrderNumber = p.OrderNumber and l.IsActive = 1) as Satir, cast(0 as decimal(18, 2)) as Desi,
+    (select count(*) from MarketPlaceOrderLines l join MarketPlaceOrders o on o.Id = l.MarketPlaceOrderId where o.OrderNumber = p.OrderNumber) as Satir, cast(0 as decimal(18, 2)) as Desi,
     (select top 1 g.Statu from MarketPlaceOrderPackagingLogs g where g.PackageNumber = p.PackageNumber order by g.Id desc) as Durum,
     (select top 1 g.Description from MarketPlaceOrderPackagingLogs g where g.PackageNumber = p.PackageNumber order by g.Id desc) as Aciklama, dbo.reelfn_0_KullaniciAdi(p.CreatedBy) as Paketleyen
-from MarketPlaceOrderPackagings p where p.IsActive = 1 and p.CreatedDate >= @IlkTarih and p.CreatedDate < dateadd(day, 1, @SonTarih) order by p.CreatedDate;
+from MarketPlaceOrderPackagings p where p.CreatedDate >= @IlkTarih and p.CreatedDate < dateadd(day, 1, @SonTarih) order by p.CreatedDate;
 end
 GO
 
@@ -1927,7 +1931,7 @@ begin
 set nocount on;
 select b.PlanId, b.SevkPlanId, b.PaletBarkodu, b.YuklemeDate, dbo.reelfn_0_KullaniciAdi(b.YukleyenUserId) as Yukleyen, p.Description as Plan, p.ReferansSevkNo
 from REEL_BOLGE_PALETLERI b left join MikroVehiclePlannings p on p.Id = b.PlanId
-where b.IsActive = 1 and b.Yuklendi = 1 and b.YuklemeDate >= @StartDate and b.YuklemeDate < dateadd(day, 1, @EndDate) order by b.YuklemeDate;
+where b.Yuklendi = 1 and b.YuklemeDate >= @StartDate and b.YuklemeDate < dateadd(day, 1, @EndDate) order by b.YuklemeDate;
 end
 GO
 
@@ -1938,8 +1942,8 @@ begin
 set nocount on;
 select b.PlanId, count(distinct b.PaletBarkodu) as PaletSayisi,
     sum(dbo.fn_StokBirimHesapla(d.Stokkodu, d.BirimNo, d.Miktar, 1) * isnull(s.sto_birim1_en * s.sto_birim1_boy * s.sto_birim1_yukseklik / 3000, 0)) as Desi
-from REEL_BOLGE_PALETLERI b join REEL_BOLGE_PALETDETAYLARI d on d.PaletBarkodu = b.PaletBarkodu and d.IsActive = 1 left join STOKLAR s on s.sto_kod = d.Stokkodu
-where b.IsActive = 1 and b.Yuklendi = 1 and b.YuklemeDate >= @StartDate and b.YuklemeDate < dateadd(day, 1, @EndDate) group by b.PlanId order by b.PlanId;
+from REEL_BOLGE_PALETLERI b join REEL_BOLGE_PALETDETAYLARI d on d.PaletBarkodu = b.PaletBarkodu left join STOKLAR s on s.sto_kod = d.Stokkodu
+where b.Yuklendi = 1 and b.YuklemeDate >= @StartDate and b.YuklemeDate < dateadd(day, 1, @EndDate) group by b.PlanId order by b.PlanId;
 end
 GO
 
@@ -1950,8 +1954,8 @@ begin
 set nocount on;
 select d.Stokkodu, dbo.fn_StokIsmi(d.Stokkodu) as StokIsmi, sum(dbo.fn_StokBirimHesapla(d.Stokkodu, d.BirimNo, d.Miktar, 1)) as Miktar,
     sum(dbo.fn_StokBirimHesapla(d.Stokkodu, d.BirimNo, d.Miktar, 1) * isnull(s.sto_birim1_en * s.sto_birim1_boy * s.sto_birim1_yukseklik / 3000, 0)) as Desi
-from REEL_BOLGE_PALETLERI b join REEL_BOLGE_PALETDETAYLARI d on d.PaletBarkodu = b.PaletBarkodu and d.IsActive = 1 left join STOKLAR s on s.sto_kod = d.Stokkodu
-where b.IsActive = 1 and b.Yuklendi = 1 and b.YuklemeDate >= @StartDate and b.YuklemeDate < dateadd(day, 1, @EndDate) group by d.Stokkodu order by d.Stokkodu;
+from REEL_BOLGE_PALETLERI b join REEL_BOLGE_PALETDETAYLARI d on d.PaletBarkodu = b.PaletBarkodu left join STOKLAR s on s.sto_kod = d.Stokkodu
+where b.Yuklendi = 1 and b.YuklemeDate >= @StartDate and b.YuklemeDate < dateadd(day, 1, @EndDate) group by d.Stokkodu order by d.Stokkodu;
 end
 GO
 
@@ -1962,8 +1966,8 @@ begin
 set nocount on;
 select s.sto_anagrup_kod as UrunGrubu, count(distinct p.PaletBarkodu) as PaletSayisi,
     count(distinct case when exists (select 1 from REEL_ARAC_YUKLEME y where y.Palet = p.PaletBarkodu and y.IsActive = 1) then p.PaletBarkodu end) as YuklenenPaletSayisi
-from REEL_PALETLER p join REEL_PALETDETAY d on d.PaletBarkodu = p.PaletBarkodu and d.IsActive = 1 left join STOKLAR s on s.sto_kod = d.Stokkodu
-where p.IsActive = 1 and p.CreatedDate >= @StartDate and p.CreatedDate < dateadd(day, 1, @EndDate) group by s.sto_anagrup_kod order by s.sto_anagrup_kod;
+from REEL_PALETLER p join REEL_PALETDETAY d on d.PaletBarkodu = p.PaletBarkodu left join STOKLAR s on s.sto_kod = d.Stokkodu
+where p.DeletedDate is null and p.CreatedDate >= @StartDate and p.CreatedDate < dateadd(day, 1, @EndDate) group by s.sto_anagrup_kod order by s.sto_anagrup_kod;
 end
 GO
 
@@ -1973,7 +1977,7 @@ as
 begin
 set nocount on;
 select s.sto_anagrup_kod as UrunGrubu, count(distinct a.PaletBarkodu) as PaletSayisi
-from REEL_ANTREPO_PALETLERI a join REEL_PALETDETAY d on d.PaletBarkodu = a.PaletBarkodu and d.IsActive = 1 left join STOKLAR s on s.sto_kod = d.Stokkodu
+from REEL_ANTREPO_PALETLERI a join REEL_PALETDETAY d on d.PaletBarkodu = a.PaletBarkodu left join STOKLAR s on s.sto_kod = d.Stokkodu
 where a.CreatedDate >= @StartDate and a.CreatedDate < dateadd(day, 1, @EndDate) group by s.sto_anagrup_kod order by s.sto_anagrup_kod;
 end
 GO
@@ -1984,9 +1988,9 @@ as
 begin
 set nocount on;
 select s.sto_anagrup_kod as UrunGrubu, count(distinct b.PaletBarkodu) as PaletSayisi, count(distinct case when b.Yuklendi = 1 then b.PaletBarkodu end) as YuklenenPaletSayisi
-from REEL_BOLGE_PALETLERI b join MikroVehiclePlannings p on p.Id = b.PlanId and p.AraNakliye = 1 join REEL_BOLGE_PALETDETAYLARI d on d.PaletBarkodu = b.PaletBarkodu and d.IsActive = 1
+from REEL_BOLGE_PALETLERI b join MikroVehiclePlannings p on p.Id = b.PlanId and p.AraNakliye = 1 join REEL_BOLGE_PALETDETAYLARI d on d.PaletBarkodu = b.PaletBarkodu
     left join STOKLAR s on s.sto_kod = d.Stokkodu
-where b.IsActive = 1 and b.CreatedDate >= @StartDate and b.CreatedDate < dateadd(day, 1, @EndDate) group by s.sto_anagrup_kod order by s.sto_anagrup_kod;
+where b.CreatedDate >= @StartDate and b.CreatedDate < dateadd(day, 1, @EndDate) group by s.sto_anagrup_kod order by s.sto_anagrup_kod;
 end
 GO
 
@@ -2028,7 +2032,7 @@ create procedure [dbo].[reelsp_399_YukotoListele](@IlkTarih datetime, @SonTarih 
 as
 begin
 set nocount on;
-select p.Id as PlanId, p.Tarih, p.Description, p.ReferansSevkNo, p.PaletSayisi, (select count(*) from REEL_BOLGE_PALETLERI b where b.PlanId = p.Id and b.IsActive = 1 and b.Yuklendi = 1) as YuklenenPaletSayisi,
+select p.Id as PlanId, p.Tarih, p.Description, p.ReferansSevkNo, p.PaletSayisi, (select count(*) from REEL_BOLGE_PALETLERI b where b.PlanId = p.Id and b.Yuklendi = 1) as YuklenenPaletSayisi,
     isnull(p.AracKapali, 0) as AracKapali
 from MikroVehiclePlannings p where p.IsActive = 1 and p.Tarih >= @IlkTarih and p.Tarih < dateadd(day, 1, @SonTarih) order by p.Tarih, p.Id;
 end
@@ -2052,7 +2056,7 @@ begin
 set nocount on;
 select d.PaletBarkodu, d.Stokkodu, dbo.fn_StokIsmi(d.Stokkodu) as StokIsmi, dbo.fn_StokBirimHesapla(d.Stokkodu, d.BirimNo, d.Miktar, 1) as Miktar,
     dbo.fn_StokBirimHesapla(d.Stokkodu, d.BirimNo, d.Miktar, 1) * isnull(s.sto_birim1_en * s.sto_birim1_boy * s.sto_birim1_yukseklik / 3000, 0) as Desi
-from REEL_BOLGE_PALETDETAYLARI d left join STOKLAR s on s.sto_kod = d.Stokkodu where d.PaletBarkodu = @PaletBarkodu and d.IsActive = 1 order by d.Id;
+from REEL_BOLGE_PALETDETAYLARI d left join STOKLAR s on s.sto_kod = d.Stokkodu where d.PaletBarkodu = @PaletBarkodu order by d.Id;
 end
 GO
 
