@@ -189,6 +189,35 @@ namespace Reel.Tests
             });
         }
 
+        // The consumers' list (menu 246) adds a consumer with its address in its record dialog and opens it there again for an edit
+        // of its phone: the consumer keeps its one address.
+        [Fact]
+        public void A_consumer_edited_in_its_dialog_keeps_its_one_address()
+        {
+            EkranIpligi.Calistir(() =>
+            {
+                Oturum.o = new Oturum { session = new SessionUser { userid = 7 } };
+                Action<int, string[]> kaydet = (id, alanlar) =>
+                {
+                    using (var dialog = new BririLix.API.TeknikServisYonetimi.Kartlar.frm246Add(id))
+                    {
+                        dialog.Show();
+                        Bekle(() => id == 0 || dialog.Controls.Find("Title", true)[0].Text != "");
+                        for (int i = 0; i < alanlar.Length; i += 2) dialog.Controls.Find(alanlar[i], true)[0].Text = alanlar[i + 1];
+                        dialog.Controls.OfType<DevExpress.XtraEditors.SimpleButton>().Single().PerformClick();
+                        Bekle(() => dialog.DialogResult == System.Windows.Forms.DialogResult.OK);
+                        Assert.Equal(System.Windows.Forms.DialogResult.OK, dialog.DialogResult);
+                    }
+                };
+                kaydet(0, new[] { "Title", "Ali Veli", "MobileNumber", "5551112233", "Description", "Kadıköy" });
+                kaydet(1, new[] { "PhoneNumber", "2161112233" });
+
+                var liste = ApiHelper.Get(ApiRoutes.Consumers.GetConsumerWithAdress);
+                var tuketici = Assert.Single(JsonConvert.DeserializeObject<DataResult<List<Reel.Entities.ViewModels.ConsumerViewModels.ConsumerListGridviewDto>>>(liste.Message).Data);
+                Assert.Equal(new object[] { "Ali Veli", "2161112233", "Kadıköy" }, new object[] { tuketici.Title, tuketici.PhoneNumber, tuketici.Description });
+            });
+        }
+
         // The trip list opens a trip's detail (frm_241_SeferDetay) for its row: the detail shows the trip's document and
         // order line, and its "Irsaliye Ekle" adds a loading document for the trip, which the loading document list (337) lists.
         [Fact]

@@ -578,6 +578,168 @@ namespace Reel.Tests
             Assert.Equal("AB-yy-####", ((ReelClassLibrary.PririLia.StokYonetimi.REEL_SERINO_TURLERI)satir).snt_format);
         }
 
+        // The module screen takes what its saves take: 1122's score type from its nested record's editors with a lesson row; 1123's
+        // online exam with a session of two lessons, each list's rows added to that list; 76's order per
+        // customer row, with its quantity; 1132's two branches, each as typed.
+        [Fact]
+        public void The_module_screen_saves_nested_records_and_the_rows_of_each_list_as_typed()
+        {
+            var erp = Oturum.o;
+            Oturum.o = Giris("REELIST");
+            Guid ders = Guid.NewGuid(), oturum = Guid.NewGuid();
+            // Types each field's value (names and values in turn) into the first editor of its name below the title of the class given
+            // (1123's copy has an exam's fields too).
+            Action<Form, Type, object[]> yaz = (ekran, kayit, degerler) =>
+            {
+                for (int i = 0; i < degerler.Length; i += 2)
+                    ((DevExpress.XtraEditors.IEditorCommon)ekran.Controls.Find((string)degerler[i], true).First(c => c.Top > Control<Control>(ekran, kayit.FullName).Top)).EditValue = degerler[i + 1];
+            };
+            Func<Form, string, object> satirEkle = (ekran, liste) =>
+            {
+                var cmb = Control<DevExpress.XtraEditors.ComboBoxEdit>(ekran, "cmbSatirListesi");
+                cmb.SelectedItem = cmb.Items.Cast<object>().Single(x => x.ToString() == liste);
+                Control<Button>(ekran, "btnSatirEkle").PerformClick();
+                var grid = Descendants(ekran).OfType<GridControl>().Single(g => g.Parent is XtraTabPage p ? p.Text == liste : g.Name == "gridSonuc");
+                return ((System.Collections.IList)grid.DataSource).Cast<object>().Last();
+            };
+            using (MesajKapat())
+            {
+                var ekran = Open(1122);
+                yaz(ekran, typeof(ReelClassLibrary.Evvavo.OlcmeDegerlendirme.Kartlar.REEL_PUAN_TURLERI_EVRAK), new object[] { "puan_adi", "LGS", "puan_maximum", 500 });
+                var satir = (ReelClassLibrary.Evvavo.OlcmeDegerlendirme.Kartlar.REEL_PUAN_TURLERI_DETAY)satirEkle(ekran, "data");
+                satir.puandty_dersguid = ders;
+                satir.puandty_katsayi = 4;
+                Control<Button>(ekran, "btnKaydet").PerformClick();
+                ekran.Close();
+
+                ekran = Open(1123);
+                yaz(ekran, typeof(ReelClassLibrary.Evvavo.Kartlar.REEL_SINAV_TANIMI), new object[] { "snv_guid", Guid.NewGuid().ToString(), "snv_adi", "Deneme", "snv_online", true });
+                var ilk = (ReelClassLibrary.Evvavo.Kartlar.REEL_SINAV_OTURUMBILGILERI)satirEkle(ekran, "snv_oturumbilgileri");
+                ilk.oturum_guid = oturum;
+                ilk.oturum_adi = "1. Oturum";
+                foreach (var sorusayisi in new[] { 20, 10 })
+                {
+                    var sdl = (ReelClassLibrary.Evvavo.OlcmeDegerlendirme.Kartlar.REEL_SINAV_DERS_LISTESI)satirEkle(ekran, "REEL_SINAV_OTURUMBILGILERI.oturum_derslistesi");
+                    sdl.sdl_guid = Guid.NewGuid(); sdl.sdl_oturumguid = oturum; sdl.sdl_dersguid = ders; sdl.sdl_sorusayisi = sorusayisi;
+                }
+                Control<Button>(ekran, "btnKaydet").PerformClick();
+                ekran.Close();
+
+                ekran = Open(1132);
+                foreach (var (kod, ad) in new[] { ("B1", "Matematik"), ("B2", "Fizik") })
+                {
+                    yaz(ekran, typeof(ReelClassLibrary.Evvavo.OlcmeDegerlendirme.Kartlar.REEL_BRANS_TANIMLARI), new object[] { "brans_kodu", kod, "brans_adi", ad });
+                    Control<Button>(ekran, "btnKaydet").PerformClick();
+                }
+                ekran.Close();
+            }
+            Assert.Equal(new[] { "LGS 500 4" }, Oku("REELIST", "select puan_adi, puan_maximum, puandty_katsayi from REEL_PUAN_TURLERI join REEL_PUAN_TURLERI_DETAY on puandty_puanguid = puan_guid"));
+            Assert.Equal(new[] { "Deneme 1. Oturum 20", "Deneme 1. Oturum 10" }, Oku("REELIST", "select snv_adi, oturum_adi, sdl_sorusayisi from REEL_SINAV_TANIMI " +
+                "join REEL_SINAV_OTURUMBILGILERI on oturum_sinavguid = snv_guid join REEL_SINAV_DERS_LISTESI on sdl_oturumguid = oturum_guid order by sdl_sirano"));
+            Assert.Equal(new[] { "B1", "B2" }, Oku("REELIST", "select brans_kodu from REEL_BRANS_TANIMLARI order by brans_kodu"));
+
+            Oturum.o = erp;
+            Sql("MikroDB_V16_DEMO", "insert into STOKLAR (sto_Guid, sto_kod, sto_isim, sto_birim1_ad) values (NEWID(), 'S1', 'Vida', 'ADET');" +
+                "insert into CARI_HESAPLAR (cari_Guid, cari_kod, cari_unvan1) values (NEWID(), 'C1', 'Acme'), (NEWID(), 'C2', 'Beta');" +
+                "insert into PROJELER (pro_Guid, pro_kodu, pro_adi) values (NEWID(), 'P1', 'Proje');" +
+                "insert into SORUMLULUK_MERKEZLERI (som_Guid, som_kod, som_isim) values (NEWID(), 'M1', 'Merkez');" +
+                "insert into DEPOLAR (dep_Guid, dep_no, dep_adi) values (NEWID(), 1, 'Merkez')");
+            using (MesajKapat())
+            {
+                var ekran = Open(76);
+                yaz(ekran, typeof(ZallaNix.SatisYonetimi.Evraklar.mdl_76_siparisaktarim.EVRAK), new object[] { "projekodu", "P1", "srmkodu", "M1", "depono", 1, "stokkodu", "S1", "birimfiyat", 10 });
+                foreach (var (cari, miktar) in new[] { ("C1", 5m), ("C2", 7m) })
+                {
+                    var satir = (ZallaNix.SatisYonetimi.Evraklar.mdl_76_siparisaktarim.TOPLUCARI)satirEkle(ekran, "dstoplucari");
+                    satir.carikod = cari;
+                    satir.miktar = miktar;
+                }
+                Control<Button>(ekran, "btnTopluCariKaydet").PerformClick();
+            }
+            Assert.Equal(new[] { "1 C1 5 50", "2 C2 7 70" }, Oku("MikroDB_V16_DEMO", "select sip_evrakno_sira, sip_musteri_kod, sip_miktar, sip_tutar from SIPARISLER order by sip_evrakno_sira"));
+        }
+
+        // Menu 299: "Yeni" on the cost transfers' list opens the entry dialog, whose two lines, each with its 198 account picked from the
+        // module's list (the cell's button), are saved as the series 198 orders of both accounts.
+        [Fact]
+        public void The_cost_transfer_dialog_saves_its_lines_with_the_picked_accounts_as_198_orders()
+        {
+            Sql("MikroDB_V16_DEMO", "insert into CARI_HESAPLAR (cari_Guid, cari_kod, cari_unvan1) values (NEWID(), 'C1', 'Acme'), (NEWID(), 'C2', 'Beta');" +
+                "insert into MASRAF_HESAPLARI (his_Guid, his_kod, his_isim, his_KDV) values (NEWID(), '198.01', 'Aktarım', 0), (NEWID(), '770.01', 'Gider', 0)");
+            var ekran = Open(299);
+            using (MesajKapat())
+            using (Acikken<BririLix.UserControl.F10>(f => f.Controls.OfType<Button>().Single().PerformClick()))
+            using (Acikken<BririLix.MuhasebeYonetimi.Operasyonlar.frm299Add>(f =>
+            {
+                try
+                {
+                    Control<Control>(f, "txtGirilecekCari").Text = "C1";
+                    Control<Control>(f, "txtKesilecekCari").Text = "C2";
+                    var grid = Control<GridControl>(f, "gridControlSatirlar");
+                    var satirlar = (IList<ZallaNix.MuhasebeYonetimi.Operasyonlar.mdl_299.List>)grid.DataSource;
+                    foreach (var tutar in new[] { 100m, 250m })
+                    {
+                        Tikla(f, "Satır Ekle");
+                        satirlar.Last().Hesap198Tutar = tutar;
+                        grid.CurrentCell = grid.Rows[satirlar.Count - 1].Cells.Cast<DataGridViewCell>().Single(c => c.OwningColumn.DataPropertyName == "Hesap198");
+                        grid.GetType().GetMethod("OnCellContentClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(grid, new object[] { new DataGridViewCellEventArgs(grid.CurrentCell.ColumnIndex, satirlar.Count - 1) });
+                    }
+                    Tikla(f, "Kaydet");
+                }
+                finally { f.Close(); } // (a failed step or save leaves it open)
+            }))
+                Tikla(Control<BririLix.UserControl.UC_List>(ekran, "GridList"), "Yeni");
+            Assert.Equal(new[] { "1 C1 198.01 100", "0 C2 198.01 100", "1 C1 198.01 250", "0 C2 198.01 250" },
+                Oku("MikroDB_V16_DEMO", "select sip_tip, sip_musteri_kod, sip_stok_kod, sip_tutar from SIPARISLER where sip_evrakno_seri = '198' order by sip_evrakno_sira, sip_tip desc"));
+        }
+
+        // Menu 107: a project saved with two stocks (REEL_PROJE_STOKLARI_MDL) is entered, which picks its order type, and its two
+        // lines are saved with their quantities and prices as the order's proforma lines.
+        [Fact]
+        public void The_outside_order_screen_picks_the_projects_order_type_and_saves_its_two_lines()
+        {
+            Sql("MikroDB_V16_DEMO", "insert into STOKLAR (sto_Guid, sto_kod, sto_isim, sto_birim1_ad) values (NEWID(), 'S1', 'Vida', 'ADET'), (NEWID(), 'S2', 'Somun', 'ADET');" +
+                "insert into CARI_HESAPLAR (cari_Guid, cari_kod, cari_unvan1) values (NEWID(), 'T1', 'Tedarikçi'), (NEWID(), 'C1', 'Müşteri');" +
+                "insert into SORUMLULUK_MERKEZLERI (som_Guid, som_kod, som_isim) values (NEWID(), 'M1', 'Merkez');" +
+                "insert into DEPOLAR (dep_Guid, dep_no, dep_adi) values (NEWID(), 1, 'Merkez')");
+            var proje = new ReelClassLibrary.PririLia.StokYonetimi.REEL_PROJE_STOKLARI_EVRAK { ProjeKodu = "P1", ProjeAdi = "Proje", CariKod = "T1", data = new List<ReelClassLibrary.PririLia.StokYonetimi.REEL_PROJE_STOKLARI>() };
+            foreach (var stok in new[] { "S1", "S2" }) proje.data.Add(new ReelClassLibrary.PririLia.StokYonetimi.REEL_PROJE_STOKLARI { ps_guid = Guid.NewGuid(), ps_stokkodu = stok });
+            var kayit = new ZallaNix.MIKRO.MDL.REEL_PROJE_STOKLARI_MDL().Kaydet(Oturum.o, proje);
+            Assert.True(kayit.Basarili, kayit.Sonuc);
+            using (MesajKapat())
+            {
+                var ekran = Open(107);
+                Control<Control>(ekran, "txtprojekodu").Text = "P1";
+                Enter(Control<Control>(ekran, "txtprojekodu"));
+                Control<Control>(ekran, "txtsrmkodu").Text = "M1";
+                Control<Control>(ekran, "txtdepono").Text = "1";
+                Control<Control>(ekran, "txtAliciCariKod").Text = "C1";
+                var satirlar = (IList<ZallaNix.SatınAlmaYonetimi.Evraklar.mdl_107_osrsiparis.Satir>)Control<GridControl>(ekran, "gridControl").DataSource;
+                foreach (var (satir, miktar) in satirlar.Zip(new[] { 5m, 7m }, (x, y) => (x, y)))
+                {
+                    satir.miktar1 = miktar;
+                    satir.AlisBirimFiyati = 10;
+                    satir.TLSatisBirimFiyati = 12;
+                }
+                Field<DevExpress.XtraBars.BarItem>(ekran, "btnkaydet").PerformClick(null);
+            }
+            var seri = "SIP" + DateTime.Today.ToString("yy");
+            Assert.Equal(new[] { seri + " S1 5", seri + " S2 7" }, Oku("MikroDB_V16_DEMO", "select pro_evrakno_seri, pro_stokkodu, pro_miktar from PROFORMA_SIPARISLER where pro_tipi = 1 order by pro_satirno"));
+        }
+
+        // The rows of a query, each its columns' values separated by spaces.
+        List<string> Oku(string database, string sql)
+        {
+            using (var conn = new SqlConnection(server.ConnectionStringTo(database)))
+            {
+                conn.Open();
+                var satirlar = new List<string>();
+                using (var r = new SqlCommand(sql, conn).ExecuteReader())
+                    while (r.Read()) satirlar.Add(string.Join(" ", Enumerable.Range(0, r.FieldCount).Select(i => Convert.ToString(r.GetValue(i), new System.Globalization.CultureInfo("tr-TR")))));
+                return satirlar;
+            }
+        }
+
         // Menu 423: a price list saved under its number is listed, and saving the number again renames it.
         [Fact]
         public void The_price_list_definitions_screen_adds_a_list_and_renames_it()

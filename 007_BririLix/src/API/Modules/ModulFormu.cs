@@ -23,14 +23,18 @@ namespace BririLix.API.Modules
     /// A menu's screen over its module (015's mdl_N), as ApiKayitFormu is the API records' one screen: a
     /// button for each public method of the module that answers a DefaultReturn, an IResult or an IDataResult
     /// (its ...Lokal twin left to the module, which picks local or API itself), editors for the methods'
-    /// parameters, and the answer's rows in an editable grid that takes new rows (Satır Ekle); an answer of
-    /// several lists shows each in a grid of its own. A parameter of a simple type (text, number, date,
-    /// yes/no, an enum) gets an editor, one for each name and type; one of a class gets editors for the
-    /// class's fields, or the grid's focused row where the grid holds rows of that class; a List&lt;T&gt;
-    /// of rows, as a parameter or a class's field, takes the grid's rows (of the grid that holds T);
-    /// a list of plain values (ids, numbers) gets an editor that takes several, separated by commas;
-    /// Oturum and SessionUser are the session's. The rows take the module's row class whose fields the
-    /// answer names (an empty answer the rows of the module's first list); a failed call shows its message.
+    /// parameters, and the answer's rows in an editable grid; an answer of several lists shows each in a
+    /// grid of its own. Satır Ekle adds a row to the list chosen beside it (each list that the methods
+    /// take, the lists that those lists' rows hold, then the module's other row classes): to the grid that
+    /// shows it, else on a page of its own beside the others; a list that rows hold is the focused row's
+    /// (of the grid of those rows) and its page shows the focused row's. A parameter of a simple type (text,
+    /// number, date, yes/no, an enum) gets an editor, one for each name and type; one of a class gets
+    /// editors for the class's fields and for those of each class it holds, or the focused row of the grid
+    /// that holds rows of that class, unless its editors were typed in since the grids' rows last were; a
+    /// List&lt;T&gt; of rows, as a parameter or a class's field, takes the rows of the grid of that list
+    /// (else of the grid that holds T); a list of plain values (ids, numbers) gets an editor that takes
+    /// several, separated by commas; Oturum and SessionUser are the session's. The answer's rows take the
+    /// module's row class whose fields they name; a failed call shows its message.
     /// </summary>
     public class ModulFormu : XtraForm
     {
@@ -44,8 +48,19 @@ namespace BririLix.API.Modules
         readonly List<GridControl> _gridler = new List<GridControl>();
         readonly Dictionary<string, Control> _editorler = new Dictionary<string, Control>();
         readonly List<Type> _satirTipleri = new List<Type>();
-        Type _satirTipi;
+        readonly List<SatirListesi> _listeler = new List<SatirListesi>();
+        readonly ComboBoxEdit _cmbListe = new ComboBoxEdit { Name = "cmbSatirListesi", Width = 240, Properties = { TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor } };
+        /// <summary>The editors typed in since the grids' rows were last added to or typed in.</summary>
+        readonly HashSet<string> _yazilan = new HashSet<string>();
         int _y = 12;
+
+        /// <summary>A list that Satır Ekle adds rows to: a method's parameter or a class's field (Ust: the class of the rows that hold it), and its rows' class.</summary>
+        class SatirListesi
+        {
+            public string Ad;
+            public Type Tip, Ust;
+            public override string ToString() => Ust == null ? Ad : Ust.Name + "." + Ad;
+        }
 
         protected ModulFormu(object modul, string baslik)
         {
@@ -57,6 +72,7 @@ namespace BririLix.API.Modules
             Controls.Add(_dugmeler);
             var satirEkle = new SimpleButton { Text = "Satır Ekle", AutoSize = true, Name = "btnSatirEkle" };
             satirEkle.Click += (s, e) => SatirEkle();
+            _dugmeler.Controls.Add(_cmbListe);
             _dugmeler.Controls.Add(satirEkle);
             var metodlar = Metodlar(modul.GetType()).ToList();
             foreach (var m in metodlar)
@@ -75,23 +91,50 @@ namespace BririLix.API.Modules
                 .Concat(parametreler.Select(p => Kayit(p) ? p : null))
                 .Concat(modul.GetType().GetNestedTypes().Where(Kayit)))
                 if (t != null && !_satirTipleri.Contains(t)) _satirTipleri.Add(t);
+            foreach (var p in metodlar.SelectMany(m => m.GetParameters()))
+                if (Liste(p.ParameterType) != null) ListeEkle(p.Name, Liste(p.ParameterType), null);
+                else if (Kayit(p.ParameterType)) KayitListeleri(p.ParameterType, new Type[0]);
+            _listeler.AddRange(_satirTipleri.Where(t => !_listeler.Any(l => l.Tip == t && l.Ust == null)).Select(t => new SatirListesi { Ad = t.Name, Tip = t }));
+            _cmbListe.Properties.Items.AddRange(_listeler.ToArray());
+            if (_listeler.Count > 0) _cmbListe.SelectedIndex = 0;
+        }
+
+        /// <summary>A list, and after it the lists that its rows hold.</summary>
+        void ListeEkle(string ad, Type tip, Type ust)
+        {
+            if (_listeler.Any(l => l.Ad == ad && l.Tip == tip && l.Ust == ust)) return;
+            _listeler.Add(new SatirListesi { Ad = ad, Tip = tip, Ust = ust });
+            foreach (var alan in ListeAlanlari(tip).Where(a => Liste(a.PropertyType) != null)) ListeEkle(alan.Name, Liste(alan.PropertyType), tip);
+        }
+
+        /// <summary>A class's lists, and those of the classes it holds.</summary>
+        void KayitListeleri(Type t, Type[] ustler)
+        {
+            if (ustler.Contains(t)) return;
+            foreach (var alan in ListeAlanlari(t).Where(a => Liste(a.PropertyType) != null)) ListeEkle(alan.Name, Liste(alan.PropertyType), null);
+            foreach (var alan in KayitAlanlari(t)) KayitListeleri(alan.PropertyType, ustler.Concat(new[] { t }).ToArray());
         }
 
         /// <summary>An editable grid that takes new rows, over the rows given, in place of the last one.</summary>
-        void YeniGrid(object satirlar) { YeniGridler(new List<KeyValuePair<string, object>> { new KeyValuePair<string, object>("", satirlar) }); }
+        void YeniGrid(object satirlar) { YeniGridler(new List<(string, object, SatirListesi)> { ("", satirlar, null) }); }
 
-        /// <summary>A grid for each list given, on a page of its own where there are several, in place of the last ones; the first is the screen's grid.</summary>
-        void YeniGridler(List<KeyValuePair<string, object>> listeler)
+        /// <summary>
+        /// A grid for each list given (with the list of the methods' that it shows, if any), on a page of its own where there are several, in place of
+        /// the last ones; the first is the screen's grid. The rows focused in a list shown again stay focused.
+        /// </summary>
+        void YeniGridler(List<(string Ad, object Satirlar, SatirListesi Liste)> listeler)
         {
             var eski = _sonuc;
+            var odaklar = _gridler.Where(g => g.DataSource != null).GroupBy(g => g.DataSource).ToDictionary(g => g.Key, g => ((GridView)g.First().MainView).FocusedRowHandle);
             _gridler.Clear();
             foreach (var liste in listeler)
             {
-                var grid = new GridControl { Dock = DockStyle.Fill, Name = _gridler.Count == 0 ? "gridSonuc" : "gridSonuc" + (_gridler.Count + 1) };
+                var grid = new GridControl { Dock = DockStyle.Fill, Name = _gridler.Count == 0 ? "gridSonuc" : "gridSonuc" + (_gridler.Count + 1), Tag = liste.Liste };
                 var view = new GridView();
                 grid.MainView = view;
                 view.OptionsBehavior.Editable = true;
-                grid.DataSource = liste.Value;
+                grid.DataSource = liste.Satirlar;
+                view.CellValueChanged += (s, e) => _yazilan.Clear();
                 _gridler.Add(grid);
             }
             if (_gridler.Count == 1) _sonuc = _gridler[0];
@@ -100,7 +143,7 @@ namespace BririLix.API.Modules
                 var sayfalar = new XtraTabControl { Dock = DockStyle.Fill, Name = "tabSonuc" };
                 for (int i = 0; i < _gridler.Count; i++)
                 {
-                    var sayfa = new XtraTabPage { Text = listeler[i].Key };
+                    var sayfa = new XtraTabPage { Text = listeler[i].Ad };
                     sayfa.Controls.Add(_gridler[i]);
                     sayfalar.TabPages.Add(sayfa);
                 }
@@ -112,19 +155,57 @@ namespace BririLix.API.Modules
             _grid = _gridler[0];
             _view = (GridView)_grid.MainView;
             foreach (var grid in _gridler) ((GridView)grid.MainView).BestFitColumns();
+            // A list that rows hold shows the focused row's.
+            foreach (var grid in _gridler.Where(g => g.Tag is SatirListesi l && l.Ust != null))
+            {
+                var liste = (SatirListesi)grid.Tag;
+                var ust = (GridView)Izgara(null, liste.Ust)?.MainView;
+                if (ust != null) ust.FocusedRowChanged += (s, e) => grid.DataSource = ust.GetFocusedRow() == null ? null : liste.Ust.GetProperty(liste.Ad).GetValue(ust.GetFocusedRow());
+            }
+            foreach (var grid in _gridler)
+                if (grid.DataSource != null && odaklar.TryGetValue(grid.DataSource, out var odak)) ((GridView)grid.MainView).FocusedRowHandle = odak;
         }
 
-        /// <summary>A new row at the end of the grid's rows, of the rows' class (or the module's first row class).</summary>
+        /// <summary>
+        /// The grid that shows the list named (of the rows of the class given), else one (not of a list that rows hold) whose rows are of that class.
+        /// </summary>
+        GridControl Izgara(string ad, Type tip) => _gridler.FirstOrDefault(g => g.Tag is SatirListesi l && l.Ust == null && l.Ad == ad && l.Tip == tip)
+            ?? _gridler.FirstOrDefault(g => !(g.Tag is SatirListesi l && l.Ust != null) && g.DataSource != null && !(g.DataSource is DataTable) && ListBindingHelper.GetListItemType(g.DataSource) == tip);
+
+        /// <summary>A new row at the end of the list chosen (a table's row where the screen has none to choose).</summary>
         void SatirEkle()
         {
             _view.PostEditor();
-            if (_grid.DataSource is DataTable dt) { dt.Rows.Add(dt.NewRow()); YeniGrid(dt); return; }
-            var tip = _satirTipi ?? _satirTipleri.FirstOrDefault();
-            if (tip == null) return;
-            var liste = _grid.DataSource is IList l && _satirTipi == tip ? l : (IList)Activator.CreateInstance(typeof(BindingList<>).MakeGenericType(tip));
-            liste.Add(Yeni(tip));
-            _satirTipi = tip;
-            YeniGrid(liste);
+            var secim = _cmbListe.SelectedItem as SatirListesi;
+            if (secim == null)
+            {
+                if (_grid.DataSource is DataTable dt) { dt.Rows.Add(dt.NewRow()); YeniGrid(dt); }
+                return;
+            }
+            var grid = secim.Ust == null ? Izgara(secim.Ad, secim.Tip) : _gridler.FirstOrDefault(g => g.Tag == secim);
+            var liste = grid?.DataSource as IList;
+            if (secim.Ust != null)
+            {
+                // A list that rows hold: the focused row's, of the grid that holds those rows.
+                var ust = (GridView)Izgara(null, secim.Ust)?.MainView;
+                var satir = ust?.GetFocusedRow();
+                if (satir == null)
+                {
+                    _tl.MesajGoster(Text, secim.Ust.Name + " Satırı Seçiniz!", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
+                }
+                var alan = secim.Ust.GetProperty(secim.Ad);
+                liste = alan.GetValue(satir) as IList;
+                if (liste == null) alan.SetValue(satir, liste = (IList)Activator.CreateInstance(typeof(List<>).MakeGenericType(secim.Tip)));
+            }
+            liste = liste ?? (IList)Activator.CreateInstance(typeof(BindingList<>).MakeGenericType(secim.Tip));
+            liste.Add(Yeni(secim.Tip));
+            _yazilan.Clear();
+            // The grids shown stay (an empty screen's goes), the list's with its new row; a list that none shows gets a page of its own.
+            var sayfalar = _gridler.Where(g => g.DataSource != null || g.Tag != null)
+                .Select(g => (Ad: (g.Parent as XtraTabPage)?.Text ?? g.Tag?.ToString() ?? "", Satirlar: g == grid ? liste : g.DataSource, Liste: g.Tag as SatirListesi)).ToList();
+            if (grid == null) sayfalar.Add((secim.ToString(), liste, secim));
+            YeniGridler(sayfalar);
         }
 
         /// <summary>The module's public methods that answer a DefaultReturn or an IResult, without the local twins of those that have one.</summary>
@@ -161,21 +242,28 @@ namespace BririLix.API.Modules
 
         static IEnumerable<PropertyInfo> Alanlar(Type t) => t.GetProperties(BindingFlags.Public | BindingFlags.Instance).Where(p => p.CanRead && p.CanWrite && Basit(p.PropertyType) && p.GetIndexParameters().Length == 0);
 
+        /// <summary>The classes that a class holds as its fields.</summary>
+        static IEnumerable<PropertyInfo> KayitAlanlari(Type t) => t.GetProperties(BindingFlags.Public | BindingFlags.Instance).Where(p => p.CanRead && p.CanWrite && Kayit(p.PropertyType) && p.GetIndexParameters().Length == 0);
+
         void Editor(ParameterInfo p)
         {
             var t = p.ParameterType;
             if (t == typeof(Oturum) || t == typeof(SessionUser) || Liste(t) != null) return;
             if (Basit(t) || DuzListe(t) != null) Editor(p.Name + ":" + t.FullName, p.Name, t);
-            else if (Kayit(t))
-            {
-                if (_editorler.ContainsKey(t.FullName)) return;
-                var baslik = new LabelControl { Text = t.Name, Location = new Point(12, _y + 3), Size = new Size(340, 16), Name = t.FullName };
-                baslik.Font = new Font(baslik.Font, FontStyle.Bold);
-                _alan.Controls.Add(baslik);
-                _editorler[t.FullName] = baslik;
-                _y += 26;
-                foreach (var alan in Alanlar(t).Concat(ListeAlanlari(t).Where(a => DuzListe(a.PropertyType) != null))) Editor(t.FullName + "." + alan.Name, alan.Name, alan.PropertyType);
-            }
+            else if (Kayit(t)) KayitEditorleri(t.FullName, t, t.Name, new Type[0]);
+        }
+
+        /// <summary>A class's editors under its key: a title, one for each field (and list of plain values), then those of each class it holds (not of one that holds it).</summary>
+        void KayitEditorleri(string anahtar, Type t, string ad, Type[] ustler)
+        {
+            if (_editorler.ContainsKey(anahtar) || ustler.Contains(t)) return;
+            var baslik = new LabelControl { Text = ad, Location = new Point(12, _y + 3), Size = new Size(340, 16), Name = anahtar };
+            baslik.Font = new Font(baslik.Font, FontStyle.Bold);
+            _alan.Controls.Add(baslik);
+            _editorler[anahtar] = baslik;
+            _y += 26;
+            foreach (var alan in Alanlar(t).Concat(ListeAlanlari(t).Where(a => DuzListe(a.PropertyType) != null))) Editor(anahtar + "." + alan.Name, alan.Name, alan.PropertyType);
+            foreach (var alan in KayitAlanlari(t)) KayitEditorleri(anahtar + "." + alan.Name, alan.PropertyType, alan.Name, ustler.Concat(new[] { t }).ToArray());
         }
 
         void Editor(string anahtar, string ad, Type tip)
@@ -200,6 +288,7 @@ namespace BririLix.API.Modules
             editor.Name = ad;
             _alan.Controls.Add(editor);
             _editorler[anahtar] = editor;
+            ((dynamic)editor).EditValueChanged += (EventHandler)((s, e) => _yazilan.Add(anahtar));
             _y += 30;
         }
 
@@ -224,30 +313,39 @@ namespace BririLix.API.Modules
             return Convert.ChangeType(deger, t);
         }
 
-        /// <summary>A parameter's value: the session, the grid's rows or focused row, or its editors.</summary>
+        /// <summary>A parameter's value: the session, a grid's rows or focused row, or its editors.</summary>
         object Deger(ParameterInfo p)
         {
             var t = p.ParameterType;
             if (t == typeof(Oturum)) return Oturum.o;
             if (t == typeof(SessionUser)) return Oturum.o.session;
-            _view.PostEditor();
+            foreach (var grid in _gridler) ((GridView)grid.MainView).PostEditor();
             if (Liste(t) != null)
-                return JsonConvert.DeserializeObject(JsonConvert.SerializeObject(Satirlar(Liste(t))), t);
+                return JsonConvert.DeserializeObject(JsonConvert.SerializeObject(Satirlar(p.Name, Liste(t))), t);
             if (Basit(t) || DuzListe(t) != null) return EditorDegeri(p.Name + ":" + t.FullName, t);
-            if (_satirTipi == t && _view.FocusedRowHandle >= 0 && _view.GetFocusedRow() != null) return _view.GetFocusedRow();
+            var satir = ((GridView)Izgara(null, t)?.MainView)?.GetFocusedRow();
+            if (satir != null && !_yazilan.Any(k => k.StartsWith(t.FullName + "."))) return satir;
+            return KayitDegeri(t.FullName, t);
+        }
+
+        /// <summary>A class's value from its editors under its key, and its lists' rows.</summary>
+        object KayitDegeri(string anahtar, Type t)
+        {
             var kayit = Yeni(t);
-            foreach (var alan in Alanlar(t)) alan.SetValue(kayit, EditorDegeri(t.FullName + "." + alan.Name, alan.PropertyType));
+            foreach (var alan in Alanlar(t)) alan.SetValue(kayit, EditorDegeri(anahtar + "." + alan.Name, alan.PropertyType));
             foreach (var alan in ListeAlanlari(t))
                 alan.SetValue(kayit, Liste(alan.PropertyType) != null
-                    ? JsonConvert.DeserializeObject(JsonConvert.SerializeObject(Satirlar(Liste(alan.PropertyType))), alan.PropertyType)
-                    : EditorDegeri(t.FullName + "." + alan.Name, alan.PropertyType));
+                    ? JsonConvert.DeserializeObject(JsonConvert.SerializeObject(Satirlar(alan.Name, Liste(alan.PropertyType))), alan.PropertyType)
+                    : EditorDegeri(anahtar + "." + alan.Name, alan.PropertyType));
+            foreach (var alan in KayitAlanlari(t).Where(a => _editorler.ContainsKey(anahtar + "." + a.Name))) alan.SetValue(kayit, KayitDegeri(anahtar + "." + alan.Name, alan.PropertyType));
             return kayit;
         }
 
-        /// <summary>The rows of the grid that holds rows of the class given, else of the screen's grid.</summary>
-        IEnumerable Satirlar(Type tip)
+        /// <summary>The rows of the list named (of the class given), else of the screen's table.</summary>
+        IEnumerable Satirlar(string ad, Type tip)
         {
-            var grid = _gridler.FirstOrDefault(g => g.DataSource != null && ListBindingHelper.GetListItemType(g.DataSource) == tip) ?? _grid;
+            var grid = Izgara(ad, tip) ?? (_grid.DataSource is DataTable ? _grid : null);
+            if (grid == null) return new object[0];
             ((GridView)grid.MainView).PostEditor();
             if (grid.DataSource is DataTable dt) return dt.Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Deleted).Select(r => dt.Columns.Cast<DataColumn>().ToDictionary(c => c.ColumnName, c => r[c] is DBNull ? null : r[c]));
             return grid.DataSource as IEnumerable ?? new object[0];
@@ -296,10 +394,9 @@ namespace BririLix.API.Modules
                 return;
             }
             var tipler = listeler.Select(l => SatirTipi(l.Value)).ToList();
-            _satirTipi = tipler[0];
-            YeniGridler(listeler.Select((l, i) => new KeyValuePair<string, object>(l.Key, tipler[i] != null
+            YeniGridler(listeler.Select((l, i) => (l.Key, tipler[i] != null
                 ? Activator.CreateInstance(typeof(BindingList<>).MakeGenericType(tipler[i]), l.Value.ToObject(typeof(List<>).MakeGenericType(tipler[i])))
-                : (object)l.Value.ToObject<DataTable>())).ToList());
+                : (object)l.Value.ToObject<DataTable>(), (SatirListesi)null)).ToList());
         }
 
         static JToken Json(string metin)

@@ -315,6 +315,8 @@ namespace BririLix.SatinalmaYonetimi.Evraklar
             this.labelControl25.Size = new System.Drawing.Size(220, 24);
             this.xtraScrollableControl2.Controls.Add(this.labelControl25);
             this.cmbSiparisTipi.Name = "cmbSiparisTipi";
+            // The order types in the order that the module reads them (REEL_OSR_MDL.ProformaEvrakNoSeri: 0 SIP, 1 OSR, 2 TRN).
+            this.cmbSiparisTipi.Properties.Items.AddRange(new object[] { "SIP", "OSR", "TRN" });
             this.cmbSiparisTipi.Location = new System.Drawing.Point(130, 162);
             this.cmbSiparisTipi.Size = new System.Drawing.Size(220, 22);
             this.xtraScrollableControl2.Controls.Add(this.cmbSiparisTipi);
