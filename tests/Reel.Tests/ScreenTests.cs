@@ -1106,7 +1106,8 @@ namespace Reel.Tests
         }
 
         // Menu 448: a count request that 447's module saves for depot 1 is picked from the requests' list, which fills the
-        // depot, the description and lets the count start.
+        // depot, the description and lets the count start; started, it saves a counted line of the request's stock
+        // (the quantity's length allowed in menu 9's settings).
         [Fact]
         public void The_instant_count_takes_the_picked_requests_depot_and_description()
         {
@@ -1114,6 +1115,9 @@ namespace Reel.Tests
                 "insert into REEL_DEPOLAR (depo_guid, depo_createdate, depo_createuser, depo_lastupdate, depo_lastupuser, depo_no, depo_adi, depo_lokasyontakibi) values (NEWID(), getdate(), 1, getdate(), 1, 1, 'Merkez', 0)");
             var talep = new ZallaNix.WMS.Operasyon.mdl_447(Oturum.o, Oturum.o.session).Kaydet(1, DateTime.Today, "Raf sayımı", new List<ZallaNix.WMS.Operasyon.mdl_447.Stoklar> { new ZallaNix.WMS.Operasyon.mdl_447.Stoklar { Stokkodu = "S1" } });
             Assert.True(talep.Basarili, talep.Sonuc);
+            var ayarlar = new ZallaNix.Sistem.Kartlar.mdl_9_parametreler(Oturum.o, Oturum.o.session);
+            Assert.True(ayarlar.VarsayilanKaydet(Newtonsoft.Json.JsonConvert.DeserializeObject<List<ZallaNix.Sistem.Kartlar.mdl_9_parametreler.PARAMETRELER>>(ayarlar.ParametreleriGetir(448).Sonuc)
+                .Single(x => x.no == (int)ParametreNo.KarakterSayisi), new List<ZallaNix.Sistem.Kartlar.mdl_9_parametreler.ParametreDegerleri> { new ZallaNix.Sistem.Kartlar.mdl_9_parametreler.ParametreDegerleri { intvalue = 5 } }, 448).Basarili);
             var mesajlar = new List<string>();
             using (MesajKapat(mesajlar))
             using (Acikken<BririLix.UserControl.F10>(f => { f.Controls.OfType<Button>().Single().PerformClick(); if (!f.selected) f.Close(); }))
@@ -1123,6 +1127,19 @@ namespace Reel.Tests
                     .Invoke(ekran, new object[] { null, new DevExpress.XtraEditors.Controls.ButtonPressedEventArgs(new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph)) });
                 Assert.True("1 Raf sayımı Merkez True" == string.Join(" ", Control<DevExpress.XtraEditors.TextEdit>(ekran, "txtDepoNo").Text, Control<DevExpress.XtraEditors.MemoEdit>(ekran, "txtAciklama").Text,
                     Control<DevExpress.XtraEditors.TextEdit>(ekran, "txtDepoAdi").Text, Control<DevExpress.XtraEditors.SimpleButton>(ekran, "btnSayımBaslat").Enabled), string.Join("|", mesajlar));
+                Tikla(ekran, "Sayim Baslat");
+                var stok = Field<DevExpress.XtraEditors.ButtonEdit>(ekran, "TxtStok");
+                stok.Text = "S1";
+                Enter(stok);
+                var miktar = Field<DevExpress.XtraEditors.CalcEdit>(ekran, "clcMiktar");
+                miktar.Value = 3;
+                Enter(miktar);
+                Assert.True(Field<DevExpress.XtraEditors.LabelControl>(ekran, "lblsatirsayisi").Text == "1", string.Join("|", mesajlar));
+            }
+            using (var conn = new SqlConnection(server.ConnectionStringTo("MikroDB_V16_DEMO")))
+            {
+                conn.Open();
+                Assert.Equal("1:S1:3:1", Convert.ToString(new SqlCommand("select STRING_AGG(CONCAT(SayimTalepId, ':', Stokkodu, ':', cast(Miktar as int), ':', DepoNo), ' ') from REEL_SAYIM_TALEP_SONUCLARI", conn).ExecuteScalar()));
             }
         }
 
