@@ -36,11 +36,11 @@ namespace Reel.Tests
                     "insert into REEL_SUBE_OKUL_DUZEY_ILISKISI (iliski_guid, iliski_sube, iliski_okulduzeyguid) values (NEWID(), 'S1', '11111111-0000-0000-0000-000000000001');" +
                     "insert into REEL_SINIFLAR (snf_guid, snf_kodu, snf_adi, snf_sirano) values ('22222222-0000-0000-0000-000000000001', '5', '5. Sınıf', 5);" +
                     "insert into REEL_SINIF_OKUL_DUZEYLERI (sod_guid, sod_akademikyil, sod_sube, sod_sinifguid, sod_okulguid) values (NEWID(), '2026', 'S1', '22222222-0000-0000-0000-000000000001', '11111111-0000-0000-0000-000000000001');" +
-                    "insert into REEL_SINIFSUBE_TANITIM_KARTI (sinifsube_guid, sinifsube_subekodu, sinifsube_akademikyil, sinifsube_okulduzeyi, sinifsube_sinifduzeyi, sinifsube_kodu, sinifsube_adi) " +
-                    "values ('33333333-0000-0000-0000-000000000001', 'S1', '2026', 'ORTA', '5', '5A', '5-A');" +
+                    "insert into REEL_SINIIF_SUBELERI (snfsube_guid, snfsube_sube, snfsube_akademikyil, snfsube_okulduzeyguid, snfsube_sinifduzeyguid, snfsube_kodu, snfsube_adi, snfsube_kontejyan, snfsube_sanalsinifmi, snfsube_sirano) " +
+                    "values ('33333333-0000-0000-0000-000000000001', 'S1', '2026', '11111111-0000-0000-0000-000000000001', '22222222-0000-0000-0000-000000000001', '5A', '5-A', 0, 0, 0);" +
                     "insert into REEL_OGRENCILER (ogr_guid, ogr_tcno, ogr_adi, ogr_soyadi) values ('44444444-0000-0000-0000-000000000001', '111', 'Ali', 'Veli'), ('44444444-0000-0000-0000-000000000002', '222', 'Ayse', 'Kaya');" +
-                    "insert into REEL_OGRENCI_OKULSINIFDUZEYBILGILERI (guid, subekodu, akademikyilkodu, ogrenciguid, okulduzeykodu, sinifduzeykodu, sinifsubekodu) values " +
-                    "(NEWID(), 'S1', '2026', '44444444-0000-0000-0000-000000000001', 'ORTA', '5', '5A'), (NEWID(), 'S1', '2026', '44444444-0000-0000-0000-000000000002', 'ORTA', '5', '5A');" +
+                    "insert into REEL_OKULSINIFDUZEYBILGILERI (ogrdzy_guid, ogrdzy_subekodu, ogrdzy_akademikyilkodu, ogrdzy_ogrenciguid, ogrdzy_okulduzeyguid, ogrdzy_sinifduzeyguid, ogrdzy_sinifsubeguid) select NEWID(), 'S1', '2026', ogr_guid, " +
+                    "'11111111-0000-0000-0000-000000000001', '22222222-0000-0000-0000-000000000001', '33333333-0000-0000-0000-000000000001' from REEL_OGRENCILER;" +
                     "insert into REEL_SINAV_TANIMI (snv_guid, snv_subekodu, snv_akademikyil, snv_adi, snv_tarih) values ('55555555-0000-0000-0000-000000000001', 'S1', '2026', 'Deneme 1', '2026-12-01');" +
                     "insert into REEL_SINAV_OGRENCI_NETLERI (net_guid, net_sinavguid, net_ogrenciguid, net_netsayisi) values (NEWID(), '55555555-0000-0000-0000-000000000001', '44444444-0000-0000-0000-000000000001', 12);" + ek;
                 cmd.ExecuteNonQuery();
@@ -105,13 +105,15 @@ namespace Reel.Tests
         // A school set up through its modules: the year cards (1064), students registered in 2025 and 2026 (1086), a 2026 section and
         // a virtual class on it (1072), the 2026 students placed in the section (1096). 1048 lists the 2025 students who did not renew,
         // 1018 and the section list the level's students and sections, 1139 shows the students put into the virtual class in it after
-        // a reload, and 1138 shows each exam's class level.
+        // a reload; 1123 gives the exam to the section's students' users, whom 1131 finds, 1138's report and 1125's student info show
+        // a student's section, and 1138 shows each exam's class level.
         [Fact]
         public void A_school_set_up_through_its_modules_lists_its_students_by_year_section_and_virtual_class()
         {
             const string orta = "11111111-0000-0000-0000-000000000001", besinci = "22222222-0000-0000-0000-000000000001";
-            Ekle("insert into REEL_SINAV_OTURUMBILGILERI (oturum_guid, oturum_sinavguid, oturum_no, oturum_adi, oturum_onlinetarih) values (NEWID(), '55555555-0000-0000-0000-000000000001', 1, '1. Oturum', '2026-12-01 10:00:00.000');" +
-                "insert into REEL_SINAV_DAGITIM_SINIFSUBESI (dag_snfsube_guid, dag_snfsube_sinavguid, dag_snfsube_sinifsubeguid) values (NEWID(), '55555555-0000-0000-0000-000000000001', '33333333-0000-0000-0000-000000000001')");
+            Guid sinav = new Guid("55555555-0000-0000-0000-000000000001"), oturumguid = new Guid("66666666-0000-0000-0000-000000000001");
+            Ekle("insert into REEL_SINAV_OTURUMBILGILERI (oturum_guid, oturum_sinavguid, oturum_no, oturum_adi, oturum_onlinetarih) values ('" + oturumguid + "', '" + sinav + "', 1, '1. Oturum', '2026-12-01 10:00:00.000');" +
+                "insert into REEL_KULLANICILAR (user_kod, user_tipkodu) values ('303', '303')");
             var session = new SessionUser { localdencalis = true, userid = 1, masterdb = "REELIST", reelist = new Reelist { subekodu = "S1", akademikyil = "2025" } };
             var oturum = new Oturum { connectionstring = server.ConnectionStringTo("REELIST"), session = session };
             foreach (var yil in new[] { 2025, 2026 })
@@ -157,8 +159,20 @@ namespace Reel.Tests
                 .Select(r => new mdl_1096_ogrencisubeatama.DATA { adsoyad = r["adsoyad"].ToString(), ogrenciguid = Guid.Parse(r["ogr_guid"].ToString()), sinifsubeguid = Guid.Parse(r["snfsube_guid"].ToString()) }).ToList();
             var ogrenciler = sanalListe();
             Assert.Equal(new[] { "Naz Kaya", "Oya Kaya" }, ogrenciler.Where(x => x.sinifsubeguid == gercek).Select(x => x.adsoyad));
-            Assert.True(atama.Kaydet("S1", sanal, ogrenciler, new List<mdl_1096_ogrencisubeatama.DATA>()).Basarili);
+            Assert.True(atama.Kaydet("S1", sanal, ogrenciler.Where(x => x.sinifsubeguid == gercek).ToList(), new List<mdl_1096_ogrencisubeatama.DATA>()).Basarili);
             Assert.Equal(new[] { "Naz Kaya", "Oya Kaya" }, sanalListe().Where(x => x.sinifsubeguid == sanal).Select(x => x.adsoyad));
+
+            var naz = Bul("insert into REEL_SINAV_OGRENCI_NETLERI (net_guid, net_sinavguid, net_oturumguid, net_ogrenciguid, net_netsayisi) select NEWID(), '" + sinav + "', '" + oturumguid + "', ogr_guid, 15 " +
+                "from REEL_OGRENCILER where ogr_tcno = '303'; select ogr_guid from REEL_OGRENCILER where ogr_tcno = '303'");
+            var tanitim = new mdl_1123_sinavtanitim(oturum, session);
+            Assert.Contains(JsonConvert.DeserializeObject<mdl_1123_sinavtanitim.GRUPDATASOURCE>(tanitim.SinifDuzeyListele(sinav, 0).Sonuc).dssinifsubesi, x => x.snfsube_guid == gercek && x.snf_adi + " " + x.snfsube_adi == "5. Sınıf 5-B");
+            Assert.True(tanitim.SinavKatilimKaydet(sinav, new List<mdl_1123_sinavtanitim.DAGILIM> { new mdl_1123_sinavtanitim.DAGILIM { tipguid = gercek } }).Basarili);
+            Assert.Equal(naz, Bul("select ogr_guid from REEL_SINAV_CEVAP_HAKLARI join REEL_KULLANICILAR on user_id = sinav_hak_userid join REEL_OGRENCILER on ogr_tcno = user_tipkodu"));
+            Assert.Equal(naz, Assert.Single(JsonConvert.DeserializeObject<List<mdl_1131_optiktxt.OGRENCITCUSER>>(new mdl_1131_optiktxt(oturum, session).KayitliOgrenciListesi("S1").Sonuc), x => x.user_id > 0).ogrenciguid);
+            var rapor = JsonConvert.DeserializeObject<DataTable>(new mdl_1136_checkup(oturum, session).GetReport(new List<Guid> { oturumguid }).Sonuc).Rows[0];
+            Assert.Equal("Naz 5-B", rapor["adi"] + " " + rapor["snfsubeadi"]);
+            var bilgi = new mdl_1125_sinavdegerlendirme(oturum, session).SinavYazdirTekliOgrenci(sinav, naz, true).dataSet.Tables["Öğrenci Bilgileri"].Rows[0];
+            Assert.Equal("Naz Ortaokul 5. Sınıf 5-B", bilgi["Adi"] + " " + bilgi["OkulDuzeyi"] + " " + bilgi["SinifDuzeyi"] + " " + bilgi["SinifSube"]);
 
             var sinavlar = new mdl_1136_checkup(oturum, session).SinifDuzeyliSinavListesi();
             Assert.True(sinavlar.Basarili, sinavlar.Sonuc);

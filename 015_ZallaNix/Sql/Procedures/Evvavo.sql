@@ -1,7 +1,7 @@
 -- The procedures of the school modules (015_ZallaNix/src/Evvavo), run on the school install's master database (REELIST): the branches
 -- (REEL_SUBELER), school levels (REEL_OKUL_DUZEYLERI, a branch's in REEL_SUBE_OKUL_DUZEY_ILISKISI), class levels (REEL_SINIFLAR, a school
--- level's in REEL_SINIF_OKUL_DUZEYLERI), class sections (REEL_SINIFSUBE_TANITIM_KARTI), the students (REEL_OGRENCILER, their year's
--- place in REEL_OGRENCI_OKULSINIFDUZEYBILGILERI, their user the REEL_KULLANICILAR row whose user_tipkodu is the student's national
+-- level's in REEL_SINIF_OKUL_DUZEYLERI), class sections (REEL_SINIIF_SUBELERI), the students (REEL_OGRENCILER, their year's
+-- place in REEL_OKULSINIFDUZEYBILGILERI, their user the REEL_KULLANICILAR row whose user_tipkodu is the student's national
 -- id number), the curriculum (REEL_BRANSLAR, REEL_DERSLER, REEL_UNITELER, REEL_KONULAR, REEL_ALT_KONULAR, REEL_KAZANIMLAR) and the
 -- exams (REEL_SINAV_TANIMI, its sessions REEL_SINAV_OTURUMBILGILERI and their lessons REEL_SINAV_DERS_LISTESI, the students' answers,
 -- nets and scores). Each is worked out from its callers (../shared/PROCEDURES.md).
@@ -55,11 +55,11 @@ create procedure [dbo].[reelsp_KayitliOgrenciTcNoUserNo](@subekodu nvarchar(100)
 as
 begin
 set nocount on;
-select o.ogr_tcno as tcno, isnull(b.kayitnumarasi, 0) as kayitnumarasi, isnull(u.user_id, 0) as user_id, o.ogr_guid as ogrenciguid
-from REEL_OGRENCI_OKULSINIFDUZEYBILGILERI b join REEL_OGRENCILER o on o.ogr_guid = b.ogrenciguid
+select o.ogr_tcno as tcno, isnull(r.ko_kayitnumarasi, 0) as kayitnumarasi, isnull(u.user_id, 0) as user_id, o.ogr_guid as ogrenciguid
+from REEL_OKULSINIFDUZEYBILGILERI b join REEL_OGRENCILER o on o.ogr_guid = b.ogrdzy_ogrenciguid left join REEL_KAYITLI_OGRENCILER r on r.ko_sinifguid = b.ogrdzy_guid
 left join REEL_KULLANICILAR u on u.user_id = (select top 1 x.user_id from REEL_KULLANICILAR x where x.user_tipkodu = o.ogr_tcno order by x.user_id)
-where b.subekodu = @subekodu and isnull(b.ogrencimiz, 1) = 1
-order by b.kayitnumarasi;
+where b.ogrdzy_subekodu = @subekodu
+order by r.ko_kayitnumarasi;
 end
 GO
 
@@ -162,10 +162,10 @@ create procedure [dbo].[reelsp_1123_SinavSubeListesi](@akademikyil nvarchar(100)
 as
 begin
 set nocount on;
-select cast(0 as bit) as sec, k.sinifsube_guid as snfsube_guid, s.sube_adi, d.od_adi, c.snf_adi, k.sinifsube_adi as snfsube_adi
-from REEL_SINIFSUBE_TANITIM_KARTI k left join REEL_SUBELER s on s.sube_kod = k.sinifsube_subekodu left join REEL_OKUL_DUZEYLERI d on d.od_kodu = k.sinifsube_okulduzeyi
-left join REEL_SINIFLAR c on c.snf_kodu = k.sinifsube_sinifduzeyi
-where k.sinifsube_akademikyil = @akademikyil order by s.sube_adi, d.od_sirano, c.snf_sirano, k.sinifsube_adi;
+select cast(0 as bit) as sec, k.snfsube_guid, s.sube_adi, d.od_adi, c.snf_adi, k.snfsube_adi
+from REEL_SINIIF_SUBELERI k left join REEL_SUBELER s on s.sube_kod = k.snfsube_sube left join REEL_OKUL_DUZEYLERI d on d.od_guid = k.snfsube_okulduzeyguid
+left join REEL_SINIFLAR c on c.snf_guid = k.snfsube_sinifduzeyguid
+where k.snfsube_akademikyil = @akademikyil order by s.sube_adi, d.od_sirano, c.snf_sirano, k.snfsube_adi;
 end
 GO
 
@@ -175,10 +175,9 @@ as
 begin
 set nocount on;
 select distinct u.user_id
-from REEL_OGRENCI_OKULSINIFDUZEYBILGILERI b join REEL_SINIFSUBE_TANITIM_KARTI k on k.sinifsube_kodu = b.sinifsubekodu and k.sinifsube_subekodu = b.subekodu
-    and k.sinifsube_akademikyil = b.akademikyilkodu
-join REEL_OGRENCILER o on o.ogr_guid = b.ogrenciguid join REEL_KULLANICILAR u on u.user_tipkodu = o.ogr_tcno
-where b.akademikyilkodu = @akademikyil and k.sinifsube_guid = @sinifsubeguid;
+from REEL_OKULSINIFDUZEYBILGILERI b
+join REEL_OGRENCILER o on o.ogr_guid = b.ogrdzy_ogrenciguid join REEL_KULLANICILAR u on u.user_tipkodu = o.ogr_tcno
+where b.ogrdzy_akademikyilkodu = @akademikyil and b.ogrdzy_sinifsubeguid = @sinifsubeguid;
 end
 GO
 
@@ -188,16 +187,16 @@ create procedure [dbo].[reelsp_1133_listele](@akademikyil nvarchar(100), @sinavg
 as
 begin
 set nocount on;
-select distinct cast(0 as bit) as sec, b.subekodu, s.sube_adi as subeadi, d.od_adi as okulduzeyadi, c.snf_adi as sinifduzeyadi,
-    isnull(k.sinifsube_guid, '00000000-0000-0000-0000-000000000000') as sinifsubeguid, k.sinifsube_adi as snfsubeadi, o.ogr_guid as ogrenciguid, o.ogr_tcno as tcno, o.ogr_adi as adi,
+select distinct cast(0 as bit) as sec, b.ogrdzy_subekodu as subekodu, s.sube_adi as subeadi, d.od_adi as okulduzeyadi, c.snf_adi as sinifduzeyadi,
+    isnull(k.snfsube_guid, '00000000-0000-0000-0000-000000000000') as sinifsubeguid, k.snfsube_adi as snfsubeadi, o.ogr_guid as ogrenciguid, o.ogr_tcno as tcno, o.ogr_adi as adi,
     o.ogr_soyadi as soyadi
-from REEL_OGRENCI_OKULSINIFDUZEYBILGILERI b join REEL_OGRENCILER o on o.ogr_guid = b.ogrenciguid left join REEL_SUBELER s on s.sube_kod = b.subekodu
-left join REEL_OKUL_DUZEYLERI d on d.od_kodu = b.okulduzeykodu left join REEL_SINIFLAR c on c.snf_kodu = b.sinifduzeykodu
-left join REEL_SINIFSUBE_TANITIM_KARTI k on k.sinifsube_kodu = b.sinifsubekodu and k.sinifsube_subekodu = b.subekodu and k.sinifsube_akademikyil = b.akademikyilkodu
-where b.akademikyilkodu = @akademikyil
+from REEL_OKULSINIFDUZEYBILGILERI b join REEL_OGRENCILER o on o.ogr_guid = b.ogrdzy_ogrenciguid left join REEL_SUBELER s on s.sube_kod = b.ogrdzy_subekodu
+left join REEL_OKUL_DUZEYLERI d on d.od_guid = b.ogrdzy_okulduzeyguid left join REEL_SINIFLAR c on c.snf_guid = b.ogrdzy_sinifduzeyguid
+left join REEL_SINIIF_SUBELERI k on k.snfsube_guid = b.ogrdzy_sinifsubeguid
+where b.ogrdzy_akademikyilkodu = @akademikyil
     and exists (select 1 from REEL_SINAV_OGRENCI_NETLERI n where n.net_ogrenciguid = o.ogr_guid
         and (n.net_sinavguid = @sinavguid or concat(';', @oturumguidlist, ';') like concat('%;', n.net_oturumguid, ';%')))
-order by s.sube_adi, d.od_adi, c.snf_adi, k.sinifsube_adi, o.ogr_adi, o.ogr_soyadi;
+order by s.sube_adi, d.od_adi, c.snf_adi, k.snfsube_adi, o.ogr_adi, o.ogr_soyadi;
 end
 GO
 
@@ -229,14 +228,14 @@ create procedure [dbo].[reelsp_1136_rapor](@akademikyil nvarchar(100), @oturumgu
 as
 begin
 set nocount on;
-select o.ogr_tcno as tcno, o.ogr_adi as adi, o.ogr_soyadi as soyadi, k.sinifsube_adi as snfsubeadi, t.snv_adi as SinavAdi, ot.oturum_adi as OturumAdi, dr.ders_adi as DersAdi,
+select o.ogr_tcno as tcno, o.ogr_adi as adi, o.ogr_soyadi as soyadi, k.snfsube_adi as snfsubeadi, t.snv_adi as SinavAdi, ot.oturum_adi as OturumAdi, dr.ders_adi as DersAdi,
     n.net_dogrusayisi as Dogru, n.net_yanlissayisi as Yanlis, n.net_bossayisi as Bos, n.net_netsayisi as Net
 from REEL_SINAV_OGRENCI_NETLERI n join REEL_OGRENCILER o on o.ogr_guid = n.net_ogrenciguid join REEL_SINAV_OTURUMBILGILERI ot on ot.oturum_guid = n.net_oturumguid
 join REEL_SINAV_TANIMI t on t.snv_guid = ot.oturum_sinavguid left join REEL_SINAV_DERS_LISTESI l on l.sdl_guid = n.net_sblguid left join REEL_DERSLER dr on dr.ders_guid = l.sdl_dersguid
-left join REEL_OGRENCI_OKULSINIFDUZEYBILGILERI b on b.ogrenciguid = o.ogr_guid and b.akademikyilkodu = @akademikyil
-left join REEL_SINIFSUBE_TANITIM_KARTI k on k.sinifsube_kodu = b.sinifsubekodu and k.sinifsube_subekodu = b.subekodu and k.sinifsube_akademikyil = b.akademikyilkodu
+left join REEL_OKULSINIFDUZEYBILGILERI b on b.ogrdzy_ogrenciguid = o.ogr_guid and b.ogrdzy_akademikyilkodu = @akademikyil
+left join REEL_SINIIF_SUBELERI k on k.snfsube_guid = b.ogrdzy_sinifsubeguid
 where concat(';', @oturumguidlist, ';') like concat('%;', n.net_oturumguid, ';%')
-order by k.sinifsube_adi, o.ogr_adi, o.ogr_soyadi, ot.oturum_no, l.sdl_sirano;
+order by k.snfsube_adi, o.ogr_adi, o.ogr_soyadi, ot.oturum_no, l.sdl_sirano;
 end
 GO
 
@@ -248,7 +247,7 @@ set nocount on;
 select distinct dbo.reelistfn_0_SinavTurAdi(t.snv_tipguid) as snv_turu, t.snv_adi, t.snv_tarih, ot.oturum_adi, ot.oturum_onlinetarih, t.snv_guid, ot.oturum_guid, c.snf_adi as snfadi
 from REEL_SINAV_TANIMI t join REEL_SINAV_OTURUMBILGILERI ot on ot.oturum_sinavguid = t.snv_guid
 left join REEL_SINAV_DAGITIM_SINIFSUBESI g on g.dag_snfsube_sinavguid = t.snv_guid
-left join REEL_SINIFSUBE_TANITIM_KARTI k on k.sinifsube_guid = g.dag_snfsube_sinifsubeguid left join REEL_SINIFLAR c on c.snf_kodu = k.sinifsube_sinifduzeyi
+left join REEL_SINIIF_SUBELERI k on k.snfsube_guid = g.dag_snfsube_sinifsubeguid left join REEL_SINIFLAR c on c.snf_guid = k.snfsube_sinifduzeyguid
 where t.snv_subekodu = @subekodu and t.snv_akademikyil = @akademikyil
 order by t.snv_tarih desc, ot.oturum_adi;
 end
@@ -323,12 +322,12 @@ create procedure [dbo].[reelistsp_1125_OgrenciBilgileri](@ogrguid uniqueidentifi
 as
 begin
 set nocount on;
-select top 1 o.ogr_tcno as TcNo, o.ogr_adi as Adi, o.ogr_soyadi as Soyadi, b.kayitnumarasi as KayitNumarasi, s.sube_adi as Sube, d.od_adi as OkulDuzeyi, c.snf_adi as SinifDuzeyi,
-    k.sinifsube_adi as SinifSube
-from REEL_OGRENCILER o left join REEL_OGRENCI_OKULSINIFDUZEYBILGILERI b on b.ogrenciguid = o.ogr_guid left join REEL_SUBELER s on s.sube_kod = b.subekodu
-left join REEL_OKUL_DUZEYLERI d on d.od_kodu = b.okulduzeykodu left join REEL_SINIFLAR c on c.snf_kodu = b.sinifduzeykodu
-left join REEL_SINIFSUBE_TANITIM_KARTI k on k.sinifsube_kodu = b.sinifsubekodu and k.sinifsube_subekodu = b.subekodu and k.sinifsube_akademikyil = b.akademikyilkodu
-where o.ogr_guid = @ogrguid order by b.akademikyilkodu desc;
+select top 1 o.ogr_tcno as TcNo, o.ogr_adi as Adi, o.ogr_soyadi as Soyadi, r.ko_kayitnumarasi as KayitNumarasi, s.sube_adi as Sube, d.od_adi as OkulDuzeyi, c.snf_adi as SinifDuzeyi,
+    k.snfsube_adi as SinifSube
+from REEL_OGRENCILER o left join REEL_OKULSINIFDUZEYBILGILERI b on b.ogrdzy_ogrenciguid = o.ogr_guid left join REEL_SUBELER s on s.sube_kod = b.ogrdzy_subekodu
+left join REEL_OKUL_DUZEYLERI d on d.od_guid = b.ogrdzy_okulduzeyguid left join REEL_SINIFLAR c on c.snf_guid = b.ogrdzy_sinifduzeyguid
+left join REEL_SINIIF_SUBELERI k on k.snfsube_guid = b.ogrdzy_sinifsubeguid left join REEL_KAYITLI_OGRENCILER r on r.ko_sinifguid = b.ogrdzy_guid
+where o.ogr_guid = @ogrguid order by b.ogrdzy_akademikyilkodu desc;
 end
 GO
 
