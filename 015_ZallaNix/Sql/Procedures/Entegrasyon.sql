@@ -4,15 +4,12 @@
 -- labels printed for them (MarketPlaceOrdersCargoResults) and the cargo numbers kept for them
 -- (MarketPlaceOrderCargoPackets). Each is worked out from its callers (../shared/PROCEDURES.md).
 
--- The open order lines of the marketplaces, created in the dates, whose package has no label printed yet: the order,
--- its store, its invoice's number, the line, and the line's stock (short name, shelf, origin, desi and weight of its first
--- unit) or package. The other common
--- barcode screens narrow it to a search text (an order number, customer or stock that holds it) or to the orders due
--- by today; the order analysis takes the printed ones too.
-create procedure [dbo].[reelsp_MarketPlaceOrder_323](@IlkTarih datetime, @SonTarih datetime, @UserId int = 0, @Arama nvarchar(250) = '', @Termin bit = 0, @Yazdirilanlar bit = 0)
+-- The marketplaces' order lines as the common barcode screens read them: the order, its store, its invoice's number, the line
+-- (SatirId), and the line's stock (short name, shelf, origin, desi and weight of its first unit) or package.
+create function [dbo].[reelfn_MarketPlaceOrder_323_Satirlar]()
+returns table
 as
-begin
-set nocount on;
+return (
 select o.Id, o.OrderId, o.OrderNumber, o.PackageNumber, o.OrderDate, isnull(o.OrderCreatedDate, o.OrderDate) as OrderCreatedDate,
     isnull(o.AgreedDeliveryDate, '1900-01-01') as AgreedDeliveryDate, o.CargoProviderName, o.CargoTrackingNumber, o.CurrencyCode, o.CustomerEmail, o.CustomerId, o.CustomerName, o.DeliveryAddress, o.DeliveryAddressCity, o.DeliveryAddressCountry, o.DeliveryAddressCounty,
     o.DeliveryAddressDistrict, o.DeliveryAddressEmail, o.DeliveryAddressId, o.DeliveryAddressName, o.DeliveryAddressPhoneNumber, o.DeliveryAddressPostalCode,
@@ -24,14 +21,25 @@ select o.Id, o.OrderId, o.OrderNumber, o.PackageNumber, o.OrderDate, isnull(o.Or
     case when exists (select 1 from STOK_PAKET_TANIMLARI p where p.pak_kod = l.MerchantSku) then 1 else 0 end as Paket, 0 as Bölme, 0 as Bölünmez,
     isnull((select br_en * br_boy * br_yukseklik / 3000 from LANVEVIK_BIRIMLERI where br_stokkodu = l.MerchantSku and br_birimno = 1), 0) as Desi,
     isnull((select br_agirlik from LANVEVIK_BIRIMLERI where br_stokkodu = l.MerchantSku and br_birimno = 1), 0) as KG, st.sto_mensei as Mensei, isnull(o.CreatedDate, o.OrderDate) as CreatedDate, s.Title as Pazaryeri,
-    (select top 1 x.EDocumentId from MarketPlaceInvoices x where x.MarketPlaceOrderId = o.Id and isnull(x.IsActive, 1) = 1 order by x.Id desc) as InvoiceNumber, 0 as BölünmeDesi, 0 as BölünmeTipi
+    (select top 1 x.EDocumentId from MarketPlaceInvoices x where x.MarketPlaceOrderId = o.Id and isnull(x.IsActive, 1) = 1 order by x.Id desc) as InvoiceNumber, 0 as BölünmeDesi, 0 as BölünmeTipi, l.Id as SatirId
 from MarketPlaceOrders o join MarketPlaceOrderLines l on l.MarketPlaceOrderId = o.Id
 left join MarketPlaceSettings s on s.Id = o.MarketPlaceSettingId left join STOKLAR st on st.sto_kod = l.MerchantSku
+);
+GO
+
+-- The open order lines of the marketplaces (reelfn_MarketPlaceOrder_323_Satirlar), created in the dates, whose package has no
+-- label printed yet. The other common barcode screens narrow it to a search text (an order number, customer or stock that
+-- holds it) or to the orders due by today; the order analysis takes the printed ones too.
+create procedure [dbo].[reelsp_MarketPlaceOrder_323](@IlkTarih datetime, @SonTarih datetime, @UserId int = 0, @Arama nvarchar(250) = '', @Termin bit = 0, @Yazdirilanlar bit = 0)
+as
+begin
+set nocount on;
+select m.* from dbo.reelfn_MarketPlaceOrder_323_Satirlar() m join MarketPlaceOrders o on o.Id = m.Id
 where o.IsActive = 1 and o.OrderDate >= @IlkTarih and o.OrderDate < dateadd(day, 1, @SonTarih) and isnull(o.CancelDate, '1899-12-30') < '1900-01-02'
     and (isnull(@Yazdirilanlar, 0) = 1 or not exists (select 1 from MarketPlaceOrdersCargoResults r where r.OrderNumber = o.OrderNumber and r.PackageNumber = o.PackageNumber and r.MarketPlaceSettingId = o.MarketPlaceSettingId))
-    and (isnull(@Arama, '') = '' or o.OrderNumber like concat('%', @Arama, '%') or o.CustomerName like concat('%', @Arama, '%') or l.MerchantSku like concat('%', @Arama, '%'))
+    and (isnull(@Arama, '') = '' or o.OrderNumber like concat('%', @Arama, '%') or o.CustomerName like concat('%', @Arama, '%') or m.MerchantSku like concat('%', @Arama, '%'))
     and (isnull(@Termin, 0) = 0 or o.AgreedDeliveryDate < dateadd(day, 1, cast(getdate() as date)))
-order by o.OrderDate, o.OrderNumber, l.Id;
+order by o.OrderDate, o.OrderNumber, m.SatirId;
 end
 GO
 
@@ -41,23 +49,10 @@ create procedure [dbo].[reelsp_MarketPlaceOrder_323_Bolme](@itemSettingId int)
 as
 begin
 set nocount on;
-select o.Id, o.OrderId, o.OrderNumber, o.PackageNumber, o.OrderDate, isnull(o.OrderCreatedDate, o.OrderDate) as OrderCreatedDate,
-    isnull(o.AgreedDeliveryDate, '1900-01-01') as AgreedDeliveryDate, o.CargoProviderName, o.CargoTrackingNumber, o.CurrencyCode, o.CustomerEmail, o.CustomerId, o.CustomerName, o.DeliveryAddress, o.DeliveryAddressCity, o.DeliveryAddressCountry, o.DeliveryAddressCounty,
-    o.DeliveryAddressDistrict, o.DeliveryAddressEmail, o.DeliveryAddressId, o.DeliveryAddressName, o.DeliveryAddressPhoneNumber, o.DeliveryAddressPostalCode,
-    o.InvoiceAddress, o.InvoiceAddressId, o.InvoiceCity, o.InvoiceCountry, o.InvoiceCounty, o.InvoiceDistrict, o.InvoiceEmail, o.InvoiceFullName,
-    o.InvoicePhoneNumber, o.InvoicePostalCode, o.MarketPlaceType, o.MarketPlaceSettingId, isnull(o.MicroExport, 0) as MicroExport, o.Statu,
-    isnull(s.CargoCompanySettingId, 0) as CargoCompanySettingId, s.Title as Magaza, s.Title, s.ApiKey, s.ApiSecret, s.MerchantId, l.ItemId, l.MerchantSku, l.Barcode,
-    isnull(l.Discount, 0) as Discount, isnull(l.MarketPlaceDiscount, 0) as MarketPlaceDiscount, l.ProductCode, l.ProductName, isnull(l.UnitPrice, 0) as UnitPrice,
-    l.ProductColor, l.SKU, isnull(l.VatRate, 0) as VatRate, isnull(l.Quantity, 0) as Quantity, l.ProductSize, st.sto_kisa_ismi as StokKisaIsmi, st.sto_yer_kod,
-    case when exists (select 1 from STOK_PAKET_TANIMLARI p where p.pak_kod = l.MerchantSku) then 1 else 0 end as Paket, 0 as Bölme, 0 as Bölünmez,
-    isnull((select br_en * br_boy * br_yukseklik / 3000 from LANVEVIK_BIRIMLERI where br_stokkodu = l.MerchantSku and br_birimno = 1), 0) as Desi,
-    isnull((select br_agirlik from LANVEVIK_BIRIMLERI where br_stokkodu = l.MerchantSku and br_birimno = 1), 0) as KG, st.sto_mensei as Mensei, isnull(o.CreatedDate, o.OrderDate) as CreatedDate, s.Title as Pazaryeri,
-    (select top 1 x.EDocumentId from MarketPlaceInvoices x where x.MarketPlaceOrderId = o.Id and isnull(x.IsActive, 1) = 1 order by x.Id desc) as InvoiceNumber, 0 as BölünmeDesi, 0 as BölünmeTipi
-from MarketPlaceOrders o join MarketPlaceOrderLines l on l.MarketPlaceOrderId = o.Id
-left join MarketPlaceSettings s on s.Id = o.MarketPlaceSettingId left join STOKLAR st on st.sto_kod = l.MerchantSku
+select m.* from dbo.reelfn_MarketPlaceOrder_323_Satirlar() m join MarketPlaceOrders o on o.Id = m.Id
 where o.IsActive = 1 and o.MarketPlaceSettingId = @itemSettingId and isnull(o.CancelDate, '1899-12-30') < '1900-01-02'
     and not exists (select 1 from MarketPlaceOrdersCargoResults r where r.OrderNumber = o.OrderNumber and r.PackageNumber = o.PackageNumber and r.MarketPlaceSettingId = o.MarketPlaceSettingId)
-order by o.OrderDate, o.OrderNumber, l.Id;
+order by o.OrderDate, o.OrderNumber, m.SatirId;
 end
 GO
 
@@ -145,23 +140,10 @@ create procedure [dbo].[reelsp_323_CargoBarkodDetay](@userid int, @OrderNumber n
 as
 begin
 set nocount on;
-select o.Id, o.OrderId, o.OrderNumber, o.PackageNumber, o.OrderDate, isnull(o.OrderCreatedDate, o.OrderDate) as OrderCreatedDate,
-    isnull(o.AgreedDeliveryDate, '1900-01-01') as AgreedDeliveryDate, o.CargoProviderName, o.CargoTrackingNumber, o.CurrencyCode, o.CustomerEmail, o.CustomerId, o.CustomerName, o.DeliveryAddress, o.DeliveryAddressCity, o.DeliveryAddressCountry, o.DeliveryAddressCounty,
-    o.DeliveryAddressDistrict, o.DeliveryAddressEmail, o.DeliveryAddressId, o.DeliveryAddressName, o.DeliveryAddressPhoneNumber, o.DeliveryAddressPostalCode,
-    o.InvoiceAddress, o.InvoiceAddressId, o.InvoiceCity, o.InvoiceCountry, o.InvoiceCounty, o.InvoiceDistrict, o.InvoiceEmail, o.InvoiceFullName,
-    o.InvoicePhoneNumber, o.InvoicePostalCode, o.MarketPlaceType, o.MarketPlaceSettingId, isnull(o.MicroExport, 0) as MicroExport, o.Statu,
-    isnull(s.CargoCompanySettingId, 0) as CargoCompanySettingId, s.Title as Magaza, s.Title, s.ApiKey, s.ApiSecret, s.MerchantId, l.ItemId, l.MerchantSku, l.Barcode,
-    isnull(l.Discount, 0) as Discount, isnull(l.MarketPlaceDiscount, 0) as MarketPlaceDiscount, l.ProductCode, l.ProductName, isnull(l.UnitPrice, 0) as UnitPrice,
-    l.ProductColor, l.SKU, isnull(l.VatRate, 0) as VatRate, isnull(l.Quantity, 0) as Quantity, l.ProductSize, st.sto_kisa_ismi as StokKisaIsmi, st.sto_yer_kod,
-    case when exists (select 1 from STOK_PAKET_TANIMLARI p where p.pak_kod = l.MerchantSku) then 1 else 0 end as Paket, 0 as Bölme, 0 as Bölünmez,
-    isnull((select br_en * br_boy * br_yukseklik / 3000 from LANVEVIK_BIRIMLERI where br_stokkodu = l.MerchantSku and br_birimno = 1), 0) as Desi,
-    isnull((select br_agirlik from LANVEVIK_BIRIMLERI where br_stokkodu = l.MerchantSku and br_birimno = 1), 0) as KG, st.sto_mensei as Mensei, isnull(o.CreatedDate, o.OrderDate) as CreatedDate, s.Title as Pazaryeri,
-    (select top 1 x.EDocumentId from MarketPlaceInvoices x where x.MarketPlaceOrderId = o.Id and isnull(x.IsActive, 1) = 1 order by x.Id desc) as InvoiceNumber, 0 as BölünmeDesi, 0 as BölünmeTipi
-from MarketPlaceOrders o join MarketPlaceOrderLines l on l.MarketPlaceOrderId = o.Id left join MarketPlaceSettings s on s.Id = o.MarketPlaceSettingId
-left join STOKLAR st on st.sto_kod = l.MerchantSku
+select m.* from dbo.reelfn_MarketPlaceOrder_323_Satirlar() m join MarketPlaceOrders o on o.Id = m.Id
 where o.OrderNumber = @OrderNumber and o.PackageNumber = @PaketNumber and o.MarketPlaceSettingId = @MarketPlaceSettingId
     and (isnull(@Barkod, '') = '' or exists (select 1 from MarketPlaceOrdersCargoResults r where r.OrderNumber = o.OrderNumber and r.PackageNumber = o.PackageNumber and r.ReferenceId = @Barkod))
-order by l.Id;
+order by m.SatirId;
 end
 GO
 
